@@ -1,0 +1,1140 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using GalriVia;
+using EvviVan;
+
+namespace EvviVan
+{
+	public partial class MainForm : System.Windows.Forms.Form
+	{
+		private void DragDropComponent(FTCircuit circ)
+		{
+			// A read-only project or a null symbol skips the dialog but still repaints.
+			if (currentProject.ReadOnly == false && circ != null)
+			{
+				SelectProject(currentProject.StandardSymbolTree);
+
+				// The symbol is shown selected while the dialog is open.
+				circ.m_CircuitGrafics.state = SydaRo.ComponentGraphics.State.Selected;
+				SelectedCircuits.Add(circ);
+
+				drawPanel.Invalidate();
+
+				LibraryFileNameDialog LibraryFileNameForm = new LibraryFileNameDialog();
+				LibraryFileNameForm.ComponentName.Text = circ.description;
+				if (currentProject.StandardSymbolTreeActive == true)
+				{
+					LibraryFileNameForm.checkBoxFileName.Visible = LibraryFileNameForm.FileName.Visible = false;
+				}
+				else
+				{
+					LibraryFileNameForm.FileName.Text = circ.file_name;
+				}
+				// Declining a warning re-shows the dialog with the user's entries; accepting or
+				// cancelling leaves the loop.
+				while (true)
+				{
+					if (LibraryFileNameForm.ShowDialog() == DialogResult.OK)
+					{
+						circ.description = LibraryFileNameForm.ComponentName.Text;
+						currentProject.Changed = true;
+						if (currentProject.StandardSymbolTreeActive == true)
+						{
+							// In the standard symbol tree only the description changes; the file
+							// name and DKI name stay as they are.
+							break;
+						}
+						if (currentProject.StandardSymbolTreeActive == false && !String.IsNullOrEmpty(LibraryFileNameForm.FileName.Text))
+						{
+							// The database is checked only when the file name actually changes,
+							// and its references are renamed before the new name is assigned.
+							if (LibraryFileNameForm.FileName.Text != circ.file_name && m_MainWindow.GetProjectByFileName(currentProject.file_name, circ.file_name) != null)
+							{
+								if (MessageBox.Show(SharedResources.TransProg("~QuestionChangeSymbolAlthoughDataBaseHasSymbolReference").Replace("#SymbolName#",	circ.file_name),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+								{
+									continue;
+								}
+								m_MainWindow.RenameCircuitReferences(currentProject.file_name,	circ.file_name,	LibraryFileNameForm.FileName.Text);
+							}
+							// Another symbol in this library already uses the new name; Yes
+							// removes that symbol so the name stays unique.
+							if (currentProject.StandardSymbolTree.FileNameAssigned(LibraryFileNameForm.FileName.Text, false)	&& currentProject.StandardSymbolTree.GetCircuitFromFileName(LibraryFileNameForm.FileName.Text) != circ)
+							{
+								if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#",	LibraryFileNameForm.FileName.Text),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+								{
+									continue;
+								}
+								currentProject.RemoveCircuit(currentProject.StandardSymbolTree.GetCircuitFromFileName(LibraryFileNameForm.FileName.Text));
+							}
+						}
+						circ.file_name = LibraryFileNameForm.FileName.Text;
+						// Runs after file_name is assigned, because the DKI symbol name is copied
+						// from it.
+						RenameDKIComponents(circ);
+					}
+					break;
+				}
+			}
+			drawPanel.Invalidate();
+			ParentWnd.RefreshView();
+		}
+		private static void RenameDKIComponents(FTCircuit circ)
+		{
+			List<SydaRo> comps = new List<SydaRo>();
+			foreach (SydaRo comp in circ.Components)
+			{
+				if (comp.GroupParent == null)
+				{
+					if (comp.ObjectKind == FTObject.ObjectType.Component || comp.DKIComponent)
+					{
+						comps.Add(comp);
+					}
+				}
+			}
+			// Zero or several top-level components leave every DKI symbol name unchanged.
+			if (comps.Count == 1)
+			{
+				comps[0].DKI.sym_name = circ.file_name;
+			}
+		}
+		private void ButtonDelete_Click(object sender, EventArgs e)
+		{
+			// Works only on exactly one selected symbol.
+			if (SelectedCircuits.Count == 1)
+			{
+				DragDropComponent(SelectedCircuits[0]);
+			}
+		}
+		private void butCat_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (SelectedCircuits.Count == 1)
+				{
+					FTCircuit circ = SelectedCircuits[0];
+
+					// A dki_id of zero or less means there is no connector to look up in the
+					// catalogue.
+					if (circ.dki_id > 0)
+					{
+						FTProject prj = ParentWnd.GetParentProject(circ);
+						if (prj != null)
+						{
+							if (prj.StandardSymbolTree != null)
+							{
+								FTCircuit mircirc;
+								FTConnector mycon = prj.GetConnectorFromID(circ.dki_id, out mircirc);
+
+								if (mycon != null)
+								{
+									ParentWnd.CatalogueSelection(mycon.component);
+								}
+							}
+						}
+					}
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		public void drawPanel_KeyDown(object sender, KeyEventArgs e)
+		{
+			ParentWnd.TestAllShortcutKeys(e.KeyData);
+		}
+
+		private void drawPanel_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			// When ParentWnd.ControlAltKeyDown reports Escape, the plain Escape abort below is
+			// skipped.
+			if (ParentWnd.ControlAltKeyDown(Keys.Escape) == true) return;
+
+			// 27 = Escape
+			if (e.KeyChar == 27)
+			{
+				ParentWnd.AbortActualOperation();
+			}
+		}
+		public void AbortOperation()
+		{
+			if (currentProject != null && currentProject.StandardSymbolTree != null)
+			{
+				foreach (FTCircuit circ in currentProject.StandardSymbolTree)
+				{
+					circ.m_CircuitGrafics.visible = true;
+				}
+			}
+			// Symbol visibility is restored in every mode; selection, clipboard and cursor are
+			// reset only when an operation is running.
+			if (OpMode != EditMode.NormalMode)
+			{
+				m_MenuPopupActive = false;
+				SelectionRect.Width = SelectionRect.Height = 0;
+				this.Cursor = null;
+				SelectedCircuits.Clear();
+				clipboard.Clear();
+				SetDeletionOfComponentsToMenu(false);
+				OpMode = EditMode.NormalMode;
+
+				drawPanel.Invalidate();
+				ParentWnd.RefreshView();
+			}
+		}
+		private void drawPanel_KeyPress_OnWin64(object sender, KeyPressEventArgs e)
+		{
+			try
+			{
+				drawPanel_KeyPress(sender, e);
+			}
+			catch
+			{
+			}
+		}
+		private void drawPanel_MouseUp(object sender, EventArgs e)
+		{
+			try
+			{
+				ParentWnd.RefreshView();
+			}
+			catch
+			{
+			}
+		}
+
+		private void drawPanel_MouseDown(object sender, EventArgs e)
+		{
+		}
+		private void drawPanel_MouseLeave(object sender, EventArgs e)
+		{
+			m_MainWindow.SetStatusText("");
+
+			// While the context menu is open, hover state is kept so the menu still refers to the
+			// hovered item.
+			if (!m_MenuPopupActive)
+			{
+				hoverOpen = null;
+				popHover = null;
+				TreeToolTip.Hide(drawPanel);
+				if (hoverbutton != null)
+				{
+					hoverbutton.ClosePopup();
+				}
+				// (-1, -1) marks the mouse as outside the panel.
+				m_MouseLocationMM = new System.Drawing.Point(-1, -1);
+				lastChangedCircle = null;
+				drawPanel.Invalidate();
+			}
+		}
+
+		//Changes the hover level by one mouse wheel step while the zoom keys are held
+		public bool WheelHover(MouseEventArgs e)
+		{
+			try
+			{
+				// Only Control and Shift are masked in, so Alt is ignored and the held combination
+				// must equal ZoomKey exactly.
+				if ((Control.ModifierKeys & (Keys.Control | Keys.Shift)) == ParentWnd.ZoomKey)
+				{
+					// Wheel events within 100 ms of the last accepted one are consumed without
+					// changing the level.
+					if (m_Stopwatch.ElapsedMilliseconds < 100)
+					{
+						return true;
+					}
+					m_Stopwatch.Restart();
+
+					int Value = e.Delta;
+
+					if (ParentWnd.Options.InvertMouseWheel == true)
+					{
+						Value *= -1;
+					}
+					// A positive step goes ALL → SYMBOL → PIN and a negative one goes back; at
+					// either end the level stays. With InvertMouseWheel a Delta of 120 becomes
+					// -120 and steps toward ALL.
+					if (Value > 0)
+					{
+						if (m_HoverLevel == DOC_ON_HOVER_ALL) HoverLevel(DOC_ON_HOVER_SYMBOL);
+						else if (m_HoverLevel == DOC_ON_HOVER_SYMBOL) HoverLevel(DOC_ON_HOVER_PIN);
+					}
+					else
+					{
+						if (m_HoverLevel == DOC_ON_HOVER_PIN) HoverLevel(DOC_ON_HOVER_SYMBOL);
+						else if (m_HoverLevel == DOC_ON_HOVER_SYMBOL) HoverLevel(DOC_ON_HOVER_ALL);
+					}
+				}
+				else
+				{
+					// False lets the caller treat the wheel event as ordinary input.
+					return false;
+				}
+			}
+			catch
+			{
+				return false;
+			}
+			return true;
+		}
+
+		protected override void OnMouseWheel(MouseEventArgs e)
+		{
+			try
+			{
+				drawPanel.drawPanel_MouseWheel(e);
+			}
+			catch
+			{
+			}
+		}
+		private void SearchHoverableComponents(List<string> list, FTProject root, FTTreeNode tree)
+		{
+			try
+			{
+				// Collects the partial paths of all collapsed nodes, depth first; an exception
+				// ends the walk with the paths found so far.
+				if (tree.Expanded == false)
+				{
+					list.Add(root.StandardSymbolTree.GetPartialPath(tree));
+				}
+				if (tree.SubNodes != null)
+				{
+					foreach (FTTreeNode node in tree.SubNodes)
+					{
+						SearchHoverableComponents(list, root, node);
+					}
+				}
+			}
+			catch
+			{
+			}
+		}
+		public List<string> GetHoverableCircuits(FTProject prj)
+		{
+			try
+			{
+				foreach (TabPage tp in tabForms.TabPages)
+				{
+					if (tp.Tag != null)
+					{
+						if (tp.Tag == prj)
+						{
+							List<string> list = new List<string>();
+							// The tree is searched only while a project is current; otherwise the
+							// list stays empty. Null means no tab holds prj.
+							if (currentProject != null)
+							{
+								SearchHoverableComponents(list, prj, prj.StandardSymbolTree);
+
+							}
+							return list;
+						}
+					}
+				}
+			}
+			catch
+			{
+			}
+			return null;
+		}
+		/// <summary>
+		/// Collapses every node whose partial path is listed, e.g. a list from
+		/// GetHoverableCircuits.
+		/// </summary>
+		private void SearchLibraryComponents(List<string> list, FTTreeNode tree)
+		{
+			if (list != null && currentProject != null)
+			{
+				if (list.Contains(currentProject.StandardSymbolTree.GetPartialPath(tree)))
+				{
+					tree.Expanded = false;
+				}
+
+				if (tree.SubNodes != null)
+				{
+					foreach (FTTreeNode node in tree.SubNodes)
+					{
+						SearchLibraryComponents(list, node);
+					}
+				}
+			}
+		}
+
+		public void StopHoverTimer()
+		{
+			HoverTimer.Stop();
+
+			// CancelAsync only requests a stop; the worker may still be running on return.
+			if (worker.IsBusy)
+			{
+				worker.CancelAsync();
+			}
+
+		}
+
+		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			// A user close is cancelled and handed to AbortProgram; other close reasons go through
+			// normally.
+			if (e.CloseReason == CloseReason.UserClosing)
+			{
+
+				e.Cancel = true;
+				m_MainWindow.AbortProgram();
+			}
+		}
+
+		private void GenerateSymbol_Click(object sender, EventArgs e)
+		{
+			if (SelectionHasFocus())
+			{
+				FTCircuit.ComponentList<SydaRo> newcomps = new FTCircuit.ComponentList<SydaRo>();
+				newcomps = getSelection();
+				ParentWnd.MergeSymbols(newcomps, null);
+				RectangleD dummyRect = FTCircuit.GetRealExtent(newcomps);
+				// Moves the extent's top-left corner to (12, 12): a left of 40 and top of 30 shift
+				// by (-28, -18).
+				FTCircuit.MoveObjects(newcomps, new PointD(-dummyRect.Left + 12, -dummyRect.Top + 12));
+				m_MainWindow.AddUndoEntry(newcomps, null, 1.0, false, -1);
+				m_MainWindow.RefreshView();
+			}
+		}
+
+		private void MenuItemDelete_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (currentProject != null && currentProject.ReadOnly == false)
+				{
+					//Abfrage, ob Symbole aus der Bibliothek gelöscht werden sollen, die von der aktuellen Schaltung verwendet werden
+					List<FTCircuit> hc = SelectionToList(currentProject.StandardSymbolTree);
+					// References are collected before anything is removed, so every lookup sees
+					// the library as it was.
+					HashSet<string> refs = new HashSet<string>();
+					foreach (FTCircuit circ in hc)
+					{
+						if (ParentWnd.GetProjectByFileName(currentProject.file_name, circ.file_name) != null)
+						{
+							refs.Add(circ.file_name);
+						}
+					}
+					foreach (FTCircuit circ in hc)
+					{
+						if (refs.Contains(circ.file_name))
+						{
+							DialogResult dr = (MessageBox.Show(SharedResources.TransProg("~QuestionChangeSymbolAlthoughDataBaseHasSymbolReference").Replace("#SymbolName#", circ.file_name), "FluidDraw Professional", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning));
+							// Cancel stops at this symbol; symbols removed earlier stay removed.
+							// No keeps only this one.
+							if (dr == DialogResult.Cancel)
+							{
+								break;
+							}
+							if (dr == DialogResult.Yes)
+							{
+								currentProject.RemoveCircuit(circ);
+							}
+
+						}
+						else
+						{
+							currentProject.RemoveCircuit(circ);
+						}
+					}
+					// Marked changed even when nothing was removed.
+					currentProject.Changed = true;
+					SelectProject(currentProject.StandardSymbolTree);
+					SetDeletionOfComponentsToMenu(false);
+					drawPanel.Invalidate();
+					m_MainWindow.RefreshView();
+
+				}
+			}
+			catch
+			{
+			}
+
+		}
+		private void MenuItemPaste_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (currentProject != null && currentProject.ReadOnly == false)
+				{
+					XMLInOut xmlio = new XMLInOut(ParentWnd.m_DataBase);
+					List<FTCircuit.ComponentList<SydaRo>> list = xmlio.LoadClipboard(1.0);
+					if (list != null && list.Count > 0)
+					{
+						FTCircuit.ComponentList<SydaRo> newcomps = list[0];
+						try
+						{
+							//throws if the clipboard holds no component
+							SydaRo firstComp = newcomps[0];
+
+							RectangleD dummyRect = FTCircuit.GetRealExtent(newcomps);
+							// Pasted symbols are placed with their top-left corner at (16, 16).
+							PointD dif = new PointD(16 - dummyRect.X, 16 - dummyRect.Y);
+							FTCircuit.MoveObjects(newcomps, dif);
+
+							FTCircuit circ = new FTCircuit(ParentWnd.m_DataBase);
+							circ.Components = newcomps;
+							circ.SetChangedFlag();
+							SelectProject(currentProject.StandardSymbolTree);
+							circ.m_CircuitGrafics.state = SydaRo.ComponentGraphics.State.Selected;
+							currentProject.AddCircuit(circ);
+							SelectedCircuits.Add(circ);
+
+							currentProject.Changed = true;
+							drawPanel.Invalidate();
+							ParentWnd.RefreshView();
+
+
+						}
+						catch
+						{
+						}
+
+					}
+					// Runs even when the clipboard held nothing to paste.
+					SearchDeletedCircuits(currentProject.StandardSymbolTree);
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		private void MenuItemRefreshAppearance_Click(object sender, EventArgs e)
+		{
+			if (currentProject != null)
+			{
+				currentProject.StandardSymbolTree.Expanded = false;
+				currentProject.StandardSymbolTree.RefreshCircuitsAppearance(false);
+			}
+			drawPanel.Invalidate();
+			ParentWnd.RefreshView();
+		}
+
+		private void MenuItemRefreshAppearanceOnly_Click(object sender, EventArgs e)
+		{
+			if (currentProject != null)
+			{
+				if (currentProject.StandardSymbolTreeActive == true)
+				{
+					currentProject.StandardSymbolTree.Expanded = true;
+					currentProject.StandardSymbolTree.RefreshCircuitsAppearance(true);
+				}
+				else
+				{
+					if (currentProject.StandardSymbolTree.SubNodes != null)
+					{
+						foreach (FTTreeNode node in currentProject.StandardSymbolTree.SubNodes)
+						{
+							node.Expanded = true;
+							node.RefreshCircuitsAppearance(true);
+						}
+					}
+				}
+			}
+			drawPanel.Invalidate();
+			ParentWnd.RefreshView();
+		}
+
+		private void Popup_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			SetDeletionOfComponentsToMenu(true);
+			SharedResources.TranslateControls(popup.Items);
+			// Customize loses its trailing dots, while Reload always ends in exactly "...",
+			// whatever the translation supplied.
+			MenuItemCustomize.Text = MenuItemCustomize.Text.TrimEnd(new char[] { '.' });
+			ReloadDataBaseLibFile.Text = ReloadDataBaseLibFile.Text.TrimEnd(new char[] { '.' }) + "...";
+
+		}
+
+		private void popupCopy_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (((ToolStripItem)sender).Tag is FTProject)
+				{
+
+					FTProject project = (FTProject)((ToolStripItem)sender).Tag;
+					if (project.ReadOnly == false)
+					{
+						List<FTCircuit> selected = new List<FTCircuit>();
+						// A snapshot is needed because the loop adds to SelectedCircuits, which
+						// would break enumeration of that list.
+						selected.AddRange(SelectedCircuits);
+
+						SelectProject(project.StandardSymbolTree);
+						foreach (FTCircuit circ in selected)
+						{
+							//Inhalt der Zeichnung wird Liste der Elemente hinzugefügt
+							FTCircuit.ComponentList<SydaRo> newcomps = circ.Clone(true, true, true);
+							FTCircuit newCir = new FTCircuit(ParentWnd.m_DataBase);
+							newCir.Components = newcomps;
+							newCir.description = circ.description;
+							// The extension is dropped, so the copy is registered by its bare name
+							// in the target library.
+							newCir.file_name = Path.GetFileNameWithoutExtension(circ.file_name);
+							// In the standard tree the copy takes the DKI symbol name of a
+							// top-level component as its file name; with several such components
+							// the last one wins.
+							if (currentProject.StandardSymbolTreeActive == true)
+							{
+								foreach (SydaRo comp in newcomps)
+								{
+									if (comp.GroupParent == null)
+									{
+										if (comp.ObjectKind == FTObject.ObjectType.Component || comp.DKIComponent == true)
+										{
+											if (!String.IsNullOrEmpty(comp.DKI.sym_name))
+											{ 
+												newCir.file_name = comp.DKI.sym_name;
+											}
+										}
+									}
+								}
+							}
+							else
+							{
+								if (project.StandardSymbolTree.FileNameAssigned(newCir.file_name, false))
+								{
+									if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#", newCir.file_name), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+									{
+										project.RemoveCircuit(project.StandardSymbolTree.GetCircuitFromFileName(newCir.file_name));
+									}
+									else
+									{
+										newCir = null;
+										// Declining the overwrite ends the whole copy: symbols
+										// already copied stay, and the search and tab switch below
+										// are skipped.
+										return;
+									}
+								}
+							}
+							if (newCir != null)
+							{
+								newCir.m_CircuitGrafics.state = SydaRo.ComponentGraphics.State.Selected;
+								project.AddCircuit(newCir);
+								SelectedCircuits.Add(newCir);
+								project.Changed = true;
+							}
+						}
+					}
+					SearchDeletedCircuits(project.StandardSymbolTree);
+
+					//select the selected project
+					foreach (TabPage tp in tabForms.TabPages)
+					{
+						if (tp.Tag == project)
+						{
+							tabForms.SelectedTab = tp;
+							break;
+						}
+					}
+
+					drawPanel.Invalidate();
+				}
+			}
+			catch
+			{
+			}
+		}
+		private void SetDeletionOfComponentsToMenu(bool update = false)
+		{
+			// With the default false the call does nothing; Popup_Opening passes true to rebuild
+			// the menu just before it shows.
+			if (update == false)
+			{
+				return;
+			}
+
+			if (this.Parent == null)
+			{ 
+				MenuItemFrame.Visible = true;
+				toolStripSeparator38.Visible = true;
+				MenuItemFrame.Checked = TopMost;
+			}
+			else
+			{ 
+				MenuItemFrame.Visible = false;
+				toolStripSeparator38.Visible = false;
+			}
+			MenuItemShowDataBase.Visible = false;
+			MenuItemHideDataBase.Visible = false;
+			MenuItemCustomize.Visible = false;
+			ReloadDataBaseLibFile.Visible = false;
+			this.drawPopup.Visible = false;
+			this.statusPopup.Visible = false;
+			this.toolsPopup.Visible = false;
+
+			try
+			{
+				// Handlers are detached before the items are cleared, because the copy targets are
+				// rebuilt on every opening.
+				foreach (object o in LaunchDataBase.DropDownItems)
+				{
+					((ToolStripMenuItem)o).Click -= new System.EventHandler(this.popupCopy_Click);
+				}
+			}
+			catch
+			{
+			}
+
+			LaunchDataBase.DropDownItems.Clear();
+
+			BehaviorMassiveModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_PIN;
+			BehaviorPushModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_SYMBOL;
+			BehaviorSecureModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_ALL;
+
+			try
+			{
+				if (SelectionHasFocus())
+				{
+					foreach (TabPage tp in tabForms.TabPages)
+					{
+						// Copy targets are the other open projects that are writable.
+						if ((tp.Tag is FTProject) && (((FTProject)tp.Tag).ReadOnly == false) && (tp.Tag != currentProject))
+						{
+							ToolStripMenuItem tsmi = new ToolStripMenuItem();
+							tsmi.Text = Path.GetFileNameWithoutExtension(((FTProject)tp.Tag).StandardSymbolTree.text);
+							tsmi.Tag = (FTProject)tp.Tag;
+							tsmi.Click += new EventHandler(popupCopy_Click);
+							LaunchDataBase.DropDownItems.Add(tsmi);
+						}
+					}
+
+					MenuItemCopy.Enabled = true;
+					if (currentProject != null && currentProject.ReadOnly == false)
+					{
+						MenuItemDelete.Enabled = true;
+					}
+					else
+					{
+						MenuItemDelete.Enabled = false;
+					}
+
+					// Generating a symbol needs exactly one selected symbol in a writable project
+					// with no dki_id_deprecated value.
+					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && currentProject != null && currentProject.ReadOnly == false && String.IsNullOrEmpty(SelectedCircuits[0].dki_id_deprecated));
+
+					if (SelectedCircuits.Count == 1 && currentProject != null && currentProject.StandardSymbolTreeActive && SelectedCircuits[0].dki_id > 0)
+					{
+						DLLibRef1.Enabled = true;
+					}
+					else
+					{
+						DLLibRef1.Enabled = false;
+					}
+
+					MenuItemAssignReferenceID.Enabled = (currentProject == StandardSymbolTree);
+				}
+				else
+				{
+					MenuItemCopy.Enabled = false;
+					MenuItemDelete.Enabled = false;
+					GenerateSymbol.Enabled = false;
+					DLLibRef1.Enabled = false;
+					MenuItemAssignReferenceID.Enabled = false;
+				}
+				if (currentProject != null && currentProject.ReadOnly == false)
+				{
+					XMLInOut xmlio = new XMLInOut(null);
+					MenuItemPaste.Enabled = xmlio.CanLoadClipboard();
+					MenuItemAddExistingSymbolFiles.Enabled = (currentProject != null);
+					FTTreeNode hit = FindHitNode(m_MouseLocationMM, currentProject.StandardSymbolTree);
+					FTTreeNode owner = FindOwnerNode(m_MouseLocationMM, currentProject.StandardSymbolTree);
+					MenuItemCreateFolder.Enabled = (owner != null && currentProject.StandardSymbolTreeActive == false);
+					MenuItemDeleteFolder.Enabled = (hit != null && (hit != currentProject.StandardSymbolTree));
+					MenuItemRenameFolder.Enabled = (hit != null && currentProject.StandardSymbolTreeActive == false);
+
+					DoFolderOperationUIChange(false);
+				}
+				else
+				{
+					MenuItemPaste.Enabled = false;
+					MenuItemAddExistingSymbolFiles.Enabled = false;
+					MenuItemCreateFolder.Enabled = false;
+					MenuItemDeleteFolder.Enabled = false;
+					MenuItemRenameFolder.Enabled = false;
+					try
+					{
+						// In a read-only project the library save items appear only when exactly
+						// Ctrl+Shift is held as the menu opens.
+						DoFolderOperationUIChange((Control.ModifierKeys & (Keys.Control | Keys.Shift)) == (Keys.Control | Keys.Shift));
+					}
+					catch
+					{
+					}
+				}
+				// Without another writable project the copy submenu stays disabled.
+				LaunchDataBase.Enabled = LaunchDataBase.DropDownItems.Count > 0;
+				MenuItemExportAsGrafic.Enabled = CanSaveOnEditMode(true);
+				MenuItemExport.Enabled = CanExport(true);
+				SpeziellEXPORTToolStripMenuItem.Enabled = CanSaveAsProject(true);
+				MenuItemEdit.Enabled = CanDeleteCircuits(true);
+				MenuItemUnlockFile.Enabled = CanUnlockFile(true);
+				MenuItemShowAllSymbols.Checked = ShowAllSymbols != null;
+				MenuItemShowAllSymbols.Enabled = (currentProject == StandardSymbolTree);
+				MenuItemRoundSelectedComponentEndings.Checked = ParentWnd.Options.RoundSelectedComponentEndings;
+
+			}
+			catch
+			{
+
+			}
+		}
+		private void DoFolderOperationUIChange(bool enable)
+		{
+			MenuItemSaveLibrarySymbols.Visible = enable;
+			MenuItemSaveLibraryFolder.Visible = enable;
+			toolStripSeparatorLibrary.Visible = enable;
+		}
+
+		private void tabForms_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			TabPage page = tabForms.SelectedTab;
+			if (page != null && page.Tag is FTProject)
+			{
+				// The indexer throws KeyNotFoundException unless every project tab already has an
+				// entry in autoScrollPosMemory.
+				System.Drawing.Point pt = autoScrollPosMemory[(FTProject)page.Tag];
+				currentProject = (FTProject)page.Tag;
+				SelectedCircuits = SelectionToList(currentProject.StandardSymbolTree);
+				drawPanel.Invalidate();
+				// Update paints the new project right away, before the scroll position is applied.
+				drawPanel.Update();
+				// AutoScrollPosition reads back negative offsets but is set with positive ones, so
+				// the stored value is negated here.
+				drawPanel.AutoScrollPosition = new Point(-pt.X, -pt.Y);
+				// The value is read back and stored because the control may clamp the requested
+				// position to the new content size.
+				autoScrollPosMemory[currentProject] = drawPanel.AutoScrollPosition;
+
+				ParentWnd.RefreshView();
+				SetDeletionOfComponentsToMenu();
+				SetsActiveFileNameInCommandLabel();
+			}
+		}
+		private void MenuItemCreateFolder_Click(object sender, EventArgs e)
+		{
+			if (currentProject.ReadOnly == false)
+			{
+				FTTreeNode parentNode = FindOwnerNode(m_MouseLocationMM, currentProject.StandardSymbolTree);
+				// Without a folder under the mouse the new folder goes into the library root.
+				if (parentNode == null)
+					parentNode = currentProject.StandardSymbolTree;
+
+				if (parentNode != null)
+				{
+					NewFolderDialog NewFolderForm = new NewFolderDialog(null);
+					NewFolderForm.Text = SharedResources.TransProg("~TitleNewFolder");
+					while (true)
+					{
+						DialogResult dr = NewFolderForm.ShowDialog(this);
+						if (dr == DialogResult.OK)
+						{
+							if (dr == DialogResult.OK)
+							{
+								FTTreeNode node = new FTTreeNode(parentNode);
+								string name = NewFolderForm.Value;
+								// An empty or already-used name shows the dialog again; only
+								// Cancel leaves without a folder.
+								if (name.Length > 0)
+								{ 
+									if (!parentNode.NameAllreadyUsed(name, false)) 
+									{
+										node.text = name;
+										if (parentNode.SubNodes == null)
+										{
+											parentNode.SubNodes = new List<FTTreeNode>(1);
+										}
+										parentNode.SubNodes.Add(node);
+										node.Expanded = false;
+										node.Parent.Expanded = false;
+										drawPanel.Invalidate();
+										currentProject.Changed = true;
+										break;
+									}
+								}
+							}
+						}
+						else
+						{
+							break;
+						}
+					}
+				}
+			}
+		}
+
+		private void DeleteFolder_Click(object sender, EventArgs e)
+		{
+			if (currentProject.ReadOnly == false)
+			{
+				FTTreeNode removeNode = FindHitNode(m_MouseLocationMM, currentProject.StandardSymbolTree);
+				if (removeNode != null)
+				{
+					// Confirmation is asked only for folders that hold subfolders or symbols.
+					if ((removeNode.SubNodes != null && removeNode.SubNodes.Count > 0) || (removeNode.Circuits != null && removeNode.Circuits.Count > 0))
+					{
+						if (MessageBox.Show(SharedResources.TransProg("~QuestionRemoveFolderAndContents"), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+						{
+							return;
+						}
+					}
+					// The root has no parent and is never removed here.
+					if (removeNode.Parent != null)
+					{
+						removeNode.Parent.SubNodes.Remove(removeNode);
+						currentProject.Changed = true;
+					}
+					drawPanel.Invalidate();
+				}
+			}
+		}
+		private void RenameFolder(FTTreeNode node)
+		{
+			if (node != null)
+			{
+				NewFolderDialog NewFolderForm = new NewFolderDialog(node.text);
+				NewFolderForm.Text = SharedResources.TransProg("~TitleFolder");
+				while (true)
+				{
+					DialogResult dr = NewFolderForm.ShowDialog(this);
+					if (dr == DialogResult.OK)
+					{
+						{
+							string newname = NewFolderForm.Value;
+							// An unchanged name closes the dialog without changes; an empty or
+							// duplicate one shows it again.
+							if (newname != node.text)
+							{ 
+								if (newname.Length == 0 || (node.Parent != null && node.Parent.NameAllreadyUsed(newname, false)))
+								{
+									continue;
+								}
+								node.text = newname;
+							
+							// The root folder has no parent to check duplicates against; its tab
+							// caption follows the new name.
+							if (node.Parent == null)
+							{
+								foreach (TabPage tp in tabForms.TabPages)
+								{
+									if (tp.Tag != null)
+									{
+										if (tp.Tag is FTProject)
+										{
+											if (((FTProject)tp.Tag).StandardSymbolTree == node)
+											{
+												tp.Text = newname;
+												currentProject.Changed = true;
+												break;
+											}
+										}
+									}
+								}
+							}
+							drawPanel.Invalidate();
+						}
+						}
+						break;
+					}
+					break;
+				}
+			}
+		}
+		private bool SaveProject(FTProject prj)
+		{
+			bool result = false;
+			TabPage watcher = null;
+			try
+			{
+				// Nothing is written for read-only, unchanged or unnamed projects; the result is
+				// then false.
+				if (prj != null && prj.ReadOnly == false && prj.Changed && prj.file_name != null)
+				{
+					foreach (TabPage tp in tabForms.TabPages)
+					{
+						if (tp != null)
+						{
+							FTProject prn = tp.Tag as FTProject;
+							if (prn != null && prn == prj)
+							{
+								watcher = tp;
+								break;
+							}
+						}
+					}
+
+					// The file watcher is paused so the project's own save is not reported as an
+					// outside change; finally turns it back on even if saving throws.
+					if (watcher != null && fwatchers.ContainsKey(watcher))
+					{
+						fwatchers[watcher].EnableRaisingEvents = false;
+					}
+					XMLInOut xmlio = new XMLInOut(m_DataBase);
+					xmlio.m_sApplication = "FluidDraw Professional";
+					xmlio.m_Platform = ParentWnd.m_Platform;
+					WaitingOnTreeGenerationForm waitformform = new WaitingOnTreeGenerationForm(SharedResources.TransProg("~TitleWaitWhileSaving"), null);
+					waitformform.Show(this);
+					try
+					{
+						prj.SaveActiveViewPointAndScrollPos = true;
+						result = xmlio.Save(prj.file_name, prj, m_MainWindow.Options.HandleCreatedComponentIDsForMacros, new WaitingOnTreeGenerationForm.SetProgressBarValueDelegate(waitformform.SetValue));
+						prj.Changed = false;
+					}
+					catch
+					{
+					}
+					waitformform.SetValue(100);
+					waitformform.Close();
+				}
+			}
+			catch
+			{
+			}
+			finally
+			{
+				if (watcher != null && fwatchers.ContainsKey(watcher))
+				{
+					fwatchers[watcher].EnableRaisingEvents = true;
+				}
+			}
+
+			return result;
+		}
+		public void SaveAllProjects()
+		{
+			try
+			{
+				foreach (TabPage tp in tabForms.TabPages)
+				{
+					if ((tp.Tag != null) && (tp.Tag is FTProject))
+					{
+
+						FTProject prj = (FTProject)tp.Tag;
+						SaveProject(prj);
+					}
+				}
+			}
+			catch
+			{
+			}
+
+		}
+		public void CreateLibrarySymbolsBackup(bool webservice_lib)
+		{
+			// Does nothing outside developer mode.
+			if (SharedResources.DeveloperMode)
+			{
+				FTProject webservice = StandardSymbolTree;
+				XMLInOut xmlio = new XMLInOut(m_DataBase);
+				xmlio.m_sApplication = "FluidDraw Professional";
+				xmlio.m_Platform = ParentWnd.m_Platform;
+				WaitingOnTreeGenerationForm waitformform = new WaitingOnTreeGenerationForm(SharedResources.TransProg("~TitleWaitWhileSaving"), null);
+				waitformform.Show(this);
+				try
+				{
+					if (webservice_lib)
+					{
+						foreach (XMLInOut.DkiDbStruct dbs in m_MainWindow.DkiDataBases["ENUS"])
+						{
+							string name;
+							if (!String.IsNullOrEmpty(name = m_MainWindow.DGComponentFileName(dbs.type, true)))
+							{
+								FTCircuit dggi = GetCircuitFromFileName(name);
+								if (dggi != null)
+								{
+									if (!dbs.ObsoleteSymbolBecauseOfReservation)
+									{
+										// Tags are appended to the description: type "v12" with
+										// reservation 4 gives ";DV12;PD4". A description not
+										// starting with ";" is replaced instead of extended.
+										string xx = ";D" + dbs.type.ToUpper() + ";PD" + dbs.reservation;
+										if (!dggi.description.StartsWith(";"))
+										{
+											dggi.description = xx;
+										}
+										else
+										{
+											dggi.description += xx;
+										}
+									}
+								}
+							}
+							if (!String.IsNullOrEmpty(name = m_MainWindow.DGComponentFileName(dbs.type, false)))
+							{
+								FTCircuit dggi = GetCircuitFromFileName(name);
+								if (dggi != null)
+								{
+									if (!dbs.ObsoleteSymbolBecauseOfReservation)
+									{
+										string xx = ";F" + dbs.type.ToUpper() + ";PF" + dbs.reservation;
+										if (!dggi.description.StartsWith(";"))
+										{
+											dggi.description = xx;
+										}
+										else
+										{
+											dggi.description += xx;
+										}
+									}
+								}
+							}
+						}
+						webservice.SaveActiveViewPointAndScrollPos = true;
+						xmlio.Save("f:\\temp\\webservice.lib", webservice, false, new WaitingOnTreeGenerationForm.SetProgressBarValueDelegate(waitformform.SetValue));
+					}
+					else
+					{ 
+						webservice.file_name = Path.Combine(SharedResources.DeveloperFolder, "sym_and_zallevia_lib_folder.prj");
+						m_MainWindow.SaveProject(webservice, true, true);
+						// The file name is reset so the library is not left bound to the developer
+						// folder after this save.
+						webservice.file_name = null;
+					}
+				}
+				catch
+				{
+				}
+				waitformform.SetValue(100);
+				waitformform.Close();
+
+			}
+		}
+		private void MenuItemRenameFolder_Click(object sender, EventArgs e)
+		{
+			if (currentProject.ReadOnly == false)
+			{
+				FTTreeNode node = FindHitNode(m_MouseLocationMM, currentProject.StandardSymbolTree);
+				if (node != null)
+				{
+					RenameFolder(node);
+				}
+			}
+		}
+
+		private void drawPanel_DragEnter(object sender, DragEventArgs e)
+		{
+			if ((currentProject != null) && (currentProject.ReadOnly == false))
+			{
+				// Only file drops are accepted, as a copy; a read-only or missing project leaves
+				// the effect unchanged.
+				if (e.Data.GetDataPresent(DataFormats.FileDrop))
+					e.Effect = DragDropEffects.Copy;
+				else e.Effect = DragDropEffects.None;
+			}
+		}
+	}
+
+}

@@ -1,0 +1,12 @@
+namespace GalriVia
+{
+    /// <summary>
+    /// Pairs two graphic elements with a single shared placement point.
+    /// </summary>
+    public class GraphicsPlacement
+    {
+        public PointD location;
+        public SydaRo.ComponentGraphics._f34fd_ primaryGraphic;
+        public SydaRo.ComponentGraphics._f34fe_ secondaryGraphic;
+    }
+}

@@ -1,0 +1,27 @@
+using ValdeVan.EvviVan.FlexList.Base;
+using GalriVia;
+
+namespace ValdeVan.EvviVan.FlexList.Adapter
+{
+    /// <summary>
+    /// This adds no properties. It only reports the SubComponent object class and otherwise behaves
+    /// as the general component adapter.
+    /// </summary>
+    public class SubComponentToFlexListAdapter : GeneralComponentToFlexListAdapter
+    {
+        #region Class Properties
+
+        public override FlexListObjectClass ObjectClass
+        {
+            get { return ObjectClasses.SubComponent; }
+        }
+
+        #endregion
+
+        #region Constructor
+
+        public SubComponentToFlexListAdapter(FTProject parentProject, FTCircuit parentCircuit, SydaRo component, EvaluationCache cache) : base(parentProject, parentCircuit, component, cache) { }
+
+        #endregion
+    }
+}
