@@ -17,7 +17,7 @@ namespace EvviVan
 		/// </summary>
 		private const GalriVia._f3166_ DefaultObjectTypes = GalriVia._f3166_.MainComponents | GalriVia._f3166_._f10c9_ | GalriVia._f3166_.SubComponents | GalriVia._f3166_.SecondarySymbols | GalriVia._f3166_.CableBundles;
 
-		private _cd5_ mainForm;
+		private MainFrame mainForm;
 		private System.Windows.Forms.ContextMenuStrip contextMenuObject;
 		private System.Windows.Forms.ToolStripMenuItem openToolStripMenuItem;
 		private _c123_ tabControlProjects;
@@ -74,7 +74,7 @@ namespace EvviVan
         private System.Windows.Forms.Button buttonUnpin;
         private System.Windows.Forms.Button buttonClose;
 
-		public _cf1_(_cd5_ mainForm)
+		public _cf1_(MainFrame mainForm)
 		{
             //
             // Erforderlich für die Windows Form-Designerunterstützung
@@ -519,7 +519,7 @@ namespace EvviVan
                     else if (!TopMost || (!Location.Equals(mainForm._f189d_._f2317_) || !Size.Equals(mainForm._f189d_._f2318_)))
                     {
                         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
-                        _cd5_._f1a5f_(this);
+                        MainFrame._f1a5f_(this);
                         Show();
                         Location = GalriVia._c21b_._f3d47_(mainForm._f189d_._f2317_);
                         Size = mainForm._f189d_._f2318_;

@@ -28,7 +28,7 @@ namespace EvviVan
     {
         //Methoden:
         /// <summary>Anzeige und Übergabe der Optionen</summary>
-        public bool _f1ea5_(Form ParentDlg, _c101_._f249e_ _fd23_, ValdeVan.EvviVan.Config.Base.Options.IOption option)
+        public bool _f1ea5_(Form ParentDlg, OptionsDialog.OptionsTab _fd23_, ValdeVan.EvviVan.Config.Base.Options.IOption option)
         {
             // Runs before anything is read or the dialog is shown, so the values captured below
             // reflect its effect.
@@ -76,9 +76,9 @@ namespace EvviVan
                 Options._c1e5_.FrameElectricDesignationText.Visible = true;
             }
 
-            _c101_ optionsDialog = new _c101_(_f1a7c_, new CheckForUpdateDelegate(_f1a4d_), _f1b4e_, _f11d4_, _f1a86_._f1a83_.ToArray(), _fd23_);
-            optionsDialog._f249c_ = _f1e6a_;
-            optionsDialog._f1a75_ = _f1a75_;
+            OptionsDialog optionsDialog = new OptionsDialog(_f1a7c_, new CheckForUpdateDelegate(_f1a4d_), _f1b4e_, _f11d4_, _f1a86_._f1a83_.ToArray(), _fd23_);
+            optionsDialog.LastTabIndex = _f1e6a_;
+            optionsDialog.LockProductSubSet = _f1a75_;
 
             System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.OK;
 

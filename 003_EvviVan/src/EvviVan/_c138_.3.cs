@@ -946,7 +946,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, _c101_._f249e_._e75_, GalriVia.Options._c1e5_.ReferenceFormatString);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.PageReferences, GalriVia.Options._c1e5_.ReferenceFormatString);
             }
             catch
             {
@@ -957,7 +957,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, _c101_._f249e_._e80_, GalriVia.Options._c1e5_.DesignationFormatStringUserDefined);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Designation, GalriVia.Options._c1e5_.DesignationFormatStringUserDefined);
             }
             catch
             {
@@ -966,32 +966,32 @@ namespace EvviVan
 
         private void _f29ec_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, _c101_._f249e_._e73_, GalriVia.Options._c1e5_.LanguageProgram);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Languages, GalriVia.Options._c1e5_.LanguageProgram);
         }
 
         private void _f29ed_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, _c101_._f249e_._e79_, GalriVia.Options._c1e5_.SimIdealLines);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Simulation, GalriVia.Options._c1e5_.SimIdealLines);
         }
 
         private void _f29ee_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, _c101_._f249e_._e7a_, GalriVia.Options._c1e5_.SimGrafcetMode);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Grafcet, GalriVia.Options._c1e5_.SimGrafcetMode);
         }
 
         private void _f29ef_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, _c101_._f249e_._e71_, GalriVia.Options._c1e5_.SaveNewProjectAsSingleFile);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Save, GalriVia.Options._c1e5_.SaveNewProjectAsSingleFile);
         }
 
         private void _f29f0_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, _c101_._f249e_._e7c_, GalriVia.Options._c1e5_.PhysicalEnvironmentAmbientTemp);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.PhysicalEnvironment, GalriVia.Options._c1e5_.PhysicalEnvironmentAmbientTemp);
         }
 
         private void _f29f1_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, _c101_._f249e_._e7d_, GalriVia.Options._c1e5_.PhysicalFluidBulkModSim);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.FluidProperties, GalriVia.Options._c1e5_.PhysicalFluidBulkModSim);
         }
 
         private void _f29f2_(object sender, System.EventArgs e)
@@ -1166,7 +1166,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, _c101_._f249e_._e81_, GalriVia.Options._c1e5_.DrawingLayers);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.DrawingLayers, GalriVia.Options._c1e5_.DrawingLayers);
             }
             catch
             {
@@ -1177,7 +1177,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, _c101_._f249e_._e70_, GalriVia.Options._c1e5_.ShowLineJump);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.General, GalriVia.Options._c1e5_.ShowLineJump);
             }
             catch
             {

@@ -223,7 +223,7 @@ namespace EvviVan {
 		}
 		private void _f2a05_(object sender, EventArgs e) {
 			try {
-				_f23f_._f1ea5_(_f23f_, _c101_._f249e_._e5a_, GalriVia.Options._c1e5_.AutoAttribDisplay);
+				_f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.General, GalriVia.Options._c1e5_.AutoAttribDisplay);
 			} catch {
 			}
 		}
@@ -313,7 +313,7 @@ namespace EvviVan {
 			_f2a6b_.Checked = GalriVia.Options._c1e5_.OptionVerboseOPCNodeIDs.Value;
 		}
 		private void _f2a0c_(object sender, EventArgs e) {
-			_f23f_._f1ea5_(_f23f_, _c101_._f249e_._e7b_, GalriVia.Options._c1e5_.OPCUAServerPort);
+			_f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.DdeConnection, GalriVia.Options._c1e5_.OPCUAServerPort);
 		}
 		private void _f2a0d_(object sender, EventArgs e) {
 			try {

@@ -60,7 +60,7 @@ namespace EvviVan
         private _c9d_._f136b_ selectedTab;
         private FTProject prj;
         private FTCircuit circ;
-        private _cd5_ mainWindow;
+        private MainFrame mainWindow;
         /// <summary>
         /// Contain all tab pages has been removed
         /// </summary>
@@ -108,7 +108,7 @@ namespace EvviVan
         /// <param name="id">Component's ID to be checked</param>
         /// <param name="parent_wnd">Parent window for the dialog</param>
         /// <param name="selected_tab">Display checking tab selecting</param>
-        public _c88_(GalriVia.FTProject project, GalriVia.FTCircuit ref_circ, long id, _cd5_ parent_wnd, _c9d_._f136b_ selected_tab)
+        public _c88_(GalriVia.FTProject project, GalriVia.FTCircuit ref_circ, long id, MainFrame parent_wnd, _c9d_._f136b_ selected_tab)
         {
             InitializeComponent();
 

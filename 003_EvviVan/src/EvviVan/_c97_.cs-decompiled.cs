@@ -22,7 +22,7 @@ namespace EvviVan
 		/// Values are read from objects on load. OK looks each one up again in the circuit by ID
 		/// and skips IDs that are no longer found.
 		/// </summary>
-		public _c97_(_cd5_ parent_wnd, FTCircuit ref_circ, FTObject[] objects)
+		public _c97_(MainFrame parent_wnd, FTCircuit ref_circ, FTObject[] objects)
 		{
 			this.InitializeComponent();
 			GalriVia.SharedResources.TranslateControls(this);
@@ -2293,7 +2293,7 @@ namespace EvviVan
 
 		public static NumberFormatInfo _f125_ = new CultureInfo("en-US", false).NumberFormat;
 
-		private readonly _cd5_ parentWindow;
+		private readonly MainFrame parentWindow;
 
 		private FTCircuit circ;
 

@@ -25,7 +25,7 @@ namespace EvviVan
         private const int _f1176_ = 128;
         private const int _f1177_ = 64;
         private const int _f1178_ = 48;
-        private _cd5_ _f1179_;
+        private MainFrame _f1179_;
         public GalriVia.FTProject StandardSymbolTree;
         public GalriVia.FTProject FullSymbolTree;
         private GalriVia.FTProject _f117b_;
@@ -119,7 +119,7 @@ namespace EvviVan
                 return _f1329_.Focused;
             }
         }
-        private _cd5_ ParentWnd { get { return _f1179_; } }
+        private MainFrame ParentWnd { get { return _f1179_; } }
 
         private GalriVia.SydaRo.ComponentGraphics.State Selected { get { return GalriVia.SydaRo.ComponentGraphics.State.Selected; } }
         private GalriVia.SydaRo.ComponentGraphics.State _f1172_ { get { return GalriVia.SydaRo.ComponentGraphics.State._f1172_; } }
@@ -600,7 +600,7 @@ namespace EvviVan
         private HashSet<String> _f126f_ = new HashSet<String>();
         private GalriVia._c24b_ _f12ec_ = new GalriVia._c24b_();
 
-        public _c98_(_cd5_ parent, Dictionary<String, GalriVia._c20a_> specs)
+        public _c98_(MainFrame parent, Dictionary<String, GalriVia._c20a_> specs)
         {
             _f15_();
 
@@ -771,7 +771,7 @@ namespace EvviVan
             {
                 try 
 	            {
-                    string fn = _cd5_._f182e_;
+                    string fn = MainFrame._f182e_;
                     if (!first_attempt || String.IsNullOrEmpty(fn) || !File.Exists(fn))
                     {
                         fn = Path.Combine(GalriVia.SharedResources.inst_path, "sym\\sym_fs.lib");

@@ -33,7 +33,7 @@ namespace EvviVan {
         /// the dialog opens with _f224c_._e5a_.
         /// </summary>
         public int _f224a_;
-        private _cd5_._ceb_ options;
+        private MainFrame._ceb_ options;
 
         private GalriVia.AdoDb._s12_[] dataLanguages;
         private GalriVia.AdoDb._s12_[] programLanguages;
@@ -48,7 +48,7 @@ namespace EvviVan {
         /// </summary>
         private bool folderWarningShown;
 
-        private _cd5_.CheckForUpdateDelegate checkForUpdate;
+        private MainFrame.CheckForUpdateDelegate checkForUpdate;
 
         private _f224c_ selectedTab;
 
@@ -74,7 +74,7 @@ namespace EvviVan {
         /// <summary>
         /// Stores the arguments for Load; the controls are filled in Load, not here.
         /// </summary>
-        public _cf5_(_cd5_._ceb_ opts, _cd5_.CheckForUpdateDelegate ftupd,
+        public _cf5_(MainFrame._ceb_ opts, MainFrame.CheckForUpdateDelegate ftupd,
             GalriVia.AdoDb._s12_[] plangs, GalriVia.AdoDb._s12_[] dlangs, string[] trans_files, _f224c_ selected_tab) {
             InitializeComponent();
 
@@ -1126,11 +1126,11 @@ namespace EvviVan {
         }
 
         /// <summary>
-        /// Defaults come from a new _cd5_._ceb_. Only the five list and table sizes are reset, and
+        /// Defaults come from a new MainFrame._ceb_. Only the five list and table sizes are reset, and
         /// a default outside 4..48 leaves that box unchanged.
         /// </summary>
         private void ButtonResetTextSizes_Click(object sender, EventArgs e) {
-            _cd5_._ceb_ opts = new _cd5_._ceb_();
+            MainFrame._ceb_ opts = new MainFrame._ceb_();
             try { this.numericPartsList.Value = (int)Math.Round(opts._f20b7_); }
             catch { }
             try { this.numericTerminalDiagram.Value = (int)Math.Round(opts._f20b8_); }

@@ -1,0 +1,283 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Windows.Forms;
+using GalriVia;
+
+namespace EvviVan
+{
+    /// <summary>
+    /// The main window's state, start and the members its other parts call (new: the fragments
+    /// MainFrame.cs, .2, .3 and MainFrame_UI.cs use them and nothing defined them).
+    /// </summary>
+    public partial class MainFrame : Form
+    {
+        /// <summary>
+        /// Asks the update server for a newer release. download fetches the installer, install
+        /// runs it when the main window closes. Returns whether an update is available.
+        /// </summary>
+        public delegate bool CheckForUpdateDelegate(bool download, bool install, out bool update_available, out bool connection_error);
+
+        public static string AppName = "FluidDraw Professional";
+        /// <summary>Registry key of the program (HKEY_CURRENT_USER).</summary>
+        public static string _f2b30_ = @"Software\Zallevia\FluidDrawP6";
+        public static string RegKeyOptions = _f2b30_ + @"\Options";
+        public static string RegKeyCompLib = _f2b30_ + @"\ComponentLibrary";
+        /// <summary>msiexec arguments of an update; {0} is the downloaded package.</summary>
+        const string CallMSIUpdate = "/i \"{0}\" /passive";
+        /// <summary>Setting (FluidDrawP6.exe.config, appSettings) naming the update server.</summary>
+        const string UpdateServerSetting = "UpdateServer";
+        const string DefaultUpdateServer = "http://127.0.0.1:8765/";
+
+        /// <summary>The options.</summary>
+        public _cf7_ _f1a7c_;
+        /// <summary>The symbol library window.</summary>
+        public _c98_ _f14c0_;
+        /// <summary>The open circuit views and the active one.</summary>
+        public List<_c93_> _f1a16_ = new List<_c93_>();
+        public _c93_ _f1a9b_;
+        /// <summary>The open projects.</summary>
+        public List<FTProject> Projects = new List<FTProject>();
+        /// <summary>The knowledge base the library window and the dialogs share.</summary>
+        public FTKB _f11bc_;
+        /// <summary>Folder of the user's settings files.</summary>
+        public string _f1a04_;
+        /// <summary>Product catalogues already read, by catalogue language.</summary>
+        public Dictionary<string, List<XMLInOut.DkiDbStruct>> _f2265_ = new Dictionary<string, List<XMLInOut.DkiDbStruct>>();
+        /// <summary>Part numbers already fetched online, by ident code(s).</summary>
+        Dictionary<string, string> IdentCode2PartNUmber = new Dictionary<string, string>();
+
+        /// <summary>The update check.</summary>
+        UpdateCheck _f1a47_;
+        /// <summary>Closing without saving state (set when the start is aborted).</summary>
+        bool _f1a78_;
+        /// <summary>Run the downloaded update when the window closes.</summary>
+        bool _f1a79_;
+        /// <summary>Start the program again when the window closes.</summary>
+        bool _f1a7a_;
+        /// <summary>Tab of the options dialog shown last; the product subset is locked.</summary>
+        int _f1e6a_;
+        bool _f1a75_;
+        /// <summary>Widths of the library window and of the object browser.</summary>
+        int _f1b3c_, _f1b3d_;
+
+        public MainFrame()
+        {
+            InitializeComponent();
+            _f1a04_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zallevia", "FluidDrawP6");
+            Directory.CreateDirectory(_f1a04_);
+            _f1a7c_ = new _cf7_(null, RegKeyOptions, false);
+            _f1b3c_ = _f1a7c_._f22fd_;
+            _f1b3d_ = _f1a7c_._f22fe_;
+            _f220e_.Checked = _f1a7c_._f22ff_ == 1;
+            _f2241_.Checked = _f1a7c_._f22ff_ == 2;
+            _f220d_.Checked = _f1a7c_._f2300_ == 1;
+            _f2242_.Checked = _f1a7c_._f2300_ == 2;
+            if (_f1a7c_._f22dd_.Width > 200 && _f1a7c_._f22dd_.Height > 200)
+            {
+                StartPosition = FormStartPosition.Manual;
+                Location = _f1a7c_._f22dc_;
+                Size = _f1a7c_._f22dd_;
+            }
+            if (_f1a7c_._f22de_) WindowState = FormWindowState.Maximized;
+            _f1eb6_();
+
+            string server = ConfigurationManager.AppSettings[UpdateServerSetting];
+            _f1a47_ = new UpdateCheck(string.IsNullOrEmpty(server) ? DefaultUpdateServer : server, "FluidDrawP6", Application.ProductVersion);
+
+            _f14c0_ = new _c98_(this, new Dictionary<string, _c20a_>());
+            _f14c0_.MdiParent = this;
+            FormClosed += new FormClosedEventHandler(_f1eb7_);
+            Load += new EventHandler(MainFrame_Load);
+        }
+
+        private void MainFrame_Load(object sender, EventArgs e)
+        {
+            _f14c0_.Show();
+            _f1a0c_();
+            if (_f1a7c_._f22e0_ > 0)
+            {
+                bool update_available, connection_error;
+                if (_f1a4d_(false, false, out update_available, out connection_error) && _f1a7c_._f22e0_ > 1)
+                {
+                    _f1a4d_(true, true, out update_available, out connection_error);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The subscription expiry warning: shown while fewer than 30 days of the licensed
+        /// subscription remain. Abort (expired, renewal declined) ends the program unsaved.
+        /// </summary>
+        void _f1a0c_()
+        {
+            DateTime? end = SharedResources.SubscriptionEnd;
+            if (end == null)
+            {
+                return;
+            }
+            int days = (int)Math.Floor((end.Value.Date - DateTime.Today).TotalDays);
+            if (days >= 30)
+            {
+                return;
+            }
+            using (License_swd dlg = new License_swd(this, days))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.Abort)
+                {
+                    _f1a78_ = true;
+                    Close();
+                }
+            }
+        }
+
+        /// <summary>The check the options dialog and the licence dialog start.</summary>
+        bool _f1a4d_(bool download, bool install, out bool update_available, out bool connection_error)
+        {
+            update_available = _f1a47_.Check(out connection_error);
+            if (update_available && download)
+            {
+                if (!_f1a47_.Download())
+                {
+                    connection_error = true;
+                    return false;
+                }
+                if (install)
+                {
+                    _f1a79_ = true;
+                }
+            }
+            return update_available;
+        }
+
+        /// <summary>Checks for an update and, when the user agrees, installs it on closing.</summary>
+        public void CheckForUpdates()
+        {
+            bool update_available, connection_error;
+            if (_f1a4d_(false, false, out update_available, out connection_error))
+            {
+                if (MessageBox.Show(this, SharedResources.TransProg("~MessageNewUpdateAvailable"), AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    _f1a4d_(true, true, out update_available, out connection_error);
+                }
+            }
+            else
+            {
+                MessageBox.Show(this, SharedResources.TransProg(connection_error ? "~MessageNoInternetConnectionAvailable" : "~MessageNoUpdateAvailable"), AppName, MessageBoxButtons.OK, connection_error ? MessageBoxIcon.Warning : MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>Asks to start the program again when the window closes.</summary>
+        public void RequestRestart()
+        {
+            _f1a7a_ = true;
+        }
+
+        /// <summary>The project a circuit belongs to (null for a single circuit file).</summary>
+        public FTProject _f142d_(FTCircuit circuit)
+        {
+            foreach (FTProject project in Projects)
+            {
+                if (project != null && project._f431b_().Contains(circuit))
+                {
+                    return project;
+                }
+            }
+            return null;
+        }
+
+        FTProject GetProject(FTCircuit circuit)
+        {
+            return _f142d_(circuit);
+        }
+
+        /// <summary>Redraws every view that shows circ; update_now paints them at once.</summary>
+        public void InvalidateAllViews(FTCircuit circ, bool update_now)
+        {
+            foreach (_c93_ view in _f1a16_)
+            {
+                if (view._fd9c_ == circ)
+                {
+                    view.Invalidate(true);
+                    if (update_now) view.Update();
+                }
+            }
+        }
+
+        /// <summary>Opens the circuit, page and project properties on the given tab.</summary>
+        public DialogResult OpenCircuitProps(FTCircuit circ, _c138_._f14e3_ tab, string selected_attrib = null, _c93_ view = null)
+        {
+            using (_c138_ dlg = new _c138_(circ, null, _f142d_(circ), _f11bc_, this, tab, selected_attrib, _f11d4_, _f1a86_._f1a83_.ToArray(), null))
+            {
+                DialogResult result = dlg.ShowDialog(view != null ? (IWin32Window)view : this);
+                if (result == DialogResult.OK)
+                {
+                    InvalidateAllViews(circ, false);
+                }
+                return result;
+            }
+        }
+
+        /// <summary>The folder of a folder option as compared and stored (full path, no trailing separator).</summary>
+        string _f1cb6_(string folder)
+        {
+            if (string.IsNullOrEmpty(folder)) return string.Empty;
+            try
+            {
+                return Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).ToUpperInvariant();
+            }
+            catch (Exception)
+            {
+                return folder.ToUpperInvariant();
+            }
+        }
+
+        /// <summary>Opens the options dialog (menu Extras, Options).</summary>
+        private void _f1ea6_(object sender, EventArgs e)
+        {
+            _f1ea5_(this, OptionsDialog.OptionsTab.LastSelected, null);
+        }
+
+        /// <summary>Asks for an ident code and shows its part number from the online service.</summary>
+        private void _f1ede_(object sender, EventArgs e)
+        {
+            using (Form dlg = new Form())
+            {
+                TextBox code1 = new TextBox { Dock = DockStyle.Top };
+                TextBox code2 = new TextBox { Dock = DockStyle.Top };
+                Button ok = new Button { Text = SharedResources.TransProg("~ButtonOK"), DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                dlg.Text = AppName;
+                dlg.ClientSize = new System.Drawing.Size(320, 80);
+                dlg.FormBorderStyle = FormBorderStyle.FixedDialog;
+                dlg.Controls.Add(code2);
+                dlg.Controls.Add(code1);
+                dlg.Controls.Add(ok);
+                dlg.AcceptButton = ok;
+                if (dlg.ShowDialog(this) != DialogResult.OK) return;
+                string message;
+                string part_number = IdentCode2PartNUmberWebServicesOline(code1.Text, code2.Text, out message);
+                if (!string.IsNullOrEmpty(part_number))
+                {
+                    MessageBox.Show(this, part_number, AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else if (!string.IsNullOrEmpty(message))
+                {
+                    MessageBox.Show(this, SharedResources.TransProg(message), AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+        }
+
+        /// <summary>Progress of a long load, shown in the status bar (Program._fc11_).</summary>
+        public void SetProgressValue(int val)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<int>(SetProgressValue), val);
+                return;
+            }
+            toolStripProgressBar1.Value = Math.Max(toolStripProgressBar1.Minimum, Math.Min(toolStripProgressBar1.Maximum, val));
+            toolStripProgressBar1.Visible = val > 0 && val < toolStripProgressBar1.Maximum;
+        }
+    }
+}
