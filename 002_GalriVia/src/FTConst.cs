@@ -1,0 +1,58 @@
+using System;
+
+namespace GalriVia
+{
+    /// <summary>
+    /// Constants of the program: attribute ids, placeholder variable names, product settings.
+    /// </summary>
+    public static partial class FTConst
+    {
+        // attribute ids
+        public const string _f3dac_ = "Designation";
+        public const string _f3dbb_ = "Name";
+        public const string _f3dbd_ = "PotID";
+        public const string _f3d80_ = "NUM";
+        // reference suffixes appended to a designation
+        public const string _f3dad_ = "." + _f3dac_;
+        public const string _f3db0_ = ".Location";
+        public const string _f3db2_ = ".FullLocation";
+
+        // predefined placeholder variables of a page (see SharedResources.frame_variables)
+        public const string _f3ddc_ = "%PageNumber";
+        public const string _f3ddd_ = "%DKIDescription";
+        public const string _f3dde_ = "%TitleCircuit";
+        public const string _f3ddf_ = "%TitleLocation";
+        public const string _f3de0_ = "%TitleInstallation";
+        public const string _f3de1_ = "%FileDateAndTime";
+        public const string _f3de2_ = "%LabelFileName";
+        public const string _f3de3_ = "%FullFilePath";
+        public const string _f3de4_ = "%FullProjectPath";
+        public const string _f3de5_ = "%FileDate";
+        public const string _f3de6_ = "%FileTime";
+        public const string _f3de7_ = "%TotalPages";
+        // "%" + "Parent" x n + "Description" for the n-th folder above a page
+        public const string _f3de8_ = "%ParentDescription";
+        public const string _f3de9_ = "%ProjectDescription";
+        public const string _f3dea_ = "%LabelUserName";
+
+        // project tree folder that collects the objects still to be placed
+        public const string _ObjectsToBePlaced = "ObjectsToBePlaced";
+
+        // translation file: table name and the column of the default language
+        public const string _f3d7b_ = "Translation";
+        public const string _f3d7c_ = "Default";
+
+        // product
+        public const string _f3dc1_ = "FluidDrawP6";
+        public const string _f3dc0_ = "6";
+        public const string _f3dc2_ = "";
+        public const string _f3dc8_ = "credentials.dat";
+        // the licence check is always on
+        public const bool _f3dc9_ = false;
+        // optional product features, off by default
+        public const bool _f3dc3_ = false;
+        public const bool _f3dc4_ = false;
+        public const bool _f3dc5_ = false;
+        public const bool _f3dc6_ = false;
+    }
+}
