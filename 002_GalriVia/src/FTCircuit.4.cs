@@ -4,16 +4,16 @@ using System.Windows.Forms;
 
 namespace GalriVia {
     public partial class FTCircuit {		//Class used for the whole Schematic
-        public FTCircuitList<SydaRo> Clone(bool copy_primitives, bool match_nested_circuits_for_folders, bool allow_nested_selection) {
+        public FTCircuit._c158_<SydaRo> Clone(bool copy_primitives, bool match_nested_circuits_for_folders, bool allow_nested_selection) {
             allow_nested_selection = true;
-            FTCircuitList<SydaRo> components = null;
+            FTCircuit._c158_<SydaRo> components = null;
             //
             List<FTConnector> __connectors = new List<FTConnector>();
             lock (this) {
                 //
                 // Answer
                 //
-                components = new FTCircuitList<SydaRo>(this.Components.Count, this.Components.Zoom);
+                components = new FTCircuit._c158_<SydaRo>(this.Components.Count, this.Components._fdee_);
                 components.LinkedComponents = new List<long>(this.Components.LinkedComponents);
                 //
                 // old object id --> new object
@@ -166,7 +166,7 @@ namespace GalriVia {
                     if (component.Table != null) {
                         // Table, table_parent and symbol_attributes are rebuilt the same way:
                         // entries whose _TempObject_ is null are dropped without notice.
-                        FTCircuitList<SydaRo> _tables = new FTCircuitList<SydaRo>(component.Table.Count, this._fdee_);
+                        FTCircuit._c158_<SydaRo> _tables = new FTCircuit._c158_<SydaRo>(component.Table.Count, this._fdee_);
                         foreach (SydaRo n in component.Table) {
                             if (n._TempObject_ != null) {
                                 _tables.Add((SydaRo)n._TempObject_);
@@ -176,7 +176,7 @@ namespace GalriVia {
                     }
                     //
                     if (component.table_parent != null) {
-                        FTCircuitList<SydaRo> _parent_tables = new FTCircuitList<SydaRo>(component.table_parent.Count, this._fdee_);
+                        FTCircuit._c158_<SydaRo> _parent_tables = new FTCircuit._c158_<SydaRo>(component.table_parent.Count, this._fdee_);
                         foreach (SydaRo n in component.table_parent) {
                             if (n._TempObject_ != null) {
                                 _parent_tables.Add((SydaRo)n._TempObject_);
@@ -211,7 +211,7 @@ namespace GalriVia {
                     }
                     //
                     if (component.symbol_attributes != null) {
-                        FTCircuitList<SydaRo> _symbols = new FTCircuitList<SydaRo>(component.symbol_attributes.Count, this._fdee_);
+                        FTCircuit._c158_<SydaRo> _symbols = new FTCircuit._c158_<SydaRo>(component.symbol_attributes.Count, this._fdee_);
                         foreach (SydaRo n in component.symbol_attributes) {
                             if (n._TempObject_ != null) {
                                 _symbols.Add((SydaRo)n._TempObject_);
@@ -723,10 +723,10 @@ namespace GalriVia {
         /// </summary>
         /// <param name="max">A limit to the number of elements which will be returned. Passing a value of -1 will return all the elements which qualify.</param>
         /// <returns></returns>
-        public FTCircuitList<SydaRo> GetAllVisibleComponents(int max) {
+        public FTCircuit._c158_<SydaRo> GetAllVisibleComponents(int max) {
             //
             try {
-                FTCircuitList<SydaRo> components = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_); //Answer
+                FTCircuit._c158_<SydaRo> components = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_); //Answer
                 foreach (SydaRo p in this.Components) {
                     if (p.GraphProps.visible == true) {
                         int k = p.GraphProps.layer;
@@ -748,14 +748,14 @@ namespace GalriVia {
                 return components;
             } catch { }
             // On any exception the partial result is discarded and an empty list is returned.
-            return new FTCircuitList<SydaRo>();
+            return new FTCircuit._c158_<SydaRo>();
         }
 
         /// <summary>
         /// Returns a list of the visible components that lie on visible drawing layers.
         /// </summary>
         /// <returns></returns>
-        public FTCircuitList<SydaRo> GetAllVisibleComponents() {
+        public FTCircuit._c158_<SydaRo> GetAllVisibleComponents() {
             return GetAllVisibleComponents(-1);
         }
 
@@ -798,9 +798,9 @@ namespace GalriVia {
         /// Returns the selected components. As a default function, this returns all the selected components. however. an overload of the function provides a maximum count parameter. 
         /// </summary>
         /// <returns>A list of the selected components</returns>
-        public FTCircuitList<SydaRo> GetAllSelectedComponents(int max) {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedComponents(int max) {
             //
-            FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+            FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             foreach (SydaRo p in this.Components) {
                 //
                 if (p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
@@ -843,7 +843,7 @@ namespace GalriVia {
         /// Returns the selected components. As a default function, this returns all the selected components. however. an overload of the function provides a maximum count parameter. 
         /// </summary>
         /// <returns>A list of the selected components</returns>
-        public FTCircuitList<SydaRo> GetAllSelectedComponents() {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedComponents() {
             //
             return GetAllSelectedComponents(-1);
             //
@@ -854,9 +854,9 @@ namespace GalriVia {
         /// </summary>
         /// <param name="max">A maximum count parameter</param>
         /// <returns>A list of the selected components</returns>
-        public FTCircuitList<SydaRo> GetAllSelectedComponentsSkipNested(int max) {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedComponentsSkipNested(int max) {
             //
-            FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+            FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             foreach (SydaRo p in this.Components) {
                 //
                 if (p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected && p._Skippable == false && p._PartOfCable == false) {
@@ -878,7 +878,7 @@ namespace GalriVia {
         /// Returns the selected components. In this overload, selected element will be filterd so that nested attribute elements are NOT returned.
         /// </summary>
         /// <returns>A list of the selected components</returns>
-        public FTCircuitList<SydaRo> GetAllSelectedComponentsSkipNested() {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedComponentsSkipNested() {
             //
             return GetAllSelectedComponentsSkipNested(-1);
             //
@@ -889,9 +889,9 @@ namespace GalriVia {
         /// </summary>
         /// <param name="max">A maximum count parameter</param>
         /// <returns>A list of the selected table parents</returns>
-        public FTCircuitList<SydaRo> GetAllSelectedComponentsSkipNestedGroupTables(int max) {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedComponentsSkipNestedGroupTables(int max) {
             //
-            FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+            FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             //
             foreach (SydaRo p in this.Components) {
                 //
@@ -914,7 +914,7 @@ namespace GalriVia {
         /// Returns the selected top level table parents that hold at least one table.
         /// </summary>
         /// <returns>A list of the selected table parents</returns>
-        public FTCircuitList<SydaRo> GetAllSelectedComponentsSkipNestedGroupTables() {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedComponentsSkipNestedGroupTables() {
             //
             return GetAllSelectedComponentsSkipNestedGroupTables(-1);
             //
@@ -925,9 +925,9 @@ namespace GalriVia {
         /// </summary>
         /// <param name="max">A maximum count parameter</param>
         /// <returns>A list of the selected components</returns>
-        public FTCircuitList<SydaRo> GetAllSelectedComponentsTable(int max) {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedComponentsTable(int max) {
             //
-            FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+            FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             foreach (SydaRo p in this.Components) {
                 //
                 if (p._Type == FTObject.ObjectType.TableFrame && p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
@@ -949,7 +949,7 @@ namespace GalriVia {
         /// Returns the selected table frames.
         /// </summary>
         /// <returns>A list of the selected components</returns>
-        public FTCircuitList<SydaRo> GetAllSelectedComponentsTable() {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedComponentsTable() {
             //
             return GetAllSelectedComponentsTable(-1);
             //
@@ -979,9 +979,9 @@ namespace GalriVia {
         /// </summary>
         /// <param name="max">A maximum count parameter. -1 will return all</param>
         /// <returns>A list of the special text_boxes</returns>
-        public FTCircuitList<SydaRo> GetAllSelectedTextBoxes(int max, bool only_if_owner_is_not_selected) {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedTextBoxes(int max, bool only_if_owner_is_not_selected) {
             //
-            FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+            FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             //
             foreach (SydaRo p in this.Components) {
                 //
@@ -1041,10 +1041,10 @@ namespace GalriVia {
         /// Returns every selected top-level component, not only tables. Returns null instead of an
         /// empty list if an exception occurs.
         /// </summary>
-        public FTCircuitList<SydaRo> GetAllSelectedTablesWithoutParents(int max) {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedTablesWithoutParents(int max) {
             //
             try {
-                FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+                FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
                 foreach (SydaRo p in this.Components) {
                     //
                     if (p.GroupParent == null && p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
@@ -1061,7 +1061,7 @@ namespace GalriVia {
             return null;
         }
 
-        public FTCircuitList<SydaRo> GetAllSelectedTablesWithoutParents() {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedTablesWithoutParents() {
             return GetAllSelectedTablesWithoutParents(-1);
         }
 
@@ -1097,8 +1097,8 @@ namespace GalriVia {
         /// owned by a connector is returned only when both the connector and its component are
         /// unselected.
         /// </summary>
-        public FTCircuitList<SydaRo> GetAllSelectedUnselectedParentsSkipNested(int max) {
-            FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+        public FTCircuit._c158_<SydaRo> GetAllSelectedUnselectedParentsSkipNested(int max) {
+            FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             foreach (SydaRo p in this.Components) {
                 try {
                     if (p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected && p._Skippable == false) {
@@ -1141,8 +1141,8 @@ namespace GalriVia {
         /// Same rule as the skip-nested query, but skippable components are kept and a connector
         /// without a component leads to exclusion.
         /// </summary>
-        public FTCircuitList<SydaRo> GetAllSelectedTablesUnselectedParents(int max) {
-            FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+        public FTCircuit._c158_<SydaRo> GetAllSelectedTablesUnselectedParents(int max) {
+            FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             foreach (SydaRo p in this.Components) {
                 bool inc = false;
                 //
@@ -1182,8 +1182,8 @@ namespace GalriVia {
             return ret;
         }
 
-        public FTCircuitList<SydaRo> GetAllSelectedTableParentsUnselectedParents(int max) {
-            FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+        public FTCircuit._c158_<SydaRo> GetAllSelectedTableParentsUnselectedParents(int max) {
+            FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             foreach (SydaRo p in this.Components) {
                 bool inc = false;
                 //
@@ -1225,10 +1225,10 @@ namespace GalriVia {
             return ret;
         }
 
-        public FTCircuitList<SydaRo> GetAllSelectedTableParentsWithoutParents(int max) {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedTableParentsWithoutParents(int max) {
             //
             try {
-                FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+                FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
                 foreach (SydaRo p in this.Components) {
                     // Only unowned, top-level, clonable, selected components that are not tables
                     // qualify. An exception yields an empty list.
@@ -1243,12 +1243,12 @@ namespace GalriVia {
                 }
                 return ret;
             } catch { }
-            return new FTCircuitList<SydaRo>(1, this._fdee_);
+            return new FTCircuit._c158_<SydaRo>(1, this._fdee_);
         }
 
 
-        public FTCircuitList<SydaRo> GetAllSelectedParentsIncludeTables(int max) {
-            FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+        public FTCircuit._c158_<SydaRo> GetAllSelectedParentsIncludeTables(int max) {
+            FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             foreach (SydaRo p in this.Components) {
                 // Tables qualify even when they have an owner. All other components must be
                 // unowned.
@@ -1266,12 +1266,12 @@ namespace GalriVia {
             return ret;
         }
 
-        public FTCircuitList<SydaRo> GetAllSelectedParentsIncludeTables() {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedParentsIncludeTables() {
             return GetAllSelectedParentsIncludeTables(-1);
         }
 
-        public FTCircuitList<SydaRo> GetAllSelectedClonableParents(int max) {
-            FTCircuitList<SydaRo> ret = new FTCircuitList<SydaRo>(this.Components.Count, this._fdee_);
+        public FTCircuit._c158_<SydaRo> GetAllSelectedClonableParents(int max) {
+            FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             foreach (SydaRo p in this.Components) {
                 // Ownership is not checked here, only clonability, top level and selection.
                 if (!p._NonClonable && p.GroupParent == null && p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
@@ -1286,7 +1286,7 @@ namespace GalriVia {
             return ret;
         }
 
-        public FTCircuitList<SydaRo> GetAllSelectedClonableParents() {
+        public FTCircuit._c158_<SydaRo> GetAllSelectedClonableParents() {
             return GetAllSelectedClonableParents(-1);
         }
     }               //Class used for the whole Schematic

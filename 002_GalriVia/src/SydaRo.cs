@@ -320,7 +320,7 @@ namespace GalriVia
         }
         public long label_index = -1;
 
-        public DetailedDesignation detailed_designation = new DetailedDesignation();
+        public DetailedDesignation detailed_designation { get { return _f3302_; } set { _f3302_ = value; } }
 
         public DesignationPos designation_pos = DesignationPos.NW;
 

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace GalriVia
+{
+    /// <summary>
+    /// A line (wire, pipe) drawn from a connector to the connector it is joined to. Its points
+    /// are relative to the origin of the connector that holds it.
+    /// </summary>
+    public partial class FTLine : FTObject
+    {
+        /// <summary>
+        /// Graphics of a line: its points and how it is drawn.
+        /// </summary>
+        public class LineGraphics
+        {
+            // points relative to the holding connector's origin
+            public List<PointD> point;
+            // drawn straight from connector to connector (no points of its own)
+            public bool _f334a_;
+            // drawn from the far end (the joined connector) to the holding connector
+            public bool _f3344_;
+            public Color color = Color.Black;
+            public double thickness = -1.0;
+            public LineStyle style = LineStyle.STY_STDLINE;
+            public bool visible = true;
+
+            public LineGraphics Clone()
+            {
+                LineGraphics g = (LineGraphics)MemberwiseClone();
+                if (point != null)
+                    g.point = new List<PointD>(point);
+                return g;
+            }
+        }
+
+        /// <summary>
+        /// Wire data of a line: the direction it runs in a cable.
+        /// </summary>
+        public class _c1c0_
+        {
+            // the wire runs from the joined connector to the holding connector
+            public bool _f276c_;
+
+            public void Reverse()
+            {
+                _f276c_ = !_f276c_;
+            }
+
+            public _c1c0_ Clone()
+            {
+                return (_c1c0_)MemberwiseClone();
+            }
+        }
+
+        public LineGraphics GraphProps = new LineGraphics();
+        public _c1c0_ Wire = new _c1c0_();
+        // the connector holding the line
+        public FTConnector connector;
+        public SydaRo._c1ba_ DKI;
+        // the direction is read from GraphProps._f3344_ instead of Wire._f276c_
+        public bool _f3329_;
+        // the designation is kept as it is when lines are copied (not renumbered)
+        public bool _f2e24_;
+        // texts shown at the start (_f32fe_, _f32ff_) and at the end (_f3300_, _f3301_) of the line
+        public string _f32fe_;
+        public string _f32ff_;
+        public string _f3300_;
+        public string _f3301_;
+
+        public FTLine()
+        {
+            _f33b4_ = ObjectType.Line;
+        }
+
+        public string designation
+        {
+            get { return _f32fb_; }
+            set { _f32fb_ = value; }
+        }
+
+        // the points of the line on the page, from the holding connector to the joined one
+        public List<PointD> _f3366_()
+        {
+            List<PointD> result = new List<PointD>();
+            if (connector == null)
+                return result;
+            PointD o = connector.Origin;
+            if (GraphProps._f334a_ || GraphProps.point == null || GraphProps.point.Count == 0)
+            {
+                result.Add(connector.Center);
+                if (connector.connection != null)
+                    result.Add(connector.connection.Center);
+                return result;
+            }
+            foreach (PointD p in GraphProps.point)
+                result.Add(new PointD(p.X + o.X, p.Y + o.Y));
+            return result;
+        }
+
+        // number of points of the line on the page
+        public int _f3365_
+        {
+            get { return _f3366_().Count; }
+        }
+
+        // the segment that ends at point index (from point index - 1), on the page
+        public _s1e_ _f3370_(int index)
+        {
+            List<PointD> points = _f3366_();
+            if (index < 1 || index >= points.Count)
+                throw new ArgumentOutOfRangeException("index");
+            return new _s1e_(points[index - 1], points[index]);
+        }
+
+        public void _f3374_(double scale)
+        {
+            _f3374_(scale, scale);
+        }
+
+        public void _f3374_(double sx, double sy)
+        {
+            if (GraphProps.point == null)
+                return;
+            for (int i = 0; i < GraphProps.point.Count; i++)
+                GraphProps.point[i] = new PointD(GraphProps.point[i].X * sx, GraphProps.point[i].Y * sy);
+        }
+
+        /// <summary>
+        /// A copy of the line with its own points and wire data; it is not attached to a
+        /// connector. The copy and the original are linked through _TempObject_.
+        /// </summary>
+        public FTLine Clone(bool new_id, bool copy_designation, bool copy_catalogue_data)
+        {
+            FTLine l = (FTLine)MemberwiseClone();
+            l._f33c2_(this, new_id);
+            l.GraphProps = GraphProps.Clone();
+            l.Wire = Wire != null ? Wire.Clone() : new _c1c0_();
+            l.connector = null;
+            if (!copy_designation)
+                l._f32fb_ = null;
+            if (!copy_catalogue_data)
+                l.DKI = null;
+            else if (DKI != null)
+                l.DKI = DKI.Clone();
+            l._TempObject_ = this;
+            _TempObject_ = l;
+            return l;
+        }
+    }
+}

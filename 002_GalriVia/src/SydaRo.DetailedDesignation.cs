@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace GalriVia
+{
+    public partial class SydaRo
+    {
+        /// <summary>
+        /// The parts an object's designation is built from: installation, circuit and location
+        /// identifiers, the counter text of the object itself, and the component it belongs to.
+        /// </summary>
+        public class DetailedDesignation
+        {
+            // the designation is built from the parts (not typed in as a whole)
+            public bool _f37c0_;
+            public DesignatingSystem designating_system = DesignatingSystem._e19e_;
+            // installation identifier (%IN%)
+            public string _f119a_;
+            // location identifier (%LC%)
+            public string _f119b_;
+            // circuit identifier (%CT%)
+            public string _f119c_;
+            // external designation the object is mapped to; when set it is the designation
+            public string _f955_;
+            // the object's own counter text (%CM%), e.g. "1V1"
+            public string _f37bb_;
+            // text put before and after the formatted designation
+            public string _f37ba_;
+            public string _f37bc_;
+            // designation of a sub-part, appended after a "."
+            public DetailedDesignation _f37b9_;
+            // id of the component this object belongs to (0: none)
+            public long _f13dc_;
+            // the installation, location and circuit identifiers follow the page
+            public bool _f37bd_ = true;
+            public bool _f37be_ = true;
+            public bool _f37bf_ = true;
+            public bool _f30a4_;
+            public bool _f37c1_;
+
+            public DetailedDesignation Clone()
+            {
+                DetailedDesignation d = (DetailedDesignation)MemberwiseClone();
+                if (_f37b9_ != null)
+                    d._f37b9_ = _f37b9_.Clone();
+                return d;
+            }
+
+            static readonly Regex group_regex = new Regex(@"\[(?<pre>[^\[\]]*?)%(?<id>[A-Z]{2})%(?<post>[^\[\]]*?)\]");
+
+            /// <summary>
+            /// Builds a designation from a format. Each bracket group "[pre%XX%post]" is replaced
+            /// by pre + value + post when the value of XX is not empty and dropped otherwise; text
+            /// outside the groups is kept. Placeholders: %IN% installation, %CT% circuit, %LC%
+            /// location (the object's own location when the page gives none), %CM% counter text,
+            /// %PG% page id. A mapped external designation is returned as it is. For example
+            /// "[=%IN%][-%CM%]" with installation "A" and counter "1V1" gives "=A-1V1".
+            /// </summary>
+            public static string _f37c3_(string format, string installation, string circuit, string mapped, DetailedDesignation sub, string pre_text, string counter, string post_text, string location, string function, string page_id, string own_location)
+            {
+                if (!string.IsNullOrEmpty(mapped))
+                    return mapped;
+                Dictionary<string, string> values = new Dictionary<string, string>();
+                values["IN"] = installation;
+                values["CT"] = circuit;
+                values["LC"] = string.IsNullOrEmpty(location) ? own_location : location;
+                values["CM"] = counter;
+                values["PG"] = page_id;
+                values["FN"] = function;
+                string result;
+                if (string.IsNullOrEmpty(format))
+                {
+                    result = counter ?? "";
+                }
+                else
+                {
+                    result = group_regex.Replace(format, m =>
+                    {
+                        string v;
+                        if (values.TryGetValue(m.Groups["id"].Value, out v) && !string.IsNullOrEmpty(v))
+                            return m.Groups["pre"].Value + v + m.Groups["post"].Value;
+                        return "";
+                    });
+                    // placeholders written without brackets
+                    foreach (KeyValuePair<string, string> kv in values)
+                        result = result.Replace("%" + kv.Key + "%", kv.Value ?? "");
+                }
+                if (sub != null && !string.IsNullOrEmpty(sub._f37bb_))
+                    result = result + "." + sub._f37bb_;
+                return (pre_text ?? "") + result + (post_text ?? "");
+            }
+        }
+    }
+}
