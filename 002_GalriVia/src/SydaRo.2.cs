@@ -106,7 +106,7 @@ namespace GalriVia
 		
 		#region _f3612_
 		void _f3612_(Graphics g,
-										_c1c3_ drawing,
+										GalriVia.ComponentGraphics drawing,
 										double zoom, double scale, Point origin,
 										string text, PointD offset,
 										ComponentGraphics._f343c_ hAlign, ComponentGraphics._f343d_ vAlign,
@@ -118,7 +118,7 @@ namespace GalriVia
 		}
 
 		void _f3612_(Graphics g,
-										_c1c3_ drawing,
+										GalriVia.ComponentGraphics drawing,
 										double zoom, double scale, Point origin,
 										string text, PointD offset,
 										ComponentGraphics._f343c_ hAlign, ComponentGraphics._f343d_ vAlign,
@@ -129,7 +129,7 @@ namespace GalriVia
 		}
 
 		void _f3612_(Graphics g,
-										_c1c3_ drawing,
+										GalriVia.ComponentGraphics drawing,
 										double zoom, double scale, Point origin,
 										string text, PointD offset,
 										ComponentGraphics._f343c_ hAlign, ComponentGraphics._f343d_ vAlign,
@@ -144,7 +144,7 @@ namespace GalriVia
 		/// is applied. The offset is taken relative to origin, not to the component centre.
 		/// </summary>
 		void _f3613_(Graphics g,
-										   _c1c3_ drawing,
+										   GalriVia.ComponentGraphics drawing,
 										   double zoom, double scale, double fontSize,
 										   Point origin,
 										   string text, PointD offset,
@@ -222,7 +222,7 @@ namespace GalriVia
 					if (!FTCompare._f3e3e_(backColor))
 					{
 						Rectangle r = new Rectangle((int)corner.X, (int)corner.Y, (int)size.Width, (int)size.Height);
-						drawing._f38f3_(SharedResources._f329c_(backColor), r, transform);
+						drawing.FillRectangle(SharedResources._f329c_(backColor), r, transform);
 					}
 					drawing.AddText(text, font, sb, center.X, center.Y, f, transform, false);
 				}
@@ -254,7 +254,7 @@ namespace GalriVia
 		/// the flip signs.
 		/// </summary>
 		void _f3612_(Graphics g,
-										_c1c3_ drawing,
+										GalriVia.ComponentGraphics drawing,
 										double zoom, double scale, double fontSize, Point origin,
 										string text, PointD offset,
 										ComponentGraphics._f343c_ hAlign, ComponentGraphics._f343d_ vAlign,
@@ -423,8 +423,8 @@ namespace GalriVia
 						// flip can leave the width or height negative.
 						if (!FTCompare._f3e3b_(rot % 360)) {
 							Point[] pa = FTObject._f33be_(r, center2, rot);
-							drawing._f38f7_(SharedResources._f329c_(backColor), pa);
-							if(drawBorder) drawing._f38ed_(Pens.Black, pa);
+							drawing.FillPolygon(SharedResources._f329c_(backColor), pa);
+							if(drawBorder) drawing.AddClosedPolyline(Pens.Black, pa);
 						}
 						else {
 							// For example, X 100 with width -40 becomes X 60 with width 40.
@@ -438,8 +438,8 @@ namespace GalriVia
 								r.Offset(0, r.Height);
 								r.Height = -r.Height;
 							}
-							drawing._f38f3_(SharedResources._f329c_(backColor), r, transform);
-							if(drawBorder) drawing._f34ee_(Pens.Black, r);
+							drawing.FillRectangle(SharedResources._f329c_(backColor), r, transform);
+							if(drawBorder) drawing.AddRectangle(Pens.Black, r);
 						}
 					}
 					drawing.AddText(text, font, sb, center2.X, center2.Y, f, transform, decorated);
@@ -502,7 +502,7 @@ namespace GalriVia
 		}
 
 		void _f3612_(Graphics g,
-										_c1c3_ drawing,
+										GalriVia.ComponentGraphics drawing,
 										double zoom, double scale, Point origin,
 										string text, PointD offset)
 		{
@@ -519,7 +519,7 @@ namespace GalriVia
 		/// flip and rotation.
 		/// </summary>
 		public void _f3617_(Graphics g,
-									  _c1c3_ drawing,
+									  GalriVia.ComponentGraphics drawing,
 							RectangleD rect, double abs_x_offset, double relYOffset,
 							PointD t1, PointD t2, PointD t3, double zoom, Point origin,
 							bool is_screen, bool option)
@@ -574,7 +574,7 @@ namespace GalriVia
 
 			if (drawing != null)
 			{
-				drawing._f38ee_(brush,
+				drawing.AddTriangle(brush,
 					(int)Math.Round(pold[0].X), (int)Math.Round(pold[0].Y),
 					(int)Math.Round(pold[1].X), (int)Math.Round(pold[1].Y),
 					(int)Math.Round(pold[2].X), (int)Math.Round(pold[2].Y));
@@ -590,7 +590,7 @@ namespace GalriVia
 		/// rectangle size from its centre, mirrored and rotated with the component.
 		/// </summary>
 		public void _f3620_(Graphics g,
-									  _c1c3_ drawing,
+									  GalriVia.ComponentGraphics drawing,
 									RectangleD rect, double rel_x1_offset, double rel_y1_offset, double r,
 									double zoom, Point origin,
 									bool is_screen, bool option)
@@ -619,7 +619,7 @@ namespace GalriVia
 
 			if (drawing != null)
 			{
-				drawing._f38fb_(brush, (int)corner._f316a_().X, (int)corner._f316a_().Y, ((int)(2 * r * zoom)), (int)(2 * r * zoom));
+				drawing.FillEllipse(brush, (int)corner._f316a_().X, (int)corner._f316a_().Y, ((int)(2 * r * zoom)), (int)(2 * r * zoom));
 			}
 			else
 				g.FillEllipse(brush, corner._f316a_().X, corner._f316a_().Y, ((int)(2 * r * zoom)), (int)(2 * r * zoom));

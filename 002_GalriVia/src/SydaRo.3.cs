@@ -13,7 +13,7 @@ namespace GalriVia
 		/// enabled and _f33e2_ is set. Any exception is swallowed, so a failing label leaves the
 		/// rest of the diagram drawn.
 		/// </summary>
-		public void _f3621_(Graphics g, FTKB._c1dd_ _f12b5_, _c1c3_ _fdc2_, double zoom, double _f1b8e_, Point _fd7c_, bool is_screen, FTCircuit._f2c2e_ _f2c2f_, FTCircuit._f2c1e_ gfc_display, FTCircuit circ, bool _fe68_)
+		public void _f3621_(Graphics g, FTKB._c1dd_ _f12b5_, GalriVia.ComponentGraphics _fdc2_, double zoom, double _f1b8e_, Point _fd7c_, bool is_screen, FTCircuit._f2c2e_ _f2c2f_, FTCircuit._f2c1e_ gfc_display, FTCircuit circ, bool _fe68_)
 		{
 			try
 			{
@@ -70,7 +70,7 @@ namespace GalriVia
 							// drawing branch below follows the same rule.
 							if (_fdc2_ != null)
 							{
-								_fdc2_._f38eb_(pen, outline);
+								_fdc2_.AddPolyline(pen, outline);
 							}
 							else
 							{
@@ -81,7 +81,7 @@ namespace GalriVia
 						{
 							if (_fdc2_ != null)
 							{
-								_fdc2_._f34ee_(pen, frame.ToRectangle());
+								_fdc2_.AddRectangle(pen, frame.ToRectangle());
 							}
 							else
 							{
@@ -265,7 +265,7 @@ namespace GalriVia
 
 							if (_fdc2_ != null)
 							{
-								_fdc2_._f38eb_(pen, outline);
+								_fdc2_.AddPolyline(pen, outline);
 							}
 							else
 							{
@@ -276,7 +276,7 @@ namespace GalriVia
 						{
 							if (_fdc2_ != null)
 							{
-								_fdc2_._f34ee_(pen, frame.ToRectangle());
+								_fdc2_.AddRectangle(pen, frame.ToRectangle());
 							}
 							else
 							{

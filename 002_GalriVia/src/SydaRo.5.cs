@@ -457,12 +457,12 @@ namespace GalriVia
                                     // device's resolution.
                                     if (_fdc2_ != null)
                                     {
-                                        _fdc2_._f38fe_(bimg, (int)((left + width / 2 - currentWidth / 2) * zoom + offset.X), (int)((top + height / 2 - currentHeight / 2) * zoom + offset.Y));
+                                        _fdc2_.AddImage(bimg, (int)((left + width / 2 - currentWidth / 2) * zoom + offset.X), (int)((top + height / 2 - currentHeight / 2) * zoom + offset.Y));
                                         _fdc2_.zoom = zoom;
                                         _fdc2_.color = color;
-                                        _fdc2_._f1419_ = rotation;
-                                        _fdc2_._f141a_ = scaleX;
-                                        _fdc2_._f141b_ = scaleY;
+                                        _fdc2_.l_dy = rotation;
+                                        _fdc2_.l_dx = scaleX;
+                                        _fdc2_.l_scale = scaleY;
                                         _fdc2_.reference_x = (int)(ori_point.X * zoom + offset.X);
                                         _fdc2_.reference_y = (int)(ori_point.Y * zoom + offset.Y);
                                     }

@@ -1,4 +1,3 @@
-using GalriVia.IO.Graphics;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -88,7 +87,7 @@ namespace GalriVia
         /// rotation. It must also exist, and caching must be on. If a new drawing parameter is
         /// added, it must be stored in Draw and compared here, or a stale image is shown.
         /// </summary>
-        public bool _f3486_(double zoom, double _f141a_, double _f141b_, double _f1419_) => this._fdc2_ != null && SharedResources._f31b9_ && FTCompare._f39d2_(this._fdc2_.zoom, zoom) && FTCompare._f39d2_(this._fdc2_._f38ea_, this._f248_) && FTCompare._f39d2_(this._fdc2_.l_scale_y, this._f249_) && FTCompare._f39d2_(this._fdc2_._f141a_, _f141a_) && FTCompare._f39d2_(this._fdc2_._f141b_, _f141b_) && FTCompare._f39d2_(this._fdc2_.l_rot, this.rotation) && FTCompare._f39d2_(this._fdc2_._f1419_, _f1419_);
+        public bool _f3486_(double zoom, double _f141a_, double _f141b_, double _f1419_) => this._fdc2_ != null && SharedResources._f31b9_ && FTCompare._f39d2_(this._fdc2_.zoom, zoom) && FTCompare._f39d2_(this._fdc2_.l_scale_x, this._f248_) && FTCompare._f39d2_(this._fdc2_.l_scale_y, this._f249_) && FTCompare._f39d2_(this._fdc2_.l_dx, _f141a_) && FTCompare._f39d2_(this._fdc2_.l_scale, _f141b_) && FTCompare._f39d2_(this._fdc2_.l_rot, this.rotation) && FTCompare._f39d2_(this._fdc2_.l_dy, _f1419_);
 
         public void _f3485_()
         {
@@ -249,7 +248,7 @@ namespace GalriVia
           {
             // A copy with primitives gets its own fresh render cache, so it never shares cached
             // bitmaps with the source.
-            source._fdc2_ = SharedResources._f31b9_ ? new _c1c3_() : (_c1c3_) null;
+            source._fdc2_ = SharedResources._f31b9_ ? new GalriVia.ComponentGraphics() : (GalriVia.ComponentGraphics) null;
             if (this._f35b3_ != null)
             {
               if (_f518f_)
@@ -561,12 +560,12 @@ namespace GalriVia
                 // change it.
                 this._fdc2_.reference_x = (int) (ori_point.X * zoom + (double) _fd7c_.X);
                 this._fdc2_.reference_y = (int) (ori_point.Y * zoom + (double) _fd7c_.Y);
-                this._fdc2_._f38ea_ = this._f248_;
+                this._fdc2_.l_scale_x = this._f248_;
                 this._fdc2_.l_scale_y = this._f249_;
-                this._fdc2_._f141a_ = _f141a_;
-                this._fdc2_._f141b_ = _f141b_;
+                this._fdc2_.l_dx = _f141a_;
+                this._fdc2_.l_scale = _f141b_;
                 this._fdc2_.l_rot = this.rotation;
-                this._fdc2_._f1419_ = c_rotation;
+                this._fdc2_.l_dy = c_rotation;
                 this._fdc2_.color = _f217f_;
                 this._fdc2_.zoom = zoom;
               }
@@ -574,7 +573,7 @@ namespace GalriVia
               // Primitives then record into this layer's cache, and it is cleared again after the
               // loop.
               if (SharedResources._f31bb_ == null && SharedResources.SVG == null)
-                SharedResources._f31c4_ = SharedResources._f31b9_ ? this._fdc2_ : (_c1c3_) null;
+                SharedResources._f31c4_ = SharedResources._f31b9_ ? this._fdc2_ : (GalriVia.ComponentGraphics) null;
               if (SharedResources._f31e0_ && SharedResources.dpi_scale < 1.5)
                 g.SmoothingMode = SmoothingMode.HighQuality;
               bool flag = true;
@@ -638,7 +637,7 @@ namespace GalriVia
                 // image.
                 if (!flag && this._fdc2_ != null)
                   this._fdc2_.zoom = 0.0;
-                SharedResources._f31c4_ = (_c1c3_) null;
+                SharedResources._f31c4_ = (GalriVia.ComponentGraphics) null;
               }
               else if (SharedResources._f31c4_ != null)
               {
