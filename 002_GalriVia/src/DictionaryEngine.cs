@@ -47,5 +47,13 @@ namespace GalriVia
 			/// </summary>
 			public List<string[]> Block;
 		}
+
+		public void Dispose()
+		{
+			if (_BW != null)
+				_BW.Dispose();
+			_BW = null;
+			_Blocks = null;
+		}
 	}
 }
