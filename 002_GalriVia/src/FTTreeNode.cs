@@ -1274,7 +1274,7 @@ namespace GalriVia
 								// subtree. This happens only when both have entries and the child
 								// text starts with the parent text, and needs the detailed
 								// designation feature to be enabled.
-								if (hierarchial_component_view && SharedResources._f31ab_(SharedResources._f31a5_.DetailedDesignation))
+								if (hierarchial_component_view && SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation))
 								{
 										foreach (SydaRo comp in circ.Components)
 										{

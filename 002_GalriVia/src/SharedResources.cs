@@ -315,6 +315,7 @@ namespace GalriVia
         public static bool page_column_license = false;
         public static FTProject pdf_project = null;
         public static FTPdfDoc pdf_doc = null;
+        public static FTPdfGraphics graphics_pdf = null;
         public static StringBuilder SVG = null;
         public static double svg_scale_x = 1.0;
         public static double svg_scale_y = 1.0;
