@@ -1198,7 +1198,7 @@ namespace GalriVia
             return strID;
         }
         #region symbol spec
-        public static Dictionary<string, _c218_> SymbolSpecification = null;
+        public static Dictionary<string, _c20a_> SymbolSpecification = null;
         #endregion
         public static Dictionary<string, TranslationDictionary> language_list = null;
         public static Dictionary<string, string> help_topics = null;
@@ -2705,7 +2705,31 @@ namespace GalriVia
                 }
             }
         }
-            #region names the other 002 files call
+            #region hooks of a hardware renderer
+        // Set by a renderer that draws the cached graphics itself; unset, the cached graphics
+        // are drawn through GDI+.
+        public delegate void RenderLineCacheDelegate(Color color, float width, float x1, float y1, float x2, float y2);
+        public delegate void RenderLinesCacheDelegate(Color color, float width, PointF[] points);
+        public delegate void RenderFillTriangleCacheDelegate(Color color, PointF p1, PointF p2, PointF p3);
+        public delegate void RenderRectangleCacheDelegate(Color color, float width, RectangleF rect);
+        public delegate void RenderFillRectangleCacheDelegate(Color color, RectangleF rect);
+        public delegate void RenderAlphaRectangleCacheDelegate(Color color1, Color color2, RectangleF rect);
+        public delegate void RenderFillPolygonCacheDelegate(Color color, PointF[] points);
+        public delegate void RenderEllipseCacheDelegate(Color color, float width, RectangleF rect);
+        public delegate void RenderFillEllipseCacheDelegate(Color color, RectangleF rect);
+        public delegate void RenderAlphaEllipseCacheDelegate(Color color1, Color color2, RectangleF rect);
+        public delegate void RenderTexteCacheDelegate(string text, Font font, Color color, float x, float y);
+        /// <summary>
+        /// Returns the renderer's texture of the image, later released through DisposeTexture.
+        /// </summary>
+        public delegate object RenderBitmapCacheDelegate(Image image, RectangleF rect);
+        public delegate void DisposeTextureDelegate(object texture);
+        /// <summary>
+        /// Adds the page-division borders of the drawing frame to a page.
+        /// </summary>
+        public delegate void CreateDrawingFrameBordersDelegate(FTCircuit circ);
+        #endregion
+        #region names the other 002 files call
         // The other files of 002 were named with another table; these members stand for the
         // ones above under the names they call.
         public static SolidBrush _f329c_(Color color) { return GetBrush(color); }
