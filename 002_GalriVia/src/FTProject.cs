@@ -146,11 +146,11 @@ namespace GalriVia
 						/// <summary>
 						/// Child nodes; adding one makes this node its ParentNode.
 						/// </summary>
-						public readonly _c24a_ _f4133_;
+						public readonly NodeCollection _f4133_;
 
 						public _c249_()
 						{
-								_f4133_ = new _c24a_(this);
+								_f4133_ = new NodeCollection(this);
 						}
 
 						public _c249_(string text, long id, string description, string lang) : this()
@@ -168,11 +168,11 @@ namespace GalriVia
 						}
 				}
 
-				public class _c24a_ : System.Collections.ObjectModel.Collection<_c249_>
+				public class NodeCollection : System.Collections.ObjectModel.Collection<_c249_>
 				{
 						private readonly _c249_ owner;
 
-						public _c24a_(_c249_ owner)
+						public NodeCollection(_c249_ owner)
 						{
 								this.owner = owner;
 						}
