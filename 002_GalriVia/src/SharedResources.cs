@@ -315,6 +315,7 @@ namespace GalriVia
         public static bool page_column_license = false;
         public static FTProject pdf_project = null;
         public static FTPdfDoc pdf_doc = null;
+        public static FTPdfGraphics graphics_pdf = null;
         public static StringBuilder SVG = null;
         public static double svg_scale_x = 1.0;
         public static double svg_scale_y = 1.0;
@@ -1197,7 +1198,7 @@ namespace GalriVia
             return strID;
         }
         #region symbol spec
-        public static Dictionary<string, _c218_> SymbolSpecification = null;
+        public static Dictionary<string, _c20a_> SymbolSpecification = null;
         #endregion
         public static Dictionary<string, TranslationDictionary> language_list = null;
         public static Dictionary<string, string> help_topics = null;
@@ -2704,5 +2705,109 @@ namespace GalriVia
                 }
             }
         }
+            #region hooks of a hardware renderer
+        // Set by a renderer that draws the cached graphics itself; unset, the cached graphics
+        // are drawn through GDI+.
+        public delegate void RenderLineCacheDelegate(Color color, float width, float x1, float y1, float x2, float y2);
+        public delegate void RenderLinesCacheDelegate(Color color, float width, PointF[] points);
+        public delegate void RenderFillTriangleCacheDelegate(Color color, PointF p1, PointF p2, PointF p3);
+        public delegate void RenderRectangleCacheDelegate(Color color, float width, RectangleF rect);
+        public delegate void RenderFillRectangleCacheDelegate(Color color, RectangleF rect);
+        public delegate void RenderAlphaRectangleCacheDelegate(Color color1, Color color2, RectangleF rect);
+        public delegate void RenderFillPolygonCacheDelegate(Color color, PointF[] points);
+        public delegate void RenderEllipseCacheDelegate(Color color, float width, RectangleF rect);
+        public delegate void RenderFillEllipseCacheDelegate(Color color, RectangleF rect);
+        public delegate void RenderAlphaEllipseCacheDelegate(Color color1, Color color2, RectangleF rect);
+        public delegate void RenderTexteCacheDelegate(string text, Font font, Color color, float x, float y);
+        /// <summary>
+        /// Returns the renderer's texture of the image, later released through DisposeTexture.
+        /// </summary>
+        public delegate object RenderBitmapCacheDelegate(Image image, RectangleF rect);
+        public delegate void DisposeTextureDelegate(object texture);
+        /// <summary>
+        /// Adds the page-division borders of the drawing frame to a page.
+        /// </summary>
+        public delegate void CreateDrawingFrameBordersDelegate(FTCircuit circ);
+        #endregion
+        #region names the other 002 files call
+        // The other files of 002 were named with another table; these members stand for the
+        // ones above under the names they call.
+        public static SolidBrush _f329c_(Color color) { return GetBrush(color); }
+        public static bool _f31ab_(LicenseFeature f) { return HasFeature(f); }
+        public static long _f327c_ { get { return NewObjectId; } }
+        public static System.Globalization.NumberFormatInfo _f139_ { get { return number_format; } }
+        public static string _f31e1_ { get { return font_name; } }
+        public static _c1c3_ _f31c4_ { get { return TextCache; } set { TextCache = value; } }
+        public static FTPdfDoc _f31bb_ { get { return pdf_doc; } set { pdf_doc = value; } }
+        public static FTProject _f31ba_ { get { return pdf_project; } set { pdf_project = value; } }
+        public static int _f31be_ { get { return pdf_page; } set { pdf_page = value; } }
+        public static Dictionary<long, int> _f31bf_ { get { return PDFObjectRefPages; } set { PDFObjectRefPages = value; } }
+        public static Color _f3193_ { get { return background_color; } set { background_color = value; } }
+        public static Point _f31c5_ { get { return print_offset; } set { print_offset = value; } }
+        public static SydaRo _f31ed_ { get { return Symbol; } set { Symbol = value; } }
+        public static bool _f31e0_ { get { return HighResolutionTextDpiAware; } set { HighResolutionTextDpiAware = value; } }
+        /// <summary>
+        /// Global drawing layers, used by the root of a page tree that inherits its layers.
+        /// </summary>
+        public static FTCircuit._c15f_ _f2413_ { get { return systemlist; } set { systemlist = value; } }
+        /// <summary>
+        /// Default documentation language of a tree that sets none.
+        /// </summary>
+        public static string _f3254_ { get { return LanguageDocumentation; } set { LanguageDocumentation = value; } }
+        /// <summary>
+        /// Default translation file path and language of a tree whose folders set none.
+        /// </summary>
+        public static string _f3257_ = "";
+        public static string _f3256_ = "";
+        /// <summary>
+        /// Defaults of the root folder's inherited settings (see FTTreeNode._f40ed_, _f40ee_).
+        /// </summary>
+        public static string _f218b_ = null;
+        public static bool _f2414_ = FTConst._f3dc9_;
+        /// <summary>
+        /// Built-in designation formats of the fluidic, electric and user-defined designating
+        /// systems, used when a project defines none: circuit number before the component for
+        /// fluidics, the reference-designation prefixes (= installation, + location, - component)
+        /// for electrics.
+        /// </summary>
+        public static string _f2186_ = "[%IN%-][%CT%.]%CM%";
+        public static string _f2187_ = "[=%IN%][+%LC%][-%CM%]";
+        public static string _f2188_ = "[%IN%-][%CT%.]%CM%";
+        /// <summary>
+        /// Marks a page or folder as locked: a password equal to it cannot be replaced.
+        /// </summary>
+        public const string _f3202_ = "\u0001";
+        /// <summary>
+        /// Default symbol line width, the 0.25 entry of line_width_list().
+        /// </summary>
+        public static double _f31e3_ = line_width_list()[6];
+        /// <summary>
+        /// Dash and gap of dashed symbol outlines, as the dashed pen of GetPen (3, 3).
+        /// </summary>
+        public static double _fdf4_ = 3.0;
+        public static double _fdf9_ = 3.0;
+        /// <summary>
+        /// Segments per unit of on-screen radius when an ellipse is drawn as a polyline.
+        /// </summary>
+        public static double _f31d8_ = 1.0;
+        /// <summary>
+        /// Reference bitmap for text measurement when no reference_device is set.
+        /// </summary>
+        public static Image _f31d7_ = null;
+        /// <summary>
+        /// When set, component graphics are recorded in a graphics cache (_c1c3_).
+        /// </summary>
+        public static bool _f31b9_ = true;
+        /// <summary>
+        /// When set, text boxes without their own fill are filled with background_color.
+        /// </summary>
+        public static bool _f3191_ = false;
+        /// <summary>
+        /// When set, every primitive (_f31da_) and every connector (_f31d9_) counts toward a
+        /// layer's extent.
+        /// </summary>
+        public static bool _f31da_ = false;
+        public static bool _f31d9_ = false;
+        #endregion
     }
 }
