@@ -61,7 +61,7 @@ namespace EvviVan
             // Both options start unchecked to force an explicit choice. AutoCheck is off, so only
             // the handlers below change them.
             radioButtonOverwrite.Checked = (radioButtonRename.Checked = false);
-            pictureBox1.Image = GalriVia.OS._c270_._f4577_(SystemIcons.Exclamation).ToBitmap();
+            pictureBox1.Image = GalriVia.OS.Bitmap.ScaledIcon(SystemIcons.Exclamation).ToBitmap();
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace EvviVan
             // The renewal note is appended below the status line, after one blank line.
             obj.Text = obj.Text + Environment.NewLine + Environment.NewLine + GalriVia.SharedResources.TransProg("~InternetRequiredForSubscriptionRenewal");
             textBoxContact.Text = GalriVia.SharedResources.TransProg("~PleaseContactZallevia");
-            pictureBox1.Image = ((!flag) ? GalriVia.OS._c270_._f4577_(SystemIcons.Exclamation).ToBitmap() : GalriVia.OS._c270_._f4577_(SystemIcons.Error).ToBitmap());
+            pictureBox1.Image = ((!flag) ? GalriVia.OS.Bitmap.ScaledIcon(SystemIcons.Exclamation).ToBitmap() : GalriVia.OS.Bitmap.ScaledIcon(SystemIcons.Error).ToBitmap());
         }
 
         private void linkLabelEmail_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -76,7 +76,7 @@ namespace EvviVan
                 Options._c1e5_.FrameElectricDesignationText.Visible = true;
             }
 
-            OptionsDialog optionsDialog = new OptionsDialog(_f1a7c_, new CheckForUpdateDelegate(_f1a4d_), _f1b4e_, _f11d4_, _f1a86_._f1a83_.ToArray(), _fd23_);
+            OptionsDialog optionsDialog = new OptionsDialog(_f1a7c_, new CheckForUpdateDelegate(_f1a4d_), _f1b4e_, _f11d4_, _f1a86_.TranslationTables.ToArray(), _fd23_);
             optionsDialog.LastTabIndex = _f1e6a_;
             optionsDialog.LockProductSubSet = _f1a75_;
 
@@ -235,7 +235,7 @@ namespace EvviVan
                 }
                 // Rebuilt from the freshly accepted translation tables and databases, so later
                 // lookups use the new lists.
-                _f1a86_ = new ManageDataBase._ce5_(Options._c1e5_.TranslationTables.Value, Options._c1e5_.DataBases.Value);
+                _f1a86_ = new ManageDataBase.DataBaseListState(Options._c1e5_.TranslationTables.Value, Options._c1e5_.DataBases.Value);
 
                 _f1a7c_._f22a5_ = lineStyle;
                 _f1a7c_._f22a9_ = startCap;

@@ -41,6 +41,10 @@ namespace EvviVan
         public List<FTProject> Projects = new List<FTProject>();
         /// <summary>The knowledge base the library window and the dialogs share.</summary>
         public FTKB _f11bc_;
+        /// <summary>The user's parts databases and translation tables.</summary>
+        public ManageDataBase.DataBaseListState _f1a86_;
+        /// <summary>Program and data (catalogue) languages.</summary>
+        public AdoDb._s15_[] _f1b4e_, _f11d4_;
         /// <summary>Folder of the user's settings files.</summary>
         public string _f1a04_;
         /// <summary>Product catalogues already read, by catalogue language.</summary>
@@ -68,6 +72,7 @@ namespace EvviVan
             _f1a04_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zallevia", "FluidDrawP6");
             Directory.CreateDirectory(_f1a04_);
             _f1a7c_ = new _cf7_(null, RegKeyOptions, false);
+            _f1a86_ = new ManageDataBase.DataBaseListState(Options._c1e5_.TranslationTables.Value, Options._c1e5_.DataBases.Value);
             _f1b3c_ = _f1a7c_._f22fd_;
             _f1b3d_ = _f1a7c_._f22fe_;
             _f220e_.Checked = _f1a7c_._f22ff_ == 1;
@@ -86,7 +91,7 @@ namespace EvviVan
             string server = ConfigurationManager.AppSettings[UpdateServerSetting];
             _f1a47_ = new UpdateCheck(string.IsNullOrEmpty(server) ? DefaultUpdateServer : server, "FluidDrawP6", Application.ProductVersion);
 
-            _f14c0_ = new _c98_(this, new Dictionary<string, _c20a_>());
+            _f14c0_ = new _c98_(this, new Dictionary<string, GalriVia._c20a_>());
             _f14c0_.MdiParent = this;
             FormClosed += new FormClosedEventHandler(_f1eb7_);
             Load += new EventHandler(MainFrame_Load);
@@ -208,7 +213,7 @@ namespace EvviVan
         /// <summary>Opens the circuit, page and project properties on the given tab.</summary>
         public DialogResult OpenCircuitProps(FTCircuit circ, _c138_._f14e3_ tab, string selected_attrib = null, _c93_ view = null)
         {
-            using (_c138_ dlg = new _c138_(circ, null, _f142d_(circ), _f11bc_, this, tab, selected_attrib, _f11d4_, _f1a86_._f1a83_.ToArray(), null))
+            using (_c138_ dlg = new _c138_(circ, null, _f142d_(circ), _f11bc_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
             {
                 DialogResult result = dlg.ShowDialog(view != null ? (IWin32Window)view : this);
                 if (result == DialogResult.OK)
