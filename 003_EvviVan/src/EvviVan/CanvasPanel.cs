@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace EvviVan
 {
-    public partial class CanvasPanel : Form
+    public partial class _c93_ : Form
     {
         /// <summary>
         /// Forwards to the coordinate overload; the table-cell flag is passed through unchanged.
@@ -71,7 +71,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = permanent_mode;
             this._fdaf_ = EditMode._e1d_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._fdb2_ = type;
             // Called last, after mode, description state and type are set, so _ff51_ sees the new
             // values.
@@ -82,7 +82,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e1f_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -90,7 +90,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e32_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -98,7 +98,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode.DrawPolyLine;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             // Points from any earlier polyline are discarded so the new one starts empty.
             this._fdb6_.Clear();
             this._ff51_();
@@ -108,7 +108,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode.DrawRectangle;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -116,7 +116,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode.DrawCircle;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -124,7 +124,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode.DrawEllipse;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -132,7 +132,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode.DrawText;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -140,7 +140,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e21_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -148,7 +148,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e22_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -156,7 +156,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e23_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -164,7 +164,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e24_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -172,7 +172,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e26_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -180,7 +180,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e25_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -209,7 +209,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                         {
                             this._fdb0_ = false;
                             this._fdaf_ = EditMode._e38_;
-                            this._fdb7_ = ComponentDescriptionState._e41_;
+                            this._fdb7_ = _fdb1_._e41_;
                             this._ff51_();
                             return;
                         }
@@ -255,7 +255,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                 this._fdb8_ = null;
                 this._fdb0_ = false;
                 this._fdaf_ = EditMode._e38_;
-                this._fdb7_ = ComponentDescriptionState._e41_;
+                this._fdb7_ = _fdb1_._e41_;
                 this._ff51_();
             }
         }
@@ -273,7 +273,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                     this._fdb9_ = insertTableDialog.CreateTable();
                     this._fdb0_ = false;
                     this._fdaf_ = EditMode._e20_;
-                    this._fdb7_ = ComponentDescriptionState._e41_;
+                    this._fdb7_ = _fdb1_._e41_;
                     this._ff51_();
                 }
                 else
@@ -289,7 +289,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                 this._fdb9_ = null;
                 this._fdb0_ = false;
                 this._fdaf_ = EditMode._e20_;
-                this._fdb7_ = ComponentDescriptionState._e41_;
+                this._fdb7_ = _fdb1_._e41_;
                 this._ff51_();
             }
         }
@@ -306,7 +306,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                     this._fdba_ = pos_flex_list;
                     this._fdb0_ = false;
                     this._fdaf_ = EditMode._e3d_;
-                    this._fdb7_ = ComponentDescriptionState._e41_;
+                    this._fdb7_ = _fdb1_._e41_;
                     this._ff51_();
                 }
                 else
@@ -320,7 +320,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                 this._fdb9_ = null;
                 this._fdb0_ = false;
                 this._fdaf_ = EditMode._e3d_;
-                this._fdb7_ = ComponentDescriptionState._e41_;
+                this._fdb7_ = _fdb1_._e41_;
                 this._ff51_();
             }
         }
@@ -329,7 +329,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode.DrawImage;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -337,7 +337,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e2d_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -345,7 +345,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e2e_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -353,7 +353,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e2f_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -361,7 +361,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e30_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 
@@ -369,7 +369,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             this._fdb0_ = false;
             this._fdaf_ = EditMode._e31_;
-            this._fdb7_ = ComponentDescriptionState._e41_;
+            this._fdb7_ = _fdb1_._e41_;
             this._ff51_();
         }
 

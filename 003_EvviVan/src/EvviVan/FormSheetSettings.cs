@@ -8,7 +8,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-	public partial class FormSheetSettings : Form
+	public partial class _c138_ : Form
 	{
 		public void SetupDialog()
 		{
