@@ -338,7 +338,7 @@ namespace GalriVia
         public static RenderTexteCacheDelegate RenderTextCache = null;
         public static RenderBitmapCacheDelegate RenderBitmapCache = null;
         public static DisposeTextureDelegate DisposeTexture = null;
-        public static _c1c3_ TextCache = null;
+        public static GalriVia.ComponentGraphics TextCache = null;
         public delegate bool OpenBrowserHelpDelegate(Form parent, string topic, string anchor, bool open_default);
         public static OpenBrowserHelpDelegate OpenBrowserHelp = null;
 
@@ -2737,7 +2737,7 @@ namespace GalriVia
         public static long _f327c_ { get { return NewObjectId; } }
         public static System.Globalization.NumberFormatInfo _f139_ { get { return number_format; } }
         public static string _f31e1_ { get { return font_name; } }
-        public static _c1c3_ _f31c4_ { get { return TextCache; } set { TextCache = value; } }
+        public static GalriVia.ComponentGraphics _f31c4_ { get { return TextCache; } set { TextCache = value; } }
         public static FTPdfDoc _f31bb_ { get { return pdf_doc; } set { pdf_doc = value; } }
         public static FTProject _f31ba_ { get { return pdf_project; } set { pdf_project = value; } }
         public static int _f31be_ { get { return pdf_page; } set { pdf_page = value; } }
@@ -2795,7 +2795,7 @@ namespace GalriVia
         /// </summary>
         public static Image _f31d7_ = null;
         /// <summary>
-        /// When set, component graphics are recorded in a graphics cache (_c1c3_).
+        /// When set, component graphics are recorded in a graphics cache (ComponentGraphics).
         /// </summary>
         public static bool _f31b9_ = true;
         /// <summary>
