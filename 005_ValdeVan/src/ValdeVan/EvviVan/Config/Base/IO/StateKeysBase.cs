@@ -6,7 +6,6 @@ using ValdeVan.EvviVan.Config.Base.IO.Export;
 using ValdeVan.EvviVan.Config.Base.OptionsPage;
 using ValdeVan.EvviVan.Config.Base.OptionsPageBuilder;
 using GalriVia;
-using GalriVia.XMLInOut;
 using System.Xml.Linq;
 
 namespace ValdeVan.EvviVan.Config.Base.IO
@@ -68,6 +67,15 @@ namespace ValdeVan.EvviVan.Config.Base.IO
 		protected static readonly string TranslationTableStatePrefix = "TransTable";
 
 		protected static readonly string KeyPostfix = "Key";
+
+		/// <summary>
+		/// The key prefix of a saved file entry: translation tables use theirs, every other
+		/// file list the database prefix.
+		/// </summary>
+		protected static string GetStatePrefix(System.Type stateType)
+		{
+			return stateType == typeof(TranslationTableState) ? TranslationTableStatePrefix : DatabaseStatePrefix;
+		}
 
 	}
 }

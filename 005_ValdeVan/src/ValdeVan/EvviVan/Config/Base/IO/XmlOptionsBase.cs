@@ -8,7 +8,6 @@ using ValdeVan.EvviVan.Config.Base.IO.Export;
 using ValdeVan.EvviVan.Config.Base.OptionsPage;
 using ValdeVan.EvviVan.Config.Base.OptionsPageBuilder;
 using GalriVia;
-using GalriVia.XMLInOut;
 using System.Xml.Linq;
 
 namespace ValdeVan.EvviVan.Config.Base.IO

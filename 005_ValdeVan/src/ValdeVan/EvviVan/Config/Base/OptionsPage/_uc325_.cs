@@ -9,9 +9,6 @@ using ValdeVan.EvviVan.Config.Base.IO.Export;
 using ValdeVan.EvviVan.Config.Base.OptionsPageBuilder;
 using ValdeVan.EvviVan.Config.Base.OptionsPage;
 using ValdeVan.EvviVan.Config.Base.Options;
-using ValdeVan.EvviVan.Config.Dialog;
-using ValdeVan.EvviVan.Config.OptionsPages;
-using ValdeVan.EvviVan.Config.Options;
 
 
 namespace ValdeVan.EvviVan.Config.Base.OptionsPage
