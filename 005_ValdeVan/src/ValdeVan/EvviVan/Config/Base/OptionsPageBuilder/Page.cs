@@ -69,7 +69,7 @@ namespace ValdeVan.EvviVan.Config.Base.OptionsPageBuilder
 		/// </summary>
 		public XmlNode CreateXmlNode(bool readOnly)
 		{
-			SetAttribute("read-only", readOnly ? "true" : null);
+			SetAttribute("readonly", readOnly ? "true" : null);
 			XmlDocument doc = new XmlDocument();
 			using (XmlWriter writer = doc.CreateNavigator().AppendChild())
 			{
