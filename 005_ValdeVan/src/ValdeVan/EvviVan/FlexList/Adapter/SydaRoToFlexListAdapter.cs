@@ -19,7 +19,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
         {
             get
             {
-                FlexListObjectClass result = FlexListAdapterBase._c37a_.Component;
+                FlexListObjectClass result = FlexListAdapterBase.ObjectClasses.Component;
                 return result;
             }
         }
@@ -342,7 +342,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                 yield break;
             }
 
-            if (selectParam.ObjectClass.Equals(FlexListAdapterBase._c37a_.Connector.Name, StringComparison.OrdinalIgnoreCase))
+            if (selectParam.ObjectClass.Equals(FlexListAdapterBase.ObjectClasses.Connector.Name, StringComparison.OrdinalIgnoreCase))
             {
                 // Components of type _e14f_ never expose connectors.
                 if (Component._f31af_ == GalriVia.FTObject.ObjectType._e14f_)
@@ -369,7 +369,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
 
         public override IEnumerable<FlexListObjectClass> GetSupportedSubClasses()
         {
-            yield return FlexListAdapterBase._c37a_.Connector;
+            yield return FlexListAdapterBase.ObjectClasses.Connector;
         }
     }
 }
