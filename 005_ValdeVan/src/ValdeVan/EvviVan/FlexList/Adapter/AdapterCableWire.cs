@@ -1,6 +1,6 @@
 namespace ValdeVan.EvviVan.FlexList.Adapter
 {
-	public class AdapterCableWire : AdapterLineBase
+	public class AdapterCableWire : FTLineToFlexListAdapter
 	{
 		public override ValdeVan.EvviVan.FlexList.Base.FlexListObjectClass ObjectClass
 		{

@@ -7,7 +7,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
     /// This adds no properties. It only reports the SecondarySymbol object class and otherwise
     /// behaves as the general component adapter.
     /// </summary>
-    public class SecondarySymbolToFlexListAdapter : GeneralComponentToFlexListAdapter
+    public class SecondarySymbolToFlexListAdapter : SydaRoToFlexListAdapter
     {
         #region Class Properties
 

@@ -7,7 +7,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
     /// This adds no properties. It only reports the SubComponent object class and otherwise behaves
     /// as the general component adapter.
     /// </summary>
-    public class SubComponentToFlexListAdapter : GeneralComponentToFlexListAdapter
+    public class SubComponentToFlexListAdapter : SydaRoToFlexListAdapter
     {
         #region Class Properties
 
