@@ -31,5 +31,33 @@ namespace GalriVia
         {
             return (DesignationFormat)MemberwiseClone();
         }
+
+        // --- called by the designation-format editor (005 DsgnCtrl/DesignationFormatControl) ---
+        // new frames (pages) are designated automatically: fluidic, electric, user-defined, free input
+        public bool _f400_;
+        public bool _f401_;
+        public bool _f1a98_;
+        public bool _f1a99_;
+        // the counter goes before the component letters
+        public bool _f24fb_;
+        // one format for all designating systems (the editor shows the user-defined one only)
+        public bool _f33b0_;
+
+        static readonly System.Text.RegularExpressions.Regex format_check = new System.Text.RegularExpressions.Regex(@"^(\[[^\[\]%]*%[A-Z]{2}%[^\[\]%]*\])*$");
+
+        /// <summary>
+        /// A format is usable when it is empty (the counter alone) or a row of bracket groups
+        /// "[pre%XX%post]" whose texts hold no brackets or '%', with the component counter %CM%
+        /// exactly once, so that designations stay apart.
+        /// </summary>
+        public static bool _f33ae_(string format)
+        {
+            if (string.IsNullOrEmpty(format))
+                return true;
+            if (!format_check.IsMatch(format))
+                return false;
+            int first = format.IndexOf("%CM%", StringComparison.Ordinal);
+            return first >= 0 && format.IndexOf("%CM%", first + 1, StringComparison.Ordinal) < 0;
+        }
     }
 }

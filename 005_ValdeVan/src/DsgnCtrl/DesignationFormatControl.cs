@@ -174,7 +174,7 @@ namespace DsgnCtrl
 			{
 				LoadFluidicFormat(format.fluidic);
 				LoadElectricFormat(format.electric);
-				LoadUserDefinedFormat(format._f33ad_);
+				LoadUserDefinedFormat(format._f32f5_);
 
 				checkBoxFluidicAuto.Checked = format._f400_;
 				checkBoxElectricAuto.Checked = format._f401_;
@@ -260,7 +260,7 @@ namespace DsgnCtrl
 		/// </summary>
 		string CreateSample(string str)
 		{
-			str = GalriVia.SydaRo.DetailedDesignation._f388d_(str, sampleInstallation, sampleLocation, null, null, "\0", sampleComponent, "\0", sampleCircuit, sampleConnector, sampleNumber, sampleSuffix);
+			str = GalriVia.SydaRo.DetailedDesignation._f37c3_(str, sampleInstallation, sampleLocation, null, null, "\0", sampleComponent, "\0", sampleCircuit, sampleConnector, sampleNumber, sampleSuffix);
 			return str;
 		}
 
