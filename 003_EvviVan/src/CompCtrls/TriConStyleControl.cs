@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using GalriVia;
-using GalriVia.SydaRo.ComponentGraphics;
+using static GalriVia.SydaRo.ComponentGraphics;
 
 namespace CompCtrls
 {
