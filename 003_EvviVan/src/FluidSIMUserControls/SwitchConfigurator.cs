@@ -906,6 +906,7 @@ namespace FluidSIMUserControls
                         }
                         this.enabledOutputs[j - 1, i - 1] = activated;
                         this.updateOutputCheckBoxes();
+                        return true;
                     }
                     catch
                     {
@@ -914,8 +915,6 @@ namespace FluidSIMUserControls
 
                 }
 
-                // Reached also after an "open" key was applied, so such a key returns false even
-                // on success.
                 return false;
             }
             catch

@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+using FluidSIM2Core.Utils;
+using FluidSIMUserControls;
+using Xunit;
+
+namespace Tests.Controls1
+{
+    public class SwitchConfiguratorTests
+    {
+        [Fact]
+        public void SwitchIsConfiguredAndWrittenToItsCore()
+        {
+            using (var form = new Form())
+            {
+                var configurator = new SwitchConfigurator();
+                form.Controls.Add(configurator);
+                form.Show();
+
+                Assert.True(configurator.SetValue("n_out", "4"));
+                Assert.True(configurator.SetValue("actuation", ((int)SW_Actuations.Push).ToString()));
+                Assert.True(configurator.SetValue("pos", "3"));
+                Assert.True(configurator.SetValue("open23", "true"));   // input 2 to position 3
+                Assert.False(configurator.SetValue("pos", "x"));
+
+                var core = new SW_POS();
+                Assert.True(configurator.SetValueSW_POS(core));
+                Assert.Equal(4, core.n_out);
+                Assert.Equal(2, core.n_in);
+                Assert.Equal(3, core.initialSwitchPosition);
+                Assert.Equal(SW_Actuations.Push, core.switchActuation);
+                Assert.True(core.EnabledOutputs[1, 2]);
+                Assert.Equal("True", configurator.GetValue("open23"));
+
+                var other = new SwitchConfigurator();
+                form.Controls.Add(other);
+                Assert.True(other.GetValuesFromSW_POS(core));
+                Assert.Equal("4", other.GetValue("n_out"));
+                Assert.Equal("3", other.GetValue("pos"));
+                Assert.Equal(SW_Actuations.Push, other.switchActuation);
+            }
+        }
+    }
+}
