@@ -56,3 +56,13 @@ namespace GalriVia
         public const bool _f3dc6_ = false;
     }
 }
+
+namespace GalriVia
+{
+    // Cross-reference format defaults, restored by the format editor's reset button (RefCtrl._c294_).
+    public static partial class FTConst
+    {
+        public const string _f3bd6_ = "[%ID%][/%PG%][.%CL%]";
+        public const bool _f3bd7_ = false;
+    }
+}

@@ -199,5 +199,22 @@ namespace FS5PropertyControlManual
         {
             return heightMax == -1 && heightMin == -1 && descriptionMax == -1 && descriptionMin == -1 && valueMin == -1 && valueMax == -1 && minMaxMax == -1 && minMaxMin == -1 && unitMin == -1 && unitMax == -1 && showMax == -1 && showMin == -1 && buttonMax == -1 && buttonMin == -1;
         }
+    
+        // The limits under the names the table model reads them by.
+        internal int _f7a7_ { get { return heightMin; } }
+        internal int _f7a6_ { get { return heightMax; } }
+        internal int _f7a5_ { get { return descriptionMin; } }
+        internal int _f7a4_ { get { return descriptionMax; } }
+        internal int _f7a3_ { get { return valueMin; } }
+        internal int _f79c_ { get { return valueMax; } }
+        internal int _f79b_ { get { return minMaxMin; } }
+        internal int _f79a_ { get { return minMaxMax; } }
+        internal int _f79d_ { get { return unitMin; } }
+        internal int _f79e_ { get { return unitMax; } }
+        internal int _f79f_ { get { return showMin; } }
+        internal int _f7a0_ { get { return showMax; } }
+        internal int _f7a1_ { get { return buttonMin; } }
+        internal int _f7a2_ { get { return buttonMax; } }
+        internal bool _f7a8_() { return IsEmpty(); }
     }
 }

@@ -33,5 +33,12 @@ namespace FS5PropertyControlManual
             items = new List<ValueCell>();
             maxHeight = 0;
         }
+    
+        /// <summary>height of the row (the tallest cell)</summary>
+        internal int _f7aa_
+        {
+            get { return maxHeight; }
+            set { maxHeight = value; }
+        }
     }
 }

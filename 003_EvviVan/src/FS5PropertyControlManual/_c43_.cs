@@ -3,6 +3,10 @@ using System;
 using System.Xml;
 using System.Collections.Generic;
 using System.Drawing;
+using _c44_ = FS5PropertyControlManual.ValueConfiguration;
+using _c45_ = FS5PropertyControlManual.ValueDescription;
+using _c46_ = FS5PropertyControlManual.ValueRow;
+using _c48_ = FS5PropertyControlManual.ValueCell;
 
 namespace FS5PropertyControlManual
 {

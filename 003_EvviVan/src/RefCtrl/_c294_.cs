@@ -1,7 +1,6 @@
 namespace RefCtrl
 {
     using GalriVia;
-    using DevExpress.XtraEditors;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -188,7 +187,7 @@ namespace RefCtrl
             suppressInheritedCheckBox.Checked = suppressInherited;
             // Hidden only when SharedResources does not report DetailedDesignation; it is never
             // made visible again here.
-            if (!SharedResources._f3025_(SharedResources._f301f_.DetailedDesignation))
+            if (!SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation))
                 suppressInheritedCheckBox.Visible = false;
         }
 
@@ -255,8 +254,8 @@ namespace RefCtrl
         {
             string designation = _f8e6_();
             // The preview is recomputed on every edit, so the sample values above must stay
-            // consistent with what _f2f10_ expects.
-            exampleTextBox.Text = GalriVia.FTCircuit._f2f10_(designation, false, exampleId, examplePage, examplePageNumber, exampleColumn, exampleRow, exampleTargetObject, exampleTargetConnector);
+            // consistent with what _f3090_ expects.
+            exampleTextBox.Text = GalriVia.FTCircuit._f3090_(designation, false, exampleId, examplePage, examplePageNumber, exampleColumn, exampleRow, exampleTargetObject, exampleTargetConnector);
         }
 
 
