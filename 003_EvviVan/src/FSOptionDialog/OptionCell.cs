@@ -141,7 +141,10 @@ namespace FSOptionDialog
                 return new Size(availableWidth, text.Height);
             }
             Size preferred = _cellControl.PreferredSize;
-            return new Size(Math.Min(preferred.Width, availableWidth), preferred.Height);
+            // a spin box tells its height through PreferredHeight (Mono's PreferredSize is too small)
+            UpDownBase upDown = _cellControl as UpDownBase;
+            int height = upDown != null ? upDown.PreferredHeight : preferred.Height;
+            return new Size(Math.Min(preferred.Width, availableWidth), height);
         }
 
         protected void AdjustControlSizeToNeededSize(float width, float height)
