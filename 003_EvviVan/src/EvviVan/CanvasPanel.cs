@@ -4,6 +4,7 @@ using ValdeVan.EvviVan.FlexList.Controls;
 using ValdeVan.EvviVan.Table.Base;
 using ValdeVan.EvviVan.Table.Controls;
 using GalriVia;
+using Options = GalriVia.Options;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -12,6 +12,7 @@ using CefSharp;
 using CefSharp.WinForms;
 using DevTools = CefSharp.DevTools;
 using GalriVia;
+using Options = GalriVia.Options;
 using EvviVan;
 using ValdeVan.EvviVan.Config.Components;
 using ValdeVan.EvviVan.Config.Components.ComponentCatalogBridges;

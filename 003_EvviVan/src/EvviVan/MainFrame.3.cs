@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using GalriVia;
+using Options = GalriVia.Options;
 
 namespace EvviVan
 {

@@ -1,6 +1,7 @@
 using ValdeVan.Common.Controls;
 using ValdeVan.EvviVan.Network;
 using GalriVia;
+using Options = GalriVia.Options;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

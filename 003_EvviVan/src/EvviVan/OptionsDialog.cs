@@ -8,6 +8,7 @@ using System.Globalization;
 
 using GalriVia.AdoDb;
 using GalriVia;
+using Options = GalriVia.Options;
 using FTCircuit = GalriVia.FTCircuit;
 
 namespace EvviVan

@@ -44,7 +44,7 @@ namespace EvviVan
         private long _fdb5_;
         private SydaRo._c1c6_._c13e_ _fdbb_ = SydaRo._c1c6_._c13e_.normal;
         /// <summary>ID of the selected component.</summary>
-        private long _fdc4_;
+        internal long _fdc4_;
         /// <summary>Points of the shape being drawn.</summary>
         private PointD _fdb3_, draw_point2, draw_point3, draw_point4;
         private List<PointD> _fdb6_ = new List<PointD>();

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using GalriVia;
+using Options = GalriVia.Options;
 using ValdeVan.Common.Data;
 
 namespace EvviVan

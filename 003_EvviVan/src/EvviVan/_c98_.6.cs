@@ -7,6 +7,7 @@ namespace EvviVan {
 	using System.Windows.Forms;
 
 	using GalriVia;
+	using Options = GalriVia.Options;
 
 
 	public partial class _c98_ : System.Windows.Forms.Form {

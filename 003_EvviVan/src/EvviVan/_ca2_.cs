@@ -14,6 +14,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using GalriVia;
+using Options = GalriVia.Options;
 using ValdeVan.Common.Controls;
 
 namespace EvviVan
