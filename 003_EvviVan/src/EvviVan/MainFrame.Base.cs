@@ -29,6 +29,8 @@ namespace EvviVan
         /// <summary>Setting (FluidDrawP6.exe.config, appSettings) naming the update server.</summary>
         const string UpdateServerSetting = "UpdateServer";
         const string DefaultUpdateServer = "http://127.0.0.1:8765/";
+        /// <summary>Standard symbol library to load instead of sym\\sym_fs.lib (none: the installed one).</summary>
+        public static string _f182e_;
 
         /// <summary>The options.</summary>
         public _cf7_ _f1a7c_;
@@ -40,7 +42,7 @@ namespace EvviVan
         /// <summary>The open projects.</summary>
         public List<FTProject> Projects = new List<FTProject>();
         /// <summary>The knowledge base the library window and the dialogs share.</summary>
-        public FTKB _f11bc_;
+        public FTKB _f1311_;
         /// <summary>The user's parts databases and translation tables.</summary>
         public ManageDataBase.DataBaseListState _f1a86_;
         /// <summary>Program and data (catalogue) languages.</summary>
@@ -91,6 +93,7 @@ namespace EvviVan
             string server = ConfigurationManager.AppSettings[UpdateServerSetting];
             _f1a47_ = new UpdateCheck(string.IsNullOrEmpty(server) ? DefaultUpdateServer : server, "FluidDrawP6", Application.ProductVersion);
 
+            _f1311_ = new FTKB();
             _f14c0_ = new _c98_(this, new Dictionary<string, GalriVia._c20a_>());
             _f14c0_.MdiParent = this;
             FormClosed += new FormClosedEventHandler(_f1eb7_);
@@ -213,7 +216,7 @@ namespace EvviVan
         /// <summary>Opens the circuit, page and project properties on the given tab.</summary>
         public DialogResult OpenCircuitProps(FTCircuit circ, _c138_._f14e3_ tab, string selected_attrib = null, _c93_ view = null)
         {
-            using (_c138_ dlg = new _c138_(circ, null, _f142d_(circ), _f11bc_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
+            using (_c138_ dlg = new _c138_(circ, null, _f142d_(circ), _f1311_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
             {
                 DialogResult result = dlg.ShowDialog(view != null ? (IWin32Window)view : this);
                 if (result == DialogResult.OK)
@@ -270,6 +273,37 @@ namespace EvviVan
                 {
                     MessageBox.Show(this, SharedResources.TransProg(message), AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
+            }
+        }
+
+        /// <summary>A message box owned by the main window.</summary>
+        public DialogResult _fcf0_(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(this, text, caption, buttons, icon);
+        }
+
+        /// <summary>
+        /// A question whose confirming button reads accept_text (e.g. "download now"); warning
+        /// shows the warning icon instead of the question mark.
+        /// </summary>
+        public static DialogResult _f206a_(string text, string accept_text, string caption, MessageBoxButtons buttons, bool warning)
+        {
+            using (Form dlg = new Form())
+            {
+                dlg.Text = caption;
+                dlg.FormBorderStyle = FormBorderStyle.FixedDialog;
+                dlg.StartPosition = FormStartPosition.CenterScreen;
+                dlg.MinimizeBox = dlg.MaximizeBox = false;
+                dlg.ClientSize = new System.Drawing.Size(420, 130);
+                PictureBox icon = new PictureBox { Image = (warning ? System.Drawing.SystemIcons.Warning : System.Drawing.SystemIcons.Question).ToBitmap(), Location = new System.Drawing.Point(12, 12), Size = new System.Drawing.Size(32, 32) };
+                Label label = new Label { Text = text, Location = new System.Drawing.Point(56, 12), Size = new System.Drawing.Size(352, 70) };
+                bool yes_no = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel;
+                Button accept = new Button { Text = accept_text, DialogResult = yes_no ? DialogResult.Yes : DialogResult.OK, Location = new System.Drawing.Point(150, 92), Size = new System.Drawing.Size(170, 26) };
+                Button cancel = new Button { Text = SharedResources.TransProg("~ButtonCancel"), DialogResult = yes_no ? DialogResult.No : DialogResult.Cancel, Location = new System.Drawing.Point(326, 92), Size = new System.Drawing.Size(82, 26) };
+                dlg.Controls.AddRange(new Control[] { icon, label, accept, cancel });
+                dlg.AcceptButton = accept;
+                dlg.CancelButton = cancel;
+                return dlg.ShowDialog();
             }
         }
 

@@ -23,7 +23,7 @@ namespace EvviVan
 			if (!Directory.Exists(path))
 				return null;
 
-			XMLInOut m_XMLInOut = new XMLInOut(ParentWnd._f11bc_);
+			XMLInOut m_XMLInOut = new XMLInOut(ParentWnd._f1311_);
             FTTreeNode folder = new FTTreeNode(null);
 			folder.text = path;
 
@@ -35,7 +35,7 @@ namespace EvviVan
 			{
                 FTCircuit circ;
 				if (Path.GetExtension(file_name).ToUpperInvariant() == ".CT")
-					circ = new FTCircuit(file_name, ParentWnd._f11bc_);
+					circ = new FTCircuit(file_name, ParentWnd._f1311_);
                 else
                     circ = m_XMLInOut._f456b_(file_name, null);
 

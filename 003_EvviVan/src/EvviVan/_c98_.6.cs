@@ -400,7 +400,7 @@ namespace EvviVan {
 
 		public void _fd58_(FTCircuit._c150_<SydaRo> list, Point offset, double old_basic_unit) {
 			_f117e_ = new List<FTCircuit>(1);
-			FTCircuit circ = new FTCircuit(ParentWnd._f11bc_, list);
+			FTCircuit circ = new FTCircuit(ParentWnd._f1311_, list);
 			circ._f2657_ = old_basic_unit;
 			circ._f2bf1_(1.0D, false);
 			_f117e_.Add(circ);

@@ -629,7 +629,7 @@ namespace EvviVan
             _f1188_.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_f11d9_);
             SymSpecs = specs;
             _f1179_ = parent;
-            _f1180_ = _f1179_._f11bc_;
+            _f1180_ = _f1179_._f1311_;
             _f1181_ = _f1179_._f189d_._f1181_;
 
             // Each special symbol is used only if its file holds exactly one component; it is then
