@@ -13,7 +13,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-	public partial class FormSymbols : Form
+	public partial class _c98_ : Form
 	{
 		// Get Picked By Selection Point.
 		FTCircuit GetPickedBySelection(Point point, FTTreeNode tree)

@@ -12,7 +12,7 @@ using EvviVan;
 
 namespace EvviVan
 {
-	public partial class MainForm : System.Windows.Forms.Form
+	public partial class _c98_ : System.Windows.Forms.Form
 	{
 		private void DragDropComponent(FTCircuit circ)
 		{
