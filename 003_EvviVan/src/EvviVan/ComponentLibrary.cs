@@ -193,7 +193,7 @@ namespace EvviVan
             this._f1308_.TabIndex = 0;
             this._f1308_.TabStop = false;
             this._f1308_.TabCloseClicked += new EvviVan.TabControlEx._f26cb_(this._f12d7_);
-            this._f1308_.SelectedIndexChanged += new System.EventHandler(this._f12b7_);
+            this._f1308_.SelectedIndexChanged += new System.EventHandler(this.tabForms_SelectedIndexChanged);
             this._f1308_.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this._f12a7_);
             this._f1308_.MouseDown += new System.Windows.Forms.MouseEventHandler(this._f12d2_);
             // 
@@ -322,7 +322,7 @@ namespace EvviVan
             this._f1309_.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this._f1309_.Size = new System.Drawing.Size(277, 552);
             this._f1309_.Closing += new System.Windows.Forms.ToolStripDropDownClosingEventHandler(this._f12ce_);
-            this._f1309_.Opening += new System.ComponentModel.CancelEventHandler(this._f12b3_);
+            this._f1309_.Opening += new System.ComponentModel.CancelEventHandler(this.Popup_Opening);
             // 
             // MenuItemCopy
             // 
@@ -330,7 +330,7 @@ namespace EvviVan
             this.MenuItemCopy.Name = "MenuItemCopy";
             this.MenuItemCopy.Size = new System.Drawing.Size(276, 22);
             this.MenuItemCopy.Text = "~MenuItemCopy";
-            this.MenuItemCopy.Click += new System.EventHandler(this._f12af_);
+            this.MenuItemCopy.Click += new System.EventHandler(this.popupCopy_Click);
             // 
             // MenuItemPaste
             // 
@@ -338,7 +338,7 @@ namespace EvviVan
             this.MenuItemPaste.Name = "MenuItemPaste";
             this.MenuItemPaste.Size = new System.Drawing.Size(276, 22);
             this.MenuItemPaste.Text = "~MenuItemPaste";
-            this.MenuItemPaste.Click += new System.EventHandler(this._f12b0_);
+            this.MenuItemPaste.Click += new System.EventHandler(this.MenuItemPaste_Click);
             // 
             // MenuItemDelete
             // 
@@ -499,21 +499,21 @@ namespace EvviVan
             this._f1310_.Name = "_f1310_";
             this._f1310_.Size = new System.Drawing.Size(276, 22);
             this._f1310_.Text = "~MenuItemCreateNewSubFolder";
-            this._f1310_.Click += new System.EventHandler(this._f12b8_);
+            this._f1310_.Click += new System.EventHandler(this.MenuItemCreateFolder_Click);
             // 
             // _f1311_
             // 
             this._f1311_.Name = "_f1311_";
             this._f1311_.Size = new System.Drawing.Size(276, 22);
             this._f1311_.Text = "~MenuItemRemoveSubFolder";
-            this._f1311_.Click += new System.EventHandler(this._f12ba_);
+            this._f1311_.Click += new System.EventHandler(this.DeleteFolder_Click);
             // 
             // _f1313_
             // 
             this._f1313_.Name = "_f1313_";
             this._f1313_.Size = new System.Drawing.Size(276, 22);
             this._f1313_.Text = "~MenuItemRenameSubFolder";
-            this._f1313_.Click += new System.EventHandler(this._f12c2_);
+            this._f1313_.Click += new System.EventHandler(this.MenuItemRenameFolder_Click);
             // 
             // _f130a_
             // 
@@ -561,17 +561,17 @@ namespace EvviVan
             this._f401_.Size = new System.Drawing.Size(487, 422);
             this._f401_.TabIndex = 0;
             this._f401_.DragDrop += new System.Windows.Forms.DragEventHandler(this._f12c7_);
-            this._f401_.DragEnter += new System.Windows.Forms.DragEventHandler(this._f12c3_);
+            this._f401_.DragEnter += new System.Windows.Forms.DragEventHandler(this.drawPanel_DragEnter);
             this._f401_.DragOver += new System.Windows.Forms.DragEventHandler(this._f12c8_);
             this._f401_.Paint += new System.Windows.Forms.PaintEventHandler(this._f1293_);
             this._f401_.MouseClick += new System.Windows.Forms.MouseEventHandler(this._f1298_);
             this._f401_.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this._f129e_);
             this._f401_.MouseDown += new System.Windows.Forms.MouseEventHandler(this._f11ff_);
-            this._f401_.MouseLeave += new System.EventHandler(this._f12aa_);
+            this._f401_.MouseLeave += new System.EventHandler(this.drawPanel_MouseLeave);
             this._f401_.MouseHover += new System.EventHandler(this._f12a9_);
             this._f401_.MouseMove += new System.Windows.Forms.MouseEventHandler(this._f1204_);
             this._f401_.MouseUp += new System.Windows.Forms.MouseEventHandler(this._f120b_);
-            this._f401_.Resize += new System.EventHandler(this._f127c_);
+            this._f401_.Resize += new System.EventHandler(this.SymbolView_Redraw);
             // 
             // _f1329_
             // 
@@ -718,15 +718,15 @@ namespace EvviVan
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "~TitleComponentLibrary";
-            this.Activated += new System.EventHandler(this._f12a8_);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this._f12ae_);
+            this.Activated += new System.EventHandler(this.FormSymbols_Activate);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.Load += new System.EventHandler(this._f11e1_);
             this.ResizeBegin += new System.EventHandler(this._f1279_);
             this.ResizeEnd += new System.EventHandler(this._f127b_);
             this.DockChanged += new System.EventHandler(this._f1303_);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this._f12a4_);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this._f12a5_);
-            this.Resize += new System.EventHandler(this._f127c_);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.drawPanel_KeyDown);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.drawPanel_KeyPress);
+            this.Resize += new System.EventHandler(this.SymbolView_Redraw);
             this._f1307_.ResumeLayout(false);
             this._f1318_.ResumeLayout(false);
             this._f1309_.ResumeLayout(false);
