@@ -124,7 +124,7 @@ namespace EvviVan
 					// catalogue.
 					if (circ.dki_id > 0)
 					{
-						FTProject prj = ParentWnd.GetParentProject(circ);
+						FTProject prj = ParentWnd._f142d_(circ);
 						if (prj != null)
 						{
 							if (prj.StandardSymbolTree != null)
@@ -253,7 +253,7 @@ namespace EvviVan
 
 					int Value = e.Delta;
 
-					if (ParentWnd.Options.InvertMouseWheel == true)
+					if (ParentWnd._f1a7c_._f254a_ == true)
 					{
 						Value *= -1;
 					}
@@ -467,7 +467,7 @@ namespace EvviVan
 			{
 				if (currentProject != null && currentProject.ReadOnly == false)
 				{
-					XMLInOut xmlio = new XMLInOut(ParentWnd.m_DataBase);
+					XMLInOut xmlio = new XMLInOut(ParentWnd._f1311_);
 					List<FTCircuit.ComponentList<SydaRo>> list = xmlio.LoadClipboard(1.0);
 					if (list != null && list.Count > 0)
 					{
@@ -482,7 +482,7 @@ namespace EvviVan
 							PointD dif = new PointD(16 - dummyRect.X, 16 - dummyRect.Y);
 							FTCircuit.MoveObjects(newcomps, dif);
 
-							FTCircuit circ = new FTCircuit(ParentWnd.m_DataBase);
+							FTCircuit circ = new FTCircuit(ParentWnd._f1311_);
 							circ.Components = newcomps;
 							circ.SetChangedFlag();
 							SelectProject(currentProject.StandardSymbolTree);
@@ -577,7 +577,7 @@ namespace EvviVan
 						{
 							//Inhalt der Zeichnung wird Liste der Elemente hinzugefügt
 							FTCircuit.ComponentList<SydaRo> newcomps = circ.Clone(true, true, true);
-							FTCircuit newCir = new FTCircuit(ParentWnd.m_DataBase);
+							FTCircuit newCir = new FTCircuit(ParentWnd._f1311_);
 							newCir.Components = newcomps;
 							newCir.description = circ.description;
 							// The extension is dropped, so the copy is registered by its bare name

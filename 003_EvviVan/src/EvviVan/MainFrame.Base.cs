@@ -195,11 +195,6 @@ namespace EvviVan
             return null;
         }
 
-        FTProject GetProject(FTCircuit circuit)
-        {
-            return _f142d_(circuit);
-        }
-
         /// <summary>Redraws every view that shows circ; update_now paints them at once.</summary>
         public void InvalidateAllViews(FTCircuit circ, bool update_now)
         {
@@ -211,6 +206,41 @@ namespace EvviVan
                     if (update_now) view.Update();
                 }
             }
+        }
+
+        /// <summary>Redraws every circuit view.</summary>
+        public void RefreshView()
+        {
+            foreach (_c93_ view in _f1a16_)
+            {
+                view.Invalidate(true);
+            }
+        }
+
+        /// <summary>Version of the program, sent with requests to the online services.</summary>
+        public string EVVIVAN_APP_VERSION
+        {
+            get { return Application.ProductVersion; }
+        }
+
+        /// <summary>Shows a text in the status bar (the file under the mouse in the library window ...).</summary>
+        public void _f1a64_(string text)
+        {
+            toolStripStatusLabel1.Text = text ?? string.Empty;
+        }
+
+        /// <summary>Shows a message in the status bar for milliseconds ms.</summary>
+        public void LogMessage(string message, int milliseconds)
+        {
+            _f1a64_(SharedResources.TransProg(message));
+            Timer timer = new Timer { Interval = Math.Max(1, milliseconds) };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                timer.Dispose();
+                if (toolStripStatusLabel1.Text == SharedResources.TransProg(message)) _f1a64_(string.Empty);
+            };
+            timer.Start();
         }
 
         /// <summary>Opens the circuit, page and project properties on the given tab.</summary>

@@ -169,7 +169,7 @@ namespace EvviVan
             double nom_pos_x = pos.X / _f1a9b_._fda4_();
             double nom_pos_y = pos.Y / _f1a9b_._fda4_();
 
-            GalriVia.FTProject ftp = GetProject(_f1a9b_._fd9c_);
+            GalriVia.FTProject ftp = _f142d_(_f1a9b_._fd9c_);
             // bsx and bsy are the running offsets of the next group; groups run left to right and
             // wrap to a new row once bsx passes 500.
             double bsx = 20, bsy = 20;

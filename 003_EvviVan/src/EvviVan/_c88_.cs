@@ -580,7 +580,7 @@ namespace EvviVan
 
                 circ._f2c2b_();
                 FTProject baseProject = mainWindow._f12c5_(circ);
-                FTCircuit._f120d_(circ, baseProject, mainWindow._f11bc_);
+                FTCircuit._f120d_(circ, baseProject, mainWindow._f1311_);
 
                 this.SuspendLayout();
                 PopulateLayerList();
