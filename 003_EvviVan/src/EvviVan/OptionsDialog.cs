@@ -1411,7 +1411,7 @@ namespace EvviVan
             this.tabPageFluid = new TabPage();
             this.fluidPropertiesControl = new _cc6_();
             this.tabPageSounds = new TabPage();
-            this.soundOptionsControl = new _c12c_();
+            this.soundOptionsControl = new SoundOptionsControl();
             this.tabPageDde = new TabPage();
             this.checkBoxEnableDde = new CheckBox();
             this.textBoxDdeServer = new TextBox();
@@ -3581,7 +3581,7 @@ namespace EvviVan
         private _cc6_ fluidPropertiesControl;
         private CheckBox checkBoxActuatedContact;
         private TabPage tabPageSounds;
-        private _c12c_ soundOptionsControl;
+        private SoundOptionsControl soundOptionsControl;
         private CheckBox checkBoxFrameElectricDesignation;
         private TabPage tabPageDde;
         private CheckBox checkBoxEnableDde;
