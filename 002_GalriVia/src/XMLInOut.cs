@@ -25,7 +25,7 @@ namespace GalriVia
 
 				/// <summary>
 				/// A record of the product catalogue: part number, symbol, identifiers, type and
-				/// reservation of one product.
+				/// reservation of one product, its colours and the search keys added to it.
 				/// </summary>
 				public class DkiDbStruct
 				{
@@ -38,7 +38,41 @@ namespace GalriVia
 						public string info_id_s;
 						public string color_s;
 						public string bg_color_s;
+						/// <summary>
+						/// Symbol that replaces sym after a part-number remapping.
+						/// </summary>
+						public string _f4824_;
+						/// <summary>
+						/// Additional search keys of the product.
+						/// </summary>
+						public List<_c274_> _f16a7_;
+
+						/// <summary>
+						/// A search key: the part number it belongs to (_f481c_), its type, its
+						/// text and a description.
+						/// </summary>
+						public class _c274_
+						{
+								public string _f481c_;
+								public string type;
+								public string text;
+								public string description;
+
+								public _c274_(string part_no, string type, string text, string description)
+								{
+										this._f481c_ = part_no;
+										this.type = type;
+										this.text = text;
+										this.description = description;
+								}
+						}
 				}
+
+				/// <summary>
+				/// Application name and information written into catalogue cache files.
+				/// </summary>
+				public string _f329a_;
+				public string _f1c6b_;
 
 				private const string ProjectElement = "project";
 				private const string FolderElement = "folder";
@@ -301,6 +335,202 @@ namespace GalriVia
 						catch
 						{
 								return false;
+						}
+				}
+				#endregion
+
+				#region catalogue
+				private const string CatalogueElement = "dkidb";
+				private const string EntryElement = "entry";
+				private const string ItemElement = "item";
+
+				/// <summary>
+				/// The version a catalogue file was written with, or null when the file has none or
+				/// cannot be read.
+				/// </summary>
+				public string _f484c_(string file_name)
+				{
+						try
+						{
+								using (XmlReader r = XmlReader.Create(file_name))
+								{
+										r.MoveToContent();
+										return r.Name == CatalogueElement ? r.GetAttribute("version") : null;
+								}
+						}
+						catch
+						{
+								return null;
+						}
+				}
+
+				/// <summary>
+				/// Fields of a record that are texts in the catalogue's language; the others are
+				/// the same in every language.
+				/// </summary>
+				private static readonly string[] LanguageFields = { "ident1", "ident2", "_f16a7_" };
+
+				/// <summary>
+				/// Name of the file of language-common data, read before a language's file.
+				/// </summary>
+				public const string CommonCatalogueFile = "xdki_xx.db";
+
+				/// <summary>
+				/// Writes catalogue records with the given version. Every public field of a record
+				/// is written: texts and numbers as attributes, lists as child elements. With
+				/// save_lang_common_data the fields common to all languages go to the common file
+				/// (CommonCatalogueFile) beside file_name, which then keeps only the part numbers and
+				/// the language's texts.
+				/// </summary>
+				public void _f4850_(List<DkiDbStruct> list, string version, string file_name, bool save_lang_common_data)
+				{
+						if (save_lang_common_data)
+						{
+								string common_file = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file_name)), CommonCatalogueFile);
+								WriteCatalogue(list, version, common_file, false);
+						}
+						WriteCatalogue(list, version, file_name, save_lang_common_data ? (bool?)true : null);
+				}
+
+				/// <summary>
+				/// language_part: null writes every field, true only the language texts, false only
+				/// the common fields; the part number is always written.
+				/// </summary>
+				private void WriteCatalogue(List<DkiDbStruct> list, string version, string file_name, bool? language_part)
+				{
+						XmlWriterSettings settings = new XmlWriterSettings { Indent = true };
+						using (XmlWriter w = XmlWriter.Create(file_name, settings))
+						{
+								w.WriteStartElement(CatalogueElement);
+								WriteOptional(w, "version", version);
+								WriteOptional(w, "application", _f329a_);
+								WriteOptional(w, "info", _f1c6b_);
+								foreach (DkiDbStruct entry in list)
+										WriteRecord(w, EntryElement, entry, language_part);
+								w.WriteEndElement();
+						}
+				}
+
+				/// <summary>
+				/// Reads catalogue records. With new_list (or no list given) a new list is made;
+				/// otherwise the file's records are merged into list: a record with a known part
+				/// number overwrites the fields the file sets, others are appended. With
+				/// with_common_data the common file (CommonCatalogueFile) beside file_name is read
+				/// first when it exists, so a file written with save_lang_common_data reads back
+				/// whole.
+				/// </summary>
+				public List<DkiDbStruct> XMLReadDkiDb(string file_name, bool new_list, bool with_common_data, List<DkiDbStruct> list, _c238_.SetProgressBarValueDelegate set_progress_val)
+				{
+						List<DkiDbStruct> result = new_list || list == null ? new List<DkiDbStruct>() : list;
+						string common_file = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file_name)), CommonCatalogueFile);
+						if (with_common_data && File.Exists(common_file) && !string.Equals(Path.GetFullPath(file_name), common_file, StringComparison.OrdinalIgnoreCase))
+								result = XMLReadDkiDb(common_file, false, false, result, null);
+						Dictionary<string, DkiDbStruct> by_part_no = new Dictionary<string, DkiDbStruct>();
+						foreach (DkiDbStruct e in result)
+								if (e.partno != null && !by_part_no.ContainsKey(e.partno))
+										by_part_no.Add(e.partno, e);
+						XmlDocument doc = new XmlDocument();
+						doc.Load(file_name);
+						XmlElement root = doc.DocumentElement;
+						if (root == null || root.Name != CatalogueElement)
+								return null;
+						XmlNodeList entries = root.GetElementsByTagName(EntryElement);
+						for (int i = 0; i < entries.Count; i++)
+						{
+								XmlElement e = (XmlElement)entries[i];
+								DkiDbStruct target;
+								string part_no = ReadOptional(e, "partno");
+								if (part_no == null || !by_part_no.TryGetValue(part_no, out target))
+								{
+										target = new DkiDbStruct();
+										result.Add(target);
+										if (part_no != null)
+												by_part_no.Add(part_no, target);
+								}
+								ReadRecord(e, target);
+								if (set_progress_val != null && entries.Count > 0)
+										set_progress_val((i + 1) * 100 / entries.Count);
+						}
+						return result;
+				}
+
+				private static bool IsScalar(Type t)
+				{
+						return t == typeof(string) || t.IsPrimitive || t.IsEnum || t == typeof(System.Drawing.Color);
+				}
+
+				private static string ScalarToString(object v)
+				{
+						if (v is System.Drawing.Color)
+								return ((System.Drawing.Color)v).ToArgb().ToString(CultureInfo.InvariantCulture);
+						if (v is IFormattable)
+								return ((IFormattable)v).ToString(null, CultureInfo.InvariantCulture);
+						return v.ToString();
+				}
+
+				private static object ScalarFromString(Type t, string s)
+				{
+						if (t == typeof(string))
+								return s;
+						if (t == typeof(System.Drawing.Color))
+								return System.Drawing.Color.FromArgb(int.Parse(s, CultureInfo.InvariantCulture));
+						if (t.IsEnum)
+								return Enum.Parse(t, s);
+						return Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
+				}
+
+				private static void WriteRecord(XmlWriter w, string element, object record, bool? language_part)
+				{
+						w.WriteStartElement(element);
+						System.Reflection.FieldInfo[] fields = record.GetType().GetFields();
+						foreach (System.Reflection.FieldInfo f in fields)
+						{
+								object v = f.GetValue(record);
+								if (v == null || !IsScalar(f.FieldType))
+										continue;
+								if (language_part.HasValue && f.Name != "partno" && language_part.Value != Array.IndexOf(LanguageFields, f.Name) >= 0)
+										continue;
+								w.WriteAttributeString(f.Name, ScalarToString(v));
+						}
+						foreach (System.Reflection.FieldInfo f in fields)
+						{
+								System.Collections.IList items = f.GetValue(record) as System.Collections.IList;
+								if (items == null || IsScalar(f.FieldType))
+										continue;
+								if (language_part.HasValue && language_part.Value != Array.IndexOf(LanguageFields, f.Name) >= 0)
+										continue;
+								w.WriteStartElement(f.Name);
+								foreach (object item in items)
+										WriteRecord(w, ItemElement, item, null);
+								w.WriteEndElement();
+						}
+						w.WriteEndElement();
+				}
+
+				private static void ReadRecord(XmlElement e, object record)
+				{
+						foreach (System.Reflection.FieldInfo f in record.GetType().GetFields())
+						{
+								if (IsScalar(f.FieldType))
+								{
+										if (e.HasAttribute(f.Name))
+												f.SetValue(record, ScalarFromString(f.FieldType, e.GetAttribute(f.Name)));
+								}
+								else if (typeof(System.Collections.IList).IsAssignableFrom(f.FieldType) && f.FieldType.IsGenericType && e[f.Name] != null)
+								{
+										Type item_type = f.FieldType.GetGenericArguments()[0];
+										System.Collections.IList items = (System.Collections.IList)Activator.CreateInstance(f.FieldType);
+										foreach (XmlNode n in e[f.Name].ChildNodes)
+										{
+												XmlElement c = n as XmlElement;
+												if (c == null || c.Name != ItemElement)
+														continue;
+												object item = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(item_type);
+												ReadRecord(c, item);
+												items.Add(item);
+										}
+										f.SetValue(record, items);
+								}
 						}
 				}
 				#endregion
