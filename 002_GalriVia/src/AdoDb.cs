@@ -6,6 +6,24 @@ namespace GalriVia
 		public class AdoDb
 		{
 				/// <summary>
+				/// Stand-in: the catalogue database is an Access file read through the Jet/ACE
+				/// database engine, which is not available here. No records can be made, so null
+				/// is returned and the callers fall back to the shipped catalogue files.
+				/// </summary>
+				public System.Collections.Generic.List<XMLInOut.DkiDbStruct> MakeXmlDb(string lang, bool full_data)
+				{
+						return null;
+				}
+
+				/// <summary>
+				/// Stand-in as MakeXmlDb, for the accessory catalogue.
+				/// </summary>
+				public System.Collections.Generic.List<XMLInOut.DkiDbStruct> MakeXmlAccessoryDb()
+				{
+						return null;
+				}
+
+				/// <summary>
 				/// A language of the catalogue or of a translation file: its key (_f2bca_), its
 				/// language identifier and the name shown for it (_f2bcb_).
 				/// </summary>
