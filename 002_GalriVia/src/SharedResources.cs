@@ -36,12 +36,9 @@ namespace GalriVia
         #region show message box
         public static void ShowMessageBox(string message)
         {
-            // In silent mode, or while messages are suppressed, the message is only counted.
+            // Nothing is shown in silent mode or while messages are suppressed.
             if (suppress_messages || silent_mode)
-            {
-                warning_count++;
                 return;
-            }
             MessageBox.Show(message, ApplicationName, MessageBoxButtons.OK, MessageIcon);
         }
         #endregion
