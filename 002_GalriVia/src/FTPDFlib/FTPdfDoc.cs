@@ -78,7 +78,7 @@ namespace FTPDFlib
                 }
                 StringBuilder ext_states = new StringBuilder();
                 foreach (KeyValuePair<string, double> gs in g.AlphaStates)
-                    ext_states.Append("/" + gs.Key + " << /CA " + Num(gs.Value) + " /ca " + Num(gs.Value) + " >> ");
+                    ext_states.Append("/" + gs.Key + " << " + (gs.Key.StartsWith("SA") ? "/CA " : "/ca ") + Num(gs.Value) + " >> ");
                 int content = w.AddStream("<<", Encoding.GetEncoding(1252).GetBytes(g.Content.ToString()));
                 w.Set(page_ids[i], "<< /Type /Page /Parent " + pages_root + " 0 R /MediaBox [0 0 " + Num(g.Width) + " " + Num(g.Height) + "]"
                     + " /Resources << /Font << /F0 " + fonts[0] + " 0 R /F1 " + fonts[1] + " 0 R /F2 " + fonts[2] + " 0 R /F3 " + fonts[3] + " 0 R >>"

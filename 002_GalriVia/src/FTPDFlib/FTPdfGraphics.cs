@@ -97,6 +97,9 @@ namespace FTPDFlib
             Content.Append(N(r) + " " + N(g) + " " + N(b) + " rg /" + AlphaState("FA", a) + " gs\n");
         }
 
+        /// <summary>
+        /// Name of the graphics state that sets the stroke (kind "SA") or fill ("FA") alpha.
+        /// </summary>
         private string AlphaState(string kind, double a)
         {
             string key = kind + ((int)Math.Round(Math.Max(0, Math.Min(1, a)) * 255)).ToString();
