@@ -65,7 +65,7 @@ namespace FTDataBase
         /// </summary>
         public List<XMLInOut.DkiDbStruct> ReadDkiDb(string lang, string dest_path, bool save_lang_common_data = false)
         {
-            if (!SharedResources._f325d_(SharedResources._f3257_.ProductCatalog))
+            if (!SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog))
                 return null;
             List<XMLInOut.DkiDbStruct> dki_db_list = null;
             // Builds a lookup by part number. When part numbers repeat, only the first entry is
@@ -97,7 +97,7 @@ namespace FTDataBase
                 {
                     text2 = dest_path;
                 }
-                string path2 = Path.Combine(SharedResources._f2c6a_, text);
+                string path2 = Path.Combine(SharedResources.db_path, text);
                 string path3 = Path.Combine(text2, text);
                 string text3 = Path.Combine(path, "data\\tables\\ado\\DKI3RUN_2K.mdb");
                 bool upToDate = false;
@@ -185,7 +185,7 @@ namespace FTDataBase
                                 }
                                 if (flag && lang != null)
                                 {
-                                    List<XMLInOut.DkiDbStruct> list = xmlinOut.XMLReadDkiDb(Path.Combine(SharedResources._f2c6a_, text), true, false, null, null);
+                                    List<XMLInOut.DkiDbStruct> list = xmlinOut.XMLReadDkiDb(Path.Combine(SharedResources.db_path, text), true, false, null, null);
                                     Dictionary<string, string> dictionary = new Dictionary<string, string>(list.Count);
                                     foreach (XMLInOut.DkiDbStruct dkiDbStruct2 in list)
                                     {
@@ -255,16 +255,16 @@ namespace FTDataBase
             {
                 if (lang != null)
                 {
-                    dki_db_list = xmlinOut.XMLReadDkiDb(Path.Combine(SharedResources._f2c6a_, "xdki_xx.db"), true, false, null, null);
+                    dki_db_list = xmlinOut.XMLReadDkiDb(Path.Combine(SharedResources.db_path, "xdki_xx.db"), true, false, null, null);
                 }
-                dki_db_list = xmlinOut.XMLReadDkiDb(Path.Combine(SharedResources._f2c6a_, text), dki_db_list == null, false, dki_db_list, null);
+                dki_db_list = xmlinOut.XMLReadDkiDb(Path.Combine(SharedResources.db_path, text), dki_db_list == null, false, dki_db_list, null);
             }
             if (lang != null)
             {
                 // The lookup is built lazily, at most once, and is shared by the three merge
                 // steps; it reflects dki_db_list as it stands at that moment.
                 Dictionary<string, XMLInOut.DkiDbStruct> dictionary2 = null;
-                if (SharedResources._f325d_(SharedResources._f3257_.FluidDrawV7))
+                if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7))
                 {
                     try
                     {
