@@ -17,6 +17,11 @@ namespace ValdeVan.EvviVan.Config.Base.Options
 		/// </summary>
 		bool Indeterminate { get; set; }
 
+		/// <summary>
+		/// False hides the option in the options dialog.
+		/// </summary>
+		bool Visible { get; set; }
+
 		string GetValue(string ident);
 
 		void SetValue(string ident, string value);

@@ -26,6 +26,14 @@ namespace ValdeVan.EvviVan.Config.Base.Options
 
 		public bool Indeterminate { get; set; }
 
+		private bool _visible = true;
+
+		public bool Visible
+		{
+			get { return _visible; }
+			set { _visible = value; }
+		}
+
 		public T Value
 		{
 			get { return _value; }
@@ -104,6 +112,38 @@ namespace ValdeVan.EvviVan.Config.Base.Options
 		protected override int FromText(string text)
 		{
 			return int.Parse(text, NumberStyles.Integer, CultureInfo.InvariantCulture);
+		}
+
+		public override void Accept(_f549f_ visitor)
+		{
+			visitor.Visit(this);
+		}
+	}
+
+	/// <summary>
+	/// An integer that selects one of a list of named values (ValueNames[value]).
+	/// </summary>
+	public class IntChoiceOption : IntOption
+	{
+		public IntChoiceOption(string ident, int defaultValue, int count) : base(ident, defaultValue)
+		{
+			ValueNames = new string[count];
+		}
+
+		public string[] ValueNames { get; private set; }
+	}
+
+	/// <summary>
+	/// A value of an enumeration, stored by its name.
+	/// </summary>
+	public class EnumOption<T> : Option<T> where T : struct
+	{
+		public EnumOption(string ident, T defaultValue) : base(ident, defaultValue) { }
+
+		protected override T FromText(string text)
+		{
+			T value;
+			return Enum.TryParse(text, true, out value) ? value : DefaultValue;
 		}
 
 		public override void Accept(_f549f_ visitor)
