@@ -72,7 +72,7 @@ namespace CompCtrls
             {
                 double ret_val = 1.0;
                 if (textBoxFactor.Text != null)
-                    double.TryParse(textBoxFactor.Text.ToString().Replace(",", "."), System.Globalization.NumberStyles.Float, GalriVia.SharedResources._f125_, out ret_val);
+                    double.TryParse(textBoxFactor.Text.ToString().Replace(",", "."), System.Globalization.NumberStyles.Float, GalriVia.SharedResources.number_format, out ret_val);
                 return ret_val;
             }
         }
@@ -83,7 +83,7 @@ namespace CompCtrls
             {
                 double ret_val = 0.0;
                 if (textBoxOffset.Text != null)
-                    double.TryParse(textBoxOffset.Text.ToString().Replace(",", "."), System.Globalization.NumberStyles.Float, GalriVia.SharedResources._f125_, out ret_val);
+                    double.TryParse(textBoxOffset.Text.ToString().Replace(",", "."), System.Globalization.NumberStyles.Float, GalriVia.SharedResources.number_format, out ret_val);
                 return ret_val;
             }
         }

@@ -129,18 +129,18 @@ namespace CompCtrls
                     // Assigning Text raises textBox_TextChanged, which recolours every box against
                     // its range.
                     if (c.HSPoint.GetParam("W" + (j + 1), out val))
-                        SetPointTextBoxes[j].Text = String.Format(GalriVia.SharedResources.NumberFormat, "{0:G}", val);
+                        SetPointTextBoxes[j].Text = String.Format(GalriVia.SharedResources.number_format, "{0:G}", val);
                     CheckBoxes[j].Checked = (j < numOfSetPoints);
                 }
                 for (int j = 0; j < 4; ++j)
                 {
                     double val;
                     if (c.HSPoint.GetParam("R" + (j + 1), out val))
-                        RampTextBoxes[j].Text = String.Format(GalriVia.SharedResources.NumberFormat, "{0:G}", val);
+                        RampTextBoxes[j].Text = String.Format(GalriVia.SharedResources.number_format, "{0:G}", val);
                 }
                 double switchingTime;
                 if (c.HSPoint.GetParam("switchingTime", out switchingTime))
-                    textBoxSwitchingTime.Text = String.Format(GalriVia.SharedResources.NumberFormat, "{0:G}", switchingTime);
+                    textBoxSwitchingTime.Text = String.Format(GalriVia.SharedResources.number_format, "{0:G}", switchingTime);
 
                 int mode = 1;
                 c.HSPoint.GetParam("mode", out mode);
@@ -280,7 +280,7 @@ namespace CompCtrls
             {
                 // A comma is turned into a dot before parsing, so "2,5" reads as 2.5. An empty box
                 // counts as 0.
-                val = textBox.Text.Length < 1 ? 0 : double.Parse(textBox.Text.Replace(',', '.'), GalriVia.SharedResources.NumberFormat);
+                val = textBox.Text.Length < 1 ? 0 : double.Parse(textBox.Text.Replace(',', '.'), GalriVia.SharedResources.number_format);
                 // Both bounds are inclusive.
                 if (val < min || val > max)
                 {

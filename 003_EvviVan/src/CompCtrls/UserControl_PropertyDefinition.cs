@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GalriVia;
-using FTGUI;
 
 namespace CompCtrls
 {
@@ -117,13 +116,13 @@ namespace CompCtrls
                 //Collect changed values from variable controls...
                 foreach (System.Windows.Forms.Control c in panelRows.Controls)
                 {
-                    _c41_ vc = c as _c41_;
+                    OPCTagControl vc = c as OPCTagControl;
                     if (vc != null)
                     {
-                        string PropPath   = vc.PortName;
+                        string PropPath   = vc.VariableName;
                         string ServerName = vc.ServerName;
-                        string ItemName   = vc.ItemName;
-                        string Tag        = vc.Tag2;
+                        string ItemName   = vc.OpcVariable;
+                        string Tag        = vc.ServerUrl;
                         double Fact       = vc.Factor;
                         double Off        = vc.Offset;
                         bool   Act        = vc.Active;
@@ -132,9 +131,9 @@ namespace CompCtrls
                         {
                             // Rows without a positive component ID are skipped, so their values
                             // are not saved.
-                            if (vc.ComponentID > 0)
+                            if (vc.ComponentId > 0)
                             {
-                                long id = vc.ComponentID;
+                                long id = vc.ComponentId;
 
                                 //Find component in circuit or node...
                                 GalriVia.SydaRo cmp = null;
@@ -262,7 +261,7 @@ namespace CompCtrls
                 panelRows.SuspendLayout();
                 {
                     GalriVia.FTKB._Symbol._ParameterElement._PropElement empty_prop = new GalriVia.FTKB._Symbol._ParameterElement._PropElement();
-                    _c41_ cp = CreatePropControl(yTop, null, null, empty_prop);
+                    OPCTagControl cp = CreatePropControl(yTop, null, null, empty_prop);
                     if (width > 0) cp.Width = width; //don't resize parent but set width instead because it leeds to spaghetti resizing events...
 
                     panelRows.Controls.Add(cp);
@@ -282,7 +281,7 @@ namespace CompCtrls
         /// </summary>
         private void UserControl_PropertyDefinition_Load(object sender, EventArgs e)
         {
-            List<_c41_> ctrl = new List<_c41_>();
+            List<OPCTagControl> ctrl = new List<OPCTagControl>();
 
             try
             {
@@ -330,7 +329,7 @@ namespace CompCtrls
         /// previous one by its height. An exception stops the rest of this circuit but keeps the
         /// rows already collected.
         /// </summary>
-        private void addSymbolProperties(GalriVia.FTCircuit prj_circ, List<_c41_> lstCtrl, ref int yTop)
+        private void addSymbolProperties(GalriVia.FTCircuit prj_circ, List<OPCTagControl> lstCtrl, ref int yTop)
         {
             try
             {
@@ -346,7 +345,7 @@ namespace CompCtrls
                                 {
                                     var p = prop.Properties;
 
-                                    _c41_ pc = CreatePropControl(yTop, cmp, prop.Name, p);
+                                    OPCTagControl pc = CreatePropControl(yTop, cmp, prop.Name, p);
                                     yTop += pc.Height;
 
                                     lstCtrl.Add(pc);
@@ -365,16 +364,16 @@ namespace CompCtrls
         /// Every row shares this control's circuit, project, node, CompID and callbacks. Its width
         /// matches the panel at the time it is created.
         /// </summary>
-        private _c41_ CreatePropControl(int y, GalriVia.SydaRo comp, string propPath, GalriVia.FTKB._Symbol._ParameterElement._PropElement props)
+        private OPCTagControl CreatePropControl(int y, GalriVia.SydaRo comp, string propPath, GalriVia.FTKB._Symbol._ParameterElement._PropElement props)
         {
-            _c41_ pc = new _c41_(comp, propPath, props);
+            OPCTagControl pc = new OPCTagControl(comp, propPath, props);
 
-            pc.RemoveControl = new _c41_.RemoveDelegate(RemoveControl);
+            pc.RemoveCallback = new OPCTagControl.RemoveDelegate(RemoveControl);
 
             pc.Circuit    = this.Circuit;
             pc.Project    = this.Project;
             pc.Node       = this.Node;
-            pc.CompID = this.CompID;
+            pc.SelectedComponentId = this.CompID;
 
             pc.AutoScroll = true;
             pc.Location = new System.Drawing.Point(0, y);
@@ -386,7 +385,7 @@ namespace CompCtrls
             // control later do not reach rows that already exist.
             if (this.BeforeBrowseVariables != null) pc.BeforeBrowseVariables += BeforeBrowseVariables;
 
-            pc.LockUnlock = LockUnlock;
+            pc.LockParentCallback = LockUnlock;
 
             return pc;
         }
@@ -394,7 +393,7 @@ namespace CompCtrls
         /// <summary>
         /// The remaining rows are restacked from the top in collection order, which closes the gap.
         /// </summary>
-        private void RemoveControl(_c41_ del_ctrl)
+        private void RemoveControl(OPCTagControl del_ctrl)
         {
             try
             {
