@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
 using GalriVia;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils.Menu;
 
 namespace MecLabCtrls
 {
