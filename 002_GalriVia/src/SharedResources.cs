@@ -36,7 +36,10 @@ namespace GalriVia
         #region show message box
         public static void ShowMessageBox(string message)
         {
-
+            // Nothing is shown in silent mode or while messages are suppressed.
+            if (suppress_messages || silent_mode)
+                return;
+            MessageBox.Show(message, ApplicationName, MessageBoxButtons.OK, MessageIcon);
         }
         #endregion
         #region credential
@@ -338,7 +341,7 @@ namespace GalriVia
         public static RenderTexteCacheDelegate RenderTextCache = null;
         public static RenderBitmapCacheDelegate RenderBitmapCache = null;
         public static DisposeTextureDelegate DisposeTexture = null;
-        public static _c1c3_ TextCache = null;
+        public static GalriVia.ComponentGraphics TextCache = null;
         public delegate bool OpenBrowserHelpDelegate(Form parent, string topic, string anchor, bool open_default);
         public static OpenBrowserHelpDelegate OpenBrowserHelp = null;
 
@@ -1198,7 +1201,7 @@ namespace GalriVia
             return strID;
         }
         #region symbol spec
-        public static Dictionary<string, _c218_> SymbolSpecification = null;
+        public static Dictionary<string, _c20a_> SymbolSpecification = null;
         #endregion
         public static Dictionary<string, TranslationDictionary> language_list = null;
         public static Dictionary<string, string> help_topics = null;
@@ -2705,7 +2708,31 @@ namespace GalriVia
                 }
             }
         }
-            #region names the other 002 files call
+            #region hooks of a hardware renderer
+        // Set by a renderer that draws the cached graphics itself; unset, the cached graphics
+        // are drawn through GDI+.
+        public delegate void RenderLineCacheDelegate(Color color, float width, float x1, float y1, float x2, float y2);
+        public delegate void RenderLinesCacheDelegate(Color color, float width, PointF[] points);
+        public delegate void RenderFillTriangleCacheDelegate(Color color, PointF p1, PointF p2, PointF p3);
+        public delegate void RenderRectangleCacheDelegate(Color color, float width, RectangleF rect);
+        public delegate void RenderFillRectangleCacheDelegate(Color color, RectangleF rect);
+        public delegate void RenderAlphaRectangleCacheDelegate(Color color1, Color color2, RectangleF rect);
+        public delegate void RenderFillPolygonCacheDelegate(Color color, PointF[] points);
+        public delegate void RenderEllipseCacheDelegate(Color color, float width, RectangleF rect);
+        public delegate void RenderFillEllipseCacheDelegate(Color color, RectangleF rect);
+        public delegate void RenderAlphaEllipseCacheDelegate(Color color1, Color color2, RectangleF rect);
+        public delegate void RenderTexteCacheDelegate(string text, Font font, Color color, float x, float y);
+        /// <summary>
+        /// Returns the renderer's texture of the image, later released through DisposeTexture.
+        /// </summary>
+        public delegate object RenderBitmapCacheDelegate(Image image, RectangleF rect);
+        public delegate void DisposeTextureDelegate(object texture);
+        /// <summary>
+        /// Adds the page-division borders of the drawing frame to a page.
+        /// </summary>
+        public delegate void CreateDrawingFrameBordersDelegate(FTCircuit circ);
+        #endregion
+        #region names the other 002 files call
         // The other files of 002 were named with another table; these members stand for the
         // ones above under the names they call.
         public static SolidBrush _f329c_(Color color) { return GetBrush(color); }
@@ -2713,7 +2740,7 @@ namespace GalriVia
         public static long _f327c_ { get { return NewObjectId; } }
         public static System.Globalization.NumberFormatInfo _f139_ { get { return number_format; } }
         public static string _f31e1_ { get { return font_name; } }
-        public static _c1c3_ _f31c4_ { get { return TextCache; } set { TextCache = value; } }
+        public static GalriVia.ComponentGraphics _f31c4_ { get { return TextCache; } set { TextCache = value; } }
         public static FTPdfDoc _f31bb_ { get { return pdf_doc; } set { pdf_doc = value; } }
         public static FTProject _f31ba_ { get { return pdf_project; } set { pdf_project = value; } }
         public static int _f31be_ { get { return pdf_page; } set { pdf_page = value; } }
@@ -2771,7 +2798,7 @@ namespace GalriVia
         /// </summary>
         public static Image _f31d7_ = null;
         /// <summary>
-        /// When set, component graphics are recorded in a graphics cache (_c1c3_).
+        /// When set, component graphics are recorded in a graphics cache (ComponentGraphics).
         /// </summary>
         public static bool _f31b9_ = true;
         /// <summary>
