@@ -45,5 +45,16 @@ namespace Tests.Controls1
                 Assert.Equal(Color.White.ToArgb(), read.GetPixel(1, 0).ToArgb());
             }
         }
+   
+        [Fact]
+        public void ImageWithoutPixelsIsRefused()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "h8-bmpwriter-empty.bmp");
+            File.Delete(file);
+            var writer = new BMPWriter(0, 3, new RenderOptions(), false, false, file, 96, 96);
+            Assert.False(writer.IsOpen);
+            Assert.Equal("Invalid image size", writer.LastError);
+            Assert.False(File.Exists(file));
+        }
     }
 }

@@ -45,5 +45,31 @@ namespace Tests.Controls1
                 Assert.Equal(3, new List<OptionCell>(dialog.EnumCells("line")).Count);
             }
         }
+   
+        [Fact]
+        public void RangeMessageFillsInTheRangeInvariantly()
+        {
+            var cell = new NumericTextBoxCell("w", "1") { MinValue = 0.5, MaxValue = 10 };
+            Assert.Equal("Please enter a numeric value between 0.5 and 10.", cell.ErrorMessage);
+            cell.ErrorMessage = "From #Min# to #Max#";
+            Assert.Equal("From 0.5 to 10", cell.ErrorMessage);
+            cell.Dispose();
+        }
+
+        [Fact]
+        public void RejectedValueIsPutBack()
+        {
+            using (var form = new Form())
+            {
+                var dialog = new OptionDialogControl { Dock = DockStyle.Fill };
+                form.Controls.Add(dialog);
+                dialog.CellValueChanged += (s, e) => e.Valid = e.Value != "forbidden";
+                Assert.True(dialog.CreateControls(Page, false));
+                var name = dialog.GetOptionCell("line.name");
+                name.CellControl.Text = "forbidden";
+                Assert.Equal("main", name.Value);
+                Assert.Equal("main", name.CellControl.Text);
+            }
+        }
     }
 }

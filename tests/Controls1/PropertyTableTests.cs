@@ -62,5 +62,23 @@ namespace Tests.Controls1
                 Assert.False(table.LoadDescription("<properties><parameter description='no ident'/></properties>"));
             }
         }
+   
+        [Fact]
+        public void ResettingFlagsEnablesADisabledParameter()
+        {
+            using (var form = new Form())
+            {
+                var table = new _c38_ { Dock = DockStyle.Fill };
+                form.Controls.Add(table);
+                form.Show();
+                Assert.True(table.LoadDescription("<p><group><parameter ident='a' value='1' enabled='false'/></group></p>"));
+                var box = All(table).OfType<TextBox>().Single();
+                Assert.False(box.Enabled);
+                Assert.True(table.UpdateValues("<u><parameter ident='a'/></u>", false));
+                Assert.False(box.Enabled);
+                Assert.True(table.UpdateValues("<u><parameter ident='a'/></u>", true));
+                Assert.True(box.Enabled);
+            }
+        }
     }
 }

@@ -39,5 +39,19 @@ namespace Tests.Controls1
                 Assert.Equal(SW_Actuations.Push, other.switchActuation);
             }
         }
+   
+        [Fact]
+        public void StartPositionBeyondThePositionsAddsPositions()
+        {
+            using (var form = new Form())
+            {
+                var configurator = new SwitchConfigurator();
+                form.Controls.Add(configurator);
+                Assert.Equal("2", configurator.GetValue("n_out"));
+                Assert.True(configurator.SetValue("pos", "5"));
+                Assert.Equal("5", configurator.GetValue("n_out"));
+                Assert.Equal("5", configurator.GetValue("pos"));
+            }
+        }
     }
 }
