@@ -1,0 +1,601 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Xml;
+
+namespace GalriVia
+{
+		/// <summary>
+		/// Reads and writes project and page files as plain XML.
+		/// A project file holds the page tree: folders with their settings and attributes, and
+		/// for each page the path of its own page file (relative to the project file when it lies
+		/// below it). A page file holds the page's ID, description and attributes.
+		/// </summary>
+		public class XMLInOut
+		{
+				public delegate string AskForPasswordDelegate(string file_name);
+				public delegate void ShowValidationMessagesDelegate(string file_name, List<string> messages);
+
+				/// <summary>
+				/// Status texts of the product. Its entries are hidden strings of the product and
+				/// are not supplied here, so the test codes built from them are unavailable.
+				/// </summary>
+				public static readonly string[] stat_str = new string[0];
+
+				/// <summary>
+				/// A record of the product catalogue: part number, symbol, identifiers, type and
+				/// reservation of one product, its colours and the search keys added to it.
+				/// </summary>
+				public class DkiDbStruct
+				{
+						public string partno;
+						public string sym;
+						public string ident1;
+						public string ident2;
+						public string type;
+						public string reservation;
+						public string info_id_s;
+						public string color_s;
+						public string bg_color_s;
+						/// <summary>
+						/// Symbol that replaces sym after a part-number remapping.
+						/// </summary>
+						public string _f4824_;
+						/// <summary>
+						/// Additional search keys of the product.
+						/// </summary>
+						public List<_c274_> _f16a7_;
+
+						/// <summary>
+						/// A search key: the part number it belongs to (_f481c_), its type, its
+						/// text and a description.
+						/// </summary>
+						public class _c274_
+						{
+								public string _f481c_;
+								public string type;
+								public string text;
+								public string description;
+
+								public _c274_(string part_no, string type, string text, string description)
+								{
+										this._f481c_ = part_no;
+										this.type = type;
+										this.text = text;
+										this.description = description;
+								}
+						}
+				}
+
+				/// <summary>
+				/// Application name and information written into catalogue cache files.
+				/// </summary>
+				public string _f329a_;
+				public string _f1c6b_;
+
+				private const string ProjectElement = "project";
+				private const string FolderElement = "folder";
+				private const string PageElement = "page";
+				private const string AttributeElement = "attribute";
+
+				private FTKB kb;
+				/// <summary>
+				/// Asked for the password of a protected page file.
+				/// </summary>
+				public AskForPasswordDelegate _f4623_;
+				/// <summary>
+				/// Shown the problems found while a page file is read.
+				/// </summary>
+				public ShowValidationMessagesDelegate _f4624_;
+
+				public XMLInOut(FTKB kb)
+				{
+						this.kb = kb;
+				}
+
+				#region project
+				/// <summary>
+				/// Writes the project file and every page of its tree to its own page file. Returns
+				/// false when anything could not be written.
+				/// </summary>
+				public bool Save(string file_name, FTProject prj, bool handle_ids, _c238_.SetProgressBarValueDelegate set_progress_val)
+				{
+						try
+						{
+								string dir = Path.GetDirectoryName(Path.GetFullPath(file_name));
+								int total = prj._f411e_.AllCircuits.Count;
+								int done = 0;
+								XmlWriterSettings settings = new XmlWriterSettings { Indent = true };
+								using (XmlWriter w = XmlWriter.Create(file_name, settings))
+								{
+										w.WriteStartElement(ProjectElement);
+										w.WriteAttributeString("use_project_path", XmlConvert.ToString(prj._f1d0e_));
+										w.WriteAttributeString("translate_texts", XmlConvert.ToString(prj._f4129_));
+										if (prj._f4128_ != null)
+												w.WriteAttributeString("translation_marker", prj._f4128_);
+										WriteFolder(w, prj._f411e_, dir, ref done, total, set_progress_val);
+										w.WriteEndElement();
+								}
+								prj.file_name = file_name;
+								return true;
+						}
+						catch
+						{
+								return false;
+						}
+				}
+
+				private void WriteFolder(XmlWriter w, FTTreeNode node, string dir, ref int done, int total, _c238_.SetProgressBarValueDelegate set_progress_val)
+				{
+						w.WriteStartElement(FolderElement);
+						w.WriteAttributeString("id", XmlConvert.ToString(node.ID));
+						WriteOptional(w, "text", node.text);
+						if (node._f2e6f_ != node.text)
+								WriteOptional(w, "display_text", node._f2e6f_);
+						WriteOptional(w, "password", node.password);
+						WriteOptional(w, "path", node.path);
+						WriteOptional(w, "file_name", node.file_name);
+						WriteOptional(w, "language", node._f218d_);
+						WriteOptional(w, "translation_path", node._f218f_);
+						WriteOptional(w, "translation_language", node._f218e_);
+						w.WriteAttributeString("collapsed", XmlConvert.ToString(node._f40c6_));
+						WriteAttributes(w, node._f3831_);
+						if (node.Circuits != null)
+								foreach (FTCircuit circ in node.Circuits)
+								{
+										w.WriteStartElement(PageElement);
+										w.WriteAttributeString("file", RelativePath(dir, circ.file_name));
+										w.WriteEndElement();
+										if (!_f45cd_(circ.file_name, circ, null, false, false))
+												throw new IOException(circ.file_name);
+										done++;
+										if (set_progress_val != null && total > 0)
+												set_progress_val(done * 100 / total);
+								}
+						if (node._f40c4_ != null)
+								foreach (FTTreeNode child in node._f40c4_)
+										WriteFolder(w, child, dir, ref done, total, set_progress_val);
+						w.WriteEndElement();
+				}
+
+				public FTProject XMLReadProject(string file_name)
+				{
+						return XMLReadProject(file_name, null, null, null, true, 2, 0, null);
+				}
+
+				/// <summary>
+				/// Reads a project file and, when full_read is set, every page it names. Pages
+				/// whose file is missing are left out. Returns null when the project file cannot be
+				/// read.
+				/// </summary>
+				public FTProject XMLReadProject(string file_name, AskForPasswordDelegate ask_for_password, ShowValidationMessagesDelegate show_validation_messages, _c238_.SetProgressBarValueDelegate set_progress_val, bool full_read, int read_mode, int read_offset, _c264_ cb)
+				{
+						try
+						{
+								XmlDocument doc = new XmlDocument();
+								doc.Load(file_name);
+								XmlElement root = doc.DocumentElement;
+								if (root == null || root.Name != ProjectElement)
+										return null;
+								if (ask_for_password != null)
+										_f4623_ = ask_for_password;
+								if (show_validation_messages != null)
+										_f4624_ = show_validation_messages;
+								FTProject prj = new FTProject();
+								prj.file_name = file_name;
+								prj._f1d0e_ = ReadBool(root, "use_project_path", false);
+								prj._f4129_ = ReadBool(root, "translate_texts", false);
+								prj._f4128_ = root.HasAttribute("translation_marker") ? root.GetAttribute("translation_marker") : null;
+								XmlElement top = root[FolderElement];
+								int total = top != null ? top.GetElementsByTagName(PageElement).Count : 0;
+								int done = 0;
+								if (top != null)
+										ReadFolder(top, prj._f411e_, Path.GetDirectoryName(Path.GetFullPath(file_name)), full_read, ref done, total, set_progress_val, cb);
+								return prj;
+						}
+						catch
+						{
+								return null;
+						}
+				}
+
+				private void ReadFolder(XmlElement e, FTTreeNode node, string dir, bool full_read, ref int done, int total, _c238_.SetProgressBarValueDelegate set_progress_val, _c264_ cb)
+				{
+						node.ID = XmlConvert.ToInt64(e.GetAttribute("id"));
+						node.text = ReadOptional(e, "text");
+						node.password = ReadOptional(e, "password");
+						node.path = ReadOptional(e, "path");
+						node.file_name = ReadOptional(e, "file_name");
+						node._f218d_ = ReadOptional(e, "language");
+						node._f218f_ = ReadOptional(e, "translation_path");
+						node._f218e_ = ReadOptional(e, "translation_language");
+						node._f40c6_ = ReadBool(e, "collapsed", true);
+						if (e.HasAttribute("display_text"))
+								node._f2e6f_ = e.GetAttribute("display_text");
+						List<SydaRo.ComponentAttribute> attributes = ReadAttributes(e);
+						if (attributes.Count > 0)
+								node._f3831_ = attributes;
+						foreach (XmlNode child in e.ChildNodes)
+						{
+								XmlElement c = child as XmlElement;
+								if (c == null)
+										continue;
+								if (c.Name == PageElement)
+								{
+										string page_file = Path.Combine(dir, c.GetAttribute("file"));
+										if (full_read)
+										{
+												node._f4113_(page_file, kb, _f4623_, _f4624_);
+										}
+										else
+										{
+												FTCircuit circ = new FTCircuit(kb);
+												circ.file_name = page_file;
+												node._f4113_(circ);
+										}
+										done++;
+										if (set_progress_val != null && cb != null)
+												set_progress_val(cb._f45b4_());
+										else if (set_progress_val != null && total > 0)
+												set_progress_val(done * 100 / total);
+								}
+								else if (c.Name == FolderElement)
+								{
+										FTTreeNode sub = new FTTreeNode(node);
+										ReadFolder(c, sub, dir, full_read, ref done, total, set_progress_val, cb);
+										node.AddFolder(sub);
+								}
+						}
+				}
+
+				/// <summary>
+				/// Progress shared by several readers that load parts of one job: counts the pages
+				/// read against the expected total.
+				/// </summary>
+				public class _c264_
+				{
+						private readonly int total;
+						private int done;
+
+						public _c264_(int total)
+						{
+								this.total = total;
+						}
+
+						/// <summary>
+						/// Counts one page read; returns the share of the total read so far in percent.
+						/// </summary>
+						public int _f45b4_()
+						{
+								int n = System.Threading.Interlocked.Increment(ref done);
+								return total > 0 ? Math.Min(100, n * 100 / total) : 100;
+						}
+				}
+				#endregion
+
+				#region page
+				/// <summary>
+				/// Reads a page file. Returns null when the file is missing or is not a page file.
+				/// A protected page is read only when the password asked for matches.
+				/// </summary>
+				public FTCircuit _f47a2_(string file_name, string password)
+				{
+						try
+						{
+								XmlDocument doc = new XmlDocument();
+								doc.Load(file_name);
+								XmlElement root = doc.DocumentElement;
+								if (root == null || root.Name != PageElement)
+										return null;
+								string stored_password = ReadOptional(root, "password");
+								if (stored_password != null)
+								{
+										if (password == null && _f4623_ != null)
+												password = _f4623_(file_name);
+										if (password != stored_password)
+												return null;
+								}
+								FTCircuit circ = new FTCircuit(kb);
+								circ.file_name = file_name;
+								circ.ID = XmlConvert.ToInt64(root.GetAttribute("id"));
+								circ.description = ReadOptional(root, "description");
+								List<SydaRo.ComponentAttribute> attributes = ReadAttributes(root);
+								if (attributes.Count > 0)
+										circ._f3831_ = attributes;
+								return circ;
+						}
+						catch (Exception ex)
+						{
+								if (_f4624_ != null && File.Exists(file_name))
+										_f4624_(file_name, new List<string> { ex.Message });
+								return null;
+						}
+				}
+
+				/// <summary>
+				/// Writes a page file. Returns false when it could not be written.
+				/// </summary>
+				public bool _f45cd_(string file_name, FTCircuit circ, string password, bool handle_ids, bool selected_only)
+				{
+						try
+						{
+								XmlWriterSettings settings = new XmlWriterSettings { Indent = true };
+								using (XmlWriter w = XmlWriter.Create(file_name, settings))
+								{
+										w.WriteStartElement(PageElement);
+										w.WriteAttributeString("id", XmlConvert.ToString(circ.ID));
+										WriteOptional(w, "description", circ.description);
+										WriteOptional(w, "password", password);
+										WriteAttributes(w, circ._f3831_);
+										w.WriteEndElement();
+								}
+								return true;
+						}
+						catch
+						{
+								return false;
+						}
+				}
+				#endregion
+
+				#region catalogue
+				private const string CatalogueElement = "dkidb";
+				private const string EntryElement = "entry";
+				private const string ItemElement = "item";
+
+				/// <summary>
+				/// The version a catalogue file was written with, or null when the file has none or
+				/// cannot be read.
+				/// </summary>
+				public string _f484c_(string file_name)
+				{
+						try
+						{
+								using (XmlReader r = XmlReader.Create(file_name))
+								{
+										r.MoveToContent();
+										return r.Name == CatalogueElement ? r.GetAttribute("version") : null;
+								}
+						}
+						catch
+						{
+								return null;
+						}
+				}
+
+				/// <summary>
+				/// Fields of a record that are texts in the catalogue's language; the others are
+				/// the same in every language.
+				/// </summary>
+				private static readonly string[] LanguageFields = { "ident1", "ident2", "_f16a7_" };
+
+				/// <summary>
+				/// Name of the file of language-common data, read before a language's file.
+				/// </summary>
+				public const string CommonCatalogueFile = "xdki_xx.db";
+
+				/// <summary>
+				/// Writes catalogue records with the given version. Every public field of a record
+				/// is written: texts and numbers as attributes, lists as child elements. With
+				/// save_lang_common_data the fields common to all languages go to the common file
+				/// (CommonCatalogueFile) beside file_name, which then keeps only the part numbers and
+				/// the language's texts.
+				/// </summary>
+				public void _f4850_(List<DkiDbStruct> list, string version, string file_name, bool save_lang_common_data)
+				{
+						if (save_lang_common_data)
+						{
+								string common_file = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file_name)), CommonCatalogueFile);
+								WriteCatalogue(list, version, common_file, false);
+						}
+						WriteCatalogue(list, version, file_name, save_lang_common_data ? (bool?)true : null);
+				}
+
+				/// <summary>
+				/// language_part: null writes every field, true only the language texts, false only
+				/// the common fields; the part number is always written.
+				/// </summary>
+				private void WriteCatalogue(List<DkiDbStruct> list, string version, string file_name, bool? language_part)
+				{
+						XmlWriterSettings settings = new XmlWriterSettings { Indent = true };
+						using (XmlWriter w = XmlWriter.Create(file_name, settings))
+						{
+								w.WriteStartElement(CatalogueElement);
+								WriteOptional(w, "version", version);
+								WriteOptional(w, "application", _f329a_);
+								WriteOptional(w, "info", _f1c6b_);
+								foreach (DkiDbStruct entry in list)
+										WriteRecord(w, EntryElement, entry, language_part);
+								w.WriteEndElement();
+						}
+				}
+
+				/// <summary>
+				/// Reads catalogue records. With new_list (or no list given) a new list is made;
+				/// otherwise the file's records are merged into list: a record with a known part
+				/// number overwrites the fields the file sets, others are appended. With
+				/// with_common_data the common file (CommonCatalogueFile) beside file_name is read
+				/// first when it exists, so a file written with save_lang_common_data reads back
+				/// whole.
+				/// </summary>
+				public List<DkiDbStruct> XMLReadDkiDb(string file_name, bool new_list, bool with_common_data, List<DkiDbStruct> list, _c238_.SetProgressBarValueDelegate set_progress_val)
+				{
+						List<DkiDbStruct> result = new_list || list == null ? new List<DkiDbStruct>() : list;
+						string common_file = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file_name)), CommonCatalogueFile);
+						if (with_common_data && File.Exists(common_file) && !string.Equals(Path.GetFullPath(file_name), common_file, StringComparison.OrdinalIgnoreCase))
+								result = XMLReadDkiDb(common_file, false, false, result, null);
+						Dictionary<string, DkiDbStruct> by_part_no = new Dictionary<string, DkiDbStruct>();
+						foreach (DkiDbStruct e in result)
+								if (e.partno != null && !by_part_no.ContainsKey(e.partno))
+										by_part_no.Add(e.partno, e);
+						XmlDocument doc = new XmlDocument();
+						doc.Load(file_name);
+						XmlElement root = doc.DocumentElement;
+						if (root == null || root.Name != CatalogueElement)
+								return null;
+						XmlNodeList entries = root.GetElementsByTagName(EntryElement);
+						for (int i = 0; i < entries.Count; i++)
+						{
+								XmlElement e = (XmlElement)entries[i];
+								DkiDbStruct target;
+								string part_no = ReadOptional(e, "partno");
+								if (part_no == null || !by_part_no.TryGetValue(part_no, out target))
+								{
+										target = new DkiDbStruct();
+										result.Add(target);
+										if (part_no != null)
+												by_part_no.Add(part_no, target);
+								}
+								ReadRecord(e, target);
+								if (set_progress_val != null && entries.Count > 0)
+										set_progress_val((i + 1) * 100 / entries.Count);
+						}
+						return result;
+				}
+
+				private static bool IsScalar(Type t)
+				{
+						return t == typeof(string) || t.IsPrimitive || t.IsEnum || t == typeof(System.Drawing.Color);
+				}
+
+				private static string ScalarToString(object v)
+				{
+						if (v is System.Drawing.Color)
+								return ((System.Drawing.Color)v).ToArgb().ToString(CultureInfo.InvariantCulture);
+						if (v is IFormattable)
+								return ((IFormattable)v).ToString(null, CultureInfo.InvariantCulture);
+						return v.ToString();
+				}
+
+				private static object ScalarFromString(Type t, string s)
+				{
+						if (t == typeof(string))
+								return s;
+						if (t == typeof(System.Drawing.Color))
+								return System.Drawing.Color.FromArgb(int.Parse(s, CultureInfo.InvariantCulture));
+						if (t.IsEnum)
+								return Enum.Parse(t, s);
+						return Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
+				}
+
+				private static void WriteRecord(XmlWriter w, string element, object record, bool? language_part)
+				{
+						w.WriteStartElement(element);
+						System.Reflection.FieldInfo[] fields = record.GetType().GetFields();
+						foreach (System.Reflection.FieldInfo f in fields)
+						{
+								object v = f.GetValue(record);
+								if (v == null || !IsScalar(f.FieldType))
+										continue;
+								if (language_part.HasValue && f.Name != "partno" && language_part.Value != Array.IndexOf(LanguageFields, f.Name) >= 0)
+										continue;
+								w.WriteAttributeString(f.Name, ScalarToString(v));
+						}
+						foreach (System.Reflection.FieldInfo f in fields)
+						{
+								System.Collections.IList items = f.GetValue(record) as System.Collections.IList;
+								if (items == null || IsScalar(f.FieldType))
+										continue;
+								if (language_part.HasValue && language_part.Value != Array.IndexOf(LanguageFields, f.Name) >= 0)
+										continue;
+								w.WriteStartElement(f.Name);
+								foreach (object item in items)
+										WriteRecord(w, ItemElement, item, null);
+								w.WriteEndElement();
+						}
+						w.WriteEndElement();
+				}
+
+				private static void ReadRecord(XmlElement e, object record)
+				{
+						foreach (System.Reflection.FieldInfo f in record.GetType().GetFields())
+						{
+								if (IsScalar(f.FieldType))
+								{
+										if (e.HasAttribute(f.Name))
+												f.SetValue(record, ScalarFromString(f.FieldType, e.GetAttribute(f.Name)));
+								}
+								else if (typeof(System.Collections.IList).IsAssignableFrom(f.FieldType) && f.FieldType.IsGenericType && e[f.Name] != null)
+								{
+										Type item_type = f.FieldType.GetGenericArguments()[0];
+										System.Collections.IList items = (System.Collections.IList)Activator.CreateInstance(f.FieldType);
+										foreach (XmlNode n in e[f.Name].ChildNodes)
+										{
+												XmlElement c = n as XmlElement;
+												if (c == null || c.Name != ItemElement)
+														continue;
+												object item = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(item_type);
+												ReadRecord(c, item);
+												items.Add(item);
+										}
+										f.SetValue(record, items);
+								}
+						}
+				}
+				#endregion
+
+				#region helpers
+				private static void WriteOptional(XmlWriter w, string name, string value)
+				{
+						if (value != null)
+								w.WriteAttributeString(name, value);
+				}
+
+				private static string ReadOptional(XmlElement e, string name)
+				{
+						return e.HasAttribute(name) ? e.GetAttribute(name) : null;
+				}
+
+				private static bool ReadBool(XmlElement e, string name, bool default_value)
+				{
+						return e.HasAttribute(name) ? XmlConvert.ToBoolean(e.GetAttribute(name)) : default_value;
+				}
+
+				private static void WriteAttributes(XmlWriter w, List<SydaRo.ComponentAttribute> attributes)
+				{
+						if (attributes == null)
+								return;
+						foreach (SydaRo.ComponentAttribute a in attributes)
+						{
+								w.WriteStartElement(AttributeElement);
+								w.WriteAttributeString("id", XmlConvert.ToString(a.ID));
+								WriteOptional(w, "key", a.id);
+								WriteOptional(w, "name", a.name);
+								WriteOptional(w, "value", a.value);
+								WriteOptional(w, "comment", a.comment);
+								w.WriteAttributeString("inherited", XmlConvert.ToString(a.inherited));
+								w.WriteEndElement();
+						}
+				}
+
+				private static List<SydaRo.ComponentAttribute> ReadAttributes(XmlElement e)
+				{
+						List<SydaRo.ComponentAttribute> result = new List<SydaRo.ComponentAttribute>();
+						foreach (XmlNode child in e.ChildNodes)
+						{
+								XmlElement c = child as XmlElement;
+								if (c == null || c.Name != AttributeElement)
+										continue;
+								SydaRo.ComponentAttribute a = new SydaRo.ComponentAttribute(ReadOptional(c, "key"), ReadOptional(c, "name"), ReadOptional(c, "value"), ReadOptional(c, "comment"));
+								a.ID = XmlConvert.ToInt64(c.GetAttribute("id"));
+								a.inherited = ReadBool(c, "inherited", false);
+								result.Add(a);
+						}
+						return result;
+				}
+
+				/// <summary>
+				/// The path of file relative to dir when it lies below dir, else the full path.
+				/// </summary>
+				private static string RelativePath(string dir, string file)
+				{
+						string full = Path.GetFullPath(file);
+						string prefix = dir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? dir : dir + Path.DirectorySeparatorChar;
+						if (full.StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
+								return full.Substring(prefix.Length);
+						return full;
+				}
+				#endregion
+		}
+}
