@@ -361,7 +361,7 @@ namespace MivoTia
 			labelLoop.Tag = checkBoxLoop;
 			// Called after the Tag assignments and before Initialize, so the values written by
 			// Initialize come after this call.
-			FunctionDiagramGUI._c2ef_._f5122_(this);
+			FunctionDiagramGUI.Picasso.Localize(this);
 			this.Initialize(stateCount,baseState,startColumn,startNumber,number,stepwidth,loop,displayArrows,displayGridHorizontal,displayGridVertical,displayText1,displayText2,lineColor,lineStyle,openHelp);
 		}
 
@@ -395,7 +395,7 @@ namespace MivoTia
 			{
 				// These bounds are written out in the message and must be kept equal to the
 				// constants and literals in the test.
-				MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(0, 20, "g"), this.Text,MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(0, 20, "g"), this.Text,MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.textBoxStateCount.Focus();
 				this.textBoxStateCount.SelectAll();
 				return;
@@ -404,28 +404,28 @@ namespace MivoTia
 			// StateCount-1, so the box accepts 0 to StateCount; with 4 states that is 0..4.
 			if (this.StateCount!=0 && (this.BaseState < -1 || this.BaseState >= this.StateCount))
 			{
-				MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(0, this.StateCount, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(0, this.StateCount, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.textBoxBaseState.Focus();
 				this.textBoxBaseState.SelectAll();
 				return;
 			}
 			if (this.Number < 0 || this.Number > MaxNumber)
 			{
-				MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(0, MaxNumber, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(0, MaxNumber, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.textBoxNumber.Focus();
 				this.textBoxNumber.SelectAll();
 				return;
 			}
 			if (this.StartColumn < 1 || this.StartColumn > MaxStartColumn)
 			{
-				MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(1, MaxStartColumn, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(1, MaxStartColumn, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.textBoxStartColumn.Focus();
 				this.textBoxStartColumn.SelectAll();
 				return;
 			}
 			if (this.StartNumber < 0 || this.StartNumber > MaxStartNumber)
 			{
-				MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(0, MaxStartNumber, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(0, MaxStartNumber, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.textBoxStartNumber.Focus();
 				this.textBoxStartNumber.SelectAll();
 				return;
@@ -434,7 +434,7 @@ namespace MivoTia
 			// box so only one warning appears at a time.
 			if (this.StepWidth < 0.1 || this.StepWidth > 1000)
 			{
-				MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(0.1, 1000, "0.#"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(0.1, 1000, "0.#"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.textBoxStepWidth.Focus();
 				this.textBoxStepWidth.SelectAll();
 				return;

@@ -40,7 +40,7 @@ namespace MivoTia
 
             this.DiagramColor = diagramColor;
             _c300_._f52c1_(this, _c300_._f52bb_);
-            FunctionDiagramGUI._c2ef_._f5122_(this);
+            FunctionDiagramGUI.Picasso.Localize(this);
             this.openHelp = openHelp;
         }
 
@@ -288,7 +288,7 @@ namespace MivoTia
             FTUnitLength unit = comboBoxTextColumnWidthUnit._f52bf_ ? FTUnitLength.Unit_mm : FTUnitLength.Unit_inch;
             if (this.DescriptionColumnCount < 1 || this.DescriptionColumnCount > MaxDescriptionColumnCount)
             {
-                MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(1, MaxDescriptionColumnCount, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(1, MaxDescriptionColumnCount, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.textBoxTextColumnCount.Focus();
                 this.textBoxTextColumnCount.SelectAll();
                 return;
@@ -298,7 +298,7 @@ namespace MivoTia
             // conversion, not against the typed text.
             if (this.DescriptionColumnWidth < 1 || this.DescriptionColumnWidth > MaxLength)
             {
-                MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(FTConvert._f3c70_(1, unit), FTConvert._f3c70_(MaxLength, unit), "0.##"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(FTConvert._f3c70_(1, unit), FTConvert._f3c70_(MaxLength, unit), "0.##"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.textBoxTextColumnWidth.Focus();
                 this.textBoxTextColumnWidth.SelectAll();
                 return;
@@ -306,7 +306,7 @@ namespace MivoTia
 
             if (this.DiagramColumnCount < 1 || this.DiagramColumnCount > MaxDiagramColumnCount)
             {
-                MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(1, MaxDiagramColumnCount, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(1, MaxDiagramColumnCount, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.textBoxDiagramColumnCount.Focus();
                 this.textBoxDiagramColumnCount.SelectAll();
                 return;
@@ -314,7 +314,7 @@ namespace MivoTia
 
             if (this.DiagramColumnWidth < 1 || this.DiagramColumnWidth > MaxLength)
             {
-                MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(FTConvert._f3c70_(1, unit), FTConvert._f3c70_(MaxLength, unit), "0.##"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(FTConvert._f3c70_(1, unit), FTConvert._f3c70_(MaxLength, unit), "0.##"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.textBoxDiagramColumnWidth.Focus();
                 this.textBoxDiagramColumnWidth.SelectAll();
                 return;
@@ -322,7 +322,7 @@ namespace MivoTia
 
             if (this.RowHeight < 1 || this.RowHeight > MaxLength)
             {
-                MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(FTConvert._f3c70_(1, unit), FTConvert._f3c70_(MaxLength, unit), "0.##"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(FTConvert._f3c70_(1, unit), FTConvert._f3c70_(MaxLength, unit), "0.##"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.textBoxRowHeight.Focus();
                 this.textBoxRowHeight.SelectAll();
                 return;
@@ -334,7 +334,7 @@ namespace MivoTia
             {
                 if (this.SeparatorCount < 0 || this.SeparatorCount > MaxDiagramColumnCount)
                 {
-                    MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(0, MaxDiagramColumnCount, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(0, MaxDiagramColumnCount, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     this.textBoxSeparator.Focus();
                     this.textBoxSeparator.SelectAll();
                     return;
@@ -345,7 +345,7 @@ namespace MivoTia
             {
                 if (this.BeginSeparationColumn < 0 || this.BeginSeparationColumn > MaxDiagramColumnCount)
                 {
-                    MessageBox.Show(FunctionDiagramGUI._c2ef_._f510e_._f5149_(0, MaxDiagramColumnCount, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(FunctionDiagramGUI.Picasso.Language.OutOfRangeMessage(0, MaxDiagramColumnCount, "g"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     this.textBoxBeginSeparation.Focus();
                     this.textBoxBeginSeparation.SelectAll();
                     return;
