@@ -36,7 +36,10 @@ namespace GalriVia
         #region show message box
         public static void ShowMessageBox(string message)
         {
-
+            // Nothing is shown in silent mode or while messages are suppressed.
+            if (suppress_messages || silent_mode)
+                return;
+            MessageBox.Show(message, ApplicationName, MessageBoxButtons.OK, MessageIcon);
         }
         #endregion
         #region credential
