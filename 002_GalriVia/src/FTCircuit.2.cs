@@ -171,9 +171,9 @@ namespace GalriVia
                     {
                         if (comp.is_cross_reference_object && comp.GraphProps.text_box != null)
                         {
-                            comp.GraphProps.text_box.font_name = GalriVia.Options._c1da_.CrossReferenceFont.Value;
-                            comp.GraphProps.text_box.height = GalriVia.Options._c1da_.CrossReferenceFontSize.Value;
-                            comp.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options._c1da_.CrossReferenceFontStyle.Value;
+                            comp.GraphProps.text_box.font_name = GalriVia.Options._c1cd_.CrossReferenceFont.Value;
+                            comp.GraphProps.text_box.height = GalriVia.Options._c1cd_.CrossReferenceFontSize.Value;
+                            comp.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options._c1cd_.CrossReferenceFontStyle.Value;
                         }
                     }
                     catch
@@ -183,9 +183,9 @@ namespace GalriVia
                     {
                         if (comp._f3318_ != null && new_comps.Contains(comp._f3318_) && comp._f3318_ != null)
                         {
-                            comp._f3318_.GraphProps.text_box.font_name = GalriVia.Options._c1da_.ComponentIDFont.Value;
-                            comp._f3318_.GraphProps.text_box.height = GalriVia.Options._c1da_.ComponentIDFontSize.Value;
-                            comp._f3318_.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options._c1da_.ComponentIDFontStyle.Value;
+                            comp._f3318_.GraphProps.text_box.font_name = GalriVia.Options._c1cd_.ComponentIDFont.Value;
+                            comp._f3318_.GraphProps.text_box.height = GalriVia.Options._c1cd_.ComponentIDFontSize.Value;
+                            comp._f3318_.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options._c1cd_.ComponentIDFontStyle.Value;
                         }
                     }
                     catch
@@ -197,9 +197,9 @@ namespace GalriVia
                         {
                             if (connector._f387d_ != null && new_comps.Contains(connector._f387d_) && connector._f387d_.GraphProps.text_box != null)
                             {
-                                connector._f387d_.GraphProps.text_box.font_name = GalriVia.Options._c1da_.ConnectorIDFont.Value;
-                                connector._f387d_.GraphProps.text_box.height = GalriVia.Options._c1da_.ConnectorIDFontSize.Value;
-                                connector._f387d_.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options._c1da_.ConnectorIDFontStyle.Value;
+                                connector._f387d_.GraphProps.text_box.font_name = GalriVia.Options._c1cd_.ConnectorIDFont.Value;
+                                connector._f387d_.GraphProps.text_box.height = GalriVia.Options._c1cd_.ConnectorIDFontSize.Value;
+                                connector._f387d_.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options._c1cd_.ConnectorIDFontStyle.Value;
                             }
                         }
                         catch
@@ -240,7 +240,7 @@ namespace GalriVia
                                 {
                                     // The default prefix depends on the EN 81346-2 option. A
                                     // symbol requirement that matches this connector replaces it.
-                                    string prefix = GalriVia.Options._c1da_.ReferenceDesignationEN81346_2.Value ? "MB" : "M";
+                                    string prefix = GalriVia.Options._c1cd_.ReferenceDesignationEN81346_2.Value ? "MB" : "M";
                                     try
                                     {
                                         string symbolName = comp.DKI?.sym_name?.ToUpper();
@@ -314,7 +314,7 @@ namespace GalriVia
                         {
                             comp.designation + FTConst._f3dad_
                         }, SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, labelPos, postProcessing, SydaRo.ComponentGraphics.FTTextBox.TextType._e186_);
-                        label.GraphProps.text_box._f2c36_ = (comp._f33ab_(designationFormat) ? SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Opaque : SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Transparent);
+                        label.GraphProps.text_box._f2c36_ = (comp._f33ab_(designationFormat) ? SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle._e18a_ : SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.None);
                         this.Components.Add(label);
                         comp._f3318_ = label;
                         label._f37b8_ = comp;
@@ -670,7 +670,7 @@ namespace GalriVia
                 }
                 try
                 {
-                    if (comp._f32fc_ != null && comp._f32fc_.MoName != null && SharedResources._f31ab_(SharedResources._f31a5_.Grafcet) && comp._f33ee_)
+                    if (comp._f32fc_ != null && comp._f32fc_.MoName != null && SharedResources._f31ab_(SharedResources._f31a5_.Grafcet) && comp.IsGrafcetStep)
                     {
                         int stepNumber = 1;
                         foreach (SydaRo other in this.Components)
@@ -678,7 +678,7 @@ namespace GalriVia
                             int existing;
                             // The next step number is one more than the highest numeric "name"
                             // found. Non-numeric names are ignored.
-                            if (other._f33ee_ && int.TryParse(other._f32fc_._f3756_("name"), out existing) && existing >= stepNumber)
+                            if (other.IsGrafcetStep && int.TryParse(other._f32fc_._f3756_("name"), out existing) && existing >= stepNumber)
                             {
                                 stepNumber = existing + 1;
                             }

@@ -525,7 +525,7 @@ namespace GalriVia
                 if (!latestCopies.ContainsKey(component._f93a_))
                   latestCopies[component._f93a_] = (SydaRo) component.Clone(true, true, true);
                 else if (latestCopies[component._f93a_]._f3281_ < component._f3281_)
-                  latestCopies[component._f93a_]._f33da_(component, true);
+                  latestCopies[component._f93a_].ImportFrom(component, true);
               }
             }
           }
@@ -545,14 +545,14 @@ namespace GalriVia
             if (objectsById.ContainsKey(comp._f93a_) && objectsById[comp._f93a_] is SydaRo)
             {
               SydaRo source = (SydaRo) objectsById[comp._f93a_];
-              if (source._f3281_ > comp._f3281_ && comp._f33da_(source, true))
+              if (source._f3281_ > comp._f3281_ && comp.ImportFrom(source, true))
               {
                 comp.changed = true;
                 changed = true;
               }
             }
           }
-          else if (latestCopies.ContainsKey(comp.ID) && comp._f3281_ < latestCopies[comp.ID]._f3281_ && comp._f33da_(latestCopies[comp.ID], true))
+          else if (latestCopies.ContainsKey(comp.ID) && comp._f3281_ < latestCopies[comp.ID]._f3281_ && comp.ImportFrom(latestCopies[comp.ID], true))
           {
             comp.changed = true;
             changed = true;

@@ -25,6 +25,9 @@ namespace GalriVia
             public double thickness = -1.0;
             public LineStyle style = LineStyle.STY_STDLINE;
             public bool visible = true;
+            // drawing layer of the page the line is on
+            public int layer = 1;
+            public SydaRo.ComponentGraphics.State state = SydaRo.ComponentGraphics.State.Normal;
 
             public LineGraphics Clone()
             {
@@ -46,6 +49,12 @@ namespace GalriVia
             public void Reverse()
             {
                 _f276c_ = !_f276c_;
+            }
+
+            // sets the direction: true runs from the joined connector to the holding one
+            public void _f331c_(bool reversed)
+            {
+                _f276c_ = reversed;
             }
 
             public _c1c0_ Clone()
@@ -112,6 +121,31 @@ namespace GalriVia
             if (index < 1 || index >= points.Count)
                 throw new ArgumentOutOfRangeException("index");
             return new _s1e_(points[index - 1], points[index]);
+        }
+
+        /// <summary>
+        /// Tidies the points of the line: drops points that repeat the one before and middle
+        /// points on a straight run (three points on one horizontal or vertical line).
+        /// </summary>
+        public void _f3393_()
+        {
+            List<PointD> pts = GraphProps.point;
+            if (pts == null || pts.Count < 2)
+                return;
+            List<PointD> result = new List<PointD>(pts.Count);
+            foreach (PointD p in pts)
+            {
+                if (result.Count > 0 && FTCompare._f3e49_(result[result.Count - 1], p) < FTCompare.Epsilon)
+                    continue;
+                if (result.Count > 1)
+                {
+                    PointD a = result[result.Count - 2], b = result[result.Count - 1];
+                    if ((FTCompare._f39d2_(a.X, b.X) && FTCompare._f39d2_(b.X, p.X)) || (FTCompare._f39d2_(a.Y, b.Y) && FTCompare._f39d2_(b.Y, p.Y)))
+                        result.RemoveAt(result.Count - 1);
+                }
+                result.Add(p);
+            }
+            GraphProps.point = result;
         }
 
         public void _f3374_(double scale)

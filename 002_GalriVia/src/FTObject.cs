@@ -151,6 +151,8 @@ namespace GalriVia
             public long ID;
             public SydaRo reference;
             public bool inherited;
+            // scratch link to a copy or an original, used while cloning
+            public object _TempObject_;
 
             public ComponentAttribute(string id, string name, string value, string comment)
             {
@@ -172,6 +174,13 @@ namespace GalriVia
                 if (!with_reference)
                     a.reference = null;
                 return a;
+            }
+
+            // enters the attribute by its id (when it has one) into the table of objects
+            public void _f2d49_(System.Collections.Hashtable objects, object owner)
+            {
+                if (ID != 0 && !objects.ContainsKey(ID))
+                    objects[ID] = this;
             }
 
             public override string ToString()
@@ -226,7 +235,7 @@ namespace GalriVia
         }
 
         // the attribute with the given name (or id), null when missing
-        public ComponentAttribute _f333f_(string name)
+        public ComponentAttribute _FindAttribute(string name)
         {
             if (_f3831_ == null || name == null)
                 return null;
@@ -246,7 +255,7 @@ namespace GalriVia
         // value of the attribute with the given name, null when missing
         public virtual string GetAttributeValue(string name)
         {
-            ComponentAttribute a = _f333f_(name);
+            ComponentAttribute a = _FindAttribute(name);
             return a != null ? a.value : null;
         }
 
@@ -258,7 +267,7 @@ namespace GalriVia
         // sets (or adds) the attribute with the given name
         public void SetAttribute(string name, string value, string comment)
         {
-            ComponentAttribute a = _f333f_(name);
+            ComponentAttribute a = _FindAttribute(name);
             if (a == null)
             {
                 if (_f3831_ == null)
@@ -277,7 +286,7 @@ namespace GalriVia
         // removes the attribute with the given name; true when one was removed
         public bool _f333b_(string name)
         {
-            ComponentAttribute a = _f333f_(name);
+            ComponentAttribute a = _FindAttribute(name);
             if (a == null)
                 return false;
             _f3831_.Remove(a);

@@ -289,10 +289,10 @@ namespace GalriVia
 				}
 				double rot = this.GraphProps.rotation;
 				double textAngle = rot;
-				// Only when _f33f0_ is set does the text turn to read along a component standing
+				// Only when IsGrafcetIO is set does the text turn to read along a component standing
 				// near vertical (45..135 or 225..315 degrees). The text angle then drops by 90,
 				// and the alignment is swapped between the horizontal and vertical axes.
-				if (_f33f0_)
+				if (IsGrafcetIO)
 				{
 					if ((rot > 45 && rot < 135) || (rot > 225 && rot < 315))
 					{
@@ -374,9 +374,9 @@ namespace GalriVia
 
 				Font font = SharedResources.GetFont(g, SharedResources._f31e1_, fontSize, FontStyle.Regular);
 				SolidBrush sb;
-				// Decorated labels on _f33f0_ components take their colour from the "enabled"
+				// Decorated labels on IsGrafcetIO components take their colour from the "enabled"
 				// status through _f3611_. If the status is absent, foreColor is kept.
-				if (decorated && _f33f0_)
+				if (decorated && IsGrafcetIO)
 				{
 					Color c = foreColor;
 					int status = 0;

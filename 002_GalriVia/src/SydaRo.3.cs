@@ -10,7 +10,7 @@ namespace GalriVia
 	{
 		/// <summary>
 		/// Draws the Grafcet markings of this component; does nothing unless the Grafcet feature is
-		/// enabled and _f33e2_ is set. Any exception is swallowed, so a failing label leaves the
+		/// enabled and IsGrafcetSymbol is set. Any exception is swallowed, so a failing label leaves the
 		/// rest of the diagram drawn.
 		/// </summary>
 		public void _f3621_(Graphics g, FTKB._c1dd_ _f12b5_, GalriVia.ComponentGraphics _fdc2_, double zoom, double _f1b8e_, Point _fd7c_, bool is_screen, FTCircuit._f2c2e_ _f2c2f_, FTCircuit._f2c1e_ gfc_display, FTCircuit circ, bool _fe68_)
@@ -19,7 +19,7 @@ namespace GalriVia
 			{
 				RectangleD bounds;
 
-				if (!(SharedResources._f31ab_(SharedResources._f31a5_.Grafcet) && _f33e2_))
+				if (!(SharedResources._f31ab_(SharedResources._f31a5_.Grafcet) && IsGrafcetSymbol))
 				{
 					return;
 				}
@@ -28,7 +28,7 @@ namespace GalriVia
 				// lands at (120,60).
 				bounds = new RectangleD(this.GraphProps.origin.X * zoom + _fd7c_.X, this.GraphProps.origin.Y * zoom + _fd7c_.Y, this.GraphProps.extent.Width * zoom, this.GraphProps.extent.Height * zoom);
 
-				if (_f33ef_) //Action
+				if (IsGrafcetAction) //Action
 				{
 					int actionType;
 					int active;
@@ -189,7 +189,7 @@ namespace GalriVia
 						_f3612_(g, _fdc2_, zoom, _f1b8e_, _fd7c_, allocationText, new PointD(-this.GraphProps.extent.Width / 2 + 4 / Math.Abs(scaleX), 0), ComponentGraphics._f343c_.Left, ComponentGraphics._f343d_.Center, Color.Transparent, false, true);
 					}
 				}
-				if (_f33ee_) // Step
+				if (IsGrafcetStep) // Step
 				{
 					int active;
 					Pen pen;
@@ -285,7 +285,7 @@ namespace GalriVia
 						}
 					}
 				}
-				if(_f33f0_)  // Transition
+				if(IsGrafcetIO)  // Transition
 				{
 					string transitionName;
 					string conditionText;
@@ -325,7 +325,7 @@ namespace GalriVia
 						_f3612_(g, _fdc2_, zoom, _f1b8e_, _fd7c_, targetInfo, new PointD(0, this.GraphProps.extent.Height / 2 + 8), ComponentGraphics._f343c_.Center, ComponentGraphics._f343d_.Top, Color.Transparent, false, false);
 					}
 				}
-				if (_f33f2_) // MacroStep or MacroTransition
+				if (IsSubGrafcet) // MacroStep or MacroTransition
 				{
 					string macroName;
 					string activatingStep;

@@ -1169,7 +1169,7 @@ namespace GalriVia
                     // so the preview always shows the component in its selected appearance.
                     comp_1.GraphProps.state = ComponentGraphics.State.Selected;
                 }
-                circ.Components = circ._f2e12_(false, false, false);
+                circ.Components = circ.Clone(false, false, false);
 
 				ComponentGraphics._c1a4_._c1a7_ _c1a7_ = new ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true);
 				_c1a7_._f35c2_ = true;

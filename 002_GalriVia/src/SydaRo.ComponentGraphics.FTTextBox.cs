@@ -73,7 +73,7 @@ namespace GalriVia
                 // the text shows attribute values of other objects (placeholders)
                 public bool _f349c_;
                 // names of the placeholders in the text
-                public List<string> _f348d_;
+                public string[] _f348d_;
                 // ids of the attributes and parameters the placeholders were resolved from
                 public long[] attribute_ids;
                 public long[][] parameter_ids;
@@ -140,7 +140,7 @@ namespace GalriVia
                     if (_f2e86_ != null)
                         t._f2e86_ = (string[])_f2e86_.Clone();
                     if (_f348d_ != null)
-                        t._f348d_ = new List<string>(_f348d_);
+                        t._f348d_ = (string[])_f348d_.Clone();
                     if (attribute_ids != null)
                         t.attribute_ids = (long[])attribute_ids.Clone();
                     if (parameter_ids != null)

@@ -305,6 +305,11 @@ namespace GalriVia
                             g.DrawRectangle(p, (float)x, (float)y, (float)w, (float)h);
                     }
 
+                    public static void DrawRectangle(Graphics g, Pen p, RectangleD r)
+                    {
+                        DrawRectangle(g, p, r.X, r.Y, r.Width, r.Height);
+                    }
+
                     public static void DrawEllipse(Graphics g, Pen p, double x, double y, double w, double h)
                     {
                         if (SharedResources._f31c4_ != null)

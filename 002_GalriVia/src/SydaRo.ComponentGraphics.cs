@@ -178,6 +178,16 @@ namespace GalriVia
                 return GetRealExtent(new _c1a4_._c1a7_(true, true, true, true, true, true, true));
             }
 
+            // fits the extent to the text of the text box (labels), keeping the origin
+            public void _f345a_()
+            {
+                if (text_box == null)
+                    return;
+                RectangleD r = text_box._f34ab_(new PointD());
+                if (r.Width > 0 || r.Height > 0)
+                    extent = new _s20_(r.Width, r.Height);
+            }
+
             /// <summary>
             /// Scales the component's graphics by factor: its extent, the layers with their
             /// primitives and connector positions, and (with scale_text) the text height.

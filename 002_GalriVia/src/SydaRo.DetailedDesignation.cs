@@ -18,9 +18,9 @@ namespace GalriVia
             public DesignatingSystem designating_system = DesignatingSystem._e19e_;
             // installation identifier (%IN%)
             public string _f119a_;
-            // location identifier (%LC%)
+            // circuit (function) identifier (%CT%)
             public string _f119b_;
-            // circuit identifier (%CT%)
+            // location identifier (%LC%)
             public string _f119c_;
             // external designation the object is mapped to; when set it is the designation
             public string _f955_;
@@ -37,8 +37,8 @@ namespace GalriVia
             public bool _f37bd_ = true;
             public bool _f37be_ = true;
             public bool _f37bf_ = true;
+            // the connection designation is shown with the designation
             public bool _f30a4_;
-            public bool _f37c1_;
 
             public DetailedDesignation Clone()
             {
@@ -48,24 +48,60 @@ namespace GalriVia
                 return d;
             }
 
+            /// <summary>
+            /// The designation of the object under the page's designation format. The
+            /// identifiers of the source page (installation, location, circuit) are replaced by
+            /// the object's own where it does not follow the page; those equal to the identifiers
+            /// of the page it is shown on are left out.
+            /// </summary>
+            public string _f37c1_(DesignationFormat designation_format, bool show_connection_designation, ref string installation, ref string location, ref string circuit, string disp_installation, string disp_location, string disp_circuit, string page_id, string grid_position)
+            {
+                if (!_f37bd_ && !string.IsNullOrEmpty(_f119a_))
+                    installation = _f119a_;
+                if (!_f37bf_ && !string.IsNullOrEmpty(_f119c_))
+                    location = _f119c_;
+                if (!_f37be_ && !string.IsNullOrEmpty(_f119b_))
+                    circuit = _f119b_;
+                string format;
+                if (designation_format == null)
+                    designation_format = new DesignationFormat(true);
+                if (designating_system == DesignatingSystem.Electric)
+                    format = designation_format.electric ?? SharedResources._f2187_;
+                else if (designating_system == DesignatingSystem.UserDefined)
+                    format = designation_format._f32f5_ ?? SharedResources._f2188_;
+                else
+                    format = designation_format.fluidic ?? SharedResources._f2186_;
+                return _f37c3_(format, installation == disp_installation ? null : installation, location == disp_location ? null : location, _f955_, show_connection_designation ? _f37b9_ : null, _f37ba_, _f37bb_, _f37bc_, circuit == disp_circuit ? null : circuit, null, page_id, grid_position);
+            }
+
             static readonly Regex group_regex = new Regex(@"\[(?<pre>[^\[\]]*?)%(?<id>[A-Z]{2})%(?<post>[^\[\]]*?)\]");
 
             /// <summary>
             /// Builds a designation from a format. Each bracket group "[pre%XX%post]" is replaced
             /// by pre + value + post when the value of XX is not empty and dropped otherwise; text
-            /// outside the groups is kept. Placeholders: %IN% installation, %CT% circuit, %LC%
-            /// location (the object's own location when the page gives none), %CM% counter text,
-            /// %PG% page id. A mapped external designation is returned as it is. For example
-            /// "[=%IN%][-%CM%]" with installation "A" and counter "1V1" gives "=A-1V1".
+            /// outside the groups is kept. Placeholders: %IN% installation, %LC% location, %CT%
+            /// circuit, %CM% counter text, %PG% page id, %CL% and %RW% the column and row of the
+            /// object's grid position ("column\trow"). A mapped external designation is returned
+            /// as it is. For example "[=%IN%][-%CM%]" with installation "A" and counter "1V1"
+            /// gives "=A-1V1".
             /// </summary>
-            public static string _f37c3_(string format, string installation, string circuit, string mapped, DetailedDesignation sub, string pre_text, string counter, string post_text, string location, string function, string page_id, string own_location)
+            public static string _f37c3_(string format, string installation, string location, string mapped, DetailedDesignation sub, string pre_text, string counter, string post_text, string circuit, string function, string page_id, string grid_position)
             {
                 if (!string.IsNullOrEmpty(mapped))
                     return mapped;
                 Dictionary<string, string> values = new Dictionary<string, string>();
                 values["IN"] = installation;
                 values["CT"] = circuit;
-                values["LC"] = string.IsNullOrEmpty(location) ? own_location : location;
+                values["LC"] = location;
+                if (!string.IsNullOrEmpty(grid_position))
+                {
+                    string[] cell = grid_position.Split('\t');
+                    if (cell.Length == 2)
+                    {
+                        values["CL"] = cell[0];
+                        values["RW"] = cell[1];
+                    }
+                }
                 values["CM"] = counter;
                 values["PG"] = page_id;
                 values["FN"] = function;

@@ -1,0 +1,534 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace GalriVia
+{
+    /// <summary>
+    /// A page (circuit) of a project: its objects and the page settings, most of which are
+    /// inherited from the project folder the page is in when the page has none of its own.
+    /// </summary>
+    public partial class FTCircuit
+    {
+        #region Data
+        public long ID = FTObject._f33c1_();
+        public _c158_<SydaRo> Components = new _c158_<SydaRo>();
+        public string description;
+        public string file_name;
+        // page identifier (e.g. "K"), shown as %PG%
+        public string _f2c91_;
+        // index of the page among pages of the same identifier
+        public int _fbc2_;
+        // scale of the page
+        public double _fdee_ = 1.0;
+        // the page takes the scale of its folder
+        public bool _f2d48_ = true;
+        public FTUnitLength _f2d47_ = FTUnitLength.Unit_mm;
+        // installation (%IN%), location (%LC%) and circuit (%CT%) identifiers of the page;
+        // null: taken from the folder
+        public string _f119a_;
+        public string _f119c_;
+        public string _f119b_;
+        // page of the objects to be placed (not numbered, not cross-referenced)
+        public bool _f2c12_;
+        // cross references and identifier variables are not shown for the page
+        public bool _f2c14_;
+        // the page is protected
+        public bool _f2c0c_;
+        // the page was created empty (not loaded)
+        public bool _f2d2c_;
+        // the page is redrawn when shown
+        public bool _f2c18_ = true;
+        public bool _f2da7_;
+        public double _f2c0f_;
+        public double _f2c10_;
+        public double _f2c11_;
+        // text of the page in the project tree
+        public string _f2d2e_;
+        // id of the page in cross references
+        public string _f2d38_;
+        public FTKB _f1238_;
+        public _c15f_ DrawingLayers = new _c15f_();
+        public _c15b_ _f253b_ = new _c15b_();
+        public _c15b_ _f2c20_ = new _c15b_();
+        public DesignationFormat _f2c31_ = new DesignationFormat();
+        // automatic attribute displays of the page, and whether the folder's are used
+        public List<_c15a_> _f2c3c_ = new List<_c15a_>();
+        public bool _f2c3d_ = true;
+        // symbol mappings of a terminal page
+        public List<_c15d_> _f2ca9_;
+        public _c15c_ _f2cb1_ = new _c15c_();
+        // attributes of the page
+        public List<SydaRo.ComponentAttribute> _f3831_;
+        bool changed_flag;
+        int update_level;
+        #endregion
+
+        public FTCircuit(FTKB kb)
+        {
+            _f1238_ = kb;
+        }
+
+        public FTCircuit(FTKB kb, _c158_<SydaRo> components)
+            : this(kb)
+        {
+            if (components != null)
+                Components = components;
+        }
+
+        #region Changes
+        public bool changed
+        {
+            get { return changed_flag; }
+        }
+
+        public void SetChangedFlag()
+        {
+            changed_flag = true;
+        }
+
+        public void ResetChangedFlag()
+        {
+            changed_flag = false;
+        }
+
+        // begins an update of the page (changes are collected until _f2da4_)
+        public void _f2da2_(bool mark_changed)
+        {
+            update_level++;
+            if (mark_changed)
+                changed_flag = true;
+        }
+
+        // ends an update begun with _f2da2_
+        public void _f2da4_()
+        {
+            if (update_level > 0)
+                update_level--;
+        }
+
+        /// <summary>
+        /// Sets the scale of the page; with rescale the objects are scaled about the origin by
+        /// the ratio of the new to the old scale. True when the scale changed.
+        /// </summary>
+        public bool _f2d61_(double scale, bool rescale)
+        {
+            if (scale <= 0 || FTCompare._f39d2_(scale, _fdee_))
+                return false;
+            if (rescale)
+            {
+                double f = scale / _fdee_;
+                foreach (SydaRo comp in Components)
+                {
+                    PointD c = comp.GraphProps.center;
+                    comp.GraphProps._f3462_(f, true, true);
+                    PointD n = new PointD(c.X * f, c.Y * f);
+                    comp.GraphProps.origin.Offset(n.X - c.X, n.Y - c.Y);
+                }
+            }
+            _fdee_ = scale;
+            Components._fdee_ = scale;
+            return true;
+        }
+        #endregion
+
+        #region Settings inherited from the project folder
+        FTTreeNode _Folder(FTProject prj)
+        {
+            if (prj == null || prj._f411e_ == null)
+                return null;
+            return prj._f411e_._f40d9_(this);
+        }
+
+        delegate string NodeValue(FTTreeNode node);
+
+        string _Inherited(string own, FTProject prj, NodeValue value)
+        {
+            if (!string.IsNullOrEmpty(own))
+                return own;
+            for (FTTreeNode node = _Folder(prj); node != null; node = node.Parent)
+            {
+                string v = value(node);
+                if (!string.IsNullOrEmpty(v))
+                    return v;
+            }
+            return own;
+        }
+
+        // installation identifier (%IN%)
+        public string _f2d5d_(FTProject prj)
+        {
+            return _Inherited(_f119a_, prj, n => n._f119a_);
+        }
+
+        // location identifier (%LC%)
+        public string _f2d5e_(FTProject prj)
+        {
+            return _Inherited(_f119c_, prj, n => n._f119c_);
+        }
+
+        // circuit identifier (%CT%)
+        public string _f2d5f_(FTProject prj)
+        {
+            return _Inherited(_f119b_, prj, n => n._f119b_);
+        }
+
+        // the designation formats in effect for the page
+        public DesignationFormat _f2d56_(FTProject prj)
+        {
+            if (_f2c31_ != null && !_f2c31_.inherit)
+                return _f2c31_;
+            FTTreeNode node = _Folder(prj);
+            if (node != null)
+                return node._f40ef_;
+            return new DesignationFormat(true);
+        }
+
+        // the designation format of the designating system (the program's default when the page has none)
+        public string _f2d54_(FTProject prj, SydaRo.DesignatingSystem system)
+        {
+            DesignationFormat f = _f2d56_(prj);
+            if (system == SydaRo.DesignatingSystem.Electric)
+                return f.electric ?? SharedResources._f2187_;
+            if (system == SydaRo.DesignatingSystem.UserDefined)
+                return f._f32f5_ ?? SharedResources._f2188_;
+            return f.fluidic ?? SharedResources._f2186_;
+        }
+
+        // the page has designation formats of its own or from its folders
+        public bool _f2d60_(FTProject prj, bool electric)
+        {
+            DesignationFormat f = _f2d56_(prj);
+            return electric ? f.electric != null : f.fluidic != null;
+        }
+
+        // format of cross-reference texts
+        public string _f2d52_(FTProject prj)
+        {
+            FTTreeNode node = _Folder(prj);
+            return node != null ? node._f40f3_() : SharedResources._f3254_;
+        }
+
+        // cross-reference texts leave out the page when it is the same page
+        public bool _f2d53_(FTProject prj)
+        {
+            FTTreeNode node = _Folder(prj);
+            return node != null ? node._f40ee_ : SharedResources._f2414_;
+        }
+
+        // language of the page
+        public string _f2d5a_(FTProject prj)
+        {
+            FTTreeNode node = _Folder(prj);
+            return node != null ? node._f40ed_ : SharedResources._f218b_;
+        }
+
+        // catalogue path and catalogue address of the page
+        public string _f2d58_(FTProject prj)
+        {
+            FTTreeNode node = _Folder(prj);
+            return node != null ? node._f40f1_() : SharedResources._f3257_;
+        }
+
+        public string _f2d59_(FTProject prj)
+        {
+            FTTreeNode node = _Folder(prj);
+            return node != null ? node._f40f2_() : SharedResources._f3256_;
+        }
+
+        // the automatic attribute displays in effect for the page
+        public List<_c15a_> FindCircuitAutoAttributeDisplay(FTProject prj)
+        {
+            if (!_f2c3d_)
+                return _f2c3c_;
+            FTTreeNode node = _Folder(prj);
+            if (node != null)
+                return node.FindNodeAutoAttributeDisplay();
+            return _f2c3c_;
+        }
+
+        // index of the page among the pages of its identifier
+        public int _f2c66_()
+        {
+            return _fbc2_;
+        }
+        #endregion
+
+        #region Objects
+        // the component with the given id, null when there is none
+        public SydaRo _fe63_(long id)
+        {
+            foreach (SydaRo comp in Components)
+            {
+                if (comp.ID == id)
+                    return comp;
+            }
+            return null;
+        }
+
+        // the connector with the given id, null when there is none
+        public FTConnector _fe7a_(long id)
+        {
+            foreach (SydaRo comp in Components)
+            {
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    if (con.ID == id)
+                        return con;
+                }
+            }
+            return null;
+        }
+
+        // clears the selection
+        public void _fe7d_()
+        {
+            foreach (SydaRo comp in Components)
+                comp.GraphProps.state = SydaRo.ComponentGraphics.State.Normal;
+        }
+
+        // the components of the page
+        public SydaRo[] _f2dc_()
+        {
+            return Components.ToArray();
+        }
+
+        // the ids of the components the copies on this page were made from
+        public void _f2c69_(HashSet<long> main_ids)
+        {
+            foreach (SydaRo comp in Components)
+            {
+                if (comp._f93a_ > 0)
+                    main_ids.Add(comp._f93a_);
+            }
+        }
+
+        /// <summary>
+        /// Enters every object of the page by id: the page (under its negated id), components,
+        /// connectors, lines and attributes.
+        /// </summary>
+        public void _f2d49_(Hashtable objects)
+        {
+            objects[-ID] = this;
+            if (_f3831_ != null)
+                foreach (SydaRo.ComponentAttribute a in _f3831_)
+                    a._f2d49_(objects, this);
+            foreach (SydaRo comp in Components)
+            {
+                objects[comp.ID] = comp;
+                if (comp._f3831_ != null)
+                    foreach (SydaRo.ComponentAttribute a in comp._f3831_)
+                        a._f2d49_(objects, comp);
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    objects[con.ID] = con;
+                    if (con.line != null)
+                        objects[con.line.ID] = con.line;
+                }
+            }
+        }
+
+        public Hashtable _f2d49_()
+        {
+            Hashtable objects = new Hashtable();
+            _f2d49_(objects);
+            return objects;
+        }
+
+        // key of the grid cell (10 x 10 units) a connector position falls in
+        public static int _f2d51_(PointD p)
+        {
+            int cx = (int)Math.Floor(Math.Round(p.X) / 10.0);
+            int cy = (int)Math.Floor(Math.Round(p.Y) / 10.0);
+            return cx * 73856093 ^ cy * 19349663;
+        }
+
+        /// <summary>
+        /// Records the position of every visible connector of the components (and of the page's
+        /// own components), grouped by grid cell, so connectors on one spot are found quickly.
+        /// A connector is entered in its cell and the neighbouring cells it may touch.
+        /// </summary>
+        public void _f2d50_(_c158_<SydaRo> comps, ref Dictionary<int, List<FTConnector>> groups, ref Dictionary<FTConnector, PointD> origins)
+        {
+            if (groups == null)
+                groups = new Dictionary<int, List<FTConnector>>();
+            if (origins == null)
+                origins = new Dictionary<FTConnector, PointD>();
+            List<SydaRo> all = new List<SydaRo>(Components);
+            foreach (SydaRo c in comps)
+            {
+                if (!all.Contains(c))
+                    all.Add(c);
+            }
+            foreach (SydaRo comp in all)
+            {
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    if (!con.GraphProps.visible)
+                        continue;
+                    PointD p = con.Origin;
+                    origins[con] = p;
+                    HashSet<int> keys = new HashSet<int>();
+                    for (int dx = -1; dx <= 1; dx++)
+                        for (int dy = -1; dy <= 1; dy++)
+                            keys.Add(_f2d51_(new PointD(p.X + dx, p.Y + dy)));
+                    foreach (int key in keys)
+                    {
+                        List<FTConnector> list;
+                        if (!groups.TryGetValue(key, out list))
+                            groups[key] = list = new List<FTConnector>();
+                        list.Add(con);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives new ids to new components (and their connectors and lines) whose ids are already
+        /// used on the page, so pasted copies never share ids with the page's objects.
+        /// </summary>
+        public void _f2c8a_(_c158_<SydaRo> new_comps, FTCircuit circ, FTProject prj, out bool changed, System.ComponentModel.BackgroundWorker worker)
+        {
+            changed = false;
+            HashSet<long> used = new HashSet<long>();
+            foreach (SydaRo comp in (circ ?? this).Components)
+            {
+                if (new_comps.Contains(comp))
+                    continue;
+                used.Add(comp.ID);
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    used.Add(con.ID);
+                    if (con.line != null)
+                        used.Add(con.line.ID);
+                }
+            }
+            foreach (SydaRo comp in new_comps)
+            {
+                if (used.Contains(comp.ID))
+                {
+                    comp.ID = FTObject._f33c1_();
+                    changed = true;
+                }
+                used.Add(comp.ID);
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    if (used.Contains(con.ID))
+                    {
+                        con.ID = FTObject._f33c1_();
+                        changed = true;
+                    }
+                    used.Add(con.ID);
+                    if (con.line != null)
+                    {
+                        if (used.Contains(con.line.ID))
+                        {
+                            con.line.ID = FTObject._f33c1_();
+                            changed = true;
+                        }
+                        used.Add(con.line.ID);
+                    }
+                }
+            }
+        }
+
+        // the component belongs to the scope: the page itself (0) or the group with that id
+        public static bool _fde9_(SydaRo comp, long scope)
+        {
+            if (scope <= 0)
+                return comp.GroupParent == null;
+            return comp.owner_id == scope || (comp.GroupParent != null && comp.GroupParent.ID == scope);
+        }
+
+        /// <summary>
+        /// Links the copies among comps to their source components on the reference page.
+        /// </summary>
+        public static _c158_<SydaRo> _f1a71_(_c158_<SydaRo> comps, FTCircuit ref_circ)
+        {
+            if (comps == null || ref_circ == null)
+                return comps;
+            foreach (SydaRo comp in comps)
+            {
+                if (comp._f93a_ > 0)
+                {
+                    SydaRo source = ref_circ._fe63_(comp._f93a_);
+                    if (source != null && source != comp)
+                        comp.cross_reference_parent = source;
+                }
+            }
+            return comps;
+        }
+
+        /// <summary>
+        /// A copy of the page: its settings, and (with copy_components) a copy of its objects.
+        /// </summary>
+        public FTCircuit _f313c_(bool copy_components, bool copy_primitives, bool new_ids)
+        {
+            FTCircuit c = (FTCircuit)MemberwiseClone();
+            c.ID = new_ids ? FTObject._f33c1_() : ID;
+            c.Components = copy_components ? Clone(copy_primitives, true, true) : new _c158_<SydaRo>(0, _fdee_);
+            c.DrawingLayers = DrawingLayers != null ? DrawingLayers.Clone() : null;
+            c._f253b_ = _f253b_ != null ? _f253b_.Clone() : null;
+            c._f2c20_ = _f2c20_ != null ? _f2c20_.Clone() : null;
+            c._f2c31_ = _f2c31_ != null ? _f2c31_.Clone() : null;
+            c._f2c3c_ = new List<_c15a_>();
+            foreach (_c15a_ d in _f2c3c_)
+                c._f2c3c_.Add(d.Clone());
+            if (_f3831_ != null)
+            {
+                c._f3831_ = new List<SydaRo.ComponentAttribute>();
+                foreach (SydaRo.ComponentAttribute a in _f3831_)
+                    c._f3831_.Add(a.Clone(true));
+            }
+            return c;
+        }
+
+        // the bounds of the page's visible objects
+        public RectangleD GetRealExtent(SydaRo.ComponentGraphics._c1a4_._c1a7_ options)
+        {
+            RectangleD r = new RectangleD();
+            bool any = false;
+            foreach (SydaRo comp in Components)
+            {
+                if (!comp.GraphProps.visible)
+                    continue;
+                RectangleD e = comp.GraphProps.GetRealExtent(options);
+                if (!any)
+                    r = e;
+                else
+                    r.Combine(e);
+                any = true;
+            }
+            return r;
+        }
+
+        /// <summary>
+        /// Draws the page's objects into a bitmap of the given size. A zoom below 0 fits the
+        /// objects' bounds into the bitmap (keeping a margin of margin pixels).
+        /// </summary>
+        public Bitmap GetBitmap(Graphics g, int width, int height, double zoom_x, double zoom, bool draw_frame, int margin, bool transparent, FTProject prj)
+        {
+            Bitmap bmp = new Bitmap(Math.Max(width, 1), Math.Max(height, 1));
+            RectangleD ext = GetRealExtent(new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true));
+            double z = zoom;
+            if (z <= 0 || zoom_x > 0)
+            {
+                double zx = ext.Width > 0 ? (width - 2 * margin) / ext.Width : 1.0;
+                double zy = ext.Height > 0 ? (height - 2 * margin) / ext.Height : 1.0;
+                z = Math.Max(Math.Min(zx, zy), 1e-6);
+            }
+            PointF offset = new PointF((float)(margin - ext.X * z + (width - 2 * margin - ext.Width * z) / 2), (float)(margin - ext.Y * z + (height - 2 * margin - ext.Height * z) / 2));
+            using (Graphics bg = Graphics.FromImage(bmp))
+            {
+                bg.Clear(transparent ? Color.Transparent : Color.White);
+                foreach (SydaRo comp in Components)
+                    comp.GraphProps.Draw(bg, z, offset, null, Color.Transparent);
+                if (draw_frame)
+                    bg.DrawRectangle(Pens.Black, 0, 0, width - 1, height - 1);
+            }
+            return bmp;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace GalriVia
+{
+    public partial class FTCircuit
+    {
+        /// <summary>
+        /// A drawing layer definition of a page: name, visibility, printing and colour.
+        /// </summary>
+        public class _c161_
+        {
+            public string name;
+            public bool visible = true;
+            public bool printable = true;
+            public Color color = Color.Black;
+
+            public _c161_ Clone()
+            {
+                return (_c161_)MemberwiseClone();
+            }
+        }
+    }
+}

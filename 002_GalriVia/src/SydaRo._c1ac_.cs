@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalriVia
+{
+    public partial class SydaRo
+    {
+        /// <summary>
+        /// Switching data of a switch or contact.
+        /// </summary>
+        public class _c1ac_
+        {
+            // the switch passes current (a current-flow element)
+            public bool _f375b_;
+
+            public _c1ac_ Clone()
+            {
+                _c1ac_ c = (_c1ac_)MemberwiseClone();
+                return c;
+            }
+        }
+    }
+}
