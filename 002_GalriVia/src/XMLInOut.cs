@@ -110,10 +110,7 @@ namespace GalriVia
 								using (XmlWriter w = XmlWriter.Create(file_name, settings))
 								{
 										w.WriteStartElement(ProjectElement);
-										w.WriteAttributeString("use_project_path", XmlConvert.ToString(prj._f1d0e_));
-										w.WriteAttributeString("translate_texts", XmlConvert.ToString(prj._f4129_));
-										if (prj._f4128_ != null)
-												w.WriteAttributeString("translation_marker", prj._f4128_);
+										WriteScalars(w, prj);
 										WriteFolder(w, prj._f411e_, dir, ref done, total, set_progress_val);
 										w.WriteEndElement();
 								}
@@ -126,37 +123,61 @@ namespace GalriVia
 						}
 				}
 
+				/// <summary>
+				/// A folder: its settings (every public text, number, flag and enum field), its
+				/// display text and password, its attributes, the designation format and inherited
+				/// setting, its pages (hidden ones marked) and its subfolders.
+				/// </summary>
 				private void WriteFolder(XmlWriter w, FTTreeNode node, string dir, ref int done, int total, _c238_.SetProgressBarValueDelegate set_progress_val)
 				{
 						w.WriteStartElement(FolderElement);
-						w.WriteAttributeString("id", XmlConvert.ToString(node.ID));
-						WriteOptional(w, "text", node.text);
+						WriteScalars(w, node);
 						if (node._f2e6f_ != node.text)
 								WriteOptional(w, "display_text", node._f2e6f_);
 						WriteOptional(w, "password", node.password);
-						WriteOptional(w, "path", node.path);
-						WriteOptional(w, "file_name", node.file_name);
-						WriteOptional(w, "language", node._f218d_);
-						WriteOptional(w, "translation_path", node._f218f_);
-						WriteOptional(w, "translation_language", node._f218e_);
-						w.WriteAttributeString("collapsed", XmlConvert.ToString(node._f40c6_));
 						WriteAttributes(w, node._f3831_);
-						if (node.Circuits != null)
-								foreach (FTCircuit circ in node.Circuits)
-								{
-										w.WriteStartElement(PageElement);
-										w.WriteAttributeString("file", RelativePath(dir, circ.file_name));
-										w.WriteEndElement();
-										if (!_f45cd_(circ.file_name, circ, null, false, false))
-												throw new IOException(circ.file_name);
-										done++;
-										if (set_progress_val != null && total > 0)
-												set_progress_val(done * 100 / total);
-								}
+						WriteSettingsElement(w, "designation_format", node._f2c31_);
+						WriteSettingsElement(w, "inherited_setting", node._f2d37_);
+						WritePages(w, node.Circuits, false, dir, ref done, total, set_progress_val);
+						WritePages(w, node._f40c5_, true, dir, ref done, total, set_progress_val);
 						if (node._f40c4_ != null)
 								foreach (FTTreeNode child in node._f40c4_)
 										WriteFolder(w, child, dir, ref done, total, set_progress_val);
 						w.WriteEndElement();
+				}
+
+				private void WritePages(XmlWriter w, List<FTCircuit> pages, bool hidden, string dir, ref int done, int total, _c238_.SetProgressBarValueDelegate set_progress_val)
+				{
+						if (pages == null)
+								return;
+						foreach (FTCircuit circ in pages)
+						{
+								w.WriteStartElement(PageElement);
+								w.WriteAttributeString("file", RelativePath(dir, circ.file_name));
+								if (hidden)
+										w.WriteAttributeString("hidden", XmlConvert.ToString(true));
+								w.WriteEndElement();
+								if (!_f45cd_(circ.file_name, circ, null, false, false))
+										throw new IOException(circ.file_name);
+								done++;
+								if (set_progress_val != null && total > 0)
+										set_progress_val(Math.Min(100, done * 100 / total));
+						}
+				}
+
+				private static void WriteSettingsElement(XmlWriter w, string name, object settings)
+				{
+						if (settings == null)
+								return;
+						w.WriteStartElement(name);
+						WriteScalars(w, settings);
+						w.WriteEndElement();
+				}
+
+				private static void ReadSettingsElement(XmlElement e, string name, object settings)
+				{
+						if (settings != null && e[name] != null)
+								ReadScalars(e[name], settings);
 				}
 
 				public FTProject XMLReadProject(string file_name)
@@ -183,10 +204,8 @@ namespace GalriVia
 								if (show_validation_messages != null)
 										_f4624_ = show_validation_messages;
 								FTProject prj = new FTProject();
+								ReadScalars(root, prj);
 								prj.file_name = file_name;
-								prj._f1d0e_ = ReadBool(root, "use_project_path", false);
-								prj._f4129_ = ReadBool(root, "translate_texts", false);
-								prj._f4128_ = root.HasAttribute("translation_marker") ? root.GetAttribute("translation_marker") : null;
 								XmlElement top = root[FolderElement];
 								int total = top != null ? top.GetElementsByTagName(PageElement).Count : 0;
 								int done = 0;
@@ -202,20 +221,15 @@ namespace GalriVia
 
 				private void ReadFolder(XmlElement e, FTTreeNode node, string dir, bool full_read, ref int done, int total, _c238_.SetProgressBarValueDelegate set_progress_val, _c264_ cb)
 				{
-						node.ID = XmlConvert.ToInt64(e.GetAttribute("id"));
-						node.text = ReadOptional(e, "text");
+						ReadScalars(e, node);
 						node.password = ReadOptional(e, "password");
-						node.path = ReadOptional(e, "path");
-						node.file_name = ReadOptional(e, "file_name");
-						node._f218d_ = ReadOptional(e, "language");
-						node._f218f_ = ReadOptional(e, "translation_path");
-						node._f218e_ = ReadOptional(e, "translation_language");
-						node._f40c6_ = ReadBool(e, "collapsed", true);
 						if (e.HasAttribute("display_text"))
 								node._f2e6f_ = e.GetAttribute("display_text");
 						List<SydaRo.ComponentAttribute> attributes = ReadAttributes(e);
 						if (attributes.Count > 0)
 								node._f3831_ = attributes;
+						ReadSettingsElement(e, "designation_format", node._f2c31_);
+						ReadSettingsElement(e, "inherited_setting", node._f2d37_);
 						foreach (XmlNode child in e.ChildNodes)
 						{
 								XmlElement c = child as XmlElement;
@@ -224,16 +238,19 @@ namespace GalriVia
 								if (c.Name == PageElement)
 								{
 										string page_file = Path.Combine(dir, c.GetAttribute("file"));
+										FTCircuit circ;
 										if (full_read)
 										{
-												node._f4113_(page_file, kb, _f4623_, _f4624_);
+												circ = node._f4113_(page_file, kb, _f4623_, _f4624_);
 										}
 										else
 										{
-												FTCircuit circ = new FTCircuit(kb);
+												circ = new FTCircuit(kb);
 												circ.file_name = page_file;
 												node._f4113_(circ);
 										}
+										if (circ != null && ReadBool(c, "hidden", false))
+												node._f4119_(circ);
 										done++;
 										if (set_progress_val != null && cb != null)
 												set_progress_val(cb._f45b4_());
@@ -463,6 +480,10 @@ namespace GalriVia
 				{
 						if (v is System.Drawing.Color)
 								return ((System.Drawing.Color)v).ToArgb().ToString(CultureInfo.InvariantCulture);
+						if (v is double)
+								return ((double)v).ToString("R", CultureInfo.InvariantCulture);
+						if (v is float)
+								return ((float)v).ToString("R", CultureInfo.InvariantCulture);
 						if (v is IFormattable)
 								return ((IFormattable)v).ToString(null, CultureInfo.InvariantCulture);
 						return v.ToString();
@@ -536,6 +557,35 @@ namespace GalriVia
 				#endregion
 
 				#region helpers
+				/// <summary>
+				/// Writes every public, writable text, number, flag and enum field of obj as an
+				/// attribute named like the field; null texts are left out.
+				/// </summary>
+				private static void WriteScalars(XmlWriter w, object obj)
+				{
+						foreach (System.Reflection.FieldInfo f in obj.GetType().GetFields())
+						{
+								if (f.IsInitOnly || f.IsLiteral || !IsScalar(f.FieldType))
+										continue;
+								object v = f.GetValue(obj);
+								if (v != null)
+										w.WriteAttributeString(f.Name, ScalarToString(v));
+						}
+				}
+
+				private static void ReadScalars(XmlElement e, object obj)
+				{
+						foreach (System.Reflection.FieldInfo f in obj.GetType().GetFields())
+						{
+								if (f.IsInitOnly || f.IsLiteral || !IsScalar(f.FieldType))
+										continue;
+								if (e.HasAttribute(f.Name))
+										f.SetValue(obj, ScalarFromString(f.FieldType, e.GetAttribute(f.Name)));
+								else if (f.FieldType == typeof(string))
+										f.SetValue(obj, null);
+						}
+				}
+
 				private static void WriteOptional(XmlWriter w, string name, string value)
 				{
 						if (value != null)
