@@ -248,6 +248,12 @@ namespace GalriVia
             return _f2c3c_;
         }
 
+        // the page has automatic attribute displays of its own
+        public bool _f2d95_
+        {
+            get { return _f2c3c_ != null && _f2c3c_.Count > 0; }
+        }
+
         // index of the page among the pages of its identifier
         public int _f2c66_()
         {
@@ -482,6 +488,62 @@ namespace GalriVia
                     c._f3831_.Add(a.Clone(true));
             }
             return c;
+        }
+
+        /// <summary>
+        /// Brings the cross references of comps (on circ) up to date: page references,
+        /// reference pages of copies, cable directions and copies of components kept on other
+        /// pages, then the cross-reference texts of the copies. The references of the project are
+        /// collected first when none are given. The three flags tell whether references were cut
+        /// off, connectors are left isolated and only flagged objects were changed.
+        /// </summary>
+        public static void _f1282_(_c158_<SydaRo> comps, FTCircuit circ, FTProject prj, FTObject._c19d_ references, FTProject._c249_ ref_tree, Hashtable objectsById, Dictionary<long, FTCircuit> componentCircuits, SydaRo[] pot_tri_cons, FTKB kb, out bool ref_clipped, out bool mark_isolated_conns, out bool flagged_only, ref bool changed, System.ComponentModel.BackgroundWorker worker)
+        {
+            ref_clipped = false;
+            mark_isolated_conns = false;
+            flagged_only = false;
+            if (comps == null || circ == null)
+                return;
+            if (references == null || objectsById == null || componentCircuits == null)
+            {
+                FTProject._c249_ tree;
+                FTObject._c19d_ refs;
+                Hashtable objects;
+                Dictionary<long, FTCircuit> circuits;
+                if (_f3093_(circ, prj, out tree, out refs, out objects, out circuits))
+                {
+                    ref_tree = ref_tree ?? tree;
+                    references = references ?? refs;
+                    objectsById = objectsById ?? objects;
+                    componentCircuits = componentCircuits ?? circuits;
+                }
+            }
+            _c158_<SydaRo> result = _f3064_(comps, circ, ref changed, worker);
+            if (result == null)
+                return;
+            result = _f3073_(result, circ, prj, objectsById, references, ref_tree, pot_tri_cons, ref changed, worker) ?? result;
+            result = _f3080_(result, circ, prj, objectsById, ref changed, worker) ?? result;
+            result = _f3087_(result, circ, prj, objectsById, ref changed, worker) ?? result;
+            foreach (SydaRo comp in result)
+            {
+                if (worker != null && worker.CancellationPending)
+                    return;
+                if (!comp.is_cross_reference_object || comp.cross_reference_parent == null || comp.GraphProps.text_box == null)
+                    continue;
+                SydaRo source = comp.cross_reference_parent as SydaRo;
+                if (source == null)
+                    continue;
+                string text = _f3090_(prj, circ, source, true, componentCircuits);
+                if (text == "<?>")
+                    ref_clipped = true;
+                string[] lines = comp.GraphProps.text_box._f2e86_;
+                if (lines == null || lines.Length != 1 || lines[0] != text)
+                {
+                    comp.GraphProps.text_box._f2e86_ = new string[] { text };
+                    comp.changed = true;
+                    changed = true;
+                }
+            }
         }
 
         // the bounds of the page's visible objects

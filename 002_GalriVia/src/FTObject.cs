@@ -176,13 +176,6 @@ namespace GalriVia
                 return a;
             }
 
-            // enters the attribute by its id (when it has one) into the table of objects
-            public void _f2d49_(System.Collections.Hashtable objects, object owner)
-            {
-                if (ID != 0 && !objects.ContainsKey(ID))
-                    objects[ID] = this;
-            }
-
             public override string ToString()
             {
                 return name + "=" + value;

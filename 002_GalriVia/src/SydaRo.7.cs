@@ -101,6 +101,12 @@ namespace GalriVia
             get { return group_members ?? new List<SydaRo>(); }
         }
 
+        // the wire data of a wire component
+        public SydaRo._c1b1_ _e15a_
+        {
+            get { return wire_data; }
+        }
+
         // a text showing attribute values of other objects
         public bool _f349c_
         {

@@ -83,9 +83,9 @@ namespace GalriVia
                 // rich text layout (_f3491_: the first line is RTF)
                 public bool _f3491_;
                 public _c24a_ _f3495_;
-                // page number and link target written to a PDF for this text (-1, null: none)
+                // PDF page of the text and the pages of the objects it links to (-1, null: none)
                 public int _f3497_ = -1;
-                public string _f3496_;
+                public Dictionary<long, int> _f3496_;
                 // highlight background when no background colour is set
                 public bool _f3498_;
                 // texts that do not fit end with "..."
