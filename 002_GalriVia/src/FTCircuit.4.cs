@@ -32,15 +32,15 @@ namespace GalriVia {
                         // Layers and connectors are paired by index between original and clone. A
                         // layout mismatch would make this pairing throw or connect the wrong
                         // connectors.
-                        SydaRo.ComponentGraphics.FTDrawingLayer l0 = orginal.GraphProps.Layers[_i];
-                        SydaRo.ComponentGraphics.FTDrawingLayer l1 = clone.GraphProps.Layers[_i];
+                        SydaRo.ComponentGraphics._c1a4_ l0 = orginal.GraphProps.Layers[_i];
+                        SydaRo.ComponentGraphics._c1a4_ l1 = clone.GraphProps.Layers[_i];
                         //
                         // Connector and Line have pointers to eachother, start logic now to make the connections
                         //
-                        if (l0.connectors != null && l0.connectors.Length > 0) {
-                            for (int _j = 0; _j < l0.connectors.Length; _j++) {
-                                FTConnector _c0 = l0.connectors[_j];
-                                FTConnector _c1 = l1.connectors[_j];
+                        if (l0._f35b5_ != null && l0._f35b5_.Length > 0) {
+                            for (int _j = 0; _j < l0._f35b5_.Length; _j++) {
+                                FTConnector _c0 = l0._f35b5_[_j];
+                                FTConnector _c1 = l1._f35b5_[_j];
 
                                 if (_c0.line != null) {
                                     // Lines are not cloned with their component. Each one is
@@ -122,7 +122,7 @@ namespace GalriVia {
                                 }
                             }
                             if (allow_nested_selection) {
-                                foreach (SydaRo.ComponentAttribute att in l.attributes) {
+                                foreach (SydaRo.ComponentAttribute att in l._f3341_) {
                                     if (att.reference != null) {
                                         // An attribute reference is replaced only when the
                                         // referenced component has a clone. A reference found in
@@ -145,13 +145,13 @@ namespace GalriVia {
                     //
                     // Components
                     //
-                    if (component._Members != null) //If the component is a GROUP
+                    if (component.group_members != null) //If the component is a GROUP
                     {
                         // Members without a clone are dropped from the new list, so a cloned group
                         // can hold fewer members than its original. Each kept member gets the
                         // cloned group as _Attached.
-                        List<SydaRo> _members = new List<SydaRo>(component._Members.Count);
-                        foreach (SydaRo n in component._Members) //Pass over all the members of the group and replace them with their clones
+                        List<SydaRo> _members = new List<SydaRo>(component.group_members.Count);
+                        foreach (SydaRo n in component.group_members) //Pass over all the members of the group and replace them with their clones
                         {
                             if (n._TempObject_ != null) {
                                 _members.Add((SydaRo)n._TempObject_);             //Add to group's member list the member's clone
@@ -160,7 +160,7 @@ namespace GalriVia {
                         }
                         // The list is replaced rather than edited in place, because the clone's
                         // _Members would otherwise still hold the original members.
-                        component._Members = _members;             //Replace existing group's member list with the one containing all the new cloned objects
+                        component.group_members = _members;             //Replace existing group's member list with the one containing all the new cloned objects
                     }
 
                     if (component.Table != null) {
@@ -229,7 +229,7 @@ namespace GalriVia {
                     }
                     //
                     if (allow_nested_selection) {
-                        foreach (SydaRo.ComponentAttribute a0 in component.attributes) {
+                        foreach (SydaRo.ComponentAttribute a0 in component._f3341_) {
                             if (a0.reference != null) {
                                 // Same three-way rule as for line attributes: remap when a clone
                                 // exists, keep when it is in mapping without a clone, clear when
@@ -333,8 +333,8 @@ namespace GalriVia {
                         // Terminal, multi-cable and cable entries refer to other objects by ID.
                         // Each is remapped only when the stored object has the expected type, so
                         // an ID that matches an object of another kind is never rewritten.
-                        if (_new._Type == FTObject.ObjectType.TerminalStrip && _new.TerminalStrip != null && _new.TerminalStrip.terminals != null) {
-                            foreach (SydaRo.TerminalStrip_t.Terminal terminal in _new.TerminalStrip.terminals) {
+                        if (_new._f33b4_ == FTObject.ObjectType.TerminalStrip && _new.TerminalStrip != null && _new.TerminalStrip.terminals != null) {
+                            foreach (SydaRo._c1b3_._c1b4_ terminal in _new.TerminalStrip.terminals) {
                                 long id = terminal.ref_id;
                                 if (nested.ContainsKey(id) == true) {
                                     object x = nested[id];
@@ -346,7 +346,7 @@ namespace GalriVia {
                                 }
                             }
                         }
-                        if (_new._Type == FTObject.ObjectType.Mcable && _new.Mcable != null && _new.Mcable.cables != null) {
+                        if (_new._f33b4_ == FTObject.ObjectType.Mcable && _new.Mcable != null && _new.Mcable.cables != null) {
                             foreach (SydaRo.ComponentMcable.Cable_t cable in _new.Mcable.cables) {
                                 long id = cable.ref_id;
                                 if (nested.ContainsKey(id) == true) {
@@ -359,34 +359,34 @@ namespace GalriVia {
                                 }
                             }
                         }
-                        if (_new._Type == FTObject.ObjectType.Cable && _new.Cable != null && _new.Cable.wires != null) {
-                            foreach (SydaRo.CableWires_t.Wire wire in _new.Cable.wires) {
-                                long id = wire.p0_id;
+                        if (_new._f33b4_ == FTObject.ObjectType.Cable && _new.Cable != null && _new.Cable.wires != null) {
+                            foreach (SydaRo._c1b6_._c1b7_ wire in _new.Cable.wires) {
+                                long id = wire._f37e0_;
                                 if (nested.ContainsKey(id) == true) {
                                     object x = nested[id];
                                     // Wire ends must map to connectors and the wire reference to a
                                     // line. Any other type found under the same ID is ignored.
                                     if (x is FTConnector) {
                                         if (((FTConnector)x)._TempObject_ != null) {
-                                            wire.p0_id = ((FTConnector)x)._TempObject_.ID;
+                                            wire._f37e0_ = ((FTConnector)x)._TempObject_.ID;
                                         }
                                     }
                                 }
-                                id = wire.p1_id;
+                                id = wire._f37e1_;
                                 if (nested.ContainsKey(id) == true) {
                                     object x = nested[id];
                                     if (x is FTConnector) {
                                         if (((FTConnector)x)._TempObject_ != null) {
-                                            wire.p1_id = ((FTConnector)x)._TempObject_.ID;
+                                            wire._f37e1_ = ((FTConnector)x)._TempObject_.ID;
                                         }
                                     }
                                 }
-                                id = wire.reference;
+                                id = wire._f1898_;
                                 if (nested.ContainsKey(id) == true) {
                                     object x = nested[id];
                                     if (x is FTLine) {
                                         if (((FTLine)x)._TempObject_ != null) {
-                                            wire.reference = ((FTLine)x)._TempObject_.ID;
+                                            wire._f1898_ = ((FTLine)x)._TempObject_.ID;
                                         }
                                     }
                                 }
@@ -454,7 +454,7 @@ namespace GalriVia {
                 //
                 component._TempObject_ = null;
                 //
-                foreach (SydaRo.ComponentAttribute att in component.attributes) {
+                foreach (SydaRo.ComponentAttribute att in component._f3341_) {
                     att._TempObject_ = null;
                 }
                 //
@@ -462,7 +462,7 @@ namespace GalriVia {
                     connector._TempObject_ = null;
                     if (connector.line != null) {
                         connector.line._TempObject_ = null;
-                        foreach (SydaRo.ComponentAttribute att in connector.line.attributes) {
+                        foreach (SydaRo.ComponentAttribute att in connector.line._f3341_) {
                             att._TempObject_ = null;
                         }
                     }
@@ -530,7 +530,7 @@ namespace GalriVia {
             //
             foreach (SydaRo p in this.Components) {
                 //
-                if (p._Type == FTObject.ObjectType.TableFrame) {
+                if (p._f33b4_ == FTObject.ObjectType.TableFrame) {
                     //
                     // Clear all tables' association
                     //
@@ -558,12 +558,12 @@ namespace GalriVia {
                     //
                     // Check LINE END
                     //
-                    if (p._Type == FTObject.ObjectType.LineEnd) {
+                    if (p._f33b4_ == FTObject.ObjectType.LineEnd) {
                         // A line end is expected to have two connectors on layer 0. If that is not
                         // true, the lookup throws and the catch below treats it as dangling.
                         try {
-                            FTConnector c0 = p.GraphProps.Layers[0].connectors[0];
-                            FTConnector c1 = p.GraphProps.Layers[0].connectors[1];
+                            FTConnector c0 = p.GraphProps.Layers[0]._f35b5_[0];
+                            FTConnector c1 = p.GraphProps.Layers[0]._f35b5_[1];
                             //
                             FTConnector o0 = c0.connection; //Begin point connected component(wire normally)
                             FTConnector o1 = c1.connection; //End point connected component(wire normally)
@@ -690,7 +690,7 @@ namespace GalriVia {
                     // Connector
                     //
                     foreach (FTConnector connector in p.GetAllConnectors(__connectors)) {
-                        if (connector.GraphProps.state == FTConnector.ConnectorGraphics.State.Selected) {
+                        if (connector.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
                             ret.Add(connector);
                             // A max of zero or less means no limit. With a positive max, the list
                             // is returned as soon as it holds max entries, in component order.
@@ -778,7 +778,7 @@ namespace GalriVia {
                         // Lines are reached only through connectors. A line that is not held by
                         // any connector of these components is never returned.
                         if (connector.line != null) {
-                            if (connector.line.GraphProps.state == FTLine.LineGraphics.State.Selected) {
+                            if (connector.line.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
                                 ret.Add(connector.line);
                                 if (max > 0) {
                                     if (ret.Count >= max) {
@@ -895,7 +895,7 @@ namespace GalriVia {
             //
             foreach (SydaRo p in this.Components) {
                 //
-                if (p._NonClonable == false && p.GroupParent == null && p.Table != null && p.Table.Count > 0 && p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected && p._Type == FTObject.ObjectType.TableParent && p._Embedded == false) {
+                if (p._NonClonable == false && p.GroupParent == null && p.Table != null && p.Table.Count > 0 && p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected && p._f33b4_ == FTObject.ObjectType.TableParent && p._Embedded == false) {
                     //
                     ret.Add(p);
                     //
@@ -930,7 +930,7 @@ namespace GalriVia {
             FTCircuit._c158_<SydaRo> ret = new FTCircuit._c158_<SydaRo>(this.Components.Count, this._fdee_);
             foreach (SydaRo p in this.Components) {
                 //
-                if (p._Type == FTObject.ObjectType.TableFrame && p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
+                if (p._f33b4_ == FTObject.ObjectType.TableFrame && p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
                     //
                     ret.Add(p);
                     //
@@ -1074,7 +1074,7 @@ namespace GalriVia {
                 //
                 SydaRo.ComponentGraphics.State pState = p.GraphProps.state;
                 //
-                if (p._Type == FTObject.ObjectType.TableParent && p.Table != null) {
+                if (p._f33b4_ == FTObject.ObjectType.TableParent && p.Table != null) {
                     //
                     foreach (SydaRo c in p.Table) {
                         //
@@ -1082,7 +1082,7 @@ namespace GalriVia {
                         //
                     }
                     //
-                } else if (p._Type == FTObject.ObjectType.Table && p.table_owner != null) {
+                } else if (p._f33b4_ == FTObject.ObjectType.Table && p.table_owner != null) {
                     //
                     p.table_owner._TellChildsToMatchSelectParent(pState);
                     //
@@ -1113,7 +1113,7 @@ namespace GalriVia {
                         } else if (p._Attached is FTConnector) {
                             //
                             FTConnector c = (FTConnector)p._Attached;
-                            if (c.GraphProps.state != FTConnector.ConnectorGraphics.State.Selected) {
+                            if (c.GraphProps.state != SydaRo.ComponentGraphics.State.Selected) {
                                 // c.component is read without a null check. If it throws, the
                                 // catch skips just this component.
                                 if (c.component.GraphProps.state != SydaRo.ComponentGraphics.State.Selected) {
@@ -1158,7 +1158,7 @@ namespace GalriVia {
                         } else if (p._Attached is FTConnector) {
                             //
                             FTConnector c = (FTConnector)p._Attached;
-                            if (c.GraphProps.state != FTConnector.ConnectorGraphics.State.Selected) {
+                            if (c.GraphProps.state != SydaRo.ComponentGraphics.State.Selected) {
                                 if (c.component != null) {
                                     if (c.component.GraphProps.state != SydaRo.ComponentGraphics.State.Selected) {
                                         inc = true;
@@ -1201,7 +1201,7 @@ namespace GalriVia {
                         } else if (p._Attached is FTConnector) {
                             //
                             FTConnector c = (FTConnector)p._Attached;
-                            if (c.GraphProps.state != FTConnector.ConnectorGraphics.State.Selected) {
+                            if (c.GraphProps.state != SydaRo.ComponentGraphics.State.Selected) {
                                 if (c.component != null) {
                                     if (c.component.GraphProps.state != SydaRo.ComponentGraphics.State.Selected) {
                                         inc = true;
@@ -1232,7 +1232,7 @@ namespace GalriVia {
                 foreach (SydaRo p in this.Components) {
                     // Only unowned, top-level, clonable, selected components that are not tables
                     // qualify. An exception yields an empty list.
-                    if (p._Attached == null && p._Type != FTObject.ObjectType.Table && p.GroupParent == null && p._NonClonable == false && p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
+                    if (p._Attached == null && p._f33b4_ != FTObject.ObjectType.Table && p.GroupParent == null && p._NonClonable == false && p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
                         ret.Add(p);
                         if (max > 0) {
                             if (ret.Count >= max) {
@@ -1252,7 +1252,7 @@ namespace GalriVia {
             foreach (SydaRo p in this.Components) {
                 // Tables qualify even when they have an owner. All other components must be
                 // unowned.
-                if (p._Attached == null || p._Type == FTObject.ObjectType.Table) {
+                if (p._Attached == null || p._f33b4_ == FTObject.ObjectType.Table) {
                     if (p.GroupParent == null && p._NonClonable == false && p.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) {
                         ret.Add(p);
                         if (max > 0) {

@@ -546,6 +546,53 @@ namespace GalriVia
             }
         }
 
+        #region Copying
+        // the copied component now belongs to the object with the given id
+        void _FROM_TO_(SydaRo target, long from_id)
+        {
+            if (target != null)
+                target.owner_id = from_id;
+        }
+
+        // enters every object of the page (and of the pages it nests) by id, for remapping ids
+        void _FixNestedCircuits(Hashtable nested)
+        {
+            _f2d49_(nested);
+        }
+
+        /// <summary>
+        /// After copying: links between copied components (group, labels, chains) are pointed at
+        /// the copies; links to components that were not copied are cut.
+        /// </summary>
+        void _PostClone(_c158_<SydaRo> copies)
+        {
+            foreach (SydaRo c in copies)
+            {
+                c.GroupParent = _Copy(c.GroupParent);
+                c.group_parent = _Copy(c.group_parent);
+                c.attached_to = _Copy(c.attached_to);
+                c._f3318_ = _Copy(c._f3318_);
+                c._f37b8_ = _Copy(c._f37b8_);
+                if (c.group_members != null)
+                    c.group_members = c.group_members.ConvertAll(m => _Copy(m)).FindAll(m => m != null);
+                if (c._f376c_ != null)
+                    c._f376c_ = c._f376c_.ConvertAll(m => _Copy(m)).FindAll(m => m != null);
+            }
+        }
+
+        // the copy of an original component made by the running Clone, null when it has none
+        static SydaRo _Copy(SydaRo original)
+        {
+            if (original == null)
+                return null;
+            SydaRo copy = original._TempObject_ as SydaRo;
+            // a copy points back at its original; an original points at its copy
+            if (copy != null && copy._TempObject_ == original)
+                return copy;
+            return null;
+        }
+        #endregion
+
         // the bounds of the page's visible objects
         public RectangleD GetRealExtent(SydaRo.ComponentGraphics._c1a4_._c1a7_ options)
         {

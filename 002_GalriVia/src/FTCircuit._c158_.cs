@@ -24,6 +24,12 @@ namespace GalriVia
             {
                 _fdee_ = zoom;
             }
+
+            public _c158_(IEnumerable<T> items, double zoom)
+                : base(items)
+            {
+                _fdee_ = zoom;
+            }
         }
     }
 }

@@ -11,7 +11,8 @@ namespace GalriVia
         /// </summary>
         public class _c15f_
         {
-            public _c161_[] Layers = new _c161_[0];
+            // one definition per layer number 0..255 (null: a visible layer without settings)
+            public _c161_[] Layers = new _c161_[256];
             // layer new components are put on
             public int _f2cab_ = 1;
             // new components keep their own layer

@@ -281,6 +281,14 @@ namespace GalriVia
             return true;
         }
 
+        // cuts the join with the other connector on both sides
+        public void ClearConnections()
+        {
+            if (connection != null && connection.connection == this)
+                connection.connection = null;
+            connection = null;
+        }
+
         // a copy with its own graphics and link data; joins and lines are not copied
         public FTConnector Clone(bool new_id)
         {

@@ -67,6 +67,8 @@ namespace GalriVia
         public _c1c0_ Wire = new _c1c0_();
         // the connector holding the line
         public FTConnector connector;
+        // the component the line starts from (a line start symbol)
+        public SydaRo line_start;
         public SydaRo._c1ba_ DKI;
         // the direction is read from GraphProps._f3344_ instead of Wire._f276c_
         public bool _f3329_;

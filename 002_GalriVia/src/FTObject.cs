@@ -147,12 +147,11 @@ namespace GalriVia
             public string name;
             public string value;
             public string comment;
-            // id of the object the attribute belongs to
-            public long ID;
+            public long ID = _f33c1_();
             public SydaRo reference;
             public bool inherited;
             // scratch link to a copy or an original, used while cloning
-            public object _TempObject_;
+            public ComponentAttribute _TempObject_;
 
             public ComponentAttribute(string id, string name, string value, string comment)
             {
@@ -173,6 +172,9 @@ namespace GalriVia
                 ComponentAttribute a = (ComponentAttribute)MemberwiseClone();
                 if (!with_reference)
                     a.reference = null;
+                // the copy and the original point at each other until the cloning is finished
+                a._TempObject_ = this;
+                _TempObject_ = a;
                 return a;
             }
 
@@ -276,7 +278,6 @@ namespace GalriVia
                 if (_f3831_ == null)
                     _f3831_ = new List<ComponentAttribute>();
                 a = new ComponentAttribute(name, value, comment);
-                a.ID = ID;
                 _f3831_.Add(a);
             }
             else

@@ -65,10 +65,46 @@ namespace GalriVia
         public FTCircuit._c158_<SydaRo> symbol_attributes;
         public long custom_owner_id;
         public ComponentMcable Mcable;
+        // a line jump: its open connectors are joined across one hop
+        public bool jump;
+        // a table embedded in another object (not copied on its own)
+        public bool _Embedded;
+        // a wire of a cable (selected with the cable)
+        public bool _PartOfCable;
+        public NestedCircuit nested_circuit = new NestedCircuit();
+        public ConnectionPoints points;
         // never copied / skipped when the selection is copied
         public bool _NonClonable;
         public bool _Skippable;
         #endregion
+
+        /// <summary>
+        /// The page a component refers to (a nested or linked page), by the id of its component.
+        /// </summary>
+        public class NestedCircuit
+        {
+            public long nested_id;
+
+            public NestedCircuit Clone()
+            {
+                return (NestedCircuit)MemberwiseClone();
+            }
+        }
+
+        /// <summary>
+        /// The connectors a component refers to by id (up to three).
+        /// </summary>
+        public class ConnectionPoints
+        {
+            public long[] ref_connector_id = new long[3];
+
+            public ConnectionPoints Clone()
+            {
+                ConnectionPoints p = (ConnectionPoints)MemberwiseClone();
+                p.ref_connector_id = ref_connector_id != null ? (long[])ref_connector_id.Clone() : new long[3];
+                return p;
+            }
+        }
 
         #region Joins
         // the component's own attributes
@@ -308,6 +344,84 @@ namespace GalriVia
         }
         #endregion
 
+        #region Selection
+        /// <summary>
+        /// Sets the selection state of the component and, as the rules say, of the members of
+        /// its group (All: every member, down to depth levels when depth is above 0).
+        /// </summary>
+        public void Select(ComponentGraphics.State state, FTCircuit.FTSelectRules rules, bool with_labels, int depth, bool only_members)
+        {
+            if (!only_members)
+                GraphProps.state = state;
+            if (with_labels && _f3318_ != null)
+                _f3318_.GraphProps.state = state;
+            if (rules == FTCircuit.FTSelectRules.None || group_members == null)
+                return;
+            foreach (SydaRo member in group_members)
+            {
+                if (member == null || member == this)
+                    continue;
+                if (rules == FTCircuit.FTSelectRules.All && depth != 1)
+                    member.Select(state, rules, with_labels, depth > 0 ? depth - 1 : 0, false);
+                else
+                    member.GraphProps.state = state;
+            }
+        }
+
+        // gives the component and the tables it parents the selection state of its parent
+        public void _TellChildsToMatchSelectParent(ComponentGraphics.State state)
+        {
+            GraphProps.state = state;
+            if (Table != null)
+            {
+                foreach (SydaRo t in Table)
+                {
+                    if (t != null && t != this)
+                        t.GraphProps.state = state;
+                }
+            }
+        }
+        #endregion
+
+        #region Line ends and jumps
+        // the two ends of a line end symbol are joined to each other or back to the symbol itself
+        public bool _IsHuggingItself(FTConnector begin, FTConnector end)
+        {
+            if (begin == null || end == null)
+                return false;
+            if (begin.connection == end || end.connection == begin)
+                return true;
+            return (begin.connection != null && begin.connection.component == this) || (end.connection != null && end.connection.component == this);
+        }
+
+        /// <summary>
+        /// Joins the open connector open_con of a jump across one hop: to an open connector of a
+        /// component joined at another connector of the jump that lies on the same spot. True
+        /// when a join was made.
+        /// </summary>
+        public bool _ONE_HOP_CACULATION(FTConnector open_con)
+        {
+            if (open_con == null || open_con.connection != null)
+                return false;
+            PointD p = open_con.Center;
+            foreach (FTConnector con in GetAllConnectors())
+            {
+                if (con == open_con || con.connection == null || con.connection.component == null || con.connection.component == this)
+                    continue;
+                foreach (FTConnector other in con.connection.component.GetAllConnectors())
+                {
+                    if (other.connection == null && other.component != this && FTCompare._f3e49_(other.Center, p) < 1.0)
+                    {
+                        open_con.connection = other;
+                        other.connection = open_con;
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+        #endregion
+
         #region Label position
         // position of a designation label next to the anchor point (above right of it)
         public PointD _f3361_(PointD anchor)
@@ -381,6 +495,11 @@ namespace GalriVia
             c.device_data = device_data != null ? device_data.Clone() : null;
             c.std_address = std_address != null ? std_address.Clone() : null;
             c.Mcable = Mcable != null ? Mcable.Clone() : null;
+            c.nested_circuit = nested_circuit != null ? nested_circuit.Clone() : new NestedCircuit();
+            c.points = points != null ? points.Clone() : null;
+            c.Table = Table != null ? new FTCircuit._c158_<SydaRo>(Table, Table._fdee_) : null;
+            c.table_parent = table_parent != null ? new FTCircuit._c158_<SydaRo>(table_parent, table_parent._fdee_) : null;
+            c.symbol_attributes = symbol_attributes != null ? new FTCircuit._c158_<SydaRo>(symbol_attributes, symbol_attributes._fdee_) : null;
             c.Slots = Slots != null ? new Dictionary<string, string>(Slots) : null;
             c.group_members = group_members != null ? new List<SydaRo>(group_members) : null;
             c.child_components = null;

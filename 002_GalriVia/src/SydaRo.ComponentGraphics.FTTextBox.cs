@@ -100,7 +100,8 @@ namespace GalriVia
                 public bool _f34a8_;
                 // scale base (percent) for the box scale check
                 public int _f341d_ = 100;
-                public RectangleD text_area;
+                // a text area of a table (drawn and selected with its table)
+                public bool text_area;
                 public string _f218e_;
                 // render cache of the text box
                 public GalriVia.ComponentGraphics _fdc2_;

@@ -67,54 +67,54 @@ namespace GalriVia
 				double min_x_all = 1e+06;
 				// Only the first template layer named for this way count is scanned. If none
 				// exists, min_x_all stays 1e+06 and the ports are shifted far off.
-				foreach (SydaRo.ComponentGraphics.GraphicsLayer layer_temp in templateWV.GraphProps.Layers)
+				foreach (SydaRo.ComponentGraphics._c1a4_ layer_temp in templateWV.GraphProps.Layers)
 				{
-					if (layer_temp.name == "CON" + num_ways.ToString() && layer_temp.connectors != null)
+					if (layer_temp.name == "CON" + num_ways.ToString() && layer_temp._f35b5_ != null)
 					{
-						foreach (FTConnector con in layer_temp.connectors)
+						foreach (FTConnector con in layer_temp._f35b5_)
 						{
-							if (con.connType == FTObject.FluidicType.Pneumatic || con.connType == FTObject.FluidicType.Hydraulic)
+							if (con._f274a_ == FTObject._c2e0_.Pneumatic || con._f274a_ == FTObject._c2e0_.Hydraulic)
 							{
-								if (con.GraphProps.pos.X < min_x_all) min_x_all = con.GraphProps.pos.X;
+								if (con.GraphProps._f386d_.X < min_x_all) min_x_all = con.GraphProps._f386d_.X;
 							}
 						}
 						break;
 					}
 				}
 
-				foreach (SydaRo.ComponentGraphics.GraphicsLayer layer in comp.GraphProps.Layers)
+				foreach (SydaRo.ComponentGraphics._c1a4_ layer in comp.GraphProps.Layers)
 				{
-					if (layer.connectors != null)
+					if (layer._f35b5_ != null)
 					{
 						//check if there is a connector with a non null cplabel,
 						//then this connector is a template connector
 						List<FTConnector> easy_cons = new List<FTConnector>();
 						double min_x = 1e+06;
 						double min_y = 1e+06;
-						foreach (FTConnector con in layer.connectors)
+						foreach (FTConnector con in layer._f35b5_)
 						{
-							if (string.IsNullOrEmpty(con.tag) == false)
+							if (string.IsNullOrEmpty(con._f2c81_) == false)
 							{
 								// Dictionary.Add throws on a duplicate tag, and the catch then
 								// aborts the whole conversion; only visible connectors are
 								// registered.
-								if (con.GraphProps.visible == true) circ_connectors.Add(con.tag, con);
-								if (con.connType == FTObject.FluidicType.Pneumatic || con.connType == FTObject.FluidicType.Hydraulic)
+								if (con.GraphProps.visible == true) circ_connectors.Add(con._f2c81_, con);
+								if (con._f274a_ == FTObject._c2e0_.Pneumatic || con._f274a_ == FTObject._c2e0_.Hydraulic)
 								{
 									// Add throws if the same connector appears twice; the original
 									// centre is needed later to work out each port's displacement.
 									pneu_pos.Add(con, con.Center);
 								}
-								if (con.tag.StartsWith("C"))
+								if (con._f2c81_.StartsWith("C"))
 								{
-									if (con.connType == FTObject.FluidicType.Pneumatic || con.connType == FTObject.FluidicType.Hydraulic)
+									if (con._f274a_ == FTObject._c2e0_.Pneumatic || con._f274a_ == FTObject._c2e0_.Hydraulic)
 									{
 										// The layer is renamed to match the template layer, so it
 										// must hold the "C" ports for this way count.
 										layer.name = "CON" + num_ways.ToString();
 										easy_cons.Add(con);
-										if (con.GraphProps.pos.X < min_x) min_x = con.GraphProps.pos.X;
-										if (con.GraphProps.pos.Y < min_y) min_y = con.GraphProps.pos.Y;
+										if (con.GraphProps._f386d_.X < min_x) min_x = con.GraphProps._f386d_.X;
+										if (con.GraphProps._f386d_.Y < min_y) min_y = con.GraphProps._f386d_.Y;
 									}
 								}
 							}
@@ -142,12 +142,12 @@ namespace GalriVia
 								// Shifts every port by the same amount so the leftmost imported
 								// port lines up with the leftmost template port of the same way
 								// count.
-								con.GraphProps.pos.X += min_x_all - min_x;
+								con.GraphProps._f386d_.X += min_x_all - min_x;
 								// Stretches Y by about 4/3 (the float 1.3333334 widened to
 								// double), so a port at Y=12 moves to Y=16. Scaling happens before
 								// the origin correction, which relies on the first port's new
 								// centre.
-								con.GraphProps.pos.Y *= 1.3333333730697632; 
+								con.GraphProps._f386d_.Y *= 1.3333333730697632; 
 							}
 							//correct offset
 							comp.GraphProps.origin.X += -easy_cons[0].Center.X + oldX;
@@ -179,21 +179,21 @@ namespace GalriVia
 							// Keeps only the fluid ports whose tag starts with "C" on this layer;
 							// other tagged connectors stay reachable through circ_connectors for
 							// the actuation layers.
-							layer.connectors = easy_cons.ToArray();
-							SydaRo.ComponentGraphics.GraphicsLayer.Primitives vsymbol = new SydaRo.ComponentGraphics.GraphicsLayer.Primitives();
+							layer._f35b5_ = easy_cons.ToArray();
+							SydaRo.ComponentGraphics._c1a4_._f35d6_ vsymbol = new SydaRo.ComponentGraphics._c1a4_._f35d6_();
 							// Both branches give 1, so the body is always 36 wide and 48 high,
 							// offset 6 to the right of centre.
 							int dir_x = pos_count == 1 ? 1 : 1;
 							int dir_y = v_count == 1 ? 1 : v_count == 2 ? 1 : 1;
 
 							vsymbol._f34ee_(new RectangleD(-18 * dir_x+6, -24, 36 * dir_x, 48 * dir_y), 0d, Color.Black, Color.Transparent, LineStyle.STY_STDLINE);
-							layer._f35d9_(new SydaRo.ComponentGraphics.GraphicsLayer.Primitives[] { vsymbol });
+							layer._f35d9_(new SydaRo.ComponentGraphics._c1a4_._f35d6_[] { vsymbol });
 
 						}
 						else
 						{
 							// Layers without any "C" fluid port lose all their connectors.
-							layer.connectors = null;
+							layer._f35b5_ = null;
 						}
 					}
 				}
@@ -249,14 +249,14 @@ namespace GalriVia
 					if (comp._f3827_("EXT_L") == "T")
 					{
 						vc1ext = true;
-						SydaRo.ComponentGraphics.GraphicsLayer vSUPLCON = comp.GraphProps._f345f_("EXTSUPL");
+						SydaRo.ComponentGraphics._c1a4_ vSUPLCON = comp.GraphProps._f345f_("EXTSUPL");
 						_f3d29_("SEL", "EXTSUPL", circ_connectors, layer_comps, vSUPLCON);
 
 					}
 					if (comp._f3827_("EXT_R") == "T")
 					{
 						vc1int = true;
-						SydaRo.ComponentGraphics.GraphicsLayer vSUPRCON = comp.GraphProps._f345f_("EXTSUPR");
+						SydaRo.ComponentGraphics._c1a4_ vSUPRCON = comp.GraphProps._f345f_("EXTSUPR");
 						_f3d29_("SER", "EXTSUPR", circ_connectors, layer_comps, vSUPRCON);
 
 					}
@@ -381,7 +381,7 @@ namespace GalriVia
 							if (layername != null && layer_comps.ContainsKey(layername))
 							{
 								vsymbolMechL = layer_comps[layername];
-								SydaRo.ComponentGraphics.GraphicsLayer vMECHLCON = comp.GraphProps._f345f_(layername);
+								SydaRo.ComponentGraphics._c1a4_ vMECHLCON = comp.GraphProps._f345f_(layername);
 								_f3d29_("ML", layername, circ_connectors, layer_comps, vMECHLCON);
 							}
 						}
@@ -400,7 +400,7 @@ namespace GalriVia
 								if (layername != null && layer_comps.ContainsKey(layername))
 								{
 									vsymbolMechR = layer_comps[layername];
-									SydaRo.ComponentGraphics.GraphicsLayer vMECHRCON = comp.GraphProps._f345f_(layername);
+									SydaRo.ComponentGraphics._c1a4_ vMECHRCON = comp.GraphProps._f345f_(layername);
 									_f3d29_("MR", layername, circ_connectors, layer_comps, vMECHRCON);
 								}
 							}
@@ -418,7 +418,7 @@ namespace GalriVia
 									if (layername != null && layer_comps.ContainsKey(layername))
 									{
 										vsymbolPL2 = layer_comps[layername];
-										SydaRo.ComponentGraphics.GraphicsLayer vMECHL2CON = comp.GraphProps._f345f_(layername);
+										SydaRo.ComponentGraphics._c1a4_ vMECHL2CON = comp.GraphProps._f345f_(layername);
 										_f3d29_("PL", layername, circ_connectors, layer_comps, vMECHL2CON);
 										// The electric connector "EL" is retagged "Y1" and placed
 										// at the template's "Y1" position.
@@ -440,7 +440,7 @@ namespace GalriVia
 									if (layername != null && layer_comps.ContainsKey(layername))
 									{
 										vsymbolPR2 = layer_comps[layername];
-										SydaRo.ComponentGraphics.GraphicsLayer vMECHR2CON = comp.GraphProps._f345f_(layername);
+										SydaRo.ComponentGraphics._c1a4_ vMECHR2CON = comp.GraphProps._f345f_(layername);
 										_f3d29_("PR", layername, circ_connectors, layer_comps, vMECHR2CON);
 										// The right electric connector "ER" becomes "Y2".
 										_f3d29_("ER", "Y2", layername, circ_connectors, layer_comps, vMECHR2CON);
@@ -486,7 +486,7 @@ namespace GalriVia
 		/// connector named new_con_name, copies its position. Does nothing when con_name was not
 		/// registered.
 		/// </summary>
-		private static void _f3d29_(string con_name, string new_con_name, string tpl_layer_name, Dictionary<string, FTConnector> connectors, Dictionary<string, SydaRo> layer_components, SydaRo.ComponentGraphics.GraphicsLayer layer)
+		private static void _f3d29_(string con_name, string new_con_name, string tpl_layer_name, Dictionary<string, FTConnector> connectors, Dictionary<string, SydaRo> layer_components, SydaRo.ComponentGraphics._c1a4_ layer)
 		{
 			try
 			{
@@ -501,17 +501,17 @@ namespace GalriVia
 						FTConnector v_temp_con = layer_components[tpl_layer_name]._f3853_(new_con_name);
 						if (v_temp_con != null)
 						{
-							con.GraphProps.pos = v_temp_con.GraphProps.pos;
+							con.GraphProps._f386d_ = v_temp_con.GraphProps._f386d_;
 						}
-						if (con.connType == FTObject.FluidicType.ElectricLabel)
+						if (con._f274a_ == FTObject._c2e0_.ElectricLabel)
 						{
-							if (con.cnLabel == null) con.cnLabel = new FTConnector._c1bc_();
-							con.cnLabel.cpnFFunc = "solenoid-valve-coil-target";
-							con.cnLabel.description = "~ElectricValveActuation";
+							if (con._f387b_ == null) con._f387b_ = new FTConnector._c1bc_();
+							con._f387b_._f1480_ = "solenoid-valve-coil-target";
+							con._f387b_.description = "~ElectricValveActuation";
 							// Only the left coil "EL" gets this flag set.
-							con.cnLabel._f3861_ = con_name == "EL";
+							con._f387b_._f3861_ = con_name == "EL";
 							// Retagging happens last, so lookups by con_name above still work.
-							con.tag = new_con_name;
+							con._f2c81_ = new_con_name;
 						}
 					}
 				}
@@ -523,7 +523,7 @@ namespace GalriVia
 		/// <summary>
 		/// Uses the same name for the circuit connector and the template connector.
 		/// </summary>
-		private static void _f3d29_(string con_name, string tpl_layer_name, Dictionary<string, FTConnector> connectors, Dictionary<string, SydaRo> layer_components, SydaRo.ComponentGraphics.GraphicsLayer layer)
+		private static void _f3d29_(string con_name, string tpl_layer_name, Dictionary<string, FTConnector> connectors, Dictionary<string, SydaRo> layer_components, SydaRo.ComponentGraphics._c1a4_ layer)
 		{
 			_f3d29_(con_name, con_name, tpl_layer_name, connectors, layer_components, layer);
 		}
