@@ -303,7 +303,7 @@ namespace GalriVia
 								XmlDocument doc = new XmlDocument();
 								doc.Load(file_name);
 								XmlElement root = doc.DocumentElement;
-								if (root == null || root.Name != PageElement)
+								if (root == null || root.Name != PageElement || root["graph"] == null)
 										return null;
 								string stored_password = ReadOptional(root, "password");
 								if (stored_password != null)
@@ -313,13 +313,9 @@ namespace GalriVia
 										if (password != stored_password)
 												return null;
 								}
-								FTCircuit circ = new FTCircuit(kb);
-								circ.file_name = file_name;
-								circ.ID = XmlConvert.ToInt64(root.GetAttribute("id"));
-								circ.description = ReadOptional(root, "description");
-								List<SydaRo.ComponentAttribute> attributes = ReadAttributes(root);
-								if (attributes.Count > 0)
-										circ._f3831_ = attributes;
+								FTCircuit circ = new ObjectGraph(null, kb).Read(root["graph"]) as FTCircuit;
+								if (circ != null)
+										circ.file_name = file_name;
 								return circ;
 						}
 						catch (Exception ex)
@@ -331,7 +327,9 @@ namespace GalriVia
 				}
 
 				/// <summary>
-				/// Writes a page file. Returns false when it could not be written.
+				/// Writes a page file: the page with everything on it (see ObjectGraph). A password
+				/// given protects the file: reading it asks for that password. Returns false when
+				/// it could not be written.
 				/// </summary>
 				public bool _f45cd_(string file_name, FTCircuit circ, string password, bool handle_ids, bool selected_only)
 				{
@@ -341,10 +339,10 @@ namespace GalriVia
 								using (XmlWriter w = XmlWriter.Create(file_name, settings))
 								{
 										w.WriteStartElement(PageElement);
-										w.WriteAttributeString("id", XmlConvert.ToString(circ.ID));
-										WriteOptional(w, "description", circ.description);
 										WriteOptional(w, "password", password);
-										WriteAttributes(w, circ._f3831_);
+										w.WriteStartElement("graph");
+										new ObjectGraph(circ, kb).Write(w);
+										w.WriteEndElement();
 										w.WriteEndElement();
 								}
 								return true;
@@ -354,6 +352,313 @@ namespace GalriVia
 								return false;
 						}
 				}
+
+				/// <summary>
+				/// Writes and reads an object graph as plain XML: every object once, with an id,
+				/// its instance fields (public and private) as texts, inline structures, or
+				/// references to other objects; lists, arrays and dictionaries with their items.
+				/// Left out are delegates, drawing and window handles (fonts, pens, images, controls),
+				/// streams and threads, and the objects a page only points to: the knowledge base,
+				/// the project, its folders and other pages. Reading gives such knowledge-base
+				/// fields the reader's knowledge base.
+				/// </summary>
+				private class ObjectGraph
+				{
+						private const System.Reflection.BindingFlags InstanceFields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+						private readonly Dictionary<object, int> ids = new Dictionary<object, int>(ReferenceComparer.Instance);
+						private readonly Dictionary<int, object> objects = new Dictionary<int, object>();
+						private readonly List<XmlElement> pending = new List<XmlElement>();
+						private readonly object root;
+						private readonly FTKB kb;
+
+						public ObjectGraph(object root, FTKB kb)
+						{
+								this.root = root;
+								this.kb = kb;
+						}
+
+						private class ReferenceComparer : IEqualityComparer<object>
+						{
+								public static readonly ReferenceComparer Instance = new ReferenceComparer();
+								public new bool Equals(object a, object b) { return ReferenceEquals(a, b); }
+								public int GetHashCode(object o) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o); }
+						}
+
+						private static bool IsText(Type t)
+						{
+								return IsScalar(t) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(Guid) || t == typeof(TimeSpan);
+						}
+
+						private static string Text(object v)
+						{
+								if (v is DateTime)
+										return XmlConvert.ToString((DateTime)v, XmlDateTimeSerializationMode.RoundtripKind);
+								if (v is TimeSpan)
+										return XmlConvert.ToString((TimeSpan)v);
+								return ScalarToString(v);
+						}
+
+						private static object FromText(Type t, string s)
+						{
+								if (t == typeof(decimal))
+										return decimal.Parse(s, CultureInfo.InvariantCulture);
+								if (t == typeof(DateTime))
+										return XmlConvert.ToDateTime(s, XmlDateTimeSerializationMode.RoundtripKind);
+								if (t == typeof(Guid))
+										return new Guid(s);
+								if (t == typeof(TimeSpan))
+										return XmlConvert.ToTimeSpan(s);
+								return ScalarFromString(t, s);
+						}
+
+						private static readonly Type[] LeftOut =
+						{
+								typeof(Delegate), typeof(System.Drawing.Image), typeof(System.Drawing.Font), typeof(System.Drawing.Pen),
+								typeof(System.Drawing.Brush), typeof(System.Drawing.Graphics), typeof(System.Drawing.Region),
+								typeof(System.Drawing.Drawing2D.Matrix), typeof(System.Drawing.Drawing2D.GraphicsPath), typeof(System.Drawing.StringFormat),
+								typeof(System.Drawing.Icon), typeof(System.ComponentModel.Component), typeof(Stream), typeof(System.Threading.Thread),
+								typeof(System.Threading.WaitHandle), typeof(Type), typeof(System.Reflection.MemberInfo), typeof(IntPtr), typeof(UIntPtr),
+								typeof(FTKB), typeof(FTProject), typeof(FTTreeNode), typeof(FTCircuit)
+						};
+
+						private bool IsLeftOut(Type t, object v)
+						{
+								if (v != null && ReferenceEquals(v, root))
+										return false;
+								foreach (Type l in LeftOut)
+										if (l.IsAssignableFrom(t) || (v != null && l.IsInstanceOfType(v)))
+												return true;
+								return false;
+						}
+
+						/// <summary>
+						/// The instance fields of t and its base types; with own_only, of those
+						/// that are not framework types (a collection's own additions).
+						/// </summary>
+						private static IEnumerable<System.Reflection.FieldInfo> Fields(Type t, bool own_only = false)
+						{
+								for (Type b = t; b != null && b != typeof(object) && b != typeof(ValueType); b = b.BaseType)
+								{
+										if (own_only && IsFramework(b))
+												break;
+										foreach (System.Reflection.FieldInfo f in b.GetFields(InstanceFields | System.Reflection.BindingFlags.DeclaredOnly))
+												if (!f.IsNotSerialized)
+														yield return f;
+								}
+						}
+
+						private static bool IsFramework(Type t)
+						{
+								return t.Assembly == typeof(object).Assembly || t.Assembly == typeof(System.Collections.Generic.HashSet<>).Assembly;
+						}
+
+						#region writing
+						public void Write(XmlWriter w)
+						{
+								List<object> queue = new List<object>();
+								Id(root, queue);
+								for (int i = 0; i < queue.Count; i++)
+										WriteObject(w, queue[i], queue);
+						}
+
+						private int Id(object o, List<object> queue)
+						{
+								int id;
+								if (!ids.TryGetValue(o, out id))
+								{
+										id = ids.Count + 1;
+										ids.Add(o, id);
+										queue.Add(o);
+								}
+								return id;
+						}
+
+						private void WriteObject(XmlWriter w, object o, List<object> queue)
+						{
+								Type t = o.GetType();
+								w.WriteStartElement("o");
+								w.WriteAttributeString("id", ids[o].ToString(CultureInfo.InvariantCulture));
+								w.WriteAttributeString("type", t.AssemblyQualifiedName);
+								WriteContent(w, o, queue);
+								w.WriteEndElement();
+						}
+
+						private void WriteContent(XmlWriter w, object o, List<object> queue)
+						{
+								Type t = o.GetType();
+								if (t == typeof(string))
+								{
+										w.WriteAttributeString("v", (string)o);
+										return;
+								}
+								Array array = o as Array;
+								if (array != null)
+								{
+										if (array.Rank == 1)
+										{
+												w.WriteAttributeString("length", array.Length.ToString(CultureInfo.InvariantCulture));
+												foreach (object item in array)
+														WriteValue(w, "i", null, item, t.GetElementType(), queue);
+										}
+										return;
+								}
+								System.Collections.IDictionary dictionary = o as System.Collections.IDictionary;
+								bool collection = dictionary != null || o is System.Collections.IList || IsSet(t);
+								if (dictionary != null)
+								{
+										foreach (System.Collections.DictionaryEntry e in dictionary)
+										{
+												w.WriteStartElement("e");
+												WriteValue(w, "k", null, e.Key, typeof(object), queue);
+												WriteValue(w, "v", null, e.Value, typeof(object), queue);
+												w.WriteEndElement();
+										}
+								}
+								else if (collection)
+								{
+										foreach (object item in (System.Collections.IEnumerable)o)
+												WriteValue(w, "i", null, item, typeof(object), queue);
+								}
+								foreach (System.Reflection.FieldInfo f in Fields(t, collection))
+										WriteValue(w, "f", f.Name + "@" + f.DeclaringType.Name, f.GetValue(o), f.FieldType, queue);
+						}
+
+						private static bool IsSet(Type t)
+						{
+								return t.IsGenericType && t.GetGenericTypeDefinition() == typeof(HashSet<>);
+						}
+
+						private void WriteValue(XmlWriter w, string element, string name, object v, Type declared, List<object> queue)
+						{
+								if (IsLeftOut(declared, v))
+										return;
+								w.WriteStartElement(element);
+								if (name != null)
+										w.WriteAttributeString("n", name);
+								if (v == null)
+										w.WriteAttributeString("null", "1");
+								else
+								{
+										Type t = v.GetType();
+										if (t != declared)
+												w.WriteAttributeString("type", t.AssemblyQualifiedName);
+										if (IsText(t))
+												w.WriteAttributeString("v", Text(v));
+										else if (t.IsValueType)
+												WriteContent(w, v, queue);
+										else
+												w.WriteAttributeString("r", Id(v, queue).ToString(CultureInfo.InvariantCulture));
+								}
+								w.WriteEndElement();
+						}
+						#endregion
+
+						#region reading
+						public object Read(XmlElement graph)
+						{
+								// All objects are made first, so references in any order resolve.
+								foreach (XmlNode n in graph.ChildNodes)
+								{
+										XmlElement e = n as XmlElement;
+										if (e == null || e.Name != "o")
+												continue;
+										objects[int.Parse(e.GetAttribute("id"), CultureInfo.InvariantCulture)] = Create(Type.GetType(e.GetAttribute("type"), true), e);
+										pending.Add(e);
+								}
+								foreach (XmlElement e in pending)
+										Fill(objects[int.Parse(e.GetAttribute("id"), CultureInfo.InvariantCulture)], e);
+								object result;
+								objects.TryGetValue(1, out result);
+								return result;
+						}
+
+						private static object Create(Type t, XmlElement e)
+						{
+								if (t == typeof(string))
+										return e.GetAttribute("v");
+								if (t.IsArray)
+										return Array.CreateInstance(t.GetElementType(), int.Parse(e.GetAttribute("length"), CultureInfo.InvariantCulture));
+								System.Reflection.ConstructorInfo ctor = t.GetConstructor(InstanceFields, null, Type.EmptyTypes, null);
+								if (ctor != null)
+										return ctor.Invoke(null);
+								return System.Runtime.Serialization.FormatterServices.GetUninitializedObject(t);
+						}
+
+						private object Fill(object o, XmlElement e)
+						{
+								Type t = o.GetType();
+								if (t == typeof(string))
+										return o;
+								Array array = o as Array;
+								if (array != null)
+								{
+										int i = 0;
+										foreach (XmlElement c in Children(e, "i"))
+												array.SetValue(Value(c, t.GetElementType()), i++);
+										return o;
+								}
+								System.Collections.IDictionary dictionary = o as System.Collections.IDictionary;
+								System.Collections.IList list = o as System.Collections.IList;
+								bool collection = dictionary != null || list != null || IsSet(t);
+								Dictionary<string, XmlElement> saved = new Dictionary<string, XmlElement>();
+								foreach (XmlElement c in Children(e, "f"))
+										saved[c.GetAttribute("n")] = c;
+								foreach (System.Reflection.FieldInfo f in Fields(t, collection))
+								{
+										XmlElement c;
+										if (saved.TryGetValue(f.Name + "@" + f.DeclaringType.Name, out c))
+												f.SetValue(o, Value(c, f.FieldType));
+										else if (typeof(FTKB).IsAssignableFrom(f.FieldType))
+												f.SetValue(o, kb);
+								}
+								if (dictionary != null)
+								{
+										dictionary.Clear();
+										foreach (XmlElement c in Children(e, "e"))
+												dictionary[Value(c["k"], typeof(object))] = Value(c["v"], typeof(object));
+								}
+								else if (list != null)
+								{
+										list.Clear();
+										foreach (XmlElement c in Children(e, "i"))
+												list.Add(Value(c, typeof(object)));
+								}
+								else if (collection)
+								{
+										System.Reflection.MethodInfo add = t.GetMethod("Add");
+										t.GetMethod("Clear").Invoke(o, null);
+										foreach (XmlElement c in Children(e, "i"))
+												add.Invoke(o, new object[] { Value(c, typeof(object)) });
+								}
+								return o;
+						}
+
+						private static IEnumerable<XmlElement> Children(XmlElement e, string name)
+						{
+								foreach (XmlNode n in e.ChildNodes)
+								{
+										XmlElement c = n as XmlElement;
+										if (c != null && c.Name == name)
+												yield return c;
+								}
+						}
+
+						private object Value(XmlElement c, Type declared)
+						{
+								if (c.HasAttribute("null"))
+										return null;
+								Type t = c.HasAttribute("type") ? Type.GetType(c.GetAttribute("type"), true) : declared;
+								if (c.HasAttribute("r"))
+										return objects[int.Parse(c.GetAttribute("r"), CultureInfo.InvariantCulture)];
+								if (IsText(t))
+										return FromText(t, c.GetAttribute("v"));
+								if (Nullable.GetUnderlyingType(t) != null)
+										t = Nullable.GetUnderlyingType(t);
+								return Fill(System.Runtime.Serialization.FormatterServices.GetUninitializedObject(t), c);
+						}
+						#endregion
+				}
+
 				#endregion
 
 				#region catalogue
@@ -479,7 +784,11 @@ namespace GalriVia
 				private static string ScalarToString(object v)
 				{
 						if (v is System.Drawing.Color)
-								return ((System.Drawing.Color)v).ToArgb().ToString(CultureInfo.InvariantCulture);
+						{
+								// Known colours keep their name, so they read back as the same colour.
+								System.Drawing.Color c = (System.Drawing.Color)v;
+								return c.IsKnownColor ? c.Name : c.ToArgb().ToString(CultureInfo.InvariantCulture);
+						}
 						if (v is double)
 								return ((double)v).ToString("R", CultureInfo.InvariantCulture);
 						if (v is float)
@@ -494,7 +803,12 @@ namespace GalriVia
 						if (t == typeof(string))
 								return s;
 						if (t == typeof(System.Drawing.Color))
-								return System.Drawing.Color.FromArgb(int.Parse(s, CultureInfo.InvariantCulture));
+						{
+								int argb;
+								if (int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out argb))
+										return System.Drawing.Color.FromArgb(argb);
+								return System.Drawing.Color.FromName(s);
+						}
 						if (t.IsEnum)
 								return Enum.Parse(t, s);
 						return Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
