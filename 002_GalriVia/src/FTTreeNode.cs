@@ -1302,7 +1302,7 @@ namespace GalriVia
 								{
 										// Text objects contribute no lines.
 										if (comp._f33b4_ != FTObject.ObjectType.Text)
-												foreach (FTConnector conn in comp_connectors.ContainsKey(comp.ID) ? comp_connectors[comp.ID] : comp.GetAllConnectors(conns))
+												foreach (FTConnector conn in comp_connectors.ContainsKey(comp.ID) ? (IEnumerable<FTConnector>)comp_connectors[comp.ID] : comp.GetAllConnectors(conns))
 												{
 														if (conn.line != null && conn.connection != null)
 														{

@@ -2737,6 +2737,15 @@ namespace GalriVia
         // ones above under the names they call.
         public static SolidBrush _f329c_(Color color) { return GetBrush(color); }
         public static bool _f31ab_(LicenseFeature f) { return HasFeature(f); }
+        /// <summary>
+        /// The licence features the other 002 files name under this name.
+        /// </summary>
+        public static class _f31a5_
+        {
+            public const LicenseFeature Grafcet = LicenseFeature.Grafcet;
+            public const LicenseFeature FluidDrawV7 = LicenseFeature.FluidDrawV7;
+            public const LicenseFeature DetailedDesignation = LicenseFeature.DetailedDesignation;
+        }
         public static long _f327c_ { get { return NewObjectId; } }
         public static System.Globalization.NumberFormatInfo _f139_ { get { return number_format; } }
         public static string _f31e1_ { get { return font_name; } }
