@@ -21,11 +21,17 @@ namespace FTPDFlib
         }
 
         /// <summary>
-        /// Adds a page of the given size in points (1/72 inch) and returns its graphics.
+        /// Points (1/72 inch) per drawing unit of a page: the pages are drawn in 1/100 mm, the
+        /// unit SharedResources.To100MillimeterFactor converts to.
+        /// </summary>
+        public const double PointsPerUnit = 72.0 / 2540.0;
+
+        /// <summary>
+        /// Adds a page of the given size in 1/100 mm and returns its graphics.
         /// </summary>
         public FTPdfGraphics AddPage(double width, double height)
         {
-            FTPdfGraphics g = new FTPdfGraphics(this, pages.Count, width, height);
+            FTPdfGraphics g = new FTPdfGraphics(this, pages.Count, width * PointsPerUnit, height * PointsPerUnit);
             pages.Add(g);
             return g;
         }

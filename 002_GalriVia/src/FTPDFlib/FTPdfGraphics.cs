@@ -8,8 +8,8 @@ using System.Text;
 namespace FTPDFlib
 {
     /// <summary>
-    /// Draws on one page of an FTPdfDoc. Coordinates have their origin at the top left and grow
-    /// downwards, like GDI+; SetTransformationMatrix takes a GDI+ matrix (m11 m12 0, m21 m22 0,
+    /// Draws on one page of an FTPdfDoc. Coordinates are in 1/100 mm with their origin at the top
+    /// left, growing downwards like GDI+; SetTransformationMatrix takes a GDI+ matrix (m11 m12 0, m21 m22 0,
     /// dx dy 1) that applies until ResetGraphics. Stroke and fill colours carry an alpha value;
     /// closed shapes are filled and stroked, so a fill alpha of 0 draws only the outline.
     /// </summary>
@@ -51,9 +51,11 @@ namespace FTPDFlib
             PageIndex = page_index;
             Width = width;
             Height = height;
-            base_ctm = new double[] { 1, 0, 0, -1, 0, height };
+            double k = FTPdfDoc.PointsPerUnit;
+            base_ctm = new double[] { k, 0, 0, -k, 0, height };
             ctm = (double[])base_ctm.Clone();
-            Content.Append("1 0 0 -1 0 " + FTPdfDoc.Num(height) + " cm\nq\n");
+            string ks = k.ToString("R", System.Globalization.CultureInfo.InvariantCulture);
+            Content.Append(ks + " 0 0 -" + ks + " 0 " + N(height) + " cm\nq\n");
         }
 
         private static string N(double v)
