@@ -83,7 +83,7 @@ namespace GalriVia
                                 PathPointType type = (PathPointType)(types[i] & (byte)PathPointType.PathTypeMask);
                                 if (type == PathPointType.Start)
                                     d.Append('M');
-                                else if (type == PathPointType.Bezier && (i == 0 || (PathPointType)(types[i - 1] & (byte)PathPointType.PathTypeMask) != PathPointType.Bezier || BezierStart(types, i)))
+                                else if (type == PathPointType.Bezier && BezierStart(types, i))
                                     d.Append('C');
                                 else if (type == PathPointType.Line)
                                     d.Append('L');
