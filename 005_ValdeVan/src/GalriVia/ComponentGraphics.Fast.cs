@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Globalization;
@@ -96,6 +97,42 @@ namespace GalriVia
                             d.ToString().Trim(), color.R, color.G, color.B,
                             color.A < 255 ? string.Format(CultureInfo.InvariantCulture, " fill-opacity=\"{0:0.###}\"", color.A / 255.0) : "",
                             transform ?? ""));
+                    }
+
+                    /// <summary>
+                    /// Fills the text's outline on the PDF canvas in the colour, after the text
+                    /// transform (tmsig) is set by the caller. The outline is flattened to figures
+                    /// of line segments; the format lays it out, so the alignment codes h and v of
+                    /// the PDF text calls are not needed.
+                    /// </summary>
+                    public static void exportPDF(FTPDFlib.FTPdfGraphics pdf, string str, Font font, Color color, float x, float y, int h, int v, StringFormat sf, double zoom, Matrix tmsig)
+                    {
+                        if (pdf == null)
+                            return;
+                        List<double[]> figures = new List<double[]>();
+                        using (GraphicsPath path = Outline(str, font, font.Size, x, y, sf))
+                        {
+                            path.Flatten();
+                            if (path.PointCount == 0)
+                                return;
+                            PointF[] points = path.PathPoints;
+                            byte[] types = path.PathTypes;
+                            List<double> figure = new List<double>();
+                            for (int i = 0; i < points.Length; i++)
+                            {
+                                if ((types[i] & (byte)PathPointType.PathTypeMask) == (byte)PathPointType.Start && figure.Count > 0)
+                                {
+                                    figures.Add(figure.ToArray());
+                                    figure.Clear();
+                                }
+                                figure.Add(points[i].X);
+                                figure.Add(points[i].Y);
+                            }
+                            if (figure.Count > 0)
+                                figures.Add(figure.ToArray());
+                        }
+                        pdf.SetFillColor(color.R / 255d, color.G / 255d, color.B / 255d, color.A / 255d);
+                        pdf.FillFigures(figures);
                     }
 
                     /// <summary>
