@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace Tests.Updater
+{
+    public class UpdaterTests : IDisposable
+    {
+        readonly string install = Path.Combine(Path.GetTempPath(), "updater-test-" + Guid.NewGuid().ToString("N"));
+        string Exe => Path.Combine(install, "bin", "FluidDrawP6.exe");
+
+        /// <summary>The files of the update archive embedded in the updater, by path.</summary>
+        static Dictionary<string, byte[]> Archive()
+        {
+            var files = new Dictionary<string, byte[]>();
+            using (Stream s = typeof(FluidDraw6Updater.FormUpdate).Assembly.GetManifestResourceStream("FluidDraw6Updater.gz.FluidDrawP6.zip"))
+            using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(s))
+                foreach (Ionic.Zip.ZipEntry e in zip)
+                    if (!e.IsDirectory)
+                    {
+                        var data = new MemoryStream();
+                        e.Extract(data);
+                        files[e.FileName] = data.ToArray();
+                    }
+            return files;
+        }
+
+        /// <summary>An install: old copies of the archive's files, ct/ with a file of the user, and the
+        /// program in bin/ (a script that keeps running, so that its start can be seen).</summary>
+        void MakeInstall()
+        {
+            Directory.CreateDirectory(Path.Combine(install, "bin"));
+            Directory.CreateDirectory(Path.Combine(install, "ct"));
+            foreach (string name in Archive().Keys) File.WriteAllText(Path.Combine(install, name), "old");
+            File.WriteAllText(Exe, "#!/bin/sh\nexec 0<&- 1>&- 2>&-\nwhile sleep 1; do :; done\n");
+            Process.Start("chmod", "+x " + Exe).WaitForExit();
+            File.WriteAllText(Path.Combine(install, "ct", "kept.txt"), "mine");
+        }
+
+        Dictionary<string, string> Snapshot()
+        {
+            var files = new Dictionary<string, string>();
+            foreach (string f in Directory.GetFiles(install, "*", SearchOption.AllDirectories))
+                if (new FileInfo(f).Length < 4096) files[f] = File.ReadAllText(f);
+            return files;
+        }
+
+        /// <summary>Ids of the processes running the install's program, waiting up to waitMs for one.</summary>
+        int[] Started(int waitMs)
+        {
+            var ids = new List<int>();
+            for (int t = 0; ; t += 100)
+            {
+                foreach (string dir in Directory.GetDirectories("/proc"))
+                {
+                    int id;
+                    if (!int.TryParse(Path.GetFileName(dir), out id)) continue;
+                    try { if (File.ReadAllText(Path.Combine(dir, "cmdline")).Contains(Exe)) ids.Add(id); } catch { }
+                }
+                if (ids.Count > 0 || t >= waitMs) return ids.ToArray();
+                Thread.Sleep(100);
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (int id in Started(0)) try { Process.GetProcessById(id).Kill(); } catch { }
+            try { Directory.Delete(install, true); } catch { }
+        }
+
+        [Fact]
+        public void NoInstallInTheRegistryShowsTheErrorAndExitsWith1()
+        {
+            UpdaterResult r = UpdaterRun.Start(install, "en-US");
+            Assert.Null(r.Error);
+            Assert.Equal(new[] { "Error|No FluidDraw P6 installation found." }, r.Messages);
+            Assert.Equal(1, r.ExitCode);
+        }
+
+        [Fact]
+        public void UpdateUnpacksTheArchiveOverTheInstallAndStartsTheProgram()
+        {
+            MakeInstall();
+            UpdaterResult r = UpdaterRun.Start(install, "en-US");
+            Assert.Null(r.Error);
+            Assert.Empty(r.Messages);
+            Assert.Equal(0, r.ExitCode);
+            foreach (KeyValuePair<string, byte[]> f in Archive())
+                Assert.Equal(f.Value, File.ReadAllBytes(Path.Combine(install, f.Key)));
+            Assert.Equal("mine", File.ReadAllText(Path.Combine(install, "ct", "kept.txt")));
+            Assert.Contains(100, r.Progress);
+            Assert.NotEmpty(Started(10000));
+        }
+
+        [Fact]
+        public void CancelDuringUnpackingRollsBackAndReportsTheFailure()
+        {
+            MakeInstall();
+            Dictionary<string, string> before = Snapshot();
+            // Enough data that Esc comes while the install is still being backed up.
+            using (FileStream big = File.Create(Path.Combine(install, "ct", "library.dat"))) big.SetLength(128 << 20);
+            UpdaterResult r = UpdaterRun.Start(install, "en-US", changedFile: Path.Combine(install, "ct", "kept.txt"));
+            Assert.Null(r.Error);
+            Assert.Equal(new[] { "Cancel|Cancel update?", "Error|Update failed" }, r.Messages);
+            foreach (KeyValuePair<string, string> f in before) Assert.Equal(f.Value, File.ReadAllText(f.Key));
+            Assert.Empty(Started(1000));
+        }
+
+        [Fact]
+        public void GermanCultureGivesGermanMessages()
+        {
+            UpdaterResult r = UpdaterRun.Start(install, "de-DE");
+            Assert.Equal(new[] { "Fehler|Es kann keine FluidDraw P6-Installation gefunden werden." }, r.Messages);
+        }
+    }
+}
