@@ -33,10 +33,12 @@ namespace Tests.Updater
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
+        /// <summary>The updater in the build's folder (not xunit's shadow copy).</summary>
+        public static readonly string Exe = new Uri(typeof(FluidDraw6Updater.Translator).Assembly.CodeBase).LocalPath;
+
         public static UpdaterResult Start(string installPath, string culture, string changedFile = null)
         {
-            // The build's folder, not xunit's shadow copies.
-            string exe = new Uri(typeof(FluidDraw6Updater.Translator).Assembly.CodeBase).LocalPath;
+            string exe = Exe;
             AppDomainSetup setup = new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe), ConfigurationFile = exe + ".config" };
             AppDomain domain = AppDomain.CreateDomain("updater", null, setup);
             try

@@ -109,6 +109,53 @@ namespace Tests.Updater
             Assert.Empty(Started(1000));
         }
 
+        /// <summary>Runs the updater exe as the user nobody, with the install path in nobody's registry
+        /// (Mono keeps it under $HOME/.mono/registry). Mono's --trace writes the message boxes shown and
+        /// what Main returns to standard output.</summary>
+        [Fact]
+        public void NoWriteAccessAsksForElevationAndTheElevatedRunExitsWith1()
+        {
+            Directory.CreateDirectory(Path.Combine(install, "bin"));
+            Directory.CreateDirectory(Path.Combine(install, "ct"));
+            File.WriteAllText(Exe, "");
+            string home = install + "-home", values = Path.Combine(home, ".mono/registry/CurrentUser/software/valdevan/fluiddraw");
+            Directory.CreateDirectory(values);
+            File.WriteAllText(Path.Combine(values, "values.xml"), "<values>\n<value name=\"InstallDirP6\"\ntype=\"string\">" + install + "</value>\n</values>\n");
+            var p = new ProcessStartInfo("setpriv", "--reuid=65534 --regid=65534 --clear-groups -- mono " + UpdaterRun.Exe) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            p.EnvironmentVariables["HOME"] = home;
+            p.EnvironmentVariables["LANG"] = "en_US.UTF-8";
+            p.EnvironmentVariables["MONO_ENV_OPTIONS"] = "--trace=M:FluidDraw6Updater.Program:Main,M:System.Windows.Forms.MessageBox:Show";
+            string xauth = Environment.GetEnvironmentVariable("XAUTHORITY");
+            if (xauth != null) File.Copy(xauth, p.EnvironmentVariables["XAUTHORITY"] = Path.Combine(home, "xauth"));
+            Process.Start("chmod", "-R a+rwX " + home).WaitForExit();
+            var output = new System.Text.StringBuilder();
+            try
+            {
+                using (Process run = Process.Start(p))
+                {
+                    run.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+                    run.ErrorDataReceived += (s, e) => { };
+                    run.BeginOutputReadLine();
+                    run.BeginErrorReadLine();
+                    Assert.True(run.WaitForExit(30000));
+                    Assert.Equal(1, run.ExitCode);
+                    // The relaunch it asked for, flagged ADMIN, shows its message and waits.
+                    int elevated = 0;
+                    for (int t = 0; t < 300 && elevated == 0; t++, Thread.Sleep(100))
+                        foreach (string dir in Directory.GetDirectories("/proc"))
+                            try { if (File.ReadAllText(dir + "/cmdline").Replace('\0', ' ').Contains(UpdaterRun.Exe + " ADMIN")) elevated = int.Parse(Path.GetFileName(dir)); } catch { }
+                    Assert.NotEqual(0, elevated);
+                    for (int t = 0; t < 300 && Directory.Exists("/proc/" + elevated); t++, Thread.Sleep(100)) X11.Close("Error");
+                    try { Process.GetProcessById(elevated).Kill(); } catch { }
+                    run.WaitForExit();
+                }
+            }
+            finally { Directory.Delete(home, true); }
+            string trace = output.ToString();
+            Assert.Contains(":Update has no permission to write on folder " + install + ".], [STRING:", trace);
+            Assert.Equal(2, trace.Split(new[] { "LEAVE: FluidDraw6Updater.Program:Main ()result=1" }, StringSplitOptions.None).Length - 1);
+        }
+
         [Fact]
         public void GermanCultureGivesGermanMessages()
         {
