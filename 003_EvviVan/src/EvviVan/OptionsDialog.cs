@@ -1405,7 +1405,7 @@ namespace EvviVan
             this.tabPageSimulation = new TabPage();
             this.simulationOptionsControl = new _c12b_();
             this.tabPageGrafcet = new TabPage();
-            this.grafcetOptionsControl = new _ccb_();
+            this.grafcetOptionsControl = new GrafcetOptionsControl();
             this.tabPagePhysical = new TabPage();
             this.physicalParametersControl = new _c2a_();
             this.tabPageFluid = new TabPage();
@@ -3573,7 +3573,7 @@ namespace EvviVan
         private CheckBox checkBoxHydraulicHorizontal;
         private CheckBox checkBoxHydraulicVertical;
         private TabPage tabPageGrafcet;
-        private _ccb_ grafcetOptionsControl;
+        private GrafcetOptionsControl grafcetOptionsControl;
         private _c12b_ simulationOptionsControl;
         private TabPage tabPagePhysical;
         private _c2a_ physicalParametersControl;

@@ -402,7 +402,7 @@ namespace EvviVan
 			this._f2a4b_ = new System.Windows.Forms.Button();
 			this._f2a44_ = new System.Windows.Forms.Button();
 			this._f2a35_ = new System.Windows.Forms.CheckBox();
-			this._f2519_ = new _ccb_();
+			this._f2519_ = new GrafcetOptionsControl();
 			this._f2a36_ = new System.Windows.Forms.TabPage();
 			this._f2a4d_ = new System.Windows.Forms.Button();
 			this._f2a46_ = new System.Windows.Forms.Button();

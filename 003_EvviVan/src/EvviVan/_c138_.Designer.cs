@@ -599,7 +599,7 @@ namespace EvviVan
 		private TabPage _f250e_;
 		private CheckBox _f2a34_;
 		private TabPage _f2518_;
-		private _ccb_ _f2519_;
+		private GrafcetOptionsControl _f2519_;
 		private CheckBox _f2a35_;
 		private _c12b_ _f251a_;
 		private TabPage _f2a36_;
