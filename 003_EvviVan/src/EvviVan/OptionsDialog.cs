@@ -1403,7 +1403,7 @@ namespace EvviVan
             this.radioNotifyUpdates = new RadioButton();
             this.radioDownloadUpdates = new RadioButton();
             this.tabPageSimulation = new TabPage();
-            this.simulationOptionsControl = new _c12b_();
+            this.simulationOptionsControl = new OptionsGeneral();
             this.tabPageGrafcet = new TabPage();
             this.grafcetOptionsControl = new GrafcetOptionsControl();
             this.tabPagePhysical = new TabPage();
@@ -3574,7 +3574,7 @@ namespace EvviVan
         private CheckBox checkBoxHydraulicVertical;
         private TabPage tabPageGrafcet;
         private GrafcetOptionsControl grafcetOptionsControl;
-        private _c12b_ simulationOptionsControl;
+        private OptionsGeneral simulationOptionsControl;
         private TabPage tabPagePhysical;
         private _c2a_ physicalParametersControl;
         private TabPage tabPageFluid;

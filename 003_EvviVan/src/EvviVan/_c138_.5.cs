@@ -397,7 +397,7 @@ namespace EvviVan
 			this._f2a4a_ = new System.Windows.Forms.Button();
 			this._f2a43_ = new System.Windows.Forms.Button();
 			this._f2a34_ = new System.Windows.Forms.CheckBox();
-			this._f251a_ = new _c12b_();
+			this._f251a_ = new OptionsGeneral();
 			this._f2518_ = new System.Windows.Forms.TabPage();
 			this._f2a4b_ = new System.Windows.Forms.Button();
 			this._f2a44_ = new System.Windows.Forms.Button();

@@ -601,7 +601,7 @@ namespace EvviVan
 		private TabPage _f2518_;
 		private GrafcetOptionsControl _f2519_;
 		private CheckBox _f2a35_;
-		private _c12b_ _f251a_;
+		private OptionsGeneral _f251a_;
 		private TabPage _f2a36_;
 		private _c2a_ _f251c_;
 		private CheckBox _f2a37_;
