@@ -244,7 +244,7 @@ namespace EvviVan
         }
 
         /// <summary>Opens the circuit, page and project properties on the given tab.</summary>
-        public DialogResult OpenCircuitProps(FTCircuit circ, _c138_._f14e3_ tab, string selected_attrib = null, _c93_ view = null)
+        public DialogResult OpenCircuitProps(FTCircuit circ, _c138_.SelectOptimalTab tab, string selected_attrib = null, _c93_ view = null)
         {
             using (_c138_ dlg = new _c138_(circ, null, _f142d_(circ), _f1311_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
             {

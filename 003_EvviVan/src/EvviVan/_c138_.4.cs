@@ -250,13 +250,13 @@ namespace EvviVan {
 				if (circ != null) {
 					FTTreeNode t_node = circ._f2e96_(prj);
 					if (t_node != null) {
-						_f23f_._f1d79_(prj, t_node, null, _f14e3_.TabRepresentation, _f23f_);
+						_f23f_._f1d79_(prj, t_node, null, SelectOptimalTab.TabRepresentation, _f23f_);
 					}
 				} else {
 					FTTreeNode t_node = node._f42ba_();
 					// The settings open only when a different folder is found.
 					if (t_node != null && node != t_node) {
-						_f23f_._f1d79_(prj, t_node, null, _f14e3_.TabRepresentation, _f23f_);
+						_f23f_._f1d79_(prj, t_node, null, SelectOptimalTab.TabRepresentation, _f23f_);
 					}
 				}
 			} catch {

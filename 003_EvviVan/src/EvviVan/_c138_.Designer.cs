@@ -124,7 +124,7 @@ namespace EvviVan
 		// ori auto attributes display
 		List<GalriVia.FTCircuit._c160_> ori_auto_attrib_display;
 
-		_f14e3_ tab=_f14e3_.TabDrawingFrame;
+		SelectOptimalTab tab=SelectOptimalTab.TabDrawingFrame;
 		List<TabPage> _f258_=new List<TabPage>();
 		List<TabPage> _f298a_=new List<TabPage>();
 
@@ -179,7 +179,7 @@ namespace EvviVan
 		// customize for calculations
 		private bool _f298d_=false;
 
-		public _c138_( GalriVia.FTCircuit circuit, GalriVia.FTTreeNode _f6f_, GalriVia.FTProject project, GalriVia.FTKB kb, MainFrame _f1a9d_, _f14e3_ activated_tab, string selected_attrib, GalriVia.AdoDb._s15_[] dlangs, string[] trans_files, ManageDataBase.ManageProductDataBase Dlg ){
+		public _c138_( GalriVia.FTCircuit circuit, GalriVia.FTTreeNode _f6f_, GalriVia.FTProject project, GalriVia.FTKB kb, MainFrame _f1a9d_, SelectOptimalTab activated_tab, string selected_attrib, GalriVia.AdoDb._s15_[] dlangs, string[] trans_files, ManageDataBase.ManageProductDataBase Dlg ){
 			try{
 				InitializeComponent();
 				if( circuit!=null ){

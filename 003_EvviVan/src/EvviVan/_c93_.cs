@@ -1014,21 +1014,21 @@ namespace EvviVan
                                                 if (text_box_comp.GraphProps.text_box != null && text_box_comp.GraphProps.text_box._f3609_ != null
                                                     && text_box_comp.GraphProps.text_box._f3609_.Length > 0)
                                                 {
-                                                    _c138_._f14e3_ f_pg = _c138_._f14e3_._e82_;
+                                                    _c138_.SelectOptimalTab f_pg = _c138_.SelectOptimalTab._e82_;
                                                     string f_stzr_ = text_box_comp.GraphProps.text_box._f3609_[0];
                                                     if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.DetailedDesignation)
                                                         && !string.IsNullOrEmpty(f_stzr_))
                                                     {
                                                         if (f_stzr_ == GalriVia.FTConst._f3f96_ || f_stzr_ == GalriVia.FTConst._f3f98_ || f_stzr_ == GalriVia.FTConst._f3f97_)
                                                         {
-                                                            f_pg = _c138_._f14e3_.TabDesignationFormat;
+                                                            f_pg = _c138_.SelectOptimalTab.TabDesignationFormat;
                                                         }
                                                     }
                                                     GalriVia.FTProject text_project = ParentWnd._f142d_(_fd9c_);
                                                     if (text_project != null && !string.IsNullOrEmpty(f_stzr_)
                                                         && (f_stzr_ == GalriVia.FTConst._f3fa1_ || f_stzr_ == GalriVia.FTConst._f3f9c_))
                                                     {
-                                                        ParentWnd._f1d79_(text_project, text_project._f42e1_, null, _c138_._f14e3_._e82_, this);
+                                                        ParentWnd._f1d79_(text_project, text_project._f42e1_, null, _c138_.SelectOptimalTab._e82_, this);
                                                     }
                                                     else
                                                     {
@@ -1128,7 +1128,7 @@ namespace EvviVan
                                                 }
                                                 else
                                                 {
-                                                    ParentWnd.OpenCircuitProps(_fd9c_, _c138_._f14e3_.TabDrawingFrame);
+                                                    ParentWnd.OpenCircuitProps(_fd9c_, _c138_.SelectOptimalTab.TabDrawingFrame);
                                                     return;
                                                 }
                                             }
