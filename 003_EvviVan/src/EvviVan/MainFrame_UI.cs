@@ -1,20 +1,6 @@
-using cSpy;
-using DevExpress.Data;
-using DevExpress.Utils;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Frames;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
-using Softing.OPCToolbox;
-using Softing.OPCToolbox.Client;
 using System;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using TBN48;
 
 namespace EvviVan
 {

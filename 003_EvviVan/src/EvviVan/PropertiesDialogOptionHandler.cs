@@ -12,9 +12,6 @@ using ValdeVan.EvviVan.SysVarContainer;
 using ValdeVan.EvviVan.Tags;
 using ValdeVan.EvviVan.Tags.Controls.TagPropertiesDialog;
 using ValdeVan.EvviVan.Tags.Controls.TagPropertiesNew;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
 using System.Globalization;
 
 namespace EvviVan

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GalriVia;
-using CefSharp;
 
 namespace EvviVan {
 	public partial class _c138_ : Form {

@@ -3,7 +3,6 @@ using System.Web;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using GalriVia;
-using mab;
 
 namespace EvviVan
 {

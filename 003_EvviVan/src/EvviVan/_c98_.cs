@@ -5,7 +5,6 @@ using System.Drawing.Text;
 using System.IO;
 using System.Windows.Forms;
 using System.Net.Cache;
-using DevExpress.XtraBars;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using System.Linq;
