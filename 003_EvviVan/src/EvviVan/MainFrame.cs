@@ -110,9 +110,9 @@ namespace EvviVan
                             100,
                             ProgressBarStyle.Marquee))
                 {
-                    dialog._f5897_ = identCode1 + " " + identCode2;
-                    dialog._f5899_ = GalriVia.SharedResources.TransProg("~TitleWaitWhileLoading");
-                    dialog._f589b_ = new TimeSpan(0, 0, 30);
+                    dialog.Message = identCode1 + " " + identCode2;
+                    dialog.Title = GalriVia.SharedResources.TransProg("~TitleWaitWhileLoading");
+                    dialog.Timeout = new TimeSpan(0, 0, 30);
                     try
                     {
                         DialogResult dialogResult = dialog.ShowDialog(this);

@@ -68,7 +68,7 @@ namespace EvviVan
                         prj = this._f11ad_(filename, buffer, false, true, false, token, delegate (int n)
                         {
                             // Reported progress is clamped to at most 100.
-                            dlg._f541f_ = Math.Min(100, n);
+                            dlg.ProgressValue = Math.Min(100, n);
                         }, 2, 0, null);
                     }
                     catch
@@ -80,9 +80,9 @@ namespace EvviVan
                 var title = GalriVia.SharedResources.TransProg("~TitleWaitWhileLoading");
                 using (CancellableProgressDialog dlg = new CancellableProgressDialog("FluidDraw Professional", GalriVia.SharedResources.TransProg("~ButtonCancel"), asyncTask))
                 {
-                    dlg._f541e_ = filename;
-                    dlg._f5420_ = title;
-                    dlg._f5421_ = allow_cancellation;
+                    dlg.Message = filename;
+                    dlg.Title = title;
+                    dlg.AllowCancellation = allow_cancellation;
 
                     if (dlg.ShowDialog(this) != DialogResult.OK)
                     {

@@ -156,8 +156,8 @@ namespace EvviVan
                     , SharedResources.TransProg("~ButtonCancel")
                     , load))
                 {
-                    dlg.InfoText = filename;
-                    dlg.TitleText = SharedResources.TransProg("~TitleWaitWhileLoading");
+                    dlg.Message = filename;
+                    dlg.Title = SharedResources.TransProg("~TitleWaitWhileLoading");
                     if(dlg.ShowDialog(this) != DialogResult.OK)
                         return null;
 

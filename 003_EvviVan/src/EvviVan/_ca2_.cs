@@ -582,7 +582,7 @@ namespace EvviVan
 								{
 									// Shows the code being fetched in the dialog, so with several
 									// codes the user sees which one is in progress.
-									dlg._f5897_ = ident_code1 + " " + ident_code2;
+									dlg.Message = ident_code1 + " " + ident_code2;
 
 									options["part-number"] = part_no;
 
@@ -719,13 +719,13 @@ namespace EvviVan
 					{
 						if (ident_codes1.Length == 1)
 						{
-							progress_dlg._f5897_ = ident_codes1[0] + " " + ident_codes2[0];
+							progress_dlg.Message = ident_codes1[0] + " " + ident_codes2[0];
 						}
 
-						progress_dlg._f5899_ = SharedResources.TransProg("~TitleWaitWhileLoading");
+						progress_dlg.Title = SharedResources.TransProg("~TitleWaitWhileLoading");
 						// The dialog timeout grows by 30 seconds per code up to 120 seconds, so 1
 						// code gives 30 s and 5 codes give 120 s.
-						progress_dlg._f589b_ = new TimeSpan(0, 0, Math.Min(120, 30 * ident_codes1.Length));
+						progress_dlg.Timeout = new TimeSpan(0, 0, Math.Min(120, 30 * ident_codes1.Length));
 
 						try
 						{
