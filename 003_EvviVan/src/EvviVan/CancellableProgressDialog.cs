@@ -102,8 +102,16 @@ namespace ValdeVan.Common.Controls
             CancellationToken token = cancellation.Token;
             Task.Run(() => action(this, token)).ContinueWith(t =>
             {
-                Finish(t.IsFaulted || t.IsCanceled ? DialogResult.Abort : DialogResult.OK);
-            }, TaskScheduler.FromCurrentSynchronizationContext());
+                DialogResult result = t.IsFaulted || t.IsCanceled ? DialogResult.Abort : DialogResult.OK;
+                try
+                {
+                    BeginInvoke(new Action(() => Finish(result)));
+                }
+                catch (InvalidOperationException)
+                {
+                    // the dialog was already closed (cancel, timeout)
+                }
+            });
         }
 
         /// <summary>Ends the dialog with the first result that arrives (done, cancel, timeout).</summary>

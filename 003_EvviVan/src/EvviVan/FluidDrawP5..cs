@@ -20,7 +20,7 @@ namespace EvviVan
 		private MainFrame mainForm;
 		private System.Windows.Forms.ContextMenuStrip contextMenuObject;
 		private System.Windows.Forms.ToolStripMenuItem openToolStripMenuItem;
-		private _c123_ tabControlProjects;
+		private TabControlEx tabControlProjects;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		private System.Windows.Forms.ToolStripMenuItem menuItemDelete;
 		private System.Windows.Forms.ToolStripMenuItem menuItemCopy;
@@ -860,7 +860,7 @@ namespace EvviVan
 			catch{}
 		}
 
-		private void tabControlProjects_TabCloseClicked(object sender, _c123_._c124_ e)
+		private void tabControlProjects_TabCloseClicked(object sender, TabControlEx._c124_ e)
 		{
 			// Only the selected tab closes, because the project passed on is the selected one; a
 			// close click on another tab is ignored.

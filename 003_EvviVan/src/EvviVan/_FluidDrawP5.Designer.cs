@@ -76,7 +76,7 @@ namespace EvviVan {
             this.labelTitle = new System.Windows.Forms.Label();
             this.buttonUnpin = new System.Windows.Forms.Button();
             this.buttonClose = new System.Windows.Forms.Button();
-            this.tabControlProjects = new _c123_();
+            this.tabControlProjects = new TabControlEx();
             this.contextMenuObject.SuspendLayout();
             this.contextMenuTab.SuspendLayout();
             this.panelFilter.SuspendLayout();
@@ -604,7 +604,7 @@ namespace EvviVan {
             this.tabControlProjects.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tabControlProjects._f26ca_ = global::EvviVan.Properties.Resources.close;
+            this.tabControlProjects.CloseImage = global::EvviVan.Properties.Resources.close;
             this.tabControlProjects.ContextMenuStrip = this.contextMenuTab;
             this.tabControlProjects.DrawMode = System.Windows.Forms.TabDrawMode.OwnerDrawFixed;
             this.tabControlProjects.ItemSize = new System.Drawing.Size(10, 22);
@@ -616,7 +616,7 @@ namespace EvviVan {
             this.tabControlProjects.Size = new System.Drawing.Size(284, 147);
             this.tabControlProjects.TabIndex = 0;
             this.tabControlProjects.TabStop = false;
-            this.tabControlProjects.TabCloseClicked += new _c123_._f26cb_(this.tabControlProjects_TabCloseClicked);
+            this.tabControlProjects.TabCloseClicked += new TabControlEx._f26cb_(this.tabControlProjects_TabCloseClicked);
             this.tabControlProjects.SelectedIndexChanged += new System.EventHandler(this.tabControlProjects_SelectedIndexChanged);
             this.tabControlProjects.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControlProjects_KeyDown);
             this.tabControlProjects.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tabControlProjects_KeyPress);

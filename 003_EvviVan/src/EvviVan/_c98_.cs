@@ -53,7 +53,7 @@ namespace EvviVan
 
         private IContainer components;
         private Panel _f1307_;
-        private _c123_ _f1308_;
+        private TabControlEx _f1308_;
         private ToolTip _f10a4_;
         private ContextMenuStrip _f1309_;
         private ToolStripSeparator _f130a_;
