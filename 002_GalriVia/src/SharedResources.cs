@@ -319,6 +319,18 @@ namespace GalriVia
         public static FTProject pdf_project = null;
         public static FTPdfDoc pdf_doc = null;
         public static FTPdfGraphics graphics_pdf = null;
+        /// <summary>
+        /// Drawing units (1/4 mm, see FTConvert) to the 1/100 mm the PDF pages are drawn in.
+        /// </summary>
+        public const double To100MillimeterFactor = 100.0 / FTConvert.UnitsPerMillimetre;
+        public enum DrawType { PDF }
+        /// <summary>
+        /// True while drawing goes to that output: PDF while a PDF document is being written.
+        /// </summary>
+        public static bool canDraw(DrawType type)
+        {
+            return type == DrawType.PDF && pdf_doc != null;
+        }
         public static StringBuilder SVG = null;
         public static double svg_scale_x = 1.0;
         public static double svg_scale_y = 1.0;
@@ -2757,7 +2769,7 @@ namespace GalriVia
         public static Color _f3193_ { get { return background_color; } set { background_color = value; } }
         public static Point _f31c5_ { get { return print_offset; } set { print_offset = value; } }
         public static SydaRo _f31ed_ { get { return Symbol; } set { Symbol = value; } }
-        public static bool _f31e0_ { get { return HighResolutionTextDpiAware; } set { HighResolutionTextDpiAware = value; } }
+        public static bool _f31e0_ { get { return anti_aliasing; } set { anti_aliasing = value; } }
         /// <summary>
         /// Global drawing layers, used by the root of a page tree that inherits its layers.
         /// </summary>
