@@ -70,6 +70,14 @@ namespace GalriVia
             _f1238_ = kb;
         }
 
+        // a page for the circuit file file_name; its objects are read by the reader of the file's
+        // format (the legacy circuit reader, 003's _c22d_, is not joined yet: the page stays empty)
+        public FTCircuit(string file_name, FTKB kb)
+            : this(kb)
+        {
+            this.file_name = file_name;
+        }
+
         public FTCircuit(FTKB kb, _c158_<SydaRo> components)
             : this(kb)
         {

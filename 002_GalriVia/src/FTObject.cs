@@ -182,6 +182,16 @@ namespace GalriVia
             {
                 return name + "=" + value;
             }
+
+            // registers the attribute in an ID map, its owner under the negated ID; an ID that is
+            // already taken (e.g. the owner's own) is left as it is
+            public void _f2d49_(System.Collections.Hashtable objects, object owner)
+            {
+                if (ID == 0 || objects.ContainsKey(ID))
+                    return;
+                objects[ID] = this;
+                objects[-ID] = owner;
+            }
         }
 
         static long last_id = 0;

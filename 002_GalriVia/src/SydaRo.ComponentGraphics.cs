@@ -78,8 +78,6 @@ namespace GalriVia
             // graphics of the members of a group and the group a member belongs to
             public ArrayList _f341e_;
             public ComponentGraphics _f341f_;
-            // drawn without caches and hatching (quick preview)
-            public bool Fast;
 
             // rotation in degrees, kept in 0..360
             public double rotation
@@ -254,7 +252,7 @@ namespace GalriVia
                 }
                 if (text_box != null && text_box._f2e86_ != null)
                 {
-                    text_box.Draw(g, origin, extent, _f248_, _f249_, rotation, zoom, offset, color, !Fast);
+                    text_box.Draw(g, origin, extent, _f248_, _f249_, rotation, zoom, offset, color, true);
                     drawn = true;
                 }
                 return drawn;
