@@ -39,22 +39,6 @@ namespace GalriVia
                 _f1173_,
             }
 
-            // how a T-junction (tri-connector) is drawn, and the side its branch leaves on
-            public enum TriConStyle
-            {
-                None = 0,
-                Undefined,
-                Normal,
-                Small,
-                Circle,
-                INTL, INTR, INTT, INTB,
-                BRE, BRN, BRS, BRW,
-                ENS, ESN, EWN, EWS,
-                NEW, NSE, NSW, NWE,
-                SEW, SNE, SNW, SWE,
-                WEN, WES, WNS, WSN,
-            }
-
             // drawing mode of a component
             public enum _f3438_
             {
