@@ -2833,5 +2833,36 @@ namespace GalriVia
         public static bool _f31da_ = false;
         public static bool _f31d9_ = false;
         #endregion
+        #region render cache (GalriVia.ComponentGraphics) settings
+        // numbers in SVG and PDF output are written in the invariant culture
+        public static System.Globalization.CultureInfo ic = System.Globalization.CultureInfo.InvariantCulture;
+        // device offset of recorded drawing output
+        public static Point drawOffset = new Point(0, 0);
+        public static bool roundPen { get { return round_line_caps; } }
+        public static bool antialias { get { return anti_aliasing; } }
+        public static object dblocker { get { return render_lock; } }
+        // zoom of the view being drawn
+        public class ViewZoom
+        {
+            public double zoom = 1.0;
+        }
+        public static ViewZoom viewZoom = new ViewZoom();
+        public static double renderZoom { get { return viewZoom.zoom; } }
+        // lines are handed to a hardware renderer through the callback when one is registered
+        public static bool hardwareRender = false;
+        public delegate void DrawLinesCallback(object lines, int x, int y);
+        public static DrawLinesCallback callbackDrawLine_MT_256 = null;
+        // scale of line patterns and fonts in SVG output, and of line widths (1/100 mm per unit)
+        public static double Kscale = 1.0;
+        public static double KscaleFont = 1.0;
+        public static double millimeterFactor { get { return To100MillimeterFactor; } }
+        // link target of the texts being drawn into a PDF: a page (below 1: none) or an address
+        public static int linkTargetPage { get { return pdf_page; } }
+        public static string linkExternal = null;
+        public static string GetTempFileName()
+        {
+            return Path.GetTempFileName();
+        }
+        #endregion
     }
 }

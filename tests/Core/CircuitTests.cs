@@ -1,0 +1,132 @@
+using System.Collections.Generic;
+using System.Drawing;
+using GalriVia;
+using Xunit;
+
+namespace Tests.Core
+{
+    public class CircuitTests
+    {
+        // a component at (x, y) with one connector at its center and, when given, a line
+        // through the points (relative to the connector)
+        static SydaRo Component(FTCircuit circ, string designation, double x, double y, params PointD[] line)
+        {
+            SydaRo comp = new SydaRo(FTObject.ObjectType.Component);
+            comp.designation = designation;
+            comp.GraphProps.origin = new PointD(x, y);
+            SydaRo.ComponentGraphics._c1a4_ layer = comp.GraphProps._f345f_("default");
+            FTConnector con = new FTConnector(FTObject._c2e0_.Pneumatic);
+            con.GraphProps.extent = new _s20_(0, 0);
+            con.component = comp;
+            layer.AddConnector(con);
+            if (line.Length > 0)
+            {
+                con.line = new FTLine();
+                con.line.connector = con;
+                con.line.GraphProps.point = new List<PointD>(line);
+            }
+            circ.Components.Add(comp);
+            return comp;
+        }
+
+        [Fact]
+        public void ACircuitIsClonedWithItsComponentsLinesAndConnections()
+        {
+            FTCircuit circ = new FTCircuit((FTKB)null);
+            SydaRo a = Component(circ, "1V1", 0, 0, new PointD(0, 0), new PointD(50, 0));
+            SydaRo b = Component(circ, "1A1", 50, 0);
+            FTConnector ca = a.GetAllConnectors()[0], cb = b.GetAllConnectors()[0];
+            ca.connection = cb;
+            cb.connection = ca;
+
+            FTCircuit._c158_<SydaRo> copy = circ.Clone(true, true, true);
+
+            Assert.Equal(2, copy.Count);
+            SydaRo a2 = copy[0], b2 = copy[1];
+            Assert.NotSame(a, a2);
+            Assert.NotEqual(a.ID, a2.ID);
+            Assert.Equal("1V1", a2.designation);
+            FTConnector ca2 = a2.GetAllConnectors()[0], cb2 = b2.GetAllConnectors()[0];
+            Assert.Same(cb2, ca2.connection);
+            Assert.Same(ca2, cb2.connection);
+            Assert.NotSame(ca.line, ca2.line);
+            Assert.Same(ca2, ca2.line.connector);
+            Assert.Same(ca, cb.connection);
+        }
+
+        [Fact]
+        public void ANewComponentWithAUsedDesignationIsRenumbered()
+        {
+            FTCircuit circ = new FTCircuit((FTKB)null);
+            Component(circ, "Q", 0, 0);
+            FTCircuit scratch = new FTCircuit((FTKB)null);
+            SydaRo added = Component(scratch, "Q", 100, 0);
+            FTCircuit._c158_<SydaRo> new_comps = new FTCircuit._c158_<SydaRo>(1, 1.0) { added };
+
+            circ._f2e1b_(new_comps, false, true, false, false, false, null, false);
+
+            Assert.Equal("Q_2", added.designation);
+        }
+
+        [Fact]
+        public void CrossingLinesAreFoundByRowAndColumn()
+        {
+            FTCircuit circ = new FTCircuit((FTKB)null);
+            Component(circ, "A", 0, 100, new PointD(0, 0), new PointD(300, 0));
+            Component(circ, "B", 150, 0, new PointD(0, 0), new PointD(0, 200));
+            Dictionary<int, List<Point>> byRow = null, byRowReversed = null, byColumn = null, byColumnReversed = null;
+            bool direct = false;
+
+            Assert.True(circ._f305a_(0, ref byRow, ref byRowReversed, ref byColumn, ref byColumnReversed, ref direct));
+
+            Assert.Contains(new Point(150, 100), byRow[100]);
+            Assert.Contains(new Point(150, 100), byColumn[150]);
+        }
+
+        [Fact]
+        public void ACrossReferenceShowsDesignationPageAndColumn()
+        {
+            FTCircuit circ = new FTCircuit((FTKB)null);
+            circ.description = "P2";
+            SydaRo comp = Component(circ, "K1", 0, 0);
+            comp._f2f2_ = "3\t4";
+            string format = SharedResources._f3254_;
+            SharedResources._f3254_ = "[%ID%][/%PG%][.%CL%]";
+            try
+            {
+                Assert.Equal("K1/P2.3", FTCircuit._f3090_((FTProject)null, circ, comp, false, null));
+            }
+            finally
+            {
+                SharedResources._f3254_ = format;
+            }
+        }
+
+        [Fact]
+        public void AComponentIsDrawnIntoItsGraphics()
+        {
+            SydaRo comp = new SydaRo(FTObject.ObjectType.Component);
+            comp.GraphProps.origin = new PointD(40, 40);
+            comp.GraphProps.extent = new _s20_(20, 20);
+            SydaRo.ComponentGraphics._c1a4_._s2a_ line = new SydaRo.ComponentGraphics._c1a4_._s2a_();
+            line._f34df_ = SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Line;
+            line.x1 = -10;
+            line.x2 = 10;
+            line.color = Color.Black;
+            line.thickness = 1;
+            line.style = LineStyle.STY_STDLINE;
+            comp.GraphProps._f345f_("default")._f35db_(line);
+
+            using (Bitmap bmp = new Bitmap(100, 100))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    Assert.True(comp.GraphProps.Draw(g, 1.0, new PointF(0, 0), null, Color.Transparent));
+                }
+                Assert.True(bmp.GetPixel(50, 50).R < 128);
+                Assert.True(bmp.GetPixel(50, 30).R > 128);
+            }
+        }
+    }
+}
