@@ -18,6 +18,12 @@ namespace GalriVia
 
 				#region member data
 				/// <summary>
+				/// Taken while the pages of a project are scanned, so the page lists do not change
+				/// meanwhile.
+				/// </summary>
+				public static readonly object _f4124_ = new object();
+
+				/// <summary>
 				/// Root folder of the page tree.
 				/// </summary>
 				public FTTreeNode _f411e_;
