@@ -97,7 +97,8 @@ namespace GalriVia
 				#region project
 				/// <summary>
 				/// Writes the project file and every page of its tree to its own page file. Returns
-				/// false when anything could not be written.
+				/// false when anything could not be written. handle_ids changes nothing in this
+				/// format (IDs are always kept).
 				/// </summary>
 				public bool Save(string file_name, FTProject prj, bool handle_ids, _c238_.SetProgressBarValueDelegate set_progress_val)
 				{
@@ -329,7 +330,8 @@ namespace GalriVia
 				/// <summary>
 				/// Writes a page file: the page with everything on it (see ObjectGraph). A password
 				/// given protects the file: reading it asks for that password. Returns false when
-				/// it could not be written.
+				/// it could not be written. handle_ids and selected_only change nothing in this
+				/// format: the page is always written whole, with its IDs.
 				/// </summary>
 				public bool _f45cd_(string file_name, FTCircuit circ, string password, bool handle_ids, bool selected_only)
 				{
