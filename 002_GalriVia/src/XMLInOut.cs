@@ -187,9 +187,10 @@ namespace GalriVia
 				}
 
 				/// <summary>
-				/// Reads a project file and, when full_read is set, every page it names. Pages
-				/// whose file is missing are left out. Returns null when the project file cannot be
-				/// read.
+				/// Reads a project file and, when full_read is set, every page it names (otherwise
+				/// the pages are listed by file only). Pages whose file cannot be read are left out.
+				/// Returns null when the project file cannot be read. read_mode and read_offset
+				/// (parts of a packed file) do not apply to plain-XML files.
 				/// </summary>
 				public FTProject XMLReadProject(string file_name, AskForPasswordDelegate ask_for_password, ShowValidationMessagesDelegate show_validation_messages, _c238_.SetProgressBarValueDelegate set_progress_val, bool full_read, int read_mode, int read_offset, _c264_ cb)
 				{
