@@ -188,7 +188,8 @@ namespace GalriVia
 
 				/// <summary>
 				/// Reads a project file and, when full_read is set, every page it names (otherwise
-				/// the pages are listed by file only). Pages whose file cannot be read are left out.
+				/// the pages are listed by file only). A page whose file cannot be read stays as an
+				/// empty page bound to its file name (FTTreeNode._f4113_).
 				/// Returns null when the project file cannot be read. read_mode and read_offset
 				/// (parts of a packed file) do not apply to plain-XML files.
 				/// </summary>
