@@ -97,7 +97,8 @@ namespace GalriVia
 				#region project
 				/// <summary>
 				/// Writes the project file and every page of its tree to its own page file. Returns
-				/// false when anything could not be written.
+				/// false when anything could not be written. handle_ids changes nothing in this
+				/// format (IDs are always kept).
 				/// </summary>
 				public bool Save(string file_name, FTProject prj, bool handle_ids, _c238_.SetProgressBarValueDelegate set_progress_val)
 				{
@@ -186,9 +187,11 @@ namespace GalriVia
 				}
 
 				/// <summary>
-				/// Reads a project file and, when full_read is set, every page it names. Pages
-				/// whose file is missing are left out. Returns null when the project file cannot be
-				/// read.
+				/// Reads a project file and, when full_read is set, every page it names (otherwise
+				/// the pages are listed by file only). A page whose file cannot be read stays as an
+				/// empty page bound to its file name (FTTreeNode._f4113_).
+				/// Returns null when the project file cannot be read. read_mode and read_offset
+				/// (parts of a packed file) do not apply to plain-XML files.
 				/// </summary>
 				public FTProject XMLReadProject(string file_name, AskForPasswordDelegate ask_for_password, ShowValidationMessagesDelegate show_validation_messages, _c238_.SetProgressBarValueDelegate set_progress_val, bool full_read, int read_mode, int read_offset, _c264_ cb)
 				{
@@ -329,7 +332,8 @@ namespace GalriVia
 				/// <summary>
 				/// Writes a page file: the page with everything on it (see ObjectGraph). A password
 				/// given protects the file: reading it asks for that password. Returns false when
-				/// it could not be written.
+				/// it could not be written. handle_ids and selected_only change nothing in this
+				/// format: the page is always written whole, with its IDs.
 				/// </summary>
 				public bool _f45cd_(string file_name, FTCircuit circ, string password, bool handle_ids, bool selected_only)
 				{
