@@ -195,8 +195,5 @@ namespace GalriVia
 								base.SetItem(index, item);
 						}
 				}
-
-				// guards the page lists of all projects while pages are scanned (cross references)
-				public static readonly object _f4124_ = new object();
 		}
 }
