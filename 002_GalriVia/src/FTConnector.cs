@@ -187,12 +187,6 @@ namespace GalriVia
             return ry < 0 ? 8 : 2;
         }
 
-        // the connector's position rounded to whole units, as used for finding connectors on one spot
-        public Point _f388f_()
-        {
-            return Center._f316a_();
-        }
-
         /// <summary>
         /// The visible connectors of the other components that lie on the same spot as this one.
         /// </summary>

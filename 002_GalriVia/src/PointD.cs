@@ -17,12 +17,6 @@ namespace GalriVia
             Y = y;
         }
 
-        public PointD(PointF p)
-        {
-            X = p.X;
-            Y = p.Y;
-        }
-
         public void Offset(double dx, double dy)
         {
             X += dx;

@@ -21,10 +21,5 @@ namespace GalriVia
         {
             return new PointD(p.X + s.Width, p.Y + s.Height);
         }
-
-        public static PointD operator -(PointD p, _s20_ s)
-        {
-            return new PointD(p.X - s.Width, p.Y - s.Height);
-        }
     }
 }
