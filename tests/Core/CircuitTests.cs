@@ -69,6 +69,22 @@ namespace Tests.Core
         }
 
         [Fact]
+        public void ADetailedDesignationTakesThePageIdentifierAndTheNextFreeCounter()
+        {
+            FTCircuit circ = new FTCircuit((FTKB)null);
+            circ._f119a_ = "A";
+            Component(circ, "A-K1", 0, 0);
+            SydaRo added = Component(new FTCircuit((FTKB)null), "K1", 100, 0);
+            added._f3302_._f37c0_ = true;
+            added._f3302_._f37bb_ = "K1";
+
+            circ._f2e1b_(new FTCircuit._c158_<SydaRo>(1, 1.0) { added }, false, true, false, false, false, null, false);
+
+            Assert.Equal("A-K2", added.designation);
+            Assert.Equal("K2", added._f3302_._f37bb_);
+        }
+
+        [Fact]
         public void CrossingLinesAreFoundByRowAndColumn()
         {
             FTCircuit circ = new FTCircuit((FTKB)null);
