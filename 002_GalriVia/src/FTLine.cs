@@ -21,8 +21,10 @@ namespace GalriVia
             public bool _f334a_;
             // drawn from the far end (the joined connector) to the holding connector
             public bool _f3344_;
+            public Color color = Color.Black;
             // line width (below 0: the default width)
             public double thickness = -1.0;
+            public LineStyle style = LineStyle.STY_STDLINE;
             // drawing layer of the page the line is on
             public int layer = 1;
             public SydaRo.ComponentGraphics.State state = SydaRo.ComponentGraphics.State.Normal;
