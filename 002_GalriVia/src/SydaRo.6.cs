@@ -98,6 +98,8 @@ namespace GalriVia
 
         public void _f35bf_(double sx, double sy, double r, double _f516b_, bool fill_pie)
         {
+          this.RemoveHatchLines();
+          this._AddHatchLines(sx, sy, r, fill_pie);
         }
 
         public void _f35bf_(

@@ -85,6 +85,44 @@ namespace GalriVia
                         return new PointD[] { new PointD(x1, y1), new PointD(x2, y1), new PointD(x2, y2), new PointD(x1, y2) };
                     }
 
+                    /// <summary>
+                    /// The closed outline of the primitive (for hatching): the corners of a
+                    /// rectangle, the points of a polygon or closed polyline, an ellipse as a
+                    /// polygon, and an arc as a pie when pie is set. Null for open shapes and texts.
+                    /// </summary>
+                    public PointD[] _Outline(bool pie)
+                    {
+                        switch (_f34df_)
+                        {
+                            case _f34db_.Rectangle:
+                            case _f34db_.Polygon:
+                                return _Points();
+                            case _f34db_._e191_:
+                                PointD[] pts = _Points();
+                                return pts.Length > 3 && FTCompare._f3e49_(pts[0], pts[pts.Length - 1]) < FTCompare.Epsilon ? pts : null;
+                            case _f34db_.Ellipse:
+                            case _f34db_.Arc:
+                                if (_f34df_ == _f34db_.Arc && !pie)
+                                    return null;
+                                double cx = (x1 + x2) / 2, cy = (y1 + y2) / 2, rx = Math.Abs(x2 - x1) / 2, ry = Math.Abs(y2 - y1) / 2;
+                                double start = _f34df_ == _f34db_.Arc ? _f2df7_ : 0.0;
+                                double sweep = _f34df_ == _f34db_.Arc ? end - _f2df7_ : 360.0;
+                                if (sweep <= 0)
+                                    sweep += 360.0;
+                                List<PointD> outline = new List<PointD>();
+                                if (_f34df_ == _f34db_.Arc)
+                                    outline.Add(new PointD(cx, cy));
+                                for (int i = 0; i <= 36; i++)
+                                {
+                                    double a = (start + sweep * i / 36) * Math.PI / 180.0;
+                                    outline.Add(new PointD(cx + rx * Math.Cos(a), cy - ry * Math.Sin(a)));
+                                }
+                                return outline.ToArray();
+                            default:
+                                return null;
+                        }
+                    }
+
                     public void _f359c_(double scale)
                     {
                         _f359c_(scale, scale);

@@ -119,6 +119,77 @@ namespace GalriVia
                     this.name = name;
                 }
 
+                /// <summary>
+                /// Adds the hatch lines of the layer's hatching (and its cross hatching) to every
+                /// closed primitive. The layer is drawn scaled by sx, sy and turned by r: a
+                /// hatching that keeps its spacing (_f114f_) or its angle (_f1150_) on the page is
+                /// laid out against that.
+                /// </summary>
+                void _AddHatchLines(double sx, double sy, double r, bool fill_pie)
+                {
+                    if (Hatching == null || _f35b3_ == null)
+                        return;
+                    double scale = Math.Sqrt(Math.Abs(sx * sy));
+                    if (scale <= 0)
+                        scale = 1.0;
+                    List<_s2a_> lines = new List<_s2a_>();
+                    foreach (_s2a_ prim in _f35b3_)
+                    {
+                        if (prim._f34e6_)
+                            continue;
+                        PointD[] outline = prim._Outline(fill_pie);
+                        if (outline == null || outline.Length < 3)
+                            continue;
+                        _Hatch(outline, Hatching.angle - (Hatching._f1150_ ? r : 0), Hatching.spacing / (Hatching._f114f_ ? scale : 1.0), Hatching.col, Hatching.thickness, Hatching.style, lines);
+                        if (Hatching._f34d9_)
+                            _Hatch(outline, Hatching.angle + Hatching._f34d5_ - (Hatching._f1150_ ? r : 0), Hatching._f34d4_ / (Hatching._f114f_ ? scale : 1.0), Hatching._f34d6_, Hatching._f34d8_, Hatching._f34d7_, lines);
+                    }
+                    if (lines.Count > 0)
+                        _f35da_(lines.ToArray());
+                }
+
+                // parallel lines at angle degrees, spacing apart, clipped to the outline
+                static void _Hatch(PointD[] outline, double angle, double spacing, Color color, double thickness, LineStyle style, List<_s2a_> lines)
+                {
+                    if (spacing <= FTCompare.Epsilon)
+                        return;
+                    // turned by -angle the hatch lines run horizontally
+                    PointD[] p = new PointD[outline.Length];
+                    double minY = double.MaxValue, maxY = double.MinValue;
+                    for (int i = 0; i < outline.Length; i++)
+                    {
+                        p[i] = new PointD(FTObject._f33ba_(1, -angle, outline[i].X, outline[i].Y), FTObject._f33ba_(0, -angle, outline[i].X, outline[i].Y));
+                        minY = Math.Min(minY, p[i].Y);
+                        maxY = Math.Max(maxY, p[i].Y);
+                    }
+                    for (double y = Math.Ceiling(minY / spacing) * spacing; y <= maxY; y += spacing)
+                    {
+                        List<double> xs = new List<double>();
+                        for (int i = 0; i < p.Length; i++)
+                        {
+                            PointD a = p[i], b = p[(i + 1) % p.Length];
+                            if ((a.Y <= y && b.Y > y) || (b.Y <= y && a.Y > y))
+                                xs.Add(a.X + (y - a.Y) * (b.X - a.X) / (b.Y - a.Y));
+                        }
+                        xs.Sort();
+                        for (int i = 0; i + 1 < xs.Count; i += 2)
+                        {
+                            _s2a_ line = new _s2a_();
+                            line._f34df_ = _s2a_._f34db_.Line;
+                            line.x1 = FTObject._f33ba_(1, angle, xs[i], y);
+                            line.y1 = FTObject._f33ba_(0, angle, xs[i], y);
+                            line.x2 = FTObject._f33ba_(1, angle, xs[i + 1], y);
+                            line.y2 = FTObject._f33ba_(0, angle, xs[i + 1], y);
+                            line.color = color;
+                            line._f2cdf_ = Color.Transparent;
+                            line.thickness = thickness;
+                            line.style = style;
+                            line._f34e6_ = true;
+                            lines.Add(line);
+                        }
+                    }
+                }
+
                 // drops the hatch lines generated for the layer's hatching
                 public void RemoveHatchLines()
                 {
