@@ -52,6 +52,7 @@ namespace Tests.Updater
         public UpdaterResult Run(string exe, string installPath, string culture, string changedFile)
         {
             UpdaterResult result = new UpdaterResult();
+            File.Delete(Path.Combine(Path.GetTempPath(), "FluidDrawP6.zip"));
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\ValdeVan\FluidDraw"))
             {
                 object old = key.GetValue(FluidDraw6Updater.Program.REG_KEY_INSTALL_PATH);

@@ -118,6 +118,7 @@ namespace Tests.Updater
             Directory.CreateDirectory(Path.Combine(install, "bin"));
             Directory.CreateDirectory(Path.Combine(install, "ct"));
             File.WriteAllText(Exe, "");
+            Process.Start("chmod", "755 " + install).WaitForExit();
             string home = install + "-home", values = Path.Combine(home, ".mono/registry/CurrentUser/software/valdevan/fluiddraw");
             Directory.CreateDirectory(values);
             File.WriteAllText(Path.Combine(values, "values.xml"), "<values>\n<value name=\"InstallDirP6\"\ntype=\"string\">" + install + "</value>\n</values>\n");
