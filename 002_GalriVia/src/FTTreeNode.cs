@@ -235,7 +235,7 @@ namespace GalriVia
 				/// </summary>
 				public void _f40ce_(FTProject prj)
 				{
-						SharedResources._c193_ t = SharedResources._f3266_(this, prj);
+						SharedResources.translation_struct t = SharedResources.GetTranslation(this, prj);
 						if (t != null)
 						{
 								// translate node text
@@ -251,7 +251,7 @@ namespace GalriVia
 				/// is empty, no key matches, or an exception occurs. Callers rely on null to mean
 				/// "keep the original".
 				/// </summary>
-				public static string _f40cf_(FTProject prj, string text, SharedResources._c193_ translations)
+				public static string _f40cf_(FTProject prj, string text, SharedResources.translation_struct translations)
 				{
 						try
 						{
@@ -266,8 +266,8 @@ namespace GalriVia
 												t += a;
 			
 												string c = s[2];
-												if (!string.IsNullOrEmpty(s[1]) && translations._f237f_.ContainsKey(s[1]))
-														t += translations._f237f_[s[1]];
+												if (!string.IsNullOrEmpty(s[1]) && translations.dic.ContainsKey(s[1]))
+														t += translations.dic[s[1]];
 												else
 														t += s[1];
 			
@@ -276,8 +276,8 @@ namespace GalriVia
 										if (t.Length > 0)
 												return t;
 								} else {
-										if (translations._f237f_.ContainsKey(text))
-												return translations._f237f_[text];
+										if (translations.dic.ContainsKey(text))
+												return translations.dic[text];
 								}
 						} catch {
 						}
@@ -1274,7 +1274,7 @@ namespace GalriVia
 								// subtree. This happens only when both have entries and the child
 								// text starts with the parent text, and needs the detailed
 								// designation feature to be enabled.
-								if (hierarchial_component_view && SharedResources._f31ab_(SharedResources._f31a5_.DetailedDesignation))
+								if (hierarchial_component_view && SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation))
 								{
 										foreach (SydaRo comp in circ.Components)
 										{
