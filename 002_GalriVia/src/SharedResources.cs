@@ -319,6 +319,18 @@ namespace GalriVia
         public static FTProject pdf_project = null;
         public static FTPdfDoc pdf_doc = null;
         public static FTPdfGraphics graphics_pdf = null;
+        /// <summary>
+        /// Drawing units (1/4 mm, see FTConvert) to the 1/100 mm the PDF pages are drawn in.
+        /// </summary>
+        public const double To100MillimeterFactor = 100.0 / FTConvert.UnitsPerMillimetre;
+        public enum DrawType { PDF }
+        /// <summary>
+        /// True while drawing goes to that output: PDF while a PDF document is being written.
+        /// </summary>
+        public static bool canDraw(DrawType type)
+        {
+            return type == DrawType.PDF && pdf_doc != null;
+        }
         public static StringBuilder SVG = null;
         public static double svg_scale_x = 1.0;
         public static double svg_scale_y = 1.0;
@@ -2737,6 +2749,15 @@ namespace GalriVia
         // ones above under the names they call.
         public static SolidBrush _f329c_(Color color) { return GetBrush(color); }
         public static bool _f31ab_(LicenseFeature f) { return HasFeature(f); }
+        /// <summary>
+        /// The licence features the other 002 files name under this name.
+        /// </summary>
+        public static class _f31a5_
+        {
+            public const LicenseFeature Grafcet = LicenseFeature.Grafcet;
+            public const LicenseFeature FluidDrawV7 = LicenseFeature.FluidDrawV7;
+            public const LicenseFeature DetailedDesignation = LicenseFeature.DetailedDesignation;
+        }
         public static long _f327c_ { get { return NewObjectId; } }
         public static System.Globalization.NumberFormatInfo _f139_ { get { return number_format; } }
         public static string _f31e1_ { get { return font_name; } }
@@ -2748,7 +2769,7 @@ namespace GalriVia
         public static Color _f3193_ { get { return background_color; } set { background_color = value; } }
         public static Point _f31c5_ { get { return print_offset; } set { print_offset = value; } }
         public static SydaRo _f31ed_ { get { return Symbol; } set { Symbol = value; } }
-        public static bool _f31e0_ { get { return HighResolutionTextDpiAware; } set { HighResolutionTextDpiAware = value; } }
+        public static bool _f31e0_ { get { return anti_aliasing; } set { anti_aliasing = value; } }
         /// <summary>
         /// Global drawing layers, used by the root of a page tree that inherits its layers.
         /// </summary>

@@ -73,7 +73,7 @@ namespace GalriVia
                 // the text shows attribute values of other objects (placeholders)
                 public bool _f349c_;
                 // names of the placeholders in the text
-                public List<string> _f348d_;
+                public string[] _f348d_;
                 // ids of the attributes and parameters the placeholders were resolved from
                 public long[] attribute_ids;
                 public long[][] parameter_ids;
@@ -83,9 +83,9 @@ namespace GalriVia
                 // rich text layout (_f3491_: the first line is RTF)
                 public bool _f3491_;
                 public _c24a_ _f3495_;
-                // page number and link target written to a PDF for this text (-1, null: none)
+                // PDF page of the text and the pages of the objects it links to (-1, null: none)
                 public int _f3497_ = -1;
-                public string _f3496_;
+                public Dictionary<long, int> _f3496_;
                 // highlight background when no background colour is set
                 public bool _f3498_;
                 // texts that do not fit end with "..."
@@ -100,7 +100,8 @@ namespace GalriVia
                 public bool _f34a8_;
                 // scale base (percent) for the box scale check
                 public int _f341d_ = 100;
-                public RectangleD text_area;
+                // a text area of a table (drawn and selected with its table)
+                public bool text_area;
                 public string _f218e_;
                 // render cache of the text box
                 public GalriVia.ComponentGraphics _fdc2_;
@@ -140,7 +141,7 @@ namespace GalriVia
                     if (_f2e86_ != null)
                         t._f2e86_ = (string[])_f2e86_.Clone();
                     if (_f348d_ != null)
-                        t._f348d_ = new List<string>(_f348d_);
+                        t._f348d_ = (string[])_f348d_.Clone();
                     if (attribute_ids != null)
                         t.attribute_ids = (long[])attribute_ids.Clone();
                     if (parameter_ids != null)

@@ -78,8 +78,6 @@ namespace GalriVia
             // graphics of the members of a group and the group a member belongs to
             public ArrayList _f341e_;
             public ComponentGraphics _f341f_;
-            // drawn without caches and hatching (quick preview)
-            public bool Fast;
 
             // rotation in degrees, kept in 0..360
             public double rotation
@@ -178,6 +176,16 @@ namespace GalriVia
                 return GetRealExtent(new _c1a4_._c1a7_(true, true, true, true, true, true, true));
             }
 
+            // fits the extent to the text of the text box (labels), keeping the origin
+            public void _f345a_()
+            {
+                if (text_box == null)
+                    return;
+                RectangleD r = text_box._f34ab_(new PointD());
+                if (r.Width > 0 || r.Height > 0)
+                    extent = new _s20_(r.Width, r.Height);
+            }
+
             /// <summary>
             /// Scales the component's graphics by factor: its extent, the layers with their
             /// primitives and connector positions, and (with scale_text) the text height.
@@ -244,7 +252,7 @@ namespace GalriVia
                 }
                 if (text_box != null && text_box._f2e86_ != null)
                 {
-                    text_box.Draw(g, origin, extent, _f248_, _f249_, rotation, zoom, offset, color, !Fast);
+                    text_box.Draw(g, origin, extent, _f248_, _f249_, rotation, zoom, offset, color, true);
                     drawn = true;
                 }
                 return drawn;

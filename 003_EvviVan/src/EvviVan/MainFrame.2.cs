@@ -12,6 +12,7 @@ using CefSharp;
 using CefSharp.WinForms;
 using DevTools = CefSharp.DevTools;
 using GalriVia;
+using Options = GalriVia.Options;
 using EvviVan;
 using ValdeVan.EvviVan.Config.Components;
 using ValdeVan.EvviVan.Config.Components.ComponentCatalogBridges;
@@ -28,7 +29,7 @@ namespace EvviVan
     {
         //Methoden:
         /// <summary>Anzeige und Übergabe der Optionen</summary>
-        public bool _f1ea5_(Form ParentDlg, _c101_._f249e_ _fd23_, ValdeVan.EvviVan.Config.Base.Options.IOption option)
+        public bool _f1ea5_(Form ParentDlg, OptionsDialog.OptionsTab _fd23_, ValdeVan.EvviVan.Config.Base.Options.IOption option)
         {
             // Runs before anything is read or the dialog is shown, so the values captured below
             // reflect its effect.
@@ -76,9 +77,9 @@ namespace EvviVan
                 Options._c1e5_.FrameElectricDesignationText.Visible = true;
             }
 
-            _c101_ optionsDialog = new _c101_(_f1a7c_, new CheckForUpdateDelegate(_f1a4d_), _f1b4e_, _f11d4_, _f1a86_._f1a83_.ToArray(), _fd23_);
-            optionsDialog._f249c_ = _f1e6a_;
-            optionsDialog._f1a75_ = _f1a75_;
+            OptionsDialog optionsDialog = new OptionsDialog(_f1a7c_, new CheckForUpdateDelegate(_f1a4d_), _f1b4e_, _f11d4_, _f1a86_.TranslationTables.ToArray(), _fd23_);
+            optionsDialog.LastTabIndex = _f1e6a_;
+            optionsDialog.LockProductSubSet = _f1a75_;
 
             System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.OK;
 
@@ -235,7 +236,7 @@ namespace EvviVan
                 }
                 // Rebuilt from the freshly accepted translation tables and databases, so later
                 // lookups use the new lists.
-                _f1a86_ = new ManageDataBase._ce5_(Options._c1e5_.TranslationTables.Value, Options._c1e5_.DataBases.Value);
+                _f1a86_ = new ManageDataBase.DataBaseListState(Options._c1e5_.TranslationTables.Value, Options._c1e5_.DataBases.Value);
 
                 _f1a7c_._f22a5_ = lineStyle;
                 _f1a7c_._f22a9_ = startCap;
