@@ -329,20 +329,5 @@ namespace FTPDFlib
                 sb.Append(b.ToString("X2"));
             return sb.Append(">").ToString();
         }
-
-        // --- called by the fast text output of component drawings (005 ComponentGraphics.Fast) ---
-        /// <summary>
-        /// Fills closed figures (x, y pairs each) as one path by the even-odd rule, so the
-        /// inner figures of glyphs stay open.
-        /// </summary>
-        public void FillFigures(IEnumerable<double[]> figures)
-        {
-            foreach (double[] figure in figures)
-            {
-                AppendPath(figure);
-                Content.Append("h ");
-            }
-            Content.Append("f*\n");
-        }
     }
 }
