@@ -2833,5 +2833,17 @@ namespace GalriVia
         public static bool _f31da_ = false;
         public static bool _f31d9_ = false;
         #endregion
+
+        #region called by 005 (database list, template options)
+        /// <summary>
+        /// The parts database and the translation table chosen last in the database manager.
+        /// </summary>
+        public static string _f18a4_ = null;
+        public static string _f18a5_ = null;
+        /// <summary>
+        /// The user's own folder of drawing frames, list templates and project templates.
+        /// </summary>
+        public static string _f309c_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), AppDataFolderName);
+        #endregion
     }
 }

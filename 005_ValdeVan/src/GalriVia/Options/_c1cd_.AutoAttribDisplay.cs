@@ -3,11 +3,8 @@ namespace GalriVia.Options
     public abstract partial class _c1cd_
     {
         /// <summary>
-        /// The attributes shown automatically beside components and the drawing layers of new
-        /// circuits.
+        /// The attributes shown automatically beside components.
         /// </summary>
         public static readonly AutoAttribDisplayOption AutoAttribDisplay = new AutoAttribDisplayOption("AutoAttribDisplay");
-
-        public static readonly DrawingLayersOption DrawingLayers = new DrawingLayersOption("DrawingLayers");
     }
 }
