@@ -2864,5 +2864,17 @@ namespace GalriVia
             return Path.GetTempFileName();
         }
         #endregion
+
+        #region called by 005 (database list, template options)
+        /// <summary>
+        /// The parts database and the translation table chosen last in the database manager.
+        /// </summary>
+        public static string _f18a4_ = null;
+        public static string _f18a5_ = null;
+        /// <summary>
+        /// The user's own folder of drawing frames, list templates and project templates.
+        /// </summary>
+        public static string _f309c_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), AppDataFolderName);
+        #endregion
     }
 }
