@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using GalriVia;
 
@@ -195,11 +196,6 @@ namespace EvviVan
             return null;
         }
 
-        FTProject GetProject(FTCircuit circuit)
-        {
-            return _f142d_(circuit);
-        }
-
         /// <summary>Redraws every view that shows circ; update_now paints them at once.</summary>
         public void InvalidateAllViews(FTCircuit circ, bool update_now)
         {
@@ -213,8 +209,43 @@ namespace EvviVan
             }
         }
 
+        /// <summary>Redraws every circuit view.</summary>
+        public void RefreshView()
+        {
+            foreach (_c93_ view in _f1a16_)
+            {
+                view.Invalidate(true);
+            }
+        }
+
+        /// <summary>Version of the program, sent with requests to the online services.</summary>
+        public string EVVIVAN_APP_VERSION
+        {
+            get { return Application.ProductVersion; }
+        }
+
+        /// <summary>Shows a text in the status bar (the file under the mouse in the library window ...).</summary>
+        public void _f1a64_(string text)
+        {
+            toolStripStatusLabel1.Text = text ?? string.Empty;
+        }
+
+        /// <summary>Shows a message in the status bar for milliseconds ms.</summary>
+        public void LogMessage(string message, int milliseconds)
+        {
+            _f1a64_(SharedResources.TransProg(message));
+            Timer timer = new Timer { Interval = Math.Max(1, milliseconds) };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                timer.Dispose();
+                if (toolStripStatusLabel1.Text == SharedResources.TransProg(message)) _f1a64_(string.Empty);
+            };
+            timer.Start();
+        }
+
         /// <summary>Opens the circuit, page and project properties on the given tab.</summary>
-        public DialogResult OpenCircuitProps(FTCircuit circ, _c138_._f14e3_ tab, string selected_attrib = null, _c93_ view = null)
+        public DialogResult OpenCircuitProps(FTCircuit circ, _c138_.SelectOptimalTab tab, string selected_attrib = null, _c93_ view = null)
         {
             using (_c138_ dlg = new _c138_(circ, null, _f142d_(circ), _f1311_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
             {
