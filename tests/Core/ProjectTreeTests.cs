@@ -1,0 +1,33 @@
+using System.Linq;
+using GalriVia;
+using Xunit;
+
+namespace Tests.Core
+{
+    public class ProjectTreeTests
+    {
+        [Fact]
+        public void PagesOfFoldersAreWalkedDepthFirstAndFound()
+        {
+            FTProject prj = new FTProject();
+            FTTreeNode root = prj._f411e_;
+            FTTreeNode folder = new FTTreeNode(root) { text = "Hydraulics" };
+            Assert.True(root.AddFolder(folder));
+            FTCircuit p1 = new FTCircuit((FTKB)null) { file_name = "p1.xml" };
+            FTCircuit p2 = new FTCircuit((FTKB)null) { file_name = "p2.xml" };
+            FTCircuit p3 = new FTCircuit((FTKB)null) { file_name = "p3.xml" };
+            Assert.True(folder._f4113_(p2));
+            Assert.True(root._f4113_(p1));
+            Assert.True(folder._f4113_(p3));
+            Assert.False(folder._f4113_(p3));
+
+            Assert.Equal(new[] { p1, p2, p3 }, root.Cast<FTCircuit>().ToArray());
+            Assert.Equal(3, root.AllCircuits.Count);
+            Assert.Equal(2, folder.AllCircuits.Count);
+            Assert.Same(folder, root._f2361_(p3));
+            Assert.Same(root, root._f2361_(p1));
+            Assert.True(root._f2cd1_(p2));
+            Assert.False(folder._f2cd1_(p1));
+        }
+    }
+}
