@@ -181,6 +181,34 @@ namespace GalriVia
 								ReadScalars(e[name], settings);
 				}
 
+				/// <summary>
+				/// Contents of the project file read before (Read_File); when set, XMLReadProject
+				/// reads these bytes instead of the file, which then only names the project and the
+				/// folder its pages lie in.
+				/// </summary>
+				private byte[] input_buffer;
+
+				public void _f4411_(byte[] data)
+				{
+						input_buffer = data;
+				}
+
+				/// <summary>
+				/// The bytes of a file, or null when it cannot be read. The password is for
+				/// protected files; files of this format are plain and need none.
+				/// </summary>
+				public static byte[] Read_File(string file_name, string password)
+				{
+						try
+						{
+								return File.ReadAllBytes(file_name);
+						}
+						catch
+						{
+								return null;
+						}
+				}
+
 				public FTProject XMLReadProject(string file_name)
 				{
 						return XMLReadProject(file_name, null, null, null, true, 2, 0, null);
@@ -198,7 +226,10 @@ namespace GalriVia
 						try
 						{
 								XmlDocument doc = new XmlDocument();
-								doc.Load(file_name);
+								if (input_buffer != null)
+										doc.Load(new MemoryStream(input_buffer));
+								else
+										doc.Load(file_name);
 								XmlElement root = doc.DocumentElement;
 								if (root == null || root.Name != ProjectElement)
 										return null;
