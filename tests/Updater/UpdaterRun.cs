@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -27,7 +28,8 @@ namespace Tests.Updater
     /// in the per-user registry key it reads. Message boxes are answered like a user: Yes, else OK,
     /// else Cancel. With changedFile, Esc is pressed on the update window, and the cancel prompt is
     /// answered once unpacking has begun, after changedFile was overwritten (standing in for a file
-    /// the update has replaced).
+    /// the update has replaced). The file hold of the install is then a link to a pipe, so that the
+    /// backup waits there until the prompt is up: Esc always comes while the update is under way.
     /// </summary>
     public class UpdaterRun : MarshalByRefObject
     {
@@ -36,7 +38,9 @@ namespace Tests.Updater
         /// <summary>The updater in the build's folder (not xunit's shadow copy).</summary>
         public static readonly string Exe = new Uri(typeof(FluidDraw6Updater.Translator).Assembly.CodeBase).LocalPath;
 
-        public static UpdaterResult Start(string installPath, string culture, string changedFile = null)
+        static readonly string Pipe = Path.Combine(Path.GetTempPath(), "updater-test-hold.pipe");
+
+        public static UpdaterResult Start(string installPath, string culture, string changedFile = null, string hold = null)
         {
             string exe = Exe;
             AppDomainSetup setup = new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe), ConfigurationFile = exe + ".config" };
@@ -44,32 +48,38 @@ namespace Tests.Updater
             try
             {
                 UpdaterRun run = (UpdaterRun)domain.CreateInstanceAndUnwrap(typeof(UpdaterRun).Assembly.FullName, typeof(UpdaterRun).FullName);
-                return run.Run(exe, installPath, culture, changedFile);
+                return run.Run(exe, installPath, culture, changedFile, hold);
             }
             finally { AppDomain.Unload(domain); }
         }
 
-        public UpdaterResult Run(string exe, string installPath, string culture, string changedFile)
+        public UpdaterResult Run(string exe, string installPath, string culture, string changedFile, string hold)
         {
             UpdaterResult result = new UpdaterResult();
             File.Delete(Path.Combine(Path.GetTempPath(), "FluidDrawP6.zip"));
+            if (hold != null)
+            {
+                Process.Start("mkfifo", Pipe).WaitForExit();
+                Process.Start("ln", "-s " + Pipe + " " + hold).WaitForExit();
+            }
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\ValdeVan\FluidDraw"))
             {
                 object old = key.GetValue(FluidDraw6Updater.Program.REG_KEY_INSTALL_PATH);
                 key.SetValue(FluidDraw6Updater.Program.REG_KEY_INSTALL_PATH, installPath);
                 key.Flush();
-                try { Drive(exe, culture, changedFile, result); }
+                try { Drive(exe, culture, changedFile, hold, result); }
                 finally
                 {
                     if (old != null) key.SetValue(FluidDraw6Updater.Program.REG_KEY_INSTALL_PATH, old);
                     else key.DeleteValue(FluidDraw6Updater.Program.REG_KEY_INSTALL_PATH, false);
                     key.Flush();
+                    if (hold != null) Release(hold);
                 }
             }
             return result;
         }
 
-        void Drive(string exe, string culture, string changedFile, UpdaterResult result)
+        void Drive(string exe, string culture, string changedFile, string hold, UpdaterResult result)
         {
             Thread main = new Thread(() =>
             {
@@ -91,13 +101,14 @@ namespace Tests.Updater
                     FieldInfo text = form.GetType().GetField("msgbox_text", Any);
                     seen.Add(form);
                     if (text != null)
-                        Answer(form, (string)text.GetValue(form), changedFile, result);
+                        Answer(form, (string)text.GetValue(form), changedFile, hold, result);
                     else if (form is FluidDraw6Updater.FormUpdate)
                         Watch(form, changedFile, result);
                 }
                 if (DateTime.Now > end)
                 {
                     result.Error = "timed out";
+                    if (hold != null) Release(hold);
                     foreach (Form form in forms) form.BeginInvoke(new MethodInvoker(form.Close));
                     main.Join(5000);
                     break;
@@ -117,17 +128,28 @@ namespace Tests.Updater
         }
 
         /// <summary>Answers the box as a button of it does: Yes, else OK, else Cancel.</summary>
-        static void Answer(Form box, string text, string changedFile, UpdaterResult result)
+        static void Answer(Form box, string text, string changedFile, string hold, UpdaterResult result)
         {
             lock (result) result.Messages.Add(box.Text + "|" + text);
             string buttons = box.GetType().GetField("msgbox_buttons", Any).GetValue(box).ToString();
             DialogResult answer = buttons.StartsWith("YesNo") ? DialogResult.Yes : buttons.StartsWith("OK") ? DialogResult.OK : DialogResult.Cancel;
             if (answer == DialogResult.Yes)
             {
+                Release(hold);
                 WaitForUnpacking();
                 File.WriteAllText(changedFile, "changed");
             }
             box.BeginInvoke(new MethodInvoker(() => box.DialogResult = answer));
+        }
+
+        /// <summary>Lets a backup waiting at hold go on: hold becomes a plain file, the pipe is fed and removed.</summary>
+        static void Release(string hold)
+        {
+            if (!File.Exists(Pipe)) return;
+            File.Delete(hold);
+            File.WriteAllText(hold, "held");
+            Process.Start("sh", "-c 'echo held > " + Pipe + "'").WaitForExit(5000);
+            File.Delete(Pipe);
         }
 
         /// <summary>Waits until the update archive stands complete in the temp folder, where it is unpacked from.</summary>

@@ -100,9 +100,7 @@ namespace Tests.Updater
         {
             MakeInstall();
             Dictionary<string, string> before = Snapshot();
-            // Enough data that Esc comes while the install is still being backed up.
-            using (FileStream big = File.Create(Path.Combine(install, "ct", "library.dat"))) big.SetLength(128 << 20);
-            UpdaterResult r = UpdaterRun.Start(install, "en-US", changedFile: Path.Combine(install, "ct", "kept.txt"));
+            UpdaterResult r = UpdaterRun.Start(install, "en-US", Path.Combine(install, "ct", "kept.txt"), Path.Combine(install, "ct", "hold"));
             Assert.Null(r.Error);
             Assert.Equal(new[] { "Cancel|Cancel update?", "Error|Update failed" }, r.Messages);
             foreach (KeyValuePair<string, string> f in before) Assert.Equal(f.Value, File.ReadAllText(f.Key));
