@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 using Xunit;
 
@@ -9,6 +10,16 @@ namespace Tests.Updater
 {
     public class UpdaterTests : IDisposable
     {
+        [DllImport("libc")] static extern int open(string path, int flags, int mode);
+        [DllImport("libc")] static extern int flock(int fd, int operation);
+        [DllImport("libc")] static extern int close(int fd);
+
+        /// <summary>The updater's temp archive and the user's registry are one per machine: test runs
+        /// of several checkouts at once take turns (O_RDWR | O_CREAT, LOCK_EX).</summary>
+        readonly int turn = open(Path.Combine(Path.GetTempPath(), "updater-tests.lock"), 2 | 64, 438);
+
+        public UpdaterTests() { flock(turn, 2); }
+
         readonly string install = Path.Combine(Path.GetTempPath(), "updater-test-" + Guid.NewGuid().ToString("N"));
         string Exe => Path.Combine(install, "bin", "FluidDrawP6.exe");
 
@@ -69,6 +80,7 @@ namespace Tests.Updater
         {
             foreach (int id in Started(0)) try { Process.GetProcessById(id).Kill(); } catch { }
             try { Directory.Delete(install, true); } catch { }
+            close(turn);
         }
 
         [Fact]
