@@ -193,7 +193,7 @@ namespace FluidDraw6Updater
                 {
                     // Another instance holds the mutex, so its window is brought to the front and
                     // this process exits with 1.
-                    Process[] allproc = Process.GetProcessesByName(Path.GetFileName(Assembly.GetExecutingAssembly().Location));
+                    Process[] allproc = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location));
                     if ((allproc != null) && (allproc.Length > 0))
                     {
                         SetForegroundWindow(allproc[0].MainWindowHandle);       // Rückholen des bereits laufenden Prozesses in den Vordergrund
