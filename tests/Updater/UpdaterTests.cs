@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 using Xunit;
 
@@ -9,6 +10,16 @@ namespace Tests.Updater
 {
     public class UpdaterTests : IDisposable
     {
+        [DllImport("libc")] static extern int open(string path, int flags, int mode);
+        [DllImport("libc")] static extern int flock(int fd, int operation);
+        [DllImport("libc")] static extern int close(int fd);
+
+        /// <summary>The updater's temp archive and the user's registry are one per machine: test runs
+        /// of several checkouts at once take turns (O_RDWR | O_CREAT, LOCK_EX).</summary>
+        readonly int turn = open(Path.Combine(Path.GetTempPath(), "updater-tests.lock"), 2 | 64, 438);
+
+        public UpdaterTests() { flock(turn, 2); }
+
         readonly string install = Path.Combine(Path.GetTempPath(), "updater-test-" + Guid.NewGuid().ToString("N"));
         string Exe => Path.Combine(install, "bin", "FluidDrawP6.exe");
 
@@ -69,6 +80,7 @@ namespace Tests.Updater
         {
             foreach (int id in Started(0)) try { Process.GetProcessById(id).Kill(); } catch { }
             try { Directory.Delete(install, true); } catch { }
+            close(turn);
         }
 
         [Fact]
@@ -100,9 +112,7 @@ namespace Tests.Updater
         {
             MakeInstall();
             Dictionary<string, string> before = Snapshot();
-            // Enough data that Esc comes while the install is still being backed up.
-            using (FileStream big = File.Create(Path.Combine(install, "ct", "library.dat"))) big.SetLength(128 << 20);
-            UpdaterResult r = UpdaterRun.Start(install, "en-US", changedFile: Path.Combine(install, "ct", "kept.txt"));
+            UpdaterResult r = UpdaterRun.Start(install, "en-US", Path.Combine(install, "ct", "kept.txt"), Path.Combine(install, "ct", "hold"));
             Assert.Null(r.Error);
             Assert.Equal(new[] { "Cancel|Cancel update?", "Error|Update failed" }, r.Messages);
             foreach (KeyValuePair<string, string> f in before) Assert.Equal(f.Value, File.ReadAllText(f.Key));
