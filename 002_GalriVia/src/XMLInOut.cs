@@ -66,6 +66,12 @@ namespace GalriVia
 										this.description = description;
 								}
 						}
+
+						// --- called by the catalogue reader (005 DkiDatabaseReader): the line colours of a
+						// product (line colour, background colour, information id), also as texts (_s) ---
+						public System.Drawing.Color color;
+						public System.Drawing.Color _f2d85_;
+						public int _f4849_;
 				}
 
 				/// <summary>

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using GalriVia;
 
@@ -10,7 +12,7 @@ namespace ValdeVan.EvviVan.ProductDataProvider
     /// folder (%APPDATA%\Zallevia\xDKI): own part numbers and search keys
     /// (UserPartNumbers.txt, lines "type=part number;key;description", the form of the
     /// additional search keys file) and line colours per language (UserLineColors_&lt;lang&gt;.txt,
-    /// lines "part number;colour;background colour;info id"). A missing file gives an empty
+    /// lines "part number;colour;background colour;info id", colours as "#RRGGBB" or names). A missing file gives an empty
     /// list.
     /// </summary>
     public class ZalleviaCatalogReader
@@ -51,9 +53,30 @@ namespace ValdeVan.EvviVan.ProductDataProvider
                 entry.color_s = fields[1];
                 entry.bg_color_s = fields.Length > 2 ? fields[2] : null;
                 entry.info_id_s = fields.Length > 3 ? fields[3] : null;
+                entry.color = ToColor(entry.color_s);
+                entry._f2d85_ = ToColor(entry.bg_color_s);
+                int infoId;
+                if (int.TryParse(entry.info_id_s, NumberStyles.Integer, CultureInfo.InvariantCulture, out infoId))
+                    entry._f4849_ = infoId;
                 list.Add(entry);
             }
             return list;
+        }
+
+        /// <summary>
+        /// A colour written as "#RRGGBB" or by name; empty for none or an unknown one.
+        /// </summary>
+        private static Color ToColor(string text)
+        {
+            if (string.IsNullOrEmpty(text)) return Color.Empty;
+            try
+            {
+                return ColorTranslator.FromHtml(text);
+            }
+            catch (Exception)
+            {
+                return Color.Empty;
+            }
         }
 
         private IEnumerable<string[]> ReadLines(string fileName, char[] separators)
