@@ -6,7 +6,7 @@ namespace GalriVia
     public class GraphicsPlacement
     {
         public PointD location;
-        public SydaRo.ComponentGraphics._f34fd_ primaryGraphic;
-        public SydaRo.ComponentGraphics._f34fe_ secondaryGraphic;
+        public SydaRo.ComponentGraphics._f343c_ primaryGraphic;
+        public SydaRo.ComponentGraphics._f343d_ secondaryGraphic;
     }
 }
