@@ -116,12 +116,12 @@ namespace DsgnCtrl
         {
             // Attribute names are collected from every component of every circuit. The HashSet
             // removes duplicates, so each name appears only once in the aspect lists.
-            foreach (object obj in project._f41fa_)
+            foreach (object obj in project._f411e_)
             {
                 FTCircuit ftcircuit = (FTCircuit)obj;
                 foreach (SydaRo sydaro in ftcircuit.Components)
                 {
-                    foreach (SydaRo.ComponentAttribute componentAttribute in sydaro._f33fd_)
+                    foreach (SydaRo.ComponentAttribute componentAttribute in sydaro._f3831_)
                     {
                         attribs.Add(componentAttribute.name);
                     }
