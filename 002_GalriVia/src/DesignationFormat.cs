@@ -43,6 +43,20 @@ namespace GalriVia
         // one format for all designating systems (the editor shows the user-defined one only)
         public bool _f33b0_;
 
+        // an own format with its formats and flags, as the options dialog hands it to the editor
+        public DesignationFormat(string fluidic, string electric, string user_defined, bool auto_fluidic, bool auto_electric, bool auto_user_defined, bool auto_free_input, bool number_before_component)
+            : this(true)
+        {
+            this.fluidic = fluidic;
+            this.electric = electric;
+            _f32f5_ = user_defined;
+            _f400_ = auto_fluidic;
+            _f401_ = auto_electric;
+            _f1a98_ = auto_user_defined;
+            _f1a99_ = auto_free_input;
+            _f24fb_ = number_before_component;
+        }
+
         static readonly System.Text.RegularExpressions.Regex format_check = new System.Text.RegularExpressions.Regex(@"^(\[[^\[\]%]*%[A-Z]{2}%[^\[\]%]*\])*$");
 
         /// <summary>
