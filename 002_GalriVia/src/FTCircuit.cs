@@ -182,5 +182,23 @@ namespace GalriVia
 				return;
 			}
 		}
+
+        #region called by the valve configurator (SydaRo._f911_)
+        /// <summary>
+        /// Takes a component out of the objects of a circuit: its connectors are cut from the
+        /// connectors joined to them and it leaves the group it belongs to.
+        /// </summary>
+        public static void _f2eec_(FTCircuit._c158_<SydaRo> comps, SydaRo comp)
+        {
+            if (comp == null)
+                return;
+            foreach (FTConnector con in comp.GetAllConnectors())
+                con.ClearConnections();
+            if (comp.GroupParent != null)
+                comp.GroupParent._f3796_.Remove(comp);
+            if (comps != null)
+                comps.Remove(comp);
+        }
+        #endregion
     }
 }

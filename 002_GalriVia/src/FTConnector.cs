@@ -298,5 +298,76 @@ namespace GalriVia
             _TempObject_ = c;
             return c;
         }
+
+        #region called by the valve configurator (SydaRo._f911_)
+        // the designation label (attached_component) is placed by _f3a18_ beside the connector
+        public bool _f3a20_;
+
+        // gives up the automatic placement of the label; the label stays where it is
+        public void _f3a1a_()
+        {
+            _f3a20_ = false;
+        }
+
+        /// <summary>
+        /// Places the connector's label beside it, on the side of the symbol the connector sits
+        /// on, two screen units away at the view's zoom; select marks the label selected.
+        /// </summary>
+        public void _f3a18_(double zoom, bool select)
+        {
+            _f3a20_ = true;
+            if (attached_component == null)
+                return;
+            double gap = 2.0 / (zoom > 0.0 ? zoom : 1.0);
+            PointD c = Center;
+            SydaRo.ComponentGraphics g = attached_component.GraphProps;
+            switch (_f3890_())
+            {
+                case 4: g.origin = new PointD(c.X - gap - g.extent.Width, c.Y - g.extent.Height); break;
+                case 6: g.origin = new PointD(c.X + gap, c.Y - g.extent.Height); break;
+                case 8: g.origin = new PointD(c.X + gap, c.Y - gap - g.extent.Height); break;
+                default: g.origin = new PointD(c.X + gap, c.Y + gap); break;
+            }
+            if (select)
+                g.state = SydaRo.ComponentGraphics.State.Selected;
+        }
+
+        /// <summary>
+        /// Follows a move of the connector moved (this one or the one joined to it) by dx, dy in
+        /// the line this connector holds: the points are relative to this connector, so when it
+        /// moved all other points are set back, else the last point follows; the point next to
+        /// the moved end keeps the first or last segment straight (horizontal or vertical).
+        /// </summary>
+        public void _f38b7_(FTConnector moved, double dx, double dy)
+        {
+            if (line == null || line.GraphProps.point == null || line.GraphProps.point.Count == 0)
+                return;
+            List<PointD> pts = line.GraphProps.point;
+            int end, next;
+            if (moved == this)
+            {
+                for (int i = 1; i < pts.Count; i++)
+                    pts[i] = new PointD(pts[i].X - dx, pts[i].Y - dy);
+                end = 0;
+                next = 1;
+            }
+            else
+            {
+                end = pts.Count - 1;
+                next = end - 1;
+                pts[end] = new PointD(pts[end].X + dx, pts[end].Y + dy);
+            }
+            // with two points the neighbour is the other end, which stays at its connector
+            if (pts.Count < 3)
+                return;
+            // the end moved by dx, dy against its neighbour: was the segment straight before
+            PointD e = pts[end], n = pts[next];
+            double ex = e.X - dx, ey = e.Y - dy;
+            if (FTCompare._f39d2_(ey, n.Y))
+                pts[next] = new PointD(n.X, e.Y);
+            else if (FTCompare._f39d2_(ex, n.X))
+                pts[next] = new PointD(e.X, n.Y);
+        }
+        #endregion
     }
 }

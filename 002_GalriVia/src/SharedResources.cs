@@ -2876,5 +2876,15 @@ namespace GalriVia
         /// </summary>
         public static string _f309c_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), AppDataFolderName);
         #endregion
+
+        #region way-valve templates (SydaRo._f911_, CompCtrls.ValveConfigCtrl)
+        // the pneumatic and the hydraulic way-valve template: one component whose named layers
+        // are the parts of a configured valve (bodies B<ways>_<n>, connections CON<ways>,
+        // actuations, springs, pilots, extensions); loaded by the library window
+        public static SydaRo _f3343_ = null;
+        public static SydaRo _f3344_ = null;
+        // actuations are drawn inline, side by side with the body, instead of stacked
+        public static bool _f3334_ = true;
+        #endregion
     }
 }

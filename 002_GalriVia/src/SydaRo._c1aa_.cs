@@ -68,6 +68,19 @@ namespace GalriVia
                 m.parameters = new Dictionary<string, string>(parameters);
                 return m;
             }
+
+            #region called by the valve configurator (SydaRo._f911_)
+            /// <summary>
+            /// Sets the parameter to value (numbers in invariant form, truth values as "true" /
+            /// "false") and returns the text stored.
+            /// </summary>
+            public string _f38e8_(string key, object value)
+            {
+                string text = value == null ? null : value is bool ? ((bool)value ? "true" : "false") : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                _f3758_(key, text);
+                return _f3756_(key);
+            }
+            #endregion
         }
     }
 }

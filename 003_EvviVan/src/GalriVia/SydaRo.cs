@@ -5,9 +5,6 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using CefSharp;
-using DevExpress.Utils;
-using Softing.OPCClient;
 
 namespace GalriVia
 {
@@ -20,18 +17,18 @@ namespace GalriVia
         /// rebuild leaves the component as far as it got, but rotation and scale are still
         /// restored.
         /// </summary>
-        public void _f911_(FTCircuit._c15e_<SydaRo> circ_comps, int pins, bool remove_lost_connector_obects, bool _f3ecf_, bool _f3ed0_, bool _f3ed1_, bool _f3ed2_, bool _f3ed3_, bool _f3ed4_, bool _f3ed5_, bool _f3ed6_, bool _f3ed7_, bool _f3ed8_, bool _f3ed9_, bool _f3863_, bool _f3864_, bool _f3865_, bool _f3866_, bool _f3867_, bool _f3868_, bool _f3869_, bool _f386a_, SydaRo symLeftManualAct_selected_comp, SydaRo symRightManualAct_selected_comp, SydaRo symLeftElPneuAct_selected_comp, SydaRo symRightElPneuAct_selected_comp, SydaRo symLeftMechAct_selected_comp, SydaRo symRightMechAct_selected_comp, SydaRo symBody1_selected_comp, SydaRo symBody2_selected_comp, SydaRo symBody3_selected_comp, SydaRo symBody4_selected_comp)
+        public void _f911_(FTCircuit._c158_<SydaRo> circ_comps, int pins, bool remove_lost_connector_obects, bool _f3ecf_, bool _f3ed0_, bool _f3ed1_, bool _f3ed2_, bool _f3ed3_, bool _f3ed4_, bool _f3ed5_, bool _f3ed6_, bool _f3ed7_, bool _f3ed8_, bool _f3ed9_, bool _f3863_, bool _f3864_, bool _f3865_, bool _f3866_, bool _f3867_, bool _f3868_, bool _f3869_, bool _f386a_, SydaRo symLeftManualAct_selected_comp, SydaRo symRightManualAct_selected_comp, SydaRo symLeftElPneuAct_selected_comp, SydaRo symRightElPneuAct_selected_comp, SydaRo symLeftMechAct_selected_comp, SydaRo symRightMechAct_selected_comp, SydaRo symBody1_selected_comp, SydaRo symBody2_selected_comp, SydaRo symBody3_selected_comp, SydaRo symBody4_selected_comp)
         {
             var inline_layout = SharedResources._f3334_;
             SydaRo comp0 = (_f3911_ ? SharedResources._f3344_ : SharedResources._f3343_);
             var old_rotation = GraphProps.rotation;
-            double old_scale_x = GraphProps._f247_;
-            double old_scale_y = GraphProps._f248_;
+            double old_scale_x = GraphProps._f248_;
+            double old_scale_y = GraphProps._f249_;
             double scale = 1.0;
             // Layout is computed unrotated and at unit scale; the originals are put back at the
             // end of the method.
             GraphProps.rotation = 0.0;
-            GraphProps._f247_ = GraphProps._f248_ = 1.0;
+            GraphProps._f248_ = GraphProps._f249_ = 1.0;
             try
             {
                 var old_connector_positions = new Dictionary<FTConnector, PointD>();
@@ -48,11 +45,11 @@ namespace GalriVia
                     // Each connector's position is recorded before the rebuild so it can be
                     // written back afterwards. A connector found twice would make Add throw and
                     // abort the whole rebuild.
-                    old_connector_positions.Add(connector, connector.GraphProps._f3a0d_);
+                    old_connector_positions.Add(connector, connector.GraphProps._f386d_);
                 }
                 RectangleD template_con_extent;
                 template_con_extent = new RectangleD();
-                foreach (SydaRo.ComponentGraphics._c1ae_ item in comp0.GraphProps.Layers)
+                foreach (SydaRo.ComponentGraphics._c1a4_ item in comp0.GraphProps.Layers)
                 {
                     // The connection layer is named by pin count, e.g. "CON4" for four pins. If
                     // the template has no such layer the extent stays empty and the scale division
@@ -63,7 +60,7 @@ namespace GalriVia
                         break;
                     }
                 }
-                foreach (SydaRo.ComponentGraphics._c1ae_ layer in GraphProps.Layers)
+                foreach (SydaRo.ComponentGraphics._c1a4_ layer in GraphProps.Layers)
                 {
                     if (layer.name.Equals("CON" + pins.ToString()))
                     {
@@ -110,17 +107,17 @@ namespace GalriVia
                 SydaRo symRightAireEx = null;
                 SydaRo con_body = null;
 
-                foreach (SydaRo.ComponentGraphics._c1ae_ layer in comp0.GraphProps.Layers)
+                foreach (SydaRo.ComponentGraphics._c1a4_ layer in comp0.GraphProps.Layers)
                 {
                     // Every template layer is wrapped in its own one-layer component at reference
                     // 0,0, so it can be placed like a selected part.
                     var layer_comp = new SydaRo(FTObject.ObjectType.Component);
-                    layer_comp.GraphProps.Layers = new SydaRo.ComponentGraphics._c1ae_[1];
-                    SydaRo.ComponentGraphics._c1ae_ layer_clone = layer.Clone(true, true);
+                    layer_comp.GraphProps.Layers = new SydaRo.ComponentGraphics._c1a4_[1];
+                    SydaRo.ComponentGraphics._c1a4_ layer_clone = layer.Clone(true, true);
                     layer_comp.GraphProps.Layers[0] = layer_clone;
                     layer_clone.reference_x = (layer_clone.reference_y = 0.0);
                     RectangleD realExtent2 = layer_clone.GetRealExtent();
-                    layer_comp.GraphProps.extent = new _s22_(realExtent2.Width, realExtent2.Height);
+                    layer_comp.GraphProps.extent = new _s20_(realExtent2.Width, realExtent2.Height);
                     // The connection layer is captured but not skipped, so later name tests still
                     // run on it.
                     if (layer.name.Equals("CON" + pins.ToString()))
@@ -339,7 +336,7 @@ namespace GalriVia
                 {
                     ++pilotL_state;
                 }
-                _c237_.Verify(_f345f_._f38e8_("pilotL", pilotL_state) != null);
+                _c237_.Verify(_f32fc_._f38e8_("pilotL", pilotL_state) != null);
                 int pilotR_state = 0;
                 if (_f3ed0_)
                 {
@@ -353,18 +350,18 @@ namespace GalriVia
                 {
                     ++pilotR_state;
                 }
-                _c237_.Verify(_f345f_._f38e8_("pilotR", pilotR_state) != null);
+                _c237_.Verify(_f32fc_._f38e8_("pilotR", pilotR_state) != null);
                 // A spring is drawn only when an extension layer exists and neither manual
                 // actuator reports true from the check.
-                _c237_.Verify(_f345f_._f38e8_("springL", left_ext != null && !_f3861_(a_symLeftManualAct_selected_comp) && !_f3861_(a_symRightManualAct_selected_comp)) != null);
-                _c237_.Verify(_f345f_._f38e8_("springR", right_ext != null && !_f3861_(a_symLeftManualAct_selected_comp) && !_f3861_(a_symRightManualAct_selected_comp)) != null);
-                _f345f_._f38e8_("dirL", _f3862_(symLeftMechAct_selected_comp));
-                _f345f_._f38e8_("dirR", _f3862_(symRightMechAct_selected_comp));
+                _c237_.Verify(_f32fc_._f38e8_("springL", left_ext != null && !_f3861_(a_symLeftManualAct_selected_comp) && !_f3861_(a_symRightManualAct_selected_comp)) != null);
+                _c237_.Verify(_f32fc_._f38e8_("springR", right_ext != null && !_f3861_(a_symLeftManualAct_selected_comp) && !_f3861_(a_symRightManualAct_selected_comp)) != null);
+                _f32fc_._f38e8_("dirL", _f3862_(symLeftMechAct_selected_comp));
+                _f32fc_._f38e8_("dirR", _f3862_(symRightMechAct_selected_comp));
                 // Note the crossing: "aFL" uses the right option flag and "aFR" uses the left one.
-                _f345f_._f38e8_("aFL", (_f3ed5_ && _f3ed7_) ? 5 : 10);
-                _f345f_._f38e8_("aFR", (_f3ed5_ && _f3ed6_) ? 5 : 10);
+                _f32fc_._f38e8_("aFL", (_f3ed5_ && _f3ed7_) ? 5 : 10);
+                _f32fc_._f38e8_("aFR", (_f3ed5_ && _f3ed6_) ? 5 : 10);
 
-                List<SydaRo.ComponentGraphics._c1ae_> comp_layers = new List<SydaRo.ComponentGraphics._c1ae_>();
+                List<SydaRo.ComponentGraphics._c1a4_> comp_layers = new List<SydaRo.ComponentGraphics._c1a4_>();
                 double cur_x = 0.0;
                 FTConnector ftconnector_left_mech_act_label = null, ftconnector_left_elec_label = null, ftconnector_left_pneumatic = null, ftconnector_left_hydraulic = null;
                 FTConnector ftconnector_right_mech_act_label = null, ftconnector_right_elec_label = null, ftconnector_right_pneumatic = null, ftconnector_right_hydraulic = null;
@@ -384,14 +381,14 @@ namespace GalriVia
                     // means the part overhangs and needs an extension.
                     if (symLeftMechAct_selected_comp != null)
                     {
-                        SydaRo.ComponentGraphics._c1ae_ clone = symLeftMechAct_selected_comp.GraphProps.Layers[0].Clone(true, true);
+                        SydaRo.ComponentGraphics._c1a4_ clone = symLeftMechAct_selected_comp.GraphProps.Layers[0].Clone(true, true);
                         comp_layers.Add(clone);                        
-                        ftconnector_left_mech_act_label = clone._f3775_(FTObject._c2f0_.MechanicalLabel);
+                        ftconnector_left_mech_act_label = clone._f35e4_(FTObject._c2e0_.MechanicalLabel);
                         if ((a_symLeftManualAct_selected_comp != null) || (symLeftElPneuAct_selected_comp != null))
                         {
                             // When stacked with another actuator, the mechanical part is drawn at
                             // 0.7 horizontal scale and raised half a height (12).
-                            clone._f247_ = 0.7;
+                            clone._f248_ = 0.7;
                             clone.reference_y -= height / 2.0;
                             if (left_ext != null && symEXT_name_body1 == null)
                             {
@@ -419,11 +416,11 @@ namespace GalriVia
                     }
                     if (a_symLeftManualAct_selected_comp != null)
                     {
-                        SydaRo.ComponentGraphics._c1ae_ clone2 = a_symLeftManualAct_selected_comp.GraphProps.Layers[0].Clone(true, true);
+                        SydaRo.ComponentGraphics._c1a4_ clone2 = a_symLeftManualAct_selected_comp.GraphProps.Layers[0].Clone(true, true);
                         comp_layers.Add(clone2);
                         if (symLeftElPneuAct_selected_comp != null)
                         {
-                            clone2._f247_ = 0.7;
+                            clone2._f248_ = 0.7;
                             clone2.reference_y -= height / 2.0;
                             if (left_ext != null && symEXT_name_body1 == null)
                             {
@@ -456,11 +453,11 @@ namespace GalriVia
                     }
                     if (symLeftElPneuAct_selected_comp != null)
                     {
-                        SydaRo.ComponentGraphics._c1ae_ clone3 = symLeftElPneuAct_selected_comp.GraphProps.Layers[0].Clone(true, true);
+                        SydaRo.ComponentGraphics._c1a4_ clone3 = symLeftElPneuAct_selected_comp.GraphProps.Layers[0].Clone(true, true);
                         comp_layers.Add(clone3);
-                        ftconnector_left_elec_label = clone3._f3775_(FTObject._c2f0_.ElectricLabel);
-                        ftconnector_left_pneumatic = clone3._f3775_(FTObject._c2f0_.Pneumatic);
-                        ftconnector_left_hydraulic = clone3._f3775_(FTObject._c2f0_.Hydraulic);
+                        ftconnector_left_elec_label = clone3._f35e4_(FTObject._c2e0_.ElectricLabel);
+                        ftconnector_left_pneumatic = clone3._f35e4_(FTObject._c2e0_.Pneumatic);
+                        ftconnector_left_hydraulic = clone3._f35e4_(FTObject._c2e0_.Hydraulic);
                         if (symEXT_name_body1 != null)
                         {
                             clone3.reference_x -= length * 3.0 / 4.0;
@@ -546,11 +543,11 @@ namespace GalriVia
                     }
                     if (symRightMechAct_selected_comp != null)
                     {
-                        SydaRo.ComponentGraphics._c1ae_ clone4 = _f1508_(comp_layers, symRightMechAct_selected_comp, cur_x);
-                        ftconnector_right_mech_act_label = clone4._f3775_(FTObject._c2f0_.MechanicalLabel);
+                        SydaRo.ComponentGraphics._c1a4_ clone4 = _f1508_(comp_layers, symRightMechAct_selected_comp, cur_x);
+                        ftconnector_right_mech_act_label = clone4._f35e4_(FTObject._c2e0_.MechanicalLabel);
                         if ((symRightManualAct_selected_comp != null) || (symRightElPneuAct_selected_comp != null))
                         {
-                            clone4._f247_ = 0.7;
+                            clone4._f248_ = 0.7;
                             clone4.reference_y -= height / 2.0;
                             if ((right_ext != null) && (symEXTR_name_body1 == null))
                             {
@@ -578,10 +575,10 @@ namespace GalriVia
                     }
                     if (symRightManualAct_selected_comp != null)
                     {
-                        SydaRo.ComponentGraphics._c1ae_ clone5 = _f1508_(comp_layers, symRightManualAct_selected_comp, cur_x);
+                        SydaRo.ComponentGraphics._c1a4_ clone5 = _f1508_(comp_layers, symRightManualAct_selected_comp, cur_x);
                         if (symRightElPneuAct_selected_comp != null)
                         {
-                            clone5._f247_ = 0.7;
+                            clone5._f248_ = 0.7;
                             clone5.reference_y -= height / 2.0;
                             if ((right_ext != null) && (symEXTR_name_body1 == null))
                             {
@@ -611,10 +608,10 @@ namespace GalriVia
                     }
                     if (symRightElPneuAct_selected_comp != null)
                     {
-                        SydaRo.ComponentGraphics._c1ae_ clone6 = _f1508_(comp_layers, symRightElPneuAct_selected_comp, cur_x);
-                        ftconnector_right_elec_label = clone6._f3775_(FTObject._c2f0_.ElectricLabel);
-                        ftconnector_right_pneumatic = clone6._f3775_(FTObject._c2f0_.Pneumatic);
-                        ftconnector_right_hydraulic = clone6._f3775_(FTObject._c2f0_.Hydraulic);
+                        SydaRo.ComponentGraphics._c1a4_ clone6 = _f1508_(comp_layers, symRightElPneuAct_selected_comp, cur_x);
+                        ftconnector_right_elec_label = clone6._f35e4_(FTObject._c2e0_.ElectricLabel);
+                        ftconnector_right_pneumatic = clone6._f35e4_(FTObject._c2e0_.Pneumatic);
+                        ftconnector_right_hydraulic = clone6._f35e4_(FTObject._c2e0_.Hydraulic);
                         if (symEXTR_name_body1 != null)
                         {
                             clone6.reference_x += length * 3.0 / 4.0;
@@ -639,31 +636,31 @@ namespace GalriVia
                 {
                     PointD old_con_origin;
                     old_con_origin = new PointD();
-                    var old_conname_connlayer_map = new Dictionary<string, SydaRo.ComponentGraphics._c1ae_>();
+                    var old_conname_connlayer_map = new Dictionary<string, SydaRo.ComponentGraphics._c1a4_>();
                     var old_connid_connpos_map = new Dictionary<long, PointD>();
-                    foreach (SydaRo.ComponentGraphics._c1ae_ layer in GraphProps.Layers)
+                    foreach (SydaRo.ComponentGraphics._c1a4_ layer in GraphProps.Layers)
                     {
                         // Old layers with connectors are indexed by name. A duplicate layer name
                         // makes Add throw and abort the rebuild.
-                        if (layer._f3743_ != null && layer._f3743_.Length != 0)
+                        if (layer._f35b5_ != null && layer._f35b5_.Length != 0)
                         {
                             old_conname_connlayer_map.Add(layer.name, layer);
                             if (layer.name.StartsWith("CON"))
                             {
                                 // The origin of the first connector of the last old "CON" layer is
                                 // used to measure how far the connection point moves.
-                                old_con_origin = layer._f3743_[0].Origin;
+                                old_con_origin = layer._f35b5_[0].Origin;
                             }
-                            foreach (FTConnector connector in layer._f3743_)
+                            foreach (FTConnector connector in layer._f35b5_)
                             {
                                 old_connid_connpos_map.Add(connector.ID, connector.Origin);
                             }
                         }
                     }
-                    SydaRo.ComponentGraphics._c1ae_ value;
+                    SydaRo.ComponentGraphics._c1a4_ value;
                     int layer_index = 0;
-                    GraphProps.Layers = new SydaRo.ComponentGraphics._c1ae_[comp_layers.Count];
-                    foreach (SydaRo.ComponentGraphics._c1ae_ newlayer in comp_layers)
+                    GraphProps.Layers = new SydaRo.ComponentGraphics._c1a4_[comp_layers.Count];
+                    foreach (SydaRo.ComponentGraphics._c1a4_ newlayer in comp_layers)
                     {
                         GraphProps.Layers[layer_index] = newlayer;
                         ++layer_index;
@@ -672,7 +669,7 @@ namespace GalriVia
                         if (old_conname_connlayer_map.ContainsKey(newlayer.name))
                         {
                             value = old_conname_connlayer_map[newlayer.name];
-                            newlayer._f3745_ = value._f3745_;
+                            newlayer._f35b7_ = value._f35b7_;
                             newlayer.reference_y_before_move = value.reference_y_before_move;
                             try
                             {
@@ -681,11 +678,11 @@ namespace GalriVia
                                 // point moves with the new drawing. Errors here are ignored.
                                 if (newlayer.name == "EXTSUPL" || newlayer.name == "EXTSUPR")
                                 {
-                                    if (newlayer._f3743_ != null && newlayer._f3743_.Length == 1 && value._f3743_ != null && value._f3743_.Length == 1)
+                                    if (newlayer._f35b5_ != null && newlayer._f35b5_.Length == 1 && value._f35b5_ != null && value._f35b5_.Length == 1)
                                     {
-                                        if (old_connector_positions.ContainsKey(value._f3743_[0]))
+                                        if (old_connector_positions.ContainsKey(value._f35b5_[0]))
                                         {
-                                            old_connector_positions[value._f3743_[0]] = newlayer._f3743_[0].GraphProps._f3a0d_;
+                                            old_connector_positions[value._f35b5_[0]] = newlayer._f35b5_[0].GraphProps._f386d_;
                                         }
                                     }
                                 }
@@ -693,14 +690,14 @@ namespace GalriVia
                             catch
                             {
                             }
-                            newlayer._f3743_ = value._f3743_;
+                            newlayer._f35b5_ = value._f35b5_;
                             // The matched layer is removed from the map, so the map ends up
                             // holding only layers with no counterpart in the new drawing.
                             old_conname_connlayer_map.Remove(newlayer.name);
                         }
-                        else if (newlayer._f3743_ != null)
+                        else if (newlayer._f35b5_ != null)
                         {
-                            FTConnector[] new_connectors = newlayer._f3743_;
+                            FTConnector[] new_connectors = newlayer._f35b5_;
                             for (int index = 0; index < new_connectors.Length; index++)
                             {
                                 new_connectors[index].component = this;
@@ -712,22 +709,22 @@ namespace GalriVia
                     // attached objects are removed from the circuit.
                     if (remove_lost_connector_obects && old_conname_connlayer_map.Count > 0)
                     {
-                        foreach (SydaRo.ComponentGraphics._c1ae_ layer2 in old_conname_connlayer_map.Values)
+                        foreach (SydaRo.ComponentGraphics._c1a4_ layer2 in old_conname_connlayer_map.Values)
                         {
-                            foreach (FTConnector connector2 in layer2._f3743_)
+                            foreach (FTConnector connector2 in layer2._f35b5_)
                             {
-                                if (connector2._f2878_ == FTObject._c2f0_.Pneumatic || connector2._f2878_ == FTObject._c2f0_.Hydraulic)
+                                if (connector2._f274a_ == FTObject._c2e0_.Pneumatic || connector2._f274a_ == FTObject._c2e0_.Hydraulic)
                                 {
                                     // The side is taken from the old layer name: a name ending in
                                     // "R" means right. The mechanical label checks "MECHR"
                                     // instead.
                                     FTConnector lNeuer = layer2.name.ToUpper().EndsWith("R") ? ftconnector_right_pneumatic : ftconnector_left_pneumatic;
                                     FTConnector lHyd = layer2.name.ToUpper().EndsWith("R") ? ftconnector_right_hydraulic : ftconnector_left_hydraulic;
-                                    FTConnector connector3 = connector2._f2878_ == FTObject._c2f0_.Pneumatic ? lNeuer : lHyd;
+                                    FTConnector connector3 = connector2._f274a_ == FTObject._c2e0_.Pneumatic ? lNeuer : lHyd;
                                     // Transfer happens only when both connectors have the same
                                     // value of this property; otherwise the old connection is
                                     // dropped.
-                                    if (connector3 != null && connector3._f2dbc_ == connector2._f2dbc_)
+                                    if (connector3 != null && connector3._f2c81_ == connector2._f2c81_)
                                     {
                                         connector3.designation = connector2.designation;
                                         if (connector2.connection != null)
@@ -742,58 +739,58 @@ namespace GalriVia
                                                 connector2.line = null;
                                                 // The line or connection is moved by the offset
                                                 // between the new and old connector positions.
-                                                connector3._f3a59_(connector3, connector3.GraphProps._f3a0d_.X - connector2.GraphProps._f3a0d_.X, connector3.GraphProps._f3a0d_.Y - connector2.GraphProps._f3a0d_.Y);
+                                                connector3._f38b7_(connector3, connector3.GraphProps._f386d_.X - connector2.GraphProps._f386d_.X, connector3.GraphProps._f386d_.Y - connector2.GraphProps._f386d_.Y);
                                             }
                                             else
                                             {
-                                                connector3.connection._f3a59_(connector3, connector3.GraphProps._f3a0d_.X - connector2.GraphProps._f3a0d_.X, connector3.GraphProps._f3a0d_.Y - connector2.GraphProps._f3a0d_.Y);
+                                                connector3.connection._f38b7_(connector3, connector3.GraphProps._f386d_.X - connector2.GraphProps._f386d_.X, connector3.GraphProps._f386d_.Y - connector2.GraphProps._f386d_.Y);
                                             }
                                         }
-                                        if (connector2._f3a1d_ != null)
+                                        if (connector2.attached_component != null)
                                         {
-                                            connector3._f3a1d_ = connector2._f3a1d_;
-                                            connector3._f3a1d_._f394a_ = connector3;
-                                            connector2._f3a1d_ = null;
+                                            connector3.attached_component = connector2.attached_component;
+                                            connector3.attached_component._Attached = connector3;
+                                            connector2.attached_component = null;
                                         }
                                     }
                                     else
                                     {
                                         if (connector2.connection != null)
                                         {
-                                            connector2._f3a47_();
+                                            connector2.ClearConnections();
                                         }
-                                        if (connector2._f3a1d_ != null)
+                                        if (connector2.attached_component != null)
                                         {
-                                            if (connector2._f3a1d_.GroupParent != null && connector2._f3a1d_.GroupParent._f38fd_.Contains(connector2._f3a1d_))
+                                            if (connector2.attached_component.GroupParent != null && connector2.attached_component.GroupParent._f3796_.Contains(connector2.attached_component))
                                             {
-                                                connector2._f3a1d_.GroupParent._f38fd_.Remove(connector2._f3a1d_);
+                                                connector2.attached_component.GroupParent._f3796_.Remove(connector2.attached_component);
                                             }
-                                            FTCircuit._f2eec_(circ_comps, connector2._f3a1d_);
+                                            FTCircuit._f2eec_(circ_comps, connector2.attached_component);
                                         }
                                         SydaRo connected_con;
-                                        if ((connected_con = connector2._f3a33_(circ_comps)) != null)
+                                        if ((connected_con = connector2._f3891_(circ_comps)) != null)
                                         {
-                                            if (connector2.component.GroupParent != null && connector2.component.GroupParent._f38fd_.Contains(connected_con))
+                                            if (connector2.component.GroupParent != null && connector2.component.GroupParent._f3796_.Contains(connected_con))
                                             {
-                                                connector2.component.GroupParent._f38fd_.Remove(connected_con);
+                                                connector2.component.GroupParent._f3796_.Remove(connected_con);
                                             }
                                             FTCircuit._f2eec_(circ_comps, connected_con);
                                         }
                                     }
                                 }
-                                else if (connector2._f2878_ == FTObject._c2f0_.MechanicalLabel || connector2._f2878_ == FTObject._c2f0_.ElectricLabel)
+                                else if (connector2._f274a_ == FTObject._c2e0_.MechanicalLabel || connector2._f274a_ == FTObject._c2e0_.ElectricLabel)
                                 {
                                     FTConnector lMech = layer2.name.ToUpper().Contains("MECHR") ? ftconnector_right_mech_act_label : ftconnector_left_mech_act_label;
                                     FTConnector lElec = layer2.name.ToUpper().EndsWith("R") ? ftconnector_right_elec_label : ftconnector_left_elec_label;
-                                    FTConnector connector4 = connector2._f2878_ == FTObject._c2f0_.MechanicalLabel ? lMech : lElec;
+                                    FTConnector connector4 = connector2._f274a_ == FTObject._c2e0_.MechanicalLabel ? lMech : lElec;
                                     if (connector4 != null)
                                     {
                                         connector4.designation = connector2.designation;
-                                        if (connector2._f3a1d_ != null)
+                                        if (connector2.attached_component != null)
                                         {
-                                            connector4._f3a1d_ = connector2._f3a1d_;
-                                            connector4._f3a1d_._f394a_ = connector4;
-                                            connector2._f3a1d_ = null;
+                                            connector4.attached_component = connector2.attached_component;
+                                            connector4.attached_component._Attached = connector4;
+                                            connector2.attached_component = null;
                                         }
                                     }
                                 }
@@ -801,29 +798,25 @@ namespace GalriVia
                         }
                     }
                     // A group left with fewer than two members is dissolved.
-                    if (GroupParent != null && GroupParent._f38fd_.Count < 2)
+                    if (GroupParent != null && GroupParent._f3796_.Count < 2)
                     {
                         FTCircuit._f2eec_(circ_comps, GroupParent);
                         GroupParent = null;
-                        GraphProps._f358c_ = null;
+                        GraphProps._f341f_ = null;
                     }
                     PointD origin2 = GraphProps.origin;
-                    _s22_ extent = GraphProps.extent;
-                    PointD saved_point = GraphProps._f358d_;
-                    _s22_ saved_size = GraphProps._f358e_;
-                    // Scale is reapplied to the layers while the origin, extent and saved geometry
+                    _s20_ extent = GraphProps.extent;
+                    // Scale is reapplied to the layers while the origin and extent
                     // are kept as they were.
-                    GraphProps._f35d2_(scale, true, false);
+                    GraphProps._f3462_(scale, true, false);
                     GraphProps.origin = origin2;
                     GraphProps.extent = extent;
-                    GraphProps._f358d_ = saved_point;
-                    GraphProps._f358e_ = saved_size;
                     foreach (FTConnector connector6 in GetAllConnectors())
                     {
                         if (old_connector_positions.ContainsKey(connector6))
                         {
                             // Connector positions are restored so attached lines do not jump.
-                            connector6.GraphProps._f3a0d_ = old_connector_positions[connector6];
+                            connector6.GraphProps._f386d_ = old_connector_positions[connector6];
                         }
                     }
                     // Bounds are started at 0, so the box always includes the origin.
@@ -832,7 +825,7 @@ namespace GalriVia
                     double val2 = 0.0;
                     double val3 = 0.0;
                     double val4 = 0.0;
-                    foreach (SydaRo.ComponentGraphics._c1ae_ layer3 in GraphProps.Layers)
+                    foreach (SydaRo.ComponentGraphics._c1a4_ layer3 in GraphProps.Layers)
                     {
                         RectangleD layer_extent = layer3.GetRealExtent();
                         if (layer_extent.X < min_x)
@@ -854,15 +847,15 @@ namespace GalriVia
                     }
                     double center_x = (min_x + val) / 2.0;
                     double center_y = (val2 + val3) / 2.0;
-                    foreach (SydaRo.ComponentGraphics._c1ae_ layer4 in GraphProps.Layers)
+                    foreach (SydaRo.ComponentGraphics._c1a4_ layer4 in GraphProps.Layers)
                     {
                         // Layers are recentred on the bounding box, and the shift of the
                         // connection connector relative to its old origin is recorded.
                         layer4.reference_x -= center_x;
                         layer4.reference_y -= center_y;
-                        if (layer4.name.StartsWith("CON") && layer4._f3743_ != null && layer4._f3743_.Length != 0)
+                        if (layer4.name.StartsWith("CON") && layer4._f35b5_ != null && layer4._f35b5_.Length != 0)
                         {
-                            PointD con_origin = layer4._f3743_[0].Origin;
+                            PointD con_origin = layer4._f35b5_[0].Origin;
                             val4 = con_origin.X - old_con_origin.X;
                         }
                     }
@@ -876,19 +869,19 @@ namespace GalriVia
                     }
                     else
                     {
-                        double shift_x = FTObject._f3522_(1, old_rotation, val4 * old_scale_x, 0.0);
-                        double shift_y = FTObject._f3522_(0, old_rotation, val4 * old_scale_x, 0.0);
+                        double shift_x = FTObject._f33ba_(1, old_rotation, val4 * old_scale_x, 0.0);
+                        double shift_y = FTObject._f33ba_(0, old_rotation, val4 * old_scale_x, 0.0);
                         GraphProps.origin = new PointD(GraphProps.origin.X - shift_x + GraphProps.extent.Width / 2.0 - new_extent.Width / 2.0, GraphProps.origin.Y - shift_y + GraphProps.extent.Height / 2.0 - new_extent.Height / 2.0);
                     }
-                    GraphProps.extent = new _s22_(new_extent.Width, new_extent.Height);
+                    GraphProps.extent = new _s20_(new_extent.Width, new_extent.Height);
                     // Labels move by the same amount as their connector, so they stay attached.
                     if (remove_lost_connector_obects)
                     {
                         foreach (FTConnector connector7 in GetAllConnectors())
                         {
-                            if (connector7._f3a1d_ != null && old_connid_connpos_map.ContainsKey(connector7.ID))
+                            if (connector7.attached_component != null && old_connid_connpos_map.ContainsKey(connector7.ID))
                             {
-                                ref PointD label_origin = ref connector7._f3a1d_.GraphProps.origin;
+                                ref PointD label_origin = ref connector7.attached_component.GraphProps.origin;
                                 PointD old_position = old_connid_connpos_map[connector7.ID];
                                 label_origin.Offset(connector7.Origin.X - old_position.X, connector7.Origin.Y - old_position.Y);
                             }
@@ -903,7 +896,7 @@ namespace GalriVia
                             connector8._f3a20_ = false;
                             if (connector8.GraphProps.visible)
                             {
-                                connector8._f3a18_(circ_comps._feb8_, false);
+                                connector8._f3a18_(circ_comps._fdee_, false);
                             }
                         }
                     }
@@ -915,8 +908,8 @@ namespace GalriVia
             // Runs after the catch, so the saved rotation and scale come back even when the
             // rebuild throws part-way.
             GraphProps.rotation = old_rotation;
-            GraphProps._f247_ = old_scale_x;
-            GraphProps._f248_ = old_scale_y;
+            GraphProps._f248_ = old_scale_x;
+            GraphProps._f249_ = old_scale_y;
         }
 
     }
