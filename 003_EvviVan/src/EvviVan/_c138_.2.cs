@@ -31,12 +31,12 @@ namespace EvviVan
                     _f298e_(_f2a1a_);
                 }
 
-				if (!SharedResources._f3304_(SharedResources._f32fe_.BasicUnitLength))
+				if (!SharedResources.HasFeature(SharedResources.LicenseFeature.BasicUnitLength))
 				{
 					_f298e_(_f2a1e_);
 				}
 
-				if (!SharedResources._f3304_(SharedResources._f32fe_.Encryption))
+				if (!SharedResources.HasFeature(SharedResources.LicenseFeature.Encryption))
 				{
 					// _f2a15_ can reach _f298e_ a second time here, after the check above.
 					_f298e_(_f2a15_);
@@ -354,17 +354,17 @@ namespace EvviVan
 				{
 					// Inherit is switched to the checkbox state only to compute the effective
 					// format, then put back. Nothing is committed until the dialog is confirmed.
-					bool old_inherit = this.circ._f2d6b_.inherit;
-					this.circ._f2d6b_.inherit = this._f2a26_.Checked;
+					bool old_inherit = this.circ._f2c31_.inherit;
+					this.circ._f2c31_.inherit = this._f2a26_.Checked;
 					df = this.circ._f2e95_(this.prj);
-					this.circ._f2d6b_.inherit = old_inherit;
+					this.circ._f2c31_.inherit = old_inherit;
 				}
 				else if (this.node != null)
 				{
-					bool old_inherit = this.node._f2d6b_.inherit;
-					this.node._f2d6b_.inherit = this._f2a26_.Checked;
+					bool old_inherit = this.node._f2c31_.inherit;
+					this.node._f2c31_.inherit = this._f2a26_.Checked;
 					df = this.node._f42b1_;
-					this.node._f2d6b_.inherit = old_inherit;
+					this.node._f2c31_.inherit = old_inherit;
 				}
 
 				DesignationFormatControl._f98b_(df, false);
@@ -436,7 +436,7 @@ namespace EvviVan
 					{
 						if (result._f1841_ == ValdeVan.EvviVan.Config.Controls.Templates.TemplateManagementDialog._f5bd3_.Edit)
 						{
-							if(SharedResources._f3304_(SharedResources._f32fe_.DrawingFrameEditor))
+							if(SharedResources.HasFeature(SharedResources.LicenseFeature.DrawingFrameEditor))
 							{
 								// Edit selected drawing frame using drawing frame editor, then return to template management
 								DrawingFrameEditor dfe = _c11d_._f27ca_(_f23f_._f1a7c_, result.FileName, false);
@@ -850,11 +850,11 @@ namespace EvviVan
 				{
 					if (this.circ != null)
 					{
-						this.circ._f2d76_ = ori_auto_attrib_display;
+						this.circ._f2c3c_ = ori_auto_attrib_display;
 					}
 					else if (this.node != null)
 					{
-						this.node._f2d76_ = ori_auto_attrib_display;
+						this.node._f2c3c_ = ori_auto_attrib_display;
 					}
 				}
 
@@ -975,7 +975,7 @@ namespace EvviVan
 				// copy to edit; both paths are lowercased, so the prefix test ignores case.
 				bool edit_copy = this.node != null && file_exists && file_name.ToLower().StartsWith(local_path.ToLower());
 
-				if (SharedResources._f3304_(SharedResources._f32fe_.DrawingFrameEditor))
+				if (SharedResources.HasFeature(SharedResources.LicenseFeature.DrawingFrameEditor))
 				{
 					if (file_exists && embedded_edit_now)
 					{
@@ -1052,7 +1052,7 @@ namespace EvviVan
 				if (System.IO.File.Exists(file_name) &&
 					(edit_embedded_now || System.Windows.Forms.MessageBox.Show(SharedResources.TransProg("~QuestionConfirmEditDrawingFrame"), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes))
 				{
-					if (SharedResources._f3304_(SharedResources._f32fe_.DrawingFrameEditor) && DrawingFrameEditor.IsEditable(file_name))
+					if (SharedResources.HasFeature(SharedResources.LicenseFeature.DrawingFrameEditor) && DrawingFrameEditor.IsEditable(file_name))
 					{
 						DrawingFrameEditor dfe = _c11d_._f27ca_(_f23f_._f1a7c_, null, false);
 						// The second argument is the inverse of edit_copy, so a frame under the

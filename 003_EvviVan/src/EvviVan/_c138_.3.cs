@@ -304,9 +304,9 @@ namespace EvviVan
                     // Overwritten on every call, so a value the user has just edited becomes the
                     // new source text.
                     cell.Tag = cell.Value;
-                    if (_f2a0e_.Tag != null && _f2a0e_.Tag is GalriVia.SharedResources._c19b_)
+                    if (_f2a0e_.Tag != null && _f2a0e_.Tag is GalriVia.SharedResources.translation_struct)
                     {
-                        GalriVia.SharedResources._c19b_ translation = (GalriVia.SharedResources._c19b_)_f2a0e_.Tag;
+                        GalriVia.SharedResources.translation_struct translation = (GalriVia.SharedResources.translation_struct)_f2a0e_.Tag;
                         if (translation != null)
                         {
                             //
@@ -315,10 +315,10 @@ namespace EvviVan
                             string key = (string)cell.Value;
                             // Only an exact key match is replaced. A value with no entry stays as
                             // entered and gets the grid's default back colour.
-                            if (translation._f24a5_.ContainsKey(key))
+                            if (translation.dic.ContainsKey(key))
                             {
                                 trans_val = true;
-                                cell.Value = translation._f24a5_[key];
+                                cell.Value = translation.dic[key];
                             }
                         }
                     }
@@ -570,12 +570,12 @@ namespace EvviVan
             //
             try
             {
-                GalriVia.SharedResources._c19b_ translation_table = null;
+                GalriVia.SharedResources.translation_struct translation_table = null;
                 GalriVia.SharedResources._c19c_ overwrite_table = null;
 
-                if (_f2a0e_.Tag is GalriVia.SharedResources._c19b_)
+                if (_f2a0e_.Tag is GalriVia.SharedResources.translation_struct)
                 {
-                    translation_table = (GalriVia.SharedResources._c19b_)_f2a0e_.Tag;
+                    translation_table = (GalriVia.SharedResources.translation_struct)_f2a0e_.Tag;
                 }
                 else if (_f2a0e_.Tag is GalriVia.SharedResources._c19c_)
                 {
@@ -584,11 +584,11 @@ namespace EvviVan
 
                 if (circ != null)
                 {
-                    translation_table = GalriVia.SharedResources._f33c3_(circ, prj);
+                    translation_table = GalriVia.SharedResources.GetTranslation(circ, prj);
                 }
                 else
                 {
-                    translation_table = GalriVia.SharedResources._f33c3_(node, prj);
+                    translation_table = GalriVia.SharedResources.GetTranslation(node, prj);
                 }
                 _f2a0e_.Tag = translation_table;
 
@@ -709,7 +709,7 @@ namespace EvviVan
                     db_item = prj.file_name;
                 }
 
-                GalriVia.SharedResources._c19b_ translation_table = GalriVia.SharedResources._f33c3_(lang_sdb, designation_sdb, db_item);
+                GalriVia.SharedResources.translation_struct translation_table = GalriVia.SharedResources.GetTranslation(lang_sdb, designation_sdb, db_item);
                 if (translation_table != null)
                 {
                     _f2a0e_.Tag = translation_table;
@@ -1008,15 +1008,15 @@ namespace EvviVan
         {
             try
             {
-                GalriVia.SharedResources._c19b_ translation_table = null;
+                GalriVia.SharedResources.translation_struct translation_table = null;
 
                 if (circ != null)
                 {
-                    translation_table = GalriVia.SharedResources._f33c3_(circ, prj);
+                    translation_table = GalriVia.SharedResources.GetTranslation(circ, prj);
                 }
                 else
                 {
-                    translation_table = GalriVia.SharedResources._f33c3_(node, prj);
+                    translation_table = GalriVia.SharedResources.GetTranslation(node, prj);
                 }
 
                 string new_value = _f413_.Text;
@@ -1028,9 +1028,9 @@ namespace EvviVan
                     }
                     else
                     {
-                        if (translation_table._f24a5_.ContainsKey(_f413_.Text))
+                        if (translation_table.dic.ContainsKey(_f413_.Text))
                         {
-                            new_value = translation_table._f24a5_[_f413_.Text];
+                            new_value = translation_table.dic[_f413_.Text];
                         }
                     }
                 }
@@ -1273,7 +1273,7 @@ namespace EvviVan
         {
             try
             {
-                _f1215_(c.UserAttributes, AllUserAttribs);
+                _f1215_(c._f3831_, AllUserAttribs);
 
                 if (c.DKI != null)
                 {
@@ -1284,7 +1284,7 @@ namespace EvviVan
                 {
                     if (conr.line != null)
                     {
-                        _f1215_(conr.line.UserAttributes, AllUserAttribs);
+                        _f1215_(conr.line._f3831_, AllUserAttribs);
 
                         if (conr.line.DKI != null)
                         {

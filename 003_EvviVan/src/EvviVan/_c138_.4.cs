@@ -11,14 +11,14 @@ namespace EvviVan {
 				SydaRo.TerminatorGroupCache.Clear();
 				HashSet<string> all = new HashSet<string>();
 				HashSet<string> atd = new HashSet<string>();
-				Dictionary<string, FTCircuit._c160_> circAADMap = new Dictionary<string, FTCircuit._c160_>();
-				Dictionary<string, FTCircuit._c160_> compAADMap = new Dictionary<string, FTCircuit._c160_>();
+				Dictionary<string, FTCircuit._c15a_> circAADMap = new Dictionary<string, FTCircuit._c15a_>();
+				Dictionary<string, FTCircuit._c15a_> compAADMap = new Dictionary<string, FTCircuit._c15a_>();
 				// Seed both sets with the default entries, split by _f2d71_.
-				foreach (var fitem in FTCircuit._c160_._f2d75_()) {
+				foreach (var fitem in FTCircuit._c15a_._f2c38_()) {
 					if (fitem._f2d71_) {
-						all.Add(fitem._f2e_);
+						all.Add(fitem._f2f_);
 					} else {
-						atd.Add(fitem._f2e_);
+						atd.Add(fitem._f2f_);
 					}
 				}
 				if (circ != null) {
@@ -27,22 +27,22 @@ namespace EvviVan {
 						// state, then restore it. The list is stored back only if the flag was
 						// already set, so previewing never changes a drawing whose auto display is
 						// off.
-						bool __oldAutoAttrDispEnabled = circ._f2d77_;
-						circ._f2d77_ = autoDisplayEnabled;
+						bool __oldAutoAttrDispEnabled = circ._f2c3d_;
+						circ._f2c3d_ = autoDisplayEnabled;
 						var __newAutoAttrDispList = circ.FindCircuitAutoAttributeDisplay(prj);
-						circ._f2d77_ = __oldAutoAttrDispEnabled;
+						circ._f2c3d_ = __oldAutoAttrDispEnabled;
 						if (__oldAutoAttrDispEnabled) {
-							circ._f2d76_ = new List<FTCircuit._c160_>(__newAutoAttrDispList);
+							circ._f2c3c_ = new List<FTCircuit._c15a_>(__newAutoAttrDispList);
 						}
 						if (__newAutoAttrDispList != null && __newAutoAttrDispList.Count > 0) {
 							foreach (var aadItem in __newAutoAttrDispList) {
 								if (aadItem != null) {
 									if (aadItem._f2d71_) {
-										all.Add(aadItem._f2e_);
-										circAADMap[aadItem._f2e_] = aadItem.Clone();
+										all.Add(aadItem._f2f_);
+										circAADMap[aadItem._f2f_] = aadItem.Clone();
 									} else {
-										atd.Add(aadItem._f2e_);
-										compAADMap[aadItem._f2e_] = aadItem.Clone();
+										atd.Add(aadItem._f2f_);
+										compAADMap[aadItem._f2f_] = aadItem.Clone();
 									}
 								}
 							}
@@ -57,21 +57,21 @@ namespace EvviVan {
 					}
 				} else if (node != null) {
 					{
-						bool __oldAutoAttrDispEnabled = node._f2d77_;
-						node._f2d77_ = autoDisplayEnabled;
+						bool __oldAutoAttrDispEnabled = node._f2c3d_;
+						node._f2c3d_ = autoDisplayEnabled;
 						var __newAutoAttrDispList = node.FindNodeAutoAttributeDisplay();
-						node._f2d77_ = __oldAutoAttrDispEnabled;
+						node._f2c3d_ = __oldAutoAttrDispEnabled;
 						if (__oldAutoAttrDispEnabled) {
-							node._f2d76_ = new List<FTCircuit._c160_>(__newAutoAttrDispList);
+							node._f2c3c_ = new List<FTCircuit._c15a_>(__newAutoAttrDispList);
 						}
 						if (__newAutoAttrDispList != null && __newAutoAttrDispList.Count > 0) {
 							foreach (var aadItem in __newAutoAttrDispList) {
 								if (aadItem._f2d71_) {
-									all.Add(aadItem._f2e_);
-									circAADMap[aadItem._f2e_] = aadItem.Clone();
+									all.Add(aadItem._f2f_);
+									circAADMap[aadItem._f2f_] = aadItem.Clone();
 								} else {
-									atd.Add(aadItem._f2e_);
-									compAADMap[aadItem._f2e_] = aadItem.Clone();
+									atd.Add(aadItem._f2f_);
+									compAADMap[aadItem._f2f_] = aadItem.Clone();
 								}
 							}
 						}
@@ -92,10 +92,10 @@ namespace EvviVan {
 				}
 				// Entries with the flag cleared come first, then those with it set. A stored entry
 				// replaces the fresh default only when its flag matches the set its key came from.
-				List<FTCircuit._c160_> ret = new List<FTCircuit._c160_>();
+				List<FTCircuit._c15a_> ret = new List<FTCircuit._c15a_>();
 				foreach (string key in atd) {
-					FTCircuit._c160_ item = new FTCircuit._c160_(key, false);
-					FTCircuit._c160_ value;
+					FTCircuit._c15a_ item = new FTCircuit._c15a_(key, false);
+					FTCircuit._c15a_ value;
 					if (compAADMap.TryGetValue(key, out value)) {
 						if (!value._f2d71_) {
 							item = value;
@@ -104,8 +104,8 @@ namespace EvviVan {
 					ret.Add(item);
 				}
 				foreach (string key in all) {
-					FTCircuit._c160_ item = new FTCircuit._c160_(key, true);
-					FTCircuit._c160_ value;
+					FTCircuit._c15a_ item = new FTCircuit._c15a_(key, true);
+					FTCircuit._c15a_ value;
 					if (circAADMap.TryGetValue(key, out value)) {
 						if (value._f2d71_) {
 							item = value;
@@ -131,7 +131,7 @@ namespace EvviVan {
 				if (circ == null) {
 					int circuitCount = 0;
 					foreach (FTCircuit c in node) {
-						if (!c._f2d4e_ && !c._f2d4c_ && c._f2d77_) {
+						if (!c._f2d4e_ && !c._f2d4c_ && c._f2c3d_) {
 							circuitCount++;
 						}
 					}
@@ -150,7 +150,7 @@ namespace EvviVan {
 				if (circ != null) {
 					circ._f2ee1_(false);
 					circ._f2f4f_();
-					circ._f2f75_(new FTCircuit._c15e_<SydaRo>(circ.Components), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
+					circ._f2f75_(new FTCircuit._c158_<SydaRo>(circ.Components), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
 					circ._f2fa5_("~ActionEditComponentProperties", true, false, -1, false, false);
 					circ.SetChangedFlag();
 					circ._f2ee3_();
@@ -175,7 +175,7 @@ namespace EvviVan {
 						if (c != old) {
 							c._f2f4f_();
 						}
-						c._f2f75_(new FTCircuit._c15e_<SydaRo>(c.Components), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
+						c._f2f75_(new FTCircuit._c158_<SydaRo>(c.Components), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
 						// With no current circuit, the first circuit in the loop opens the undo
 						// action and becomes the anchor for the rest.
 						if (old == null) {
@@ -200,9 +200,9 @@ namespace EvviVan {
 					return;
 				}
 				if (circ != null) {
-					circ._f2d76_ = new List<FTCircuit._c160_>(FTCircuit._c160_._f2d75_());
+					circ._f2c3c_ = new List<FTCircuit._c15a_>(FTCircuit._c15a_._f2c38_());
 				} else {
-					node._f2d76_ = new List<FTCircuit._c160_>(FTCircuit._c160_._f2d75_());
+					node._f2c3c_ = new List<FTCircuit._c15a_>(FTCircuit._c15a_._f2c38_());
 				}
 				_f19_(false);
 			} catch {
@@ -212,9 +212,9 @@ namespace EvviVan {
 			try {
 				_f2a59_.Checked = false;
 				if (circ != null) {
-					circ._f2d76_ = new List<FTCircuit._c160_>(GalriVia.Options._c1e5_.AutoAttribDisplay.Value);
+					circ._f2c3c_ = new List<FTCircuit._c15a_>(GalriVia.Options._c1e5_.AutoAttribDisplay.Value);
 				} else {
-					node._f2d76_ = new List<FTCircuit._c160_>(GalriVia.Options._c1e5_.AutoAttribDisplay.Value);
+					node._f2c3c_ = new List<FTCircuit._c15a_>(GalriVia.Options._c1e5_.AutoAttribDisplay.Value);
 				}
 				_f19_(false);
 			} catch {
@@ -287,8 +287,8 @@ namespace EvviVan {
 						t_circuit._f22b5_ = _f2984_;
 					}
 				}
-				if (t_node.TreeNodes != null) {
-					foreach (FTTreeNode t_tNode in t_node.TreeNodes) {
+				if (t_node._f40c4_ != null) {
+					foreach (FTTreeNode t_tNode in t_node._f40c4_) {
 						t_tNode._f22b3_ = _f25f3_;
 						t_tNode._f22b4_ = _f2983_;
 						t_tNode._f22b5_ = _f2984_;

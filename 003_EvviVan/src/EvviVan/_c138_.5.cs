@@ -2399,7 +2399,7 @@ namespace EvviVan
 			this._f2a5c_.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this._f2a5c_._f16_ = new GalriVia.FTCircuit._c160_[0];
+			this._f2a5c_._f16_ = new GalriVia.FTCircuit._c15a_[0];
 			this._f2a5c_.Location = new System.Drawing.Point(2, 34);
 			this._f2a5c_.Name = "_f2a5c_";
 			this._f2a5c_.Size = new System.Drawing.Size(606, 279);

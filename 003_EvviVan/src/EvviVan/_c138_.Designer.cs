@@ -122,7 +122,7 @@ namespace EvviVan
 		internal const string sep_str=": ";
 
 		// ori auto attributes display
-		List<GalriVia.FTCircuit._c160_> ori_auto_attrib_display;
+		List<GalriVia.FTCircuit._c15a_> ori_auto_attrib_display;
 
 		SelectOptimalTab tab=SelectOptimalTab.TabDrawingFrame;
 		List<TabPage> _f258_=new List<TabPage>();
@@ -184,7 +184,7 @@ namespace EvviVan
 				InitializeComponent();
 				if( circuit!=null ){
 					// could be either circuit or circuit page
-					ori_auto_attrib_display=circuit._f2d76_;
+					ori_auto_attrib_display=circuit._f2c3c_;
 					if( circuit._f2e76_==GalriVia.FTCircuit.CircuitType.MODEL_PAGE ){
 						Text="~MenuItemCircuitPage";
 					}else{
@@ -197,12 +197,12 @@ namespace EvviVan
 					_f1996_.ReadOnly=circuit._f14_;
 				}else if( _f6f_!=null ){
 					// node
-					ori_auto_attrib_display=_f6f_._f2d76_;
+					ori_auto_attrib_display=_f6f_._f2c3c_;
 					if( _f6f_.Parent==null ){
 						Text="~TitleProject";
 					}
 					// layers
-					_f1996_.Layers=_f6f_._f42ae_.Clone().Layers;
+					_f1996_.Layers=_f6f_.DrawingLayers.Clone().Layers;
 				}
 				_f1996_.CellEndEdit+=new EventHandler<DrawingLayerCtrl._c62_._c63_>( _f198b_ );
 				// project
@@ -302,7 +302,7 @@ namespace EvviVan
 				if( node==null ){
 					return null;
 				}
-				if( !node._f2d6b_.inherit ){
+				if( !node._f2c31_.inherit ){
 					return node; // we do that here, not in node.set_comp
 				}
 				if( node.Parent!=null ){
@@ -367,14 +367,14 @@ namespace EvviVan
 					return;
 				}
 				string part_name=( circ!=null )?circ._f2e99_( prj ):node._f42b5_();
-				GalriVia.SharedResources._c19b_ reverse=null;
-				if( _f2a0e_.Tag!=null && _f2a0e_.Tag is GalriVia.SharedResources._c19b_ ){
-					reverse=( GalriVia.SharedResources._c19b_ )_f2a0e_.Tag;
+				GalriVia.SharedResources.translation_struct reverse=null;
+				if( _f2a0e_.Tag!=null && _f2a0e_.Tag is GalriVia.SharedResources.translation_struct ){
+					reverse=( GalriVia.SharedResources.translation_struct )_f2a0e_.Tag;
 				}
 				// build existing dictionary to preserve attributes
 				Dictionary<string,string> dict=new Dictionary<string,string>();
-				if( circuit.UserAttributes!=null ){
-					foreach( GalriVia.SydaRo.ComponentAttribute attribute in circuit.UserAttributes ){
+				if( circuit._f3831_!=null ){
+					foreach( GalriVia.SydaRo.ComponentAttribute attribute in circuit._f3831_ ){
 						if( !string.IsNullOrEmpty( attribute.value ) ){
 							// use id=name to identify an attribute
 							if( !string.IsNullOrEmpty( attribute.id ) ){
@@ -413,9 +413,9 @@ namespace EvviVan
 									translated=true;
 								}
 								cell1.Tag=name; // keep to be sure
-								if(  reverse!=null && reverse._f24a5_.ContainsKey( display_name )  ){
+								if(  reverse!=null && reverse.dic.ContainsKey( display_name )  ){
 									// COMP_INCLUDE=COMP_INCLUDE
-									display_name=reverse._f24a5_[display_name];
+									display_name=reverse.dic[display_name];
 									cell1.Style.BackColor=Color.FromKnownColor( KnownColor.Info );
 								}
 								cell1.Value=display_name;
@@ -472,8 +472,8 @@ namespace EvviVan
 				}else{
 					names=new System.Collections.ArrayList();
 				}
-				if( tree_node.UserAttributes!=null && tree_node.UserAttributes.Count>0 ){
-					foreach( GalriVia.SydaRo.ComponentAttribute attribute in tree_node.UserAttributes ){
+				if( tree_node._f3831_!=null && tree_node._f3831_.Count>0 ){
+					foreach( GalriVia.SydaRo.ComponentAttribute attribute in tree_node._f3831_ ){
 						if( !names.Contains( attribute.name ) ){
 							names.Add( attribute.name );
 						}

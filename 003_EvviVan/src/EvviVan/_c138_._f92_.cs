@@ -94,7 +94,7 @@ namespace EvviVan
 						circ._f2ee1_(false);
 
 						// password check
-						if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.Encryption))
+						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.Encryption))
 						{
 							if (_f2a2c_.Checked) // file should be encrypted
 							{
@@ -239,14 +239,14 @@ namespace EvviVan
 						// kept so that IDs, value changes and deleted entries can be resolved
 						// against it.
 						List<SydaRo.ComponentAttribute> old_attrib = null;
-						if (circ.UserAttributes == null)
+						if (circ._f3831_ == null)
 						{
-							circ.UserAttributes = new List<SydaRo.ComponentAttribute>(_f2a0e_.Rows.Count);
+							circ._f3831_ = new List<SydaRo.ComponentAttribute>(_f2a0e_.Rows.Count);
 						}
 						else
 						{
-							old_attrib = new List<SydaRo.ComponentAttribute>(circ.UserAttributes);
-							circ.UserAttributes.Clear();
+							old_attrib = new List<SydaRo.ComponentAttribute>(circ._f3831_);
+							circ._f3831_.Clear();
 						}
 
 						var ht = new System.Collections.Hashtable();
@@ -294,7 +294,7 @@ namespace EvviVan
 										{
 											attrib_changed = true; // new attribute added
 										}
-										circ.UserAttributes.Add(a);
+										circ._f3831_.Add(a);
 									}
 								}
 								else
@@ -373,7 +373,7 @@ namespace EvviVan
 										a.inherited = true;
 										attrib_changed = true;
 									}
-									circ.UserAttributes.Add(a); // add those that couldnt be removed
+									circ._f3831_.Add(a); // add those that couldnt be removed
 								}
 							}
 						}
@@ -395,7 +395,7 @@ namespace EvviVan
 							}
 						}
 
-						if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.PageDivider))
+						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.PageDivider))
 						{
 							_f25b4_ = (int)_f25c6_.Value;
 							_f25b5_ = GalriVia.PageDivisionData.DividerCountMode.Number;
@@ -459,10 +459,10 @@ namespace EvviVan
 						// The node branch below repeats these settings. Changes here must be made
 						// there too.
 						circ._f2e83_ = _f2a54_.Checked ? GalriVia.FTCircuit._f2e82_._fc76_ : GalriVia.FTCircuit._f2e82_._fc75_;
-						circ._f2d77_ = _f2a59_.Checked;
+						circ._f2c3d_ = _f2a59_.Checked;
 						try
 						{
-							circ._f2d76_ = _f2a5c_.GetAutoAttribList();
+							circ._f2c3c_ = _f2a5c_.GetAutoAttribList();
 						}
 						catch { }
 					}
@@ -482,14 +482,14 @@ namespace EvviVan
 						hash = node._f2e77_;
 
 						List<SydaRo.ComponentAttribute> old_attrib = null;
-						if (node.UserAttributes == null)
+						if (node._f3831_ == null)
 						{
-							node.UserAttributes = new List<SydaRo.ComponentAttribute>(_f2a0e_.Rows.Count);
+							node._f3831_ = new List<SydaRo.ComponentAttribute>(_f2a0e_.Rows.Count);
 						}
 						else
 						{
-							old_attrib = new List<SydaRo.ComponentAttribute>(node.UserAttributes);
-							node.UserAttributes.Clear();
+							old_attrib = new List<SydaRo.ComponentAttribute>(node._f3831_);
+							node._f3831_.Clear();
 						}
 
 						var ht = new System.Collections.Hashtable();
@@ -529,7 +529,7 @@ namespace EvviVan
 										{
 											attrib_changed = true; // new attribute added
 										}
-										node.UserAttributes.Add(a);
+										node._f3831_.Add(a);
 									}
 								}
 								else
@@ -611,7 +611,7 @@ namespace EvviVan
 											a.inherited = true;
 											attrib_changed = true;
 										}
-										node.UserAttributes.Add(a); // add those that couldnt be removed
+										node._f3831_.Add(a); // add those that couldnt be removed
 									}
 								}
 							}
@@ -658,7 +658,7 @@ namespace EvviVan
 
 						// In this branch the password check runs after text, attributes and links
 						// have already been written. Returning here leaves those changes in place.
-						if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.Encryption))
+						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.Encryption))
 						{
 							if (_f2a2c_.Checked) // file should be encrypted
 							{
@@ -707,10 +707,10 @@ namespace EvviVan
 						_f24a6_(node.DrawingLayers);
 						node._f2e84_ = _f2a57_.Checked;
 						node._f2e83_ = _f2a54_.Checked ? GalriVia.FTCircuit._f2e82_._fc76_ : GalriVia.FTCircuit._f2e82_._fc75_;
-						node._f2d77_ = _f2a59_.Checked;
+						node._f2c3d_ = _f2a59_.Checked;
 						try
 						{
-							node._f2d76_ = _f2a5c_.GetAutoAttribList();
+							node._f2c3c_ = _f2a5c_.GetAutoAttribList();
 						}
 						catch { }
 					}
@@ -823,7 +823,7 @@ namespace EvviVan
 						circ._f2666_._f3442_ = _f1874_.Checked;
 						circ._f2666_._f3443_ = _f2a1d_.Checked;
 
-						if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.BasicUnitLength))
+						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.BasicUnitLength))
 						{
 							// This stays 1.0 for the 4mm option in millimetres and when no option
 							// is checked. Each inch value is the millimetre value times 1.016, for
@@ -841,24 +841,24 @@ namespace EvviVan
 								{ // 4mm
 									if (GalriVia.SharedResources._f33fd_)
 									{
-										circ._f2e87_ = FTUnitLength.Unit_in;
+										circ._f2d47_ = FTUnitLength.Unit_in;
 										new_basic_length = 1.016;
 									}
 									else
 									{
-										circ._f2e87_ = FTUnitLength.Unit_mm;
+										circ._f2d47_ = FTUnitLength.Unit_mm;
 									}
 								}
 								else if (_f2a23_.Checked)
 								{ // 16/3mm
 									if (GalriVia.SharedResources._f33fd_)
 									{
-										circ._f2e87_ = FTUnitLength.Unit_in;
+										circ._f2d47_ = FTUnitLength.Unit_in;
 										new_basic_length = 1.3546666666666667;
 									}
 									else
 									{
-										circ._f2e87_ = FTUnitLength.Unit_mm;
+										circ._f2d47_ = FTUnitLength.Unit_mm;
 										new_basic_length = 1.3333333333333333;
 									}
 								}
@@ -866,12 +866,12 @@ namespace EvviVan
 								{ // 5mm
 									if (GalriVia.SharedResources._f33fd_)
 									{
-										circ._f2e87_ = FTUnitLength.Unit_in;
+										circ._f2d47_ = FTUnitLength.Unit_in;
 										new_basic_length = 1.6933333333333331;
 									}
 									else
 									{
-										circ._f2e87_ = FTUnitLength.Unit_mm;
+										circ._f2d47_ = FTUnitLength.Unit_mm;
 										new_basic_length = 1.6666666666666665;
 									}
 								}
@@ -880,16 +880,16 @@ namespace EvviVan
 									try
 									{
 										if (_f2a1f_.SelectedIndex == 0)
-											circ._f2e87_ = FTUnitLength.Unit_mm;
+											circ._f2d47_ = FTUnitLength.Unit_mm;
 										else if (_f2a1f_.SelectedIndex == 1)
-											circ._f2e87_ = FTUnitLength.Unit_cm;
+											circ._f2d47_ = FTUnitLength.Unit_cm;
 										else if (_f2a1f_.SelectedIndex == 2)
-											circ._f2e87_ = FTUnitLength.Unit_in;
+											circ._f2d47_ = FTUnitLength.Unit_in;
 										// The typed length is converted to the chosen unit and
 										// divided by 1.5, so a converted value of 6 gives 4. The
 										// unit is already set when parsing fails, and then the
 										// current length is kept.
-										new_basic_length = FTConvert._f4018_(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), circ._f2e87_) / 1.5;
+										new_basic_length = FTConvert._f4018_(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), circ._f2d47_) / 1.5;
 									}
 									catch { new_basic_length = circ._feb8_; }
 								}
@@ -906,18 +906,18 @@ namespace EvviVan
 							}
 						}
 
-						if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.DetailedDesignation))
+						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation))
 						{
-							circ._f2d6b_.fluidic = DesignationFormatControl._f993_();
-							circ._f2d6b_.electric = DesignationFormatControl._f994_();
-							circ._f2d6b_._f3456_ = DesignationFormatControl._f995_();
-							circ._f2d6b_.inherit = _f2a26_.Checked;
+							circ._f2c31_.fluidic = DesignationFormatControl._f993_();
+							circ._f2c31_.electric = DesignationFormatControl._f994_();
+							circ._f2c31_._f3456_ = DesignationFormatControl._f995_();
+							circ._f2c31_.inherit = _f2a26_.Checked;
 
-							circ._f2d6b_._f404_ = DesignationFormatControl._f98e_;
-							circ._f2d6b_._f405_ = DesignationFormatControl._f98f_;
-							circ._f2d6b_._f1b16_ = DesignationFormatControl._f990_;
-							circ._f2d6b_._f1b17_ = DesignationFormatControl._f991_;
-							circ._f2d6b_._f2589_ = DesignationFormatControl.NumberBeforeComponent;
+							circ._f2c31_._f404_ = DesignationFormatControl._f98e_;
+							circ._f2c31_._f405_ = DesignationFormatControl._f98f_;
+							circ._f2c31_._f1b16_ = DesignationFormatControl._f990_;
+							circ._f2c31_._f1b17_ = DesignationFormatControl._f991_;
+							circ._f2c31_._f2589_ = DesignationFormatControl.NumberBeforeComponent;
 
 							// A checked box stores null instead of the text.
 							circ._f1274_ = _f2a29_.Checked ? null : _f9f3_.Text;
@@ -925,7 +925,7 @@ namespace EvviVan
 							circ._f1275_ = _f2a27_.Checked ? null : _f9f2_.Text;
 						}
 
-						if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.CrossReferences))
+						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.CrossReferences))
 						{
 							circ._f22b1_ = _f2a2f_._f992_();
 							circ._f253a_ = _f2a2f_._f4d52_();
@@ -936,25 +936,25 @@ namespace EvviVan
 					}
 					else if (node != null)
 					{
-						if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.DetailedDesignation))
+						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation))
 						{
-							node._f2d6b_.fluidic = DesignationFormatControl._f993_();
-							node._f2d6b_.electric = DesignationFormatControl._f994_();
-							node._f2d6b_._f3456_ = DesignationFormatControl._f995_();
-							node._f2d6b_.inherit = _f2a26_.Checked;
+							node._f2c31_.fluidic = DesignationFormatControl._f993_();
+							node._f2c31_.electric = DesignationFormatControl._f994_();
+							node._f2c31_._f3456_ = DesignationFormatControl._f995_();
+							node._f2c31_.inherit = _f2a26_.Checked;
 
-							node._f2d6b_._f404_ = DesignationFormatControl._f98e_;
-							node._f2d6b_._f405_ = DesignationFormatControl._f98f_;
-							node._f2d6b_._f1b16_ = DesignationFormatControl._f990_;
-							node._f2d6b_._f1b17_ = DesignationFormatControl._f991_;
-							node._f2d6b_._f2589_ = DesignationFormatControl.NumberBeforeComponent;
+							node._f2c31_._f404_ = DesignationFormatControl._f98e_;
+							node._f2c31_._f405_ = DesignationFormatControl._f98f_;
+							node._f2c31_._f1b16_ = DesignationFormatControl._f990_;
+							node._f2c31_._f1b17_ = DesignationFormatControl._f991_;
+							node._f2c31_._f2589_ = DesignationFormatControl.NumberBeforeComponent;
 
 							node._f1274_ = _f2a29_.Checked ? null : _f9f3_.Text;
 							node._f1276_ = _f2a28_.Checked ? null : _f9f1_.Text;
 							node._f1275_ = _f2a27_.Checked ? null : _f9f2_.Text;
 						}
 
-						if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.BasicUnitLength))
+						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.BasicUnitLength))
 						{
 							// This mirrors the circuit branch. The node always stores the length
 							// and then calls _f42b8_.
@@ -971,24 +971,24 @@ namespace EvviVan
 								{ // 4mm
 									if (GalriVia.SharedResources._f33fd_)
 									{
-										node._f2e87_ = FTUnitLength.Unit_in;
+										node._f2d47_ = FTUnitLength.Unit_in;
 										new_basic_length = 1.016;
 									}
 									else
 									{
-										node._f2e87_ = FTUnitLength.Unit_mm;
+										node._f2d47_ = FTUnitLength.Unit_mm;
 									}
 								}
 								else if (_f2a23_.Checked)
 								{ // 16/3mm
 									if (GalriVia.SharedResources._f33fd_)
 									{
-										node._f2e87_ = FTUnitLength.Unit_in;
+										node._f2d47_ = FTUnitLength.Unit_in;
 										new_basic_length = 1.3546666666666667;
 									}
 									else
 									{
-										node._f2e87_ = FTUnitLength.Unit_mm;
+										node._f2d47_ = FTUnitLength.Unit_mm;
 										new_basic_length = 1.3333333333333333;
 									}
 								}
@@ -996,12 +996,12 @@ namespace EvviVan
 								{ // 5mm
 									if (GalriVia.SharedResources._f33fd_)
 									{
-										node._f2e87_ = FTUnitLength.Unit_in;
+										node._f2d47_ = FTUnitLength.Unit_in;
 										new_basic_length = 1.6933333333333331;
 									}
 									else
 									{
-										node._f2e87_ = FTUnitLength.Unit_mm;
+										node._f2d47_ = FTUnitLength.Unit_mm;
 										new_basic_length = 1.6666666666666665;
 									}
 								}
@@ -1010,12 +1010,12 @@ namespace EvviVan
 									try
 									{
 										if (_f2a1f_.SelectedIndex == 0)
-											node._f2e87_ = FTUnitLength.Unit_mm;
+											node._f2d47_ = FTUnitLength.Unit_mm;
 										else if (_f2a1f_.SelectedIndex == 1)
-											node._f2e87_ = FTUnitLength.Unit_cm;
+											node._f2d47_ = FTUnitLength.Unit_cm;
 										else if (_f2a1f_.SelectedIndex == 2)
-											node._f2e87_ = FTUnitLength.Unit_in;
-										new_basic_length = FTConvert._f4018_(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), node._f2e87_) / 1.5;
+											node._f2d47_ = FTUnitLength.Unit_in;
+										new_basic_length = FTConvert._f4018_(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), node._f2d47_) / 1.5;
 									}
 									catch { new_basic_length = node._feb8_; }
 								}
@@ -1024,7 +1024,7 @@ namespace EvviVan
 							node._f42b8_();
 						}
 
-						if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.CrossReferences))
+						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.CrossReferences))
 						{
 							node._f22b1_ = _f2a2f_._f992_();
 							node._f253a_ = _f2a2f_._f4d52_();

@@ -23,20 +23,20 @@ namespace EvviVan
 				// nakopírujeme vlastní atributy (z circType)
 				List<SydaRo.ComponentAttribute> user_attributes =
 					circuit != null ? 
-					circuit.UserAttributes : 
-					treeNode.UserAttributes;
+					circuit._f3831_ : 
+					treeNode._f3831_;
 
 
 				if (user_attributes != null)
 				{
-					SharedResources._c19b_ change_info = null;
+					SharedResources.translation_struct change_info = null;
 					string prefix = circuit != null ?
 						circuit._f2e99_(prj) :
 						treeNode._f42b5_();
 
-					if (_f2a0e_.Tag != null && _f2a0e_.Tag is SharedResources._c19b_)
+					if (_f2a0e_.Tag != null && _f2a0e_.Tag is SharedResources.translation_struct)
 					{
-						change_info = (SharedResources._c19b_)_f2a0e_.Tag;
+						change_info = (SharedResources.translation_struct)_f2a0e_.Tag;
 					}
 
 					DataGridViewCellStyle localizedStyle = new DataGridViewCellStyle();
@@ -95,9 +95,9 @@ namespace EvviVan
 								nameCell.Tag = a.name;
 
 								// Lookup uses the translated text, not the raw name.
-								if (change_info != null && change_info._f24a5_.ContainsKey(key))
+								if (change_info != null && change_info.dic.ContainsKey(key))
 								{
-									key = change_info._f24a5_[key];
+									key = change_info.dic[key];
 									nameCell.Style.BackColor =
 										System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Info);
 								}
@@ -110,9 +110,9 @@ namespace EvviVan
 								string val = a.value.ToString();
 								valueCell.Tag = val;
 
-								if (change_info != null && change_info._f24a5_.ContainsKey(val))
+								if (change_info != null && change_info.dic.ContainsKey(val))
 								{
-									val = change_info._f24a5_[val];
+									val = change_info.dic[val];
 									valueCell.Style.BackColor =
 										System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Info);
 								}
