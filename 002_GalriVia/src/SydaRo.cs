@@ -1274,4 +1274,47 @@ namespace GalriVia
         }
     }
 
+    // Set-point card parameters (issue 8)
+    public partial class SydaRo
+    {
+        // the parameters of a set-point card (W1..W8, R1..R4, switchingTime, mode,
+        // numOfSetPoints), kept as the component's attributes "HSPoint.<name>"
+        public SetPointParameters HSPoint
+        {
+            get { return new SetPointParameters(this); }
+        }
+
+        public class SetPointParameters
+        {
+            private readonly SydaRo component;
+
+            public SetPointParameters(SydaRo component)
+            {
+                this.component = component;
+            }
+
+            // false (and 0) when the parameter is not set or not a number
+            public bool GetParam(string name, out double value)
+            {
+                return double.TryParse(component.GetAttributeValue("HSPoint." + name), System.Globalization.NumberStyles.Float,
+                    System.Globalization.CultureInfo.InvariantCulture, out value);
+            }
+
+            public bool GetParam(string name, out int value)
+            {
+                return int.TryParse(component.GetAttributeValue("HSPoint." + name), System.Globalization.NumberStyles.Integer,
+                    System.Globalization.CultureInfo.InvariantCulture, out value);
+            }
+
+            public void SetParam(string name, double value)
+            {
+                component.SetAttribute("HSPoint." + name, value.ToString("R", System.Globalization.CultureInfo.InvariantCulture), null);
+            }
+
+            public void SetParam(string name, int value)
+            {
+                component.SetAttribute("HSPoint." + name, value.ToString(System.Globalization.CultureInfo.InvariantCulture), null);
+            }
+        }
+    }
 }
