@@ -164,7 +164,7 @@ namespace MivoTia
       // radioButtonAnd
       // 
       this.radioButtonAnd.FlatAppearance.BorderColor = System.Drawing.Color.Black;
-      this.radioButtonAnd.Image = ((Image)(resources.GetObject("radioButtonAnd.Image")));
+      this.radioButtonAnd.Image = SignalLinkImages.Get("radioButtonAnd.Image");
       this.radioButtonAnd.Location = new Point(18, 45);
       this.radioButtonAnd.Name = "radioButtonAnd";
       this.radioButtonAnd.Size = new System.Drawing.Size(85, 32);
@@ -175,7 +175,7 @@ namespace MivoTia
       // radioButtonAnd2
       // 
       this.radioButtonAnd2.FlatAppearance.BorderColor = System.Drawing.Color.Black;
-      this.radioButtonAnd2.Image = ((Image)(resources.GetObject("radioButtonAnd2.Image")));
+      this.radioButtonAnd2.Image = SignalLinkImages.Get("radioButtonAnd2.Image");
       this.radioButtonAnd2.Location = new Point(18, 83);
       this.radioButtonAnd2.Name = "radioButtonAnd2";
       this.radioButtonAnd2.Size = new System.Drawing.Size(85, 32);
@@ -186,7 +186,7 @@ namespace MivoTia
       // radioButtonOr
       // 
       this.radioButtonOr.FlatAppearance.BorderColor = System.Drawing.Color.White;
-      this.radioButtonOr.Image = ((Image)(resources.GetObject("radioButtonOr.Image")));
+      this.radioButtonOr.Image = SignalLinkImages.Get("radioButtonOr.Image");
       this.radioButtonOr.Location = new Point(18, 7);
       this.radioButtonOr.Name = "radioButtonOr";
       this.radioButtonOr.Size = new System.Drawing.Size(85, 32);
