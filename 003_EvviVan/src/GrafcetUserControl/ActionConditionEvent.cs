@@ -1,7 +1,6 @@
 namespace GrafcetUserControl
 {
     using GalriVia;
-    using GalriVia.Elements;
     using System;
     using System.Collections.Generic;
     using System.Drawing;

@@ -1,7 +1,6 @@
 namespace GrafcetUserControl
 {
     using GalriVia;
-    using OTFB;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -207,7 +206,7 @@ namespace GrafcetUserControl
             ComboBox cb = sender as ComboBox;
             if (cb == null)
                 return;
-            ActionConditionView cav = cb.SelectedItem as ActionConditionView;
+            RenderStringPair cav = cb.SelectedItem as RenderStringPair;
             if (cav == null)
                 return;
             RadioButton rb = cav.Tag as RadioButton;
@@ -266,33 +265,33 @@ namespace GrafcetUserControl
                     return dic[id];
                 else
                 {
-                    Bitmap bm_scaled = res.GetObject(id) as Bitmap;
+                    Bitmap bm_scaled = GrafcetActionImages.Get(id);
                     bm_scaled = new Bitmap(bm_scaled, new System.Drawing.Size((int)(bm_scaled.Width * (GalriVia.SharedResources.dpi_scale)), (int)(bm_scaled.Height * (GalriVia.SharedResources.dpi_scale))));
                     dic[id] = bm_scaled;
                     return bm_scaled;
                 }
             }
             else
-                return res.GetObject(id) as Bitmap;
+                return GrafcetActionImages.Get(id);
         }
 
 
         // Initialize the possible view of the ActionCondition UC
-        List<ActionConditionView> getViews()
+        List<RenderStringPair> getViews()
         {
             ResourceManager res = new ResourceManager(this.GetType());
             if (res == null)
                 return null;
-            List<ActionConditionView> views = new List<ActionConditionView>();
+            List<RenderStringPair> views = new List<RenderStringPair>();
             if (views == null)
                 return null;
 
             Bitmap bm;
-            ActionConditionView acv;
+            RenderStringPair acv;
             bm = GetBitmap(res, "pictureBoxSimpleAction.Image");
             if (bm != null)
             {
-                acv = new ActionConditionView("~SimpleAction", bm);
+                acv = new RenderStringPair("~SimpleAction", bm);
                 radioButtonAssignation.Tag = acv;
                 acv.Tag = radioButtonAssignation;
                 views.Add(acv);
@@ -301,7 +300,7 @@ namespace GrafcetUserControl
             bm = GetBitmap(res, "pictureBoxConditionalAction.Image");
             if (bm != null)
             {
-                acv = new ActionConditionView("~ConditionalAction", bm);
+                acv = new RenderStringPair("~ConditionalAction", bm);
                 radioButtonConditionalAssignation.Tag = acv;
                 acv.Tag = radioButtonConditionalAssignation;
                 views.Add(acv);
@@ -310,7 +309,7 @@ namespace GrafcetUserControl
             bm = GetBitmap(res, "pictureBoxActivationAction.Image");
             if (bm != null)
             {
-                acv = new ActionConditionView("~ActivationAction", bm);
+                acv = new RenderStringPair("~ActivationAction", bm);
                 radioButtonOnActivation.Tag = acv;
                 acv.Tag = radioButtonOnActivation;
                 views.Add(acv);
@@ -319,7 +318,7 @@ namespace GrafcetUserControl
             bm = GetBitmap(res, "pictureBoxDeactivationAction.Image");
             if (bm != null)
             {
-                acv = new ActionConditionView("~DeactivationAction", bm);
+                acv = new RenderStringPair("~DeactivationAction", bm);
                 radioButtonOnDeactivation.Tag = acv;
                 acv.Tag = radioButtonOnDeactivation;
                 views.Add(acv);
@@ -328,7 +327,7 @@ namespace GrafcetUserControl
             bm = GetBitmap(res, "pictureBoxEventAction.Image");
             if (bm != null)
             {
-                acv = new ActionConditionView("~EventAction", bm);
+                acv = new RenderStringPair("~EventAction", bm);
                 radioButtonOnEvent.Tag = acv;
                 acv.Tag = radioButtonOnEvent;
                 views.Add(acv);
@@ -337,7 +336,7 @@ namespace GrafcetUserControl
             bm = GetBitmap(res, "pictureBoxActivationAtClearing.Image");
             if (bm != null)
             {
-                acv = new ActionConditionView("~AtClearing", bm);
+                acv = new RenderStringPair("~AtClearing", bm);
                 radioButtonOnClearing.Tag = acv;
                 acv.Tag = radioButtonOnClearing;
                 views.Add(acv);
@@ -346,7 +345,7 @@ namespace GrafcetUserControl
             bm = GetBitmap(res, "pictureBoxForcedControlOrder.Image");
             if (bm != null)
             {
-                acv = new ActionConditionView("~ForcedControlOrder", bm);
+                acv = new RenderStringPair("~ForcedControlOrder", bm);
                 radioButtonForcingControl.Tag = acv;
                 acv.Tag = radioButtonForcingControl;
                 views.Add(acv);
@@ -384,7 +383,7 @@ namespace GrafcetUserControl
             this.radioButtonOnEvent = new System.Windows.Forms.RadioButton();
             this.pictureBoxEventAction = new System.Windows.Forms.PictureBox();
             this.groupBoxAllocation = new System.Windows.Forms.GroupBox();
-            this.comboBoxActionView = new GrafcetUserControl.ActionConditionComboBox();
+            this.comboBoxActionView = new GrafcetUserControl.OwnerDrawComboBox();
             this.radioButtonConditionalAssignation = new System.Windows.Forms.RadioButton();
             this.radioButtonAssignation = new System.Windows.Forms.RadioButton();
             this.pictureBoxConditionalAction = new System.Windows.Forms.PictureBox();
@@ -467,7 +466,7 @@ namespace GrafcetUserControl
             // pictureBoxActivationAtClearing
             // 
             this.pictureBoxActivationAtClearing.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.pictureBoxActivationAtClearing.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxActivationAtClearing.Image")));
+            this.pictureBoxActivationAtClearing.Image = GrafcetActionImages.Get("pictureBoxActivationAtClearing.Image");
             this.pictureBoxActivationAtClearing.Location = new System.Drawing.Point(170, 290);
             this.pictureBoxActivationAtClearing.Name = "pictureBoxActivationAtClearing";
             this.pictureBoxActivationAtClearing.Size = new System.Drawing.Size(52, 36);
@@ -508,7 +507,7 @@ namespace GrafcetUserControl
             // pictureBoxActivationAction
             // 
             this.pictureBoxActivationAction.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.pictureBoxActivationAction.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxActivationAction.Image")));
+            this.pictureBoxActivationAction.Image = GrafcetActionImages.Get("pictureBoxActivationAction.Image");
             this.pictureBoxActivationAction.Location = new System.Drawing.Point(6, 19);
             this.pictureBoxActivationAction.Name = "pictureBoxActivationAction";
             this.pictureBoxActivationAction.Size = new System.Drawing.Size(52, 36);
@@ -532,7 +531,7 @@ namespace GrafcetUserControl
             // pictureBoxDeactivationAction
             // 
             this.pictureBoxDeactivationAction.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.pictureBoxDeactivationAction.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxDeactivationAction.Image")));
+            this.pictureBoxDeactivationAction.Image = GrafcetActionImages.Get("pictureBoxDeactivationAction.Image");
             this.pictureBoxDeactivationAction.Location = new System.Drawing.Point(6, 61);
             this.pictureBoxDeactivationAction.Name = "pictureBoxDeactivationAction";
             this.pictureBoxDeactivationAction.Size = new System.Drawing.Size(52, 36);
@@ -556,7 +555,7 @@ namespace GrafcetUserControl
             // pictureBoxEventAction
             // 
             this.pictureBoxEventAction.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.pictureBoxEventAction.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxEventAction.Image")));
+            this.pictureBoxEventAction.Image = GrafcetActionImages.Get("pictureBoxEventAction.Image");
             this.pictureBoxEventAction.Location = new System.Drawing.Point(6, 103);
             this.pictureBoxEventAction.Name = "pictureBoxEventAction";
             this.pictureBoxEventAction.Size = new System.Drawing.Size(52, 36);
@@ -621,7 +620,7 @@ namespace GrafcetUserControl
             // pictureBoxConditionalAction
             // 
             this.pictureBoxConditionalAction.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.pictureBoxConditionalAction.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxConditionalAction.Image")));
+            this.pictureBoxConditionalAction.Image = GrafcetActionImages.Get("pictureBoxConditionalAction.Image");
             this.pictureBoxConditionalAction.Location = new System.Drawing.Point(6, 61);
             this.pictureBoxConditionalAction.Name = "pictureBoxConditionalAction";
             this.pictureBoxConditionalAction.Size = new System.Drawing.Size(52, 36);
@@ -633,7 +632,7 @@ namespace GrafcetUserControl
             // pictureBoxSimpleAction
             // 
             this.pictureBoxSimpleAction.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.pictureBoxSimpleAction.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxSimpleAction.Image")));
+            this.pictureBoxSimpleAction.Image = GrafcetActionImages.Get("pictureBoxSimpleAction.Image");
             this.pictureBoxSimpleAction.Location = new System.Drawing.Point(6, 19);
             this.pictureBoxSimpleAction.Name = "pictureBoxSimpleAction";
             this.pictureBoxSimpleAction.Size = new System.Drawing.Size(52, 36);
@@ -645,7 +644,7 @@ namespace GrafcetUserControl
             // pictureBoxForcedControlOrder
             // 
             this.pictureBoxForcedControlOrder.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.pictureBoxForcedControlOrder.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxForcedControlOrder.Image")));
+            this.pictureBoxForcedControlOrder.Image = GrafcetActionImages.Get("pictureBoxForcedControlOrder.Image");
             this.pictureBoxForcedControlOrder.Location = new System.Drawing.Point(12, 287);
             this.pictureBoxForcedControlOrder.Name = "pictureBoxForcedControlOrder";
             this.pictureBoxForcedControlOrder.Size = new System.Drawing.Size(52, 36);
@@ -1023,7 +1022,7 @@ namespace GrafcetUserControl
         private NamedImageButton buttonSetInit;
         private NamedImageButton buttonSelectStar;
         private FT_action_or_cond formulaTBActionCondition;
-        private ActionConditionComboBox comboBoxActionView;
+        private OwnerDrawComboBox comboBoxActionView;
         #endregion
 
     }

@@ -75,6 +75,15 @@ namespace GrafcetUserControl
 			set { formulaTextBox.Text = value; }
 		}
 
+		/// <summary>
+		/// Whether the formula box takes several lines.
+		/// </summary>
+		protected bool FormulaMultiline
+		{
+			get { return formulaTextBox.Multiline; }
+			set { formulaTextBox.Multiline = value; }
+		}
+
 		public bool ShowButtons
 		{
 			get { return buttonPanel.Visible; }

@@ -44,5 +44,24 @@ namespace GrafcetUserControl
 					entry.Key.Text = text;
 			}
 		}
+	
+		/// <summary>
+		/// The same for a dictionary taken earlier of a window's controls.
+		/// </summary>
+		public static void Translate(Dictionary<Control, string> controls, Dictionary<string, string> translations)
+		{
+			setTranslations(controls, translations);
+		}
+
+		/// <summary>
+		/// Translates a window's own title and the texts of all its controls.
+		/// </summary>
+		public static void Translate(Control window, Dictionary<string, string> translations)
+		{
+			string text;
+			if (translations != null && window.Text != null && translations.TryGetValue(window.Text, out text))
+				window.Text = text;
+			setTranslations(getControlDictionary(window), translations);
+		}
 	}
 }
