@@ -147,10 +147,11 @@ namespace GalriVia
             public string name;
             public string value;
             public string comment;
-            // id of the object the attribute belongs to
-            public long ID;
+            public long ID = _f33c1_();
             public SydaRo reference;
             public bool inherited;
+            // scratch link to a copy or an original, used while cloning
+            public ComponentAttribute _TempObject_;
 
             public ComponentAttribute(string id, string name, string value, string comment)
             {
@@ -171,12 +172,25 @@ namespace GalriVia
                 ComponentAttribute a = (ComponentAttribute)MemberwiseClone();
                 if (!with_reference)
                     a.reference = null;
+                // the copy and the original point at each other until the cloning is finished
+                a._TempObject_ = this;
+                _TempObject_ = a;
                 return a;
             }
 
             public override string ToString()
             {
                 return name + "=" + value;
+            }
+
+            // registers the attribute in an ID map, its owner under the negated ID; an ID that is
+            // already taken (e.g. the owner's own) is left as it is
+            public void _f2d49_(System.Collections.Hashtable objects, object owner)
+            {
+                if (ID == 0 || objects.ContainsKey(ID))
+                    return;
+                objects[ID] = this;
+                objects[-ID] = owner;
             }
         }
 
@@ -226,7 +240,7 @@ namespace GalriVia
         }
 
         // the attribute with the given name (or id), null when missing
-        public ComponentAttribute _f333f_(string name)
+        public ComponentAttribute _FindAttribute(string name)
         {
             if (_f3831_ == null || name == null)
                 return null;
@@ -246,7 +260,7 @@ namespace GalriVia
         // value of the attribute with the given name, null when missing
         public virtual string GetAttributeValue(string name)
         {
-            ComponentAttribute a = _f333f_(name);
+            ComponentAttribute a = _FindAttribute(name);
             return a != null ? a.value : null;
         }
 
@@ -258,13 +272,12 @@ namespace GalriVia
         // sets (or adds) the attribute with the given name
         public void SetAttribute(string name, string value, string comment)
         {
-            ComponentAttribute a = _f333f_(name);
+            ComponentAttribute a = _FindAttribute(name);
             if (a == null)
             {
                 if (_f3831_ == null)
                     _f3831_ = new List<ComponentAttribute>();
                 a = new ComponentAttribute(name, value, comment);
-                a.ID = ID;
                 _f3831_.Add(a);
             }
             else
@@ -277,7 +290,7 @@ namespace GalriVia
         // removes the attribute with the given name; true when one was removed
         public bool _f333b_(string name)
         {
-            ComponentAttribute a = _f333f_(name);
+            ComponentAttribute a = _FindAttribute(name);
             if (a == null)
                 return false;
             _f3831_.Remove(a);

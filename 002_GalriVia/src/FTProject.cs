@@ -18,6 +18,12 @@ namespace GalriVia
 
 				#region member data
 				/// <summary>
+				/// Taken while the pages of a project are scanned, so the page lists do not change
+				/// meanwhile.
+				/// </summary>
+				public static readonly object _f4124_ = new object();
+
+				/// <summary>
 				/// Root folder of the page tree.
 				/// </summary>
 				public FTTreeNode _f411e_;
@@ -146,11 +152,11 @@ namespace GalriVia
 						/// <summary>
 						/// Child nodes; adding one makes this node its ParentNode.
 						/// </summary>
-						public readonly _c24a_ _f4133_;
+						public readonly NodeCollection _f4133_;
 
 						public _c249_()
 						{
-								_f4133_ = new _c24a_(this);
+								_f4133_ = new NodeCollection(this);
 						}
 
 						public _c249_(string text, long id, string description, string lang) : this()
@@ -168,11 +174,11 @@ namespace GalriVia
 						}
 				}
 
-				public class _c24a_ : System.Collections.ObjectModel.Collection<_c249_>
+				public class NodeCollection : System.Collections.ObjectModel.Collection<_c249_>
 				{
 						private readonly _c249_ owner;
 
-						public _c24a_(_c249_ owner)
+						public NodeCollection(_c249_ owner)
 						{
 								this.owner = owner;
 						}

@@ -1274,7 +1274,7 @@ namespace GalriVia
 								// subtree. This happens only when both have entries and the child
 								// text starts with the parent text, and needs the detailed
 								// designation feature to be enabled.
-								if (hierarchial_component_view && SharedResources._f31ab_(SharedResources._f31a5_.DetailedDesignation))
+								if (hierarchial_component_view && SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation))
 								{
 										foreach (SydaRo comp in circ.Components)
 										{
@@ -1302,7 +1302,7 @@ namespace GalriVia
 								{
 										// Text objects contribute no lines.
 										if (comp._f33b4_ != FTObject.ObjectType.Text)
-												foreach (FTConnector conn in comp_connectors.ContainsKey(comp.ID) ? comp_connectors[comp.ID] : comp.GetAllConnectors(conns))
+												foreach (FTConnector conn in comp_connectors.ContainsKey(comp.ID) ? (IEnumerable<FTConnector>)comp_connectors[comp.ID] : comp.GetAllConnectors(conns))
 												{
 														if (conn.line != null && conn.connection != null)
 														{

@@ -36,7 +36,10 @@ namespace GalriVia
         #region show message box
         public static void ShowMessageBox(string message)
         {
-
+            // Nothing is shown in silent mode or while messages are suppressed.
+            if (suppress_messages || silent_mode)
+                return;
+            MessageBox.Show(message, ApplicationName, MessageBoxButtons.OK, MessageIcon);
         }
         #endregion
         #region credential
@@ -315,6 +318,19 @@ namespace GalriVia
         public static bool page_column_license = false;
         public static FTProject pdf_project = null;
         public static FTPdfDoc pdf_doc = null;
+        public static FTPdfGraphics graphics_pdf = null;
+        /// <summary>
+        /// Drawing units (1/4 mm, see FTConvert) to the 1/100 mm the PDF pages are drawn in.
+        /// </summary>
+        public const double To100MillimeterFactor = 100.0 / FTConvert.UnitsPerMillimetre;
+        public enum DrawType { PDF }
+        /// <summary>
+        /// True while drawing goes to that output: PDF while a PDF document is being written.
+        /// </summary>
+        public static bool canDraw(DrawType type)
+        {
+            return type == DrawType.PDF && pdf_doc != null;
+        }
         public static StringBuilder SVG = null;
         public static double svg_scale_x = 1.0;
         public static double svg_scale_y = 1.0;
@@ -337,7 +353,7 @@ namespace GalriVia
         public static RenderTexteCacheDelegate RenderTextCache = null;
         public static RenderBitmapCacheDelegate RenderBitmapCache = null;
         public static DisposeTextureDelegate DisposeTexture = null;
-        public static _c1c3_ TextCache = null;
+        public static GalriVia.ComponentGraphics TextCache = null;
         public delegate bool OpenBrowserHelpDelegate(Form parent, string topic, string anchor, bool open_default);
         public static OpenBrowserHelpDelegate OpenBrowserHelp = null;
 
@@ -1197,7 +1213,7 @@ namespace GalriVia
             return strID;
         }
         #region symbol spec
-        public static Dictionary<string, _c218_> SymbolSpecification = null;
+        public static Dictionary<string, _c20a_> SymbolSpecification = null;
         #endregion
         public static Dictionary<string, TranslationDictionary> language_list = null;
         public static Dictionary<string, string> help_topics = null;
@@ -2704,15 +2720,48 @@ namespace GalriVia
                 }
             }
         }
-            #region names the other 002 files call
+            #region hooks of a hardware renderer
+        // Set by a renderer that draws the cached graphics itself; unset, the cached graphics
+        // are drawn through GDI+.
+        public delegate void RenderLineCacheDelegate(Color color, float width, float x1, float y1, float x2, float y2);
+        public delegate void RenderLinesCacheDelegate(Color color, float width, PointF[] points);
+        public delegate void RenderFillTriangleCacheDelegate(Color color, PointF p1, PointF p2, PointF p3);
+        public delegate void RenderRectangleCacheDelegate(Color color, float width, RectangleF rect);
+        public delegate void RenderFillRectangleCacheDelegate(Color color, RectangleF rect);
+        public delegate void RenderAlphaRectangleCacheDelegate(Color color1, Color color2, RectangleF rect);
+        public delegate void RenderFillPolygonCacheDelegate(Color color, PointF[] points);
+        public delegate void RenderEllipseCacheDelegate(Color color, float width, RectangleF rect);
+        public delegate void RenderFillEllipseCacheDelegate(Color color, RectangleF rect);
+        public delegate void RenderAlphaEllipseCacheDelegate(Color color1, Color color2, RectangleF rect);
+        public delegate void RenderTexteCacheDelegate(string text, Font font, Color color, float x, float y);
+        /// <summary>
+        /// Returns the renderer's texture of the image, later released through DisposeTexture.
+        /// </summary>
+        public delegate object RenderBitmapCacheDelegate(Image image, RectangleF rect);
+        public delegate void DisposeTextureDelegate(object texture);
+        /// <summary>
+        /// Adds the page-division borders of the drawing frame to a page.
+        /// </summary>
+        public delegate void CreateDrawingFrameBordersDelegate(FTCircuit circ);
+        #endregion
+        #region names the other 002 files call
         // The other files of 002 were named with another table; these members stand for the
         // ones above under the names they call.
         public static SolidBrush _f329c_(Color color) { return GetBrush(color); }
         public static bool _f31ab_(LicenseFeature f) { return HasFeature(f); }
+        /// <summary>
+        /// The licence features the other 002 files name under this name.
+        /// </summary>
+        public static class _f31a5_
+        {
+            public const LicenseFeature Grafcet = LicenseFeature.Grafcet;
+            public const LicenseFeature FluidDrawV7 = LicenseFeature.FluidDrawV7;
+            public const LicenseFeature DetailedDesignation = LicenseFeature.DetailedDesignation;
+        }
         public static long _f327c_ { get { return NewObjectId; } }
         public static System.Globalization.NumberFormatInfo _f139_ { get { return number_format; } }
         public static string _f31e1_ { get { return font_name; } }
-        public static _c1c3_ _f31c4_ { get { return TextCache; } set { TextCache = value; } }
+        public static GalriVia.ComponentGraphics _f31c4_ { get { return TextCache; } set { TextCache = value; } }
         public static FTPdfDoc _f31bb_ { get { return pdf_doc; } set { pdf_doc = value; } }
         public static FTProject _f31ba_ { get { return pdf_project; } set { pdf_project = value; } }
         public static int _f31be_ { get { return pdf_page; } set { pdf_page = value; } }
@@ -2720,7 +2769,7 @@ namespace GalriVia
         public static Color _f3193_ { get { return background_color; } set { background_color = value; } }
         public static Point _f31c5_ { get { return print_offset; } set { print_offset = value; } }
         public static SydaRo _f31ed_ { get { return Symbol; } set { Symbol = value; } }
-        public static bool _f31e0_ { get { return HighResolutionTextDpiAware; } set { HighResolutionTextDpiAware = value; } }
+        public static bool _f31e0_ { get { return anti_aliasing; } set { anti_aliasing = value; } }
         /// <summary>
         /// Global drawing layers, used by the root of a page tree that inherits its layers.
         /// </summary>
@@ -2770,7 +2819,7 @@ namespace GalriVia
         /// </summary>
         public static Image _f31d7_ = null;
         /// <summary>
-        /// When set, component graphics are recorded in a graphics cache (_c1c3_).
+        /// When set, component graphics are recorded in a graphics cache (ComponentGraphics).
         /// </summary>
         public static bool _f31b9_ = true;
         /// <summary>
@@ -2783,6 +2832,49 @@ namespace GalriVia
         /// </summary>
         public static bool _f31da_ = false;
         public static bool _f31d9_ = false;
+        #endregion
+        #region render cache (GalriVia.ComponentGraphics) settings
+        // numbers in SVG and PDF output are written in the invariant culture
+        public static System.Globalization.CultureInfo ic = System.Globalization.CultureInfo.InvariantCulture;
+        // device offset of recorded drawing output
+        public static Point drawOffset = new Point(0, 0);
+        public static bool roundPen { get { return round_line_caps; } }
+        public static bool antialias { get { return anti_aliasing; } }
+        public static object dblocker { get { return render_lock; } }
+        // zoom of the view being drawn
+        public class ViewZoom
+        {
+            public double zoom = 1.0;
+        }
+        public static ViewZoom viewZoom = new ViewZoom();
+        public static double renderZoom { get { return viewZoom.zoom; } }
+        // lines are handed to a hardware renderer through the callback when one is registered
+        public static bool hardwareRender = false;
+        public delegate void DrawLinesCallback(object lines, int x, int y);
+        public static DrawLinesCallback callbackDrawLine_MT_256 = null;
+        // scale of line patterns and fonts in SVG output, and of line widths (1/100 mm per unit)
+        public static double Kscale = 1.0;
+        public static double KscaleFont = 1.0;
+        public static double millimeterFactor { get { return To100MillimeterFactor; } }
+        // link target of the texts being drawn into a PDF: a page (below 1: none) or an address
+        public static int linkTargetPage { get { return pdf_page; } }
+        public static string linkExternal = null;
+        public static string GetTempFileName()
+        {
+            return Path.GetTempFileName();
+        }
+        #endregion
+
+        #region called by 005 (database list, template options)
+        /// <summary>
+        /// The parts database and the translation table chosen last in the database manager.
+        /// </summary>
+        public static string _f18a4_ = null;
+        public static string _f18a5_ = null;
+        /// <summary>
+        /// The user's own folder of drawing frames, list templates and project templates.
+        /// </summary>
+        public static string _f309c_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), AppDataFolderName);
         #endregion
     }
 }

@@ -8,6 +8,7 @@ using System.Globalization;
 
 using GalriVia.AdoDb;
 using GalriVia;
+using Options = GalriVia.Options;
 using FTCircuit = GalriVia.FTCircuit;
 
 namespace EvviVan
@@ -1402,15 +1403,15 @@ namespace EvviVan
             this.radioNotifyUpdates = new RadioButton();
             this.radioDownloadUpdates = new RadioButton();
             this.tabPageSimulation = new TabPage();
-            this.simulationOptionsControl = new _c12b_();
+            this.simulationOptionsControl = new OptionsGeneral();
             this.tabPageGrafcet = new TabPage();
-            this.grafcetOptionsControl = new _ccb_();
+            this.grafcetOptionsControl = new GrafcetOptionsControl();
             this.tabPagePhysical = new TabPage();
             this.physicalParametersControl = new _c2a_();
             this.tabPageFluid = new TabPage();
             this.fluidPropertiesControl = new _cc6_();
             this.tabPageSounds = new TabPage();
-            this.soundOptionsControl = new _c12c_();
+            this.soundOptionsControl = new SoundOptionsControl();
             this.tabPageDde = new TabPage();
             this.checkBoxEnableDde = new CheckBox();
             this.textBoxDdeServer = new TextBox();
@@ -3572,15 +3573,15 @@ namespace EvviVan
         private CheckBox checkBoxHydraulicHorizontal;
         private CheckBox checkBoxHydraulicVertical;
         private TabPage tabPageGrafcet;
-        private _ccb_ grafcetOptionsControl;
-        private _c12b_ simulationOptionsControl;
+        private GrafcetOptionsControl grafcetOptionsControl;
+        private OptionsGeneral simulationOptionsControl;
         private TabPage tabPagePhysical;
         private _c2a_ physicalParametersControl;
         private TabPage tabPageFluid;
         private _cc6_ fluidPropertiesControl;
         private CheckBox checkBoxActuatedContact;
         private TabPage tabPageSounds;
-        private _c12c_ soundOptionsControl;
+        private SoundOptionsControl soundOptionsControl;
         private CheckBox checkBoxFrameElectricDesignation;
         private TabPage tabPageDde;
         private CheckBox checkBoxEnableDde;

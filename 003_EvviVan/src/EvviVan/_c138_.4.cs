@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GalriVia;
-using CefSharp;
 
 namespace EvviVan {
 	public partial class _c138_ : Form {
@@ -223,7 +222,7 @@ namespace EvviVan {
 		}
 		private void _f2a05_(object sender, EventArgs e) {
 			try {
-				_f23f_._f1ea5_(_f23f_, _c101_._f249e_._e5a_, GalriVia.Options._c1e5_.AutoAttribDisplay);
+				_f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.General, GalriVia.Options._c1e5_.AutoAttribDisplay);
 			} catch {
 			}
 		}
@@ -250,13 +249,13 @@ namespace EvviVan {
 				if (circ != null) {
 					FTTreeNode t_node = circ._f2e96_(prj);
 					if (t_node != null) {
-						_f23f_._f1d79_(prj, t_node, null, _f14e3_.TabRepresentation, _f23f_);
+						_f23f_._f1d79_(prj, t_node, null, SelectOptimalTab.TabRepresentation, _f23f_);
 					}
 				} else {
 					FTTreeNode t_node = node._f42ba_();
 					// The settings open only when a different folder is found.
 					if (t_node != null && node != t_node) {
-						_f23f_._f1d79_(prj, t_node, null, _f14e3_.TabRepresentation, _f23f_);
+						_f23f_._f1d79_(prj, t_node, null, SelectOptimalTab.TabRepresentation, _f23f_);
 					}
 				}
 			} catch {
@@ -313,7 +312,7 @@ namespace EvviVan {
 			_f2a6b_.Checked = GalriVia.Options._c1e5_.OptionVerboseOPCNodeIDs.Value;
 		}
 		private void _f2a0c_(object sender, EventArgs e) {
-			_f23f_._f1ea5_(_f23f_, _c101_._f249e_._e7b_, GalriVia.Options._c1e5_.OPCUAServerPort);
+			_f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.DdeConnection, GalriVia.Options._c1e5_.OPCUAServerPort);
 		}
 		private void _f2a0d_(object sender, EventArgs e) {
 			try {

@@ -1,0 +1,10 @@
+namespace GalriVia.Options
+{
+    public abstract partial class _c1cd_
+    {
+        /// <summary>
+        /// The attributes shown automatically beside components.
+        /// </summary>
+        public static readonly AutoAttribDisplayOption AutoAttribDisplay = new AutoAttribDisplayOption("AutoAttribDisplay");
+    }
+}
