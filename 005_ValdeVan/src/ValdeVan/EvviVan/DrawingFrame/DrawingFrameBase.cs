@@ -1,0 +1,111 @@
+using System;
+using GalriVia;
+
+namespace ValdeVan.EvviVan.DrawingFrame.Base
+{
+    /// <summary>
+    /// The division of one side of the drawing area (rows or columns) into fields named by
+    /// letters or numbers: a fixed number of fields, or fields of a fixed size (Dimension in Unit)
+    /// when FixedNumber is 0.
+    /// </summary>
+    public class PageDivisionData
+    {
+        /// <summary>
+        /// How the fields are named.
+        /// </summary>
+        public enum DividerCountMode
+        {
+            Number,
+            LetterUpper,
+            LetterLower
+        }
+
+        public int FixedNumber;
+        public double Dimension = 50.0;
+        public FTUnitLength Unit = FTUnitLength.Unit_mm;
+        public DividerCountMode NumberingScheme = DividerCountMode.Number;
+        /// <summary>
+        /// The name of the first field ("1", "A", "a" ...); the others count on from it.
+        /// </summary>
+        public string FirstItem = "1";
+        public bool IsDescendingOrder;
+
+        /// <summary>
+        /// Converts the field size to new_unit, rounded to decimals places when round is set.
+        /// </summary>
+        public void ConvertDimensionToNewUnit(FTUnitLength new_unit, bool round, int decimals)
+        {
+            double value = FTConvert.Value2Value(Dimension, Unit, new_unit);
+            Dimension = round ? Math.Round(value, decimals) : value;
+            Unit = new_unit;
+        }
+    }
+
+    /// <summary>
+    /// The horizontal places of the title block (FTDrawingFrame.TitleBlockPosition.HAlign).
+    /// </summary>
+    public static class HAlign
+    {
+        public const string Left = "left";
+        public const string Center = "center";
+        public const string Right = "right";
+    }
+
+    /// <summary>
+    /// The vertical places of the title block (FTDrawingFrame.TitleBlockPosition.VAlign).
+    /// </summary>
+    public static class VAlign
+    {
+        public const string Top = "top";
+        public const string Middle = "middle";
+        public const string Bottom = "bottom";
+    }
+
+    /// <summary>
+    /// A standard paper size offered by the drawing-size page (A4, A3, Letter ...).
+    /// </summary>
+    public class FTStandardDrawingSizeItem
+    {
+        public FTStandardDrawingSizeItem(string name, double width, double height, FTUnitLength unit)
+        {
+            Name = name;
+            Width = width;
+            Height = height;
+            Unit = unit;
+        }
+
+        public string Name { get; private set; }
+        public double Width { get; private set; }
+        public double Height { get; private set; }
+        public FTUnitLength Unit { get; private set; }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+
+    /// <summary>
+    /// A drawing frame shipped with the program, offered as a start for a new frame.
+    /// </summary>
+    public class FTBuiltInTemplate
+    {
+        public FTBuiltInTemplate(string name, string templatePath)
+        {
+            Name = name;
+            TemplatePath = templatePath;
+        }
+
+        public string Name { get; private set; }
+
+        /// <summary>
+        /// The frame file of the template.
+        /// </summary>
+        public string TemplatePath { get; private set; }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}
