@@ -965,5 +965,13 @@ namespace GalriVia
 						return full;
 				}
 				#endregion
+
+				#region called by the file browser with preview (issue 9)
+				/// <summary>
+				/// Renders a preview of a file at most width x height pixels; a long render polls
+				/// worker.CancellationPending and may stop early. Null when there is no preview.
+				/// </summary>
+				public delegate System.Drawing.Bitmap GetBitmapFromFileDelegate(string fileName, int width, int height, System.ComponentModel.BackgroundWorker worker);
+				#endregion
 		}
 }
