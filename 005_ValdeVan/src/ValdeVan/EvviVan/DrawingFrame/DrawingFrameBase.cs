@@ -1,46 +1,7 @@
-using System;
 using GalriVia;
 
 namespace ValdeVan.EvviVan.DrawingFrame.Base
 {
-    /// <summary>
-    /// The division of one side of the drawing area (rows or columns) into fields named by
-    /// letters or numbers: a fixed number of fields, or fields of a fixed size (Dimension in Unit)
-    /// when FixedNumber is 0.
-    /// </summary>
-    public class PageDivisionData
-    {
-        /// <summary>
-        /// How the fields are named.
-        /// </summary>
-        public enum DividerCountMode
-        {
-            Number,
-            LetterUpper,
-            LetterLower
-        }
-
-        public int FixedNumber;
-        public double Dimension = 50.0;
-        public FTUnitLength Unit = FTUnitLength.Unit_mm;
-        public DividerCountMode NumberingScheme = DividerCountMode.Number;
-        /// <summary>
-        /// The name of the first field ("1", "A", "a" ...); the others count on from it.
-        /// </summary>
-        public string FirstItem = "1";
-        public bool IsDescendingOrder;
-
-        /// <summary>
-        /// Converts the field size to new_unit, rounded to decimals places when round is set.
-        /// </summary>
-        public void ConvertDimensionToNewUnit(FTUnitLength new_unit, bool round, int decimals)
-        {
-            double value = FTConvert.Value2Value(Dimension, Unit, new_unit);
-            Dimension = round ? Math.Round(value, decimals) : value;
-            Unit = new_unit;
-        }
-    }
-
     /// <summary>
     /// The horizontal places of the title block (FTDrawingFrame.TitleBlockPosition.HAlign).
     /// </summary>
