@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ValdeVan.EvviVan.Network;
 using ValdeVan.EvviVan.ProductDataProvider;
@@ -27,6 +28,12 @@ namespace Tests.Controls2
         [Fact]
         public void LoginAndShoppingBasketFromTheProductService()
         {
+            // The login runs in a background worker that reports back through the UI thread's
+            // context, as on the program's main thread.
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
             using (new ProductServiceServer(Data))
             using (var owner = new Form())
             {
@@ -39,7 +46,7 @@ namespace Tests.Controls2
 
                 bool loginShown = false;
                 int ticks = 0;
-                var timer = new Timer { Interval = 100 };
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
                     // A test that goes wrong must not hang on a modal window: after 20 s every
@@ -66,6 +73,11 @@ namespace Tests.Controls2
                 Assert.Equal("Press line", basket.Name);
                 Assert.Equal(new[] { "8043703", "156890" }, basket.Products.Select(p => p.PartNumber));
                 Assert.Equal(20, basket.Products[1].Quantity);
+            }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
             }
         }
     }
