@@ -74,7 +74,7 @@ namespace EvviVan
         {
           if (selected.Tag.GetType() == typeof(GalriVia.FTProject))
           {
-            return ((GalriVia.FTProject)selected.Tag).tree;
+            return ((GalriVia.FTProject)selected.Tag)._f411e_;
           }
           else if (selected.Tag.GetType() == typeof(GalriVia.FTTreeNode))
           {
@@ -281,7 +281,7 @@ namespace EvviVan
           {
             GalriVia.FTCircuit page = (GalriVia.FTCircuit)child.Parent.Tag;
             long id = (long)child.Tag;
-            if (page.FindComponent(id) == null)
+            if (page._fe63_(id) == null)
             {
               return true;
             }
@@ -490,7 +490,7 @@ namespace EvviVan
                 {
                   // Connectors of jumpers are left out of the connector table, but their lines are
                   // still recorded.
-                  if (comp.object_type != GalriVia.FTObject.ObjectType.Jumper)
+                  if (comp._f33b4_ != GalriVia.FTObject.ObjectType.Jumper)
                   {
                     connertors[connector.ID] = connector;
                   }
@@ -528,7 +528,7 @@ namespace EvviVan
                   sub_comp_refs[comp.sub_symbol_info.parent_id].Add(comp.ID);
                 }
               }
-              else if (comp.object_type == GalriVia.FTObject.ObjectType.TerminalStrip) // Terminal Strip
+              else if (comp._f33b4_ == GalriVia.FTObject.ObjectType.TerminalStrip) // Terminal Strip
               {
                 terminal_strips[comp.ID] = comp;
                 foreach(GalriVia.SydaRo.TerminalStripInfo.Terminal terminal in comp.TerminalStrip.terminals)
@@ -540,11 +540,11 @@ namespace EvviVan
                   }
                 }
               }
-              else if (comp.object_type == GalriVia.FTObject.ObjectType.Terminal)
+              else if (comp._f33b4_ == GalriVia.FTObject.ObjectType.Terminal)
               {
                 terminals[comp.ID] = comp;
               }
-              else if (comp.object_type == GalriVia.FTObject.ObjectType.CableBundle) // Cable Bundle
+              else if (comp._f33b4_ == GalriVia.FTObject.ObjectType.CableBundle) // Cable Bundle
               {
                 cable_bundles[comp.ID] = comp;
                 foreach (GalriVia.SydaRo.CableBundleInfo.Cable cable in comp.CableBundle.cables)
@@ -555,11 +555,11 @@ namespace EvviVan
                   }
                 }
               }
-              else if (comp.object_type == GalriVia.FTObject.ObjectType.Cable)
+              else if (comp._f33b4_ == GalriVia.FTObject.ObjectType.Cable)
               {
                 cables[comp.ID] = comp;
               }
-              else if (comp.object_type == GalriVia.FTObject.ObjectType.Text && comp.is_attribute_link)
+              else if (comp._f33b4_ == GalriVia.FTObject.ObjectType.Text && comp.is_attribute_link)
               {
                 text_comps[comp.ID] = comp;
               }
@@ -603,7 +603,7 @@ namespace EvviVan
     /// page; it is attached to the parent only when it matches the filter, but the node is returned
     /// either way.
     /// </summary>
-    private static NodeInfo AddComponentNode(NodeInfo parent_node, GalriVia.ProjectTreeContent types, string filter, TreeSearchPanel.SearchOptions search_options, Dictionary<object, bool> matched_nodes, Dictionary<long, List<long>> sub_comp_refs, Dictionary<long, List<long>> sec_comp_refs, Dictionary<long, GalriVia.SydaRo> sec_comps, Dictionary<long, GalriVia.SydaRo> sub_comps, Dictionary<long, GalriVia.FTCircuit> pages, Dictionary<long, bool> done_components, GalriVia.SydaRo comp)
+    private static NodeInfo AddComponentNode(NodeInfo parent_node, GalriVia.ProjectTreeContent types, string filter, _cf1_._f21aa_ search_options, Dictionary<object, bool> matched_nodes, Dictionary<long, List<long>> sub_comp_refs, Dictionary<long, List<long>> sec_comp_refs, Dictionary<long, GalriVia.SydaRo> sec_comps, Dictionary<long, GalriVia.SydaRo> sub_comps, Dictionary<long, GalriVia.FTCircuit> pages, Dictionary<long, bool> done_components, GalriVia.SydaRo comp)
     {
       try
       {
@@ -676,11 +676,11 @@ namespace EvviVan
       return null;
     }
 
-    public bool UpdateTree(GalriVia.FTProject project, GalriVia.ProjectTreeContent types, string filter, TreeSearchPanel.SearchOptions search_options)
+    public bool UpdateTree(GalriVia.FTProject project, GalriVia.ProjectTreeContent types, string filter, _cf1_._f21aa_ search_options)
     {
       try
       {
-        if (project.file_name != null && project.tree != null)
+        if (project.file_name != null && project._f411e_ != null)
         {
           // Selection and top node are saved by tag before the tree is rebuilt, because the
           // TreeNode objects themselves may be replaced.
@@ -733,11 +733,11 @@ namespace EvviVan
             Dictionary<string, List<long>> cross_ref_label_comps = new Dictionary<string, List<long>>();
             Dictionary<string, List<long>> guids = new Dictionary<string, List<long>>();
 
-            NodeInfo root_node = new NodeInfo(null, project.tree.ID, project.tree.text, project.file_name, GalriVia.FTObject.ObjectType.NA);
+            NodeInfo root_node = new NodeInfo(null, project._f411e_.ID, project._f411e_.text, project.file_name, GalriVia.FTObject.ObjectType.NA);
             {
               // Objects of every page that is not excluded are gathered into lookup tables in one
               // pass; the groups below are built from these tables.
-              foreach (GalriVia.FTCircuit circ in project.tree)
+              foreach (GalriVia.FTCircuit circ in project._f411e_)
               {
                 if (!circ.is_excluded)
                 {
@@ -1039,7 +1039,7 @@ namespace EvviVan
                 NodeInfo lines_node = new NodeInfo(root_node, -16, "~MenuItemSelectionConnectionLines", "", GalriVia.FTObject.ObjectType.NA);
                 // Lines are gathered from every page, excluded ones included, and a line is added
                 // once for each connector it is attached to.
-                foreach (GalriVia.FTCircuit circuit in project.tree)
+                foreach (GalriVia.FTCircuit circuit in project._f411e_)
                 {
                   foreach (GalriVia.SydaRo component in circuit.Components)
                   {
@@ -1088,7 +1088,7 @@ namespace EvviVan
               if ((types & GalriVia.ProjectTreeContent.Tubes) == GalriVia.ProjectTreeContent.Tubes)
               {
                 NodeInfo tubes_node = new NodeInfo(root_node, -2048, "~MenuItemSelectionTubes", "", GalriVia.FTObject.ObjectType.NA);
-                foreach (GalriVia.FTCircuit circuit in project.tree)
+                foreach (GalriVia.FTCircuit circuit in project._f411e_)
                 {
                   foreach (GalriVia.SydaRo component in circuit.Components)
                   {
@@ -1179,7 +1179,7 @@ namespace EvviVan
                 TreeNode[] nodes = BuildTreeNodes(root_node.Nodes, project.file_name);
                 // The title is used as the root text when it is set; otherwise the file name
                 // without its directory.
-                String text = project.tree.title != null && project.tree.title.Length > 0 ? project.tree.title : System.IO.Path.GetFileName(project.file_name);
+                String text = project._f411e_.title != null && project._f411e_.title.Length > 0 ? project._f411e_.title : System.IO.Path.GetFileName(project.file_name);
                 if (nodes != null)
                 {
                   root = new TreeNode(text, nodes);
@@ -1518,13 +1518,13 @@ namespace EvviVan
       /// An empty filter matches everything; otherwise a node matches if its text matches or any
       /// descendant does.
       /// </summary>
-      public Boolean Matches(string filter, TreeSearchPanel.SearchOptions search_options)
+      public Boolean Matches(string filter, _cf1_._f21aa_ search_options)
       {
         try
         {
-          Boolean MatchCase = (search_options & TreeSearchPanel.SearchOptions.MatchCase) == TreeSearchPanel.SearchOptions.MatchCase;
-          Boolean WholeWord = (search_options & TreeSearchPanel.SearchOptions.WholeWord) == TreeSearchPanel.SearchOptions.WholeWord;
-          Boolean RegEx = (search_options & TreeSearchPanel.SearchOptions.RegEx) == TreeSearchPanel.SearchOptions.RegEx;
+          Boolean MatchCase = (search_options & _cf1_._f21aa_.MatchCase) == _cf1_._f21aa_.MatchCase;
+          Boolean WholeWord = (search_options & _cf1_._f21aa_.WholeWord) == _cf1_._f21aa_.WholeWord;
+          Boolean RegEx = (search_options & _cf1_._f21aa_.RegEx) == _cf1_._f21aa_.RegEx;
           if (string.IsNullOrEmpty(filter))
           {
             return true;

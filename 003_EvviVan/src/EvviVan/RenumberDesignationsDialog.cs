@@ -44,7 +44,7 @@ namespace EvviVan
             direction = dir;
             checkBoxElectric.Visible = checkBoxFluidics.Visible = show_fluidics_electric;
 
-            if (!SharedResources.IsEdition(SharedResources.Edition.FluidDrawV7))
+            if (!SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7))
             {
                 groupBoxObjectTypes.Visible = false;
                 checkBoxComponents.Visible = false;
