@@ -66,6 +66,12 @@ namespace GalriVia
 										this.description = description;
 								}
 						}
+
+						// --- called by the catalogue reader (005 DkiDatabaseReader): the line colours of a
+						// product (line colour, background colour, information id), also as texts (_s) ---
+						public System.Drawing.Color color;
+						public System.Drawing.Color _f2d85_;
+						public int _f4849_;
 				}
 
 				/// <summary>
@@ -181,6 +187,34 @@ namespace GalriVia
 								ReadScalars(e[name], settings);
 				}
 
+				/// <summary>
+				/// Contents of the project file read before (Read_File); when set, XMLReadProject
+				/// reads these bytes instead of the file, which then only names the project and the
+				/// folder its pages lie in.
+				/// </summary>
+				private byte[] input_buffer;
+
+				public void _f4411_(byte[] data)
+				{
+						input_buffer = data;
+				}
+
+				/// <summary>
+				/// The bytes of a file, or null when it cannot be read. The password is for
+				/// protected files; files of this format are plain and need none.
+				/// </summary>
+				public static byte[] Read_File(string file_name, string password)
+				{
+						try
+						{
+								return File.ReadAllBytes(file_name);
+						}
+						catch
+						{
+								return null;
+						}
+				}
+
 				public FTProject XMLReadProject(string file_name)
 				{
 						return XMLReadProject(file_name, null, null, null, true, 2, 0, null);
@@ -198,7 +232,10 @@ namespace GalriVia
 						try
 						{
 								XmlDocument doc = new XmlDocument();
-								doc.Load(file_name);
+								if (input_buffer != null)
+										doc.Load(new MemoryStream(input_buffer));
+								else
+										doc.Load(file_name);
 								XmlElement root = doc.DocumentElement;
 								if (root == null || root.Name != ProjectElement)
 										return null;
@@ -964,6 +1001,14 @@ namespace GalriVia
 								return full.Substring(prefix.Length);
 						return full;
 				}
+				#endregion
+
+				#region called by the file browser with preview (issue 9)
+				/// <summary>
+				/// Renders a preview of a file at most width x height pixels; a long render polls
+				/// worker.CancellationPending and may stop early. Null when there is no preview.
+				/// </summary>
+				public delegate System.Drawing.Bitmap GetBitmapFromFileDelegate(string fileName, int width, int height, System.ComponentModel.BackgroundWorker worker);
 				#endregion
 		}
 }
