@@ -31,6 +31,9 @@ namespace GalriVia
                 }
                 return c;
             }
+
+            // objects on hidden layers are still listed in parts lists
+            public bool _f1b15_;
         }
     }
 }

@@ -16,41 +16,41 @@ namespace EvviVan
 			{
 				this.SuspendLayout();
 
-				dataGridView1.Rows.Clear();
+				_f2a0e_.Rows.Clear();
 
 				ArrayList _arr_user_attr = null;
-				FTUserUnitData _user_unit = null;
+				_c19e_ _user_unit = null;
 
-				if (!SharedResources.CanEdit(SharedResources.EditFeature.CustomLanguages))
+				if (!SharedResources.HasFeature(SharedResources.LicenseFeature.CustomLanguages))
 				{
-					this.RemoveGroupEx(CustomLanguagesGroup);
+					this._f298e_(_f24ce_);
 				}
 
-				if (!SharedResources.CanEdit(SharedResources.EditFeature.DetailedDesignation))
+				if (!SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation))
 				{
-					this.RemoveGroupEx(DetailedDesignationGroup);
+					this._f298e_(_f24e6_);
 				}
 
-				if (!SharedResources.CanEdit(SharedResources.EditFeature.CrossReferences))
+				if (!SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences))
 				{
-					this.RemoveGroupEx(ReferencesGroup);
+					this._f298e_(_f24f4_);
 				}
 
-				if (!SharedResources.CanEdit(SharedResources.EditFeature.AdvancedPhysicalProperties))
+				if (!SharedResources.HasFeature(SharedResources.LicenseFeature.AdvancedPhysicalProperties))
 				{
-					this.RemoveGroupEx(DisplayRepresentationGroup);
-					this.RemoveGroupEx(PhysicalPropertiesGroup);
+					this._f298e_(_f2a36_);
+					this._f298e_(_f251d_);
 				}
 
-				// These tabs are removed regardless of features. DisplayRepresentationGroup and
-				// PhysicalPropertiesGroup are passed to RemoveGroupEx a second time when
+				// These tabs are removed regardless of features. _f2a36_ and
+				// _f251d_ are passed to _f298e_ a second time when
 				// AdvancedPhysicalProperties is not editable.
-				this.RemoveGroupEx(DefaultPropertiesGroup);
-				this.RemoveGroupEx(UnusedGroup1);
-				this.RemoveGroupEx(UnusedGroup2);
-				this.RemoveGroupEx(DisplayRepresentationGroup);
-				this.RemoveGroupEx(PhysicalPropertiesGroup);
-				this.RemoveGroupEx(DefaultFormatGroup);
+				this._f298e_(_f250e_);
+				this._f298e_(_f2518_);
+				this._f298e_(_f49e_);
+				this._f298e_(_f2a36_);
+				this._f298e_(_f251d_);
+				this._f298e_(_f2a69_);
 
 				this.TitleLabel.Text = SharedResources.TransProg("~MenuItemProject / ~MenuItemCircuitPage / ~TitleReport", true);
 
@@ -65,83 +65,83 @@ namespace EvviVan
 
 				if (this.circ != null)
 				{
-					if (this.prj == null || this.prj.EventTreeRoot == null || !this.prj.IsEventSchedule(this.circ))
+					if (this.prj == null || this.prj._f411e_ == null || !this.prj._f411e_._f2cd1_(this.circ))
 					{
 						bIsSubSheet = false;
 					}
 				}
 
-				if (SharedResources.CanEdit(SharedResources.EditFeature.CrossReferences))
+				if (SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences))
 				{
 					if (this.circ != null)
 					{
-						this.MyReferencesPanel.SetupReg(this.circ._id_register, this.circ.DefaultRefIdent);
+						this._f2a2f_._f987_(this.circ._f22b1_, this.circ._f253a_);
 					}
 					else
 					{
-						this.MyReferencesPanel.SetupReg(this.node._id_register, this.node.DefaultRefIdent);
+						this._f2a2f_._f987_(this.node._f22b1_, this.node._f253a_);
 					}
 				}
 
 
-				if (SharedResources.CanEdit(SharedResources.EditFeature.CustomLanguages))
+				if (SharedResources.HasFeature(SharedResources.LicenseFeature.CustomLanguages))
 				{
 					this.ChecklogicalLanguages();
 				}
 
 				if (this.circ != null)
 				{
-					this.label40.Visible = false;
-					this.SetupHierarchy();
+					this._f2a68_.Visible = false;
+					this._f299f_();
 
 					// The name is locked only for an event-schedule sheet under move protection.
-					// In that case CircuitName.Text is not filled below either.
-					if (this.prj != null && this.prj.EventTreeRoot != null && this.prj._move_protection
-						&& this.prj.IsEventSchedule(this.circ))
+					// In that case _f2732_.Text is not filled below either.
+					if (this.prj != null && this.prj._f411e_ != null && this.prj._f1d0e_
+						&& this.prj._f411e_._f2cd1_(this.circ))
 					{
-						this.CircuitName.ReadOnly = true;
-						this.ButtonRename.Enabled = false;
+						this._f2732_.ReadOnly = true;
+						this._f323_.Enabled = false;
 					}
 
-					this.RemoveGroupEx(TabArchive);
+					this._f298e_(_f2a1a_);
 
-					this.MyHierarchyControl.Setup(this.prj, this.circ.EventIdentification(this.prj), SharedResources.GetDesignationFormatType(this.circ, this.prj));
+					this.MyHierarchyControl.Setup(this.prj, this.circ._f2e99_(this.prj), SharedResources.GetDesignationFormatType(this.circ, this.prj));
 
-					this.SetProfileNormUsage(this.circ.m_bEnviroIsoProfileNorm);
-					this.EnviroIsoCheckBox.Checked = this.circ.m_bEnviroIsoProfileNorm;
-					this.ProfileNormCheckBox.Checked = this.circ.m_bProfileNorm;
+					this._f19_(this.circ._f2c3d_);
+					this._f2a59_.Checked = this.circ._f2c3d_;
+					this._f2a57_.Checked = this.circ._f2e84_;
 
-					this.AutoNumberingRestOfSheet.Checked = this.circ.GetCircuitAutoNumberFlag(this.prj, false);
+					this._f2a54_.Checked = this.circ.GetCircuitAutoNumberFlag(this.prj, false);
 					// Profile norm blocks per-sheet auto numbering.
-					this.AutoNumberingRestOfSheet.Enabled = !this.circ.m_bProfileNorm;
+					this._f2a54_.Enabled = !this.circ._f2e84_;
 
-					this.PageDescript.Text = this.circ.description;
-					this.AdvancedShowDescriptionChanged();
+					this._f413_.Text = this.circ.description;
+					this._f29f3_();
 
-					this.PageDesignation.Text = this.circ.m_sPageDesignation;
+					this._f2a30_.Text = this.circ._f2dcd_;
 
-					if (this.prj == null || this.prj.EventTreeRoot == null || !prj._move_protection
-						|| !this.prj.IsEventSchedule(this.circ))
+					if (this.prj == null || this.prj._f411e_ == null || !prj._f1d0e_
+						|| !this.prj._f411e_._f2cd1_(this.circ))
 					{
-						this.CircuitName.Text = this.circ.file_name;
+						this._f2732_.Text = this.circ.file_name;
 					}
 
 					if (this.node != null)
 					{
-						_arr_user_attr = this.GetUserAttributes(this.node);
+						_arr_user_attr = this._f2997_(this.node);
 					}
 
-					_user_unit = this.circ.uu;
+					_user_unit = this.circ._f2e77_;
 
-					if (this.m_aSharedSettings != null)
+					if (this._f11d4_ != null)
 					{
-						string _sCircIdent = this.circ.EventIdentification(this.prj);
-						foreach (AdoDb.SharedSetting _it in this.m_aSharedSettings)
+						string _sCircIdent = this.circ._f2e99_(this.prj);
+						foreach (AdoDb._s15_ _it in this._f11d4_)
 						{
-							// SharedSetting is a value type, so SelectedItem finds the boxed copy
+							// _s15_ is a value type, so SelectedItem finds the boxed copy
 							// by field equality. If several settings share the ident, the last one
 							// stays selected.
-							AdoDb.SharedSetting _s = default(AdoDb.SharedSetting);
+							AdoDb._s15_ _s = default(AdoDb._s15_);
 							_s.ident = _it.ident;
 							_s.name = _it.name;
 
@@ -158,153 +158,153 @@ namespace EvviVan
 								_s.trans = _sCheckShareSettingNameTrans + " - " + _sCheckShareSettingNameDefault;
 							}
 
-							this.comboBoxEvents.Items.Add(_s);
+							this._f2628_.Items.Add(_s);
 
 							if (_sCircIdent == _s.ident)
-								this.comboBoxEvents.SelectedItem = _s;
+								this._f2628_.SelectedItem = _s;
 						}
 					}
 
-					// A non-null ev_rel leaves the event radios as the designer set them.
-					if (this.circ.ev_rel == null)
+					// A non-null _f22b3_ leaves the event radios as the designer set them.
+					if (this.circ._f22b3_ == null)
 					{
-						this.radioEventIndependent.Checked = true;
-						this.comboBoxEvents.Enabled = false;
+						this._f16b8_.Checked = true;
+						this._f2628_.Enabled = false;
 					}
 
-					this.textBoxPaperX.Text = string.Format("{0:G}", Math.Round(this.circ.pageframe.X, 2));
-					this.textBoxPaperY.Text = string.Format("{0:G}", Math.Round(this.circ.pageframe.Y, 2));
+					this._f186f_.Text = string.Format("{0:G}", Math.Round(this.circ._f2666_.X, 2));
+					this._f186e_.Text = string.Format("{0:G}", Math.Round(this.circ._f2666_.Y, 2));
 					// Units map to indices 0 = mm, 1 = cm, 2 = in. Any other unit leaves the
 					// selection unchanged.
-					if (this.circ.pageframe.unit == FTUnitLength.Unit_mm)
-						this.ComboBoxUnits.SelectedIndex = 0;
-					else if (this.circ.pageframe.unit == FTUnitLength.Unit_cm)
-						this.ComboBoxUnits.SelectedIndex = 1;
-					else if (this.circ.pageframe.unit == FTUnitLength.Unit_in)
-						this.ComboBoxUnits.SelectedIndex = 2;
+					if (this.circ._f2666_.unit == FTUnitLength.Unit_mm)
+						this._f3a1_.SelectedIndex = 0;
+					else if (this.circ._f2666_.unit == FTUnitLength.Unit_cm)
+						this._f3a1_.SelectedIndex = 1;
+					else if (this.circ._f2666_.unit == FTUnitLength.Unit_in)
+						this._f3a1_.SelectedIndex = 2;
 
 					// The first match wins. Indices 0 to 5 are matched on millimetre sizes and 6
-					// to 11 on inch sizes, and they must follow the item order of ComboBoxFrames.
+					// to 11 on inch sizes, and they must follow the item order of _f1871_.
 					// Only X smaller than Y is tested, because rotation is held separately in
-					// bRotate.
-					if (FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeX, 148f) && FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeY, 210f))
-						this.ComboBoxFrames.SelectedIndex = 0;
-					else if (FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeX, 210f) && FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeY, 297f))
-						this.ComboBoxFrames.SelectedIndex = 1;
-					else if (FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeX, 297f) && FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeY, 420f))
-						this.ComboBoxFrames.SelectedIndex = 2;
-					else if (FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeX, 420f) && FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeY, 594f))
-						this.ComboBoxFrames.SelectedIndex = 3;
-					else if (FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeX, 594f) && FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeY, 841f))
-						this.ComboBoxFrames.SelectedIndex = 4;
-					else if (FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeX, 841f) && FTCompare.IsEqual(this.circ.pageframe.mmPaperSizeY, 1189f))
-						this.ComboBoxFrames.SelectedIndex = 5;
-					else if (FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeX, 8.5) && FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeY, 11f))
-						this.ComboBoxFrames.SelectedIndex = 6;
-					else if (FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeX, 8.5) && FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeY, 14f))
-						this.ComboBoxFrames.SelectedIndex = 7;
-					else if (FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeX, 11f) && FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeY, 17f))
-						this.ComboBoxFrames.SelectedIndex = 8;
-					else if (FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeX, 17f) && FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeY, 22f))
-						this.ComboBoxFrames.SelectedIndex = 9;
-					else if (FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeX, 22f) && FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeY, 34f))
-						this.ComboBoxFrames.SelectedIndex = 10;
-					else if (FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeX, 34f) && FTCompare.IsEqual(this.circ.pageframe.inchPaperSizeY, 44f))
-						this.ComboBoxFrames.SelectedIndex = 11;
+					// _f3442_.
+					if (FTCompare.Eq(this.circ._f2666_.mmPaperSizeX, 148f) && FTCompare.Eq(this.circ._f2666_.mmPaperSizeY, 210f))
+						this._f1871_.SelectedIndex = 0;
+					else if (FTCompare.Eq(this.circ._f2666_.mmPaperSizeX, 210f) && FTCompare.Eq(this.circ._f2666_.mmPaperSizeY, 297f))
+						this._f1871_.SelectedIndex = 1;
+					else if (FTCompare.Eq(this.circ._f2666_.mmPaperSizeX, 297f) && FTCompare.Eq(this.circ._f2666_.mmPaperSizeY, 420f))
+						this._f1871_.SelectedIndex = 2;
+					else if (FTCompare.Eq(this.circ._f2666_.mmPaperSizeX, 420f) && FTCompare.Eq(this.circ._f2666_.mmPaperSizeY, 594f))
+						this._f1871_.SelectedIndex = 3;
+					else if (FTCompare.Eq(this.circ._f2666_.mmPaperSizeX, 594f) && FTCompare.Eq(this.circ._f2666_.mmPaperSizeY, 841f))
+						this._f1871_.SelectedIndex = 4;
+					else if (FTCompare.Eq(this.circ._f2666_.mmPaperSizeX, 841f) && FTCompare.Eq(this.circ._f2666_.mmPaperSizeY, 1189f))
+						this._f1871_.SelectedIndex = 5;
+					else if (FTCompare.Eq(this.circ._f2666_.inchPaperSizeX, 8.5) && FTCompare.Eq(this.circ._f2666_.inchPaperSizeY, 11f))
+						this._f1871_.SelectedIndex = 6;
+					else if (FTCompare.Eq(this.circ._f2666_.inchPaperSizeX, 8.5) && FTCompare.Eq(this.circ._f2666_.inchPaperSizeY, 14f))
+						this._f1871_.SelectedIndex = 7;
+					else if (FTCompare.Eq(this.circ._f2666_.inchPaperSizeX, 11f) && FTCompare.Eq(this.circ._f2666_.inchPaperSizeY, 17f))
+						this._f1871_.SelectedIndex = 8;
+					else if (FTCompare.Eq(this.circ._f2666_.inchPaperSizeX, 17f) && FTCompare.Eq(this.circ._f2666_.inchPaperSizeY, 22f))
+						this._f1871_.SelectedIndex = 9;
+					else if (FTCompare.Eq(this.circ._f2666_.inchPaperSizeX, 22f) && FTCompare.Eq(this.circ._f2666_.inchPaperSizeY, 34f))
+						this._f1871_.SelectedIndex = 10;
+					else if (FTCompare.Eq(this.circ._f2666_.inchPaperSizeX, 34f) && FTCompare.Eq(this.circ._f2666_.inchPaperSizeY, 44f))
+						this._f1871_.SelectedIndex = 11;
 
 					// If no frame matched, SelectedIndex keeps its prior value and the free paper
 					// size is chosen.
-					if (this.ComboBoxFrames.SelectedIndex >= 0)
+					if (this._f1871_.SelectedIndex >= 0)
 					{
-						this.RadioButtonFrame.Checked = true;
-						this.radioButtonPaperSize.Checked = false;
+						this._f2a18_.Checked = true;
+						this._f2a17_.Checked = false;
 
-						// Inch-based frames override the unit taken from pageframe.unit above.
-						if (this.ComboBoxFrames.SelectedIndex >= 6)
+						// Inch-based frames override the unit taken from _f2666_.unit above.
+						if (this._f1871_.SelectedIndex >= 6)
 						{
-							this.ComboBoxUnits.SelectedIndex = 2;	// force inch
+							this._f3a1_.SelectedIndex = 2;	// force inch
 						}
 					}
 					else
 					{
-						this.RadioButtonFrame.Checked = false;
-						this.radioButtonPaperSize.Checked = true;
+						this._f2a18_.Checked = false;
+						this._f2a17_.Checked = true;
 					}
 
-					if (this.circ.pageframe.bRotate)
-						this.RotateFrame.Checked = true;
+					if (this.circ._f2666_._f3442_)
+						this._f1874_.Checked = true;
 
-					this.TextRotateAlways.Checked = this.circ.pageframe.bRotateTextAlways;
-					this.RotateOpposite.Checked = !this.circ.pageframe.bRotateTextAlways;
+					this.TextRotateAlways.Checked = this.circ._f2666_.bRotateTextAlways;
+					this.RotateOpposite.Checked = !this.circ._f2666_.bRotateTextAlways;
 
-					this.EvalDefaultFrameText();
+					this._f299a_();
 
-					if (this.circ.base_unit == FTUnitLength.Unit_mm)
-						this.ComboBoxSubUnits.SelectedIndex = 0;
-					else if (this.circ.base_unit == FTUnitLength.Unit_cm)
-						this.ComboBoxSubUnits.SelectedIndex = 1;
-					else if (this.circ.base_unit == FTUnitLength.Unit_in)
-						this.ComboBoxSubUnits.SelectedIndex = 2;
+					if (this.circ._f2d47_ == FTUnitLength.Unit_mm)
+						this._f2a1f_.SelectedIndex = 0;
+					else if (this.circ._f2d47_ == FTUnitLength.Unit_cm)
+						this._f2a1f_.SelectedIndex = 1;
+					else if (this.circ._f2d47_ == FTUnitLength.Unit_in)
+						this._f2a1f_.SelectedIndex = 2;
 
 					double nInchCorrect = 1.0;
-					if (SharedResources.IsInch)
+					if (SharedResources._f33fd_)
 					{
 						nInchCorrect = 1.016;
-						this.radioButtonFrameOff.Text = string.Format("M = {0} in", 0.06);
-						this.radioButtonFrameLittle.Text = string.Format("M = {0} in", 0.08);
-						this.radioButtonFrameBig.Text = string.Format("M = {0} in", 0.1);
+						this._f2a21_.Text = string.Format("M = {0} in", 0.06);
+						this._f2a23_.Text = string.Format("M = {0} in", 0.08);
+						this._f2a24_.Text = string.Format("M = {0} in", 0.1);
 					}
 					else
 					{
-						this.radioButtonFrameOff.Text = string.Format("M = {0} mm", 1.5);
-						this.radioButtonFrameLittle.Text = string.Format("M = {0} mm", 2.0);
-						this.radioButtonFrameBig.Text = string.Format("M = {0} mm", 2.5);
+						this._f2a21_.Text = string.Format("M = {0} mm", 1.5);
+						this._f2a23_.Text = string.Format("M = {0} mm", 2.0);
+						this._f2a24_.Text = string.Format("M = {0} mm", 2.5);
 					}
 
-					// paper_margin times 1.5 matches the preset labels in millimetres: 1.0 gives
+					// _feb8_ times 1.5 matches the preset labels in millimetres: 1.0 gives
 					// 1.5 mm, 4/3 gives 2.0 mm and 5/3 gives 2.5 mm. In inch mode the factor 1.016
 					// makes 1.0 × 1.016 × 1.5 = 1.524 mm, which is 0.06 in; 4/3 and 5/3 give 0.08
 					// in and 0.1 in the same way. Any other value selects the own margin.
-					if (FTCompare.IsEqual(this.circ.paper_margin, 1.0 * nInchCorrect))
+					if (FTCompare.Eq(this.circ._feb8_, 1.0 * nInchCorrect))
 					{
-						this.radioButtonFrameOff.Checked = true;
+						this._f2a21_.Checked = true;
 					}
-					else if (FTCompare.IsEqual(this.circ.paper_margin, 1.3333333333333333 * nInchCorrect))
+					else if (FTCompare.Eq(this.circ._feb8_, 1.3333333333333333 * nInchCorrect))
 					{
-						this.radioButtonFrameLittle.Checked = true;
+						this._f2a23_.Checked = true;
 					}
-					else if (FTCompare.IsEqual(this.circ.paper_margin, 1.6666666666666665 * nInchCorrect))
+					else if (FTCompare.Eq(this.circ._feb8_, 1.6666666666666665 * nInchCorrect))
 					{
-						this.radioButtonFrameBig.Checked = true;
+						this._f2a24_.Checked = true;
 					}
 					else
 					{
-						this.radioButtonFrameOwn.Checked = true;
+						this._f2a22_.Checked = true;
 					}
 
-					if ((!this.radioButtonFrameOwn.Checked))
+					if ((!this._f2a22_.Checked))
 					{
 						// The chained assignment disables both the own-margin box and the sub-unit
 						// combo.
-						this.TextBoxFrameOwn.Enabled = this.ComboBoxSubUnits.Enabled = false;
+						this._f2a20_.Enabled = this._f2a1f_.Enabled = false;
 					}
 
 					// The same ×1.5 scale is used here. For example, a margin of 4/3 is shown as 2
 					// after conversion to mm, rounded to 4 decimals.
-					this.TextBoxFrameOwn.Text = string.Format("{0}", Math.Round(FTConvert.Convert_X1_To_X2(this.circ.paper_margin * 1.5, this.circ.base_unit), 4));
+					this._f2a20_.Text = string.Format("{0}", Math.Round(FTConvert.Value2Value(this.circ._feb8_ * 1.5, FTUnitLength.Unit_mm, this.circ._f2d47_), 4));
 
 					// A sub-page flag already set stays checked and enabled even on a sheet that
 					// is not a sub sheet.
-					if ((!this.circ.sub_page_flags) && !bIsSubSheet)
-						this.SubPageCheckBox.Enabled = false;
-					else if (this.circ.sub_page_flags)
-						this.SubPageCheckBox.Checked = true;
+					if ((!this.circ._f2e88_) && !bIsSubSheet)
+						this._f2a3d_.Enabled = false;
+					else if (this.circ._f2e88_)
+						this._f2a3d_.Checked = true;
 
 					// Only Shift held alone passes false. Shift combined with another modifier
 					// counts as not held.
 					this.DesignationFormatControl.Setup(this.circ.GetAutoNumberSettings(this.prj), (ModifierKeys != Keys.Shift));
-					this.UseProjectSettings.Checked = this.circ._auto_number.inherit;
-					this.DesignationFormatControl.Enabled = !this.circ._auto_number.inherit;
+					this._f2a26_.Checked = this.circ._f2c31_.inherit;
+					this.DesignationFormatControl.Enabled = !this.circ._f2c31_.inherit;
 
 					// When a path is null on a sub sheet, the project radio is selected. These
 					// radios are enabled only on sub sheets.
@@ -338,282 +338,282 @@ namespace EvviVan
 					}
 					this.RadioProjectOther.Enabled = bIsSubSheet;
 
-					this.checkBoxUseProjectReferences.Checked = this.circ.m_bProjectUseReferences;
-					this.MyReferencesPanel.Enabled = !this.circ.m_bProjectUseReferences;
+					this._f2a2e_.Checked = this.circ._f2d6c_;
+					this._f2a2f_.Enabled = !this.circ._f2d6c_;
 
-					if (SharedResources.CanEdit(SharedResources.EditFeature.Encryption))
+					if (SharedResources.HasFeature(SharedResources.LicenseFeature.Encryption))
 					{
 						// Under move protection on an event schedule, the stored password is never
 						// loaded. Instead the note is shown and the password controls are
 						// disabled.
-						if (this.prj == null || this.prj.EventTreeRoot == null || !this.prj._move_protection
-							|| !this.prj.IsEventSchedule(this.circ))
+						if (this.prj == null || this.prj._f411e_ == null || !this.prj._f1d0e_
+							|| !this.prj._f411e_._f2cd1_(this.circ))
 						{
-							this.EncryptionNotePanel.Visible = false;
+							this._f2a2d_.Visible = false;
 							if (this.circ.password != null && this.circ.password.Length > 0)
 							{
-								this.EditPassword.Text = this.circ.password;
-								this.checkBoxUsePassword.Checked = true;
-								this.EditPassword.Enabled = true;
+								this._f422_.Text = this.circ.password;
+								this._f2a2c_.Checked = true;
+								this._f422_.Enabled = true;
 							}
 							else
 							{
-								this.checkBoxUsePassword.Checked = false;
-								this.EditPassword.Enabled = false;
+								this._f2a2c_.Checked = false;
+								this._f422_.Enabled = false;
 							}
 						}
 						else
 						{
-							this.label55.Text = SharedResources.TransProg("~NoteEncryptCircuit");
-							this.checkBoxUsePassword.Checked = false;
-							this.checkBoxUsePassword.Enabled = false;
-							this.EditPassword.Enabled = false;
+							this._f27b4_.Text = SharedResources.TransProg("~NoteEncryptCircuit");
+							this._f2a2c_.Checked = false;
+							this._f2a2c_.Enabled = false;
+							this._f422_.Enabled = false;
 						}
 					}
 
 					// Page Divider:
 
-					if (SharedResources.CanEdit(SharedResources.EditFeature.PageDivider))
+					if (SharedResources.HasFeature(SharedResources.LicenseFeature.PageDivider))
 					{
-						this.bPageGrid = this.circ.pagedivision.mode == PageDivisionData.DivisionMode.Page;
+						this.bPageGrid = this.circ._f2e78_.mode == PageDivisionData.DivisionMode.Page;
 
-						// sHorzDivisions and sVertDivisions must not be null. With labels
+						// _f3405_ and _f3407_ must not be null. With labels
 						// {"1","2","3","4"}, ascending picks "4" and descending picks "1". An
 						// empty array gives "".
-						this.nColumns = this.circ.pagedivision.sHorzDivisions.Length;
-						this.chTopText = PageDivisionData.ToText(this.circ.pagedivision.sHorzDivisions);
-						this.bLeftAscending = this.circ.pagedivision.bHorzAscending;
-						if (this.nColumns > 0)
+						this._f25b4_ = this.circ._f2e78_._f3405_.Length;
+						this._f25b5_ = PageDivisionData._f25bb_(this.circ._f2e78_._f3405_);
+						this._f119d_ = this.circ._f2e78_._f340f_;
+						if (this._f25b4_ > 0)
 						{
-							if (this.bLeftAscending)
-								this.chBottomText = this.circ.pagedivision.sHorzDivisions[this.nColumns - 1];
+							if (this._f119d_)
+								this._f25b6_ = this.circ._f2e78_._f3405_[this._f25b4_ - 1];
 							else
-								this.chBottomText = this.circ.pagedivision.sHorzDivisions[0];
+								this._f25b6_ = this.circ._f2e78_._f3405_[0];
 						}
 						else
 						{
-							this.chBottomText = "";
+							this._f25b6_ = "";
 						}
 
-						this.nRows = this.circ.pagedivision.sVertDivisions.Length;
-						this.chRightText = PageDivisionData.ToText(this.circ.pagedivision.sVertDivisions);
-						this.bBottomAscending = this.circ.pagedivision.bVertAscending;
-						if (this.nRows > 0)
+						this._f25b7_ = this.circ._f2e78_._f3407_.Length;
+						this._f25b8_ = PageDivisionData._f25bb_(this.circ._f2e78_._f3407_);
+						this._f119a_ = this.circ._f2e78_._f340e_;
+						if (this._f25b7_ > 0)
 						{
-							if (this.bBottomAscending)
-								this.chLeftBottomText = this.circ.pagedivision.sVertDivisions[this.nRows - 1];
+							if (this._f119a_)
+								this._f25b9_ = this.circ._f2e78_._f3407_[this._f25b7_ - 1];
 							else
-								this.chLeftBottomText = this.circ.pagedivision.sVertDivisions[0];
+								this._f25b9_ = this.circ._f2e78_._f3407_[0];
 						}
 						else
 						{
-							this.chLeftBottomText = "";
+							this._f25b9_ = "";
 						}
 
-						this.sCenterText = this.circ.pagedivision.sCenterText;
+						this._f29d3_ = this.circ._f2e78_._f29d3_;
 
-						this.SetPageDivisionAscending();
+						this._f29d4_();
 					}
 					else
 					{
-						this.RemoveGroupEx(TabPageDivider);
+						this._f298e_(_f2a32_);
 					}
 
-					this.InitDrawingLayerSettings(circ.DrawingLayers);
+					this._f24a7_(circ.DrawingLayers);
 
 					this.checkBoxCircuitIsTemplate.Checked = this.circ.m_bCircuitIsTemplate;
 					// Checked for any result other than eNontTransfered.
 					this.checkBoxDontTransferIntoStructure.Checked = (this.circ.DontTransferIntoStructure(this.prj) != TransferToStructure.eNontTransfered);
 					if (this.prj == null)
 					{
-						if (this.m_mainFrame.m_settings.ShowUncommonFields)
+						if (this._f23f_._f1a7c_.ShowUncommonFields)
 						{
-							this.UseProjectSettings.Visible = true;
-							this.checkBoxUseProjectReferences.Visible = true;
-							this.radioEventIndependent.Visible = true;
+							this._f2a26_.Visible = true;
+							this._f2a2e_.Visible = true;
+							this._f16b8_.Visible = true;
 							this.ShowDescription.Visible = true;
 							this.ShowDesignation.Visible = true;
 							this.ShowPageFormat.Visible = true;
 							this.ShowArchive.Visible = true;
-							this.ShowInheritLayers.Visible = true;
+							this._f2a50_.Visible = true;
 							this.checkBoxCircuitIsTemplate.Visible = true;
-							this.EnviroIsoCheckBox.Visible = true;
-							this.ProfileNormCheckBox.Visible = true;
+							this._f2a59_.Visible = true;
+							this._f2a57_.Visible = true;
 						}
 						else
 						{
 							// Without the uncommon fields, only options that are already checked
 							// stay visible, so a set value can still be seen and cleared.
-							this.UseProjectSettings.Visible = this.UseProjectSettings.Checked;
-							this.checkBoxUseProjectReferences.Visible = this.checkBoxUseProjectReferences.Checked;
-							this.radioEventIndependent.Visible = this.radioEventIndependent.Checked;
+							this._f2a26_.Visible = this._f2a26_.Checked;
+							this._f2a2e_.Visible = this._f2a2e_.Checked;
+							this._f16b8_.Visible = this._f16b8_.Checked;
 							this.ShowDescription.Visible = this.ShowDescription.Checked;
 							this.ShowDesignation.Visible = this.ShowDesignation.Checked;
 							this.ShowPageFormat.Visible = this.ShowPageFormat.Checked;
 							this.ShowArchive.Visible = this.ShowArchive.Checked;
-							this.ShowInheritLayers.Visible = this.ShowInheritLayers.Checked;
+							this._f2a50_.Visible = this._f2a50_.Checked;
 							this.checkBoxCircuitIsTemplate.Visible = this.checkBoxCircuitIsTemplate.Checked;
-							this.EnviroIsoCheckBox.Visible = this.EnviroIsoCheckBox.Checked;
-							this.ProfileNormCheckBox.Visible = this.ProfileNormCheckBox.Checked;
+							this._f2a59_.Visible = this._f2a59_.Checked;
+							this._f2a57_.Visible = this._f2a57_.Checked;
 						}
 					}
 				}
 				else if (this.node != null)
 				{
 					// This branch dereferences prj without a check, so a project is required here.
-					if (this.prj._move_protection)
+					if (this.prj._f1d0e_)
 					{
-						this.RemoveGroupEx(TabArchive);
+						this._f298e_(_f2a1a_);
 					}
-					this.RemoveGroupEx(TabPageDivider);
+					this._f298e_(_f2a32_);
 
 					this.MyHierarchyControl.Setup(this.prj, this.node.GetDefaultSharedSetting(), SharedResources.GetDesignationFormatType(this.node, this.prj));
-					this.SetProfileNormUsage(node.m_bEnviroIsoProfileNorm);
-					this.EnviroIsoCheckBox.Checked = node.m_bEnviroIsoProfileNorm;
-					this.ProfileNormCheckBox.Checked = node.m_bProfileNorm;
-					this.AutoNumberingRestOfSheet.Checked = this.node.GetCircuitAutoNumberFlag(false);
-					this.AutoNumberingRestOfSheet.Enabled = !this.node.m_bProfileNorm;
-					this.ProfileNormCheckBox.Enabled = bIsSubSheet;
+					this._f19_(node._f2c3d_);
+					this._f2a59_.Checked = node._f2c3d_;
+					this._f2a57_.Checked = node._f2e84_;
+					this._f2a54_.Checked = this.node.GetCircuitAutoNumberFlag(false);
+					this._f2a54_.Enabled = !this.node._f2e84_;
+					this._f2a57_.Enabled = bIsSubSheet;
 
 					if (this.node.Parent == null)
-						this.EnviroIsoCheckBox.Visible = false;
+						this._f2a59_.Visible = false;
 
-					this.CircuitName.ReadOnly = true;
-					this.ButtonRename.Enabled = false;
+					this._f2732_.ReadOnly = true;
+					this._f323_.Enabled = false;
 					// This writes the project file name without extension into the node itself,
 					// not only into the dialog.
 					if (this.node.text == null || this.node.text.Length < 1)
 						this.node.text = System.IO.Path.GetFileNameWithoutExtension(this.prj.file_name);
-					this.PageDescript.Text = this.node.text;
-					this.AdvancedShowDescriptionChanged();
-					this.PageDesignation.Visible = this.labelPageDesignation.Visible = false;
+					this._f413_.Text = this.node.text;
+					this._f29f3_();
+					this._f2a30_.Visible = this._f2a31_.Visible = false;
 					// The description widens to take the space of the hidden designation field.
-					this.PageDescript.Width = this.PageDesignation.Right - this.PageDescript.Left;
+					this._f413_.Width = this._f2a30_.Right - this._f413_.Left;
 
-					this.CircuitName.Text = this.prj.Identification;
+					this._f2732_.Text = this.prj.file_name;
 
 					if (this.node.Parent != null)
 					{
-						_arr_user_attr = this.GetUserAttributes(this.node.Parent);
+						_arr_user_attr = this._f2997_(this.node.Parent);
 					}
 
-					_user_unit = this.node.uu;
+					_user_unit = this.node._f2e77_;
 					// The encryption tab is kept only for the root node.
 					if (this.node.Parent != null)
 					{
-						this.RemoveGroupEx(TabEncryption);
+						this._f298e_(_f2a15_);
 					}
-					this.RemoveGroupEx(TabPaperSize);
-					this.SetupHierarchy();
+					this._f298e_(_f2a16_);
+					this._f299f_();
 
-					if (this.m_aSharedSettings != null)
+					if (this._f11d4_ != null)
 					{
 						string _sNodeIdent = this.node.GetDefaultSharedSetting();
-						foreach (AdoDb.SharedSetting _it in this.m_aSharedSettings)
+						foreach (AdoDb._s15_ _it in this._f11d4_)
 						{
-							AdoDb.SharedSetting _s = default(AdoDb.SharedSetting);
+							AdoDb._s15_ _s = default(AdoDb._s15_);
 							_s.ident = _it.ident;
 							_s.name = _it.name;
 							// Unlike the sheet branch, node entries show only the scheduler text.
 							_s.trans = SharedResources.GetEventSchedulerText(_it.name, _it.ident, false);
 
-							this.comboBoxEvents.Items.Add(_s);
+							this._f2628_.Items.Add(_s);
 
 							if (_sNodeIdent == _s.ident)
-								this.comboBoxEvents.SelectedItem = _s;
+								this._f2628_.SelectedItem = _s;
 						}
 					}
 
-					if (this.node.ev_rel == null)
+					if (this.node._f22b3_ == null)
 					{
-						this.radioEventIndependent.Checked = true;
-						this.comboBoxEvents.Enabled = false;
+						this._f16b8_.Checked = true;
+						this._f2628_.Enabled = false;
 					}
 
-					if (!this.m_mainFrame.m_settings.ShowUncommonFields && this.node.ev_rel != null && this.node.Parent == null)
-						this.radioEventIndependent.Visible = false;
+					if (!this._f23f_._f1a7c_.ShowUncommonFields && this.node._f22b3_ != null && this.node.Parent == null)
+						this._f16b8_.Visible = false;
 
 					// The archive tab is kept only for the event tree root.
-					if (this.prj != null && this.node == this.prj.EventTreeRoot)
+					if (this.prj != null && this.node == this.prj._f411e_)
 					{
-						this.checkBoxMoveProtection.Checked = this.prj._move_protection;
-						this.comboBoxMoveProtection.Enabled = this.checkBoxMoveProtection.Checked;
+						this._f24d4_.Checked = this.prj._f1d0e_;
+						this._f2629_.Enabled = this._f24d4_.Checked;
 					}
 					else
 					{
-						this.RemoveGroupEx(TabArchive);
+						this._f298e_(_f2a1a_);
 					}
 
-					if (SharedResources.CanEdit(SharedResources.EditFeature.BasicUnitLength))
+					if (SharedResources.HasFeature(SharedResources.LicenseFeature.BasicUnitLength))
 					{
-						if (this.node.base_unit == FTUnitLength.Unit_mm)
-							this.ComboBoxSubUnits.SelectedIndex = 0;
-						else if (this.node.base_unit == FTUnitLength.Unit_cm)
-							this.ComboBoxSubUnits.SelectedIndex = 1;
-						else if (this.node.base_unit == FTUnitLength.Unit_in)
-							this.ComboBoxSubUnits.SelectedIndex = 2;
+						if (this.node._f2d47_ == FTUnitLength.Unit_mm)
+							this._f2a1f_.SelectedIndex = 0;
+						else if (this.node._f2d47_ == FTUnitLength.Unit_cm)
+							this._f2a1f_.SelectedIndex = 1;
+						else if (this.node._f2d47_ == FTUnitLength.Unit_in)
+							this._f2a1f_.SelectedIndex = 2;
 
 						double nInchCorrect = 1.0;
-						if (SharedResources.IsInch)
+						if (SharedResources._f33fd_)
 						{
-							this.radioButtonFrameOff.Text = string.Format("M = {0} in", 0.06);
-							this.radioButtonFrameLittle.Text = string.Format("M = {0} in", 0.08);
-							this.radioButtonFrameBig.Text = string.Format("M = {0} in", 0.1);
+							this._f2a21_.Text = string.Format("M = {0} in", 0.06);
+							this._f2a23_.Text = string.Format("M = {0} in", 0.08);
+							this._f2a24_.Text = string.Format("M = {0} in", 0.1);
 							nInchCorrect = 1.016;
 						}
 						else
 						{
-							this.radioButtonFrameOff.Text = string.Format("M = {0} mm", 1.5);
-							this.radioButtonFrameLittle.Text = string.Format("M = {0} mm", 2.0);
-							this.radioButtonFrameBig.Text = string.Format("M = {0} mm", 2.5);
+							this._f2a21_.Text = string.Format("M = {0} mm", 1.5);
+							this._f2a23_.Text = string.Format("M = {0} mm", 2.0);
+							this._f2a24_.Text = string.Format("M = {0} mm", 2.5);
 						}
 
-						// Same preset scale as on the sheet branch: paper_margin × 1.5 (× 1.016 in
+						// Same preset scale as on the sheet branch: _feb8_ × 1.5 (× 1.016 in
 						// inch mode) must match the label values.
-						if (FTCompare.IsEqual(this.node.paper_margin, 1.0 * nInchCorrect))
+						if (FTCompare.Eq(this.node._feb8_, 1.0 * nInchCorrect))
 						{
-							this.radioButtonFrameOff.Checked = true;
+							this._f2a21_.Checked = true;
 						}
-						else if (FTCompare.IsEqual(this.node.paper_margin, 1.3333333333333333 * nInchCorrect))
+						else if (FTCompare.Eq(this.node._feb8_, 1.3333333333333333 * nInchCorrect))
 						{
-							this.radioButtonFrameLittle.Checked = true;
+							this._f2a23_.Checked = true;
 						}
-						else if (FTCompare.IsEqual(this.node.paper_margin, 1.6666666666666665 * nInchCorrect))
+						else if (FTCompare.Eq(this.node._feb8_, 1.6666666666666665 * nInchCorrect))
 						{
-							this.radioButtonFrameBig.Checked = true;
+							this._f2a24_.Checked = true;
 						}
 						else
 						{
-							this.radioButtonFrameOwn.Checked = true;
+							this._f2a22_.Checked = true;
 						}
 
-						if ((!this.radioButtonFrameOwn.Checked))
+						if ((!this._f2a22_.Checked))
 						{
-							this.TextBoxFrameOwn.Enabled = this.ComboBoxSubUnits.Enabled = false;
+							this._f2a20_.Enabled = this._f2a1f_.Enabled = false;
 						}
 
-						this.TextBoxFrameOwn.Text = string.Format("{0}", Math.Round(FTConvert.Convert_X1_To_X2(this.node.paper_margin * 1.5, this.node.base_unit), 4));
+						this._f2a20_.Text = string.Format("{0}", Math.Round(FTConvert.Value2Value(this.node._feb8_ * 1.5, FTUnitLength.Unit_mm, this.node._f2d47_), 4));
 
-						this.PaperMarginLabel.Visible = false;
-						if ((!this.node.sub_page_flags) && this.node.Parent == null)
-							this.SubPageCheckBox.Enabled = false;
-						else if (this.node.sub_page_flags)
-							this.SubPageCheckBox.Checked = true;
+						this._f274_.Visible = false;
+						if ((!this.node._f2e88_) && this.node.Parent == null)
+							this._f2a3d_.Enabled = false;
+						else if (this.node._f2e88_)
+							this._f2a3d_.Checked = true;
 					}
 					{
 						// Auto numbering is read from the node that holds the project flag,
 						// falling back to this node.
-						FTTreeNode _node_auto = this.node.GetProjectAutoNumberFlagProperty();
+						FTTreeNode _node_auto = this._f2991_(this.node);
 						if (_node_auto == null)
 						{
 							_node_auto = this.node;
 						}
-						this.DesignationFormatControl.Setup(_node_auto._auto_number, (ModifierKeys != Keys.Shift));
+						this.DesignationFormatControl.Setup(_node_auto._f2c31_, (ModifierKeys != Keys.Shift));
 
-						if (!this.m_mainFrame.m_settings.ShowUncommonFields && !this.node._auto_number.inherit && this.node.Parent == null)
-							this.UseProjectSettings.Visible = false;
-						this.UseProjectSettings.Checked = this.node._auto_number.inherit;
-						this.DesignationFormatControl.Enabled = !this.node._auto_number.inherit;
+						if (!this._f23f_._f1a7c_.ShowUncommonFields && !this.node._f2c31_.inherit && this.node.Parent == null)
+							this._f2a26_.Visible = false;
+						this._f2a26_.Checked = this.node._f2c31_.inherit;
+						this.DesignationFormatControl.Enabled = !this.node._f2c31_.inherit;
 
 						if (this.node.ref_prj_loc != null)
 						{
@@ -645,34 +645,34 @@ namespace EvviVan
 						}
 						this.RadioProjectOther.Enabled = bIsSubSheet;
 
-						if (!this.m_mainFrame.m_settings.ShowUncommonFields && !this.node.m_bProjectUseReferences && this.node.Parent == null)
-							this.checkBoxUseProjectReferences.Visible = false;
-						this.checkBoxUseProjectReferences.Checked = this.node.m_bProjectUseReferences;
-						this.MyReferencesPanel.Enabled = !this.node.m_bProjectUseReferences;
+						if (!this._f23f_._f1a7c_.ShowUncommonFields && !this.node._f2d6c_ && this.node.Parent == null)
+							this._f2a2e_.Visible = false;
+						this._f2a2e_.Checked = this.node._f2d6c_;
+						this._f2a2f_.Enabled = !this.node._f2d6c_;
 
-						if (SharedResources.CanEdit(SharedResources.EditFeature.Encryption))
+						if (SharedResources.HasFeature(SharedResources.LicenseFeature.Encryption))
 						{
-							this.label55.Text = SharedResources.TransProg("~NoteEncryptProject");
+							this._f27b4_.Text = SharedResources.TransProg("~NoteEncryptProject");
 							if (this.node.password != null && this.node.password.Length > 0)
 							{
-								this.EditPassword.Text = this.node.password;
-								this.checkBoxUsePassword.Checked = true;
-								this.EditPassword.Enabled = true;
+								this._f422_.Text = this.node.password;
+								this._f2a2c_.Checked = true;
+								this._f422_.Enabled = true;
 							}
 							else
 							{
-								this.checkBoxUsePassword.Checked = false;
-								this.EditPassword.Enabled = false;
+								this._f2a2c_.Checked = false;
+								this._f422_.Enabled = false;
 							}
 						}
 
-						this.InitDrawingLayerSettings(this.node.DrawingLayers);
-						if (!this.m_mainFrame.m_settings.ShowUncommonFields && (!this.node.DrawingLayers.m_bInheritLayers) && this.node.Parent == null)
-							this.ShowInheritLayers.Visible = false;
+						this._f24a7_(this.node.DrawingLayers);
+						if (!this._f23f_._f1a7c_.ShowUncommonFields && (!this.node.DrawingLayers._f2cad_) && this.node.Parent == null)
+							this._f2a50_.Visible = false;
 
 						this.checkBoxCircuitIsTemplate.Checked = this.node.m_bCircuitIsTemplate;
 						this.checkBoxDontTransferIntoStructure.Checked = (this.node.DontTransferIntoStructure() != TransferToStructure.eNontTransfered);
-						if (!this.m_mainFrame.m_settings.ShowUncommonFields && (!this.node.m_bCircuitIsTemplate) && this.node.Parent == null)
+						if (!this._f23f_._f1a7c_.ShowUncommonFields && (!this.node.m_bCircuitIsTemplate) && this.node.Parent == null)
 							this.checkBoxCircuitIsTemplate.Visible = false;
 					}
 				}
@@ -681,26 +681,26 @@ namespace EvviVan
 				// _user_unit must be non-null here.
 				if (!bIsSubSheet)
 				{
-					_user_unit.unit_enabled = this.RadioButtonOtherUnit.Checked = false;
-					this.RadioButtonOtherUnit.Enabled = false;
-					this.RadioButtonOtherUnit.Visible = this.RadioButtonOtherUnit.Enabled;
+					_user_unit._f3419_ = this._f2a11_.Checked = false;
+					this._f2a11_.Enabled = false;
+					this._f2a11_.Visible = this._f2a11_.Enabled;
 				}
 
 				// & on two bools gives the same result as && here; both sides are evaluated.
-				if (_user_unit.unit_enabled & bIsSubSheet)
+				if (_user_unit._f3419_ & bIsSubSheet)
 				{
-					this.RadioButtonOtherUnit.Checked = true;
+					this._f2a11_.Checked = true;
 				}
 				else
 				{
 					if (!bIsSubSheet)
 					{
-						this.RadioButtonOtherUnit.Enabled = false;
+						this._f2a11_.Enabled = false;
 					}
 					// The preview is refreshed only when no unit file name is stored.
 					if (_user_unit.file_name != null && _user_unit.file_name.Length > 0)
 					{
-						this.EditUnitFile.Text = _user_unit.file_name;
+						this._f27d9_.Text = _user_unit.file_name;
 					}
 					else
 					{
@@ -712,89 +712,89 @@ namespace EvviVan
 				{
 					// Only the text before the first '|' is tested as a path. Without a '|', the
 					// whole text is used. Split always returns at least one element.
-					this.ButtonOpenUnitFile.Enabled = (!this.RadioButtonOtherUnit.Checked) && (System.IO.File.Exists(this.EditUnitFile.Text.Split('|')[0]) || (this.circ != null && this.circ.uu.unit_data != null));
+					this._f27e0_.Enabled = (!this._f2a11_.Checked) && (System.IO.File.Exists(this._f27d9_.Text.Split('|')[0]) || (this.circ != null && this.circ._f2e77_._f3418_ != null));
 				}
 				catch
 				{
-					this.ButtonOpenUnitFile.Enabled = false;
+					this._f27e0_.Enabled = false;
 				}
 				try
 				{
-					this.ButtonOpenUnitOnlineLib.Enabled = System.IO.File.Exists(this.EditUnitFile.Text.Split('|')[0]);
+					this._f2a3e_.Enabled = System.IO.File.Exists(this._f27d9_.Text.Split('|')[0]);
 				}
 				catch
 				{
-					this.ButtonOpenUnitOnlineLib.Enabled = false;
+					this._f2a3e_.Enabled = false;
 				}
 
 				{
 					Dictionary<string, bool> _list_NewWiresNotSharedFieldNames = new Dictionary<string, bool>();
-					this.GetNewWiresNotSharedFieldNames(this.circ, this.node, _arr_user_attr, _list_NewWiresNotSharedFieldNames);
+					this._f124c_(this.circ, this.node, _arr_user_attr, _list_NewWiresNotSharedFieldNames);
 
 					int OrigY = this.Height;
 					int DiffY = OrigY - this.ButtonOK.Location.Y;
 					this.ButtonOK.Location = new Point(this.ButtonOK.Location.X, this.Height - DiffY);
 					this.ButtonCancel.Location = new Point(this.ButtonCancel.Location.X, this.Height - DiffY);
 
-					this.dataGridView1.Height = this.TabPageAttribute.Height - this.dataGridView1.Margin.Bottom - this.toolStrip1.Height - this.toolStrip1.Margin.Bottom - this.dataGridView1.Margin.Bottom;
+					this._f2a0e_.Height = this._f2a14_.Height - this._f2a0e_.Margin.Bottom - this.toolStrip1.Height - this.toolStrip1.Margin.Bottom - this._f2a0e_.Margin.Bottom;
 
-					this.ButtonAppendABC_Column.Top = this.TabPageAttribute.Height - this.ButtonAppendABC_Column.Height - this.ButtonAppendABC_Column.Margin.Bottom;
-					this.ButtonAppendNaviKat.Top = this.TabPageAttribute.Height - this.ButtonAppendNaviKat.Height - this.ButtonAppendABC_Column.Margin.Bottom;
-					// The buttons are placed first, because the checkbox and LayerChecker
+					this._f252b_.Top = this._f2a14_.Height - this._f252b_.Height - this._f252b_.Margin.Bottom;
+					this._f252a_.Top = this._f2a14_.Height - this._f252a_.Height - this._f252b_.Margin.Bottom;
+					// The buttons are placed first, because the checkbox and _f1996_
 					// positions are derived from their Top values.
-					this.ckBoxSheetOwnLayerSettings.Top = this.ButtonAppendABC_Column.Top - this.ckBoxSheetOwnLayerSettings.Height - this.ckBoxSheetOwnLayerSettings.Margin.Bottom - this.ButtonAppendABC_Column.Margin.Top;
-					this.LayerChecker.Height = this.ButtonAppendNaviKat.Top - this.LayerChecker.Top - this.LayerChecker.Margin.Bottom - this.ButtonAppendNaviKat.Margin.Top;
+					this._f1994_.Top = this._f252b_.Top - this._f1994_.Height - this._f1994_.Margin.Bottom - this._f252b_.Margin.Top;
+					this._f1996_.Height = this._f252a_.Top - this._f1996_.Top - this._f1996_.Margin.Bottom - this._f252a_.Margin.Top;
 
-					this.InitedFormSheetSettings = true;
+					this._f2989_ = true;
 					this.ResumeLayout(false);
 					// Tab removals are all done by this point, so a requested tab may no longer be
-					// in tabControl1. Any exception here is ignored so that the layout still
+					// in _f2a13_. Any exception here is ignored so that the layout still
 					// completes.
 					try
 					{
 						if (this.tab == SelectOptimalTab.TabPaperSize)
 						{
-							this.tabControl1.SelectedTab = this.TabPaperSize;
+							this._f2a13_.SelectedTab = this._f2a16_;
 						}
 						else if (this.tab == SelectOptimalTab.TabLanguage)
 						{
-							this.tabControl1.SelectedTab = this.CustomLanguagesGroup;
+							this._f2a13_.SelectedTab = this._f24ce_;
 						}
 						else if (this.tab == SelectOptimalTab.TabDesignationFormat)
 						{
-							this.tabControl1.SelectedTab = this.DetailedDesignationGroup;
+							this._f2a13_.SelectedTab = this._f24e6_;
 						}
 						else if (this.tab == SelectOptimalTab.TabPageDivider)
 						{
-							this.tabControl1.SelectedTab = this.TabPageDivider;
+							this._f2a13_.SelectedTab = this._f2a32_;
 						}
 						else if (this.tab == SelectOptimalTab.TabAttributes)
 						{
-							this.tabControl1.SelectedTab = this.TabPageAttribute;
+							this._f2a13_.SelectedTab = this._f2a14_;
 						}
 						else if (this.tab == SelectOptimalTab.TabArchive)
 						{
-							this.tabControl1.SelectedTab = this.TabArchive;
+							this._f2a13_.SelectedTab = this._f2a1a_;
 						}
 						else if (this.tab == SelectOptimalTab.TabBasicUnitLength)
 						{
-							this.tabControl1.SelectedTab = this.TabPageBasicUnitLength;
+							this._f2a13_.SelectedTab = this._f2a1e_;
 						}
 						else if (this.tab == SelectOptimalTab.TabEncryption)
 						{
-							this.tabControl1.SelectedTab = this.TabEncryption;
+							this._f2a13_.SelectedTab = this._f2a15_;
 						}
 						else if (this.tab == SelectOptimalTab.TabReferences)
 						{
-							this.tabControl1.SelectedTab = this.ReferencesGroup;
+							this._f2a13_.SelectedTab = this._f24f4_;
 						}
 						else if (this.tab == SelectOptimalTab.TabCrossReferences)
 						{
-							this.tabControl1.SelectedTab = this.MyTabPageCrossRef;
+							this._f2a13_.SelectedTab = this.MyTabPageCrossRef;
 						}
 						else if (this.tab == SelectOptimalTab.TabRepresentation)
 						{
-							this.tabControl1.SelectedTab = this.TabPageRepresentation;
+							this._f2a13_.SelectedTab = this._f2a53_;
 						}
 					}
 					catch
@@ -808,40 +808,40 @@ namespace EvviVan
 			}
 		}
 		/// <summary>
-		/// The autonumber checkbox is enabled only for a root project node; label48 shows in all
+		/// The autonumber checkbox is enabled only for a root project node; _f2a67_ shows in all
 		/// other cases. The set-numbers combo and button always start disabled. Without a project,
 		/// the whole group is hidden.
 		/// </summary>
-		void SetupHierarchy()
+		void _f299f_()
 		{
 			try
 			{
-				this.checkBoxSetAutonumber.Enabled = ((this.circ == null) && (this.node != null) && (this.node.Parent == null));
-				this.label48.Visible = !((this.circ == null) && (this.node != null) && (this.node.Parent == null));
+				this._f2a65_.Enabled = ((this.circ == null) && (this.node != null) && (this.node.Parent == null));
+				this._f2a67_.Visible = !((this.circ == null) && (this.node != null) && (this.node.Parent == null));
 
-				this.comboBoxSetNumbers.Enabled = false;
-				this.buttonSetAutonumerToAll.Enabled = false;
+				this._f2a66_.Enabled = false;
+				this._f2a64_.Enabled = false;
 				if (this.prj != null)
 				{
-					for (int i = 0; i < this.comboBoxSetNumbers.Items.Count; ++i)
+					for (int i = 0; i < this._f2a66_.Items.Count; ++i)
 					{
-						// The item whose text equals AutoNumberingText is selected. If none
+						// The item whose text equals _f42eb_ is selected. If none
 						// matches, the selection is left as it was.
-						if (this.prj.AutoNumberingText.ToString() == this.comboBoxSetNumbers.Items[i].ToString())
+						if (this.prj._f42eb_.ToString() == this._f2a66_.Items[i].ToString())
 						{
-							this.comboBoxSetNumbers.SelectedIndex = i;
+							this._f2a66_.SelectedIndex = i;
 							break;
 						}
 					}
 
-					this.checkBoxSetAutonumber.Checked = this.prj.CircuitListAutoNumbering;
+					this._f2a65_.Checked = this.prj._f42ec_;
 				}
 				else
 				{
-					this.label48.Visible = false;
-					this.checkBoxSetAutonumber.Visible = false;
-					this.buttonSetAutonumerToAll.Visible = false;
-					this.comboBoxSetNumbers.Visible = false;
+					this._f2a67_.Visible = false;
+					this._f2a65_.Visible = false;
+					this._f2a64_.Visible = false;
+					this._f2a66_.Visible = false;
 				}
 			}
 			catch
@@ -849,22 +849,22 @@ namespace EvviVan
 			}
 		}
 
-		void InitDrawingLayerSettings(FTCircuit.LayerSettings DrawingLayers)
+		void _f24a7_(FTCircuit._c15f_ DrawingLayers)
 		{
 			try
 			{
-				this.SetupUncheckedLayers(DrawingLayers.Layers);
-				// StartDisplayEncoding is 1-based and the combo index is 0-based, so a stored 1
-				// selects index 0. SaveDrawingLayerSettings adds the 1 back. A value outside the
-				// item range throws and skips the remaining lines.
-				this.comboBoxLayerDisplayEncoding.SelectedIndex = DrawingLayers.StartDisplayEncoding - 1;
-				this.Encoding123.Checked = DrawingLayers.bLayerEncoding123;
-				this.EncodingABC.Checked = !DrawingLayers.bLayerEncoding123;
-				// The start combo is enabled only for ABC encoding. The two CheckedChanged
-				// handlers keep it that way.
-				this.comboBoxLayerDisplayEncoding.Enabled = !DrawingLayers.bLayerEncoding123;
-				this.ckBoxSheetOwnLayerSettings.Checked = DrawingLayers.m_bSheetUseUncheckedLayers;
-				this.ShowInheritLayers.Checked = DrawingLayers.m_bInheritLayers;
+				this._f1987_(DrawingLayers.Layers);
+				// The default layer is 1-based and the combo index is 0-based (the combo omits
+				// layer 0), so a stored 1 selects index 0. _f24a6_ adds the 1 back. A value outside
+				// the item range throws and skips the remaining lines.
+				this._f198f_.SelectedIndex = DrawingLayers._f2cab_ - 1;
+				this._f1992_.Checked = DrawingLayers._f2cac_;
+				this._f1993_.Checked = !DrawingLayers._f2cac_;
+				// The default layer combo is enabled only when objects go to the default layer.
+				// The two CheckedChanged handlers keep it that way.
+				this._f198f_.Enabled = !DrawingLayers._f2cac_;
+				this._f1994_.Checked = DrawingLayers._f1b15_;
+				this._f2a50_.Checked = DrawingLayers._f2cad_;
 			}
 			catch
 			{
@@ -875,12 +875,12 @@ namespace EvviVan
 		{
 			try
 			{
-				this.comboBoxLogFlowLanguageNames.Enabled = false;
-				if (this.m_sCustomLanguages != null)
+				this._f16b9_.Enabled = false;
+				if (this._f1a83_ != null)
 				{
 					// The leading empty item stands for no custom language file.
-					this.comboBoxLogFlowLanguageFiles.Items.Add("");
-					string sLanguageFile = this.circ != null ? this.circ.GetUsedCustomLanguage(this.prj) : this.node.GetProjectUsedCustomLanguageFile();
+					this._f24ec_.Items.Add("");
+					string sLanguageFile = this.circ != null ? this.circ._f2e97_(this.prj) : this.node._f42b3_();
 
 					try
 					{
@@ -920,35 +920,35 @@ namespace EvviVan
 					{
 					}
 
-					foreach (string _it in this.m_sCustomLanguages)
+					foreach (string _it in this._f1a83_)
 					{
-						this.comboBoxLogFlowLanguageFiles.Items.Add(_it);
+						this._f24ec_.Items.Add(_it);
 						// The comparison is case-insensitive. If several entries match, the last
 						// one stays selected.
 						if (!string.IsNullOrEmpty(sLanguageFile) && sLanguageFile.ToUpper() == _it.ToUpper())
 						{
-							this.comboBoxLogFlowLanguageFiles.SelectedItem = _it;
+							this._f24ec_.SelectedItem = _it;
 						}
 					}
 
 					// A file that is not in the list is appended and selected, so the current
 					// setting is still shown.
-					if (!string.IsNullOrEmpty(sLanguageFile) && this.comboBoxLogFlowLanguageFiles.SelectedItem == null)
+					if (!string.IsNullOrEmpty(sLanguageFile) && this._f24ec_.SelectedItem == null)
 					{
-						this.comboBoxLogFlowLanguageFiles.Items.Add(sLanguageFile);
-						this.comboBoxLogFlowLanguageFiles.SelectedItem = sLanguageFile;
+						this._f24ec_.Items.Add(sLanguageFile);
+						this._f24ec_.SelectedItem = sLanguageFile;
 					}
 
-					string _curr_language = this.circ != null ? this.circ.GetUsedCustomLanguageName(this.prj) : this.node.GetProjectUsedCustomLanguageName();
+					string _curr_language = this.circ != null ? this.circ._f2e98_(this.prj) : this.node._f42b4_();
 					if (!string.IsNullOrEmpty(_curr_language))
 					{
-						// Each item is cast to SharedSetting, so the names combo must hold only
+						// Each item is cast to _s15_, so the names combo must hold only
 						// that type.
-						foreach (AdoDb.SharedSetting _it in this.comboBoxLogFlowLanguageNames.Items)
+						foreach (AdoDb._s15_ _it in this._f16b9_.Items)
 						{
-							if (_it.name == _curr_language)
+							if (_it._f2d04_ == _curr_language)
 							{
-								this.comboBoxLogFlowLanguageNames.SelectedItem = _it;
+								this._f16b9_.SelectedItem = _it;
 								break;
 							}
 						}
@@ -960,22 +960,22 @@ namespace EvviVan
 			}
 		}
 
-		private void Encoding123_CheckedChanged(object sender, EventArgs e)
+		private void _f198c_(object sender, EventArgs e)
 		{
 			try
 			{
-				this.comboBoxLayerDisplayEncoding.Enabled = false;
+				this._f198f_.Enabled = false;
 			}
 			catch
 			{
 			}
 		}
 
-		private void EncodingABC_CheckedChanged(object sender, EventArgs e)
+		private void _f198d_(object sender, EventArgs e)
 		{
 			try
 			{
-				this.comboBoxLayerDisplayEncoding.Enabled = true;
+				this._f198f_.Enabled = true;
 			}
 			catch
 			{
@@ -983,34 +983,21 @@ namespace EvviVan
 		}
 
 		/// <summary>
-		/// Copies the layer controls back into DrawingLayers. Index -1 is stored as 0.
+		/// Copies the layer controls back into DrawingLayers. Index -1 is stored as 0. The views
+		/// are redrawn by the caller of the dialog once it closes with OK.
 		/// </summary>
-		private void SaveDrawingLayerSettings(FTCircuit.LayerSettings DrawingLayers)
+		private void _f24a6_(FTCircuit._c15f_ DrawingLayers)
 		{
 			try
 			{
-				DrawingLayers.Layers = this.LayerChecker.Layers;
-				DrawingLayers.StartDisplayEncoding = this.comboBoxLayerDisplayEncoding.SelectedIndex + 1;
-				DrawingLayers.bLayerEncoding123 = this.Encoding123.Checked;
-				DrawingLayers.m_bSheetUseUncheckedLayers = this.ckBoxSheetOwnLayerSettings.Checked;
-				DrawingLayers.m_bInheritLayers = this.ShowInheritLayers.Checked;
+				DrawingLayers.Layers = this._f1996_.Layers;
+				DrawingLayers._f2cab_ = this._f198f_.SelectedIndex + 1;
+				DrawingLayers._f2cac_ = this._f1992_.Checked;
+				DrawingLayers._f1b15_ = this._f1994_.Checked;
+				DrawingLayers._f2cad_ = this._f2a50_.Checked;
 			}
 			catch
 			{
-			}
-
-			// This refresh runs even if copying the layer values failed. For a node, every
-			// FTCircuit the node enumerates is refreshed.
-			if (this.circ != null)
-			{
-				this.circ.UpdateUIAllDrawingLayer();
-			}
-			else
-			{
-				foreach (FTCircuit _it in this.node)
-				{
-					_it.UpdateUIAllDrawingLayer();
-				}
 			}
 		}
 	}

@@ -146,7 +146,7 @@ namespace EvviVan
                         // This is advice only. It appears when _f2989_ is set and at least one
                         // circuit carries a password, and the dialog then switches to tab _f2a15_.
                         bool flag = false;
-                        foreach (GalriVia.FTCircuit circuit in prj._f42e1_)
+                        foreach (GalriVia.FTCircuit circuit in prj._f411e_)
                         {
                             if (circuit.password != null)
                             {
@@ -701,10 +701,10 @@ namespace EvviVan
                     designation_sdb = ((GalriVia.AdoDb._s15_)_f16b9_.SelectedItem)._f2d04_;
                 }
 
-                // The database item is the project file whenever a project with _f42e1_ exists;
+                // The database item is the project file whenever a project with _f411e_ exists;
                 // otherwise it is circ's file name if that is non-empty, or else node's.
                 string db_item = (circ != null && !string.IsNullOrEmpty(circ.file_name) ? circ.file_name : node.file_name);
-                if (prj != null && prj._f42e1_ != null)
+                if (prj != null && prj._f411e_ != null)
                 {
                     db_item = prj.file_name;
                 }
@@ -1145,15 +1145,15 @@ namespace EvviVan
 
         /// <summary>
         /// Resets drawing layers from a clone of the set in _f23f_._f1a7c_, so later layer edits
-        /// leave that set unchanged. The clone has _f2de9_ cleared before use.
+        /// leave that set unchanged. The clone has _f2cad_ cleared before use.
         /// </summary>
         private void _f29f8_(object sender, System.EventArgs e)
         {
             try
             {
                 _f2a50_.Checked = false;
-                GalriVia.FTCircuit._c165_ new_drawing_layer_set = _f23f_._f1a7c_._f2539_.Clone();
-                new_drawing_layer_set._f2de9_ = false;
+                GalriVia.FTCircuit._c15f_ new_drawing_layer_set = _f23f_._f1a7c_._f2539_.Clone();
+                new_drawing_layer_set._f2cad_ = false;
                 _f1996_.Layers = new_drawing_layer_set.Layers;
                 _f24a7_(new_drawing_layer_set);
             }

@@ -78,7 +78,7 @@ namespace EvviVan {
 					}
 				}
 				if (prj != null) {
-					foreach (FTCircuit c in prj._f42e1_) {
+					foreach (FTCircuit c in prj._f411e_) {
 						// The current circuit was scanned above. Circuits with _f2d4c_ are left
 						// out.
 						if ((c != circ) && !c._f2d4c_) {

@@ -165,6 +165,10 @@ namespace EvviVan
 
 		// get color of the edit cell
 		Color ori_text_color;
+		// back colour of the description box while it shows a translated term
+		Color _f2986_;
+		// numbers typed with a point (commas are replaced first) parse the same on any locale
+		static System.Globalization.NumberFormatInfo _f138_=new System.Globalization.CultureInfo( "en-US", false ).NumberFormat;
 
 		public bool _f2987_=false;
 		public bool _f2988_=false;

@@ -210,7 +210,7 @@ namespace EvviVan
 							}
 							else
 							{
-								if (prj != null && prj._f1e0d_)
+								if (prj != null && prj._f1d0e_)
 								{ // circuit has no own file inside project file
 									var tmp = GalriVia.FTCircuit._f2d8f_(_f2a30_.Text + "_" + _f413_.Text);
 									if (!string.IsNullOrEmpty(tmp))
@@ -475,7 +475,7 @@ namespace EvviVan
 							node.text = Path.GetFileNameWithoutExtension(prj.file_name);
 						}
 						// Renaming the project's root node resets this project flag.
-						if (prj != null && object.ReferenceEquals(prj._f42e1_, node) && old_desc != node.text)
+						if (prj != null && object.ReferenceEquals(prj._f411e_, node) && old_desc != node.text)
 						{
 							prj._f42e3_ = false;
 						}
@@ -632,7 +632,7 @@ namespace EvviVan
 							}
 						}
 
-						if (prj != null && object.ReferenceEquals(node, prj._f42e1_))
+						if (prj != null && object.ReferenceEquals(node, prj._f411e_))
 						{ // node is project
 							// When archiving is refused, the box is unchecked first. That sends
 							// the next test to the else path, which calls _f1ee7_ if the project
@@ -645,12 +645,12 @@ namespace EvviVan
 							}
 							if (_f24d4_.Checked)
 							{
-								if (!prj._f1e0d_)
+								if (!prj._f1d0e_)
 								{ // not stored inside project file
 									_f23f_._f1ee5_(prj);
 								}
 							}
-							else if (prj._f1e0d_)
+							else if (prj._f1d0e_)
 							{ // stored inside project file
 									_f23f_._f1ee7_(prj, false, false);
 							}
@@ -889,7 +889,7 @@ namespace EvviVan
 										// divided by 1.5, so a converted value of 6 gives 4. The
 										// unit is already set when parsing fails, and then the
 										// current length is kept.
-										new_basic_length = FTConvert._f4018_(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), circ._f2d47_) / 1.5;
+										new_basic_length = FTConvert.Value2Value(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), circ._f2d47_, FTUnitLength.Unit_mm) / 1.5;
 									}
 									catch { new_basic_length = circ._feb8_; }
 								}
@@ -1015,7 +1015,7 @@ namespace EvviVan
 											node._f2d47_ = FTUnitLength.Unit_cm;
 										else if (_f2a1f_.SelectedIndex == 2)
 											node._f2d47_ = FTUnitLength.Unit_in;
-										new_basic_length = FTConvert._f4018_(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), node._f2d47_) / 1.5;
+										new_basic_length = FTConvert.Value2Value(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), node._f2d47_, FTUnitLength.Unit_mm) / 1.5;
 									}
 									catch { new_basic_length = node._feb8_; }
 								}
