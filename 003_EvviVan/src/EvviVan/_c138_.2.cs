@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using GalriVia;
-using GalriVia.AdoDb;
+using static GalriVia.AdoDb;
 using EvviVan.FTGraph;
 using EvviVan.Service;
 
@@ -1036,7 +1036,7 @@ namespace EvviVan
 							FTCircuit tempCircuit = new FTCircuit(circ._f1311_, circ.Clone(true, true, true));
 							tempCircuit._f2e77_._f3418_ = circ._f2e77_._f3418_;
 							xioDrawingFrame._f47f4_ = true;
-							xioDrawingFrame._f49d7_(temp_file, tempCircuit, null, true, false);
+							xioDrawingFrame._f45cd_(temp_file, tempCircuit, null, true, false);
 							this._f29c0_();
 							_f2982_ = temp_file;
 							edit_copy = false;

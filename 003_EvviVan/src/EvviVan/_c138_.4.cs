@@ -51,7 +51,7 @@ namespace EvviVan {
 					foreach (SydaRo component in circ.Components) {
 						// Only flagged components on layer 1 or higher contribute, and cables
 						// never do.
-						if (component._f3530_ && component.GraphProps.layer >= 1 && component._f351c_ != FTObject.ObjectType.Cable) {
+						if (component._f3530_ && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
 							_f1215_(component, all, atd);
 						}
 					}
@@ -83,7 +83,7 @@ namespace EvviVan {
 						// out.
 						if ((c != circ) && !c._f2d4c_) {
 							foreach (SydaRo component in c.Components) {
-								if (component._f3530_ && component.GraphProps.layer >= 1 && component._f351c_ != FTObject.ObjectType.Cable) {
+								if (component._f3530_ && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
 									_f1215_(component, all, atd);
 								}
 							}

@@ -1,0 +1,29 @@
+using System.Linq;
+using System.Windows.Forms;
+using GalriVia;
+
+namespace EvviVan
+{
+    public partial class MainFrame
+    {
+        /// <summary>
+        /// Opens the properties of a project folder (the project itself for its root node) on the
+        /// given tab; after OK the views of the folder's pages are redrawn.
+        /// </summary>
+        public DialogResult _f1d79_(FTProject prj, FTTreeNode node, string selected_attrib, _c138_.SelectOptimalTab tab = _c138_.SelectOptimalTab._e82_, IWin32Window owner = null)
+        {
+            using (_c138_ dlg = new _c138_(null, node, prj, _f1311_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
+            {
+                DialogResult result = dlg.ShowDialog(owner ?? this);
+                if (result == DialogResult.OK && node != null)
+                {
+                    foreach (FTCircuit circ in node)
+                    {
+                        InvalidateAllViews(circ, false);
+                    }
+                }
+                return result;
+            }
+        }
+    }
+}
