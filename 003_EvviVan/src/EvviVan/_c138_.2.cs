@@ -227,13 +227,13 @@ namespace EvviVan
 		{
 			try
 			{
-				GalriVia._c1e0_ ofd = new GalriVia._c1e0_(new XMLInOut.GetBitmapFromFileDelegate(this.xml._f3c05_), false, SharedResources.TransProg("~TitleOpenDrawingFrame"));
-				ofd._f3c00_.AddExtension = true;
-				ofd._f3c00_.Filter = SharedResources.TransProg("~FileTypeCircuitFiles") + " (*.circ;*.ct)|*.circ;*.ct|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
-				ofd._f3c02_ = GalriVia.Controls._f4154_.Bottom;
+				GalriVia.ImageFileBrowser ofd = new GalriVia.ImageFileBrowser(new XMLInOut.GetBitmapFromFileDelegate(this.xml._f3c05_), false, SharedResources.TransProg("~TitleOpenDrawingFrame"));
+				ofd.OpenDialog.AddExtension = true;
+				ofd.OpenDialog.Filter = SharedResources.TransProg("~FileTypeCircuitFiles") + " (*.circ;*.ct)|*.circ;*.ct|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
+				ofd.StartLocation = GalriVia.Controls.AddonWindowLocation.Bottom;
 				DialogResult dr = ofd.ShowDialog(this);
 				// The file name is read before Dispose below.
-				String file_name = ofd._f3c00_.FileName;
+				String file_name = ofd.OpenDialog.FileName;
 				ofd.Dispose();
 
 				if (dr == DialogResult.OK)
@@ -410,7 +410,7 @@ namespace EvviVan
 				// once an existing file is chosen, or on any other result, including Cancel.
 				while (true)
 				{
-					result = GlobalTemplateOptionsHandling._f1844_(GalriVia.Options._c1e7_.DrawingFrames, this, _f23f_._f2265_, this.prj, this.circ, this.circ != null ? this.circ.ID : default_index, "FluidDraw Professional", _f23f_._f1a04_, null, this._f27d9_.Text);
+					result = GlobalTemplateOptionsHandling._f1844_(GalriVia.Options.TemplateOptions.DrawingFrames, this, _f23f_._f2265_, this.prj, this.circ, this.circ != null ? this.circ.ID : default_index, "FluidDraw Professional", _f23f_._f1a04_, null, this._f27d9_.Text);
 					string file_name = result.FileName;
 
 					// A "path|linked" value is split and only the path is kept; the linked part is
@@ -429,7 +429,7 @@ namespace EvviVan
 							_f27d9_.Text = dfe.FileName;
 
 							// Add drawing frame to recently used items in template management dialog
-							GalriVia.Options._c1e7_.DrawingFrames.Value.AddNewRecentlyAddedItem(dfe.FileName, null);
+							GalriVia.Options.TemplateOptions.DrawingFrames.Value.AddNewRecentlyAddedItem(dfe.FileName, null);
 						}
 					}
 					else if (result.DialogResult == DialogResult.OK && System.IO.File.Exists(file_name))
@@ -788,16 +788,16 @@ namespace EvviVan
 			try
 			{
 				GalriVia.XMLInOut xml_in_out = new GalriVia.XMLInOut(this._f1311_);
-				GalriVia._c1e0_ sfd = new GalriVia._c1e0_(new XMLInOut.GetBitmapFromFileDelegate(xml_in_out._f3c05_), true);
+				GalriVia.ImageFileBrowser sfd = new GalriVia.ImageFileBrowser(new XMLInOut.GetBitmapFromFileDelegate(xml_in_out._f3c05_), true);
 				// The save dialog starts from the circuit's file name, so this needs circ; without
 				// it, the exception is swallowed.
-				sfd._f3c01_.FileName = circ.file_name;
-				sfd._f3c02_ = GalriVia.Controls._f4154_.Bottom;
-				sfd._f3c01_.AddExtension = true;
-				sfd._f3c01_.DefaultExt = "circ";
-				sfd._f3c01_.Filter = SharedResources.TransProg("~FileTypeCircuitFiles") + " (.circ)|*.circ|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
+				sfd.SaveDialog.FileName = circ.file_name;
+				sfd.StartLocation = GalriVia.Controls.AddonWindowLocation.Bottom;
+				sfd.SaveDialog.AddExtension = true;
+				sfd.SaveDialog.DefaultExt = "circ";
+				sfd.SaveDialog.Filter = SharedResources.TransProg("~FileTypeCircuitFiles") + " (.circ)|*.circ|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
 				DialogResult dr = sfd.ShowDialog(this);
-				String file_name = sfd._f3c01_.FileName;
+				String file_name = sfd.SaveDialog.FileName;
 				sfd.Dispose();
 
 				if (dr == DialogResult.OK)
@@ -1125,25 +1125,25 @@ namespace EvviVan
 				string pn = "";
 				if (this.circ != null)
 				{
-					// Same preview trick as for language: clear _f1274_ to read the inherited
+					// Same preview trick as for language: clear _f119a_ to read the inherited
 					// value, then restore it.
-					string old_pn = circ._f1274_;
+					string old_pn = circ._f119a_;
 					if (this._f2a29_.Checked)
 					{
-						circ._f1274_ = null;
+						circ._f119a_ = null;
 					}
-					pn = circ._f2e9c_(prj);
-					circ._f1274_ = old_pn;
+					pn = circ._f2d5d_(prj);
+					circ._f119a_ = old_pn;
 				}
 				else if (this.node != null)
 				{
-					string old_pn = node._f1274_;
+					string old_pn = node._f119a_;
 					if (this._f2a29_.Checked)
 					{
-						node._f1274_ = null;
+						node._f119a_ = null;
 					}
-					pn = node._f42bb_();
-					node._f1274_ = old_pn;
+					pn = node._f40f9_();
+					node._f119a_ = old_pn;
 				}
 
 				this._f9f3_.Text = pn == null ? "" : pn;

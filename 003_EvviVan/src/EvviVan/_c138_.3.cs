@@ -7,7 +7,7 @@ namespace EvviVan
     public partial class _c138_ : Form
     {
         /// <summary>
-        /// Previews the designation with or without the stored value in _f1276_. While the checkbox
+        /// Previews the designation with or without the stored value in _f119b_. While the checkbox
         /// is checked, that value is cleared for the call only and then restored, so the object is
         /// left as it was. The text box is disabled while the checkbox is checked.
         /// </summary>
@@ -19,23 +19,23 @@ namespace EvviVan
 
                 if (circ != null)
                 {
-                    string backup = circ._f1276_;
+                    string backup = circ._f119b_;
                     if (_f2a28_.Checked)
                     {
-                        circ._f1276_ = null;
+                        circ._f119b_ = null;
                     }
-                    designation = circ._f2e9d_(prj);
-                    circ._f1276_ = backup;
+                    designation = circ._f2d5f_(prj);
+                    circ._f119b_ = backup;
                 }
                 else if (node != null) 
                 {
-                    string backup = node._f1276_;
+                    string backup = node._f119b_;
                     if (_f2a28_.Checked)
                     {
-                        node._f1276_ = null;
+                        node._f119b_ = null;
                     }
-                    designation = node._f42bc_();
-                    node._f1276_ = backup;
+                    designation = node._f40fb_();
+                    node._f119b_ = backup;
                 }
 
                 // A null designation shows as an empty box.
@@ -50,7 +50,7 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Same preview as the handler above, for _f1275_ and the _f2a27_ checkbox.
+        /// Same preview as the handler above, for _f119c_ and the _f2a27_ checkbox.
         /// </summary>
         private void _f29cb_(object sender, System.EventArgs e)
         {
@@ -60,23 +60,23 @@ namespace EvviVan
 
                 if (circ != null)
                 {
-                    string backup = circ._f1275_;
+                    string backup = circ._f119c_;
                     if (_f2a27_.Checked)
                     {
-                        circ._f1275_ = null;
+                        circ._f119c_ = null;
                     }
-                    designation = circ._f2e9e_(prj);
-                    circ._f1275_ = backup;
+                    designation = circ._f2d5e_(prj);
+                    circ._f119c_ = backup;
                 }
                 else if (node != null)
                 {
-                    string backup = node._f1275_;
+                    string backup = node._f119c_;
                     if (_f2a27_.Checked)
                     {
-                        node._f1275_ = null;
+                        node._f119c_ = null;
                     }
-                    designation = node._f42bd_();
-                    node._f1275_ = backup;
+                    designation = node._f40fa_();
+                    node._f119c_ = backup;
                 }
 
                 _f9f2_.Text = (designation == null ? "" : designation);
@@ -813,7 +813,7 @@ namespace EvviVan
                 GalriVia.DesignationFormat form = new GalriVia.DesignationFormat(_f23f_._f1a7c_._f22ad_, _f23f_._f1a7c_._f22ae_, _f23f_._f1a7c_._f22af_, _f23f_._f1a7c_._f404_, _f23f_._f1a7c_._f405_, _f23f_._f1a7c_._f2312_, _f23f_._f1a7c_._f2313_, _f23f_._f1a7c_._f2589_);
                 DesignationFormatControl._f98b_(form, false);
                 _f2a74_.Checked = false;
-                _f2a73_.Checked = GalriVia.Options._c1e5_.VerboseDesignationVariableFormat.Value;
+                _f2a73_.Checked = GalriVia.Options._c1cd_.VerboseDesignationVariableFormat.Value;
             }
             catch
             {
@@ -946,7 +946,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.PageReferences, GalriVia.Options._c1e5_.ReferenceFormatString);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.PageReferences, GalriVia.Options._c1cd_.ReferenceFormatString);
             }
             catch
             {
@@ -957,7 +957,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Designation, GalriVia.Options._c1e5_.DesignationFormatStringUserDefined);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Designation, GalriVia.Options._c1cd_.DesignationFormatStringUserDefined);
             }
             catch
             {
@@ -966,32 +966,32 @@ namespace EvviVan
 
         private void _f29ec_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Languages, GalriVia.Options._c1e5_.LanguageProgram);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Languages, GalriVia.Options._c1cd_.LanguageProgram);
         }
 
         private void _f29ed_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Simulation, GalriVia.Options._c1e5_.SimIdealLines);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Simulation, GalriVia.Options._c1cd_.SimIdealLines);
         }
 
         private void _f29ee_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Grafcet, GalriVia.Options._c1e5_.SimGrafcetMode);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Grafcet, GalriVia.Options._c1cd_.SimGrafcetMode);
         }
 
         private void _f29ef_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Save, GalriVia.Options._c1e5_.SaveNewProjectAsSingleFile);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Save, GalriVia.Options._c1cd_.SaveNewProjectAsSingleFile);
         }
 
         private void _f29f0_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.PhysicalEnvironment, GalriVia.Options._c1e5_.PhysicalEnvironmentAmbientTemp);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.PhysicalEnvironment, GalriVia.Options._c1cd_.PhysicalEnvironmentAmbientTemp);
         }
 
         private void _f29f1_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.FluidProperties, GalriVia.Options._c1e5_.PhysicalFluidBulkModSim);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.FluidProperties, GalriVia.Options._c1cd_.PhysicalFluidBulkModSim);
         }
 
         private void _f29f2_(object sender, System.EventArgs e)
@@ -1166,7 +1166,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.DrawingLayers, GalriVia.Options._c1e5_.DrawingLayers);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.DrawingLayers, GalriVia.Options._c1cd_.DrawingLayers);
             }
             catch
             {
@@ -1177,7 +1177,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.General, GalriVia.Options._c1e5_.ShowLineJump);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.General, GalriVia.Options._c1cd_.ShowLineJump);
             }
             catch
             {
@@ -1193,11 +1193,11 @@ namespace EvviVan
             try
             {
                 _f2a57_.Checked = false;
-                _f2a54_.Checked = GalriVia.Options._c1e5_.ShowLineJump.Value;
+                _f2a54_.Checked = GalriVia.Options._c1cd_.ShowLineJump.Value;
                 if (circ == null && node != null && node.Parent == null)
                 {
-                    _f2a65_.Checked = GalriVia.Options._c1e5_.OptionAllowMultiAttributeTextLines.Value;
-                    _f2a66_.Text = GalriVia.Options._c1e5_.LineTokenDelimiter.Value;
+                    _f2a65_.Checked = GalriVia.Options._c1cd_.OptionAllowMultiAttributeTextLines.Value;
+                    _f2a66_.Text = GalriVia.Options._c1cd_.LineTokenDelimiter.Value;
                 }
             }
             catch

@@ -920,9 +920,9 @@ namespace EvviVan
 							circ._f2c31_._f2589_ = DesignationFormatControl.NumberBeforeComponent;
 
 							// A checked box stores null instead of the text.
-							circ._f1274_ = _f2a29_.Checked ? null : _f9f3_.Text;
-							circ._f1276_ = _f2a28_.Checked ? null : _f9f1_.Text;
-							circ._f1275_ = _f2a27_.Checked ? null : _f9f2_.Text;
+							circ._f119a_ = _f2a29_.Checked ? null : _f9f3_.Text;
+							circ._f119b_ = _f2a28_.Checked ? null : _f9f1_.Text;
+							circ._f119c_ = _f2a27_.Checked ? null : _f9f2_.Text;
 						}
 
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.CrossReferences))
@@ -949,9 +949,9 @@ namespace EvviVan
 							node._f2c31_._f1b17_ = DesignationFormatControl._f991_;
 							node._f2c31_._f2589_ = DesignationFormatControl.NumberBeforeComponent;
 
-							node._f1274_ = _f2a29_.Checked ? null : _f9f3_.Text;
-							node._f1276_ = _f2a28_.Checked ? null : _f9f1_.Text;
-							node._f1275_ = _f2a27_.Checked ? null : _f9f2_.Text;
+							node._f119a_ = _f2a29_.Checked ? null : _f9f3_.Text;
+							node._f119b_ = _f2a28_.Checked ? null : _f9f1_.Text;
+							node._f119c_ = _f2a27_.Checked ? null : _f9f2_.Text;
 						}
 
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.BasicUnitLength))
