@@ -261,19 +261,19 @@ namespace EvviVan
 						this._f2a24_.Text = string.Format("M = {0} mm", 2.5);
 					}
 
-					// _feb8_ times 1.5 matches the preset labels in millimetres: 1.0 gives
+					// _fdee_ times 1.5 matches the preset labels in millimetres: 1.0 gives
 					// 1.5 mm, 4/3 gives 2.0 mm and 5/3 gives 2.5 mm. In inch mode the factor 1.016
 					// makes 1.0 × 1.016 × 1.5 = 1.524 mm, which is 0.06 in; 4/3 and 5/3 give 0.08
 					// in and 0.1 in the same way. Any other value selects the own margin.
-					if (FTCompare.Eq(this.circ._feb8_, 1.0 * nInchCorrect))
+					if (FTCompare.Eq(this.circ._fdee_, 1.0 * nInchCorrect))
 					{
 						this._f2a21_.Checked = true;
 					}
-					else if (FTCompare.Eq(this.circ._feb8_, 1.3333333333333333 * nInchCorrect))
+					else if (FTCompare.Eq(this.circ._fdee_, 1.3333333333333333 * nInchCorrect))
 					{
 						this._f2a23_.Checked = true;
 					}
-					else if (FTCompare.Eq(this.circ._feb8_, 1.6666666666666665 * nInchCorrect))
+					else if (FTCompare.Eq(this.circ._fdee_, 1.6666666666666665 * nInchCorrect))
 					{
 						this._f2a24_.Checked = true;
 					}
@@ -291,13 +291,13 @@ namespace EvviVan
 
 					// The same ×1.5 scale is used here. For example, a margin of 4/3 is shown as 2
 					// after conversion to mm, rounded to 4 decimals.
-					this._f2a20_.Text = string.Format("{0}", Math.Round(FTConvert.Value2Value(this.circ._feb8_ * 1.5, FTUnitLength.Unit_mm, this.circ._f2d47_), 4));
+					this._f2a20_.Text = string.Format("{0}", Math.Round(FTConvert.Value2Value(this.circ._fdee_ * 1.5, FTUnitLength.Unit_mm, this.circ._f2d47_), 4));
 
 					// A sub-page flag already set stays checked and enabled even on a sheet that
 					// is not a sub sheet.
-					if ((!this.circ._f2e88_) && !bIsSubSheet)
+					if ((!this.circ._f2d48_) && !bIsSubSheet)
 						this._f2a3d_.Enabled = false;
-					else if (this.circ._f2e88_)
+					else if (this.circ._f2d48_)
 						this._f2a3d_.Checked = true;
 
 					// Only Shift held alone passes false. Shift combined with another modifier
@@ -568,17 +568,17 @@ namespace EvviVan
 							this._f2a24_.Text = string.Format("M = {0} mm", 2.5);
 						}
 
-						// Same preset scale as on the sheet branch: _feb8_ × 1.5 (× 1.016 in
+						// Same preset scale as on the sheet branch: _fdee_ × 1.5 (× 1.016 in
 						// inch mode) must match the label values.
-						if (FTCompare.Eq(this.node._feb8_, 1.0 * nInchCorrect))
+						if (FTCompare.Eq(this.node._fdee_, 1.0 * nInchCorrect))
 						{
 							this._f2a21_.Checked = true;
 						}
-						else if (FTCompare.Eq(this.node._feb8_, 1.3333333333333333 * nInchCorrect))
+						else if (FTCompare.Eq(this.node._fdee_, 1.3333333333333333 * nInchCorrect))
 						{
 							this._f2a23_.Checked = true;
 						}
-						else if (FTCompare.Eq(this.node._feb8_, 1.6666666666666665 * nInchCorrect))
+						else if (FTCompare.Eq(this.node._fdee_, 1.6666666666666665 * nInchCorrect))
 						{
 							this._f2a24_.Checked = true;
 						}
@@ -592,12 +592,12 @@ namespace EvviVan
 							this._f2a20_.Enabled = this._f2a1f_.Enabled = false;
 						}
 
-						this._f2a20_.Text = string.Format("{0}", Math.Round(FTConvert.Value2Value(this.node._feb8_ * 1.5, FTUnitLength.Unit_mm, this.node._f2d47_), 4));
+						this._f2a20_.Text = string.Format("{0}", Math.Round(FTConvert.Value2Value(this.node._fdee_ * 1.5, FTUnitLength.Unit_mm, this.node._f2d47_), 4));
 
 						this._f274_.Visible = false;
-						if ((!this.node._f2e88_) && this.node.Parent == null)
+						if ((!this.node._f2d48_) && this.node.Parent == null)
 							this._f2a3d_.Enabled = false;
-						else if (this.node._f2e88_)
+						else if (this.node._f2d48_)
 							this._f2a3d_.Checked = true;
 					}
 					{

@@ -831,12 +831,12 @@ namespace EvviVan
 							double new_basic_length = 1.0;
 							if (_f2a3d_.Checked)
 							{
-								circ._f2e88_ = true;
+								circ._f2d48_ = true;
 								new_basic_length = circ._f2e9b_(prj);
 							}
 							else
 							{
-								circ._f2e88_ = false;
+								circ._f2d48_ = false;
 								if (_f2a21_.Checked)
 								{ // 4mm
 									if (GalriVia.SharedResources._f33fd_)
@@ -891,18 +891,18 @@ namespace EvviVan
 										// current length is kept.
 										new_basic_length = FTConvert.Value2Value(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), circ._f2d47_, FTUnitLength.Unit_mm) / 1.5;
 									}
-									catch { new_basic_length = circ._feb8_; }
+									catch { new_basic_length = circ._fdee_; }
 								}
 							}
-							// When checked, the new length goes through _f2ea0_. Otherwise it is
+							// When checked, the new length goes through _f2d61_, which rescales the objects. Otherwise it is
 							// only stored.
 							if (_f2a25_.Checked)
 							{
-								circ._f2ea0_(new_basic_length, false);
+								circ._f2d61_(new_basic_length, true);
 							}
 							else
 							{
-								circ._feb8_ = new_basic_length;
+								circ._fdee_ = new_basic_length;
 							}
 						}
 
@@ -961,12 +961,12 @@ namespace EvviVan
 							var new_basic_length = 1.0;
 							if (_f2a3d_.Checked)
 							{
-								node._f2e88_ = true;
+								node._f2d48_ = true;
 								new_basic_length = node._f42b7_();
 							}
 							else
 							{
-								node._f2e88_ = false;
+								node._f2d48_ = false;
 								if (_f2a21_.Checked)
 								{ // 4mm
 									if (GalriVia.SharedResources._f33fd_)
@@ -1017,10 +1017,10 @@ namespace EvviVan
 											node._f2d47_ = FTUnitLength.Unit_in;
 										new_basic_length = FTConvert.Value2Value(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), node._f2d47_, FTUnitLength.Unit_mm) / 1.5;
 									}
-									catch { new_basic_length = node._feb8_; }
+									catch { new_basic_length = node._fdee_; }
 								}
 							}
-							node._feb8_ = new_basic_length;
+							node._fdee_ = new_basic_length;
 							node._f42b8_();
 						}
 
