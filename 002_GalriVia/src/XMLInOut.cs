@@ -66,6 +66,12 @@ namespace GalriVia
 										this.description = description;
 								}
 						}
+
+						// --- called by the catalogue reader (005 DkiDatabaseReader): the line colours of a
+						// product (line colour, background colour, information id), also as texts (_s) ---
+						public System.Drawing.Color color;
+						public System.Drawing.Color _f2d85_;
+						public int _f4849_;
 				}
 
 				/// <summary>
@@ -995,6 +1001,14 @@ namespace GalriVia
 								return full.Substring(prefix.Length);
 						return full;
 				}
+				#endregion
+
+				#region called by the file browser with preview (issue 9)
+				/// <summary>
+				/// Renders a preview of a file at most width x height pixels; a long render polls
+				/// worker.CancellationPending and may stop early. Null when there is no preview.
+				/// </summary>
+				public delegate System.Drawing.Bitmap GetBitmapFromFileDelegate(string fileName, int width, int height, System.ComponentModel.BackgroundWorker worker);
 				#endregion
 		}
 }
