@@ -319,6 +319,18 @@ namespace GalriVia
         public static FTProject pdf_project = null;
         public static FTPdfDoc pdf_doc = null;
         public static FTPdfGraphics graphics_pdf = null;
+        /// <summary>
+        /// Drawing units (1/4 mm, see FTConvert) to the 1/100 mm the PDF pages are drawn in.
+        /// </summary>
+        public const double To100MillimeterFactor = 100.0 / FTConvert.UnitsPerMillimetre;
+        public enum DrawType { PDF }
+        /// <summary>
+        /// True while drawing goes to that output: PDF while a PDF document is being written.
+        /// </summary>
+        public static bool canDraw(DrawType type)
+        {
+            return type == DrawType.PDF && pdf_doc != null;
+        }
         public static StringBuilder SVG = null;
         public static double svg_scale_x = 1.0;
         public static double svg_scale_y = 1.0;
@@ -2757,7 +2769,7 @@ namespace GalriVia
         public static Color _f3193_ { get { return background_color; } set { background_color = value; } }
         public static Point _f31c5_ { get { return print_offset; } set { print_offset = value; } }
         public static SydaRo _f31ed_ { get { return Symbol; } set { Symbol = value; } }
-        public static bool _f31e0_ { get { return HighResolutionTextDpiAware; } set { HighResolutionTextDpiAware = value; } }
+        public static bool _f31e0_ { get { return anti_aliasing; } set { anti_aliasing = value; } }
         /// <summary>
         /// Global drawing layers, used by the root of a page tree that inherits its layers.
         /// </summary>
@@ -2820,6 +2832,59 @@ namespace GalriVia
         /// </summary>
         public static bool _f31da_ = false;
         public static bool _f31d9_ = false;
+        #endregion
+        #region render cache (GalriVia.ComponentGraphics) settings
+        // numbers in SVG and PDF output are written in the invariant culture
+        public static System.Globalization.CultureInfo ic = System.Globalization.CultureInfo.InvariantCulture;
+        // device offset of recorded drawing output
+        public static Point drawOffset = new Point(0, 0);
+        public static bool roundPen { get { return round_line_caps; } }
+        public static bool antialias { get { return anti_aliasing; } }
+        public static object dblocker { get { return render_lock; } }
+        // zoom of the view being drawn
+        public class ViewZoom
+        {
+            public double zoom = 1.0;
+        }
+        public static ViewZoom viewZoom = new ViewZoom();
+        public static double renderZoom { get { return viewZoom.zoom; } }
+        // lines are handed to a hardware renderer through the callback when one is registered
+        public static bool hardwareRender = false;
+        public delegate void DrawLinesCallback(object lines, int x, int y);
+        public static DrawLinesCallback callbackDrawLine_MT_256 = null;
+        // scale of line patterns and fonts in SVG output, and of line widths (1/100 mm per unit)
+        public static double Kscale = 1.0;
+        public static double KscaleFont = 1.0;
+        public static double millimeterFactor { get { return To100MillimeterFactor; } }
+        // link target of the texts being drawn into a PDF: a page (below 1: none) or an address
+        public static int linkTargetPage { get { return pdf_page; } }
+        public static string linkExternal = null;
+        public static string GetTempFileName()
+        {
+            return Path.GetTempFileName();
+        }
+        #endregion
+
+        #region called by 005 (database list, template options)
+        /// <summary>
+        /// The parts database and the translation table chosen last in the database manager.
+        /// </summary>
+        public static string _f18a4_ = null;
+        public static string _f18a5_ = null;
+        /// <summary>
+        /// The user's own folder of drawing frames, list templates and project templates.
+        /// </summary>
+        public static string _f309c_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), AppDataFolderName);
+        #endregion
+
+        #region way-valve templates (SydaRo._f911_, CompCtrls.ValveConfigCtrl)
+        // the pneumatic and the hydraulic way-valve template: one component whose named layers
+        // are the parts of a configured valve (bodies B<ways>_<n>, connections CON<ways>,
+        // actuations, springs, pilots, extensions); loaded by the library window
+        public static SydaRo _f3343_ = null;
+        public static SydaRo _f3344_ = null;
+        // actuations are drawn inline, side by side with the body, instead of stacked
+        public static bool _f3334_ = true;
         #endregion
     }
 }

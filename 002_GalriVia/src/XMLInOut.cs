@@ -66,6 +66,12 @@ namespace GalriVia
 										this.description = description;
 								}
 						}
+
+						// --- called by the catalogue reader (005 DkiDatabaseReader): the line colours of a
+						// product (line colour, background colour, information id), also as texts (_s) ---
+						public System.Drawing.Color color;
+						public System.Drawing.Color _f2d85_;
+						public int _f4849_;
 				}
 
 				/// <summary>
@@ -97,7 +103,8 @@ namespace GalriVia
 				#region project
 				/// <summary>
 				/// Writes the project file and every page of its tree to its own page file. Returns
-				/// false when anything could not be written.
+				/// false when anything could not be written. handle_ids changes nothing in this
+				/// format (IDs are always kept).
 				/// </summary>
 				public bool Save(string file_name, FTProject prj, bool handle_ids, _c238_.SetProgressBarValueDelegate set_progress_val)
 				{
@@ -180,22 +187,55 @@ namespace GalriVia
 								ReadScalars(e[name], settings);
 				}
 
+				/// <summary>
+				/// Contents of the project file read before (Read_File); when set, XMLReadProject
+				/// reads these bytes instead of the file, which then only names the project and the
+				/// folder its pages lie in.
+				/// </summary>
+				private byte[] input_buffer;
+
+				public void _f4411_(byte[] data)
+				{
+						input_buffer = data;
+				}
+
+				/// <summary>
+				/// The bytes of a file, or null when it cannot be read. The password is for
+				/// protected files; files of this format are plain and need none.
+				/// </summary>
+				public static byte[] Read_File(string file_name, string password)
+				{
+						try
+						{
+								return File.ReadAllBytes(file_name);
+						}
+						catch
+						{
+								return null;
+						}
+				}
+
 				public FTProject XMLReadProject(string file_name)
 				{
 						return XMLReadProject(file_name, null, null, null, true, 2, 0, null);
 				}
 
 				/// <summary>
-				/// Reads a project file and, when full_read is set, every page it names. Pages
-				/// whose file is missing are left out. Returns null when the project file cannot be
-				/// read.
+				/// Reads a project file and, when full_read is set, every page it names (otherwise
+				/// the pages are listed by file only). A page whose file cannot be read stays as an
+				/// empty page bound to its file name (FTTreeNode._f4113_).
+				/// Returns null when the project file cannot be read. read_mode and read_offset
+				/// (parts of a packed file) do not apply to plain-XML files.
 				/// </summary>
 				public FTProject XMLReadProject(string file_name, AskForPasswordDelegate ask_for_password, ShowValidationMessagesDelegate show_validation_messages, _c238_.SetProgressBarValueDelegate set_progress_val, bool full_read, int read_mode, int read_offset, _c264_ cb)
 				{
 						try
 						{
 								XmlDocument doc = new XmlDocument();
-								doc.Load(file_name);
+								if (input_buffer != null)
+										doc.Load(new MemoryStream(input_buffer));
+								else
+										doc.Load(file_name);
 								XmlElement root = doc.DocumentElement;
 								if (root == null || root.Name != ProjectElement)
 										return null;
@@ -329,7 +369,8 @@ namespace GalriVia
 				/// <summary>
 				/// Writes a page file: the page with everything on it (see ObjectGraph). A password
 				/// given protects the file: reading it asks for that password. Returns false when
-				/// it could not be written.
+				/// it could not be written. handle_ids and selected_only change nothing in this
+				/// format: the page is always written whole, with its IDs.
 				/// </summary>
 				public bool _f45cd_(string file_name, FTCircuit circ, string password, bool handle_ids, bool selected_only)
 				{
@@ -960,6 +1001,14 @@ namespace GalriVia
 								return full.Substring(prefix.Length);
 						return full;
 				}
+				#endregion
+
+				#region called by the file browser with preview (issue 9)
+				/// <summary>
+				/// Renders a preview of a file at most width x height pixels; a long render polls
+				/// worker.CancellationPending and may stop early. Null when there is no preview.
+				/// </summary>
+				public delegate System.Drawing.Bitmap GetBitmapFromFileDelegate(string fileName, int width, int height, System.ComponentModel.BackgroundWorker worker);
 				#endregion
 		}
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using GalriVia;
-using GalriVia.AdoDb;
+using static GalriVia.AdoDb;
 using EvviVan.FTGraph;
 using EvviVan.Service;
 
@@ -31,12 +31,12 @@ namespace EvviVan
                     _f298e_(_f2a1a_);
                 }
 
-				if (!SharedResources._f3304_(SharedResources._f32fe_.BasicUnitLength))
+				if (!SharedResources.HasFeature(SharedResources.LicenseFeature.BasicUnitLength))
 				{
 					_f298e_(_f2a1e_);
 				}
 
-				if (!SharedResources._f3304_(SharedResources._f32fe_.Encryption))
+				if (!SharedResources.HasFeature(SharedResources.LicenseFeature.Encryption))
 				{
 					// _f2a15_ can reach _f298e_ a second time here, after the check above.
 					_f298e_(_f2a15_);
@@ -227,13 +227,13 @@ namespace EvviVan
 		{
 			try
 			{
-				GalriVia._c1e0_ ofd = new GalriVia._c1e0_(new XMLInOut.GetBitmapFromFileDelegate(this.xml._f3c05_), false, SharedResources.TransProg("~TitleOpenDrawingFrame"));
-				ofd._f3c00_.AddExtension = true;
-				ofd._f3c00_.Filter = SharedResources.TransProg("~FileTypeCircuitFiles") + " (*.circ;*.ct)|*.circ;*.ct|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
-				ofd._f3c02_ = GalriVia.Controls._f4154_.Bottom;
+				GalriVia.ImageFileBrowser ofd = new GalriVia.ImageFileBrowser(new XMLInOut.GetBitmapFromFileDelegate(this.xml._f3c05_), false, SharedResources.TransProg("~TitleOpenDrawingFrame"));
+				ofd.OpenDialog.AddExtension = true;
+				ofd.OpenDialog.Filter = SharedResources.TransProg("~FileTypeCircuitFiles") + " (*.circ;*.ct)|*.circ;*.ct|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
+				ofd.StartLocation = GalriVia.Controls.AddonWindowLocation.Bottom;
 				DialogResult dr = ofd.ShowDialog(this);
 				// The file name is read before Dispose below.
-				String file_name = ofd._f3c00_.FileName;
+				String file_name = ofd.OpenDialog.FileName;
 				ofd.Dispose();
 
 				if (dr == DialogResult.OK)
@@ -354,17 +354,17 @@ namespace EvviVan
 				{
 					// Inherit is switched to the checkbox state only to compute the effective
 					// format, then put back. Nothing is committed until the dialog is confirmed.
-					bool old_inherit = this.circ._f2d6b_.inherit;
-					this.circ._f2d6b_.inherit = this._f2a26_.Checked;
+					bool old_inherit = this.circ._f2c31_.inherit;
+					this.circ._f2c31_.inherit = this._f2a26_.Checked;
 					df = this.circ._f2e95_(this.prj);
-					this.circ._f2d6b_.inherit = old_inherit;
+					this.circ._f2c31_.inherit = old_inherit;
 				}
 				else if (this.node != null)
 				{
-					bool old_inherit = this.node._f2d6b_.inherit;
-					this.node._f2d6b_.inherit = this._f2a26_.Checked;
+					bool old_inherit = this.node._f2c31_.inherit;
+					this.node._f2c31_.inherit = this._f2a26_.Checked;
 					df = this.node._f42b1_;
-					this.node._f2d6b_.inherit = old_inherit;
+					this.node._f2c31_.inherit = old_inherit;
 				}
 
 				DesignationFormatControl._f98b_(df, false);
@@ -410,7 +410,7 @@ namespace EvviVan
 				// once an existing file is chosen, or on any other result, including Cancel.
 				while (true)
 				{
-					result = GlobalTemplateOptionsHandling._f1844_(GalriVia.Options._c1e7_.DrawingFrames, this, _f23f_._f2265_, this.prj, this.circ, this.circ != null ? this.circ.ID : default_index, "FluidDraw Professional", _f23f_._f1a04_, null, this._f27d9_.Text);
+					result = GlobalTemplateOptionsHandling._f1844_(GalriVia.Options.TemplateOptions.DrawingFrames, this, _f23f_._f2265_, this.prj, this.circ, this.circ != null ? this.circ.ID : default_index, "FluidDraw Professional", _f23f_._f1a04_, null, this._f27d9_.Text);
 					string file_name = result.FileName;
 
 					// A "path|linked" value is split and only the path is kept; the linked part is
@@ -429,14 +429,14 @@ namespace EvviVan
 							_f27d9_.Text = dfe.FileName;
 
 							// Add drawing frame to recently used items in template management dialog
-							GalriVia.Options._c1e7_.DrawingFrames.Value.AddNewRecentlyAddedItem(dfe.FileName, null);
+							GalriVia.Options.TemplateOptions.DrawingFrames.Value.AddNewRecentlyAddedItem(dfe.FileName, null);
 						}
 					}
 					else if (result.DialogResult == DialogResult.OK && System.IO.File.Exists(file_name))
 					{
 						if (result._f1841_ == ValdeVan.EvviVan.Config.Controls.Templates.TemplateManagementDialog._f5bd3_.Edit)
 						{
-							if(SharedResources._f3304_(SharedResources._f32fe_.DrawingFrameEditor))
+							if(SharedResources.HasFeature(SharedResources.LicenseFeature.DrawingFrameEditor))
 							{
 								// Edit selected drawing frame using drawing frame editor, then return to template management
 								DrawingFrameEditor dfe = _c11d_._f27ca_(_f23f_._f1a7c_, result.FileName, false);
@@ -788,16 +788,16 @@ namespace EvviVan
 			try
 			{
 				GalriVia.XMLInOut xml_in_out = new GalriVia.XMLInOut(this._f1311_);
-				GalriVia._c1e0_ sfd = new GalriVia._c1e0_(new XMLInOut.GetBitmapFromFileDelegate(xml_in_out._f3c05_), true);
+				GalriVia.ImageFileBrowser sfd = new GalriVia.ImageFileBrowser(new XMLInOut.GetBitmapFromFileDelegate(xml_in_out._f3c05_), true);
 				// The save dialog starts from the circuit's file name, so this needs circ; without
 				// it, the exception is swallowed.
-				sfd._f3c01_.FileName = circ.file_name;
-				sfd._f3c02_ = GalriVia.Controls._f4154_.Bottom;
-				sfd._f3c01_.AddExtension = true;
-				sfd._f3c01_.DefaultExt = "circ";
-				sfd._f3c01_.Filter = SharedResources.TransProg("~FileTypeCircuitFiles") + " (.circ)|*.circ|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
+				sfd.SaveDialog.FileName = circ.file_name;
+				sfd.StartLocation = GalriVia.Controls.AddonWindowLocation.Bottom;
+				sfd.SaveDialog.AddExtension = true;
+				sfd.SaveDialog.DefaultExt = "circ";
+				sfd.SaveDialog.Filter = SharedResources.TransProg("~FileTypeCircuitFiles") + " (.circ)|*.circ|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
 				DialogResult dr = sfd.ShowDialog(this);
-				String file_name = sfd._f3c01_.FileName;
+				String file_name = sfd.SaveDialog.FileName;
 				sfd.Dispose();
 
 				if (dr == DialogResult.OK)
@@ -850,11 +850,11 @@ namespace EvviVan
 				{
 					if (this.circ != null)
 					{
-						this.circ._f2d76_ = ori_auto_attrib_display;
+						this.circ._f2c3c_ = ori_auto_attrib_display;
 					}
 					else if (this.node != null)
 					{
-						this.node._f2d76_ = ori_auto_attrib_display;
+						this.node._f2c3c_ = ori_auto_attrib_display;
 					}
 				}
 
@@ -975,7 +975,7 @@ namespace EvviVan
 				// copy to edit; both paths are lowercased, so the prefix test ignores case.
 				bool edit_copy = this.node != null && file_exists && file_name.ToLower().StartsWith(local_path.ToLower());
 
-				if (SharedResources._f3304_(SharedResources._f32fe_.DrawingFrameEditor))
+				if (SharedResources.HasFeature(SharedResources.LicenseFeature.DrawingFrameEditor))
 				{
 					if (file_exists && embedded_edit_now)
 					{
@@ -1036,7 +1036,7 @@ namespace EvviVan
 							FTCircuit tempCircuit = new FTCircuit(circ._f1311_, circ.Clone(true, true, true));
 							tempCircuit._f2e77_._f3418_ = circ._f2e77_._f3418_;
 							xioDrawingFrame._f47f4_ = true;
-							xioDrawingFrame._f49d7_(temp_file, tempCircuit, null, true, false);
+							xioDrawingFrame._f45cd_(temp_file, tempCircuit, null, true, false);
 							this._f29c0_();
 							_f2982_ = temp_file;
 							edit_copy = false;
@@ -1052,7 +1052,7 @@ namespace EvviVan
 				if (System.IO.File.Exists(file_name) &&
 					(edit_embedded_now || System.Windows.Forms.MessageBox.Show(SharedResources.TransProg("~QuestionConfirmEditDrawingFrame"), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes))
 				{
-					if (SharedResources._f3304_(SharedResources._f32fe_.DrawingFrameEditor) && DrawingFrameEditor.IsEditable(file_name))
+					if (SharedResources.HasFeature(SharedResources.LicenseFeature.DrawingFrameEditor) && DrawingFrameEditor.IsEditable(file_name))
 					{
 						DrawingFrameEditor dfe = _c11d_._f27ca_(_f23f_._f1a7c_, null, false);
 						// The second argument is the inverse of edit_copy, so a frame under the
@@ -1125,25 +1125,25 @@ namespace EvviVan
 				string pn = "";
 				if (this.circ != null)
 				{
-					// Same preview trick as for language: clear _f1274_ to read the inherited
+					// Same preview trick as for language: clear _f119a_ to read the inherited
 					// value, then restore it.
-					string old_pn = circ._f1274_;
+					string old_pn = circ._f119a_;
 					if (this._f2a29_.Checked)
 					{
-						circ._f1274_ = null;
+						circ._f119a_ = null;
 					}
-					pn = circ._f2e9c_(prj);
-					circ._f1274_ = old_pn;
+					pn = circ._f2d5d_(prj);
+					circ._f119a_ = old_pn;
 				}
 				else if (this.node != null)
 				{
-					string old_pn = node._f1274_;
+					string old_pn = node._f119a_;
 					if (this._f2a29_.Checked)
 					{
-						node._f1274_ = null;
+						node._f119a_ = null;
 					}
-					pn = node._f42bb_();
-					node._f1274_ = old_pn;
+					pn = node._f40f9_();
+					node._f119a_ = old_pn;
 				}
 
 				this._f9f3_.Text = pn == null ? "" : pn;
