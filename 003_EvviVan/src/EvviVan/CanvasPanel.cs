@@ -195,7 +195,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             try
             {
-                if (SharedResources._f3304_(SharedResources._f32fe_.FlexList))
+                if (SharedResources.HasFeature(SharedResources.LicenseFeature.FlexList))
                 {
                     while (true)
                     {
@@ -540,7 +540,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             try
             {
-                if (SharedResources._f3304_(SharedResources._f32fe_.Diagnosis) && con != null)
+                if (SharedResources.HasFeature(SharedResources.LicenseFeature.Diagnosis) && con != null)
                 {
                     foreach (SydaRo sydaRo in this._fd9c_.Components)
                     {
@@ -574,7 +574,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         {
             try
             {
-                if (SharedResources._f3304_(SharedResources._f32fe_.Diagnosis) && comp != null)
+                if (SharedResources.HasFeature(SharedResources.LicenseFeature.Diagnosis) && comp != null)
                 {
                     foreach (FTConnector con in comp.GetAllConnectors())
                     {

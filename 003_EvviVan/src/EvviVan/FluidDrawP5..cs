@@ -429,7 +429,7 @@ namespace EvviVan
 
 		private void FillProjectTree(GalriVia.FTProject project, string filter, _f21aa_ search_options, bool add_new)
 		{
-			if (project == null || project._f3f2d_ == null)
+			if (project == null || project._f411e_ == null)
 				return;
 
             // Calls from another thread return without filling anything; callers must be on the UI
@@ -854,7 +854,7 @@ namespace EvviVan
 			{
 				if(_f21b1_ != null)
 				{
-					mainForm._f1b8a_(_f21b1_, _f21b1_._f3f2d_);
+					mainForm._f1b8a_(_f21b1_, _f21b1_._f411e_);
 				}
 			}
 			catch{}
@@ -1210,7 +1210,7 @@ namespace EvviVan
 					HashSet<GalriVia.FTCircuit> remove_obj_circs = new HashSet<GalriVia.FTCircuit>();
 					// The selected object's own circuit is skipped; all_objs starts with the ids
 					// from its _f2fcd_ list.
-					foreach (GalriVia.FTCircuit curr_obj_circ in _f21b1_._f3f2d_)
+					foreach (GalriVia.FTCircuit curr_obj_circ in _f21b1_._f411e_)
 					{
 						if (curr_obj_circ == obj_circ)
 							continue;

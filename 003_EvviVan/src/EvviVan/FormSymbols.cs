@@ -35,9 +35,9 @@ namespace EvviVan
 			}
 			// Child nodes are searched only while this node and the child both have symbol groups
 			// hidden, the same rule used by the pick and selection walks below.
-			if (!tree.symbol_groups_visible && tree.Children != null)
+			if (!tree.symbol_groups_visible && tree._f40c4_ != null)
 			{
-				foreach (var subtree in tree.Children)
+				foreach (var subtree in tree._f40c4_)
 				{
 					if (!subtree.symbol_groups_visible)
 					{
@@ -67,9 +67,9 @@ namespace EvviVan
 					}
 				}
 			}
-			if (!tree.symbol_groups_visible && tree.Children != null)
+			if (!tree.symbol_groups_visible && tree._f40c4_ != null)
 			{
-				foreach (var subtree in tree.Children)
+				foreach (var subtree in tree._f40c4_)
 				{
 					if (!subtree.symbol_groups_visible)
 					{
@@ -98,9 +98,9 @@ namespace EvviVan
 					}
 				}
 			}
-			if (!tree.symbol_groups_visible && tree.Children != null)
+			if (!tree.symbol_groups_visible && tree._f40c4_ != null)
 			{
-				foreach (FTTreeNode subtree in tree.Children)
+				foreach (FTTreeNode subtree in tree._f40c4_)
 				{
 					if (!subtree.symbol_groups_visible)
 					{
@@ -156,9 +156,9 @@ namespace EvviVan
 						catch { }
 					}
 				}
-				if (tree.Children != null)
+				if (tree._f40c4_ != null)
 				{
-					foreach (FTTreeNode subtree in tree.Children)
+					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
 						WriteSymbolInfos(subtree, str);
 					}
@@ -232,9 +232,9 @@ namespace EvviVan
 					path = parent + "\\" + path;
 				}
 				dict.Add(path, tree);
-				if (tree.Children != null && tree.Children.Count > 0)
+				if (tree._f40c4_ != null && tree._f40c4_.Count > 0)
 				{
-					foreach (FTTreeNode subtree in tree.Children)
+					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
 						GetNodePaths(subtree, path, dict);
 					}
@@ -270,9 +270,9 @@ namespace EvviVan
 						}
 					}
 				}
-				if (tree.Children != null && tree.Children.Count > 0)
+				if (tree._f40c4_ != null && tree._f40c4_.Count > 0)
 				{
-					foreach (FTTreeNode subtree in tree.Children)
+					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
 						GetNodeSymbolNames(subtree, dict);
 					}
@@ -314,9 +314,9 @@ namespace EvviVan
 							}
 						}
 						// Searh for next node within this node.
-						if (tree.Children != null)
+						if (tree._f40c4_ != null)
 						{
-							foreach (FTTreeNode subtree in tree.Children)
+							foreach (FTTreeNode subtree in tree._f40c4_)
 							{
 								if (FindAndRemoveSymCirc(sym_name, subtree, node_path.Substring(path[0].Length + 1)))
 								{
@@ -440,9 +440,9 @@ namespace EvviVan
 							return true;
 						}
 					}
-					if (tree.Children != null)
+					if (tree._f40c4_ != null)
 					{
-						foreach (FTTreeNode subtree in tree.Children)
+						foreach (FTTreeNode subtree in tree._f40c4_)
 						{
 							if (FindAndUpdateSymCirc(sym_circ, subtree, node_path.Substring(path[0].Length + 1)))
 							{
@@ -550,9 +550,9 @@ namespace EvviVan
 				}
 				// Children are searched even after a match here, so a name held in several nodes
 				// is replaced in all of them.
-				if (tree.Children != null)
+				if (tree._f40c4_ != null)
 				{
-					foreach (FTTreeNode subtree in tree.Children)
+					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
 						if (FindAndRemoveSymCirc(sym_name, subtree, sym_circ))
 						{
@@ -593,9 +593,9 @@ namespace EvviVan
 					}
 				}
 				// Look in child nodes.
-				if (tree.Children != null)
+				if (tree._f40c4_ != null)
 				{
-					foreach (FTTreeNode child in tree.Children)
+					foreach (FTTreeNode child in tree._f40c4_)
 					{
 						FTCircuit ret = FindSymCirc(sym_name, child);
 						if (ret != null)
@@ -662,10 +662,10 @@ namespace EvviVan
 					// Circuits and child nodes are sorted by text at every level, depth first.
 					tree.Circuits.Sort(new FTCircuit.CompareByText());
 				}
-				if (tree.Children != null)
+				if (tree._f40c4_ != null)
 				{
-					tree.Children.Sort(new FTTreeNode.CompareByText());
-					foreach (FTTreeNode subtree in tree.Children)
+					tree._f40c4_.Sort(new FTTreeNode.CompareByText());
+					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
 						SortNodes(subtree);
 					}
@@ -1179,9 +1179,9 @@ namespace EvviVan
 							circ.graph_props.draw_rect = default(Rectangle);
 						}
 					}
-					if (tree.Children != null)
+					if (tree._f40c4_ != null)
 					{
-						foreach (FTTreeNode subtree in tree.Children)
+						foreach (FTTreeNode subtree in tree._f40c4_)
 						{
 							ClearDrawRects(subtree);
 						}

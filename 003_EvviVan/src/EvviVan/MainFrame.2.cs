@@ -670,7 +670,7 @@ namespace EvviVan
         private void _f1ebf_(object sender, EventArgs e)
         {
             // Stops here when the product catalog feature is not available.
-            if (!SharedResources._f3304_(SharedResources._f32fe_.ProductCatalog))
+            if (!SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog))
             {
                 return;
             }

@@ -54,10 +54,10 @@ namespace EvviVan
 
                 //------------------ SELEKTIONSDIALOG SYMBOLE -----------------
                 Dictionary<_sc_, List<XMLInOut._c280_._c281_>> selectedSymbols = null;
-                if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV6))
+                if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV6))
                     if (show_selection_dialog)
                     {
-                        if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7))
+                        if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7))
                         {
                             _cd4_ symbolDialog = new _cd4_(items.ToArray(), dbName, this, _f14c0_);
                             if (symbolDialog.ShowDialog() == DialogResult.OK)
@@ -141,7 +141,7 @@ namespace EvviVan
                 List<long> selectedIds = new List<long>();
 
                 //---------------- FTP Symbols --------------
-                if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7))
+                if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7))
                 {
 
                     try {
@@ -649,7 +649,7 @@ namespace EvviVan
                                                         // für Codebausteine und SW-Anteile eine Baugruppe anlegen
                                                         if (!_f1a7c_._f1ee3_ & found)
                                                         {
-                                                            if (SharedResources._f3304_(SharedResources._f32fe_.ObjectBrowser)
+                                                            if (SharedResources.HasFeature(SharedResources.LicenseFeature.ObjectBrowser)
                                                                 && project != null)
                                                             {
                                                                 browserCircuit = project._f4321_(true);

@@ -545,8 +545,8 @@ namespace EvviVan
                                             {
                                                 if (!_f1a7c_._f1ee3_ && found_sym)
                                                 {
-                                                    if (GalriVia.SharedResources._f3304_
-                                                        (GalriVia.SharedResources._f32fe_.ObjectBrowser) && ftp != null)
+                                                    if (GalriVia.SharedResources.HasFeature
+                                                        (GalriVia.SharedResources.LicenseFeature.ObjectBrowser) && ftp != null)
                                                     {
                                                         diki = ftp._f4321_(true);
                                                         if (diki != null && cmp._f3919_)

@@ -139,7 +139,7 @@ namespace EvviVan
 			}
 			checkBoxReverseWheel.Checked = options._f254a_;
 
-			if( !SharedResources._f3304_(SharedResources._f32fe_.Grafcet) )
+			if( !SharedResources.HasFeature(SharedResources.LicenseFeature.Grafcet) )
 			{
 				groupBoxGrafcetConnector.Visible = false;
 				RemovePage(tabPageGrafcet);
@@ -168,30 +168,30 @@ namespace EvviVan
 			DesignationFormatControl._f420_ = true;
 			referenceFormatControl._f420_ = true;
 
-            if( !SharedResources._f3304_(SharedResources._f32fe_.Dimensioning) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) )
             {
                 RemovePage(tabPageDimension);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.ProductCatalog) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) )
             {
                 groupBoxCatalogue.Visible = false;
                 labelProductCatalogue.Visible = false;
                 comboBoxCatalogueLanguage.Visible = false;
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.AdvancedPhysicalProperties) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.AdvancedPhysicalProperties) )
             {
 				RemovePage(tabPagePhysical);
 				RemovePage(tabPageFluid);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.CustomProductDataBase) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase) )
             {
                 groupBoxDatabaseFolder.Visible = false;
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) )
             {
                 RemovePage(tabPageDesignation);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.CrossReferences) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences) )
             {
                 RemovePage(tabPageReferences);
             }
@@ -203,7 +203,7 @@ namespace EvviVan
             {
                 RemovePage(tabPageUpdates);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.CustomLanguages) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.CustomLanguages) )
             {
 				groupBoxTranslationTable.Visible = false;
             }
@@ -211,19 +211,19 @@ namespace EvviVan
             {
                 RemovePage(tabPageConnections);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.TextSizes) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.TextSizes) )
             {
 				RemovePage(tabPageTextSizes);
             }
 
             // Uses both checks, while the page removal above tests only the first, so the controls
             // may be filled for a removed page.
-            if (SharedResources._f3304_(SharedResources._f32fe_.Dimensioning) || SharedResources._f3305_(SharedResources._f32fe_.Dimensioning))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) || SharedResources._f3305_(SharedResources._f32fe_.Dimensioning))
             {
                 FillDimensionLayers(null);
             }
 
-            if (SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation))
             {
                 DesignationFormatControl._f98b_(new DesignationFormat(
                     options._f22ad_,
@@ -237,12 +237,12 @@ namespace EvviVan
                 false
                 );
             }
-            if (SharedResources._f3304_(SharedResources._f32fe_.CrossReferences) || SharedResources._f3305_(SharedResources._f32fe_.CrossReferences))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences) || SharedResources._f3305_(SharedResources._f32fe_.CrossReferences))
             {
                 referenceFormatControl._f987_(options._f22b1_, options._f253a_);
             }
 
-            if (SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation))
             {
                 checkBoxEnumerate.Checked = options._f1089_;
                 checkBoxAllProjectFiles.Checked = options._f22b0_;
@@ -306,7 +306,7 @@ namespace EvviVan
 			checkBoxSnapRadius.Checked = options._fedc_;
             // With detailed designation, the frame flag is edited in the designation control;
             // otherwise it is edited in the check box. Both write the same option on OK.
-            if( SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
             {
                 checkBoxFrameDesignation.Visible = false;
 				DesignationFormatControl._f98e_ = options._f404_;
@@ -370,7 +370,7 @@ namespace EvviVan
             }catch{}
             textBoxAutoInsertFontSize.Enabled = checkBoxAutoTypeDisplay.Checked;
 
-            if( SharedResources._f3304_(SharedResources._f32fe_.ProductCatalog) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) )
             {
 				try{
                     comboBoxProductSubSet.Items.Clear();
@@ -416,7 +416,7 @@ namespace EvviVan
             if( options._f22b2_ == "ENUS" ) comboBoxPartsListLanguage.SelectedIndex = 0;
             else comboBoxPartsListLanguage.SelectedIndex = 1;
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.ProductCatalog) && dataLanguages != null )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) && dataLanguages != null )
 			{
 				foreach( _s15_ lang in dataLanguages )
 				{
@@ -433,7 +433,7 @@ namespace EvviVan
 					if( options._f22b3_ == item.ident ) comboBoxCatalogueLanguage.SelectedItem = item;
 				}
 			}
-			if( SharedResources._f3304_(SharedResources._f32fe_.CustomLanguages) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CustomLanguages) )
 			{
                 // Disabled until a translation file yields languages; the selection handler
                 // enables it again when it has items.
@@ -524,7 +524,7 @@ namespace EvviVan
 				checkBoxGrafcetVertical.Checked = options._f2551_;
 			}
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.TextSizes) || SharedResources._f3305_(SharedResources._f32fe_.TextSizes) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.TextSizes) || SharedResources._f3305_(SharedResources._f32fe_.TextSizes) )
 			{
 				textBoxAutoInsertFontSize.Visible = false;
 				labelAutoInsertFontSize.Visible = false;
@@ -573,7 +573,7 @@ namespace EvviVan
 			}
 			options._f254a_ = checkBoxReverseWheel.Checked;
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
 			{
 				options._f22ad_ = DesignationFormatControl._f993_();
 				options._f22ae_ = DesignationFormatControl._f994_();
@@ -581,7 +581,7 @@ namespace EvviVan
 				options._f1089_ = checkBoxEnumerate.Checked;
 				options._f22b0_ = checkBoxAllProjectFiles.Checked;
 			}
-			if( SharedResources._f3304_(SharedResources._f32fe_.CrossReferences) || SharedResources._f3305_(SharedResources._f32fe_.CrossReferences) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences) || SharedResources._f3305_(SharedResources._f32fe_.CrossReferences) )
 			{
                 options._f22b1_ = referenceFormatControl._f992_();
                 options._f253a_ = referenceFormatControl._f4d52_();
@@ -647,7 +647,7 @@ namespace EvviVan
 				options._f22d5_ = SharedResources._f3389_;
 			}
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.CustomProductDataBase) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase) )
 			{
 				if( textBoxDatabaseFolder.Text.Length > 0 )
 				{
@@ -674,7 +674,7 @@ namespace EvviVan
             options._f22db_ = checkBoxNewProjectFolder.Checked;
 
 			options._fedc_ = checkBoxSnapRadius.Checked;
-			if( SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
 			{
 				options._f404_ = DesignationFormatControl._f98e_;
 				options._f405_ = DesignationFormatControl._f98f_;
@@ -753,13 +753,13 @@ namespace EvviVan
                 options._f22b2_ = "DE";
             }
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.ProductCatalog) && comboBoxCatalogueLanguage.SelectedItem != null  && comboBoxCatalogueLanguage.SelectedItem is _s15_ )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) && comboBoxCatalogueLanguage.SelectedItem != null  && comboBoxCatalogueLanguage.SelectedItem is _s15_ )
 			{
 				_s15_ language = (_s15_) comboBoxCatalogueLanguage.SelectedItem;
 				options._f22b3_ = language.ident;
 			}
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.CustomLanguages) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CustomLanguages) )
 			{
 				if( comboBoxCustomTranslation.SelectedItem != null && comboBoxCustomTranslation.SelectedItem is _s15_ )
 				{
@@ -777,7 +777,7 @@ namespace EvviVan
 				}
 			}
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.Dimensioning) || SharedResources._f3305_(SharedResources._f32fe_.Dimensioning) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) || SharedResources._f3305_(SharedResources._f32fe_.Dimensioning) )
 			{
 				options._f22cc_ = FTConvert.GetFTUnitLength((string) comboBoxDimensionUnit.SelectedItem);
 				options._f22d0_ = checkBoxAutoDimensioning.Checked;
@@ -807,7 +807,7 @@ namespace EvviVan
 				options._f2551_ = checkBoxGrafcetVertical.Checked;
 			}
 
-            if( SharedResources._f3304_(SharedResources._f32fe_.TextSizes) || SharedResources._f3305_(SharedResources._f32fe_.TextSizes) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature.TextSizes) || SharedResources._f3305_(SharedResources._f32fe_.TextSizes) )
             {
                 // No guard is needed here, since the boxes only hold values inside their range.
                 options._f2309_ = (double) numericPartsList.Value;

@@ -217,7 +217,7 @@ namespace EvviVan
                         // come from the updated specifications.
                         _f11cc_(ftproject, GalriVia.SharedResources.SymbolSpecification);
                         this._f119f_(this._f1181_, ftproject, true);
-                        this._f1223_(ftproject._f3f2d_);
+                        this._f1223_(ftproject._f411e_);
                         // The array order follows file_names, so the first file (zallevia.lib)
                         // becomes FullSymbolTree and the second (sym.lib) becomes
                         // StandardSymbolTree.
@@ -309,7 +309,7 @@ namespace EvviVan
                 }
                 for (int k = 0; k < list.Count; k++)
                 {
-                    if (list[k].prj != null && list[k].prj._f3f2d_ != null && list[k].prj._f3f2d_._f3ed7_ != null)
+                    if (list[k].prj != null && list[k].prj._f411e_ != null && list[k].prj._f411e_._f40c4_ != null)
                     {
                         if (array[list[k]._f11bf_] == null)
                         {
@@ -322,7 +322,7 @@ namespace EvviVan
                             // child list becomes the project, and later chunks append their
                             // children to it. For example, if a file has three chunks and chunk 0
                             // fails, chunk 1 becomes the base and chunk 2 is appended.
-                            array[list[k]._f11bf_]._f3f2d_._f3ed7_.AddRange(list[k].prj._f3f2d_._f3ed7_);
+                            array[list[k]._f11bf_]._f411e_._f40c4_.AddRange(list[k].prj._f411e_._f40c4_);
                         }
                     }
                 }
@@ -447,7 +447,7 @@ namespace EvviVan
                     // first tree's root ID, or "fdupd" when no trees are given. When trees are
                     // given, sym_trees[0] must not be null. The folder is deleted after all
                     // packages.
-                    string temp_path = Path.Combine(Path.GetTempPath(), (sym_trees != null) ? sym_trees[0]._f3f2d_.ID.ToString() : "fdupd");
+                    string temp_path = Path.Combine(Path.GetTempPath(), (sym_trees != null) ? sym_trees[0]._f411e_.ID.ToString() : "fdupd");
                     Dictionary<string, FTTreeNode>[] array = null;
                     Dictionary<string, List<FTTreeNode>>[] array2 = null;
                     if (sym_trees != null)
@@ -458,8 +458,8 @@ namespace EvviVan
                         {
                             // Path and symbol-name lookups are built once per tree before any
                             // package is applied. A null tree or root gets a null entry.
-                            array[i] = ((sym_trees[i] != null && sym_trees[i]._f3f2d_ != null) ? GetNodePaths(sym_trees[i]._f3f2d_, null, null) : null);
-                            array2[i] = ((sym_trees[i] != null && sym_trees[i]._f3f2d_ != null) ? GetNodeSymbolNames(sym_trees[i]._f3f2d_, null) : null);
+                            array[i] = ((sym_trees[i] != null && sym_trees[i]._f411e_ != null) ? GetNodePaths(sym_trees[i]._f411e_, null, null) : null);
+                            array2[i] = ((sym_trees[i] != null && sym_trees[i]._f411e_ != null) ? GetNodeSymbolNames(sym_trees[i]._f411e_, null) : null);
                         }
                     }
                     foreach (string text2 in files)
@@ -548,11 +548,11 @@ namespace EvviVan
                                                                             // formed from the tree root's text and the value.
                                                                             if (string.IsNullOrEmpty(sym_part_numbers2[text4]))
                                                                             {
-                                                                                _f1219_(text4.Substring("REMOVE:".Length), sym_trees[m]._f3f2d_, null);
+                                                                                _f1219_(text4.Substring("REMOVE:".Length), sym_trees[m]._f411e_, null);
                                                                             }
                                                                             else
                                                                             {
-                                                                                _f1219_(text4.Substring("REMOVE:".Length), sym_trees[m]._f3f2d_, Path.Combine(sym_trees[m]._f3f2d_.text, sym_part_numbers2[text4]));
+                                                                                _f1219_(text4.Substring("REMOVE:".Length), sym_trees[m]._f411e_, Path.Combine(sym_trees[m]._f411e_.text, sym_part_numbers2[text4]));
                                                                             }
                                                                         }
                                                                     }
@@ -612,7 +612,7 @@ namespace EvviVan
                                                                         {
                                                                             if (text4.StartsWith("ADD:"))
                                                                             {
-                                                                                if (_f121b_(ftcircuit, Path.Combine(sym_trees[n]._f3f2d_.text, sym_part_numbers2[text4]), array[n], already_inserted))
+                                                                                if (_f121b_(ftcircuit, Path.Combine(sym_trees[n]._f411e_.text, sym_part_numbers2[text4]), array[n], already_inserted))
                                                                                 {
                                                                                     already_inserted = true;
                                                                                 }
@@ -666,7 +666,7 @@ namespace EvviVan
                 HashSet<string> hashSet = new HashSet<string>();
                 try
                 {
-                    foreach (object obj in ((System.Collections.IEnumerable)prj._f3f2d_))
+                    foreach (object obj in ((System.Collections.IEnumerable)prj._f411e_))
                     {
                         FTCircuit ftcircuit = (FTCircuit)obj;
                         List<FTConnector> list = new List<FTConnector>();
@@ -749,7 +749,7 @@ namespace EvviVan
                 catch
                 {
                 }
-                foreach (FTCircuit ftcircuit2 in ((System.Collections.IEnumerable)prj._f3f2d_))
+                foreach (FTCircuit ftcircuit2 in ((System.Collections.IEnumerable)prj._f411e_))
                 {
                     List<SydaRo> list2 = new List<SydaRo>();
                     List<FTConnector> list3 = new List<FTConnector>();

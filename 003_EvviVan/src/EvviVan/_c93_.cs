@@ -1016,7 +1016,7 @@ namespace EvviVan
                                                 {
                                                     _c138_.SelectOptimalTab f_pg = _c138_.SelectOptimalTab._e82_;
                                                     string f_stzr_ = text_box_comp.GraphProps.text_box._f3609_[0];
-                                                    if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.DetailedDesignation)
+                                                    if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation)
                                                         && !string.IsNullOrEmpty(f_stzr_))
                                                     {
                                                         if (f_stzr_ == GalriVia.FTConst._f3f96_ || f_stzr_ == GalriVia.FTConst._f3f98_ || f_stzr_ == GalriVia.FTConst._f3f97_)
@@ -1074,7 +1074,7 @@ namespace EvviVan
 
                                                     try
                                                     {
-                                                        if (GalriVia.SharedResources._f3304_(GalriVia.SharedResources._f32fe_.DrawingFrameEditor)
+                                                        if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DrawingFrameEditor)
                                                             && !string.IsNullOrEmpty(_fd9c_._f2e77_._f3418_))
                                                         {
                                                             // The editor works on a cloned circuit that is

@@ -45,7 +45,7 @@ namespace EvviVan
 				try
 				{
 					List<string> files = _f1179_._f12ab_(null);
-					_f12ac_(files, StandardSymbolTree._f3f2d_);
+					_f12ac_(files, StandardSymbolTree._f411e_);
 				}
 				catch
 				{
@@ -145,15 +145,15 @@ namespace EvviVan
                     _f401_.AutoScrollMinSize = new Size(_f401_.AutoScrollMinSize.Width, 1000);
                 }
 
-                prj._f3f2d_._f3ed9_ = false;
-                prj._f3f2d_._f3f10_(false);
+                prj._f411e_._f40c6_ = false;
+                prj._f411e_._f3f10_(false);
 
                 try
                 {
                     if (is_sub_folder)
                     {
                         foreach (FTProject prj2 in _f1179_.Projects)
-                            if (sym_node.Parent == prj2._f3f2d_)
+                            if (sym_node.Parent == prj2._f411e_)
                             {
                                 prj2._f1c57_ = true;
                                 break;
@@ -283,7 +283,7 @@ namespace EvviVan
                     if (file_watcher != null)
                         fwatchers[new_tab] = file_watcher;
 
-					_f1308_._f26cc_(new_tab, tmp_prj._f3f2d_.text, true);
+					_f1308_._f26cc_(new_tab, tmp_prj._f411e_.text, true);
                     new_tab.Tag = tmp_prj;
                     new_tab.ToolTipText = file_name;
                     if (tmp_prj._f0_)
@@ -293,8 +293,8 @@ namespace EvviVan
                     _f1308_.SelectedTab = new_tab;
                     _f401_.AutoScrollMinSize = new Size(_f401_.AutoScrollMinSize.Width, 1000);
                     List<string> files = _f1179_._f12ab_(file_name);
-                    tmp_prj._f3f2d_._f3ed9_ = false;
-                    _f12ac_(files, tmp_prj._f3f2d_);
+                    tmp_prj._f411e_._f40c6_ = false;
+                    _f12ac_(files, tmp_prj._f411e_);
                 }
 
                 _fd54_(false);
@@ -367,10 +367,10 @@ namespace EvviVan
                                 // Closing a subfolder tab clears _f1c57_ on the parent project.
                                 // Otherwise, with the warning option on, _f1ed6_ is called for the
                                 // file.
-                                if (close_prj._f3f2d_._f3edd_)
+                                if (close_prj._f411e_._f3edd_)
                                 {
                                     foreach (FTProject prj2 in _f1179_.Projects)
-                                        if (close_prj._f3f2d_.Parent == prj2._f3f2d_)
+                                        if (close_prj._f411e_.Parent == prj2._f411e_)
                                         {
                                             prj2._f1c57_ = false;
                                             break;
@@ -458,7 +458,7 @@ namespace EvviVan
 						if (tab != null && tab.Tag is FTProject)
 						{
 							FTProject prj = (FTProject)tab.Tag;
-							if (prj == Project || (prj._f3f2d_ != null && prj._f3f2c_ && prj._f3f2d_.Parent == Project._f3f2d_))
+							if (prj == Project || (prj._f411e_ != null && prj._f3f2c_ && prj._f411e_.Parent == Project._f411e_))
 							{
 								TabPage cur_tab = _f1308_.SelectedTab;
 								_f116f_ = true;
@@ -509,7 +509,7 @@ namespace EvviVan
                 if (tab != null && tab.Tag is FTProject)
                 {
                     FTProject prj = (FTProject)tab.Tag;
-                    if (prj._f3f2d_ != null && prj._f3f2d_.text != null && prj._f3f2d_.text == text)
+                    if (prj._f411e_ != null && prj._f411e_.text != null && prj._f411e_.text == text)
                     {
                         _f1308_.SelectedTab = tab;
                         return prj;
@@ -526,7 +526,7 @@ namespace EvviVan
                 if (tab != null && tab.Tag is FTProject)
                 {
                     FTProject prj = (FTProject)tab.Tag;
-                    if (prj._f3f2d_ != null && prj._f3f2d_.text != null && prj._f3f2d_.text == text)
+                    if (prj._f411e_ != null && prj._f411e_.text != null && prj._f411e_.text == text)
                     {
                         return prj;
                     }
@@ -546,7 +546,7 @@ namespace EvviVan
                 if (tab != null && tab.Tag is FTProject)
                 {
                     FTProject prj = (FTProject)tab.Tag;
-                    if (prj._f3f2d_ != null && prj._f3f2c_)
+                    if (prj._f411e_ != null && prj._f3f2c_)
                     {
                         lst.Add(prj);
                     }
@@ -572,7 +572,7 @@ namespace EvviVan
         {
             foreach (TabPage tab in _f1308_.TabPages)
             {
-                if (tab != null && tab.Tag is FTProject && ((FTProject)tab.Tag)._f3f2d_ == node)
+                if (tab != null && tab.Tag is FTProject && ((FTProject)tab.Tag)._f411e_ == node)
                 {
                     return true;
                 }
@@ -586,7 +586,7 @@ namespace EvviVan
         {
             foreach (TabPage tab in _f1308_.TabPages)
             {
-                if (tab != null && tab.Tag is FTProject && ((FTProject)tab.Tag)._f3f2d_ == node)
+                if (tab != null && tab.Tag is FTProject && ((FTProject)tab.Tag)._f411e_ == node)
                 {
                     _f1308_.SelectedTab = tab;
                     return (FTProject)tab.Tag;
@@ -599,7 +599,7 @@ namespace EvviVan
         {
             foreach (TabPage tab in _f1308_.TabPages)
             {
-                if (tab != null && tab.Tag is FTProject && ((FTProject)tab.Tag)._f3f2d_ == node)
+                if (tab != null && tab.Tag is FTProject && ((FTProject)tab.Tag)._f411e_ == node)
                 {
                     return (FTProject)tab.Tag;
                 }
@@ -638,7 +638,7 @@ namespace EvviVan
 
                     if (!just_check)
                     {
-                        _f12bb_(_f117c_._f3f2d_);
+                        _f12bb_(_f117c_._f411e_);
                         _f401_.Invalidate();
                     }
                 }
@@ -772,7 +772,7 @@ namespace EvviVan
 
                     if (!just_check)
                     {
-                        _f1223_(_f117c_._f3f2d_);
+                        _f1223_(_f117c_._f411e_);
                         _f401_.Invalidate();
                     }
                 }

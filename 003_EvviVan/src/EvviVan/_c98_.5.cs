@@ -51,13 +51,13 @@ namespace EvviVan
 			}
 
 			arr = Directory.GetDirectories(path);
-			folder._f3ed7_ = new List<FTTreeNode>(arr.Length);
+			folder._f40c4_ = new List<FTTreeNode>(arr.Length);
 			foreach (string subdir in arr)
 			{
 				FTTreeNode child = _f11d3_(subdir);
 				if (child != null)
 				{
-					folder._f3ed7_.Add(child);
+					folder._f40c4_.Add(child);
 					// Only children that actually loaded get a Parent and a place in _f3ed7_.
 					child.Parent = folder;
 				}
@@ -247,7 +247,7 @@ namespace EvviVan
                 prj = new FTProject(root);
                 prj.file_name = path;
                 prj._f1bfe_ = true;
-                _f1223_(prj._f3f2d_);
+                _f1223_(prj._f411e_);
             }
 
             if (_f118a_ != null)

@@ -19,17 +19,17 @@ namespace EvviVan {
 		public void _f11fc_(FTCircuit dest_circ) {
 			try {
 				if (dest_circ != null) {
-					if (_f117c_ != null && _f117c_._f3f2d_ != null && _f117c_._f3f2c_) {
+					if (_f117c_ != null && _f117c_._f411e_ != null && _f117c_._f3f2c_) {
 						bool state_changed = false;
-						if (_f117c_._f3f2d_.Parent._f2b5f_(dest_circ)) {
-							foreach (FTCircuit circ in _f117c_._f3f2d_) {
+						if (_f117c_._f411e_.Parent._f2b5f_(dest_circ)) {
+							foreach (FTCircuit circ in _f117c_._f411e_) {
 								if (circ._f2b3f_.state != SydaRo.ComponentGraphics.State.Normal && circ._f2b3f_.visible) {
 									circ._f2b3f_.visible = false;
 									state_changed = true;
 								}
 							}
 						} else {
-							foreach (FTCircuit circ in _f117c_._f3f2d_) {
+							foreach (FTCircuit circ in _f117c_._f411e_) {
 								if (circ._f2b3f_.visible != true) {
 									circ._f2b3f_.visible = true;
 									state_changed = true;
@@ -50,16 +50,16 @@ namespace EvviVan {
 			try {
 				_fccc_ = EditMode.NormalMode;
 				_fcc4_ = false;
-				if (_f117c_ != null && _f117c_._f3f2d_ != null && _f117c_._f3f2c_) {
-					if (!_f117c_._f3f2d_.Parent._f2b5f_(dest_circ)) {
-						foreach (FTCircuit circ in _f117c_._f3f2d_) {
+				if (_f117c_ != null && _f117c_._f411e_ != null && _f117c_._f3f2c_) {
+					if (!_f117c_._f411e_.Parent._f2b5f_(dest_circ)) {
+						foreach (FTCircuit circ in _f117c_._f411e_) {
 							circ._f2b3f_.visible = true;
 						}
 					} else {
 						// Collect first, because removing circuits while enumerating the tree
 						// would break the loop.
 						List<FTCircuit> list = new List<FTCircuit>(); ;
-						foreach (FTCircuit circ in _f117c_._f3f2d_) {
+						foreach (FTCircuit circ in _f117c_._f411e_) {
 							if (circ._f2b3f_.state == SydaRo.ComponentGraphics.State.Selected) {
 								list.Add(circ);
 							}
@@ -67,11 +67,11 @@ namespace EvviVan {
 						// The backup is made only when something will be removed. Otherwise
 						// backupProject is left untouched.
 						if (list.Count > 0) {
-							backupProject = new FTProject(_f117c_._f3f2d_.Clone(false));
+							backupProject = new FTProject(_f117c_._f411e_.Clone(false));
 							backupProject._f1bfe_ = true;
 						}
 						foreach (var circ in list) {
-							_f117c_._f3f2d_._f3f1f_(circ);
+							_f117c_._f411e_._f3f1f_(circ);
 							deleted = true;
 							// The file is deleted after the circuit leaves the tree. A missing
 							// file still counts as deleted.
@@ -80,7 +80,7 @@ namespace EvviVan {
 							}
 						}
 						_f117c_._f2c30_ = true;
-						_fe45_(_f117c_._f3f2d_);
+						_fe45_(_f117c_._f411e_);
 						_fd54_(false);
 					}
 				}
@@ -97,9 +97,9 @@ namespace EvviVan {
 		public void _f11fe_(long circuitId) {
 			try {
 				foreach (FTProject project in _f11f1_()) {
-					if (project != null && project._f3f2d_ != null) {
-						_fe45_(project._f3f2d_);
-						foreach (FTCircuit circ in project._f3f2d_) {
+					if (project != null && project._f411e_ != null) {
+						_fe45_(project._f411e_);
+						foreach (FTCircuit circ in project._f411e_) {
 							if (circ._f2aa7_ == circuitId) {
 								circ._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
 								_fd54_(false);
@@ -139,26 +139,26 @@ namespace EvviVan {
 			if (_f117c_ == null) {
 				return;
 			}
-			_f11fb_(_f117c_._f3f2d_);
+			_f11fb_(_f117c_._f411e_);
 			FTCircuit selectedCircuit = null;
 			// Hit tests use client coordinates because draw_rect already includes the scroll
 			// offset, while _f117f_ is kept in content coordinates.
-			if (!_f117c_._f3f2d_._f3ed9_) {
-				selectedCircuit = _f1211_(new Point(e.X, e.Y), _f117c_._f3f2d_);
+			if (!_f117c_._f411e_._f40c6_) {
+				selectedCircuit = _f1211_(new Point(e.X, e.Y), _f117c_._f411e_);
 			}
 			// Without Ctrl alone, for example with Ctrl+Shift, the selection is cleared unless an
 			// already selected circuit or the _f1297_ area was hit.
 			if (selectedCircuit == null || selectedCircuit._f2b3f_.state != Selected) {
 				if (System.Windows.Forms.Control.ModifierKeys != System.Windows.Forms.Keys.Control) {
 					if ((selectedCircuit == null) || !_f116d_ || (!_f1297_(new Point(e.X, e.Y), selectedCircuit))) {
-						_fe45_(_f117c_._f3f2d_);
+						_fe45_(_f117c_._f411e_);
 					}
 				}
 			}
 			if (selectedCircuit != null) {
 				if (_f116d_ && _f1297_(new Point(e.X, e.Y), selectedCircuit)) {
 					selectedCircuit._f2b3f_._f2b3d_ = !selectedCircuit._f2b3f_._f2b3d_;
-					_f129a_(selectedCircuit, _f117c_._f3f2d_);
+					_f129a_(selectedCircuit, _f117c_._f411e_);
 				} else {					
 					// A plain click always selects. Ctrl-click toggles between Selected and
 					// Normal.
@@ -173,9 +173,9 @@ namespace EvviVan {
 					}
 				}
 				_fcc4_ = true;
-			} else if ((_f120a_ = FindHitNode(e.Location, _f117c_._f3f2d_)) != null) {
+			} else if ((_f120a_ = FindHitNode(e.Location, _f117c_._f411e_)) != null) {
 				// Node dragging needs a writable tree and a node other than the root.
-				if (!_f117c_._f0_ && _f120a_ != _f117c_._f3f2d_) {
+				if (!_f117c_._f0_ && _f120a_ != _f117c_._f411e_) {
 					_fcc4_ = true; _fccc_ = EditMode._e59_;
 				} else {
 					_fcc4_ = false; _fccc_ = EditMode.NormalMode;
@@ -202,7 +202,7 @@ namespace EvviVan {
 		/// </summary>
 		private void SelectObjects(FTTreeNode tree, Point scrollOffset, Rectangle draw_rect) {
 			try {
-				if (tree._f3ed9_) {
+				if (tree._f40c6_) {
 					return;
 				}
 				if (tree.Circuits != null) {
@@ -224,8 +224,8 @@ namespace EvviVan {
 						}
 					}
 				}
-				if (tree._f3ed7_ != null) {
-					foreach (FTTreeNode child in tree._f3ed7_) {
+				if (tree._f40c4_ != null) {
+					foreach (FTTreeNode child in tree._f40c4_) {
 						SelectObjects(child, scrollOffset, draw_rect);
 					}
 				}
@@ -247,8 +247,8 @@ namespace EvviVan {
 				_f401_.Update();
 				return;
 			}
-			if (!_f117c_._f3f2d_._f3ed9_) {
-				FTCircuit circuit = _f1211_(new Point(e.X, e.Y), _f117c_._f3f2d_);
+			if (!_f117c_._f411e_._f40c6_) {
+				FTCircuit circuit = _f1211_(new Point(e.X, e.Y), _f117c_._f411e_);
 				if (circuit != null) {
 					if (_f116d_ && _f1297_(new Point(e.X, e.Y), circuit)) {
 						return;
@@ -292,7 +292,7 @@ namespace EvviVan {
 				} else {
 					_f1179_._f1a64_("");
 					_f1202_ = null;
-					FTTreeNode owner = FindHitNode(new Point(e.X, e.Y), _f117c_._f3f2d_);
+					FTTreeNode owner = FindHitNode(new Point(e.X, e.Y), _f117c_._f411e_);
 					if (owner != null) {
 						if (_f1203_ != owner) {
 							if (_f1174_ != null) {
@@ -331,7 +331,7 @@ namespace EvviVan {
 					rectRubber.Y += rectRubber.Height;
 					rectRubber.Height = -rectRubber.Height;
 				}
-				SelectObjects(_f117c_._f3f2d_, p, rectRubber);
+				SelectObjects(_f117c_._f411e_, p, rectRubber);
 				_f401_.Invalidate();
 				_f401_.Update();				
 				return;
@@ -384,7 +384,7 @@ namespace EvviVan {
 				_f401_.Invalidate();
 				_f401_.Update();
 			}
-			FTTreeNode owner2 = FindOwnerNode(new Point(e.X, e.Y), _f117c_._f3f2d_);
+			FTTreeNode owner2 = FindOwnerNode(new Point(e.X, e.Y), _f117c_._f411e_);
 			if (owner2 != _f117d_) {
 				_f117d_ = owner2;
 				_f401_.Invalidate();
@@ -414,7 +414,7 @@ namespace EvviVan {
 			// it.
 			Rectangle rc = new Rectangle(_f117f_.X + ptX, _f117f_.Y + ptY, (int)(_f1184_ * _f1183_), (int)(_f1184_ * _f1183_));
 			circ._f2b3f_._f2b3c_ = circ._f2b3f_.draw_rect = rc;
-			if (_f117c_ != null && _f117c_._f3f2d_ != null && _f117c_._f3f2c_) {
+			if (_f117c_ != null && _f117c_._f411e_ != null && _f117c_._f3f2c_) {
 				foreach (SydaRo component in circ.Components) {
 					FTConnector connector = null;
 					// The id and description come from the first component with connector data.
@@ -424,7 +424,7 @@ namespace EvviVan {
 						break;
 					}
 				}
-				foreach (FTCircuit circuit in _f117c_._f3f2d_) {
+				foreach (FTCircuit circuit in _f117c_._f411e_) {
 					circuit._f2b3f_.visible = true;
 				}
 			}
@@ -532,35 +532,35 @@ namespace EvviVan {
 				try {
 					if (_fccc_ == EditMode._e59_) {
 						if (_f120a_ != null) {
-							FTTreeNode node2 = FindHitNode(e.Location, _f117c_._f3f2d_);
+							FTTreeNode node2 = FindHitNode(e.Location, _f117c_._f411e_);
 							// Dropping a node on another node inserts it before that node in its
 							// parent's list. Dropping on the root does nothing.
 							if (node2 != null && node2 != _f120a_) {
-								if (node2 != _f117c_._f3f2d_) {
-									_f120a_.Parent._f3ed7_.Remove(_f120a_);
+								if (node2 != _f117c_._f411e_) {
+									_f120a_.Parent._f40c4_.Remove(_f120a_);
 									FTTreeNode parent = node2.Parent;
-									parent._f3ed7_.Insert(parent._f3ed7_.IndexOf(node2), _f120a_);
+									parent._f40c4_.Insert(parent._f40c4_.IndexOf(node2), _f120a_);
 									_f120a_.Parent = parent;
 									_f117c_._f2c30_ = true;
 								}
 							} else {
-								FTTreeNode node3 = FindOwnerNode(e.Location, _f117c_._f3f2d_);
+								FTTreeNode node3 = FindOwnerNode(e.Location, _f117c_._f411e_);
 								if (node3 != null && node3 != _f120a_ && node3 != _f120a_.Parent) {
-									_f120a_.Parent._f3ed7_.Remove(_f120a_);
-									if (node3._f3ed7_ == null) {
-										node3._f3ed7_ = new List<FTTreeNode>(1);
+									_f120a_.Parent._f40c4_.Remove(_f120a_);
+									if (node3._f40c4_ == null) {
+										node3._f40c4_ = new List<FTTreeNode>(1);
 									}
-									node3._f3ed7_.Add(_f120a_);
+									node3._f40c4_.Add(_f120a_);
 									// When this check is true, node3 moves into the dragged node's
 									// former parent. _f120a_.Parent still refers to that old
 									// parent at this point.
 									if (node3._f3f1d_(_f120a_)) {
-										_f120a_.Parent._f3ed7_.Add(node3);
-										node3.Parent._f3ed7_.Remove(node3);
+										_f120a_.Parent._f40c4_.Add(node3);
+										node3.Parent._f40c4_.Remove(node3);
 										node3.Parent = _f120a_.Parent;
 									}
 									_f120a_.Parent = node3;
-									node3._f3ed9_ = false;
+									node3._f40c6_ = false;
 									_f117c_._f2c30_ = true;
 								}
 							}
@@ -578,10 +578,10 @@ namespace EvviVan {
 								SelectedCircuits.Clear();
 								ParentWnd._f1892_._fcb9_._f2ce1_();
 								FTCircuit tempCircuit = null;
-								if ((tempCircuit = _f1211_(e.Location, _f117c_._f3f2d_)) != null) {
-									FTTreeNode parent = _f117c_._f3f2d_._f2235_(tempCircuit);
+								if ((tempCircuit = _f1211_(e.Location, _f117c_._f411e_)) != null) {
+									FTTreeNode parent = _f117c_._f411e_._f2235_(tempCircuit);
 									if (parent != null) {
-										parent._f3ed9_ = false;
+										parent._f40c6_ = false;
 										List<FTCircuit> list = parent.Circuits;
 										if (list != null) {
 											_f117c_._f2c30_ = true;
@@ -598,17 +598,17 @@ namespace EvviVan {
 									}
 								} else {
 									_f117c_._f2c30_ = true;
-									FTTreeNode destNode = FindHitNode(e.Location, _f117c_._f3f2d_);
+									FTTreeNode destNode = FindHitNode(e.Location, _f117c_._f411e_);
 									if (destNode == null) {
-										destNode = FindOwnerNode(e.Location, _f117c_._f3f2d_);
+										destNode = FindOwnerNode(e.Location, _f117c_._f411e_);
 									}
 									if (destNode == null) {
-										destNode = _f117c_._f3f2d_;
+										destNode = _f117c_._f411e_;
 									}
 									destNode._f3f23_(selCirc);
-									destNode._f3ed9_ = false;
+									destNode._f40c6_ = false;
 								}
-								_fe45_(_f117c_._f3f2d_);
+								_fe45_(_f117c_._f411e_);
 								selCirc._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
 								SelectedCircuits.Add(selCirc);
 								ParentWnd._f1892_._ffab_();
@@ -667,13 +667,13 @@ namespace EvviVan {
 										if (string.IsNullOrEmpty(fileForm._f17c4_.Text)) {
 											MessageBox.Show(SharedResources.TransProg("~MessagePleaseEnterText").Replace("%TITLE%", SharedResources.TransProg("~DKISymbolName")), "FluidDraw Professional", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 										} else {
-											if (_f117c_._f3f2d_._f2b5f_(fileForm._f17c4_.Text, false)) {
+											if (_f117c_._f411e_._f2b5f_(fileForm._f17c4_.Text, false)) {
 												if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#", fileForm._f17c4_.Text), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) {
 													// Declining the overwrite reopens the dialog.
 													// Accepting it removes the existing symbol first.
 													continue;
 												}
-												_f117c_._f3f1f_(_f117c_._f3f2d_._f3f1a_(fileForm._f17c4_.Text));
+												_f117c_._f3f1f_(_f117c_._f411e_._f3f1a_(fileForm._f17c4_.Text));
 											}
 											selCirc.file_name = fileForm._f17c4_.Text;
 											_f12a0_(selCirc);
@@ -686,10 +686,10 @@ namespace EvviVan {
 									}
 								}
 								if (_f117c_._f3f2c_) {
-									FTProject prj = ParentWnd._f12c5_(_f117c_._f3f2d_);
+									FTProject prj = ParentWnd._f12c5_(_f117c_._f411e_);
 									if (prj != null) {
 										prj._f2c30_ = true;
-										foreach (FTCircuit circuit in _f117c_._f3f2d_) {
+										foreach (FTCircuit circuit in _f117c_._f411e_) {
 											if (circuit.file_name == null || circuit.file_name.Length < 1) {
 												// Every circuit still without a file name gets an
 												// "unplaced" name in the project folder before the
@@ -703,17 +703,17 @@ namespace EvviVan {
 									}
 								}
 							} else {
-								FTCircuit dropCircuit = _f1212_(e.Location, _f117c_._f3f2d_);
+								FTCircuit dropCircuit = _f1212_(e.Location, _f117c_._f411e_);
 								if (dropCircuit != null) {
 									// Remove the moved circuits first, then reinsert them as a
 									// block in front of the drop target.
 									foreach (FTCircuit movedCircuit in SelectedCircuits) {
 										_f117c_._f3f1f_(movedCircuit);
 									}
-									FTTreeNode dropParent = _f117c_._f3f2d_._f2235_(dropCircuit);
+									FTTreeNode dropParent = _f117c_._f411e_._f2235_(dropCircuit);
 									if (dropParent != null) {
 										_f117c_._f2c30_ = true;
-										dropParent._f3ed9_ = false;
+										dropParent._f40c6_ = false;
 										List<FTCircuit> oldCircuits = dropParent.Circuits;
 										if (oldCircuits != null) {
 											dropParent.Circuits = new List<FTCircuit>();
@@ -729,7 +729,7 @@ namespace EvviVan {
 										}
 									}
 								} else {
-									dropCircuit = _f1213_(e.Location, _f117c_._f3f2d_);
+									dropCircuit = _f1213_(e.Location, _f117c_._f411e_);
 									// Circuits are appended to the owner node or the root only
 									// when no circuit is hit.
 									if (dropCircuit == null) {
@@ -737,12 +737,12 @@ namespace EvviVan {
 										foreach (FTCircuit movedCircuit in SelectedCircuits) {
 											_f117c_._f3f1f_(movedCircuit);
 										}
-										FTTreeNode ownerNode = FindOwnerNode(e.Location, _f117c_._f3f2d_);
+										FTTreeNode ownerNode = FindOwnerNode(e.Location, _f117c_._f411e_);
 										if (ownerNode == null) {
-											ownerNode = _f117c_._f3f2d_;
+											ownerNode = _f117c_._f411e_;
 										}
 										if (ownerNode != null) {
-											ownerNode._f3ed9_ = false;
+											ownerNode._f40c6_ = false;
 											if (ownerNode.Circuits == null) {
 												ownerNode.Circuits = new List<FTCircuit>(SelectedCircuits.Count);
 											}
@@ -762,13 +762,13 @@ namespace EvviVan {
 							}
 						}
 					} else {
-						_f1209_(_f117c_._f3f2d_);
+						_f1209_(_f117c_._f411e_);
 					}
 				} catch {
 				}
 				_fcc4_ = false;
 			}
-			_f129d_(_f117c_._f3f2d_, false);
+			_f129d_(_f117c_._f411e_, false);
 			_f117f_.Height = (_f117f_.Width = 0);
 			_fccc_ = EditMode.NormalMode;
 			_f401_.Invalidate();
@@ -785,8 +785,8 @@ namespace EvviVan {
 					circuit._f2063_ = "";
 					FTCircuit._f120d_(circuit, p, _f1180_);
 				}
-				if (tree._f3ed7_ != null) {
-					foreach (FTTreeNode node in tree._f3ed7_) {
+				if (tree._f40c4_ != null) {
+					foreach (FTTreeNode node in tree._f40c4_) {
 						_f120d_(node);
 					}
 				}
@@ -830,9 +830,9 @@ namespace EvviVan {
 					}
 				}
 			}
-			if (tree._f3ed9_ == false && tree._f3ed7_ != null) {
-				foreach (FTTreeNode treeNode in tree._f3ed7_) {
-					if (treeNode._f3ed9_ == false) {
+			if (tree._f40c6_ == false && tree._f40c4_ != null) {
+				foreach (FTTreeNode treeNode in tree._f40c4_) {
+					if (treeNode._f40c6_ == false) {
 						FTCircuit found = _f1211_(point, treeNode);
 						if (found != null) {
 							return found;

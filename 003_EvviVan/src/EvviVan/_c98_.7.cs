@@ -89,7 +89,7 @@ namespace EvviVan
                             // _f3ed9_ true marks a collapsed node. It gets the plain back brush, a
                             // regular-weight label and the plus sign, and its circuits and
                             // children are not drawn.
-                            if (tree._f3ed9_)
+                            if (tree._f40c6_)
                             {
                                 g.FillRectangle(backBrush, tree.draw_rect);
                             }
@@ -133,11 +133,11 @@ namespace EvviVan
                         if (SharedResources._f30c9_(SharedResources._f1181_)
                             && !_c21c_.IsAnyCharacterRightToLeft(s))
                         {
-                            _c199_._s28_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f3291_.Right, _f3292_.Center, tree._f3ed9_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
+                            _c199_._s28_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f3291_.Right, _f3292_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
                         }
                         else
                         {
-                            _c199_._s28_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f3291_.Left, _f3292_.Center, tree._f3ed9_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
+                            _c199_._s28_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f3291_.Left, _f3292_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
                         }
 
                         //  draw expander box
@@ -146,7 +146,7 @@ namespace EvviVan
                         g.DrawRectangle(borderPen, rect_circle);
                         // draw minus symbol
                         g.DrawLine(symbolPen, new PointD(4 * _f1183_ + sz5 + 2 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f2fe6_(), new PointD(4 * _f1183_ + sz5 + 2 * _f1183_ + 6 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f2fe6_());
-                        if (tree._f3ed9_)
+                        if (tree._f40c6_)
                         {
                             // draw plus symbol (vertical line)
                             g.DrawLine(symbolPen, new PointD(4 * _f1183_ + sz5 + 5 * _f1183_ + offset.X, top + 5 * _f1183_ + 2 * _f1183_ + offset.Y)._f2fe6_(), new PointD(4 * _f1183_ + sz5 + 5 * _f1183_ + offset.X, top + 5 * _f1183_ + 2 * _f1183_ + 6 * _f1183_ + offset.Y)._f2fe6_());
@@ -186,7 +186,7 @@ namespace EvviVan
                         // 5*scale gap before the next row.
                         top += (int)(26 * _f1183_);
                     }
-                    if (!tree._f3ed9_)
+                    if (!tree._f40c6_)
                     {
                         if (tree.Circuits != null)
                         {
@@ -390,9 +390,9 @@ namespace EvviVan
                                 top += ((int)(_f1184_ * _f1183_) + bpad + 2);
                             }
                         }
-                        if (tree._f3ed7_ != null)
+                        if (tree._f40c4_ != null)
                         {
-                            foreach (GalriVia.FTTreeNode node in tree._f3ed7_)
+                            foreach (GalriVia.FTTreeNode node in tree._f40c4_)
                             {
                                 // depth is passed by ref, so it has to be restored after each
                                 // child, or later siblings would be indented one level deeper.
@@ -469,12 +469,12 @@ namespace EvviVan
                         {
                             // height starts at 0 and comes back as the total content height, which
                             // is used below as the scroll extent.
-                            _f1280_(_f117c_._f3f2d_, e.Graphics, R, scrollPos, ref height, ref depth);
+                            _f1280_(_f117c_._f411e_, e.Graphics, R, scrollPos, ref height, ref depth);
 
                             //  count the circuits
-                            if (_f117c_._f3f2d_.Circuits != null)
+                            if (_f117c_._f411e_.Circuits != null)
                             {
-                                foreach (FTCircuit circuit in _f117c_._f3f2d_.Circuits)
+                                foreach (FTCircuit circuit in _f117c_._f411e_.Circuits)
                                 {
                                     if (_f1295_(circuit))
                                     {
@@ -482,9 +482,9 @@ namespace EvviVan
                                     }
                                 }
                             }
-                            if (_f117c_._f3f2d_._f3ed7_ != null)
+                            if (_f117c_._f411e_._f40c4_ != null)
                             {
-                                foreach (GalriVia.FTTreeNode node in _f117c_._f3f2d_._f3ed7_)
+                                foreach (GalriVia.FTTreeNode node in _f117c_._f411e_._f40c4_)
                                 {
                                     if (!node._f3edb_ || _f116d_)
                                     {
@@ -611,9 +611,9 @@ namespace EvviVan
                     return tree;
                 }
             }
-            if (!tree._f3ed9_ && tree._f3ed7_ != null)
+            if (!tree._f40c6_ && tree._f40c4_ != null)
             {
-                foreach (GalriVia.FTTreeNode node in tree._f3ed7_)
+                foreach (GalriVia.FTTreeNode node in tree._f40c4_)
                 {
                     GalriVia.FTTreeNode r = FindHitNode(point, node);
                     if (r != null)
@@ -672,13 +672,13 @@ namespace EvviVan
             {
                 return tree;
             }
-            if (!tree._f3ed9_ && point.Y > tree.draw_rect.Y && tree.draw_rect.X < point.X)
+            if (!tree._f40c6_ && point.Y > tree.draw_rect.Y && tree.draw_rect.X < point.X)
             {
                 last = tree;
             }
-            if (!tree._f3ed9_ && tree._f3ed7_ != null)
+            if (!tree._f40c6_ && tree._f40c4_ != null)
             {
-                foreach (GalriVia.FTTreeNode child in tree._f3ed7_)
+                foreach (GalriVia.FTTreeNode child in tree._f40c4_)
                 {
                     GalriVia.FTTreeNode r = FindOwnerNode(point, child);
                     if (r != null)
@@ -696,13 +696,13 @@ namespace EvviVan
             {
                 // Clicking on the node that is being moved cancels the move and treats the click
                 // as a normal click.
-                if (_f120a_ != null && _f120a_ == FindHitNode(e.Location, _f117c_._f3f2d_))
+                if (_f120a_ != null && _f120a_ == FindHitNode(e.Location, _f117c_._f411e_))
                 {
                     _fccc_ = EditMode.NormalMode;
                 }
                 if (_fccc_ == EditMode.NormalMode)
                 {
-                    GalriVia.FTTreeNode ftree = FindHitNode(e.Location, _f117c_._f3f2d_);
+                    GalriVia.FTTreeNode ftree = FindHitNode(e.Location, _f117c_._f411e_);
                     if (ftree != null)
                     {
                         // In _f116d_ mode a click on the right-hand box toggles visibility, and
@@ -715,12 +715,12 @@ namespace EvviVan
                         }
                         else
                         {
-                            ftree._f3ed9_ = !ftree._f3ed9_;
+                            ftree._f40c6_ = !ftree._f40c6_;
                             // With Shift held, _f3f10_ is called with the node's new collapsed
                             // state.
                             if (Control.ModifierKeys == Keys.Shift)
                             {
-                                ftree._f3f10_(ftree._f3ed9_);
+                                ftree._f3f10_(ftree._f40c6_);
                             }
                         }
 
@@ -746,9 +746,9 @@ namespace EvviVan
                         circ._f2b3f_._f2b3d_ = hide;
                     }
                 }
-                if (node._f3ed7_ != null)
+                if (node._f40c4_ != null)
                 {
-                    foreach (GalriVia.FTTreeNode child in node._f3ed7_)
+                    foreach (GalriVia.FTTreeNode child in node._f40c4_)
                     {
                         _f1299_(child, hide);
                     }
@@ -818,7 +818,7 @@ namespace EvviVan
                         // Indeterminate children clear both flags, so any mix makes the parent
                         // Indeterminate. The walk recurses until a node has no parent, and a
                         // parent without a child list throws and stops the walk silently.
-                        foreach (GalriVia.FTTreeNode node in parent._f3ed7_)
+                        foreach (GalriVia.FTTreeNode node in parent._f40c4_)
                         {
                             if (node._f3edc_ != GalriVia.FTTreeNode._f3eda_.HIDDEN)
                             {
@@ -861,9 +861,9 @@ namespace EvviVan
                 {
                     if (tree != null)
                     {
-                        if (tree._f3ed7_ != null && tree._f3ed7_.Count > 0)
+                        if (tree._f40c4_ != null && tree._f40c4_.Count > 0)
                         {
-                            foreach (GalriVia.FTTreeNode node in tree._f3ed7_)
+                            foreach (GalriVia.FTTreeNode node in tree._f40c4_)
                             {
                                 _f129d_(node, force_update);
                             }
@@ -885,22 +885,22 @@ namespace EvviVan
         {
             if (_f117c_ != null)
             {
-                if (_f120a_ != null && _f120a_ == FindHitNode(e.Location, _f117c_._f3f2d_))
+                if (_f120a_ != null && _f120a_ == FindHitNode(e.Location, _f117c_._f411e_))
                 {
                     _fccc_ = EditMode.NormalMode;
                 }
                 if (_fccc_ == EditMode.NormalMode)
                 {
-                    GalriVia.FTTreeNode ftree = FindHitNode(e.Location, _f117c_._f3f2d_);
+                    GalriVia.FTTreeNode ftree = FindHitNode(e.Location, _f117c_._f411e_);
                     if (ftree != null)
                     {
                         // Passes the node's current collapsed state to _f3f10_.
-                        ftree._f3f10_(ftree._f3ed9_);
+                        ftree._f3f10_(ftree._f40c6_);
                     }
                 }
                 if (_fccc_ == EditMode.MoveCircuit)
                 {
-                    FTCircuit circ = _f1211_(e.Location, _f117c_._f3f2d_);
+                    FTCircuit circ = _f1211_(e.Location, _f117c_._f411e_);
                     // Only circuits with an empty _f2aa8_ are passed on in MoveCircuit mode.
                     if (circ != null && string.IsNullOrEmpty(circ._f2aa8_))
                     {

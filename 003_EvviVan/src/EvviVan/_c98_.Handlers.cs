@@ -54,8 +54,8 @@ namespace EvviVan
             foreach (TabPage tab in _f1308_.TabPages)
             {
                 FTProject prj = tab.Tag as FTProject;
-                if (prj == null || prj._f3f2d_ == null) continue;
-                foreach (FTCircuit circ in prj._f3f2d_)
+                if (prj == null || prj._f411e_ == null) continue;
+                foreach (FTCircuit circ in prj._f411e_)
                 {
                     string name = (circ.description ?? string.Empty) + " " + Path.GetFileNameWithoutExtension(circ.file_name ?? string.Empty);
                     circ._f2b3f_._f2b3e_ = text.Length > 0
@@ -89,8 +89,8 @@ namespace EvviVan
         void _f1282_(FTTreeNode tree, bool collapsed)
         {
             if (tree == null) return;
-            if (tree.Parent != null) tree._f3ed9_ = collapsed;
-            foreach (FTTreeNode node in tree._f3ed7_)
+            if (tree.Parent != null) tree._f40c6_ = collapsed;
+            foreach (FTTreeNode node in tree._f40c4_)
             {
                 _f1282_(node, collapsed);
             }
@@ -99,14 +99,14 @@ namespace EvviVan
         private void _f12b1_(object sender, EventArgs e)
         {
             if (_f117c_ == null) return;
-            _f1282_(_f117c_._f3f2d_, false);
+            _f1282_(_f117c_._f411e_, false);
             _f401_.Invalidate(true);
         }
 
         private void _f12b2_(object sender, EventArgs e)
         {
             if (_f117c_ == null) return;
-            _f1282_(_f117c_._f3f2d_, true);
+            _f1282_(_f117c_._f411e_, true);
             _f401_.Invalidate(true);
         }
 

@@ -193,7 +193,7 @@ namespace EvviVan
                                     // fresh read and carries none of that view state.
                                     List<String> expandedmorts = _f12ab_(tp_prj);
                                     List<String> sel_morts = new List<String>();
-                                    foreach (GalriVia.FTCircuit circ in tp_prj._f3f2d_)
+                                    foreach (GalriVia.FTCircuit circ in tp_prj._f411e_)
                                     {
                                         if (circ._f2b3f_.state == Selected)
                                         {
@@ -203,8 +203,8 @@ namespace EvviVan
                                             sel_morts.Add(circ.file_name.ToLowerInvariant());
                                         }
                                     }
-                                    tp_prj._f3f2d_ = prj._f3f2d_;
-                                    foreach (GalriVia.FTCircuit circ in tp_prj._f3f2d_)
+                                    tp_prj._f411e_ = prj._f411e_;
+                                    foreach (GalriVia.FTCircuit circ in tp_prj._f411e_)
                                     {
                                         if (sel_morts.Contains(circ.file_name.ToLowerInvariant()))
                                         {
@@ -214,8 +214,8 @@ namespace EvviVan
                                     // The freshly read tree is marked in the same way as after any
                                     // load, matching what the loader does before it returns a
                                     // project.
-                                    tp_prj._f3f2d_._f3ed9_ = false;
-                                    _f12ac_(expandedmorts, tp_prj._f3f2d_);
+                                    tp_prj._f411e_._f40c6_ = false;
+                                    _f12ac_(expandedmorts, tp_prj._f411e_);
                                     _fd54_(false);
                                     _f401_.Invalidate();
                                 }
@@ -267,17 +267,17 @@ namespace EvviVan
                                 // The flag is cleared before asking, so a No or Cancel answer is
                                 // not asked again on the next tick, unless the file changes again.
                                 prj._f2b50_ = false;
-                                if (_fc10_(GalriVia.SharedResources.TransProg("~QuestionReloadChangedFile") + "\n\n" + prj._f3f2d_.text + " (" + prj.file_name + ")", "FluidDraw Professional", MessageBoxButtons.YesNoCancel,
+                                if (_fc10_(GalriVia.SharedResources.TransProg("~QuestionReloadChangedFile") + "\n\n" + prj._f411e_.text + " (" + prj.file_name + ")", "FluidDraw Professional", MessageBoxButtons.YesNoCancel,
                                     MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button3) == DialogResult.Yes)
                                 {
                                     GalriVia.XMLInOut xmlio = new GalriVia.XMLInOut(_f1180_);
                                     xmlio._f43f2_ = true;
-                                    prj._f3f2d_ = xmlio.XMLReadProject(prj.file_name)._f3f2d_;
-                                    prj._f3f2d_._f3ed9_ = false;
+                                    prj._f411e_ = xmlio.XMLReadProject(prj.file_name)._f411e_;
+                                    prj._f411e_._f40c6_ = false;
                                     // The reloaded tree holds untranslated text, so it is
                                     // translated again into the main window's current language.
                                     _f119f_(ParentWnd._f189d_._f1181_, prj, false);
-                                    _f1308_._f26cc_(tp, prj._f3f2d_.text);
+                                    _f1308_._f26cc_(tp, prj._f411e_.text);
                                     need_invalidate = true;
                                 }
                             }
@@ -311,9 +311,9 @@ namespace EvviVan
                     if (tp != null && tp.Tag is GalriVia.FTProject)
                     {
                         GalriVia.FTProject prj = (GalriVia.FTProject)tp.Tag;
-                        if (prj != null && prj._f3f2d_ != null)
+                        if (prj != null && prj._f411e_ != null)
                         {
-                            foreach (GalriVia.FTCircuit circ in prj._f3f2d_)
+                            foreach (GalriVia.FTCircuit circ in prj._f411e_)
                             {
                                 if (circ._f2b3f_.bmp != null)
                                 {
@@ -485,7 +485,7 @@ namespace EvviVan
                 }
                 // The root of the standard library is compared by reference and always gets the
                 // fixed tab title, whatever its stored text.
-                if (StandardSymbolTree != null && StandardSymbolTree._f3f2d_ != null && (object)StandardSymbolTree._f3f2d_ == (object)tree)
+                if (StandardSymbolTree != null && StandardSymbolTree._f411e_ != null && (object)StandardSymbolTree._f411e_ == (object)tree)
                 {
                     tree.text = GalriVia.SharedResources._f30e2_("~TabStandardSymbols", lang);
                 }
@@ -493,9 +493,9 @@ namespace EvviVan
                 {
                     tree.text = GalriVia.SharedResources._f30e2_(text, lang);
                 }
-                if (tree._f3ed7_ != null)
+                if (tree._f40c4_ != null)
                 {
-                    foreach (GalriVia.FTTreeNode node in tree._f3ed7_)
+                    foreach (GalriVia.FTTreeNode node in tree._f40c4_)
                     {
                         _f119f_(node, lang, set_filename_as_circ_description);
                     }
@@ -533,8 +533,8 @@ namespace EvviVan
         {
             if (prj != null)
             {
-                _f119f_(prj._f3f2d_, lang, set_filename_as_circ_description);
-                _f1223_(prj._f3f2d_);
+                _f119f_(prj._f411e_, lang, set_filename_as_circ_description);
+                _f1223_(prj._f411e_);
                 foreach (TabPage tp in _f1308_.TabPages)
                 {
                     if (tp.Tag is GalriVia.FTProject)
@@ -793,9 +793,9 @@ namespace EvviVan
                     // This step runs only when the configured file loaded on the first attempt.
                     if (first_attempt)
                     {
-                        _f129d_(prj._f3f2d_, true);
+                        _f129d_(prj._f411e_, true);
                     }
-                    _f1223_(prj._f3f2d_);
+                    _f1223_(prj._f411e_);
                     break;
 	            }
 	            catch
@@ -848,26 +848,26 @@ namespace EvviVan
                         prj = mortxml.XMLReadProject(filename, null, null, null, full_read, read_mode, read_offset, null);
                     }
                 }
-                if (prj != null && prj._f3f2d_ != null)
+                if (prj != null && prj._f411e_ != null)
                 {
                     if (apply_specs)
                     {
                         _f11c5_(prj, null);
                     }
-                    prj._f3f2d_._f3ed9_ = false;
-                    foreach (GalriVia.FTCircuit circ in prj._f3f2d_)
+                    prj._f411e_._f40c6_ = false;
+                    foreach (GalriVia.FTCircuit circ in prj._f411e_)
                     {
                         circ._f2bf1_(1.0);
                     }
                     // Both string fields of the loaded tree are cleared to empty strings, not
                     // null, after every load.
-                    prj._f3f2d_._f2062_ = "";
-                    prj._f3f2d_._f2063_ = "";
+                    prj._f411e_._f2062_ = "";
+                    prj._f411e_._f2063_ = "";
                     if (full_read)
                     {
-                        _f120e_(prj._f3f2d_);
+                        _f120e_(prj._f411e_);
                     }
-                    _f120d_(prj._f3f2d_);
+                    _f120d_(prj._f411e_);
                 }
                 if (need_close_status)
                 {

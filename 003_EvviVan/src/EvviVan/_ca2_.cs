@@ -68,7 +68,7 @@ namespace EvviVan
 				if (cir != null) { return cir; }
 			}
 
-			if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7) && _f12cc_ != null)
+			if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7) && _f12cc_ != null)
 			{
 				FTProject symbol_proj = _f12cc_.Tag as FTProject;
 				if (symbol_proj != null)
@@ -171,7 +171,7 @@ namespace EvviVan
 				List<FTProject> projs = new List<FTProject>();
 				if (FullSymbolTree != null) { projs.Add(FullSymbolTree); }
 				if (StandardSymbolTree != null) { projs.Add(StandardSymbolTree); }
-				if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7) && _f12cd_ != null) { projs.Add(_f12cd_); }
+				if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7) && _f12cd_ != null) { projs.Add(_f12cd_); }
 
 				foreach (TabPage tp in _f1476_.TabPages)
 				{
@@ -246,7 +246,7 @@ namespace EvviVan
 						}
 					}
 
-					if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7) && _f12cd_ != null)
+					if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7) && _f12cd_ != null)
 					{
 						foreach (FTCircuit circ in _f12cd_._f42e1_)
 						{
@@ -376,7 +376,7 @@ namespace EvviVan
 
 						FTIdent.IMX._c32b_ result;
 
-						if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7))
+						if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7))
 						{
 							result = await imx.CreateCircuitAsync(_f13c7_ ?? "", _f13c8_ ?? "", "ALL", token, options);
 						}
@@ -590,7 +590,7 @@ namespace EvviVan
 
 									FTIdent.IMX._c32b_ result;
 
-									if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7))
+									if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7))
 									{
 										result = await imx.CreateCircuitAsync(ident_code1 ?? "", ident_code2 ?? "", "ALL", token, options);
 									}
