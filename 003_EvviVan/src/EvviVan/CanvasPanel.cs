@@ -203,7 +203,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                         // already _e38_ while the dialog is showing.
                         this._fdaf_ = EditMode._e38_;
                         this.ParentWnd._f1abc_();
-                        this._fdb8_ = GlobalTemplateOptionsHandling._f1844_(Options._c1e7_.ListTemplates, this, this.ParentWnd._f2265_, this.ParentWnd._f1a33_, this._fd9c_, this._fd9c_.ID, "FluidDraw Professional", this.ParentWnd._f1a04_, null, null);
+                        this._fdb8_ = GlobalTemplateOptionsHandling._f1844_(Options.TemplateOptions.ListTemplates, this, this.ParentWnd._f2265_, this.ParentWnd._f1a33_, this._fd9c_, this._fd9c_.ID, "FluidDraw Professional", this.ParentWnd._f1a04_, null, null);
                         // All three conditions must hold; an OK result with an empty file name
                         // does not enter list mode.
                         if (this._fdb8_._f1841_ == TemplateManagementDialog._f5bd3_.Selected && this._fdb8_.DialogResult == System.Windows.Forms.DialogResult.OK && !string.IsNullOrEmpty(this._fdb8_.FileName))

@@ -75,7 +75,7 @@ namespace EvviVan
             _f1a04_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zallevia", "FluidDrawP6");
             Directory.CreateDirectory(_f1a04_);
             _f1a7c_ = new _cf7_(null, RegKeyOptions, false);
-            _f1a86_ = new ManageDataBase.DataBaseListState(GalriVia.Options._c1e5_.TranslationTables.Value, GalriVia.Options._c1e5_.DataBases.Value);
+            _f1a86_ = new ManageDataBase.DataBaseListState(GalriVia.Options._c1cd_.TranslationTables.Value, GalriVia.Options._c1cd_.DataBases.Value);
             _f1b3c_ = _f1a7c_._f22fd_;
             _f1b3d_ = _f1a7c_._f22fe_;
             _f220e_.Checked = _f1a7c_._f22ff_ == 1;

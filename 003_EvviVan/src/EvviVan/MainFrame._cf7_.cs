@@ -103,11 +103,11 @@ namespace EvviVan
                 LoadOptions(reg_key);
                 if (folders_changed || string.IsNullOrEmpty(_f22d2_))
                 {
-                    _f22d2_ = GalriVia.Options._c1e5_.FolderLocationCircuits.Value;
-                    _f22d3_ = GalriVia.Options._c1e5_.FolderLocationProjects.Value;
-                    _f2555_ = GalriVia.Options._c1e5_.FolderLocationProjectTemplates.Value;
-                    _f22d4_ = GalriVia.Options._c1e5_.FolderLocationLibraries.Value;
-                    _f22d5_ = GalriVia.Options._c1e5_.FolderLocationDrawingFrames.Value;
+                    _f22d2_ = GalriVia.Options._c1cd_.FolderLocationCircuits.Value;
+                    _f22d3_ = GalriVia.Options._c1cd_.FolderLocationProjects.Value;
+                    _f2555_ = GalriVia.Options._c1cd_.FolderLocationProjectTemplates.Value;
+                    _f22d4_ = GalriVia.Options._c1cd_.FolderLocationLibraries.Value;
+                    _f22d5_ = GalriVia.Options._c1cd_.FolderLocationDrawingFrames.Value;
                 }
                 if (frame != null && frame._f1a7c_ != null)
                 {

@@ -362,7 +362,7 @@ namespace EvviVan
 			checkBoxAutoTypeDisplay.Checked = options._f230f_;
 			checkBoxFluidDrawSymbol.Checked = options._f2583_;
 
-			textBoxAutoInsertFontSize.Text = Math.Round(Options._c1e5_.AutoInsertFontSize.Value, 1).ToString();
+			textBoxAutoInsertFontSize.Text = Math.Round(Options._c1cd_.AutoInsertFontSize.Value, 1).ToString();
 			try{
 				// NumericUpDown throws when the value lies outside its Minimum of 1 and its
 				// Maximum. The exception is swallowed and the designer value of 1 stays.
@@ -474,7 +474,7 @@ namespace EvviVan
 			}
 			checkBoxDisplayUnit.Checked = options._f22cd_;
 			checkBoxAutoDimensioning.Checked = options._f22d0_;
-			textBoxDimensionFontSize.Text = Math.Round(Options._c1e5_.DimensionFontSize.Value, 1).ToString();
+			textBoxDimensionFontSize.Text = Math.Round(Options._c1cd_.DimensionFontSize.Value, 1).ToString();
 			numericDecimals.Value = options._f22ce_;
 			textBoxScaleFactor.Text = Math.Round(options._f22cf_, 6).ToString();
 
