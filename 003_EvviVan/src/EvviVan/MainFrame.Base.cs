@@ -337,17 +337,5 @@ namespace EvviVan
                 return dlg.ShowDialog();
             }
         }
-
-        /// <summary>Progress of a long load, shown in the status bar (Program._fc11_).</summary>
-        public void SetProgressValue(int val)
-        {
-            if (InvokeRequired)
-            {
-                BeginInvoke(new Action<int>(SetProgressValue), val);
-                return;
-            }
-            toolStripProgressBar1.Value = Math.Max(toolStripProgressBar1.Minimum, Math.Min(toolStripProgressBar1.Maximum, val));
-            toolStripProgressBar1.Visible = val > 0 && val < toolStripProgressBar1.Maximum;
-        }
     }
 }

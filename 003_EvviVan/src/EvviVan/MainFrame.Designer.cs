@@ -15,7 +15,6 @@ namespace EvviVan
         private ToolStripContainer toolStripContainer1;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel toolStripStatusLabel1;
-        private ToolStripProgressBar toolStripProgressBar1;
         private ToolStrip _f2188_, _f21c8_, _f21ca_, _f21b4_, _f21b5_, _f21b6_, _f2200_, _f2243_, _f21fd_, _f21b2_, _f218d_, _f21bd_;
         private ToolStripMenuItem menuItemFile, menuItemExit;
         private ToolStripMenuItem menuItemEdit, menuItemSplitObjects;
@@ -98,12 +97,9 @@ namespace EvviVan
             this.toolStripStatusLabel1 = new ToolStripStatusLabel();
             this.toolStripStatusLabel1.Spring = true;
             this.toolStripStatusLabel1.TextAlign = ContentAlignment.MiddleLeft;
-            this.toolStripProgressBar1 = new ToolStripProgressBar();
-            this.toolStripProgressBar1.Maximum = 100;
-            this.toolStripProgressBar1.Visible = false;
             this.statusStrip1 = new StatusStrip();
             this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.Items.AddRange(new ToolStripItem[] { toolStripStatusLabel1, toolStripProgressBar1 });
+            this.statusStrip1.Items.AddRange(new ToolStripItem[] { toolStripStatusLabel1 });
 
             this.IsMdiContainer = true;
             this.Controls.Add(this.toolStripContainer1);
