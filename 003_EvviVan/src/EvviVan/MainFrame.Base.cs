@@ -47,7 +47,7 @@ namespace EvviVan
         /// <summary>The user's parts databases and translation tables.</summary>
         public ManageDataBase.DataBaseListState _f1a86_;
         /// <summary>Program and data (catalogue) languages.</summary>
-        public AdoDb._s15_[] _f1b4e_, _f11d4_;
+        public AdoDb._s13_[] _f1b4e_, _f11d4_;
         /// <summary>Folder of the user's settings files.</summary>
         public string _f1a04_;
         /// <summary>Product catalogues already read, by catalogue language.</summary>

@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Globalization;
 
-using GalriVia.AdoDb;
+using static GalriVia.AdoDb;
 using GalriVia;
 using Options = GalriVia.Options;
 using FTCircuit = GalriVia.FTCircuit;
@@ -60,7 +60,7 @@ namespace EvviVan
         public int LastTabIndex;
 
 		MainFrame._cf7_ options;
-        _s15_[] dataLanguages, programLanguages;
+        _s13_[] dataLanguages, programLanguages;
         string[] translationFiles;
         public bool LockProductSubSet;
         /// <summary>
@@ -74,7 +74,7 @@ namespace EvviVan
         /// <summary>
         /// Keeps a reference to opts and writes into it only on OK, so Cancel leaves it as given.
         /// </summary>
-        public OptionsDialog(MainFrame._cf7_ opts, MainFrame.CheckForUpdateDelegate ftupd, _s15_[] plangs, _s15_[] dlangs, string[] trans_files, OptionsTab selected_tab)
+        public OptionsDialog(MainFrame._cf7_ opts, MainFrame.CheckForUpdateDelegate ftupd, _s13_[] plangs, _s13_[] dlangs, string[] trans_files, OptionsTab selected_tab)
         {
             InitializeComponent();
 
@@ -390,9 +390,9 @@ namespace EvviVan
 				}
             }
 
-			if( programLanguages != null ) foreach( _s15_ lang in programLanguages )
+			if( programLanguages != null ) foreach( _s13_ lang in programLanguages )
 			{
-                _s15_ item = new _s15_();
+                _s13_ item = new _s13_();
 				item.ident = lang.ident;
 				item._f2d04_ = lang._f2d04_;
 				// The translated name and the second form are joined with " - " only when they
@@ -418,9 +418,9 @@ namespace EvviVan
 
 			if( SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) && dataLanguages != null )
 			{
-				foreach( _s15_ lang in dataLanguages )
+				foreach( _s13_ lang in dataLanguages )
 				{
-					_s15_ item = new _s15_();
+					_s13_ item = new _s13_();
 					item.ident = lang.ident;
 					item._f2d04_ = lang._f2d04_;
 					string st = SharedResources.TransProg(lang._f2d04_);
@@ -455,7 +455,7 @@ namespace EvviVan
                 // matching file it is empty and nothing is selected.
                 if (!string.IsNullOrEmpty(options._f22b4_))
                 {
-                    foreach (_s15_ lang in comboBoxCustomTranslation.Items)
+                    foreach (_s13_ lang in comboBoxCustomTranslation.Items)
                     {
                         if (lang._f2d04_ == options._f22b4_)
                         {
@@ -738,9 +738,9 @@ namespace EvviVan
 			}catch{}
 
 			// With nothing selected, the stored program language stays unchanged.
-			if( comboBoxProgramLanguage.SelectedItem != null && comboBoxProgramLanguage.SelectedItem is _s15_ )
+			if( comboBoxProgramLanguage.SelectedItem != null && comboBoxProgramLanguage.SelectedItem is _s13_ )
 			{
-				_s15_ language = (_s15_) comboBoxProgramLanguage.SelectedItem;
+				_s13_ language = (_s13_) comboBoxProgramLanguage.SelectedItem;
                 options.language_program = language.ident;
 			}
 
@@ -753,17 +753,17 @@ namespace EvviVan
                 options._f22b2_ = "DE";
             }
 
-			if( SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) && comboBoxCatalogueLanguage.SelectedItem != null  && comboBoxCatalogueLanguage.SelectedItem is _s15_ )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) && comboBoxCatalogueLanguage.SelectedItem != null  && comboBoxCatalogueLanguage.SelectedItem is _s13_ )
 			{
-				_s15_ language = (_s15_) comboBoxCatalogueLanguage.SelectedItem;
+				_s13_ language = (_s13_) comboBoxCatalogueLanguage.SelectedItem;
 				options._f22b3_ = language.ident;
 			}
 
 			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CustomLanguages) )
 			{
-				if( comboBoxCustomTranslation.SelectedItem != null && comboBoxCustomTranslation.SelectedItem is _s15_ )
+				if( comboBoxCustomTranslation.SelectedItem != null && comboBoxCustomTranslation.SelectedItem is _s13_ )
 				{
-					_s15_ item = (_s15_) comboBoxCustomTranslation.SelectedItem;
+					_s13_ item = (_s13_) comboBoxCustomTranslation.SelectedItem;
 					options._f22b4_ = item._f2d04_;
 				}
 				if( comboBoxTranslationFile.SelectedItem != null && comboBoxTranslationFile.SelectedItem is string )
@@ -1059,10 +1059,10 @@ namespace EvviVan
 			string custom_language_file = comboBoxTranslationFile.Text;
             try
 			{
-				_s15_[] new_languages = SharedResources._f33c1_(custom_language_file, dataLanguages);
+				_s13_[] new_languages = SharedResources._f33c1_(custom_language_file, dataLanguages);
 				if( new_languages != null )
 				{
-					foreach( _s15_ language in new_languages )
+					foreach( _s13_ language in new_languages )
 					{
 						comboBoxCustomTranslation.Items.Add(language);
 						if( selected_language_name == language.ToString() )
