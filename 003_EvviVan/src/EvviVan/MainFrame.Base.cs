@@ -188,7 +188,7 @@ namespace EvviVan
         {
             foreach (FTProject project in Projects)
             {
-                if (project != null && project._f431b_().Contains(circuit))
+                if (project != null && project._f411e_ != null && project._f411e_.Cast<FTCircuit>().Contains(circuit))
                 {
                     return project;
                 }

@@ -394,15 +394,15 @@ namespace EvviVan
 			{
                 _s13_ item = new _s13_();
 				item.ident = lang.ident;
-				item._f2d04_ = lang._f2d04_;
+				item._f2bca_ = lang._f2bca_;
 				// The translated name and the second form are joined with " - " only when they
 				// differ.
-				string st = SharedResources.TransProg(lang._f2d04_);
-				string s = SharedResources._f33ce_(lang._f2d04_, lang.ident, false);
+				string st = SharedResources.TransProg(lang._f2bca_);
+				string s = SharedResources._f33ce_(lang._f2bca_, lang.ident, false);
 				if (st == s)
-					item._f2d05_ = st;
+					item._f2bcb_ = st;
                 else
-					item._f2d05_ = st + " - " + s;
+					item._f2bcb_ = st + " - " + s;
                 comboBoxProgramLanguage.Items.Add(item);
                 if (options.language_program == item.ident)
                 {
@@ -422,13 +422,13 @@ namespace EvviVan
 				{
 					_s13_ item = new _s13_();
 					item.ident = lang.ident;
-					item._f2d04_ = lang._f2d04_;
-					string st = SharedResources.TransProg(lang._f2d04_);
-					string s = SharedResources._f33ce_(lang._f2d04_, lang.ident, false);
+					item._f2bca_ = lang._f2bca_;
+					string st = SharedResources.TransProg(lang._f2bca_);
+					string s = SharedResources._f33ce_(lang._f2bca_, lang.ident, false);
 					if( st == s )
-						item._f2d05_ = st;
+						item._f2bcb_ = st;
 					else
-						item._f2d05_ = st + " - " + s;
+						item._f2bcb_ = st + " - " + s;
 					comboBoxCatalogueLanguage.Items.Add(item);
 					if( options._f22b3_ == item.ident ) comboBoxCatalogueLanguage.SelectedItem = item;
 				}
@@ -457,7 +457,7 @@ namespace EvviVan
                 {
                     foreach (_s13_ lang in comboBoxCustomTranslation.Items)
                     {
-                        if (lang._f2d04_ == options._f22b4_)
+                        if (lang._f2bca_ == options._f22b4_)
                         {
                             comboBoxCustomTranslation.SelectedItem = lang;
                             break;
@@ -764,7 +764,7 @@ namespace EvviVan
 				if( comboBoxCustomTranslation.SelectedItem != null && comboBoxCustomTranslation.SelectedItem is _s13_ )
 				{
 					_s13_ item = (_s13_) comboBoxCustomTranslation.SelectedItem;
-					options._f22b4_ = item._f2d04_;
+					options._f22b4_ = item._f2bca_;
 				}
 				if( comboBoxTranslationFile.SelectedItem != null && comboBoxTranslationFile.SelectedItem is string )
 				{
