@@ -265,7 +265,7 @@ namespace EvviVan
                 }
 
 
-                FTCircuit._c15e_<SydaRo> newComponents = new FTCircuit._c15e_<SydaRo>();
+                FTCircuit._c158_<SydaRo> newComponents = new FTCircuit._c158_<SydaRo>();
                 Dictionary<SydaRo, string> designations = new Dictionary<SydaRo, string>();
                 // The search runs from step -2 up to searchSteps - 1. With the sym5.lib library
                 // present the steps up to 6 are run, and the ident steps 2 to 5 (with the "M" and
@@ -343,7 +343,7 @@ namespace EvviVan
 
                                 for (int step = -2; step < searchSteps; step++)
                                 {
-                                    FTCircuit._c15e_<SydaRo> symbols = null;
+                                    FTCircuit._c158_<SydaRo> symbols = null;
 
                                     if (!skipIdentSearch && !cancelled && !found && identSearch)
                                     {
@@ -531,7 +531,7 @@ namespace EvviVan
                                                 textComponent.GraphProps.text_box._f2fd6_ = new string[] { attribValue };
                                                 textComponent.GraphProps._f35ca_();
                                             }
-                                            symbols = new FTCircuit._c15e_<SydaRo>(1, cwnd._fd9c_._feb8_);
+                                            symbols = new FTCircuit._c158_<SydaRo>(1, cwnd._fd9c_._feb8_);
                                             symbols.Add(textComponent);
                                         }
                                     }
@@ -540,7 +540,7 @@ namespace EvviVan
                                     {
                                         double right = 10;
                                         bool dkiAssigned = false;
-                                        FTCircuit._c15e_<SydaRo> attribTexts = new FTCircuit._c15e_<SydaRo>();
+                                        FTCircuit._c158_<SydaRo> attribTexts = new FTCircuit._c158_<SydaRo>();
                                         // Each symbol group is moved so that its top-left origin
                                         // sits at (offsetX, offsetY). Its right and bottom edges
                                         // are measured in this layout space before insertX/insertY
@@ -722,7 +722,7 @@ namespace EvviVan
                             if (!browserCircuitOpened)
                                 browserCircuit._f2f4f_(false);
                             browserCircuitOpened = true;
-                            browserCircuit._f2f5e_(new FTCircuit._c15e_<SydaRo> { browserComponent }, true,
+                            browserCircuit._f2f5e_(new FTCircuit._c158_<SydaRo> { browserComponent }, true,
                                 _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, project, true, false);
                             browserCircuit.Components.Add(browserComponent);
                             browserCircuit.SetChangedFlag();
@@ -775,7 +775,7 @@ namespace EvviVan
                 cwnd._fd9c_.Components.AddRange(newComponents);
                 if (project != null)
                 {
-                    FTCircuit._c15e_<SydaRo> allComponents = new FTCircuit._c15e_<SydaRo>(newComponents);
+                    FTCircuit._c158_<SydaRo> allComponents = new FTCircuit._c158_<SydaRo>(newComponents);
                     allComponents.AddRange(groupComponents);
 
                     project._f4306_(allComponents, new ValdeVan.EvviVan.FlexList.Adapter._c3ae_()._f5e1e_(project));

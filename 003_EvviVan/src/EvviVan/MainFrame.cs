@@ -175,7 +175,7 @@ namespace EvviVan
             double bsx = 20, bsy = 20;
             double need_space_y = 10;
 
-            GalriVia.FTCircuit._c15e_<GalriVia.SydaRo> circuit = new GalriVia.FTCircuit._c15e_<GalriVia.SydaRo>();
+            GalriVia.FTCircuit._c158_<GalriVia.SydaRo> circuit = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>();
             GalriVia.FTCircuit diki = null;
             bool first_diki = false;
 
@@ -260,7 +260,7 @@ namespace EvviVan
                         // while nothing has been found.
                         for (int tryidx = -2; tryidx < max_try; tryidx++)
                         {
-                            GalriVia.FTCircuit._c15e_<GalriVia.SydaRo> symbols = null;
+                            GalriVia.FTCircuit._c158_<GalriVia.SydaRo> symbols = null;
 
                             if (!use_symbol_names && !cancelled && !found_sym && try_assemble)
                             {
@@ -438,7 +438,7 @@ namespace EvviVan
                                                  text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f3615_._e199_, 0f, Color.Black, ho, vo,
                                                 GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType._e191_);
                                     }
-                                    symbols = new GalriVia.FTCircuit._c15e_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._feb8_);
+                                    symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._feb8_);
                                     symbols.Add(text_component);
                                 }
                             }
@@ -450,7 +450,7 @@ namespace EvviVan
                                 GalriVia.FTCircuit._f2ea0_(symbols, _f1a9b_._fd9c_._feb8_, false);
                                 double need_space_x = 10;
                                 bool attributes_set = false;
-                                GalriVia.FTCircuit._c15e_<GalriVia.SydaRo> text_boxes = new GalriVia.FTCircuit._c15e_<GalriVia.SydaRo>();
+                                GalriVia.FTCircuit._c158_<GalriVia.SydaRo> text_boxes = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>();
                                 double min_x = 0.0;
                                 double min_y = 0.0;
                                 // The smallest origin X and Y are taken so the group's top-left
@@ -617,7 +617,7 @@ namespace EvviVan
                 {
                     if (!first_diki) diki._f2f4f_(false);
                     first_diki = true;
-                    diki._f2f5e_(new GalriVia.FTCircuit._c15e_<GalriVia.SydaRo> { dummy_figure }, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, false);
+                    diki._f2f5e_(new GalriVia.FTCircuit._c158_<GalriVia.SydaRo> { dummy_figure }, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, false);
                     diki.Components.Add(dummy_figure);
                     diki.SetChangedFlag();
                     diki._f2ee6_ = true;
@@ -631,7 +631,7 @@ namespace EvviVan
             _f1a9b_._fd9c_.Components.AddRange(circuit);
             if (ftp != null)
             {
-                GalriVia.FTCircuit._c15e_<GalriVia.SydaRo> components = new GalriVia.FTCircuit._c15e_<GalriVia.SydaRo>(circuit);
+                GalriVia.FTCircuit._c158_<GalriVia.SydaRo> components = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(circuit);
 
                 components.AddRange(dummy_figures);
 

@@ -320,12 +320,12 @@ namespace EvviVan
 			IMXFileCache.Clear();
 		}
 
-		private bool _f13c0_(FTCircuit._c15e_<SydaRo> comps)
+		private bool _f13c0_(FTCircuit._c158_<SydaRo> comps)
 		{
 			return FTIdentCode._f13c0_(comps);
 		}
 
-		private FTCircuit._c15e_<SydaRo> _f13c1_(string circ_file, string domain, string fd_main, int build, int _f13bd_, double top, out RectangleD bounding_box)
+		private FTCircuit._c158_<SydaRo> _f13c1_(string circ_file, string domain, string fd_main, int build, int _f13bd_, double top, out RectangleD bounding_box)
 		{
 			_f13bc_();
 
@@ -335,7 +335,7 @@ namespace EvviVan
 		public async Task<bool> _f2850_(string _f13c7_, string _f13c8_, string _f13c9_)
 		{
 			Dictionary<string, _s8_> tmp_circ_files = new Dictionary<string, _s8_>();
-			FTCircuit._c15e_<SydaRo> comps = null;
+			FTCircuit._c158_<SydaRo> comps = null;
 			bool offline = false;
 
 			if (_f13c7_ == null) { _f13c7_ = ""; }
@@ -404,7 +404,7 @@ namespace EvviVan
 
 								info.Item5.Save(tmp_circ_files[file_key].file_name);
 
-								if (comps == null) { comps = new FTCircuit._c15e_<SydaRo>(); }
+								if (comps == null) { comps = new FTCircuit._c158_<SydaRo>(); }
 									
 								// Each returned circuit is placed 144 units below the bounding box
 								// of the one before, so circuits from one code stack vertically
@@ -460,7 +460,7 @@ namespace EvviVan
 		* @param {bool} _f13c2_ An output value. The value will be set to true if one of the conditions is met: (1) a valid symbol does not exist (2) the IMX part cannot be found on the server. Otherwise the value will be set to false.
 		* @param {bool} _f1bb1_ An output value. The value will be set to true if the operation is cancelled by the user. Otherwise the value will be set to false.
 		*/
-		public FTCircuit._c15e_<SydaRo> _f13c4_(string lang, string _f13c7_, string _f13c8_, string _f13c9_, out bool _f13c2_, out bool _f1bb1_)
+		public FTCircuit._c158_<SydaRo> _f13c4_(string lang, string _f13c7_, string _f13c8_, string _f13c9_, out bool _f13c2_, out bool _f1bb1_)
 		{
 			return _f13c5_(SharedResources.language_program, new string[] { _f13c7_ }, new string[] { _f13c8_ }, new string[] { _f13c9_ }, out _f13c2_, out _f1bb1_)?[0];
 		}
@@ -473,7 +473,7 @@ namespace EvviVan
 		* @param {bool} _f13c2_ An output value. The value will be set to true if one of the conditions is met: (1) a valid symbol does not exist (2) the IMX part cannot be found on the server. Otherwise the value will be set to false.
 		* @param {bool} _f1bb1_ An output value. The value will be set to true if the operation is cancelled by the user. Otherwise the value will be set to false.
 		*/
-		public FTCircuit._c15e_<SydaRo>[] _f13c5_(string lang, string[] ident_codes1, string[] ident_codes2, string[] part_nos, out bool _f13c2_, out bool _f1bb1_)
+		public FTCircuit._c158_<SydaRo>[] _f13c5_(string lang, string[] ident_codes1, string[] ident_codes2, string[] part_nos, out bool _f13c2_, out bool _f1bb1_)
 		{
 			_f13c2_ = false;
 			bool not_found = false;
@@ -481,7 +481,7 @@ namespace EvviVan
 
 			HashSet<string> failed_ident_codes = new HashSet<string>();
 
-			FTCircuit._c15e_<SydaRo>[] ret_comps = new FTCircuit._c15e_<SydaRo>[ident_codes1.Length];
+			FTCircuit._c158_<SydaRo>[] ret_comps = new FTCircuit._c158_<SydaRo>[ident_codes1.Length];
 
 			string currentDir = Directory.GetCurrentDirectory();
 
@@ -499,7 +499,7 @@ namespace EvviVan
 
 					try
 					{
-						FTCircuit._c15e_<SydaRo> comps = null;
+						FTCircuit._c158_<SydaRo> comps = null;
 
 						if (IMXFileCache.ContainsKey(key))
 						{
@@ -517,7 +517,7 @@ namespace EvviVan
 										
 									if (new_comps != null)
 									{
-										if (comps == null) { comps = new FTCircuit._c15e_<SydaRo>(); }
+										if (comps == null) { comps = new FTCircuit._c158_<SydaRo>(); }
 											
 										comps.AddRange(new_comps);
 									}
@@ -586,7 +586,7 @@ namespace EvviVan
 
 									options["part-number"] = part_no;
 
-									FTCircuit._c15e_<SydaRo> comps = null;
+									FTCircuit._c158_<SydaRo> comps = null;
 
 									FTIdent.IMX._c32b_ result;
 
@@ -623,7 +623,7 @@ namespace EvviVan
 
 											info.Item5.Save(tmp_circ_files[file_key].file_name);
 
-											if (comps == null) { comps = new FTCircuit._c15e_<SydaRo>(); }
+											if (comps == null) { comps = new FTCircuit._c158_<SydaRo>(); }
 											
 											var new_comps = _f13c1_(tmp_circ_files[file_key].file_name, info.Item1, info.Item2, info.Item3, info.Item4, bottom + 144, out box);
 										
@@ -765,7 +765,7 @@ namespace EvviVan
 		/// <summary>
 		/// Assembles an ident code into a component tree.
 		/// </summary>
-		public FTCircuit._c15e_<SydaRo> AssembleIdentCode(string _f1e46_, bool set_used_layer_debug, double _f2e87_, string domain, out string warnings, bool show_message = true)
+		public FTCircuit._c158_<SydaRo> AssembleIdentCode(string _f1e46_, bool set_used_layer_debug, double _f2e87_, string domain, out string warnings, bool show_message = true)
 		{
 			warnings = "";
 
@@ -775,7 +775,7 @@ namespace EvviVan
 
 				if (ident != null)
 				{
-					FTCircuit._c15e_<SydaRo> comps = ident.AssembleIdentCode(_f1e46_, set_used_layer_debug, _f2e87_, domain, out warnings, show_message);
+					FTCircuit._c158_<SydaRo> comps = ident.AssembleIdentCode(_f1e46_, set_used_layer_debug, _f2e87_, domain, out warnings, show_message);
 
 					// When the first assembly fails with this flag set, it is cleared and assembly
 					// is tried once more without it.
