@@ -200,5 +200,22 @@ namespace GalriVia
                 comps.Remove(comp);
         }
         #endregion
+
+        // ---- members the library window (003 _c98_) uses: a page shown as a symbol ----
+        /// <summary>How a page is shown as a symbol in the library window.</summary>
+        public class LibraryGraphics
+        {
+            /// <summary>Cell of the symbol, and the cell at the start of a drag.</summary>
+            public System.Drawing.Rectangle draw_rect, _f2b3c_;
+            /// <summary>Cached thumbnail (drawn again when null).</summary>
+            public System.Drawing.Bitmap bmp;
+            public SydaRo.ComponentGraphics.State state = SydaRo.ComponentGraphics.State.Normal;
+            public bool visible = true;
+            /// <summary>Hidden symbol (shown only when all symbols are shown).</summary>
+            public bool _f2b3d_;
+            /// <summary>Left out by the library search.</summary>
+            public bool _f2b3e_;
+        }
+        public LibraryGraphics _f2b3f_ = new LibraryGraphics();
     }
 }

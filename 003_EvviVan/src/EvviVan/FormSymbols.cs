@@ -24,7 +24,7 @@ namespace EvviVan
 				{
 					// Hits are tested against the drawn rectangle, and circuits in _f117e_ are
 					// passed over, so a covered point can fall through to the next match.
-					if (circ.graph_props.draw_rect.Contains(point))
+					if (circ._f2b3f_.draw_rect.Contains(point))
 					{
 						if (!_f117e_.Contains(circ))
 						{
@@ -61,7 +61,7 @@ namespace EvviVan
 				{
 					// Unlike selection picking, this tests the symbol rectangle and returns the
 					// first hit without any exclusion.
-					if (circ.graph_props.symbol_rect.Contains(point))
+					if (circ._f2b3f_.draw_rect.Contains(point))
 					{
 						return circ;
 					}
@@ -92,7 +92,7 @@ namespace EvviVan
 			{
 				foreach (FTCircuit circ in tree.Circuits)
 				{
-					if (circ.graph_props.state == SydaRo.ComponentGraphics.State.Selected)
+					if (circ._f2b3f_.state == SydaRo.ComponentGraphics.State.Selected)
 					{
 						ret.Add(circ);
 					}
@@ -1176,7 +1176,7 @@ namespace EvviVan
 					{
 						foreach (FTCircuit circ in tree.Circuits)
 						{
-							circ.graph_props.draw_rect = default(Rectangle);
+							circ._f2b3f_.draw_rect = default(Rectangle);
 						}
 					}
 					if (tree._f40c4_ != null)
