@@ -16,19 +16,19 @@ namespace EvviVan
 		private void DragDropComponent(FTCircuit circ)
 		{
 			// A read-only project or a null symbol skips the dialog but still repaints.
-			if (currentProject.ReadOnly == false && circ != null)
+			if (_f117c_.ReadOnly == false && circ != null)
 			{
-				SelectProject(currentProject.StandardSymbolTree);
+				SelectProject(_f117c_.StandardSymbolTree);
 
 				// The symbol is shown selected while the dialog is open.
 				circ.m_CircuitGrafics.state = SydaRo.ComponentGraphics.State.Selected;
 				SelectedCircuits.Add(circ);
 
-				drawPanel.Invalidate();
+				_f401_.Invalidate();
 
 				LibraryFileNameDialog LibraryFileNameForm = new LibraryFileNameDialog();
 				LibraryFileNameForm.ComponentName.Text = circ.description;
-				if (currentProject.StandardSymbolTreeActive == true)
+				if (_f117c_.StandardSymbolTreeActive == true)
 				{
 					LibraryFileNameForm.checkBoxFileName.Visible = LibraryFileNameForm.FileName.Visible = false;
 				}
@@ -43,34 +43,34 @@ namespace EvviVan
 					if (LibraryFileNameForm.ShowDialog() == DialogResult.OK)
 					{
 						circ.description = LibraryFileNameForm.ComponentName.Text;
-						currentProject.Changed = true;
-						if (currentProject.StandardSymbolTreeActive == true)
+						_f117c_.Changed = true;
+						if (_f117c_.StandardSymbolTreeActive == true)
 						{
 							// In the standard symbol tree only the description changes; the file
 							// name and DKI name stay as they are.
 							break;
 						}
-						if (currentProject.StandardSymbolTreeActive == false && !String.IsNullOrEmpty(LibraryFileNameForm.FileName.Text))
+						if (_f117c_.StandardSymbolTreeActive == false && !String.IsNullOrEmpty(LibraryFileNameForm.FileName.Text))
 						{
 							// The database is checked only when the file name actually changes,
 							// and its references are renamed before the new name is assigned.
-							if (LibraryFileNameForm.FileName.Text != circ.file_name && m_MainWindow.GetProjectByFileName(currentProject.file_name, circ.file_name) != null)
+							if (LibraryFileNameForm.FileName.Text != circ.file_name && ParentWnd.GetProjectByFileName(_f117c_.file_name, circ.file_name) != null)
 							{
 								if (MessageBox.Show(SharedResources.TransProg("~QuestionChangeSymbolAlthoughDataBaseHasSymbolReference").Replace("#SymbolName#",	circ.file_name),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
 								{
 									continue;
 								}
-								m_MainWindow.RenameCircuitReferences(currentProject.file_name,	circ.file_name,	LibraryFileNameForm.FileName.Text);
+								ParentWnd.RenameCircuitReferences(_f117c_.file_name,	circ.file_name,	LibraryFileNameForm.FileName.Text);
 							}
 							// Another symbol in this library already uses the new name; Yes
 							// removes that symbol so the name stays unique.
-							if (currentProject.StandardSymbolTree.FileNameAssigned(LibraryFileNameForm.FileName.Text, false)	&& currentProject.StandardSymbolTree.GetCircuitFromFileName(LibraryFileNameForm.FileName.Text) != circ)
+							if (_f117c_.StandardSymbolTree.FileNameAssigned(LibraryFileNameForm.FileName.Text, false)	&& _f117c_.StandardSymbolTree.GetCircuitFromFileName(LibraryFileNameForm.FileName.Text) != circ)
 							{
 								if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#",	LibraryFileNameForm.FileName.Text),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
 								{
 									continue;
 								}
-								currentProject.RemoveCircuit(currentProject.StandardSymbolTree.GetCircuitFromFileName(LibraryFileNameForm.FileName.Text));
+								_f117c_.RemoveCircuit(_f117c_.StandardSymbolTree.GetCircuitFromFileName(LibraryFileNameForm.FileName.Text));
 							}
 						}
 						circ.file_name = LibraryFileNameForm.FileName.Text;
@@ -81,7 +81,7 @@ namespace EvviVan
 					break;
 				}
 			}
-			drawPanel.Invalidate();
+			_f401_.Invalidate();
 			ParentWnd.RefreshView();
 		}
 		private static void RenameDKIComponents(FTCircuit circ)
@@ -164,9 +164,9 @@ namespace EvviVan
 		}
 		public void AbortOperation()
 		{
-			if (currentProject != null && currentProject.StandardSymbolTree != null)
+			if (_f117c_ != null && _f117c_.StandardSymbolTree != null)
 			{
-				foreach (FTCircuit circ in currentProject.StandardSymbolTree)
+				foreach (FTCircuit circ in _f117c_.StandardSymbolTree)
 				{
 					circ.m_CircuitGrafics.visible = true;
 				}
@@ -183,7 +183,7 @@ namespace EvviVan
 				SetDeletionOfComponentsToMenu(false);
 				OpMode = EditMode.NormalMode;
 
-				drawPanel.Invalidate();
+				_f401_.Invalidate();
 				ParentWnd.RefreshView();
 			}
 		}
@@ -213,7 +213,7 @@ namespace EvviVan
 		}
 		private void drawPanel_MouseLeave(object sender, EventArgs e)
 		{
-			m_MainWindow.SetStatusText("");
+			ParentWnd.SetStatusText("");
 
 			// While the context menu is open, hover state is kept so the menu still refers to the
 			// hovered item.
@@ -221,7 +221,7 @@ namespace EvviVan
 			{
 				hoverOpen = null;
 				popHover = null;
-				TreeToolTip.Hide(drawPanel);
+				TreeToolTip.Hide(_f401_);
 				if (hoverbutton != null)
 				{
 					hoverbutton.ClosePopup();
@@ -229,7 +229,7 @@ namespace EvviVan
 				// (-1, -1) marks the mouse as outside the panel.
 				m_MouseLocationMM = new System.Drawing.Point(-1, -1);
 				lastChangedCircle = null;
-				drawPanel.Invalidate();
+				_f401_.Invalidate();
 			}
 		}
 
@@ -287,7 +287,7 @@ namespace EvviVan
 		{
 			try
 			{
-				drawPanel.drawPanel_MouseWheel(e);
+				_f401_.drawPanel_MouseWheel(e);
 			}
 			catch
 			{
@@ -319,7 +319,7 @@ namespace EvviVan
 		{
 			try
 			{
-				foreach (TabPage tp in tabForms.TabPages)
+				foreach (TabPage tp in _f1308_.TabPages)
 				{
 					if (tp.Tag != null)
 					{
@@ -328,7 +328,7 @@ namespace EvviVan
 							List<string> list = new List<string>();
 							// The tree is searched only while a project is current; otherwise the
 							// list stays empty. Null means no tab holds prj.
-							if (currentProject != null)
+							if (_f117c_ != null)
 							{
 								SearchHoverableComponents(list, prj, prj.StandardSymbolTree);
 
@@ -349,9 +349,9 @@ namespace EvviVan
 		/// </summary>
 		private void SearchLibraryComponents(List<string> list, FTTreeNode tree)
 		{
-			if (list != null && currentProject != null)
+			if (list != null && _f117c_ != null)
 			{
-				if (list.Contains(currentProject.StandardSymbolTree.GetPartialPath(tree)))
+				if (list.Contains(_f117c_.StandardSymbolTree.GetPartialPath(tree)))
 				{
 					tree.Expanded = false;
 				}
@@ -386,7 +386,7 @@ namespace EvviVan
 			{
 
 				e.Cancel = true;
-				m_MainWindow.AbortProgram();
+				ParentWnd.AbortProgram();
 			}
 		}
 
@@ -401,8 +401,8 @@ namespace EvviVan
 				// Moves the extent's top-left corner to (12, 12): a left of 40 and top of 30 shift
 				// by (-28, -18).
 				FTCircuit.MoveObjects(newcomps, new PointD(-dummyRect.Left + 12, -dummyRect.Top + 12));
-				m_MainWindow.AddUndoEntry(newcomps, null, 1.0, false, -1);
-				m_MainWindow.RefreshView();
+				ParentWnd.AddUndoEntry(newcomps, null, 1.0, false, -1);
+				ParentWnd.RefreshView();
 			}
 		}
 
@@ -410,16 +410,16 @@ namespace EvviVan
 		{
 			try
 			{
-				if (currentProject != null && currentProject.ReadOnly == false)
+				if (_f117c_ != null && _f117c_.ReadOnly == false)
 				{
 					//Abfrage, ob Symbole aus der Bibliothek gelöscht werden sollen, die von der aktuellen Schaltung verwendet werden
-					List<FTCircuit> hc = SelectionToList(currentProject.StandardSymbolTree);
+					List<FTCircuit> hc = SelectionToList(_f117c_.StandardSymbolTree);
 					// References are collected before anything is removed, so every lookup sees
 					// the library as it was.
 					HashSet<string> refs = new HashSet<string>();
 					foreach (FTCircuit circ in hc)
 					{
-						if (ParentWnd.GetProjectByFileName(currentProject.file_name, circ.file_name) != null)
+						if (ParentWnd.GetProjectByFileName(_f117c_.file_name, circ.file_name) != null)
 						{
 							refs.Add(circ.file_name);
 						}
@@ -437,21 +437,21 @@ namespace EvviVan
 							}
 							if (dr == DialogResult.Yes)
 							{
-								currentProject.RemoveCircuit(circ);
+								_f117c_.RemoveCircuit(circ);
 							}
 
 						}
 						else
 						{
-							currentProject.RemoveCircuit(circ);
+							_f117c_.RemoveCircuit(circ);
 						}
 					}
 					// Marked changed even when nothing was removed.
-					currentProject.Changed = true;
-					SelectProject(currentProject.StandardSymbolTree);
+					_f117c_.Changed = true;
+					SelectProject(_f117c_.StandardSymbolTree);
 					SetDeletionOfComponentsToMenu(false);
-					drawPanel.Invalidate();
-					m_MainWindow.RefreshView();
+					_f401_.Invalidate();
+					ParentWnd.RefreshView();
 
 				}
 			}
@@ -464,7 +464,7 @@ namespace EvviVan
 		{
 			try
 			{
-				if (currentProject != null && currentProject.ReadOnly == false)
+				if (_f117c_ != null && _f117c_.ReadOnly == false)
 				{
 					XMLInOut xmlio = new XMLInOut(ParentWnd._f1311_);
 					List<FTCircuit.ComponentList<SydaRo>> list = xmlio.LoadClipboard(1.0);
@@ -484,13 +484,13 @@ namespace EvviVan
 							FTCircuit circ = new FTCircuit(ParentWnd._f1311_);
 							circ.Components = newcomps;
 							circ.SetChangedFlag();
-							SelectProject(currentProject.StandardSymbolTree);
+							SelectProject(_f117c_.StandardSymbolTree);
 							circ.m_CircuitGrafics.state = SydaRo.ComponentGraphics.State.Selected;
-							currentProject.AddCircuit(circ);
+							_f117c_.AddCircuit(circ);
 							SelectedCircuits.Add(circ);
 
-							currentProject.Changed = true;
-							drawPanel.Invalidate();
+							_f117c_.Changed = true;
+							_f401_.Invalidate();
 							ParentWnd.RefreshView();
 
 
@@ -501,7 +501,7 @@ namespace EvviVan
 
 					}
 					// Runs even when the clipboard held nothing to paste.
-					SearchDeletedCircuits(currentProject.StandardSymbolTree);
+					SearchDeletedCircuits(_f117c_.StandardSymbolTree);
 				}
 			}
 			catch
@@ -511,29 +511,29 @@ namespace EvviVan
 
 		private void MenuItemRefreshAppearance_Click(object sender, EventArgs e)
 		{
-			if (currentProject != null)
+			if (_f117c_ != null)
 			{
-				currentProject.StandardSymbolTree.Expanded = false;
-				currentProject.StandardSymbolTree.RefreshCircuitsAppearance(false);
+				_f117c_.StandardSymbolTree.Expanded = false;
+				_f117c_.StandardSymbolTree.RefreshCircuitsAppearance(false);
 			}
-			drawPanel.Invalidate();
+			_f401_.Invalidate();
 			ParentWnd.RefreshView();
 		}
 
 		private void MenuItemRefreshAppearanceOnly_Click(object sender, EventArgs e)
 		{
-			if (currentProject != null)
+			if (_f117c_ != null)
 			{
-				if (currentProject.StandardSymbolTreeActive == true)
+				if (_f117c_.StandardSymbolTreeActive == true)
 				{
-					currentProject.StandardSymbolTree.Expanded = true;
-					currentProject.StandardSymbolTree.RefreshCircuitsAppearance(true);
+					_f117c_.StandardSymbolTree.Expanded = true;
+					_f117c_.StandardSymbolTree.RefreshCircuitsAppearance(true);
 				}
 				else
 				{
-					if (currentProject.StandardSymbolTree.SubNodes != null)
+					if (_f117c_.StandardSymbolTree.SubNodes != null)
 					{
-						foreach (FTTreeNode node in currentProject.StandardSymbolTree.SubNodes)
+						foreach (FTTreeNode node in _f117c_.StandardSymbolTree.SubNodes)
 						{
 							node.Expanded = true;
 							node.RefreshCircuitsAppearance(true);
@@ -541,7 +541,7 @@ namespace EvviVan
 					}
 				}
 			}
-			drawPanel.Invalidate();
+			_f401_.Invalidate();
 			ParentWnd.RefreshView();
 		}
 
@@ -585,7 +585,7 @@ namespace EvviVan
 							// In the standard tree the copy takes the DKI symbol name of a
 							// top-level component as its file name; with several such components
 							// the last one wins.
-							if (currentProject.StandardSymbolTreeActive == true)
+							if (_f117c_.StandardSymbolTreeActive == true)
 							{
 								foreach (SydaRo comp in newcomps)
 								{
@@ -631,16 +631,16 @@ namespace EvviVan
 					SearchDeletedCircuits(project.StandardSymbolTree);
 
 					//select the selected project
-					foreach (TabPage tp in tabForms.TabPages)
+					foreach (TabPage tp in _f1308_.TabPages)
 					{
 						if (tp.Tag == project)
 						{
-							tabForms.SelectedTab = tp;
+							_f1308_.SelectedTab = tp;
 							break;
 						}
 					}
 
-					drawPanel.Invalidate();
+					_f401_.Invalidate();
 				}
 			}
 			catch
@@ -698,10 +698,10 @@ namespace EvviVan
 			{
 				if (SelectionHasFocus())
 				{
-					foreach (TabPage tp in tabForms.TabPages)
+					foreach (TabPage tp in _f1308_.TabPages)
 					{
 						// Copy targets are the other open projects that are writable.
-						if ((tp.Tag is FTProject) && (((FTProject)tp.Tag).ReadOnly == false) && (tp.Tag != currentProject))
+						if ((tp.Tag is FTProject) && (((FTProject)tp.Tag).ReadOnly == false) && (tp.Tag != _f117c_))
 						{
 							ToolStripMenuItem tsmi = new ToolStripMenuItem();
 							tsmi.Text = Path.GetFileNameWithoutExtension(((FTProject)tp.Tag).StandardSymbolTree.text);
@@ -712,7 +712,7 @@ namespace EvviVan
 					}
 
 					MenuItemCopy.Enabled = true;
-					if (currentProject != null && currentProject.ReadOnly == false)
+					if (_f117c_ != null && _f117c_.ReadOnly == false)
 					{
 						MenuItemDelete.Enabled = true;
 					}
@@ -723,9 +723,9 @@ namespace EvviVan
 
 					// Generating a symbol needs exactly one selected symbol in a writable project
 					// with no dki_id_deprecated value.
-					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && currentProject != null && currentProject.ReadOnly == false && String.IsNullOrEmpty(SelectedCircuits[0].dki_id_deprecated));
+					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_.ReadOnly == false && String.IsNullOrEmpty(SelectedCircuits[0].dki_id_deprecated));
 
-					if (SelectedCircuits.Count == 1 && currentProject != null && currentProject.StandardSymbolTreeActive && SelectedCircuits[0].dki_id > 0)
+					if (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_.StandardSymbolTreeActive && SelectedCircuits[0].dki_id > 0)
 					{
 						DLLibRef1.Enabled = true;
 					}
@@ -734,7 +734,7 @@ namespace EvviVan
 						DLLibRef1.Enabled = false;
 					}
 
-					MenuItemAssignReferenceID.Enabled = (currentProject == StandardSymbolTree);
+					MenuItemAssignReferenceID.Enabled = (_f117c_ == StandardSymbolTree);
 				}
 				else
 				{
@@ -744,16 +744,16 @@ namespace EvviVan
 					DLLibRef1.Enabled = false;
 					MenuItemAssignReferenceID.Enabled = false;
 				}
-				if (currentProject != null && currentProject.ReadOnly == false)
+				if (_f117c_ != null && _f117c_.ReadOnly == false)
 				{
 					XMLInOut xmlio = new XMLInOut(null);
 					MenuItemPaste.Enabled = xmlio.CanLoadClipboard();
-					MenuItemAddExistingSymbolFiles.Enabled = (currentProject != null);
-					FTTreeNode hit = FindHitNode(m_MouseLocationMM, currentProject.StandardSymbolTree);
-					FTTreeNode owner = FindOwnerNode(m_MouseLocationMM, currentProject.StandardSymbolTree);
-					MenuItemCreateFolder.Enabled = (owner != null && currentProject.StandardSymbolTreeActive == false);
-					MenuItemDeleteFolder.Enabled = (hit != null && (hit != currentProject.StandardSymbolTree));
-					MenuItemRenameFolder.Enabled = (hit != null && currentProject.StandardSymbolTreeActive == false);
+					MenuItemAddExistingSymbolFiles.Enabled = (_f117c_ != null);
+					FTTreeNode hit = FindHitNode(m_MouseLocationMM, _f117c_.StandardSymbolTree);
+					FTTreeNode owner = FindOwnerNode(m_MouseLocationMM, _f117c_.StandardSymbolTree);
+					MenuItemCreateFolder.Enabled = (owner != null && _f117c_.StandardSymbolTreeActive == false);
+					MenuItemDeleteFolder.Enabled = (hit != null && (hit != _f117c_.StandardSymbolTree));
+					MenuItemRenameFolder.Enabled = (hit != null && _f117c_.StandardSymbolTreeActive == false);
 
 					DoFolderOperationUIChange(false);
 				}
@@ -782,7 +782,7 @@ namespace EvviVan
 				MenuItemEdit.Enabled = CanDeleteCircuits(true);
 				MenuItemUnlockFile.Enabled = CanUnlockFile(true);
 				MenuItemShowAllSymbols.Checked = ShowAllSymbols != null;
-				MenuItemShowAllSymbols.Enabled = (currentProject == StandardSymbolTree);
+				MenuItemShowAllSymbols.Enabled = (_f117c_ == StandardSymbolTree);
 				MenuItemRoundSelectedComponentEndings.Checked = ParentWnd.Options.RoundSelectedComponentEndings;
 
 			}
@@ -800,23 +800,23 @@ namespace EvviVan
 
 		private void tabForms_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			TabPage page = tabForms.SelectedTab;
+			TabPage page = _f1308_.SelectedTab;
 			if (page != null && page.Tag is FTProject)
 			{
 				// The indexer throws KeyNotFoundException unless every project tab already has an
 				// entry in autoScrollPosMemory.
 				System.Drawing.Point pt = autoScrollPosMemory[(FTProject)page.Tag];
-				currentProject = (FTProject)page.Tag;
-				SelectedCircuits = SelectionToList(currentProject.StandardSymbolTree);
-				drawPanel.Invalidate();
+				_f117c_ = (FTProject)page.Tag;
+				SelectedCircuits = SelectionToList(_f117c_.StandardSymbolTree);
+				_f401_.Invalidate();
 				// Update paints the new project right away, before the scroll position is applied.
-				drawPanel.Update();
+				_f401_.Update();
 				// AutoScrollPosition reads back negative offsets but is set with positive ones, so
 				// the stored value is negated here.
-				drawPanel.AutoScrollPosition = new Point(-pt.X, -pt.Y);
+				_f401_.AutoScrollPosition = new Point(-pt.X, -pt.Y);
 				// The value is read back and stored because the control may clamp the requested
 				// position to the new content size.
-				autoScrollPosMemory[currentProject] = drawPanel.AutoScrollPosition;
+				autoScrollPosMemory[_f117c_] = _f401_.AutoScrollPosition;
 
 				ParentWnd.RefreshView();
 				SetDeletionOfComponentsToMenu();
@@ -825,12 +825,12 @@ namespace EvviVan
 		}
 		private void MenuItemCreateFolder_Click(object sender, EventArgs e)
 		{
-			if (currentProject.ReadOnly == false)
+			if (_f117c_.ReadOnly == false)
 			{
-				FTTreeNode parentNode = FindOwnerNode(m_MouseLocationMM, currentProject.StandardSymbolTree);
+				FTTreeNode parentNode = FindOwnerNode(m_MouseLocationMM, _f117c_.StandardSymbolTree);
 				// Without a folder under the mouse the new folder goes into the library root.
 				if (parentNode == null)
-					parentNode = currentProject.StandardSymbolTree;
+					parentNode = _f117c_.StandardSymbolTree;
 
 				if (parentNode != null)
 				{
@@ -859,8 +859,8 @@ namespace EvviVan
 										parentNode.SubNodes.Add(node);
 										node.Expanded = false;
 										node.Parent.Expanded = false;
-										drawPanel.Invalidate();
-										currentProject.Changed = true;
+										_f401_.Invalidate();
+										_f117c_.Changed = true;
 										break;
 									}
 								}
@@ -877,9 +877,9 @@ namespace EvviVan
 
 		private void DeleteFolder_Click(object sender, EventArgs e)
 		{
-			if (currentProject.ReadOnly == false)
+			if (_f117c_.ReadOnly == false)
 			{
-				FTTreeNode removeNode = FindHitNode(m_MouseLocationMM, currentProject.StandardSymbolTree);
+				FTTreeNode removeNode = FindHitNode(m_MouseLocationMM, _f117c_.StandardSymbolTree);
 				if (removeNode != null)
 				{
 					// Confirmation is asked only for folders that hold subfolders or symbols.
@@ -894,9 +894,9 @@ namespace EvviVan
 					if (removeNode.Parent != null)
 					{
 						removeNode.Parent.SubNodes.Remove(removeNode);
-						currentProject.Changed = true;
+						_f117c_.Changed = true;
 					}
-					drawPanel.Invalidate();
+					_f401_.Invalidate();
 				}
 			}
 		}
@@ -927,7 +927,7 @@ namespace EvviVan
 							// caption follows the new name.
 							if (node.Parent == null)
 							{
-								foreach (TabPage tp in tabForms.TabPages)
+								foreach (TabPage tp in _f1308_.TabPages)
 								{
 									if (tp.Tag != null)
 									{
@@ -936,14 +936,14 @@ namespace EvviVan
 											if (((FTProject)tp.Tag).StandardSymbolTree == node)
 											{
 												tp.Text = newname;
-												currentProject.Changed = true;
+												_f117c_.Changed = true;
 												break;
 											}
 										}
 									}
 								}
 							}
-							drawPanel.Invalidate();
+							_f401_.Invalidate();
 						}
 						}
 						break;
@@ -962,7 +962,7 @@ namespace EvviVan
 				// then false.
 				if (prj != null && prj.ReadOnly == false && prj.Changed && prj.file_name != null)
 				{
-					foreach (TabPage tp in tabForms.TabPages)
+					foreach (TabPage tp in _f1308_.TabPages)
 					{
 						if (tp != null)
 						{
@@ -989,7 +989,7 @@ namespace EvviVan
 					try
 					{
 						prj.SaveActiveViewPointAndScrollPos = true;
-						result = xmlio.Save(prj.file_name, prj, m_MainWindow.Options.HandleCreatedComponentIDsForMacros, new WaitingOnTreeGenerationForm.SetProgressBarValueDelegate(waitformform.SetValue));
+						result = xmlio.Save(prj.file_name, prj, ParentWnd.Options.HandleCreatedComponentIDsForMacros, new WaitingOnTreeGenerationForm.SetProgressBarValueDelegate(waitformform.SetValue));
 						prj.Changed = false;
 					}
 					catch
@@ -1016,7 +1016,7 @@ namespace EvviVan
 		{
 			try
 			{
-				foreach (TabPage tp in tabForms.TabPages)
+				foreach (TabPage tp in _f1308_.TabPages)
 				{
 					if ((tp.Tag != null) && (tp.Tag is FTProject))
 					{
@@ -1046,10 +1046,10 @@ namespace EvviVan
 				{
 					if (webservice_lib)
 					{
-						foreach (XMLInOut.DkiDbStruct dbs in m_MainWindow.DkiDataBases["ENUS"])
+						foreach (XMLInOut.DkiDbStruct dbs in ParentWnd.DkiDataBases["ENUS"])
 						{
 							string name;
-							if (!String.IsNullOrEmpty(name = m_MainWindow.DGComponentFileName(dbs.type, true)))
+							if (!String.IsNullOrEmpty(name = ParentWnd.DGComponentFileName(dbs.type, true)))
 							{
 								FTCircuit dggi = GetCircuitFromFileName(name);
 								if (dggi != null)
@@ -1071,7 +1071,7 @@ namespace EvviVan
 									}
 								}
 							}
-							if (!String.IsNullOrEmpty(name = m_MainWindow.DGComponentFileName(dbs.type, false)))
+							if (!String.IsNullOrEmpty(name = ParentWnd.DGComponentFileName(dbs.type, false)))
 							{
 								FTCircuit dggi = GetCircuitFromFileName(name);
 								if (dggi != null)
@@ -1097,7 +1097,7 @@ namespace EvviVan
 					else
 					{ 
 						webservice.file_name = Path.Combine(SharedResources.DeveloperFolder, "sym_and_zallevia_lib_folder.prj");
-						m_MainWindow.SaveProject(webservice, true, true);
+						ParentWnd.SaveProject(webservice, true, true);
 						// The file name is reset so the library is not left bound to the developer
 						// folder after this save.
 						webservice.file_name = null;
@@ -1113,9 +1113,9 @@ namespace EvviVan
 		}
 		private void MenuItemRenameFolder_Click(object sender, EventArgs e)
 		{
-			if (currentProject.ReadOnly == false)
+			if (_f117c_.ReadOnly == false)
 			{
-				FTTreeNode node = FindHitNode(m_MouseLocationMM, currentProject.StandardSymbolTree);
+				FTTreeNode node = FindHitNode(m_MouseLocationMM, _f117c_.StandardSymbolTree);
 				if (node != null)
 				{
 					RenameFolder(node);
@@ -1125,7 +1125,7 @@ namespace EvviVan
 
 		private void drawPanel_DragEnter(object sender, DragEventArgs e)
 		{
-			if ((currentProject != null) && (currentProject.ReadOnly == false))
+			if ((_f117c_ != null) && (_f117c_.ReadOnly == false))
 			{
 				// Only file drops are accepted, as a copy; a read-only or missing project leaves
 				// the effect unchanged.
