@@ -179,20 +179,20 @@ namespace EvviVan
 				// project tabs are added after it, skipping both trees and externally loaded ones.
 				if (FullSymbolTree != null)
 				{
-					WriteSymbolInfos(FullSymbolTree.RootNode, str);
+					WriteSymbolInfos(FullSymbolTree._f411e_, str);
 				}
 				else
 				{
-					WriteSymbolInfos(StandardSymbolTree.RootNode, str);
+					WriteSymbolInfos(StandardSymbolTree._f411e_, str);
 				}
 				foreach (TabPage tab_page in _f1308_.TabPages)
 				{
 					if (tab_page.Tag != null)
 					{
 						FTProject tree = tab_page.Tag as FTProject;
-						if (tree != null && tree != StandardSymbolTree && tree != FullSymbolTree && !tree.IS_EXTERNAL_TREE_LOADED && tree.RootNode != null)
+						if (tree != null && tree != StandardSymbolTree && tree != FullSymbolTree && !tree.IS_EXTERNAL_TREE_LOADED && tree._f411e_ != null)
 						{
-							WriteSymbolInfos(tree.RootNode, str);
+							WriteSymbolInfos(tree._f411e_, str);
 						}
 					}
 				}
@@ -620,7 +620,7 @@ namespace EvviVan
 			// wins.
 			if (FullSymbolTree != null)
 			{
-				FTCircuit ret = FindSymCirc(sym_name, FullSymbolTree.RootNode);
+				FTCircuit ret = FindSymCirc(sym_name, FullSymbolTree._f411e_);
 				if (ret != null)
 				{
 					return ret;
@@ -628,7 +628,7 @@ namespace EvviVan
 			}
 			if (StandardSymbolTree != null)
 			{
-				FTCircuit ret = FindSymCirc(sym_name, StandardSymbolTree.RootNode);
+				FTCircuit ret = FindSymCirc(sym_name, StandardSymbolTree._f411e_);
 				if (ret != null)
 				{
 					return ret;
@@ -639,9 +639,9 @@ namespace EvviVan
 				if (tab_page.Tag != null && tab_page.Tag is FTProject && tab_page.Tag != StandardSymbolTree)
 				{
 					FTProject tree = (FTProject)tab_page.Tag;
-					if (tree.RootNode != null)
+					if (tree._f411e_ != null)
 					{
-						FTCircuit ret = FindSymCirc(sym_name, tree.RootNode);
+						FTCircuit ret = FindSymCirc(sym_name, tree._f411e_);
 						if (ret != null)
 						{
 							return ret;
@@ -785,7 +785,7 @@ namespace EvviVan
 		}
 
 		// Import Circuit.
-		private FTCircuit.CompList<SydaRo> ImportCircFile(string @file, FTCircuit.CompList<SydaRo> new_comps)
+		private FTCircuit._c158_<SydaRo> ImportCircFile(string @file, FTCircuit._c158_<SydaRo> new_comps)
 		{
 			try
 			{
@@ -855,7 +855,7 @@ namespace EvviVan
 						{
 							SydaRo grp = new SydaRo(FTObject.ObjectType.group_comp);
 							grp.group_selected = true;
-							FTCircuit.CompList<SydaRo> list_copy = new FTCircuit.CompList<SydaRo>();
+							FTCircuit._c158_<SydaRo> list_copy = new FTCircuit._c158_<SydaRo>();
 							foreach (SydaRo comp in new_comps)
 							{
 								if (comp.GroupParent == null)
@@ -892,7 +892,7 @@ namespace EvviVan
 		}
 
 		// Get Imx Circuit.
-		public FTCircuit.CompList<SydaRo> ImportCircuit(string lang, string ident_code1, string ident_code2, string part_no, out bool offline_message, out bool msg_server_config)
+		public FTCircuit._c158_<SydaRo> ImportCircuit(string lang, string ident_code1, string ident_code2, string part_no, out bool offline_message, out bool msg_server_config)
 		{
 			offline_message = false;
 			bool offline = false;
@@ -909,7 +909,7 @@ namespace EvviVan
 			string curr_dir = System.IO.Directory.GetCurrentDirectory();
 			try
 			{
-				FTCircuit.CompList<SydaRo> new_comps = null;
+				FTCircuit._c158_<SydaRo> new_comps = null;
 				if (IMXFileCache.ContainsKey(cache_key))
 				{
 					// A cached entry can be null or point at a deleted file; ImportCircFile then
@@ -1041,7 +1041,7 @@ namespace EvviVan
 		}
 
 		// Assemble Ident Code.
-		public FTCircuit.CompList<SydaRo> AssembleIdentCode(string ident_code, bool set_used_layer_debug, double maxStripe, string domain, out string warnings, bool show_message = true)
+		public FTCircuit._c158_<SydaRo> AssembleIdentCode(string ident_code, bool set_used_layer_debug, double maxStripe, string domain, out string warnings, bool show_message = true)
 		{
 			warnings = "";
 			try
@@ -1199,7 +1199,7 @@ namespace EvviVan
 				FTProject proj = GetActiveProject();
 				if (proj != null)
 				{
-					ClearDrawRects(proj.RootNode);
+					ClearDrawRects(proj._f411e_);
 				}
 			}
 			catch { }

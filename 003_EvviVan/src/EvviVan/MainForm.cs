@@ -303,9 +303,9 @@ namespace EvviVan
 				{
 					list.Add(root.StandardSymbolTree.GetPartialPath(tree));
 				}
-				if (tree.SubNodes != null)
+				if (tree._f40c4_ != null)
 				{
-					foreach (FTTreeNode node in tree.SubNodes)
+					foreach (FTTreeNode node in tree._f40c4_)
 					{
 						SearchHoverableComponents(list, root, node);
 					}
@@ -356,9 +356,9 @@ namespace EvviVan
 					tree.Expanded = false;
 				}
 
-				if (tree.SubNodes != null)
+				if (tree._f40c4_ != null)
 				{
-					foreach (FTTreeNode node in tree.SubNodes)
+					foreach (FTTreeNode node in tree._f40c4_)
 					{
 						SearchLibraryComponents(list, node);
 					}
@@ -394,7 +394,7 @@ namespace EvviVan
 		{
 			if (SelectionHasFocus())
 			{
-				FTCircuit.ComponentList<SydaRo> newcomps = new FTCircuit.ComponentList<SydaRo>();
+				FTCircuit._c158_<SydaRo> newcomps = new FTCircuit._c158_<SydaRo>();
 				newcomps = getSelection();
 				ParentWnd.MergeSymbols(newcomps, null);
 				RectangleD dummyRect = FTCircuit.GetRealExtent(newcomps);
@@ -467,10 +467,10 @@ namespace EvviVan
 				if (_f117c_ != null && _f117c_.ReadOnly == false)
 				{
 					XMLInOut xmlio = new XMLInOut(ParentWnd._f1311_);
-					List<FTCircuit.ComponentList<SydaRo>> list = xmlio.LoadClipboard(1.0);
+					List<FTCircuit._c158_<SydaRo>> list = xmlio.LoadClipboard(1.0);
 					if (list != null && list.Count > 0)
 					{
-						FTCircuit.ComponentList<SydaRo> newcomps = list[0];
+						FTCircuit._c158_<SydaRo> newcomps = list[0];
 						try
 						{
 							//throws if the clipboard holds no component
@@ -531,9 +531,9 @@ namespace EvviVan
 				}
 				else
 				{
-					if (_f117c_.StandardSymbolTree.SubNodes != null)
+					if (_f117c_.StandardSymbolTree._f40c4_ != null)
 					{
-						foreach (FTTreeNode node in _f117c_.StandardSymbolTree.SubNodes)
+						foreach (FTTreeNode node in _f117c_.StandardSymbolTree._f40c4_)
 						{
 							node.Expanded = true;
 							node.RefreshCircuitsAppearance(true);
@@ -575,7 +575,7 @@ namespace EvviVan
 						foreach (FTCircuit circ in selected)
 						{
 							//Inhalt der Zeichnung wird Liste der Elemente hinzugefügt
-							FTCircuit.ComponentList<SydaRo> newcomps = circ.Clone(true, true, true);
+							FTCircuit._c158_<SydaRo> newcomps = circ.Clone(true, true, true);
 							FTCircuit newCir = new FTCircuit(ParentWnd._f1311_);
 							newCir.Components = newcomps;
 							newCir.description = circ.description;
@@ -852,11 +852,11 @@ namespace EvviVan
 									if (!parentNode.NameAllreadyUsed(name, false)) 
 									{
 										node.text = name;
-										if (parentNode.SubNodes == null)
+										if (parentNode._f40c4_ == null)
 										{
-											parentNode.SubNodes = new List<FTTreeNode>(1);
+											parentNode._f40c4_ = new List<FTTreeNode>(1);
 										}
-										parentNode.SubNodes.Add(node);
+										parentNode._f40c4_.Add(node);
 										node.Expanded = false;
 										node.Parent.Expanded = false;
 										_f401_.Invalidate();
@@ -883,7 +883,7 @@ namespace EvviVan
 				if (removeNode != null)
 				{
 					// Confirmation is asked only for folders that hold subfolders or symbols.
-					if ((removeNode.SubNodes != null && removeNode.SubNodes.Count > 0) || (removeNode.Circuits != null && removeNode.Circuits.Count > 0))
+					if ((removeNode._f40c4_ != null && removeNode._f40c4_.Count > 0) || (removeNode.Circuits != null && removeNode.Circuits.Count > 0))
 					{
 						if (MessageBox.Show(SharedResources.TransProg("~QuestionRemoveFolderAndContents"), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
 						{
@@ -893,7 +893,7 @@ namespace EvviVan
 					// The root has no parent and is never removed here.
 					if (removeNode.Parent != null)
 					{
-						removeNode.Parent.SubNodes.Remove(removeNode);
+						removeNode.Parent._f40c4_.Remove(removeNode);
 						_f117c_.Changed = true;
 					}
 					_f401_.Invalidate();
