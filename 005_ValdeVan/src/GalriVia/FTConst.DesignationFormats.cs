@@ -4,11 +4,13 @@ namespace GalriVia
     // (005 DsgnCtrl/DesignationFormatControl).
     public static partial class FTConst
     {
-        // electric (=installation +location -component), fluidic (circuit number and component,
-        // e.g. "1V1") and user-defined formats
+        // electric (=installation +location -component), fluidic and user-defined
+        // (installation-circuit.component, e.g. "A-1.V1"): the program's default formats
+        // (SharedResources._f2187_, _f2186_, _f2188_) as the editor writes them, each part in
+        // brackets
         public const string _f3e99_ = "[=%IN%][+%LC%][-%CM%]";
-        public const string _f3e9a_ = "[%CT%][%CM%]";
-        public const string _f3e9b_ = "[%IN%][%LC%][%CM%]";
+        public const string _f3e9a_ = "[%IN%-][%CT%.][%CM%]";
+        public const string _f3e9b_ = "[%IN%-][%CT%.][%CM%]";
         // new frames are designated automatically: fluidic, electric, user-defined, free input
         public const bool _f3e9c_ = true;
         public const bool _f3e9d_ = true;
