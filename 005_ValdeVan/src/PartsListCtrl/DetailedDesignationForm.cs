@@ -71,11 +71,11 @@ namespace PartsListCtrl
                 {
                     // Bottom moves the anchor down by the full height and Center by half; e.g.
                     // height 40 gives +40 or +20.
-                    if (clone.GraphProps.text_box._f32e7_ == SydaRo.ComponentGraphics._f3292_.Bottom)
+                    if (clone.GraphProps.text_box._f349a_ == SydaRo.ComponentGraphics._f343d_.Bottom)
                         pointD1.Y += clone.GraphProps.extent.Height;
-                    else if (clone.GraphProps.text_box._f32e7_ == SydaRo.ComponentGraphics._f3292_.Center)
+                    else if (clone.GraphProps.text_box._f349a_ == SydaRo.ComponentGraphics._f343d_.Center)
                         pointD1.Y += clone.GraphProps.extent.Height / 2.0;
-                    rectangleD = clone.GraphProps.text_box._f32f8_(pointD1);
+                    rectangleD = clone.GraphProps.text_box._f34ab_(pointD1);
                     // The clone's bounds are replaced by the text box rectangle so the bitmap is
                     // fitted to it.
                     clone.GraphProps.origin.Y = rectangleD.Y;
@@ -95,29 +95,29 @@ namespace PartsListCtrl
         {
             // Stays -1 when the component has no connector.
             long oId = -1;
-            FTConnector connector = c._f36a5_();
+            FTConnector connector = c._f3841_();
             if (connector != null)
                 oId = connector.ID;
-            designationControl.Setup(c._f3616_, c.designation, oId, circ, prj, null, textBoxDesignation, textBoxObjectId, lkb, null, null, false);
+            designationControl.Setup(c._f3302_, c.designation, oId, circ, prj, null, textBoxDesignation, textBoxObjectId, lkb, null, null, false);
             DrawPreview(c);
         }
 
         private void ButtonOK_Click(object sender, EventArgs e)
         {
             c.designation = textBoxDesignation.Text;
-            c._f3616_._f1126_ = designationControl._f945_.Text;
-            c._f3616_._f1128_ = designationControl._f943_.Text;
-            c._f3616_._f3607_ = designationControl._f923_.Text;
-            c._f3616_._f1127_ = designationControl._f944_.Text;
-            c._f3616_._f3609_ = designationControl._f942_.Checked;
-            c._f3616_._f360b_ = designationControl._f940_.Checked;
-            c._f3616_._f360a_ = designationControl._f941_.Checked;
-            c._f3616_._f2f23_ = designationControl._f3f8_.Checked;
-            c._f3616_.designating_system = designationControl.DesignatingSystem;
+            c._f3302_._f119a_ = designationControl._f945_.Text;
+            c._f3302_._f119c_ = designationControl._f943_.Text;
+            c._f3302_._f37bb_ = designationControl._f923_.Text;
+            c._f3302_._f119b_ = designationControl._f944_.Text;
+            c._f3302_._f37bd_ = designationControl._f942_.Checked;
+            c._f3302_._f37bf_ = designationControl._f940_.Checked;
+            c._f3302_._f37be_ = designationControl._f941_.Checked;
+            c._f3302_._f30a4_ = designationControl._f3f8_.Checked;
+            c._f3302_.designating_system = designationControl.DesignatingSystem;
             // A designating system value of 0 turns the flag off, and then the typed designation
             // is kept unchanged.
-            c._f3616_._f360c_ = (int)c._f3616_.designating_system != 0;
-            if (!c._f3616_._f360c_)
+            c._f3302_._f37c0_ = (int)c._f3302_.designating_system != 0;
+            if (!c._f3302_._f37c0_)
                 return;
             // Otherwise the designation built by the control overwrites the text from the
             // designation box.
