@@ -66,3 +66,12 @@ namespace GalriVia
         public const bool _f3bd7_ = false;
     }
 }
+
+namespace GalriVia
+{
+    // Attribute id of a component's own description, read first by the parts list (005 FlexList adapters).
+    public static partial class FTConst
+    {
+        public const string _f3b31_ = "Description";
+    }
+}

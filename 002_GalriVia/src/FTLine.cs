@@ -184,5 +184,9 @@ namespace GalriVia
             _TempObject_ = l;
             return l;
         }
+
+        // --- read by the parts-list line adapters (005 FlexList) and the line dialogs of 003:
+        // the line is listed in tube lists (fluid lines) or wiring lists (electrical lines) ---
+        public bool display_in_tube_or_wiring_lists = true;
     }
 }

@@ -1,3 +1,5 @@
+using ValdeVan.EvviVan.FlexList.Base;
+
 namespace ValdeVan.EvviVan.FlexList.Adapter
 {
 	public class AdapterCableWire : FTLineToFlexListAdapter

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using GalriVia;
 using GalriVia.ListAndTables;
-using GalriVia.XMLInOut;
+using static GalriVia.XMLInOut;
 using ValdeVan.EvviVan.FlexList.Base;
 
 

@@ -40,7 +40,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                 if (parentCircuit == null && ParentProject != null)
                 {
                     GalriVia.FTCircuit circuit;
-                    ParentProject._fe25_(Component.ID, out circuit);
+                    ParentProject._fe63_(Component.ID, out circuit);
                     parentCircuit = circuit;
                 }
 
@@ -94,9 +94,9 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
 
                 if (propertyName.StartsWith(Properties.Description.Name, StringComparison.OrdinalIgnoreCase))
                 {
-                    // The description comes from the component's _f3b31_ value first. The DKI
+                    // The description comes from the component's description attribute (FTConst._f3b31_) first. The DKI
                     // description is used only when that is null or empty.
-                    string value = Component._f3628_(GalriVia.FTConst._f3b31_);
+                    string value = Component.GetAttributeValue(GalriVia.FTConst._f3b31_);
 
                     if (string.IsNullOrEmpty(value))
                     {
@@ -110,18 +110,18 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
 
                 if (propertyName.StartsWith(Properties.DisplayInPartsList.Name, StringComparison.OrdinalIgnoreCase))
                 {
-                    return FlexListPropertyValue.Create(Component._f110a_, Component.ID);
+                    return FlexListPropertyValue.Create(Component._f1183_, Component.ID);
                 }
 
                 if (propertyName.StartsWith(Properties.Location.Name, StringComparison.OrdinalIgnoreCase))
                 {
-                    // When _f2a5a_ is set on the circuit, Location is blank rather than not-found.
-                    if (ParentCircuit != null && ParentCircuit._f2a5a_)
+                    // On the page of the objects to be placed (_f2c12_), Location is blank rather than not-found.
+                    if (ParentCircuit != null && ParentCircuit._f2c12_)
                     {
                         return FlexListPropertyValue.Empty;
                     }
 
-                    return FlexListPropertyValue.Create(GalriVia.FTCircuit._f2ebc_(ParentProject, ParentCircuit, Component, false, null), Component.ID);
+                    return FlexListPropertyValue.Create(GalriVia.FTCircuit._f3090_(ParentProject, ParentCircuit, Component, false, null), Component.ID);
                 }
 
                 if (propertyName.StartsWith(Properties.DkiAttribute.Name, StringComparison.OrdinalIgnoreCase))
@@ -129,10 +129,10 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                     string attributeName = FlexListAdapterBase.GetAttributeName(propertyName);
                     string value = null;
 
-                    // The catalog is consulted only when _f1a37_ is null and a cache exists. An
+                    // The catalog is consulted only when the part has no catalogue domain of its own and a cache exists. An
                     // empty or null catalog result falls back to the component's own DKI
                     // attribute, and a final null becomes "".
-                    if (Component.DKI._f1a37_ == null)
+                    if (Component.DKI.domain == null)
                     {
                         if (_f5826_ != null)
                         {
@@ -166,31 +166,31 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
 
                 if (propertyName.StartsWith(Properties.TextObject.Name, StringComparison.OrdinalIgnoreCase))
                 {
-                    // Resolution needs the link names, the cache and its _f5825_. _f2ed3_ is read
-                    // with the same index as _f327b_, so it must have at least as many entries.
+                    // Resolution needs the placeholder names, the cache and its reference signal list. parameter_ids is read
+                    // with the same index as _f348d_, so it must have at least as many entries.
                     // One resolved value per link is joined with newlines.
-                    if (Component?.GraphProps?.text_box?._f327b_ != null && _f5826_ != null && _f5826_._f5825_ != null)
+                    if (Component?.GraphProps?.text_box?._f348d_ != null && _f5826_ != null && _f5826_.ReferenceSignalList != null)
                     {
-                        var textResolved = new List<string>(Component.GraphProps.text_box._f327b_.Length);
-                        for (int i = 0; i < Component.GraphProps.text_box._f327b_.Length; i++)
+                        var textResolved = new List<string>(Component.GraphProps.text_box._f348d_.Length);
+                        for (int i = 0; i < Component.GraphProps.text_box._f348d_.Length; i++)
                         {
-                            string attrName = Component.GraphProps.text_box._f327b_[i];
-                            long[] attrLinkIDs = Component.GraphProps.text_box._f2ed3_[i];
-                            string attrValue = _f5826_._f5825_.ResolveAttributeLink(attrName, attrLinkIDs, out _);
+                            string attrName = Component.GraphProps.text_box._f348d_[i];
+                            long[] attrLinkIDs = Component.GraphProps.text_box.parameter_ids[i];
+                            string attrValue = _f5826_.ReferenceSignalList.ResolveAttributeLink(attrName, attrLinkIDs, out _);
                             textResolved.Add(attrValue);
                         }
 
                         return FlexListPropertyValue.Create(string.Join(Environment.NewLine, textResolved.ToArray()),
                                                              Component.ID, Properties.TextObject.Name);
                     }
-                    else if (Component?.GraphProps?.text_box?._f3278_ != null)
+                    else if (Component?.GraphProps?.text_box?._f2e86_ != null)
                     {
-                        return FlexListPropertyValue.Create(string.Join(Environment.NewLine, Component.GraphProps.text_box._f3278_),
+                        return FlexListPropertyValue.Create(string.Join(Environment.NewLine, Component.GraphProps.text_box._f2e86_),
                                                              Component.ID, Properties.TextObject.Name);
                     }
-                    else if (Component?.GraphProps?.text_box?._f2cb2_ != null)
+                    else if (Component?.GraphProps?.text_box?._f2e86_ != null)
                     {
-                        return FlexListPropertyValue.Create(string.Join(Environment.NewLine, Component.GraphProps.text_box._f2cb2_),
+                        return FlexListPropertyValue.Create(string.Join(Environment.NewLine, Component.GraphProps.text_box._f2e86_),
                                                              Component.ID, Properties.TextObject.Name);
                     }
                 }
@@ -198,7 +198,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                 if (propertyName.StartsWith(Properties.Page.Name, StringComparison.OrdinalIgnoreCase))
                 {
                     // Page is blanked under the same circuit condition as Location.
-                    if (ParentCircuit != null && ParentCircuit._f2a5a_)
+                    if (ParentCircuit != null && ParentCircuit._f2c12_)
                     {
                         return FlexListPropertyValue.Empty;
                     }
@@ -226,12 +226,12 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
 
                     List<string> labels = new List<string>();
 
-                    // Only connectors whose _f3666_ is set and whose _f364a_ is false contribute a
+                    // Only connectors whose link label (_f387b_) is set and does not take the component's designation (_f385c_) contribute a
                     // label. If none qualify, the result is an empty string, not PropertyNotFound.
                     foreach (GalriVia.FTConnector connector in Component)
                     {
-                        if (connector._f3666_ != null
-                            && !connector._f3666_._f364a_)
+                        if (connector._f387b_ != null
+                            && !connector._f387b_._f385c_)
                         {
                             labels.Add(connector.designation);
                         }
@@ -288,9 +288,9 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
             yield return Properties.SymbolName;
             yield return Properties.TextObject;
 
-            if (Component != null && Component._f3625_ != null)
+            if (Component != null && Component._f3831_ != null)
             {
-                foreach (GalriVia.SydaRo.ComponentAttribute attr in Component._f3625_)
+                foreach (GalriVia.SydaRo.ComponentAttribute attr in Component._f3831_)
                 {
                     // User attributes are filtered by name, whereas DKI attributes below are
                     // filtered by id.
@@ -307,9 +307,9 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
 
             if (Component != null
                 && Component.DKI != null
-                && Component.DKI._f35e6_ != null)
+                && Component.DKI._f37ef_ != null)
             {
-                foreach (GalriVia.SydaRo.ComponentAttribute attr in Component.DKI._f35e6_)
+                foreach (GalriVia.SydaRo.ComponentAttribute attr in Component.DKI._f37ef_)
                 {
                     if (IsInternalAttribute(attr.id, true))
                     {
@@ -345,7 +345,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
             if (selectParam.ObjectClass.Equals(FlexListAdapterBase.ObjectClasses.Connector.Name, StringComparison.OrdinalIgnoreCase))
             {
                 // Components of type _e14f_ never expose connectors.
-                if (Component._f31af_ == GalriVia.FTObject.ObjectType._e14f_)
+                if (Component._f33b4_ == GalriVia.FTObject.ObjectType._e14f_)
                 {
                     yield break;
                 }

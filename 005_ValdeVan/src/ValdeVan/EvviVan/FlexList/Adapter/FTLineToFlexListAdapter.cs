@@ -1,0 +1,129 @@
+using ValdeVan.EvviVan.FlexList.Base;
+using GalriVia;
+using System;
+using System.Collections.Generic;
+
+namespace ValdeVan.EvviVan.FlexList.Adapter
+{
+    /// <summary>
+    /// Adapter for lines: designation, catalogue data, layer, page and attributes of the line.
+    /// The hydraulic and electrical adapters add their list flags.
+    /// </summary>
+    public class FTLineToFlexListAdapter : FlexListAdapterBase
+    {
+        private FTCircuit parentCircuit;
+
+        public override FlexListObjectClass ObjectClass
+        {
+            get { return ObjectClasses.Line; }
+        }
+
+        public override object WrappedObject
+        {
+            get { return Line; }
+        }
+
+        public FTLine Line { get; private set; }
+
+        /// <summary>
+        /// The page is looked up by the component holding the line when none was given.
+        /// </summary>
+        public override FTCircuit ParentCircuit
+        {
+            get
+            {
+                if (parentCircuit == null && ParentProject != null && Line != null && Line.connector != null && Line.connector.component != null)
+                {
+                    FTCircuit circuit;
+                    ParentProject._fe63_(Line.connector.component.ID, out circuit);
+                    parentCircuit = circuit;
+                }
+                return parentCircuit;
+            }
+        }
+
+        public FTLineToFlexListAdapter(FTProject parentProject, FTCircuit parentCircuit, FTLine line, EvaluationCache cache)
+        {
+            Line = line;
+            ParentProject = parentProject;
+            this.parentCircuit = parentCircuit;
+            _f5826_ = cache;
+        }
+
+        /// <summary>
+        /// Names are matched by case-insensitive prefix; a failure gives PropertyNotFound.
+        /// </summary>
+        public override IPropertyValue GetPropertyValue(string propertyName, string dkiLanguage)
+        {
+            try
+            {
+                propertyName = NormalizePropertyName(propertyName);
+                if (string.IsNullOrEmpty(propertyName))
+                    return FlexListPropertyValue.Empty;
+                if (Line == null)
+                    return FlexListPropertyValue.PropertyNotFound;
+
+                if (propertyName.StartsWith(Properties.Designation.Name, StringComparison.OrdinalIgnoreCase))
+                    return FlexListPropertyValue.Create(Line.designation, Line.ID, Properties.Designation.Name);
+
+                if (propertyName.StartsWith(Properties.Description.Name, StringComparison.OrdinalIgnoreCase))
+                    return FlexListPropertyValue.Create(Line.DKI != null ? Line.DKI.description : "", Line.ID, Properties.Description.Name);
+
+                if (propertyName.StartsWith(Properties.DkiAttribute.Name, StringComparison.OrdinalIgnoreCase))
+                {
+                    string attributeName = GetAttributeName(propertyName);
+                    string value = null;
+                    if (Line.DKI != null && Line.DKI.domain == null && _f5826_ != null)
+                        value = _f5826_.GetAttributeValueFromZalleviaCatalog(attributeName, Line.DKI.part_nr, dkiLanguage);
+                    if (string.IsNullOrEmpty(value) && Line.DKI != null)
+                        value = Line.DKI.GetAttributeValue(attributeName);
+                    return FlexListPropertyValue.Create(value ?? "", Line.ID, string.Format("{0}[{1}]", Properties.DkiAttribute.Name, attributeName));
+                }
+
+                if (propertyName.StartsWith(Properties.UserAttribute.Name, StringComparison.OrdinalIgnoreCase))
+                {
+                    string attributeName = GetAttributeName(propertyName);
+                    return FlexListPropertyValue.Create(Line.GetAttributeValue(attributeName) ?? "", Line.ID, string.Format("{0}[{1}]", Properties.UserAttribute.Name, attributeName));
+                }
+
+                if (propertyName.StartsWith(Properties.Page.Name, StringComparison.OrdinalIgnoreCase))
+                {
+                    // as for components: blank on the page of the objects to be placed, "Page" alone is
+                    // the page's full description, "PageX" asks the page for X
+                    if (ParentCircuit != null && ParentCircuit._f2c12_)
+                        return FlexListPropertyValue.Empty;
+                    string pagePropertyName = propertyName.Length == Properties.Page.Name.Length ? Properties.FullDescription.Name : propertyName.Substring(Properties.Page.Name.Length);
+                    return new FTCircuitToFlexListAdapter(ParentProject, ParentCircuit, _f5826_).GetPropertyValue(pagePropertyName, dkiLanguage);
+                }
+
+                if (propertyName.StartsWith(Properties.DrawingLayer.Name, StringComparison.OrdinalIgnoreCase) && Line.GraphProps != null)
+                    return FlexListPropertyValue.Create(Line.GraphProps.layer, Line.ID);
+
+                if (propertyName.StartsWith(Properties.SymbolName.Name, StringComparison.OrdinalIgnoreCase) && Line.DKI != null)
+                    return FlexListPropertyValue.Create(Line.DKI.sym_name, Line.ID);
+            }
+            catch (Exception) { }
+
+            return FlexListPropertyValue.PropertyNotFound;
+        }
+
+        public override IEnumerable<FlexListProperty> GetSupportedProperties()
+        {
+            yield return Properties.Designation;
+            yield return Properties.Description;
+            yield return Properties.Page;
+            yield return Properties.DrawingLayer;
+            yield return Properties.SymbolName;
+
+            if (Line != null && Line._f3831_ != null)
+                foreach (SydaRo.ComponentAttribute attr in Line._f3831_)
+                    if (!IsInternalAttribute(attr.name, false))
+                        yield return CreateDynamicProperty(Properties.UserAttribute, attr.id == null ? attr.name : attr.id);
+
+            if (Line != null && Line.DKI != null && Line.DKI._f37ef_ != null)
+                foreach (SydaRo.ComponentAttribute attr in Line.DKI._f37ef_)
+                    if (!IsInternalAttribute(attr.id, true))
+                        yield return CreateDynamicProperty(Properties.DkiAttribute, attr.id);
+        }
+    }
+}
