@@ -647,5 +647,88 @@ namespace GalriVia
             return bmp;
         }
         #endregion
+            #region undo (called by the property and text dialogs)
+        /// <summary>
+        /// A recorded edit of the page: its objects as they were before the edit.
+        /// </summary>
+        public class UndoStep
+        {
+            public long ID;
+            public string action;
+            // the step this one is undone together with (-1: none)
+            public long linked_id;
+            public bool objects_deleted;
+            public _c158_<SydaRo> components;
+        }
+
+        public List<UndoStep> undo_steps = new List<UndoStep>();
+        _c158_<SydaRo> undo_backup;
+
+        /// <summary>
+        /// ID of the last step recorded, -1 when there is none.
+        /// </summary>
+        public long UndoID
+        {
+            get { return undo_steps.Count > 0 ? undo_steps[undo_steps.Count - 1].ID : -1; }
+        }
+
+        /// <summary>
+        /// Saves the page's objects for the next undo step.
+        /// </summary>
+        public void BackupProperties()
+        {
+            undo_backup = Clone(true, true, true);
+        }
+
+        /// <summary>
+        /// Marks the page as changed; with backup its objects are first saved for the undo step.
+        /// </summary>
+        public void MarkModified(bool backup)
+        {
+            if (backup)
+                BackupProperties();
+            SetChangedFlag();
+        }
+
+        /// <summary>
+        /// Records the objects saved by BackupProperties as an undo step under the action's name,
+        /// linked to the step linked_id (-1: none) so both are undone together. Nothing is
+        /// recorded without a saved state.
+        /// </summary>
+        public void RecordUndoStep(string action, bool mark_changed, bool objects_deleted, long linked_id, bool keep_backup)
+        {
+            if (undo_backup == null)
+                return;
+            undo_steps.Add(new UndoStep { ID = FTObject._f33c1_(), action = action, linked_id = linked_id, objects_deleted = objects_deleted, components = undo_backup });
+            if (!keep_backup)
+                undo_backup = null;
+            if (mark_changed)
+                SetChangedFlag();
+        }
+
+        /// <summary>
+        /// Drops the cached renderings of the page's texts so they are measured and laid out anew.
+        /// </summary>
+        public void UpdateLayout()
+        {
+            foreach (SydaRo comp in Components)
+            {
+                if (comp.GraphProps != null && comp.GraphProps.text_box != null)
+                    comp.GraphProps.text_box._fdc2_ = null;
+            }
+        }
+
+        /// <summary>
+        /// Raised by Redraw: the views showing the page draw it anew.
+        /// </summary>
+        public event EventHandler RedrawRequested;
+
+        public void Redraw()
+        {
+            EventHandler h = RedrawRequested;
+            if (h != null)
+                h(this, EventArgs.Empty);
+        }
+        #endregion
     }
 }

@@ -192,6 +192,11 @@ namespace GalriVia
                 {
                     return _f3487_(text, delimiter.ToString());
                 }
+
+                #region called by the text-object dialog
+                // the lines as shown when they differ from the text typed (null: the text is shown)
+                public string[] display_lines;
+                #endregion
             }
         }
     }

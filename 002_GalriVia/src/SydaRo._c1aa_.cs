@@ -6,9 +6,10 @@ namespace GalriVia
     public partial class SydaRo
     {
         /// <summary>
-        /// Simulation model of a component: the model name and its parameters.
+        /// Simulation model of a component: the model name and its parameters (as text, and as
+        /// parameter elements with unit, range and OPC link).
         /// </summary>
-        public class _c1aa_
+        public class _c1aa_ : FTKB._c1d0_
         {
             public string MoName;
             Dictionary<string, string> parameters = new Dictionary<string, string>();
@@ -66,6 +67,12 @@ namespace GalriVia
             {
                 _c1aa_ m = (_c1aa_)MemberwiseClone();
                 m.parameters = new Dictionary<string, string>(parameters);
+                if (Parameter != null)
+                {
+                    m.Parameter = new Dictionary<string, FTKB._c1d0_._c1fe_>();
+                    foreach (KeyValuePair<string, FTKB._c1d0_._c1fe_> p in Parameter)
+                        m.Parameter[p.Key] = p.Value.Clone();
+                }
                 return m;
             }
 

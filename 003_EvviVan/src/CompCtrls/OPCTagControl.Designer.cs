@@ -123,7 +123,7 @@ namespace CompCtrls
                 if (Node != null)
                 {
                     // limit search variables to circuit; there can be only one circuit in a node
-                    components = Node._f3f16_();
+                    components = Node._f2dc_();
                 }
                 else
                 {
@@ -139,12 +139,12 @@ namespace CompCtrls
                         {   // limit search to selected component
                             if (!string.IsNullOrWhiteSpace(comp.designation))
                             {
-                                if (SelectedComponentId > 0 || !comp._f362c_)
+                                if (SelectedComponentId > 0 || comp.GroupParent == null)
                                 {   // ignore components in macros if only search current component
-                                    if (comp._f3169_ != null && !string.IsNullOrEmpty(comp._f3169_.MoName) && comp._f3169_.Parameter != null)
+                                    if (comp._f32fc_ != null && !string.IsNullOrEmpty(comp._f32fc_.MoName) && comp._f32fc_.Parameter != null)
                                     {
                                         // valid component
-                                        foreach (GalriVia.FTKB._c1d0_._c1fe_ props in comp._f3169_.Parameter.Values)
+                                        foreach (GalriVia.FTKB._c1d0_._c1fe_ props in comp._f32fc_.Parameter.Values)
                                         {
                                             if (props._f3986_)
                                             {
@@ -165,7 +165,7 @@ namespace CompCtrls
                     GalriVia.FTCircuit SelectedCircuit = Circuit;
                     {   // get circuit; there should only be one circuit if nodes are defined
                         GalriVia.FTCircuit foundCircuit;
-                        if (Project != null && Project._fe2b_(ComponentId, out foundCircuit) != null)
+                        if (Project != null && Project._fe63_(ComponentId, out foundCircuit) != null)
                             SelectedCircuit = foundCircuit;
 
                         if (SelectedCircuit == null)
@@ -203,11 +203,11 @@ namespace CompCtrls
                                 {
                                     GalriVia.SydaRo comp = null;
                                     if (Circuit != null)
-                                        comp = Circuit._fe2b_(browse_attribs._f1a_);
+                                        comp = Circuit._fe63_(browse_attribs._f1a_);
                                     if (comp == null && Project != null)
                                     {
                                         GalriVia.FTCircuit compCircuit;
-                                        comp = Project._fe2b_(browse_attribs._f1a_, out compCircuit);
+                                        comp = Project._fe63_(browse_attribs._f1a_, out compCircuit);
                                     }
                                     if (comp != null)
                                     {

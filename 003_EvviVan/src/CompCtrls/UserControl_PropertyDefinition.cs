@@ -48,7 +48,7 @@ namespace CompCtrls
                 //Set changed flag and save circuit to database although nothing may be changed.
                 if (!dr_circChanged.Contains(circ))
                 {
-                    circ.BeginChange();
+                    circ._f2da2_(false);
                     circ.SetChangedFlag();
                     dr_circChanged.Add(circ);
                 }
@@ -88,9 +88,9 @@ namespace CompCtrls
 
                         foreach (GalriVia.SydaRo cmp in C.Components)
                         {
-                            if (cmp._Symbol.Parameter != null)
+                            if (cmp._f32fc_.Parameter != null)
                             {
-                                foreach (var prop in cmp._Symbol.Parameter.Values) prop.Properties = null;
+                                foreach (var prop in cmp._f32fc_.Parameter.Values) prop.Properties = null;
                             }
                         }
                     }
@@ -105,9 +105,9 @@ namespace CompCtrls
                         // A CompID of zero or less means every component of the circuit.
                         if (CompID <= 0 || CompID == cmp.ID)
                         {
-                            if (cmp._Symbol.Parameter != null)
+                            if (cmp._f32fc_.Parameter != null)
                             {
-                                foreach (var prop in cmp._Symbol.Parameter.Values) prop.Properties = null;
+                                foreach (var prop in cmp._f32fc_.Parameter.Values) prop.Properties = null;
                             }
                         }
                     }
@@ -139,8 +139,8 @@ namespace CompCtrls
                                 GalriVia.SydaRo cmp = null;
                                 // The circuit is searched first. The project is searched only when
                                 // a node is set.
-                                if (Circuit != null)  cmp = Circuit.FindComponent(id);
-                                if (cmp == null && Node != null) { FTCircuit tmp; cmp = Project.FindComponent(id, out tmp); }
+                                if (Circuit != null)  cmp = Circuit._fe63_(id);
+                                if (cmp == null && Node != null) { FTCircuit tmp; cmp = Project._fe63_(id, out tmp); }
 
                                 if (cmp != null)
                                 {
@@ -155,10 +155,10 @@ namespace CompCtrls
                                     if (lastdot > 0) PropName = sym.Substring(lastdot + 1); else continue;
 
                                     //'PropName' can only be the pure Component Property, like "Gain"...
-                                    GalriVia.FTKB._Symbol._ParameterElement prop = null;
+                                    GalriVia.FTKB._c1d0_._c1fe_ prop = null;
                                     if (PropName != null)
                                     {
-                                        if ((prop = cmp._Symbol.FindParameter(PropName)) != null)
+                                        if ((prop = cmp._f32fc_._f14a6_(PropName)) != null)
                                         {
                                             //Transform 'Properties' object and handle empty strings as null..
                                             string sr = null;
@@ -171,7 +171,7 @@ namespace CompCtrls
                                             double f = Fact;
                                             double o = Off;
 
-                                            prop.Properties = new GalriVia.FTKB._Symbol._ParameterElement._PropElement(sr, si, t, f, o, Act);
+                                            prop.Properties = new GalriVia.FTKB._c1d0_._c1fe_._c1ff_(sr, si, t, f, o, Act);
                                         }
                                     }
                                 }//if (cmp != null)...
@@ -198,17 +198,17 @@ namespace CompCtrls
                     {
                         if (undo_circ == null) //Make first entry in rollup undo...
                         {
-                            C.WriteReportEntry("~ActionEditComponentProperties", true, false, -1, false);
+                            C.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
                             undo_circ = C;
                         }
                         else  //Make all subsequent undo entries rollup...
                         {
-                            C.WriteReportEntry("~ActionEditComponentProperties", true, false, undo_circ.UndoID, false);
+                            C.RecordUndoStep("~ActionEditComponentProperties", true, false, undo_circ.UndoID, false);
                         }
                     }
 
                     // Changed circuits are written only after all undo entries exist.
-                    foreach (GalriVia.FTCircuit C in lstChanged) C.UpdateDB(); //All user controls had been saved already.
+                    foreach (GalriVia.FTCircuit C in lstChanged) C._f2da4_(); //All user controls had been saved already.
                 }
                 catch
                 {
@@ -260,7 +260,7 @@ namespace CompCtrls
                 //Lock layout for smooth adding and avoid screen updates...
                 panelRows.SuspendLayout();
                 {
-                    GalriVia.FTKB._Symbol._ParameterElement._PropElement empty_prop = new GalriVia.FTKB._Symbol._ParameterElement._PropElement();
+                    GalriVia.FTKB._c1d0_._c1fe_._c1ff_ empty_prop = new GalriVia.FTKB._c1d0_._c1fe_._c1ff_();
                     OPCTagControl cp = CreatePropControl(yTop, null, null, empty_prop);
                     if (width > 0) cp.Width = width; //don't resize parent but set width instead because it leeds to spaghetti resizing events...
 
@@ -337,9 +337,9 @@ namespace CompCtrls
                 {
                     if (CompID <= 0 || cmp.ID == CompID)
                     {
-                        if (cmp._Symbol.Parameter != null)
+                        if (cmp._f32fc_.Parameter != null)
                         {
-                            foreach (GalriVia.FTKB._Symbol._ParameterElement prop in cmp._Symbol.Parameter.Values)
+                            foreach (GalriVia.FTKB._c1d0_._c1fe_ prop in cmp._f32fc_.Parameter.Values)
                             {
                                 if (prop.Properties != null)
                                 {
@@ -364,7 +364,7 @@ namespace CompCtrls
         /// Every row shares this control's circuit, project, node, CompID and callbacks. Its width
         /// matches the panel at the time it is created.
         /// </summary>
-        private OPCTagControl CreatePropControl(int y, GalriVia.SydaRo comp, string propPath, GalriVia.FTKB._Symbol._ParameterElement._PropElement props)
+        private OPCTagControl CreatePropControl(int y, GalriVia.SydaRo comp, string propPath, GalriVia.FTKB._c1d0_._c1fe_._c1ff_ props)
         {
             OPCTagControl pc = new OPCTagControl(comp, propPath, props);
 

@@ -39,18 +39,92 @@ namespace FTCustomize
 
         private readonly Dictionary<string, ListViewItem> _itemsByIdent = new Dictionary<string, ListViewItem>();
 
+        private HashSet<string> _excluded;
+
         public ComponentParametersDialog(FTKB kb, bool _fuzzy_search, HashSet<string> excludedProperties = null)
         {
+            InitializeComponent();
+            SharedResources.TranslateControls(this);
+            SharedResources.ReplaceHelpButton(this, ButtonHelp, new CancelEventHandler(Dialog_HelpButtonClicked));
+            _knowledgeBase = kb;
+            _excluded = excludedProperties ?? new HashSet<string>();
+            _updating = true;
+            checkBoxFuzzySearch.Checked = _fuzzy_search;
+            _updating = false;
         }
 
         #region Methods
 
+        /// <summary>
+        /// One list item per parameter of every model of the knowledge base, named
+        /// "model.parameter"; parameters in the excluded set start unchecked. The items are kept,
+        /// so their check marks survive the filtering.
+        /// </summary>
         private void Dialog_Load(object sender, EventArgs e)
         {
+            _itemsByIdent.Clear();
+            if (_knowledgeBase != null)
+            {
+                foreach (KeyValuePair<string, FTKB._c1d0_> model in _knowledgeBase.Models)
+                {
+                    if (model.Value.Parameter == null) continue;
+                    foreach (FTKB._c1d0_._c1fe_ p in model.Value.Parameter.Values)
+                    {
+                        string ident = model.Key + "." + p.Name;
+                        bool visible = !_excluded.Contains(ident);
+                        ListViewItem item = new ListViewItem { Checked = visible, Tag = new ParameterItem(ident, p.display_name, visible) };
+                        item.SubItems.Add(model.Key);
+                        _itemsByIdent[ident] = item;
+                    }
+                }
+            }
+            UpdateList();
         }
 
+        /// <summary>
+        /// Shows the parameters whose names match every word of the search text (with fuzzy
+        /// search also words with a few typing errors), sorted by component and then parameter,
+        /// or the other way round.
+        /// </summary>
         private void UpdateList()
         {
+            if (_updating) return;
+            _updating = true;
+            try
+            {
+                List<HashSet<string>> filters = new List<HashSet<string>>();
+                foreach (string word in (textBoxSearch.Text ?? "").ToUpper().Split(_separators, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    HashSet<string> filter = new HashSet<string>();
+                    foreach (ListViewItem item in _itemsByIdent.Values)
+                    {
+                        AddMatchingTokens(filter, word, item.Tag.ToString());
+                        if (checkBoxFuzzySearch.Checked)
+                            _filter.AddSimilarTokens(filter, word, SharedResources.TransProg(item.Tag.ToString(), true).ToUpper(), _separators);
+                    }
+                    filters.Add(filter);
+                }
+
+                bool byComponent = radioButtonComponent.Checked;
+                List<ListViewItem> shown = new List<ListViewItem>();
+                foreach (ListViewItem item in _itemsByIdent.Values)
+                {
+                    if (!MatchesFilters(filters, item.Tag.ToString())) continue;
+                    string component = item.SubItems[1].Text;
+                    item.Text = byComponent ? component + ": " + item.Tag : item.Tag + " (" + component + ")";
+                    shown.Add(item);
+                }
+                shown.Sort((a, b) => string.Compare(a.Text, b.Text, StringComparison.CurrentCultureIgnoreCase));
+
+                listViewParameters.BeginUpdate();
+                listViewParameters.Items.Clear();
+                listViewParameters.Items.AddRange(shown.ToArray());
+                listViewParameters.EndUpdate();
+            }
+            finally
+            {
+                _updating = false;
+            }
         }
 
         /// <summary>

@@ -151,6 +151,44 @@ namespace MecLabCtrls
 
 		private void MLoadDlgPar1_Load(object sender, System.EventArgs e)
 		{
+			SydaRo comp = circ._fe63_(id);
+			if (null == comp)
+			{
+				Close();
+				return;
+			}
+			in_setup = true;
+			try
+			{
+				if (!string.IsNullOrEmpty(cap))
+				{
+					Text = GalriVia.SharedResources.TransProg(cap);
+				}
+				m_textbox_ObjectID.Text = comp.designation;
+				prop1 = SetupProperty(comp, param1, groupBox1, m_textbox_Param1, m_combobox_Param1Unit, m_label_Param1Range, null);
+				prop2 = SetupProperty(comp, param2, m_GroupBox_Param2, m_textbox_Param2, m_combobox_Param2Unit, m_label_Param2Range, null);
+				prop3 = SetupProperty(comp, param3, m_GroupBox_Param3, m_textbox_Param3, m_combobox_Param3Unit, m_label_Param3Range, null);
+				groupBox1.Visible = null != prop1;
+				m_GroupBox_Param2.Visible = null != prop2;
+				m_GroupBox_Param3.Visible = null != prop3;
+				if (use_checkboxes)
+				{
+					AddGroupCheckBox(ref m_checkbox_EnableParam1, groupBox1);
+					AddGroupCheckBox(ref m_checkbox_EnableParam2, m_GroupBox_Param2);
+					AddGroupCheckBox(ref m_checkbox_EnableParam3, m_GroupBox_Param3);
+					m_checkbox_EnableParam1.Checked = null != prop1;
+					m_checkbox_EnableParam2.Checked = null != prop2;
+					m_checkbox_EnableParam3.Checked = null != prop3;
+				}
+			}
+			finally
+			{
+				in_setup = false;
+			}
+			if (use_checkboxes)
+			{
+				CheckBoxEnable_CheckedChanged(this, System.EventArgs.Empty);
+			}
 		}
 
 		private static FTKB._c1d0_._c1fe_ SetupProperty(SydaRo c, string key,
@@ -163,7 +201,7 @@ namespace MecLabCtrls
 
 			// The dialog works on a clone, so edits reach the component only when they are written
 			// back. A key the component does not have is not checked here.
-			FTKB._c1d0_._c1fe_ p = c._f3169_._f14a6_(key).Clone();
+			FTKB._c1d0_._c1fe_ p = c._f32fc_._f14a6_(key).Clone();
 			group.Text = GalriVia.SharedResources.TransProg(p.display_name);
 			if (!string.IsNullOrEmpty(additional_text))
 			{
@@ -334,6 +372,35 @@ namespace MecLabCtrls
 		{
 			// No apply is used, when "OK" is pressed. The parameters are checked in the OK_Click handler - that
 			// also perform the Apply tasks.
+			SydaRo comp = circ._fe63_(id);
+			if (null == comp)
+			{
+				Close();
+				return;
+			}
+			circ.BackupProperties();
+			if (m_textbox_ObjectID.Visible && m_textbox_ObjectID.Text != comp.designation)
+			{
+				comp.designation = m_textbox_ObjectID.Text;
+			}
+			Param1Value = ApplyProperty(comp, prop1, m_checkbox_EnableParam1);
+			Param2Value = ApplyProperty(comp, prop2, m_checkbox_EnableParam2);
+			Param3Value = ApplyProperty(comp, prop3, m_checkbox_EnableParam3);
+			circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
+		}
+
+		// Writes an edited property back into the component's model; returns its value, or null
+		// for an empty slot or one switched off by its check box.
+		private string ApplyProperty(SydaRo comp, FTKB._c1d0_._c1fe_ p, System.Windows.Forms.CheckBox enable)
+		{
+			if (null == p || (use_checkboxes && null != enable && !enable.Checked))
+			{
+				return null;
+			}
+			comp._f32fc_.Add(p.Clone());
+			string value = p.value.ToString("R", nfi);
+			comp._f32fc_._f3758_(p.Name, value);
+			return value;
 		}
 
 		private void CheckBoxEnable_CheckedChanged(object sender, System.EventArgs e)
@@ -362,7 +429,7 @@ namespace MecLabCtrls
 		{
 			// If the component no longer exists in the circuit, the dialog closes instead of
 			// editing a stale id.
-			SydaRo component = circ._fe2b_(id); // check that the component exists
+			SydaRo component = circ._fe63_(id); // check that the component exists
 			if (null == component)
 			{
 				Close();

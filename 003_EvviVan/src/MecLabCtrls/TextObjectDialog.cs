@@ -36,42 +36,42 @@ namespace MecLabCtrls
             comboBoxFrameStyle.Items.Add(GalriVia.SharedResources.TransProg("~MenuItemDrawEllipse"));
 
 
-            GalriVia.SydaRo comp = circ.GetComponentById(componentId);
+            GalriVia.SydaRo comp = circ._fe63_(componentId);
             // The component is looked up by id each time because it may be gone from the circuit
             // while the dialog stays open. In that case the dialog just closes.
             if (comp == null) { this.Close(); return; }
             colorDialog.Color = comp.GraphProps.text_box.color;
             fontDialog.Font = GalriVia.SharedResources.GetFont(null, comp.GraphProps.text_box.font_name,
-                comp.GraphProps.text_box.height, comp.GraphProps.text_box.font_style);
+                comp.GraphProps.text_box.height, comp.GraphProps.text_box._f243_);
             richTextBoxText.Font = GalriVia.SharedResources.GetFont(null, comp.GraphProps.text_box.font_name,
-                12, comp.GraphProps.text_box.font_style);
+                12, comp.GraphProps.text_box._f243_);
 
 
-            GalriVia.SydaRo.ComponentGraphics.TextHAlign hor = comp.GraphProps.text_box.h_align;
-            GalriVia.SydaRo.ComponentGraphics.TextVAlign ver = comp.GraphProps.text_box.v_align;
+            GalriVia.SydaRo.ComponentGraphics._f343c_ hor = comp.GraphProps.text_box._f3499_;
+            GalriVia.SydaRo.ComponentGraphics._f343d_ ver = comp.GraphProps.text_box._f349a_;
             // A value that matches none of the three leaves every button unchecked.
-            radioButtonLeft.Checked = (hor == GalriVia.SydaRo.ComponentGraphics.TextHAlign.Left);
-            radioButtonCenterHorizontal.Checked = (hor == GalriVia.SydaRo.ComponentGraphics.TextHAlign.Center);
-            radioButtonRight.Checked = (hor == GalriVia.SydaRo.ComponentGraphics.TextHAlign.Right);
-            radioButtonTop.Checked = (ver == GalriVia.SydaRo.ComponentGraphics.TextVAlign.Top);
-            radioButtonCenterVertical.Checked = (ver == GalriVia.SydaRo.ComponentGraphics.TextVAlign.Center);
-            radioButtonBottom.Checked = (ver == GalriVia.SydaRo.ComponentGraphics.TextVAlign.Bottom);
+            radioButtonLeft.Checked = (hor == GalriVia.SydaRo.ComponentGraphics._f343c_.Left);
+            radioButtonCenterHorizontal.Checked = (hor == GalriVia.SydaRo.ComponentGraphics._f343c_.Center);
+            radioButtonRight.Checked = (hor == GalriVia.SydaRo.ComponentGraphics._f343c_.Right);
+            radioButtonTop.Checked = (ver == GalriVia.SydaRo.ComponentGraphics._f343d_.Top);
+            radioButtonCenterVertical.Checked = (ver == GalriVia.SydaRo.ComponentGraphics._f343d_.Center);
+            radioButtonBottom.Checked = (ver == GalriVia.SydaRo.ComponentGraphics._f343d_.Bottom);
 
-            checkBoxFrameText.Checked = (comp.GraphProps.text_box.frame_style == GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.None ? false : true);
+            checkBoxFrameText.Checked = (comp.GraphProps.text_box._f2c36_ == GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.None ? false : true);
 
-            if (comp.GraphProps.text_box.frame_style == GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Rect)
+            if (comp.GraphProps.text_box._f2c36_ == GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Rect)
             {
                 comboBoxFrameStyle.SelectedIndex = 0;
             }
-            if (comp.GraphProps.text_box.frame_style == GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.RoundedRect)
+            if (comp.GraphProps.text_box._f2c36_ == GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle._e18a_)
             {
                 comboBoxFrameStyle.SelectedIndex = 1;
             }
-            if (comp.GraphProps.text_box.frame_style == GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.StadiumShape)
+            if (comp.GraphProps.text_box._f2c36_ == GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.StadiumShape)
             {
                 comboBoxFrameStyle.SelectedIndex = 2;
             }
-            if (comp.GraphProps.text_box.frame_style == GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Ellipse)
+            if (comp.GraphProps.text_box._f2c36_ == GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Ellipse)
             {
                 comboBoxFrameStyle.SelectedIndex = 3;
             }
@@ -86,7 +86,7 @@ namespace MecLabCtrls
                 }
                 else
                 {
-                    richTextBoxText.Lines = comp.GraphProps.text_box.lines;
+                    richTextBoxText.Lines = comp.GraphProps.text_box._f2e86_;
                 }
             }
             richTextBoxText.Focus();
@@ -95,7 +95,7 @@ namespace MecLabCtrls
         private void buttonFont_Click(object sender, EventArgs e)
         {
             // Same check as on load, since the component may have been removed meanwhile.
-            if (circ.GetComponentById(componentId) == null) { this.Close(); return; }
+            if (circ._fe63_(componentId) == null) { this.Close(); return; }
             dialogOpen = true;
             try
             {
@@ -112,7 +112,7 @@ namespace MecLabCtrls
 
         private void buttonColor_Click(object sender, EventArgs e)
         {
-            if (circ.GetComponentById(componentId) == null) { this.Close(); return; }
+            if (circ._fe63_(componentId) == null) { this.Close(); return; }
             dialogOpen = true;
             try
             {
@@ -143,11 +143,11 @@ namespace MecLabCtrls
 
         private void ButtonApply_Click(object sender, EventArgs e)
         {
-            GalriVia.SydaRo comp = circ.GetComponentById(componentId);
+            GalriVia.SydaRo comp = circ._fe63_(componentId);
             if (comp == null) { this.Close(); return; }
             try
             {
-                circ.BeginEdit();
+                circ._f2da2_(false);
                 circ.SetChangedFlag();
                 circ.MarkModified(true);
                 // The font comes from the font dialog, not the text box, because the box always
@@ -157,25 +157,25 @@ namespace MecLabCtrls
                 // Rejoining and resplitting turns each tab into one space, line by line. For
                 // example, {"a\tb", "c"} becomes "a b\nc" and then {"a b", "c"}. An empty box
                 // gives one empty line, not an empty array.
-                comp.GraphProps.text_box.lines = string.Join("\n", richTextBoxText.Lines).Replace("\t", " ").Split(new char[] { '\n' });
+                comp.GraphProps.text_box._f2e86_ = string.Join("\n", richTextBoxText.Lines).Replace("\t", " ").Split(new char[] { '\n' });
                 // Load prefers display_lines over lines, so it is cleared here. Otherwise an old
                 // value could be shown instead of the edited text.
                 comp.GraphProps.text_box.display_lines = null;
                 comp.GraphProps.text_box.color = colorDialog.Color;
-                comp.GraphProps.text_box.font_style = font.Style;
+                comp.GraphProps.text_box._f243_ = font.Style;
                 comp.GraphProps.text_box.font_name = font.Name;
                 comp.GraphProps.text_box.height = font.Size;
-                comp.GraphProps.text_box.cached_font = null;
+                comp.GraphProps.text_box._fdc2_ = null;
 
                 // If no horizontal button is checked, h_align keeps its old value.
-                if (radioButtonLeft.Checked) { comp.GraphProps.text_box.h_align = GalriVia.SydaRo.ComponentGraphics.TextHAlign.Left; }
-                if (radioButtonCenterHorizontal.Checked) { comp.GraphProps.text_box.h_align = GalriVia.SydaRo.ComponentGraphics.TextHAlign.Center; }
-                if (radioButtonRight.Checked) { comp.GraphProps.text_box.h_align = GalriVia.SydaRo.ComponentGraphics.TextHAlign.Right; }
+                if (radioButtonLeft.Checked) { comp.GraphProps.text_box._f3499_ = GalriVia.SydaRo.ComponentGraphics._f343c_.Left; }
+                if (radioButtonCenterHorizontal.Checked) { comp.GraphProps.text_box._f3499_ = GalriVia.SydaRo.ComponentGraphics._f343c_.Center; }
+                if (radioButtonRight.Checked) { comp.GraphProps.text_box._f3499_ = GalriVia.SydaRo.ComponentGraphics._f343c_.Right; }
                 // The vertical buttons sit in a hidden group box, so v_align is only written back
                 // as it was loaded.
-                if (radioButtonTop.Checked) { comp.GraphProps.text_box.v_align = GalriVia.SydaRo.ComponentGraphics.TextVAlign.Top; }
-                if (radioButtonCenterVertical.Checked) { comp.GraphProps.text_box.v_align = GalriVia.SydaRo.ComponentGraphics.TextVAlign.Center; }
-                if (radioButtonBottom.Checked) { comp.GraphProps.text_box.v_align = GalriVia.SydaRo.ComponentGraphics.TextVAlign.Bottom; }
+                if (radioButtonTop.Checked) { comp.GraphProps.text_box._f349a_ = GalriVia.SydaRo.ComponentGraphics._f343d_.Top; }
+                if (radioButtonCenterVertical.Checked) { comp.GraphProps.text_box._f349a_ = GalriVia.SydaRo.ComponentGraphics._f343d_.Center; }
+                if (radioButtonBottom.Checked) { comp.GraphProps.text_box._f349a_ = GalriVia.SydaRo.ComponentGraphics._f343d_.Bottom; }
 
                 if (checkBoxFrameText.Checked)
                 {
@@ -183,23 +183,23 @@ namespace MecLabCtrls
                     // else branch falls back to Rect. This happens after loading a frame style of
                     // None.
                     int index = comboBoxFrameStyle.SelectedIndex;
-                    if (index == 1) { comp.GraphProps.text_box.frame_style = GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.RoundedRect; }
-                    else if (index == 2) { comp.GraphProps.text_box.frame_style = GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.StadiumShape; }
-                    else if (index == 3) { comp.GraphProps.text_box.frame_style = GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Ellipse; }
-                    else comp.GraphProps.text_box.frame_style = GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Rect;
+                    if (index == 1) { comp.GraphProps.text_box._f2c36_ = GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle._e18a_; }
+                    else if (index == 2) { comp.GraphProps.text_box._f2c36_ = GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.StadiumShape; }
+                    else if (index == 3) { comp.GraphProps.text_box._f2c36_ = GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Ellipse; }
+                    else comp.GraphProps.text_box._f2c36_ = GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Rect;
                 }
                 else
                 {
-                    comp.GraphProps.text_box.frame_style = GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.None;
+                    comp.GraphProps.text_box._f2c36_ = GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.None;
                 }
 
-                comp.GraphProps.UpdateTextBox();
+                comp.GraphProps._f345a_();
 
                 // The step is recorded after every field and UpdateTextBox have run, so it covers
                 // the whole edit.
                 circ.RecordUndoStep("~ActionEditProperties", true, false, -1, false);
                 circ.UpdateLayout();
-                circ.EndEdit();
+                circ._f2da4_();
                 circ.Redraw();
             }
             catch { }
