@@ -210,7 +210,7 @@ namespace EvviVan
 							}
 							else
 							{
-								if (prj != null && prj._f1e0d_)
+								if (prj != null && prj._f1d0e_)
 								{ // circuit has no own file inside project file
 									var tmp = GalriVia.FTCircuit._f2d8f_(_f2a30_.Text + "_" + _f413_.Text);
 									if (!string.IsNullOrEmpty(tmp))
@@ -475,7 +475,7 @@ namespace EvviVan
 							node.text = Path.GetFileNameWithoutExtension(prj.file_name);
 						}
 						// Renaming the project's root node resets this project flag.
-						if (prj != null && object.ReferenceEquals(prj._f42e1_, node) && old_desc != node.text)
+						if (prj != null && object.ReferenceEquals(prj._f411e_, node) && old_desc != node.text)
 						{
 							prj._f42e3_ = false;
 						}
@@ -632,7 +632,7 @@ namespace EvviVan
 							}
 						}
 
-						if (prj != null && object.ReferenceEquals(node, prj._f42e1_))
+						if (prj != null && object.ReferenceEquals(node, prj._f411e_))
 						{ // node is project
 							// When archiving is refused, the box is unchecked first. That sends
 							// the next test to the else path, which calls _f1ee7_ if the project
@@ -645,12 +645,12 @@ namespace EvviVan
 							}
 							if (_f24d4_.Checked)
 							{
-								if (!prj._f1e0d_)
+								if (!prj._f1d0e_)
 								{ // not stored inside project file
 									_f23f_._f1ee5_(prj);
 								}
 							}
-							else if (prj._f1e0d_)
+							else if (prj._f1d0e_)
 							{ // stored inside project file
 									_f23f_._f1ee7_(prj, false, false);
 							}
@@ -831,12 +831,12 @@ namespace EvviVan
 							double new_basic_length = 1.0;
 							if (_f2a3d_.Checked)
 							{
-								circ._f2e88_ = true;
+								circ._f2d48_ = true;
 								new_basic_length = circ._f2e9b_(prj);
 							}
 							else
 							{
-								circ._f2e88_ = false;
+								circ._f2d48_ = false;
 								if (_f2a21_.Checked)
 								{ // 4mm
 									if (GalriVia.SharedResources._f33fd_)
@@ -889,20 +889,20 @@ namespace EvviVan
 										// divided by 1.5, so a converted value of 6 gives 4. The
 										// unit is already set when parsing fails, and then the
 										// current length is kept.
-										new_basic_length = FTConvert._f4018_(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), circ._f2d47_) / 1.5;
+										new_basic_length = FTConvert.Value2Value(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), circ._f2d47_, FTUnitLength.Unit_mm) / 1.5;
 									}
-									catch { new_basic_length = circ._feb8_; }
+									catch { new_basic_length = circ._fdee_; }
 								}
 							}
-							// When checked, the new length goes through _f2ea0_. Otherwise it is
+							// When checked, the new length goes through _f2d61_, which rescales the objects. Otherwise it is
 							// only stored.
 							if (_f2a25_.Checked)
 							{
-								circ._f2ea0_(new_basic_length, false);
+								circ._f2d61_(new_basic_length, true);
 							}
 							else
 							{
-								circ._feb8_ = new_basic_length;
+								circ._fdee_ = new_basic_length;
 							}
 						}
 
@@ -920,9 +920,9 @@ namespace EvviVan
 							circ._f2c31_._f2589_ = DesignationFormatControl.NumberBeforeComponent;
 
 							// A checked box stores null instead of the text.
-							circ._f1274_ = _f2a29_.Checked ? null : _f9f3_.Text;
-							circ._f1276_ = _f2a28_.Checked ? null : _f9f1_.Text;
-							circ._f1275_ = _f2a27_.Checked ? null : _f9f2_.Text;
+							circ._f119a_ = _f2a29_.Checked ? null : _f9f3_.Text;
+							circ._f119b_ = _f2a28_.Checked ? null : _f9f1_.Text;
+							circ._f119c_ = _f2a27_.Checked ? null : _f9f2_.Text;
 						}
 
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.CrossReferences))
@@ -949,9 +949,9 @@ namespace EvviVan
 							node._f2c31_._f1b17_ = DesignationFormatControl._f991_;
 							node._f2c31_._f2589_ = DesignationFormatControl.NumberBeforeComponent;
 
-							node._f1274_ = _f2a29_.Checked ? null : _f9f3_.Text;
-							node._f1276_ = _f2a28_.Checked ? null : _f9f1_.Text;
-							node._f1275_ = _f2a27_.Checked ? null : _f9f2_.Text;
+							node._f119a_ = _f2a29_.Checked ? null : _f9f3_.Text;
+							node._f119b_ = _f2a28_.Checked ? null : _f9f1_.Text;
+							node._f119c_ = _f2a27_.Checked ? null : _f9f2_.Text;
 						}
 
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.BasicUnitLength))
@@ -961,12 +961,12 @@ namespace EvviVan
 							var new_basic_length = 1.0;
 							if (_f2a3d_.Checked)
 							{
-								node._f2e88_ = true;
+								node._f2d48_ = true;
 								new_basic_length = node._f42b7_();
 							}
 							else
 							{
-								node._f2e88_ = false;
+								node._f2d48_ = false;
 								if (_f2a21_.Checked)
 								{ // 4mm
 									if (GalriVia.SharedResources._f33fd_)
@@ -1015,12 +1015,12 @@ namespace EvviVan
 											node._f2d47_ = FTUnitLength.Unit_cm;
 										else if (_f2a1f_.SelectedIndex == 2)
 											node._f2d47_ = FTUnitLength.Unit_in;
-										new_basic_length = FTConvert._f4018_(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), node._f2d47_) / 1.5;
+										new_basic_length = FTConvert.Value2Value(double.Parse(_f2a20_.Text.Replace(",", "."), _f138_), node._f2d47_, FTUnitLength.Unit_mm) / 1.5;
 									}
-									catch { new_basic_length = node._feb8_; }
+									catch { new_basic_length = node._fdee_; }
 								}
 							}
-							node._feb8_ = new_basic_length;
+							node._fdee_ = new_basic_length;
 							node._f42b8_();
 						}
 
