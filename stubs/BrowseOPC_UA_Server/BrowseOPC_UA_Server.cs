@@ -1,3 +1,5 @@
+// Stand-in for the OPC UA server browser (namespace BrowseOPC_UA_Server) that the parameter OPC link
+// dialog opens: no OPC UA client stack is served here, so the values are typed instead of browsed.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
