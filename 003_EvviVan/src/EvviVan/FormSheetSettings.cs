@@ -54,8 +54,8 @@ namespace EvviVan
 
 				this.TitleLabel.Text = SharedResources.TransProg("~MenuItemProject / ~MenuItemCircuitPage / ~TitleReport", true);
 
-				// A sheet counts as a sub sheet only when the project has an event tree and the
-				// sheet is an event schedule. A node counts as one only when it has a parent.
+				// A page counts as a sub sheet (it can inherit) only when it is a page of the
+				// project's tree. A node counts as one only when it has a parent.
 				// Either circ or node must be set, because node is dereferenced when circ is null.
 				bool bIsSubSheet = true;
 				if (this.circ == null && this.node.Parent == null)
@@ -94,7 +94,7 @@ namespace EvviVan
 					this._f2a68_.Visible = false;
 					this._f299f_();
 
-					// The name is locked only for an event-schedule sheet under move protection.
+					// The name is locked only for a page of a project saved as a single file.
 					// In that case _f2732_.Text is not filled below either.
 					if (this.prj != null && this.prj._f411e_ != null && this.prj._f1d0e_
 						&& this.prj._f411e_._f2cd1_(this.circ))
@@ -165,7 +165,7 @@ namespace EvviVan
 						}
 					}
 
-					// A non-null _f22b3_ leaves the event radios as the designer set them.
+					// A non-null _f22b3_ leaves the inherit box as the designer set it.
 					if (this.circ._f22b3_ == null)
 					{
 						this._f16b8_.Checked = true;
@@ -343,7 +343,7 @@ namespace EvviVan
 
 					if (SharedResources.HasFeature(SharedResources.LicenseFeature.Encryption))
 					{
-						// Under move protection on an event schedule, the stored password is never
+						// On a page kept in a single-file project, the stored password is never
 						// loaded. Instead the note is shown and the password controls are
 						// disabled.
 						if (this.prj == null || this.prj._f411e_ == null || !this.prj._f1d0e_
@@ -533,7 +533,7 @@ namespace EvviVan
 					if (!this._f23f_._f1a7c_.ShowUncommonFields && this.node._f22b3_ != null && this.node.Parent == null)
 						this._f16b8_.Visible = false;
 
-					// The archive tab is kept only for the event tree root.
+					// The archive tab is kept only for the project root.
 					if (this.prj != null && this.node == this.prj._f411e_)
 					{
 						this._f24d4_.Checked = this.prj._f1d0e_;
@@ -677,7 +677,7 @@ namespace EvviVan
 					}
 				}
 
-				// This writes false into the unit data object (circ.uu or node.uu) itself, so
+				// This writes false into the drawing-frame data (circ._f2e77_ or node._f2e77_) itself, so
 				// _user_unit must be non-null here.
 				if (!bIsSubSheet)
 				{
@@ -697,7 +697,7 @@ namespace EvviVan
 					{
 						this._f2a11_.Enabled = false;
 					}
-					// The preview is refreshed only when no unit file name is stored.
+					// The preview is refreshed only when no drawing-frame file name is stored.
 					if (_user_unit.file_name != null && _user_unit.file_name.Length > 0)
 					{
 						this._f27d9_.Text = _user_unit.file_name;
