@@ -8,7 +8,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Base
 		/// fields (FixedNumber above 0) or fields of a given size (Dimension in Unit), numbered
 		/// with letters or numbers from FirstItem on, ascending or descending.
 		/// </summary>
-		public class PageDivisionData
+		public partial class PageDivisionData
 		{
 				public enum DividerCountMode
 				{

@@ -75,11 +75,11 @@ namespace EvviVan
 				{
 					if (this.circ != null)
 					{
-						this._f2a2f_._f987_(this.circ._f22b1_, this.circ._f253a_);
+						this._f2a2f_._f8db_(this.circ._f22b1_, this.circ._f253a_);
 					}
 					else
 					{
-						this._f2a2f_._f987_(this.node._f22b1_, this.node._f253a_);
+						this._f2a2f_._f8db_(this.node._f22b1_, this.node._f253a_);
 					}
 				}
 
@@ -136,12 +136,12 @@ namespace EvviVan
 					if (this._f11d4_ != null)
 					{
 						string _sCircIdent = this.circ._f2e99_(this.prj);
-						foreach (AdoDb._s15_ _it in this._f11d4_)
+						foreach (AdoDb._s13_ _it in this._f11d4_)
 						{
-							// _s15_ is a value type, so SelectedItem finds the boxed copy
+							// AdoDb._s13_ is a value type, so SelectedItem finds the boxed copy
 							// by field equality. If several settings share the ident, the last one
 							// stays selected.
-							AdoDb._s15_ _s = default(AdoDb._s15_);
+							AdoDb._s13_ _s = default(AdoDb._s13_);
 							_s.ident = _it.ident;
 							_s.name = _it.name;
 
@@ -375,13 +375,13 @@ namespace EvviVan
 
 					if (SharedResources.HasFeature(SharedResources.LicenseFeature.PageDivider))
 					{
-						this.bPageGrid = this.circ._f2e78_.mode == PageDivisionData.DivisionMode.Page;
+						this.bPageGrid = this.circ._f2e78_.mode == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DivisionMode.Page;
 
 						// _f3405_ and _f3407_ must not be null. With labels
 						// {"1","2","3","4"}, ascending picks "4" and descending picks "1". An
 						// empty array gives "".
 						this._f25b4_ = this.circ._f2e78_._f3405_.Length;
-						this._f25b5_ = PageDivisionData._f25bb_(this.circ._f2e78_._f3405_);
+						this._f25b5_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f25bb_(this.circ._f2e78_._f3405_);
 						this._f119d_ = this.circ._f2e78_._f340f_;
 						if (this._f25b4_ > 0)
 						{
@@ -396,7 +396,7 @@ namespace EvviVan
 						}
 
 						this._f25b7_ = this.circ._f2e78_._f3407_.Length;
-						this._f25b8_ = PageDivisionData._f25bb_(this.circ._f2e78_._f3407_);
+						this._f25b8_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f25bb_(this.circ._f2e78_._f3407_);
 						this._f119a_ = this.circ._f2e78_._f340e_;
 						if (this._f25b7_ > 0)
 						{
@@ -470,9 +470,9 @@ namespace EvviVan
 					this.MyHierarchyControl.Setup(this.prj, this.node.GetDefaultSharedSetting(), SharedResources.GetDesignationFormatType(this.node, this.prj));
 					this._f19_(node._f2c3d_);
 					this._f2a59_.Checked = node._f2c3d_;
-					this._f2a57_.Checked = node._f2e84_;
-					this._f2a54_.Checked = this.node.GetCircuitAutoNumberFlag(false);
-					this._f2a54_.Enabled = !this.node._f2e84_;
+					this._f2a57_.Checked = node._f2c33_;
+					this._f2a54_.Checked = this.node._f2d60_(false);
+					this._f2a54_.Enabled = !this.node._f2c33_;
 					this._f2a57_.Enabled = bIsSubSheet;
 
 					if (this.node.Parent == null)
@@ -509,9 +509,9 @@ namespace EvviVan
 					if (this._f11d4_ != null)
 					{
 						string _sNodeIdent = this.node.GetDefaultSharedSetting();
-						foreach (AdoDb._s15_ _it in this._f11d4_)
+						foreach (AdoDb._s13_ _it in this._f11d4_)
 						{
-							AdoDb._s15_ _s = default(AdoDb._s15_);
+							AdoDb._s13_ _s = default(AdoDb._s13_);
 							_s.ident = _it.ident;
 							_s.name = _it.name;
 							// Unlike the sheet branch, node entries show only the scheduler text.
@@ -524,13 +524,13 @@ namespace EvviVan
 						}
 					}
 
-					if (this.node._f22b3_ == null)
+					if (this.node._f218d_ == null)
 					{
 						this._f16b8_.Checked = true;
 						this._f2628_.Enabled = false;
 					}
 
-					if (!this._f23f_._f1a7c_.ShowUncommonFields && this.node._f22b3_ != null && this.node.Parent == null)
+					if (!this._f23f_._f1a7c_.ShowUncommonFields && this.node._f218d_ != null && this.node.Parent == null)
 						this._f16b8_.Visible = false;
 
 					// The archive tab is kept only for the project root.
@@ -880,7 +880,7 @@ namespace EvviVan
 				{
 					// The leading empty item stands for no custom language file.
 					this._f24ec_.Items.Add("");
-					string sLanguageFile = this.circ != null ? this.circ._f2e97_(this.prj) : this.node._f42b3_();
+					string sLanguageFile = this.circ != null ? this.circ._f2e97_(this.prj) : this.node._f40f2_();
 
 					try
 					{
@@ -939,14 +939,14 @@ namespace EvviVan
 						this._f24ec_.SelectedItem = sLanguageFile;
 					}
 
-					string _curr_language = this.circ != null ? this.circ._f2e98_(this.prj) : this.node._f42b4_();
+					string _curr_language = this.circ != null ? this.circ._f2e98_(this.prj) : this.node._f40f1_();
 					if (!string.IsNullOrEmpty(_curr_language))
 					{
-						// Each item is cast to _s15_, so the names combo must hold only
+						// Each item is cast to AdoDb._s13_, so the names combo must hold only
 						// that type.
-						foreach (AdoDb._s15_ _it in this._f16b9_.Items)
+						foreach (AdoDb._s13_ _it in this._f16b9_.Items)
 						{
-							if (_it._f2d04_ == _curr_language)
+							if (_it._f2bca_ == _curr_language)
 							{
 								this._f16b9_.SelectedItem = _it;
 								break;

@@ -367,31 +367,31 @@ namespace EvviVan
 					this.node._f2c31_.inherit = old_inherit;
 				}
 
-				DesignationFormatControl._f98b_(df, false);
+				DesignationFormatControl.SetDesignationFormat(df, false);
 				DesignationFormatControl.Enabled = !this._f2a26_.Checked;
 			}
 			catch
 			{ }
 		}
 
-		static private ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem[] _f27c3_()
+		static private ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem[] _f27c3_()
 		{
-			List<ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem> std_sizes = new List<ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem>();
+			List<ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem> std_sizes = new List<ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem>();
 			try
 			{
 				// Widths come before heights; DIN sizes are in millimetres and US sizes in inches.
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A5", 148, 210, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A4", 210, 297, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A3", 297, 420, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A2", 420, 594, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A1", 594, 841, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A0", 841, 1189, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~US A (Letter)", 8.5, 11, FTUnitLength.Unit_in));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~Legal", 8.5, 14, FTUnitLength.Unit_in));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~US B", 11, 17, FTUnitLength.Unit_in));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~US C", 17, 22, FTUnitLength.Unit_in));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~US D", 22, 34, FTUnitLength.Unit_in));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~US E", 34, 44, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A5", 148, 210, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A4", 210, 297, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A3", 297, 420, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A2", 420, 594, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A1", 594, 841, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A0", 841, 1189, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~US A (Letter)", 8.5, 11, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~Legal", 8.5, 14, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~US B", 11, 17, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~US C", 17, 22, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~US D", 22, 34, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~US E", 34, 44, FTUnitLength.Unit_in));
 			}
 			catch
 			{ }
@@ -623,26 +623,26 @@ namespace EvviVan
 				}
 				else if (this.node != null)
 				{
-					string old_lang = node._f22b3_;
-					string old_route = node._f22b4_;
-					string old_country = node._f22b5_;
+					string old_lang = node._f218d_;
+					string old_route = node._f218f_;
+					string old_country = node._f218e_;
 					if (this._f16b8_.Checked)
 					{
-						node._f22b3_ = null;
-						node._f22b4_ = null;
-						node._f22b5_ = null;
+						node._f218d_ = null;
+						node._f218f_ = null;
+						node._f218e_ = null;
 					}
-					lang = node._f42b5_();
-					route = node._f42b4_();
-					country = node._f42b3_();
-					node._f22b3_ = old_lang;
-					node._f22b4_ = old_route;
-					node._f22b5_ = old_country;
+					lang = node._f40f3_();
+					route = node._f40f1_();
+					country = node._f40f2_();
+					node._f218d_ = old_lang;
+					node._f218f_ = old_route;
+					node._f218e_ = old_country;
 				}
 
 				// lang
 				bool found = false;
-				foreach (_s15_ _s in this._f2628_.Items)
+				foreach (AdoDb._s13_ _s in this._f2628_.Items)
 				{
 					if (_s.ident == lang)
 					{
@@ -658,9 +658,9 @@ namespace EvviVan
 
 				//route
 				found = false;
-				foreach (_s15_ _s in this._f16b9_.Items)
+				foreach (AdoDb._s13_ _s in this._f16b9_.Items)
 				{
-					if (_s._f2d04_ == route)
+					if (_s._f2bca_ == route)
 					{
 						this._f16b9_.SelectedItem = _s;
 						found = true;

@@ -92,7 +92,7 @@ namespace EvviVan
         {
             try
             {
-                DesignationFormatControl._f985_(_f9f3_.Text, _f9f1_.Text, null, _f9f2_.Text, null);
+                DesignationFormatControl.SetSampleValues(_f9f3_.Text, _f9f1_.Text, null, _f9f2_.Text, null);
             }
             catch
             {
@@ -220,10 +220,10 @@ namespace EvviVan
                 // list was already cleared and ends disabled.
                 try
                 {
-                    GalriVia.AdoDb._s15_[] pvs = GalriVia.SharedResources._f33c1_(sel_sdb, _f11d4_);
+                    GalriVia.AdoDb._s13_[] pvs = GalriVia.SharedResources._f33c1_(sel_sdb, _f11d4_);
                     if (pvs != null)
                     {
-                        foreach (GalriVia.AdoDb._s15_ pv in pvs)
+                        foreach (GalriVia.AdoDb._s13_ pv in pvs)
                         {
                             _f16b9_.Items.Add(pv);
                             if (last_pv == pv.ToString())
@@ -384,30 +384,30 @@ namespace EvviVan
                 _f2a3b_.Visible = false;
                 _f2a3a_.Checked = !_f29d1_ && !_f29d2_;
                 _f25c6_.Value = (decimal)_f25b4_;
-                if (_f25b5_ == GalriVia.PageDivisionData.DividerCountMode._e332_)
+                if (_f25b5_ == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.Number)
                 {
                     _f25c9_.SelectedIndex = 0;
                 }
-                else if (_f25b5_ == GalriVia.PageDivisionData.DividerCountMode.LetterUpper)
+                else if (_f25b5_ == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterUpper)
                 {
                     _f25c9_.SelectedIndex = 1;
                 }
-                else if (_f25b5_ == GalriVia.PageDivisionData.DividerCountMode.LetterLower)
+                else if (_f25b5_ == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterLower)
                 {
                     _f25c9_.SelectedIndex = 2;
                 }
                 _f25cb_.Text = _f25b6_;
                 _f25ce_.Checked = _f119d_;
                 _f25c5_.Value = (decimal)_f25b7_;
-                if (_f25b8_ == GalriVia.PageDivisionData.DividerCountMode._e332_)
+                if (_f25b8_ == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.Number)
                 {
                     _f25ca_.SelectedIndex = 0;
                 }
-                else if (_f25b8_ == GalriVia.PageDivisionData.DividerCountMode.LetterUpper)
+                else if (_f25b8_ == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterUpper)
                 {
                     _f25ca_.SelectedIndex = 1;
                 }
-                else if (_f25b8_ == GalriVia.PageDivisionData.DividerCountMode.LetterLower)
+                else if (_f25b8_ == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterLower)
                 {
                     _f25ca_.SelectedIndex = 2;
                 }
@@ -442,7 +442,7 @@ namespace EvviVan
                 if (_f25c9_.SelectedIndex == 0)
                 {
                     _f25c6_.Maximum = 99m;
-                    if (_f25b5_ != GalriVia.PageDivisionData.DividerCountMode._e332_)
+                    if (_f25b5_ != ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.Number)
                     {
                         _f25cb_.Text = "1";
                     }
@@ -450,7 +450,7 @@ namespace EvviVan
                 else if (_f25c9_.SelectedIndex == 1)
                 {
                     _f25c6_.Maximum = 26m;
-                    if (_f25b5_ != GalriVia.PageDivisionData.DividerCountMode.LetterUpper)
+                    if (_f25b5_ != ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterUpper)
                     {
                         _f25cb_.Text = "A";
                     }
@@ -458,7 +458,7 @@ namespace EvviVan
                 else
                 {
                     _f25c6_.Maximum = 26m;
-                    if (_f25b5_ != GalriVia.PageDivisionData.DividerCountMode.LetterLower)
+                    if (_f25b5_ != ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterLower)
                     {
                         _f25cb_.Text = "a";
                     }
@@ -479,7 +479,7 @@ namespace EvviVan
                 if (_f25ca_.SelectedIndex == 0)
                 {
                     _f25c5_.Maximum = 99m;
-                    if (_f25b8_ != GalriVia.PageDivisionData.DividerCountMode._e332_)
+                    if (_f25b8_ != ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.Number)
                     {
                         _f25cc_.Text = "1";
                     }
@@ -487,7 +487,7 @@ namespace EvviVan
                 else if (_f25ca_.SelectedIndex == 1)
                 {
                     _f25c5_.Maximum = 26m;
-                    if (_f25b8_ != GalriVia.PageDivisionData.DividerCountMode.LetterUpper)
+                    if (_f25b8_ != ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterUpper)
                     {
                         _f25cc_.Text = "A";
                     }
@@ -495,7 +495,7 @@ namespace EvviVan
                 else
                 {
                     _f25c5_.Maximum = 26m;
-                    if (_f25b8_ != GalriVia.PageDivisionData.DividerCountMode.LetterLower)
+                    if (_f25b8_ != ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterLower)
                     {
                         _f25cc_.Text = "a";
                     }
@@ -542,11 +542,11 @@ namespace EvviVan
                 // so labels "A" to "F" give 6 and "A". An empty array makes the [0] access throw
                 // and stops the reset.
                 _f25b4_ = pd_circ._f2e78_._f3405_.Length;
-                _f25b5_ = GalriVia.PageDivisionData._f25bb_(pd_circ._f2e78_._f3405_);
+                _f25b5_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f25bb_(pd_circ._f2e78_._f3405_);
                 _f25b6_ = pd_circ._f2e78_._f3405_[0];
                 _f119d_ = pd_circ._f2e78_._f340f_;
                 _f25b7_ = pd_circ._f2e78_._f3407_.Length;
-                _f25b8_ = GalriVia.PageDivisionData._f25bb_(pd_circ._f2e78_._f3407_);
+                _f25b8_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f25bb_(pd_circ._f2e78_._f3407_);
                 _f25b9_ = pd_circ._f2e78_._f3407_[0];
                 _f119a_ = pd_circ._f2e78_._f340e_;
                 _f29d3_ = pd_circ._f2e78_._f29d3_;
@@ -597,14 +597,14 @@ namespace EvviVan
                     //
                     // Edit language terms table
                     //
-                    string designation_sdb = circ != null ? circ._f2e98_(prj) : node._f42b4_();
+                    string designation_sdb = circ != null ? circ._f2e98_(prj) : node._f40f1_();
                     // The product version combo overrides the designation source. A selected
-                    // version item gives its _f2d04_; otherwise the typed text is used.
+                    // version item gives its _f2bca_; otherwise the typed text is used.
                     if (_f16b9_.Text != null)
                     {
-                        if (_f16b9_.SelectedItem != null && _f16b9_.SelectedItem is GalriVia.AdoDb._s15_)
+                        if (_f16b9_.SelectedItem != null && _f16b9_.SelectedItem is GalriVia.AdoDb._s13_)
                         {
-                            designation_sdb = ((GalriVia.AdoDb._s15_)_f16b9_.SelectedItem)._f2d04_;
+                            designation_sdb = ((GalriVia.AdoDb._s13_)_f16b9_.SelectedItem)._f2bca_;
                         }
                         else
                         {
@@ -696,9 +696,9 @@ namespace EvviVan
                 string lang_sdb = _f24ec_.Text;
                 string designation_sdb = _f16b9_.Text;
 
-                if (_f16b9_.SelectedItem != null && _f16b9_.SelectedItem is GalriVia.AdoDb._s15_)
+                if (_f16b9_.SelectedItem != null && _f16b9_.SelectedItem is GalriVia.AdoDb._s13_)
                 {
-                    designation_sdb = ((GalriVia.AdoDb._s15_)_f16b9_.SelectedItem)._f2d04_;
+                    designation_sdb = ((GalriVia.AdoDb._s13_)_f16b9_.SelectedItem)._f2bca_;
                 }
 
                 // The database item is the project file whenever a project with _f411e_ exists;
@@ -811,7 +811,7 @@ namespace EvviVan
             {
                 _f2a26_.Checked = false;
                 GalriVia.DesignationFormat form = new GalriVia.DesignationFormat(_f23f_._f1a7c_._f22ad_, _f23f_._f1a7c_._f22ae_, _f23f_._f1a7c_._f22af_, _f23f_._f1a7c_._f404_, _f23f_._f1a7c_._f405_, _f23f_._f1a7c_._f2312_, _f23f_._f1a7c_._f2313_, _f23f_._f1a7c_._f2589_);
-                DesignationFormatControl._f98b_(form, false);
+                DesignationFormatControl.SetDesignationFormat(form, false);
                 _f2a74_.Checked = false;
                 _f2a73_.Checked = GalriVia.Options._c1cd_.VerboseDesignationVariableFormat.Value;
             }
@@ -851,7 +851,7 @@ namespace EvviVan
             try
             {
                 bool flag = false;
-                foreach (GalriVia.AdoDb._s15_ item in _f2628_.Items)
+                foreach (GalriVia.AdoDb._s13_ item in _f2628_.Items)
                 {
                     if (item.ident == _f23f_._f1a7c_._f22b3_)
                     {
@@ -899,9 +899,9 @@ namespace EvviVan
             try
             {
                 bool flag3 = false;
-                foreach (GalriVia.AdoDb._s15_ item2 in _f16b9_.Items)
+                foreach (GalriVia.AdoDb._s13_ item2 in _f16b9_.Items)
                 {
-                    if (item2._f2d04_ == _f23f_._f1a7c_._f22b4_)
+                    if (item2._f2bca_ == _f23f_._f1a7c_._f22b4_)
                     {
                         _f16b8_.Checked = false;
                         _f16b9_.SelectedItem = item2;
@@ -925,7 +925,7 @@ namespace EvviVan
             try
             {
                 _f2a2e_.Checked = false;
-                _f2a2f_._f987_(_f23f_._f1a7c_._f22b1_, _f23f_._f1a7c_._f253a_);
+                _f2a2f_._f8db_(_f23f_._f1a7c_._f22b1_, _f23f_._f1a7c_._f253a_);
             }
             catch
             {

@@ -148,46 +148,46 @@ namespace EvviVan {
 				}
 				_f92_(sender, e);
 				if (circ != null) {
-					circ._f2ee1_(false);
-					circ._f2f4f_();
+					circ._f2da2_(false);
+					circ.BackupProperties();
 					circ._f2f75_(new FTCircuit._c158_<SydaRo>(circ.Components), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
-					circ._f2fa5_("~ActionEditComponentProperties", true, false, -1, false, false);
+					circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
 					circ.SetChangedFlag();
-					circ._f2ee3_();
+					circ._f2da4_();
 				} else if (node != null) {
 					// The current circuit, if it lies under this folder, records its undo step
-					// first. Every other circuit passes old._f2fad_, so all edits form one linked
+					// first. Every other circuit passes old.UndoID, so all edits form one linked
 					// undo action.
 					FTCircuit old = null;
 					if (_f23f_._f1a9b_ != null) {
 						if (_f23f_._f1a9b_._fd9c_ != null) {
 							if (node._f2e0e_(_f23f_._f1a9b_._fd9c_)) {
 								old = _f23f_._f1a9b_._fd9c_;
-								old._f2f4f_();
-								old._f2fa5_("~ActionEditComponentProperties", true, false, -1, false, false);
+								old.BackupProperties();
+								old.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
 							}
 						}
 					}
 					foreach (FTCircuit c in node) {
-						c._f2ee1_(false);
+						c._f2da2_(false);
 						// The circuit recorded earlier was already prepared and must not be
 						// prepared twice.
 						if (c != old) {
-							c._f2f4f_();
+							c.BackupProperties();
 						}
 						c._f2f75_(new FTCircuit._c158_<SydaRo>(c.Components), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
 						// With no current circuit, the first circuit in the loop opens the undo
 						// action and becomes the anchor for the rest.
 						if (old == null) {
-							c._f2fa5_("~ActionEditComponentProperties", true, false, -1, false, false);
+							c.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
 							old = c;
 						} else {
 							if (c != old) {
-								c._f2fa5_("~ActionEditComponentProperties", true, false, old._f2fad_, false, false);
+								c.RecordUndoStep("~ActionEditComponentProperties", true, false, old.UndoID, false);
 							}
 						}
 						c.SetChangedFlag();
-						c._f2ee3_();
+						c._f2da4_();
 					}
 				}
 			} catch {

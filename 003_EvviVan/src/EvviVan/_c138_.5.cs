@@ -379,11 +379,11 @@ namespace EvviVan
 			this._f2a29_ = new System.Windows.Forms.CheckBox();
 			this._f9f3_ = new System.Windows.Forms.TextBox();
 			this._f2a26_ = new System.Windows.Forms.CheckBox();
-			this.DesignationFormatControl = new DsgnCtrl._c64_();
+			this.DesignationFormatControl = new DsgnCtrl.DesignationFormatControl();
 			this._f24f4_ = new System.Windows.Forms.TabPage();
 			this._f2a48_ = new System.Windows.Forms.Button();
 			this._f2a41_ = new System.Windows.Forms.Button();
-			this._f2a2f_ = new RefCtrl._c2b5_();
+			this._f2a2f_ = new RefCtrl._c294_();
 			this._f2a2e_ = new System.Windows.Forms.CheckBox();
 			this._f2a1a_ = new System.Windows.Forms.TabPage();
 			this._f2a4c_ = new System.Windows.Forms.Button();
@@ -452,7 +452,7 @@ namespace EvviVan
 			this._f2a59_ = new System.Windows.Forms.CheckBox();
 			this._f2a5c_ = new AutoDisplayAttributesCtrl._c3_();
 			this._f49e_ = new System.Windows.Forms.TabPage();
-			this._f2a60_ = new CompCtrls._c44_();
+			this._f2a60_ = new CompCtrls.UserControl_PropertyDefinition();
 			this._f2a69_ = new System.Windows.Forms.TabPage();
 			this._f2a6c_ = new System.Windows.Forms.Button();
 			this._f2a6d_ = new System.Windows.Forms.Button();
@@ -1745,10 +1745,10 @@ namespace EvviVan
 			this._f2a26_.CheckedChanged += new System.EventHandler(this._f29b0_);
 			// DesignationFormatControl
 			this.DesignationFormatControl.NumberBeforeComponent = false;
-			this.DesignationFormatControl._f98f_ = false;
-			this.DesignationFormatControl._f98e_ = false;
-			this.DesignationFormatControl._f991_ = false;
-			this.DesignationFormatControl._f990_ = false;
+			this.DesignationFormatControl.ElectricFrameDesignationAutomatic = false;
+			this.DesignationFormatControl.FluidicFrameDesignationAutomatic = false;
+			this.DesignationFormatControl.FreeInputFrameDesignationAutomatic = false;
+			this.DesignationFormatControl.UserDefinedFrameDesignationAutomatic = false;
 			this.DesignationFormatControl.Location = new System.Drawing.Point(247, 63);
 			this.DesignationFormatControl.Margin = new System.Windows.Forms.Padding(0);
 			this.DesignationFormatControl.Name = "DesignationFormatControl";
@@ -2417,9 +2417,9 @@ namespace EvviVan
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this._f2a60_.Circuit = null;
-			this._f2a60_._f661_ = ((long)(0));
+			this._f2a60_.CompID = ((long)(0));
 			this._f2a60_.Location = new System.Drawing.Point(0, 0);
-			this._f2a60_._f675_ = null;
+			this._f2a60_.LockUnlock = null;
 			this._f2a60_.Name = "_f2a60_";
 			this._f2a60_.Node = null;
 			this._f2a60_.Project = null;

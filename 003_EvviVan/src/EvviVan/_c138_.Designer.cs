@@ -136,11 +136,11 @@ namespace EvviVan
 		public bool _f29d1_=false;
 		public bool _f29d2_=false;
 		public int _f25b4_;
-		public GalriVia.PageDivisionData.DividerCountMode _f25b5_;
+		public ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode _f25b5_;
 		public string _f25b6_=null;
 		public bool _f119d_=false;
 		public int _f25b7_;
-		public GalriVia.PageDivisionData.DividerCountMode _f25b8_;
+		public ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode _f25b8_;
 		public string _f25b9_=null;
 		public bool _f119a_=false;
 		public bool _f29d3_=false;
@@ -159,7 +159,7 @@ namespace EvviVan
 		
 		private string _f2985_=null; // bom selected attrib
 
-		private GalriVia.AdoDb._s15_ [] _f11d4_=null; // descriptions
+		private GalriVia.AdoDb._s13_ [] _f11d4_=null; // descriptions
 		private string[] _f1a83_=null;
 		private ManageDataBase.ManageProductDataBase _f14dd_;
 
@@ -183,7 +183,7 @@ namespace EvviVan
 		// customize for calculations
 		private bool _f298d_=false;
 
-		public _c138_( GalriVia.FTCircuit circuit, GalriVia.FTTreeNode _f6f_, GalriVia.FTProject project, GalriVia.FTKB kb, MainFrame _f1a9d_, SelectOptimalTab activated_tab, string selected_attrib, GalriVia.AdoDb._s15_[] dlangs, string[] trans_files, ManageDataBase.ManageProductDataBase Dlg ){
+		public _c138_( GalriVia.FTCircuit circuit, GalriVia.FTTreeNode _f6f_, GalriVia.FTProject project, GalriVia.FTKB kb, MainFrame _f1a9d_, SelectOptimalTab activated_tab, string selected_attrib, GalriVia.AdoDb._s13_[] dlangs, string[] trans_files, ManageDataBase.ManageProductDataBase Dlg ){
 			try{
 				InitializeComponent();
 				if( circuit!=null ){
@@ -370,7 +370,7 @@ namespace EvviVan
 					// load failed
 					return;
 				}
-				string part_name=( circ!=null )?circ._f2e99_( prj ):node._f42b5_();
+				string part_name=( circ!=null )?circ._f2e99_( prj ):node._f40f3_();
 				GalriVia.SharedResources.translation_struct reverse=null;
 				if( _f2a0e_.Tag!=null && _f2a0e_.Tag is GalriVia.SharedResources.translation_struct ){
 					reverse=( GalriVia.SharedResources.translation_struct )_f2a0e_.Tag;
@@ -463,7 +463,7 @@ namespace EvviVan
 					node._f2d6c_=ori_value;
 					proj_enable=node._f42b0_;
 				}
-				_f2a2f_._f987_( proj_pcb, proj_enable );
+				_f2a2f_._f8db_( proj_pcb, proj_enable );
 				_f2a2f_.Enabled=!_f2a2e_.Checked;
 			}catch{}
 		}
@@ -551,7 +551,7 @@ namespace EvviVan
 		private RadioButton _f2a24_;
 		private CheckBox _f2a25_;
 		private TabPage _f24e6_;
-		private DsgnCtrl._c64_ DesignationFormatControl;
+		private DsgnCtrl.DesignationFormatControl DesignationFormatControl;
 		private CheckBox _f2a26_;
 		private GroupBox _f31d_;
 		private CheckBox _f2a27_;
@@ -577,7 +577,7 @@ namespace EvviVan
 		private GroupBox _f24f3_;
 		private TabPage _f24f4_;
 		private CheckBox _f2a2e_;
-		private RefCtrl._c2b5_ _f2a2f_;
+		private RefCtrl._c294_ _f2a2f_;
 		private TextBox _f2a30_;
 		private Label _f2a31_;
 		private TabPage _f2a32_;
@@ -662,7 +662,7 @@ namespace EvviVan
 		private Button _f2a5f_;
 		private CheckBox _f17dd_;
 		private TabPage _f49e_;
-		private CompCtrls._c44_ _f2a60_;
+		private CompCtrls.UserControl_PropertyDefinition _f2a60_;
 		public RadioButton _f283f_;
 		public CheckBox _f2a61_;
 		public CheckBox _f2a62_;

@@ -19,7 +19,7 @@ namespace EvviVan
 				// format leaves circuit and node untouched. Setting DialogResult to None cancels
 				// the close that the OK button would cause, and the tab holding the control is
 				// brought forward.
-				if (!DesignationFormatControl._f999_)
+				if (!DesignationFormatControl.IsValid)
 				{
 					DialogResult = DialogResult.None;
 					_f2a13_.SelectedTab = _f24e6_;
@@ -34,7 +34,7 @@ namespace EvviVan
 					_f413_.Text = (string)_f413_.Tag;
 				}
 
-				_f2a60_._f665_();
+				_f2a60_.UpdateSymbol();
 				GalriVia._c19e_ hash = null;
 				// This starts as true and is never reset, so whenever circ is set its changed flag
 				// is raised below, whatever was edited.
@@ -91,7 +91,7 @@ namespace EvviVan
 				{
 					if (circ != null)
 					{
-						circ._f2ee1_(false);
+						circ._f2da2_(false);
 
 						// password check
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.Encryption))
@@ -319,15 +319,15 @@ namespace EvviVan
 						}
 						else
 						{
-							if ((_f2628_.SelectedItem != null) && (_f2628_.SelectedItem is GalriVia.AdoDb._s15_))
+							if ((_f2628_.SelectedItem != null) && (_f2628_.SelectedItem is GalriVia.AdoDb._s13_))
 							{
-								var lib = (GalriVia.AdoDb._s15_)_f2628_.SelectedItem;
+								var lib = (GalriVia.AdoDb._s13_)_f2628_.SelectedItem;
 								_f25f3_ = lib.ident;
 							}
-							if ((_f16b9_.SelectedItem != null) && (_f16b9_.SelectedItem is GalriVia.AdoDb._s15_))
+							if ((_f16b9_.SelectedItem != null) && (_f16b9_.SelectedItem is GalriVia.AdoDb._s13_))
 							{
-								var catalog = (GalriVia.AdoDb._s15_)_f16b9_.SelectedItem;
-								_f2983_ = catalog._f2d04_;
+								var catalog = (GalriVia.AdoDb._s13_)_f16b9_.SelectedItem;
+								_f2983_ = catalog._f2bca_;
 							}
 							if ((_f24ec_.SelectedItem != null) && (_f24ec_.SelectedItem is string))
 							{
@@ -398,28 +398,28 @@ namespace EvviVan
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.PageDivider))
 						{
 							_f25b4_ = (int)_f25c6_.Value;
-							_f25b5_ = GalriVia.PageDivisionData.DividerCountMode.Number;
+							_f25b5_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.Number;
 							// Index 1 selects upper-case letters and index 2 lower-case letters.
 							// Any other index counts with numbers.
 							if (_f25c9_.SelectedIndex == 1)
 							{
-								_f25b5_ = GalriVia.PageDivisionData.DividerCountMode.LetterUpper;
+								_f25b5_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterUpper;
 							}
 							else if (_f25c9_.SelectedIndex == 2)
 							{
-								_f25b5_ = GalriVia.PageDivisionData.DividerCountMode.LetterLower;
+								_f25b5_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterLower;
 							}
 							_f25b6_ = _f25cb_.Text;
 							_f119d_ = _f25ce_.Checked;
 							_f25b7_ = (int)_f25c5_.Value;
-							_f25b8_ = GalriVia.PageDivisionData.DividerCountMode.Number;
+							_f25b8_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.Number;
 							if (_f25ca_.SelectedIndex == 1)
 							{
-								_f25b8_ = GalriVia.PageDivisionData.DividerCountMode.LetterUpper;
+								_f25b8_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterUpper;
 							}
 							else if (_f25ca_.SelectedIndex == 2)
 							{
-								_f25b8_ = GalriVia.PageDivisionData.DividerCountMode.LetterLower;
+								_f25b8_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DividerCountMode.LetterLower;
 							}
 							_f25b9_ = _f25cc_.Text;
 							_f119a_ = _f25cd_.Checked;
@@ -427,15 +427,15 @@ namespace EvviVan
 
 							if (_f2a3c_.Checked)
 							{
-								circ._f2e78_._f3409_ = GalriVia.PageDivisionData._f3408_._ecf_;
+								circ._f2e78_._f3409_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f3408_._ecf_;
 							}
 							else if (_f2a3b_.Checked)
 							{
-								circ._f2e78_._f3409_ = GalriVia.PageDivisionData._f3408_._ed0_;
+								circ._f2e78_._f3409_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f3408_._ed0_;
 							}
 							else
 							{
-								circ._f2e78_._f3409_ = GalriVia.PageDivisionData._f3408_.Manual;
+								circ._f2e78_._f3409_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f3408_.Manual;
 							}
 
 							// The divider positions are rebuilt only when forced or when the count
@@ -443,15 +443,15 @@ namespace EvviVan
 							// The second axis uses the opposite paper dimension to the first one.
 							if (_f25ba_ || _f25b4_ != circ._f2e78_._f3405_.Length)
 							{
-								circ._f2e78_._f3404_ = GalriVia.PageDivisionData._f3412_(_f25b4_ + 1, circ._f2666_._f3442_ ? circ._f2666_._f185d_ : circ._f2666_._f185e_);
+								circ._f2e78_._f3404_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f3412_(_f25b4_ + 1, circ._f2666_._f3442_ ? circ._f2666_._f185d_ : circ._f2666_._f185e_);
 							}
-							circ._f2e78_._f3405_ = GalriVia.PageDivisionData.MakeEnumStrings(_f25b4_, _f25b6_, _f25b5_, _f119d_, _f29d3_);
+							circ._f2e78_._f3405_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.MakeEnumStrings(_f25b4_, _f25b6_, _f25b5_, _f119d_, _f29d3_);
 
 							if (_f25ba_ || _f25b7_ != circ._f2e78_._f3407_.Length)
 							{
-								circ._f2e78_._f3406_ = GalriVia.PageDivisionData._f3412_(_f25b7_ + 1, circ._f2666_._f3442_ ? circ._f2666_._f185e_ : circ._f2666_._f185d_);
+								circ._f2e78_._f3406_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f3412_(_f25b7_ + 1, circ._f2666_._f3442_ ? circ._f2666_._f185e_ : circ._f2666_._f185d_);
 							}
-							circ._f2e78_._f3407_ = GalriVia.PageDivisionData.MakeEnumStrings(_f25b7_, _f25b9_, _f25b8_, _f119a_, _f29d3_);
+							circ._f2e78_._f3407_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.MakeEnumStrings(_f25b7_, _f25b9_, _f25b8_, _f119a_, _f29d3_);
 						}
 
 						_f24a6_(circ.DrawingLayers);
@@ -539,9 +539,9 @@ namespace EvviVan
 							}
 						}
 
-						_f25f3_ = node._f22b3_;
-						_f2983_ = node._f22b4_;
-						_f2984_ = node._f22b5_;
+						_f25f3_ = node._f218d_;
+						_f2983_ = node._f218f_;
+						_f2984_ = node._f218e_;
 						if (_f16b8_.Checked)
 						{
 							_f25f3_ = null;
@@ -550,15 +550,15 @@ namespace EvviVan
 						}
 						else
 						{
-							if ((_f2628_.SelectedItem != null) && (_f2628_.SelectedItem is GalriVia.AdoDb._s15_))
+							if ((_f2628_.SelectedItem != null) && (_f2628_.SelectedItem is GalriVia.AdoDb._s13_))
 							{
-								var lib = (GalriVia.AdoDb._s15_)_f2628_.SelectedItem;
+								var lib = (GalriVia.AdoDb._s13_)_f2628_.SelectedItem;
 								_f25f3_ = lib.ident;
 							}
-							if ((_f16b9_.SelectedItem != null) && (_f16b9_.SelectedItem is GalriVia.AdoDb._s15_))
+							if ((_f16b9_.SelectedItem != null) && (_f16b9_.SelectedItem is GalriVia.AdoDb._s13_))
 							{
-								var catalog = (GalriVia.AdoDb._s15_)_f16b9_.SelectedItem;
-								_f2983_ = catalog._f2d04_;
+								var catalog = (GalriVia.AdoDb._s13_)_f16b9_.SelectedItem;
+								_f2983_ = catalog._f2bca_;
 							}
 							if ((_f24ec_.SelectedItem != null) && (_f24ec_.SelectedItem is string))
 							{
@@ -705,8 +705,8 @@ namespace EvviVan
 						}
 
 						_f24a6_(node.DrawingLayers);
-						node._f2e84_ = _f2a57_.Checked;
-						node._f2e83_ = _f2a54_.Checked ? GalriVia.FTCircuit._f2e82_._fc76_ : GalriVia.FTCircuit._f2e82_._fc75_;
+						node._f2c33_ = _f2a57_.Checked;
+						node._f2c34_ = _f2a54_.Checked;
 						node._f2c3d_ = _f2a59_.Checked;
 						try
 						{
@@ -908,16 +908,16 @@ namespace EvviVan
 
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation))
 						{
-							circ._f2c31_.fluidic = DesignationFormatControl._f993_();
-							circ._f2c31_.electric = DesignationFormatControl._f994_();
-							circ._f2c31_._f3456_ = DesignationFormatControl._f995_();
+							circ._f2c31_.fluidic = DesignationFormatControl.GetFluidicFormat();
+							circ._f2c31_.electric = DesignationFormatControl.GetElectricFormat();
+							circ._f2c31_._f32f5_ = DesignationFormatControl.GetUserDefinedFormat();
 							circ._f2c31_.inherit = _f2a26_.Checked;
 
-							circ._f2c31_._f404_ = DesignationFormatControl._f98e_;
-							circ._f2c31_._f405_ = DesignationFormatControl._f98f_;
-							circ._f2c31_._f1b16_ = DesignationFormatControl._f990_;
-							circ._f2c31_._f1b17_ = DesignationFormatControl._f991_;
-							circ._f2c31_._f2589_ = DesignationFormatControl.NumberBeforeComponent;
+							circ._f2c31_._f400_ = DesignationFormatControl.FluidicFrameDesignationAutomatic;
+							circ._f2c31_._f401_ = DesignationFormatControl.ElectricFrameDesignationAutomatic;
+							circ._f2c31_._f1a98_ = DesignationFormatControl.UserDefinedFrameDesignationAutomatic;
+							circ._f2c31_._f1a99_ = DesignationFormatControl.FreeInputFrameDesignationAutomatic;
+							circ._f2c31_._f24fb_ = DesignationFormatControl.NumberBeforeComponent;
 
 							// A checked box stores null instead of the text.
 							circ._f119a_ = _f2a29_.Checked ? null : _f9f3_.Text;
@@ -927,27 +927,27 @@ namespace EvviVan
 
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.CrossReferences))
 						{
-							circ._f22b1_ = _f2a2f_._f992_();
-							circ._f253a_ = _f2a2f_._f4d52_();
+							circ._f22b1_ = _f2a2f_._f8e6_();
+							circ._f253a_ = _f2a2f_._f4923_();
 							circ._f2d6c_ = _f2a2e_.Checked;
 						}
 
-						circ._f2ee3_();
+						circ._f2da4_();
 					}
 					else if (node != null)
 					{
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation))
 						{
-							node._f2c31_.fluidic = DesignationFormatControl._f993_();
-							node._f2c31_.electric = DesignationFormatControl._f994_();
-							node._f2c31_._f3456_ = DesignationFormatControl._f995_();
+							node._f2c31_.fluidic = DesignationFormatControl.GetFluidicFormat();
+							node._f2c31_.electric = DesignationFormatControl.GetElectricFormat();
+							node._f2c31_._f32f5_ = DesignationFormatControl.GetUserDefinedFormat();
 							node._f2c31_.inherit = _f2a26_.Checked;
 
-							node._f2c31_._f404_ = DesignationFormatControl._f98e_;
-							node._f2c31_._f405_ = DesignationFormatControl._f98f_;
-							node._f2c31_._f1b16_ = DesignationFormatControl._f990_;
-							node._f2c31_._f1b17_ = DesignationFormatControl._f991_;
-							node._f2c31_._f2589_ = DesignationFormatControl.NumberBeforeComponent;
+							node._f2c31_._f400_ = DesignationFormatControl.FluidicFrameDesignationAutomatic;
+							node._f2c31_._f401_ = DesignationFormatControl.ElectricFrameDesignationAutomatic;
+							node._f2c31_._f1a98_ = DesignationFormatControl.UserDefinedFrameDesignationAutomatic;
+							node._f2c31_._f1a99_ = DesignationFormatControl.FreeInputFrameDesignationAutomatic;
+							node._f2c31_._f24fb_ = DesignationFormatControl.NumberBeforeComponent;
 
 							node._f119a_ = _f2a29_.Checked ? null : _f9f3_.Text;
 							node._f119b_ = _f2a28_.Checked ? null : _f9f1_.Text;
@@ -1026,8 +1026,8 @@ namespace EvviVan
 
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.CrossReferences))
 						{
-							node._f22b1_ = _f2a2f_._f992_();
-							node._f253a_ = _f2a2f_._f4d52_();
+							node._f22b1_ = _f2a2f_._f8e6_();
+							node._f253a_ = _f2a2f_._f4923_();
 							node._f2d6c_ = _f2a2e_.Checked;
 						}
 					}

@@ -1,0 +1,66 @@
+using System;
+
+namespace GalriVia
+{
+    /// <summary>
+    /// Page settings the page properties dialog (003 _c138_) shows and stores back: the paper,
+    /// the division of its edges, the page's own languages, cross-reference format, automatic
+    /// numbering and password. Settings the page has none of come from its folder.
+    /// </summary>
+    public partial class FTCircuit
+    {
+        public _s28_ _f2666_ = DefaultPaper();
+        public ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData _f2e78_ = new ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData();
+
+        static _s28_ DefaultPaper()
+        {
+            _s28_ paper = new _s28_();
+            paper._f344a_();
+            return paper;
+        }
+
+        // password of a protected page (null: none)
+        public string password;
+
+        // the page's own documentation language, catalogue path and catalogue address; null: the folder's
+        public string _f22b3_;
+        public string _f22b4_;
+        public string _f22b5_;
+
+        public string _f2e99_(FTProject prj)
+        {
+            return _f22b3_ ?? _f2d52_(prj);
+        }
+
+        public string _f2e98_(FTProject prj)
+        {
+            return _f22b4_ ?? _f2d58_(prj);
+        }
+
+        public string _f2e97_(FTProject prj)
+        {
+            return _f22b5_ ?? _f2d59_(prj);
+        }
+
+        // automatic numbering of new objects: taken from the folder (_f2e84_) or set for the page
+        public enum _f2e82_
+        {
+            _fc75_,
+            _fc76_
+        }
+        public bool _f2e84_ = true;
+        public _f2e82_ _f2e83_ = _f2e82_._fc75_;
+
+        /// <summary>
+        /// Whether new objects of the page are numbered automatically: the page's own setting,
+        /// or (when it takes the folder's, or with overwrite_inherit) the folder's; no folder: off.
+        /// </summary>
+        public bool GetCircuitAutoNumberFlag(FTProject prj, bool overwrite_inherit)
+        {
+            if (!overwrite_inherit && !_f2e84_)
+                return _f2e83_ == _f2e82_._fc76_;
+            FTTreeNode node = _Folder(prj);
+            return node != null && node._f2d60_(false);
+        }
+    }
+}
