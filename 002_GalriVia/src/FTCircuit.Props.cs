@@ -62,5 +62,29 @@ namespace GalriVia
             FTTreeNode node = _Folder(prj);
             return node != null && node._f2d60_(false);
         }
+        // the page's drawing frame
+        public _c19e_ _f2e77_ = new _c19e_();
+
+        // cross-reference texts: designation format (_f22b1_) and whether inherited parts are left
+        // out (_f253a_), or both taken from the folder (_f2d6c_)
+        public string _f22b1_;
+        public bool _f253a_;
+        public bool _f2d6c_ = true;
+
+        public string _f2e91_(FTProject prj)
+        {
+            if (!_f2d6c_)
+                return _f22b1_;
+            FTTreeNode node = _Folder(prj);
+            return node != null ? node._f42af_ : _f22b1_;
+        }
+
+        public bool _f2e92_(FTProject prj)
+        {
+            if (!_f2d6c_)
+                return _f253a_;
+            FTTreeNode node = _Folder(prj);
+            return node != null ? node._f42b0_ : _f253a_;
+        }
     }
 }

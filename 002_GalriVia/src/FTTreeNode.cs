@@ -3080,5 +3080,35 @@ namespace GalriVia
 				{
 						None, _e1fe_, _e1ff_, Indeterminate
 				}
+
+				// --- page-properties dialog (003 _c138_): drawing frame and cross-reference texts ---
+				public _c19e_ _f2e77_ = new _c19e_();
+				public string _f22b1_;
+				public bool _f253a_;
+				public bool _f2d6c_ = true;
+
+				/// <summary>
+				/// The cross-reference format and flag in effect: the folder's own, or its parent's
+				/// when it takes them from above; the root uses its own.
+				/// </summary>
+				public string _f42af_
+				{
+						get
+						{
+								if (!_f2d6c_ || Parent == null)
+										return _f22b1_;
+								return Parent._f42af_;
+						}
+				}
+
+				public bool _f42b0_
+				{
+						get
+						{
+								if (!_f2d6c_ || Parent == null)
+										return _f253a_;
+								return Parent._f42b0_;
+						}
+				}
 		}
 }

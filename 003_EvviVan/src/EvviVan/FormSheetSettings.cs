@@ -143,19 +143,19 @@ namespace EvviVan
 							// stays selected.
 							AdoDb._s13_ _s = default(AdoDb._s13_);
 							_s.ident = _it.ident;
-							_s.name = _it.name;
+							_s._f2bca_ = _it._f2bca_;
 
-							string _sCheckShareSettingNameTrans = SharedResources.TransProg(_it.name);
-							string _sCheckShareSettingNameDefault = SharedResources.GetEventSchedulerText(_it.name, _it.ident, false);
+							string _sCheckShareSettingNameTrans = SharedResources.TransProg(_it._f2bca_);
+							string _sCheckShareSettingNameDefault = SharedResources.GetEventSchedulerText(_it._f2bca_, _it.ident, false);
 							// The two texts are joined only when they differ. For example, "Pump"
 							// and "Pump" give "Pump", while "Pump" and "P1" give "Pump - P1".
 							if (_sCheckShareSettingNameTrans == _sCheckShareSettingNameDefault)
 							{
-								_s.trans = _sCheckShareSettingNameTrans;
+								_s._f2bcb_ = _sCheckShareSettingNameTrans;
 							}
 							else
 							{
-								_s.trans = _sCheckShareSettingNameTrans + " - " + _sCheckShareSettingNameDefault;
+								_s._f2bcb_ = _sCheckShareSettingNameTrans + " - " + _sCheckShareSettingNameDefault;
 							}
 
 							this._f2628_.Items.Add(_s);
@@ -513,9 +513,9 @@ namespace EvviVan
 						{
 							AdoDb._s13_ _s = default(AdoDb._s13_);
 							_s.ident = _it.ident;
-							_s.name = _it.name;
+							_s._f2bca_ = _it._f2bca_;
 							// Unlike the sheet branch, node entries show only the scheduler text.
-							_s.trans = SharedResources.GetEventSchedulerText(_it.name, _it.ident, false);
+							_s._f2bcb_ = SharedResources.GetEventSchedulerText(_it._f2bca_, _it.ident, false);
 
 							this._f2628_.Items.Add(_s);
 

@@ -1031,9 +1031,9 @@ namespace EvviVan
 						// Edit embedded drawing frame
 						if (String.IsNullOrEmpty(_f2982_) || !System.IO.File.Exists(_f2982_))
 						{
-							GalriVia.XMLInOut xioDrawingFrame = new GalriVia.XMLInOut(circ._f1311_);
+							GalriVia.XMLInOut xioDrawingFrame = new GalriVia.XMLInOut(circ._f1238_);
 							string temp_file = SharedResources.GetTempFileName();
-							FTCircuit tempCircuit = new FTCircuit(circ._f1311_, circ.Clone(true, true, true));
+							FTCircuit tempCircuit = new FTCircuit(circ._f1238_, circ.Clone(true, true, true));
 							tempCircuit._f2e77_._f3418_ = circ._f2e77_._f3418_;
 							xioDrawingFrame._f47f4_ = true;
 							xioDrawingFrame._f45cd_(temp_file, tempCircuit, null, true, false);

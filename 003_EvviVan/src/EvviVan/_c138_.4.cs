@@ -289,9 +289,9 @@ namespace EvviVan {
 				}
 				if (t_node._f40c4_ != null) {
 					foreach (FTTreeNode t_tNode in t_node._f40c4_) {
-						t_tNode._f22b3_ = _f25f3_;
-						t_tNode._f22b4_ = _f2983_;
-						t_tNode._f22b5_ = _f2984_;
+						t_tNode._f218d_ = _f25f3_;
+						t_tNode._f218f_ = _f2983_;
+						t_tNode._f218e_ = _f2984_;
 						_f2a09_(t_tNode);
 					}
 				}

@@ -32,7 +32,7 @@ namespace EvviVan
 					SharedResources.translation_struct change_info = null;
 					string prefix = circuit != null ?
 						circuit._f2e99_(prj) :
-						treeNode._f42b5_();
+						treeNode._f40f3_();
 
 					if (_f2a0e_.Tag != null && _f2a0e_.Tag is SharedResources.translation_struct)
 					{
