@@ -60,7 +60,7 @@ namespace GalriVia
             if (!overwrite_inherit && !_f2e84_)
                 return _f2e83_ == _f2e82_._fc76_;
             FTTreeNode node = _Folder(prj);
-            return node != null && node._f2d60_(false);
+            return node != null && node.GetCircuitAutoNumberFlag(false);
         }
         // the page's drawing frame
         public _c19e_ _f2e77_ = new _c19e_();
@@ -85,6 +85,25 @@ namespace GalriVia
                 return _f253a_;
             FTTreeNode node = _Folder(prj);
             return node != null ? node._f42b0_ : _f253a_;
+        }
+        // the folder the page is in (its settings are the page's inherited ones)
+        public FTTreeNode _f2e96_(FTProject prj)
+        {
+            return _Folder(prj);
+        }
+
+        // verbose designation variables as the folder sets them (the page has no setting of its own)
+        public bool _f2e9f_(FTProject prj, bool overwrite_inherit)
+        {
+            FTTreeNode node = _Folder(prj);
+            return node != null && node._f2d60_(false);
+        }
+
+        // the scale the page takes from its folder
+        public double _f2e9b_(FTProject prj)
+        {
+            FTTreeNode node = _Folder(prj);
+            return node != null ? node._f40f5_() : _fdee_;
         }
     }
 }

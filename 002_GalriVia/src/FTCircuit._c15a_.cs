@@ -29,6 +29,15 @@ namespace GalriVia
                 _f2c36_ = frame;
             }
 
+            // the attribute is a user attribute of the objects (else one of their knowledge-base data)
+            public bool _f2d71_;
+
+            public _c15a_(string attribute, bool user_attribute)
+            {
+                _f2f_ = attribute;
+                _f2d71_ = user_attribute;
+            }
+
             public _c15a_ Clone()
             {
                 return (_c15a_)MemberwiseClone();

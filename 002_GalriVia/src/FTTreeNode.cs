@@ -3110,5 +3110,20 @@ namespace GalriVia
 								return Parent._f42b0_;
 						}
 				}
+
+				// automatic numbering of new objects: taken from the parent (_f2e84_) or set here
+				public bool _f2e84_ = true;
+				public FTCircuit._f2e82_ _f2e83_ = FTCircuit._f2e82_._fc75_;
+
+				/// <summary>
+				/// The folder's own setting, or the parent's when it takes it from above (or with
+				/// overwrite_inherit); the root uses its own.
+				/// </summary>
+				public bool GetCircuitAutoNumberFlag(bool overwrite_inherit)
+				{
+						if ((overwrite_inherit || _f2e84_) && Parent != null)
+								return Parent.GetCircuitAutoNumberFlag(false);
+						return _f2e83_ == FTCircuit._f2e82_._fc76_;
+				}
 		}
 }

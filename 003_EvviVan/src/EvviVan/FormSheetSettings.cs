@@ -470,9 +470,9 @@ namespace EvviVan
 					this.MyHierarchyControl.Setup(this.prj, this.node.GetDefaultSharedSetting(), SharedResources.GetDesignationFormatType(this.node, this.prj));
 					this._f19_(node._f2c3d_);
 					this._f2a59_.Checked = node._f2c3d_;
-					this._f2a57_.Checked = node._f2c33_;
-					this._f2a54_.Checked = this.node._f2d60_(false);
-					this._f2a54_.Enabled = !this.node._f2c33_;
+					this._f2a57_.Checked = node._f2e84_;
+					this._f2a54_.Checked = this.node.GetCircuitAutoNumberFlag(false);
+					this._f2a54_.Enabled = !this.node._f2e84_;
 					this._f2a57_.Enabled = bIsSubSheet;
 
 					if (this.node.Parent == null)

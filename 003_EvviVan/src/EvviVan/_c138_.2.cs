@@ -356,14 +356,14 @@ namespace EvviVan
 					// format, then put back. Nothing is committed until the dialog is confirmed.
 					bool old_inherit = this.circ._f2c31_.inherit;
 					this.circ._f2c31_.inherit = this._f2a26_.Checked;
-					df = this.circ._f2e95_(this.prj);
+					df = this.circ._f2d56_(this.prj);
 					this.circ._f2c31_.inherit = old_inherit;
 				}
 				else if (this.node != null)
 				{
 					bool old_inherit = this.node._f2c31_.inherit;
 					this.node._f2c31_.inherit = this._f2a26_.Checked;
-					df = this.node._f42b1_;
+					df = this.node._f40ef_;
 					this.node._f2c31_.inherit = old_inherit;
 				}
 
@@ -826,8 +826,8 @@ namespace EvviVan
 							// boxes whose first entry equals the row's designation get
 							// highlighted.
 							co.GraphProps._f34bf_();
-							if (co.GraphProps.layer == 0 && co.GraphProps.text_box != null && co.GraphProps.text_box._f3616_ &&
-								co.GraphProps.text_box._f3609_ != null && co.GraphProps.text_box._f3609_.Length > 0 && co.GraphProps.text_box._f3609_[0] == designation)
+							if (co.GraphProps.layer == 0 && co.GraphProps.text_box != null && co.GraphProps.text_box._f349c_ &&
+								co.GraphProps.text_box._f348d_ != null && co.GraphProps.text_box._f348d_.Length > 0 && co.GraphProps.text_box._f348d_[0] == designation)
 							{
 								// Highlight corresponding circuit component
 								co.GraphProps._f34bc_(GalriVia.SydaRo.ComponentGraphics._f34af_.AnimatedHighlighted);
@@ -919,7 +919,7 @@ namespace EvviVan
 					foreach (SydaRo co in this.circ.Components)
 					{
 						co.GraphProps._f34bf_();
-						if (co.GraphProps.layer == 0 && co.GraphProps.text_box != null && co.GraphProps.text_box._f3616_)
+						if (co.GraphProps.layer == 0 && co.GraphProps.text_box != null && co.GraphProps.text_box._f349c_)
 						{
 							co.GraphProps._f34bf_();
 						}

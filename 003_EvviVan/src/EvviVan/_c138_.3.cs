@@ -1277,7 +1277,7 @@ namespace EvviVan
 
                 if (c.DKI != null)
                 {
-                    _f1215_(c.DKI._f3987_, AllDKIAttribs);
+                    _f1215_(c.DKI._f37ef_, AllDKIAttribs);
                 }
 
                 foreach (GalriVia.FTConnector conr in c.GetAllConnectors())
@@ -1288,7 +1288,7 @@ namespace EvviVan
 
                         if (conr.line.DKI != null)
                         {
-                            _f1215_(conr.line.DKI._f3987_, AllDKIAttribs);
+                            _f1215_(conr.line.DKI._f37ef_, AllDKIAttribs);
                         }
                     }
                 }

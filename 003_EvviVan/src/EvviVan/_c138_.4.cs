@@ -51,7 +51,7 @@ namespace EvviVan {
 					foreach (SydaRo component in circ.Components) {
 						// Only flagged components on layer 1 or higher contribute, and cables
 						// never do.
-						if (component._f3530_ && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
+						if (component.IsVisibleComponent && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
 							_f1215_(component, all, atd);
 						}
 					}
@@ -83,7 +83,7 @@ namespace EvviVan {
 						// out.
 						if ((c != circ) && !c._f2d4c_) {
 							foreach (SydaRo component in c.Components) {
-								if (component._f3530_ && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
+								if (component.IsVisibleComponent && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
 									_f1215_(component, all, atd);
 								}
 							}
@@ -252,7 +252,7 @@ namespace EvviVan {
 						_f23f_._f1d79_(prj, t_node, null, SelectOptimalTab.TabRepresentation, _f23f_);
 					}
 				} else {
-					FTTreeNode t_node = node._f42ba_();
+					FTTreeNode t_node = node._f40f8_();
 					// The settings open only when a different folder is found.
 					if (t_node != null && node != t_node) {
 						_f23f_._f1d79_(prj, t_node, null, SelectOptimalTab.TabRepresentation, _f23f_);
@@ -322,7 +322,7 @@ namespace EvviVan {
 					if (circ != null) {
 						_f2a73_.Checked = circ._f2e9f_(prj, _f2a74_.Checked);
 					} else if (node != null) {
-						_f2a73_.Checked = node._f2e9f_(_f2a74_.Checked);
+						_f2a73_.Checked = node._f2d60_(_f2a74_.Checked);
 					}
 				}
 			} catch {

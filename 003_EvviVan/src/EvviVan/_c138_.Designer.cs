@@ -251,7 +251,7 @@ namespace EvviVan
 				try{
 					_f198f_.Items.Clear();
 					for( int i=1; i<layers.Length; i++ ){
-						string desc=( layers[i]==null || layers[i].description==null )?"":layers[i].description;
+						string desc=( layers[i]==null || layers[i].name==null )?"":layers[i].name;
 						if( desc.StartsWith("~") ){
 							desc=GalriVia.SharedResources.TransProg( desc );
 						}
@@ -394,8 +394,8 @@ namespace EvviVan
 				editable_cell.BackColor=Color.FromKnownColor( KnownColor.ControlLight );
 				foreach( GalriVia.SydaRo c in circuit.Components ){
 					// attributes
-					if( c.GraphProps.text_box!=null && c.GraphProps.text_box._f3616_ && c._f394a_==null ){
-						foreach( string name in c.GraphProps.text_box._f3609_ ){
+					if( c.GraphProps.text_box!=null && c.GraphProps.text_box._f349c_ && c._f37b8_==null ){
+						foreach( string name in c.GraphProps.text_box._f348d_ ){
 							// existing name as true identifier, name is mangled
 							if( _f2993_( name ) || name.StartsWith( "%" ) ){
 		                        // preset if already there

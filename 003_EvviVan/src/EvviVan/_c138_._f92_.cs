@@ -705,8 +705,8 @@ namespace EvviVan
 						}
 
 						_f24a6_(node.DrawingLayers);
-						node._f2c33_ = _f2a57_.Checked;
-						node._f2c34_ = _f2a54_.Checked;
+						node._f2e84_ = _f2a57_.Checked;
+						node._f2e83_ = _f2a54_.Checked ? GalriVia.FTCircuit._f2e82_._fc76_ : GalriVia.FTCircuit._f2e82_._fc75_;
 						node._f2c3d_ = _f2a59_.Checked;
 						try
 						{
@@ -962,7 +962,7 @@ namespace EvviVan
 							if (_f2a3d_.Checked)
 							{
 								node._f2d48_ = true;
-								new_basic_length = node._f42b7_();
+								new_basic_length = node._f40f5_();
 							}
 							else
 							{
@@ -1021,7 +1021,7 @@ namespace EvviVan
 								}
 							}
 							node._fdee_ = new_basic_length;
-							node._f42b8_();
+							node._f40f6_();
 						}
 
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.CrossReferences))
