@@ -44,7 +44,7 @@ namespace EvviVan
             string oldCatalog = SharedResources._f33b1_;
             string oldSecondaryCatalog = SharedResources._f33b3_;
             string oldSecondaryCatalogPath = SharedResources._f33b4_;
-            FTCircuit._c165_ oldCircuitSettings = SharedResources._f2539_.Clone();
+            FTCircuit._c15f_ oldCircuitSettings = SharedResources._f2413_.Clone();
             bool oldAutoFlag = _f1a7c_._f2553_;
             bool unifiedDesignations = false;
             // Holding Shift while opening the dialog always shows the separate fluidic and
@@ -91,7 +91,7 @@ namespace EvviVan
             }
             else
             {
-                Options._c1cd_.FolderLocationDrawingFrames.Value = SharedResources._f3381_;
+                Options._c1cd_.FolderLocationDrawingFrames.Value = SharedResources._f309c_;
             }
 
             userDirectory = Options.TemplateOptions.ListTemplates.Value.GetUserTemplateDirectory();
@@ -101,7 +101,7 @@ namespace EvviVan
             }
             else
             {
-                Options._c1cd_.FolderLocationListsAndTables.Value = SharedResources._f3381_;
+                Options._c1cd_.FolderLocationListsAndTables.Value = SharedResources._f309c_;
             }
 
             userDirectory = Options.TemplateOptions.ProjectTemplates.Value.GetUserTemplateDirectory();
@@ -111,7 +111,7 @@ namespace EvviVan
             }
             else
             {
-                Options._c1cd_.FolderLocationProjectTemplates.Value = SharedResources._f3381_;
+                Options._c1cd_.FolderLocationProjectTemplates.Value = SharedResources._f309c_;
             }
 
             // Folder values are captured in the form produced by _f1cb6_ and later compared in the
@@ -464,7 +464,7 @@ namespace EvviVan
                 // every open view. A failure stops the refresh of the remaining views.
                 if (!FTCompare._f3fe0_(_f1a7c_._f2539_, oldCircuitSettings, true, true))
                 {
-                    SharedResources._f2539_ = _f1a7c_._f2539_;
+                    SharedResources._f2413_ = _f1a7c_._f2539_;
                     try
                     {
                         foreach (_c93_ view in _f1a16_)
