@@ -21,9 +21,6 @@ namespace EvviVan
         private ToolStripMenuItem menuItemView, _f220e_, _f2241_, _f220d_, _f2242_;
         private ToolStripMenuItem menuItemExtras, menuItemOptions, menuItemImportProductList, menuItemIdentCode, menuItemCheckForUpdates;
         private ToolStripButton toolButtonOptions, toolButtonImportProductList;
-        /// <summary>Left and right panels the library window and the object browser dock into, with their splitters.</summary>
-        public Panel _f401_, _fc18_;
-        public Splitter _f1fee_, _f1fef_;
 
         private static ToolStripMenuItem MenuItem(string text, EventHandler click)
         {
@@ -104,16 +101,7 @@ namespace EvviVan
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Items.AddRange(new ToolStripItem[] { toolStripStatusLabel1 });
 
-            this._f401_ = new Panel { Name = "_f401_", Dock = DockStyle.Left, Width = 240, Visible = false };
-            this._fc18_ = new Panel { Name = "_fc18_", Dock = DockStyle.Right, Width = 240, Visible = false };
-            this._f1fee_ = new Splitter { Dock = DockStyle.Left, Visible = false };
-            this._f1fef_ = new Splitter { Dock = DockStyle.Right, Visible = false };
-
             this.IsMdiContainer = true;
-            this.Controls.Add(this._f1fee_);
-            this.Controls.Add(this._f1fef_);
-            this.Controls.Add(this._f401_);
-            this.Controls.Add(this._fc18_);
             this.Controls.Add(this.toolStripContainer1);
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.statusStrip1);

@@ -27,9 +27,6 @@ namespace EvviVan
         /// <summary>The open cable-symbol dialogs (_c88_ registers itself).</summary>
         public readonly _c1897_ _f1897_ = new _c1897_();
 
-        /// <summary>The project selected in the object browser.</summary>
-        public FTProject _f1855_;
-
         /// <summary>Circuits read by read_file3 and kept until delete_mem, by full file name.</summary>
         readonly Dictionary<string, FTCircuit> _f1a7f_ = new Dictionary<string, FTCircuit>(StringComparer.OrdinalIgnoreCase);
 
@@ -50,38 +47,14 @@ namespace EvviVan
             }
         }
 
-        /// <summary>The enabled menu item whose shortcut is keys, or null.</summary>
-        ToolStripMenuItem _f1913_(ToolStripItemCollection items, Keys keys)
-        {
-            foreach (ToolStripItem item in items)
-            {
-                ToolStripMenuItem menu_item = item as ToolStripMenuItem;
-                if (menu_item == null) continue;
-                if (menu_item.ShortcutKeys == keys && keys != Keys.None && menu_item.Enabled)
-                {
-                    return menu_item;
-                }
-                ToolStripMenuItem sub = _f1913_(menu_item.DropDownItems, keys);
-                if (sub != null) return sub;
-            }
-            return null;
-        }
-
-        /// <summary>Whether keys is the shortcut of a main-window command (the object browser then keeps the key).</summary>
-        public bool _f1914_(Keys keys)
-        {
-            return menuStrip1 != null && _f1913_(menuStrip1.Items, keys) != null;
-        }
-
         /// <summary>
         /// Runs the main-window command whose shortcut is keys, for keys pressed in the library
-        /// window or the object browser (called _f1915_ there). Returns whether one ran.
+        /// window (_f1914_/_f1915_: MainFrame.Browser.cs). Returns whether one ran.
         /// </summary>
         public bool TestAllShortcutKeys(Keys keys)
         {
-            ToolStripMenuItem item = menuStrip1 == null ? null : _f1913_(menuStrip1.Items, keys);
-            if (item == null) return false;
-            item.PerformClick();
+            if (!_f1914_(keys)) return false;
+            _f1915_(keys);
             return true;
         }
 
@@ -99,26 +72,6 @@ namespace EvviVan
         public void AbortProgram()
         {
             Close();
-        }
-
-        /// <summary>Makes view the active circuit view.</summary>
-        public void _f1a37_(_c93_ view)
-        {
-            if (view != null && !_f1a16_.Contains(view))
-            {
-                _f1a16_.Add(view);
-            }
-            _f1a9b_ = view;
-        }
-
-        /// <summary>The first open view of circ, or null.</summary>
-        public _c93_ _f18c5_(FTCircuit circ)
-        {
-            foreach (_c93_ view in _f1a16_)
-            {
-                if (view._fd9c_ == circ && !view.IsDisposed) return view;
-            }
-            return null;
         }
 
         /// <summary>
@@ -174,90 +127,6 @@ namespace EvviVan
         public void delete_mem(string file_name)
         {
             _f1a7f_.Remove(Path.GetFullPath(file_name));
-        }
-        /// <summary>The splitter beside panel (the left or the right docking panel).</summary>
-        Splitter _f1a5c_(Panel panel)
-        {
-            return panel == _f401_ ? _f1fee_ : panel == _fc18_ ? _f1fef_ : null;
-        }
-
-        /// <summary>
-        /// Docks form (the library window or the object browser) into panel, filling it; the
-        /// panel keeps the width last given to that window.
-        /// </summary>
-        public void _f1a5e_(Form form, Panel panel)
-        {
-            if (form.Parent != null && form.Parent != panel)
-            {
-                form.Parent.Controls.Remove(form);
-            }
-            form.TopLevel = false;
-            form.FormBorderStyle = FormBorderStyle.None;
-            form.Dock = DockStyle.Fill;
-            if (!panel.Controls.Contains(form))
-            {
-                panel.Controls.Add(form);
-            }
-            int width = form == _f14c0_ ? _f1b3c_ : _f1b3d_;
-            if (width > 50) panel.Width = width;
-            panel.Visible = true;
-            Splitter splitter = _f1a5c_(panel);
-            if (splitter != null) splitter.Visible = true;
-            form.Show();
-        }
-
-        /// <summary>Makes form a window of its own again (it may still sit in a docking panel).</summary>
-        public static void _f1a5f_(Form form)
-        {
-            if (form.Parent != null)
-            {
-                form.Parent.Controls.Remove(form);
-            }
-            form.Dock = DockStyle.None;
-            form.TopLevel = true;
-        }
-
-        /// <summary>Takes form out of panel; it keeps the panel's width for its next docking.</summary>
-        public void _f1a60_(Form form, Panel panel)
-        {
-            if (panel.Controls.Contains(form))
-            {
-                if (form == _f14c0_) _f1b3c_ = panel.Width; else _f1b3d_ = panel.Width;
-            }
-            _f1a5f_(form);
-            form.FormBorderStyle = FormBorderStyle.SizableToolWindow;
-            if (form.Owner == null && form != this) form.Owner = this;
-        }
-
-        /// <summary>Hides the docking panels that hold no window any more, with their splitters.</summary>
-        public void _f1e55_()
-        {
-            foreach (Panel panel in new Panel[] { _f401_, _fc18_ })
-            {
-                bool used = panel.Controls.Count > 0;
-                panel.Visible = used;
-                _f1a5c_(panel).Visible = used;
-            }
-        }
-
-        /// <summary>
-        /// The object browser was moved or resized: floating, its place is kept for the next
-        /// start; docked in a panel, that panel is remembered.
-        /// </summary>
-        public void _f1cf2_(Form browser)
-        {
-            Panel panel = browser.Parent as Panel;
-            _f1a7c_.object_browser_dock_left = panel == _f401_;
-            _f1a7c_.object_browser_dock_right = panel == _fc18_;
-            if (panel == null)
-            {
-                _f1a7c_.object_browser_location = browser.Location;
-                _f1a7c_.object_browser_size = browser.Size;
-            }
-            else
-            {
-                _f1b3d_ = panel.Width;
-            }
         }
     }
 }

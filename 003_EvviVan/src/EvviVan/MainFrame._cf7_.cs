@@ -87,10 +87,6 @@ namespace EvviVan
             public Size _f22dd_ = new Size(1024, 768);
             public bool _f22de_ = true, _f22df_;
             public int _f22fd_, _f22fe_, _f22ff_, _f2300_;
-            // object browser: docked in the left or right panel, else floating at this place
-            public bool object_browser_dock_left, object_browser_dock_right;
-            public Point object_browser_location = new Point(32, 32);
-            public Size object_browser_size = new Size(260, 480);
             // drawing layers
             public FTCircuit._c15f_ _f2539_ = new FTCircuit._c15f_();
 
