@@ -33,9 +33,14 @@ namespace EvviVan
         /// <summary>Standard symbol library to load instead of sym\\sym_fs.lib (none: the installed one).</summary>
         public static string _f182e_;
 
-        /// <summary>The options.</summary>
+        /// <summary>
+        /// The options. The other naming run's windows call them _f189d_ (library window, object
+        /// browser, _c97_) with other field names: _f1181_ = language_program, _f2061_ = _f22b3_,
+        /// _f2060_ = _f22b2_, _f3e7_ = _f404_, _f3e8_ = _f405_, _f20c0_ = _f2312_, _f20c1_ = _f2313_,
+        /// _f20c5_ = _f2317_ (as _cf5_, the other run's copy of OptionsDialog, shows).
+        /// </summary>
         public _cf7_ _f1a7c_;
-        /// <summary>The symbol library window.</summary>
+        /// <summary>The symbol library window (_f1349_ in the object browser).</summary>
         public _c98_ _f14c0_;
         /// <summary>The open circuit views and the active one.</summary>
         public List<_c93_> _f1a16_ = new List<_c93_>();
@@ -183,7 +188,7 @@ namespace EvviVan
             _f1a7a_ = true;
         }
 
-        /// <summary>The project a circuit belongs to (null for a single circuit file).</summary>
+        /// <summary>The project a circuit belongs to (null for a single circuit file); _f12c5_ in _c88_, _c97_, _c98_.6.</summary>
         public FTProject _f142d_(FTCircuit circuit)
         {
             foreach (FTProject project in Projects)
@@ -224,7 +229,7 @@ namespace EvviVan
             get { return Application.ProductVersion; }
         }
 
-        /// <summary>Shows a text in the status bar (the file under the mouse in the library window ...).</summary>
+        /// <summary>Shows a text in the status bar (the file under the mouse in the library window ...); SetStatusText in MainForm.cs.</summary>
         public void _f1a64_(string text)
         {
             toolStripStatusLabel1.Text = text ?? string.Empty;
