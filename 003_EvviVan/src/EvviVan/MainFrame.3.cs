@@ -242,7 +242,7 @@ namespace EvviVan
                 }
                 //---------------------------------------------------------------
 
-                cwnd._fd9c_._f2f4f_();
+                cwnd._fd9c_.BackupProperties();
                 cwnd._ff47_();
                 // Part numbers that the company database marks with _f492e_. For these the library
                 // lookup by symbol name is skipped, and the text placeholder is used if no ident
@@ -499,7 +499,7 @@ namespace EvviVan
                                             // ident2, and falling back to the part-number
                                             // attribute.
                                             SydaRo textComponent = new SydaRo(FTObject.ObjectType.Text,
-                                                _f1a9b_._fd9c_.FindComponent(_f1a9b_._fdc4_), true);
+                                                _f1a9b_._fd9c_._fe63_(_f1a9b_._fdc4_), true);
                                             SydaRo.ComponentGraphics._f35ac_ halign = SydaRo.ComponentGraphics._f35ac_.Center;
                                             SydaRo.ComponentGraphics._f35ad_ valign = SydaRo.ComponentGraphics._f35ad_.Top;
                                             textComponent.GraphProps.extent.Width = 150;
@@ -720,7 +720,7 @@ namespace EvviVan
                             // The browser circuit gets _f2f4f_ only once, before its first change,
                             // so all browser inserts in this call share one undo step (see 693).
                             if (!browserCircuitOpened)
-                                browserCircuit._f2f4f_(false);
+                                browserCircuit.BackupProperties();
                             browserCircuitOpened = true;
                             browserCircuit._f2f5e_(new FTCircuit._c158_<SydaRo> { browserComponent }, true,
                                 _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, project, true, false);
@@ -809,16 +809,16 @@ namespace EvviVan
                 {
                     foreach (long id in selectedIds)
                     {
-                        SydaRo selected = cwnd._fd9c_.FindComponent(id);
+                        SydaRo selected = cwnd._fd9c_._fe63_(id);
                         if (selected != null)
                             selected.SelectObject();
                     }
                 }
 
-                cwnd._fd9c_._f2fa5_("~ActionInsertObjects", true, false, -1, false, false);
+                cwnd._fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
                 if (browserCircuitOpened)
                 {
-                    browserCircuit._f2fa5_("~ActionInsertObjects", true, false, _f1a9b_._fd9c_._f2fa1_, false, false);
+                    browserCircuit.RecordUndoStep("~ActionInsertObjects", true, false, _f1a9b_._fd9c_.UndoID, false);
                 }
                 cwnd._fd9c_.SetChangedFlag();
                 if (enter_mouse_move)

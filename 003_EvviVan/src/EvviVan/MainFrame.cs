@@ -156,7 +156,7 @@ namespace EvviVan
         /// </summary>
         private void InsertCodes(string lang, List<GalriVia.XMLInOut.DkiDbStruct> res_list, bool insertUsingDeviceDesignation)
         {
-            _f1a9b_._fd9c_._f2f4f_();
+            _f1a9b_._fd9c_.BackupProperties();
 
             _f1a9b_._ff47_();
             Point pos = System.Windows.Forms.Cursor.Position;
@@ -402,7 +402,7 @@ namespace EvviVan
                                 else
                                 {
                                     GalriVia.SydaRo text_component = new GalriVia.SydaRo(GalriVia.FTObject.ObjectType.Text,
-                                                                 _f1a9b_._fd9c_.FindComponent(_f1a9b_._fdc4_), true);
+                                                                 _f1a9b_._fd9c_._fe63_(_f1a9b_._fdc4_), true);
                                     GalriVia.SydaRo.ComponentGraphics._f35ac_ ho = GalriVia.SydaRo.ComponentGraphics._f35ac_.Center;
                                     GalriVia.SydaRo.ComponentGraphics._f35ad_ vo = GalriVia.SydaRo.ComponentGraphics._f35ad_.Top;
                                     text_component.GraphProps.extent.Width = 150;
@@ -615,7 +615,7 @@ namespace EvviVan
                 // first_diki flag then decides whether its action is recorded.
                 if (dummy_figure != null && diki != null)
                 {
-                    if (!first_diki) diki._f2f4f_(false);
+                    if (!first_diki) diki.BackupProperties();
                     first_diki = true;
                     diki._f2f5e_(new GalriVia.FTCircuit._c158_<GalriVia.SydaRo> { dummy_figure }, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, false);
                     diki.Components.Add(dummy_figure);
@@ -659,11 +659,11 @@ namespace EvviVan
                 _f1a9b_._fd9c_._f2f75_(circuit, ftp, true, true, false, false, null, false);
             }
             GalriVia.FTCircuit.UpdateTextLinks(_f1a9b_._fd9c_, ftp, _f1311_);
-            _f1a9b_._fd9c_._f2fa5_("~ActionInsertObjects",
-                true, false, -1, false, false);
+            _f1a9b_._fd9c_.RecordUndoStep("~ActionInsertObjects",
+                true, false, -1, false);
             if (first_diki)
-                diki._f2fa5_("~ActionInsertObjects", true, false, _f1a9b_._fd9c_._f2fa1_,
-                    false, false);
+                diki.RecordUndoStep("~ActionInsertObjects", true, false, _f1a9b_._fd9c_.UndoID,
+                    false);
             _f1a9b_._fd9c_.SetChangedFlag();
             // Uses the point in view client coordinates worked out at the start, not the raw
             // cursor position.
