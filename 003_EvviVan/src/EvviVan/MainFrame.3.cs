@@ -500,8 +500,8 @@ namespace EvviVan
                                             // attribute.
                                             SydaRo textComponent = new SydaRo(FTObject.ObjectType.Text,
                                                 _f1a9b_._fd9c_._fe63_(_f1a9b_._fdc4_), true);
-                                            SydaRo.ComponentGraphics._f35ac_ halign = SydaRo.ComponentGraphics._f35ac_.Center;
-                                            SydaRo.ComponentGraphics._f35ad_ valign = SydaRo.ComponentGraphics._f35ad_.Top;
+                                            SydaRo.ComponentGraphics._f343c_ halign = SydaRo.ComponentGraphics._f343c_.Center;
+                                            SydaRo.ComponentGraphics._f343d_ valign = SydaRo.ComponentGraphics._f343d_.Top;
                                             textComponent.GraphProps.extent.Width = 150;
                                             textComponent.GraphProps.extent.Height = 10;                                        
                                             if (!string.IsNullOrEmpty(item.designation))
@@ -521,14 +521,14 @@ namespace EvviVan
                                                 texts[0] = textComponent.designation + "." + (textAttribId = FTConst._f3f3a_);
                                             }
                                             textComponent.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(
-                                                 texts, SydaRo.ComponentGraphics.FTTextBox._f3615_._e199_, 0,
+                                                 texts, SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_, 0,
                                                  Color.Black, halign, valign, SydaRo.ComponentGraphics.FTTextBox.TextType._e191_);
                                             // The text box shows the attribute value directly when
                                             // one was found. Otherwise it keeps only the reference
                                             // text.
                                             if (!string.IsNullOrEmpty(attribValue))
                                             {
-                                                textComponent.GraphProps.text_box._f2fd6_ = new string[] { attribValue };
+                                                textComponent.GraphProps.text_box._f2e86_ = new string[] { attribValue };
                                                 textComponent.GraphProps._f35ca_();
                                             }
                                             symbols = new FTCircuit._c158_<SydaRo>(1, cwnd._fd9c_._feb8_);
@@ -570,10 +570,10 @@ namespace EvviVan
 
                                             comp.GraphProps.origin.Offset(insertX, insertY);
 
-                                            comp.GraphProps.state = SydaRo.ComponentGraphics._f35a5_.Selected;
+                                            comp.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
 
-                                            if (!cwnd._fd9c_.DrawingLayers._f2de8_) 
-                                                comp.GraphProps.layer = cwnd._fd9c_.DrawingLayers._f2de7_;
+                                            if (!cwnd._fd9c_.DrawingLayers._f2cac_) 
+                                                comp.GraphProps.layer = cwnd._fd9c_.DrawingLayers._f2cab_;
                                             // Only the first component of a group that has no
                                             // _f394a_ and no _f3928_ gets the article data. The
                                             // rest of the group stays unchanged.
@@ -633,7 +633,7 @@ namespace EvviVan
                                                     if (comp.GraphProps.text_box == null)
                                                     {
                                                         _f1ee2_(ref right, ref rowBottom, attribTexts, comp,
-                                                            cwnd._fd9c_.DrawingLayers._f2de8_ ? comp.GraphProps.layer : cwnd._fd9c_.DrawingLayers._f2de7_,
+                                                            cwnd._fd9c_.DrawingLayers._f2cac_ ? comp.GraphProps.layer : cwnd._fd9c_.DrawingLayers._f2cab_,
                                                             attribId, dbName, _f1a9b_._fd9c_.FindCircuitAutoAttributeDisplay(project));
                                                     }
 
@@ -749,16 +749,16 @@ namespace EvviVan
                             {
                                 if (other.GraphProps.text_box != null
                                     && other.GraphProps.text_box._f3616_
-                                    && other.GraphProps.text_box._f3609_ != null)
+                                    && other.GraphProps.text_box._f348d_ != null)
                                 {
-                                    for (int i = 0; i < other.GraphProps.text_box._f3609_.Length; i++)
+                                    for (int i = 0; i < other.GraphProps.text_box._f348d_.Length; i++)
                                     {
-                                        string text = other.GraphProps.text_box._f3609_[i];
+                                        string text = other.GraphProps.text_box._f348d_[i];
                                         // The prefix check includes the '.', so a designation that
                                         // only begins with the old one, such as "A1" against
                                         // "A10.x", is not rewritten.
                                         if (text.StartsWith(comp.designation + "."))
-                                            other.GraphProps.text_box._f3609_[i] =
+                                            other.GraphProps.text_box._f348d_[i] =
                                                 newDesignation + text.Substring(comp.designation.Length);
                                     }
                                 }

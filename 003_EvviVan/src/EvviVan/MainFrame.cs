@@ -403,8 +403,8 @@ namespace EvviVan
                                 {
                                     GalriVia.SydaRo text_component = new GalriVia.SydaRo(GalriVia.FTObject.ObjectType.Text,
                                                                  _f1a9b_._fd9c_._fe63_(_f1a9b_._fdc4_), true);
-                                    GalriVia.SydaRo.ComponentGraphics._f35ac_ ho = GalriVia.SydaRo.ComponentGraphics._f35ac_.Center;
-                                    GalriVia.SydaRo.ComponentGraphics._f35ad_ vo = GalriVia.SydaRo.ComponentGraphics._f35ad_.Top;
+                                    GalriVia.SydaRo.ComponentGraphics._f343c_ ho = GalriVia.SydaRo.ComponentGraphics._f343c_.Center;
+                                    GalriVia.SydaRo.ComponentGraphics._f343d_ vo = GalriVia.SydaRo.ComponentGraphics._f343d_.Top;
                                     text_component.GraphProps.extent.Width = 150;
                                     text_component.GraphProps.extent.Height = 10;
 
@@ -419,7 +419,7 @@ namespace EvviVan
                                               str.ident1.Replace(Environment.NewLine, "\n").Replace("\t", " ").
                                                                                Trim("\r\n".ToCharArray()).
                                                                                Split("\r\n".ToCharArray()),
-                                                                               GalriVia.SydaRo.ComponentGraphics.FTTextBox._f3615_._e199_,
+                                                                               GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_,
                                                                                0f, Color.Black, ho, vo,
                                                                                GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType.Normal);
                                         GalriVia.RectangleD text_rect = text_component.GraphProps.text_box._f3625_(text_component.GraphProps.origin);
@@ -435,7 +435,7 @@ namespace EvviVan
                                     {
                                         String[] text_lines = CreateCodeTextLines(str, text_component);
                                         text_component.GraphProps.text_box = new GalriVia.SydaRo.ComponentGraphics.FTTextBox(
-                                                 text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f3615_._e199_, 0f, Color.Black, ho, vo,
+                                                 text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_, 0f, Color.Black, ho, vo,
                                                 GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType._e191_);
                                     }
                                     symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._feb8_);
@@ -475,7 +475,7 @@ namespace EvviVan
                                         // tied to the dummy figure from an earlier pass; failures
                                         // are ignored so placement goes on.
                                         if (dummy_figure != null &&
-                                            cmp._f351c_ == GalriVia.FTObject.ObjectType.Component
+                                            cmp._f33b4_ == GalriVia.FTObject.ObjectType.Component
                                             && cmp.DKI != null &&
                                             cmp.DKI.build == 2 &&
                                             cmp.DKI.domain == "EFS" && cmp._f3465_._f14bd_ < 1)
@@ -492,9 +492,9 @@ namespace EvviVan
                                     if (cmp.GraphProps.extent.Width > need_space_x) need_space_x = cmp.GraphProps.extent.Width;
                                     if (cmp.GraphProps.extent.Height > need_space_y)
                                         need_space_y = cmp.GraphProps.extent.Height;
-                                    cmp.GraphProps.state = GalriVia.SydaRo.ComponentGraphics._f35a5_.Selected;
-                                    if (!_f1a9b_._fd9c_.DrawingLayers._f2de8_)
-                                        cmp.GraphProps.layer = _f1a9b_._fd9c_.DrawingLayers._f2de7_;
+                                    cmp.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
+                                    if (!_f1a9b_._fd9c_.DrawingLayers._f2cac_)
+                                        cmp.GraphProps.layer = _f1a9b_._fd9c_.DrawingLayers._f2cab_;
 
                                     // Attributes and the text box go to the first component that
                                     // qualifies only, so a group of several components is labelled
@@ -532,8 +532,8 @@ namespace EvviVan
                                             {
                                                 // create a  graphical text 
                                                 InsertTextBox(ref need_space_x, ref need_space_y, text_boxes, cmp,
-                                                    _f1a9b_._fd9c_.DrawingLayers._f2de8_ ?
-                                                                cmp.GraphProps.layer : _f1a9b_._fd9c_.DrawingLayers._f2de7_, txtstr, lang,
+                                                    _f1a9b_._fd9c_.DrawingLayers._f2cac_ ?
+                                                                cmp.GraphProps.layer : _f1a9b_._fd9c_.DrawingLayers._f2cab_, txtstr, lang,
                                                     _f1a9b_._fd9c_.FindCircuitAutoAttributeDisplay(ftp));
                                             }
 
