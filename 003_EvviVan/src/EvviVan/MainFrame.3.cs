@@ -670,12 +670,12 @@ namespace EvviVan
                                                         _f2165_(project, newComponents, comp);
                                                     else if (comp.DKI != null && !string.IsNullOrEmpty(comp.DKI.part_nr))
                                                     {
-                                                        if (comp._f3465_.designating_system == SydaRo.DesignatingSystem.NoInput)
-                                                            comp._f3465_.designating_system = SydaRo.DesignatingSystem.UserDefined;
-                                                        if (!comp._f3465_._f3952_)
+                                                        if (comp.detailed_designation.designating_system == SydaRo.DesignatingSystem.NoInput)
+                                                            comp.detailed_designation.designating_system = SydaRo.DesignatingSystem.UserDefined;
+                                                        if (!comp.detailed_designation._f37c0_)
                                                         {
-                                                            comp._f3465_._f394d_ = comp.designation;
-                                                            comp._f3465_._f3952_ = true;
+                                                            comp.detailed_designation._f37bb_ = comp.designation;
+                                                            comp.detailed_designation._f37c0_ = true;
                                                         }
                                                     }
                                                 }
@@ -767,8 +767,8 @@ namespace EvviVan
                         catch
                         {
                         }
-                        if (comp._f3465_._f3952_)
-                            comp._f3465_._f394d_ = newDesignation;
+                        if (comp.detailed_designation._f37c0_)
+                            comp.detailed_designation._f37bb_ = newDesignation;
                         comp.designation = newDesignation;
                     }
                 }

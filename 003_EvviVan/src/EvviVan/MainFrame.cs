@@ -478,9 +478,9 @@ namespace EvviVan
                                             cmp._f33b4_ == GalriVia.FTObject.ObjectType.Component
                                             && cmp.DKI != null &&
                                             cmp.DKI.build == 2 &&
-                                            cmp.DKI.domain == "EFS" && cmp._f3465_._f14bd_ < 1)
+                                            cmp.DKI.domain == "EFS" && cmp.detailed_designation._f13dc_ < 1)
                                         {
-                                            cmp._f3465_._f14bd_ = dummy_figure.ID;
+                                            cmp.detailed_designation._f13dc_ = dummy_figure.ID;
                                         }
                                     }
                                     catch
@@ -568,12 +568,12 @@ namespace EvviVan
                                             else if (cmp.DKI != null && !String.IsNullOrEmpty(cmp.DKI.part_nr))
                                             {
                                                 //preserve legacy behaviour
-                                                if (cmp._f3465_.designating_system == GalriVia.SydaRo.DesignatingSystem.NonSpecific)
-                                                    cmp._f3465_.designating_system = GalriVia.SydaRo.DesignatingSystem.UserDefined;
-                                                if (!cmp._f3465_._f3952_)
+                                                if (cmp.detailed_designation.designating_system == GalriVia.SydaRo.DesignatingSystem.NonSpecific)
+                                                    cmp.detailed_designation.designating_system = GalriVia.SydaRo.DesignatingSystem.UserDefined;
+                                                if (!cmp.detailed_designation._f37c0_)
                                                 {
-                                                    cmp._f3465_._f394d_ = cmp.designation;
-                                                    cmp._f3465_._f3952_ = true;
+                                                    cmp.detailed_designation._f37bb_ = cmp.designation;
+                                                    cmp.detailed_designation._f37c0_ = true;
                                                 }
                                             }
                                         }
