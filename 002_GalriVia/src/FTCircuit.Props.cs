@@ -105,5 +105,69 @@ namespace GalriVia
             FTTreeNode node = _Folder(prj);
             return node != null ? node._f40f5_() : _fdee_;
         }
+        /// <summary>
+        /// Renames the attribute references old_ref (and the references below it, "old_ref.x")
+        /// to new_ref in the placeholder texts of comps; true when a text changed.
+        /// </summary>
+        public static bool _f2eed_(_c158_<SydaRo> comps, string old_ref, string new_ref)
+        {
+            if (comps == null || string.IsNullOrEmpty(old_ref) || old_ref == new_ref)
+                return false;
+            bool changed = false;
+            foreach (SydaRo comp in comps)
+            {
+                SydaRo.ComponentGraphics.FTTextBox tb = comp.GraphProps != null ? comp.GraphProps.text_box : null;
+                if (tb == null || tb._f348d_ == null)
+                    continue;
+                for (int i = 0; i < tb._f348d_.Length; i++)
+                {
+                    string name = tb._f348d_[i];
+                    if (name == null)
+                        continue;
+                    if (name == old_ref)
+                        tb._f348d_[i] = new_ref;
+                    else if (name.StartsWith(old_ref + ".", StringComparison.Ordinal))
+                        tb._f348d_[i] = new_ref + name.Substring(old_ref.Length);
+                    else
+                        continue;
+                    tb._fdc2_ = null;
+                    changed = true;
+                }
+            }
+            return changed;
+        }
+
+        /// <summary>
+        /// name made usable as a file name: characters a file name cannot hold become "_",
+        /// and leading and trailing blanks and dots go.
+        /// </summary>
+        public static string _f2d8f_(string name)
+        {
+            if (name == null)
+                return null;
+            char[] invalid = System.IO.Path.GetInvalidFileNameChars();
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(name.Length);
+            foreach (char ch in name)
+                sb.Append(Array.IndexOf(invalid, ch) >= 0 || "\\/:*?\"<>|".IndexOf(ch) >= 0 ? '_' : ch);
+            return sb.ToString().Trim().Trim('.');
+        }
+        // value of the page's attribute name (null: the page has none)
+        public string GetAttributeValue(string name)
+        {
+            if (_f3831_ != null)
+            {
+                foreach (SydaRo.ComponentAttribute a in _f3831_)
+                {
+                    if (a.name == name)
+                        return a.value;
+                }
+            }
+            return null;
+        }
+
+        public bool HasAttribute(string name)
+        {
+            return _f3831_ != null && _f3831_.Exists(a => a.name == name);
+        }
     }
 }

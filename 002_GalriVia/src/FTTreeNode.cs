@@ -3125,5 +3125,73 @@ namespace GalriVia
 								return Parent.GetCircuitAutoNumberFlag(false);
 						return _f2e83_ == FTCircuit._f2e82_._fc76_;
 				}
+
+				// the root of the tree this folder is in
+				public FTTreeNode _f428f_
+				{
+						get
+						{
+								FTTreeNode n = this;
+								while (n.Parent != null)
+										n = n.Parent;
+								return n;
+						}
+				}
+
+				/// <summary>
+				/// The dotted path of target below this folder ("Root.Folder.Sub"), as texts name
+				/// the attributes of folders and pages; null when target is not in this tree.
+				/// </summary>
+				public string _f42c4_(FTTreeNode target)
+				{
+						for (FTTreeNode n = target; n != null; n = n.Parent)
+						{
+								if (n == this)
+								{
+										string path = null;
+										for (FTTreeNode m = target; m != Parent; m = m.Parent)
+												path = path == null ? m.text : m.text + "." + path;
+										return path;
+								}
+						}
+						return null;
+				}
+
+				/// <summary>
+				/// Renames the attribute references old_ref to new_ref in the texts of every page of
+				/// this folder and its subfolders; true when a text changed.
+				/// </summary>
+				public bool _f2eed_(string old_ref, string new_ref)
+				{
+						bool changed = false;
+						foreach (FTCircuit circ in this)
+						{
+								if (FTCircuit._f2eed_(circ.Components, old_ref, new_ref))
+								{
+										circ.SetChangedFlag();
+										changed = true;
+								}
+						}
+						return changed;
+				}
+
+				/// <summary>
+				/// The folder above this one whose own (not inherited) attribute name gives the value
+				/// this folder inherits; null when no folder above has it.
+				/// </summary>
+				public FTTreeNode _f42c1_(string name)
+				{
+						for (FTTreeNode n = Parent; n != null; n = n.Parent)
+						{
+								if (n._f3831_ == null)
+										continue;
+								foreach (SydaRo.ComponentAttribute a in n._f3831_)
+								{
+										if (a.name == name && !a.inherited)
+												return n;
+								}
+						}
+						return null;
+				}
 		}
 }

@@ -118,7 +118,7 @@ namespace EvviVan
 					this._f413_.Text = this.circ.description;
 					this._f29f3_();
 
-					this._f2a30_.Text = this.circ._f2dcd_;
+					this._f2a30_.Text = this.circ._f2c91_;
 
 					if (this.prj == null || this.prj._f411e_ == null || !prj._f1d0e_
 						|| !this.prj._f411e_._f2cd1_(this.circ))

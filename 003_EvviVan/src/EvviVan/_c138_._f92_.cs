@@ -230,7 +230,7 @@ namespace EvviVan
 						{
 							circ.description = null;
 						}
-						circ._f2dcd_ = _f2a30_.Text;
+						circ._f2c91_ = _f2a30_.Text;
 
 						// hash is read after the file name has been updated.
 						hash = circ._f2e77_;
