@@ -68,7 +68,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         /// Only this mode setter and _f1029_/_f102b_ take permanent_mode from the caller; the other
         /// mode setters in this file reset _fdb0_ to false.
         /// </summary>
-        public void _fff2_(FTObject._c2f0_ type, bool permanent_mode)
+        public void _fff2_(FTObject._c2e0_ type, bool permanent_mode)
         {
             this._fdb0_ = permanent_mode;
             this._fdaf_ = EditMode._e1d_;
@@ -610,18 +610,18 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                     SydaRo sydaRo = this._fd9c_.FindComponent(this._fdb5_);
                     // Entered only when the source has a concrete medium other than _e1a8_ and it
                     // differs from the connector's medium.
-                    if (sydaRo != null && sydaRo._e16f_._c2f0_ != FTObject._c2f0_._e1a8_ && sydaRo._e16f_._c2f0_ != con._f2878_)
+                    if (sydaRo != null && sydaRo._e16f_._c2f0_ != FTObject._c2e0_._e1a8_ && sydaRo._e16f_._c2f0_ != con._f274a_)
                     {
                         // An _e1a9_ source accepts a pneumatic connector only if _f39b4_ finds no
                         // hydraulic use in this circuit; the next branch is the same with the two
                         // media swapped.
-                        if (sydaRo._e16f_._c2f0_ == FTObject._c2f0_._e1a9_ && con._f2878_ == FTObject._c2f0_.Pneumatic && !sydaRo._e16f_._f39b4_(this._fd9c_, FTObject._c2f0_.Hydraulic))
+                        if (sydaRo._e16f_._c2f0_ == FTObject._c2e0_._e1a9_ && con._f274a_ == FTObject._c2e0_.Pneumatic && !sydaRo._e16f_._f39b4_(this._fd9c_, FTObject._c2e0_.Hydraulic))
                         {
                             // Connectors not on an _e164_ component pass; on such a component the
                             // source's _f39b8_ must pass _f39ae_.
                             return con.component._f351c_ != FTObject.ObjectType._e164_ || SydaRo._c1c6_._f39ae_(sydaRo._e16f_._f39b8_);
                         }
-                        if (sydaRo._e16f_._c2f0_ == FTObject._c2f0_._e1a9_ && con._f2878_ == FTObject._c2f0_.Hydraulic && !sydaRo._e16f_._f39b4_(this._fd9c_, FTObject._c2f0_.Pneumatic))
+                        if (sydaRo._e16f_._c2f0_ == FTObject._c2e0_._e1a9_ && con._f274a_ == FTObject._c2e0_.Hydraulic && !sydaRo._e16f_._f39b4_(this._fd9c_, FTObject._c2e0_.Pneumatic))
                         {
                             return con.component._f351c_ != FTObject.ObjectType._e164_ || SydaRo._c1c6_._f39ae_(sydaRo._e16f_._f39b8_);
                         }
@@ -634,15 +634,15 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                 else if (this._fdbb_ != SydaRo._c1c6_._c13e_.normal)
                 {
                     // Electric connectors use _f39ad_; pneumatic and hydraulic both use _f39ac_.
-                    if (con._f2878_ == FTObject._c2f0_.Electric && SydaRo._c1c6_._f39ad_(this._fdbb_))
+                    if (con._f274a_ == FTObject._c2e0_.Electric && SydaRo._c1c6_._f39ad_(this._fdbb_))
                     {
                         return true;
                     }
-                    if (con._f2878_ == FTObject._c2f0_.Pneumatic && SydaRo._c1c6_._f39ac_(this._fdbb_))
+                    if (con._f274a_ == FTObject._c2e0_.Pneumatic && SydaRo._c1c6_._f39ac_(this._fdbb_))
                     {
                         return true;
                     }
-                    if (con._f2878_ == FTObject._c2f0_.Hydraulic && SydaRo._c1c6_._f39ac_(this._fdbb_))
+                    if (con._f274a_ == FTObject._c2e0_.Hydraulic && SydaRo._c1c6_._f39ac_(this._fdbb_))
                     {
                         return true;
                     }
@@ -666,10 +666,10 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         /// </summary>
         public void _f1029_()
         {
-            this._f1029_(FTObject._c2f0_.Pneumatic, false);
+            this._f1029_(FTObject._c2e0_.Pneumatic, false);
         }
 
-        public void _f1029_(FTObject._c2f0_ type, bool permanent_mode)
+        public void _f1029_(FTObject._c2e0_ type, bool permanent_mode)
         {
             this._fdaf_ = EditMode._e1a_;
             this._fdb2_ = type;
@@ -681,7 +681,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
             return _fdaf_ == EditMode._e1a_;
         }
 
-        public void _f102b_(FTObject._c2f0_ type, bool _f287a_, bool permanent_mode)
+        public void _f102b_(FTObject._c2e0_ type, bool _f287a_, bool permanent_mode)
         {
             this._fdaf_ = EditMode._e1e_;
             this._fdb2_ = type;
@@ -786,8 +786,8 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                     // finished.
                     this._fd9c_._f2fa5_("~ActionDeleteConnector", true, false, -1L, false, false);
                     FTProject fTProject = this.ParentWnd._f142d_(this._fd9c_);
-                    // The project is only marked changed when it exists and its _f42e1_ is set.
-                    if (fTProject != null && fTProject._f42e1_ != null)
+                    // The project is only marked changed when it exists and its _f411e_ is set.
+                    if (fTProject != null && fTProject._f411e_ != null)
                     {
                         fTProject.SetChangedFlag(this._fd9c_);
                         return;

@@ -40,7 +40,7 @@ namespace EvviVan
         /// <summary>The mode stays after one object was placed.</summary>
         private bool _fdb0_;
         /// <summary>Kind of object the next click places, and the component it belongs to.</summary>
-        private FTObject._c2f0_ _fdb2_ = FTObject._c2f0_.NA;
+        private FTObject._c2e0_ _fdb2_ = FTObject._c2e0_.NA;
         private long _fdb5_;
         private SydaRo._c1c6_._c13e_ _fdbb_ = SydaRo._c1c6_._c13e_.normal;
         /// <summary>ID of the selected component.</summary>

@@ -297,7 +297,7 @@ namespace EvviVan
                                         // After the split, the connector is looked up again at the
                                         // split point so that the wire attaches to the new
                                         // junction.
-                                        connector = _ff44_(x2, y2, true, true, line.connector._f2878_);
+                                        connector = _ff44_(x2, y2, true, true, line.connector._f274a_);
                                     }
                                     if (connector == null)
                                     {
@@ -646,7 +646,7 @@ namespace EvviVan
                             bool special_edit_connector = false;
                             _fd9c_._f2f4f_();
                             _fd9c_._f2f51_();
-                            GalriVia.FTConnector connector_ = _ff44_(xx / zoom, yy / zoom, true, true, GalriVia.FTObject._c2f0_.NA);
+                            GalriVia.FTConnector connector_ = _ff44_(xx / zoom, yy / zoom, true, true, GalriVia.FTObject._c2e0_.NA);
                             // A connector that belongs to an ungrouped component of this type is
                             // not selected as a connector. The click falls through to the line and
                             // component tests, which select the owning component for connector
@@ -715,7 +715,7 @@ namespace EvviVan
                             {
                                 // The line hit test also returns which segment was hit. That index
                                 // is stored in a field, because the move handler uses it.
-                                GalriVia.FTLine line_ = _ff40_(xx / zoom, yy / zoom, out _fdfa_, false, null, GalriVia.FTObject._c2f0_.NA);
+                                GalriVia.FTLine line_ = _ff40_(xx / zoom, yy / zoom, out _fdfa_, false, null, GalriVia.FTObject._c2e0_.NA);
                                 try
                                 {
                                     if (line_ != null && line_.GraphProps.state != GalriVia.FTLine._c1a1_.State.Selected)
@@ -830,8 +830,8 @@ namespace EvviVan
                                         {
                                             try
                                             {
-                                                GalriVia.SydaRo.ComponentGraphics._c1ae_._s2d_ layer = component_.GraphProps.Layers[0]._f3767_[0];
-                                                component_.GraphProps.Layers[0]._f376a_(new GalriVia.SydaRo.ComponentGraphics._c1ae_._s2d_[] { layer });
+                                                GalriVia.SydaRo.ComponentGraphics._c1a4_._s2d_ layer = component_.GraphProps.Layers[0]._f3767_[0];
+                                                component_.GraphProps.Layers[0]._f376a_(new GalriVia.SydaRo.ComponentGraphics._c1a4_._s2d_[] { layer });
                                                 component_._f2df5_();
                                             }
                                             catch
@@ -861,8 +861,8 @@ namespace EvviVan
                                             // on its own axes.
                                             if (!GalriVia.FTCompare._f3b74_(component_rotation, 0))
                                             {
-                                                double tmp_x = GalriVia.FTObject._f3522_(1, -component_rotation, x_ - cx, y_ - cy) + cx;
-                                                double tmp_y = GalriVia.FTObject._f3522_(0, -component_rotation, x_ - cx, y_ - cy) + cy;
+                                                double tmp_x = GalriVia.FTObject._f33ba_(1, -component_rotation, x_ - cx, y_ - cy) + cx;
+                                                double tmp_y = GalriVia.FTObject._f33ba_(0, -component_rotation, x_ - cx, y_ - cy) + cy;
                                                 x_ = tmp_x; y_ = tmp_y;
                                             }
                                             // These signs record which corner was grabbed: +1
@@ -1028,7 +1028,7 @@ namespace EvviVan
                                                     if (text_project != null && !string.IsNullOrEmpty(f_stzr_)
                                                         && (f_stzr_ == GalriVia.FTConst._f3fa1_ || f_stzr_ == GalriVia.FTConst._f3f9c_))
                                                     {
-                                                        ParentWnd._f1d79_(text_project, text_project._f42e1_, null, _c138_.SelectOptimalTab._e82_, this);
+                                                        ParentWnd._f1d79_(text_project, text_project._f411e_, null, _c138_.SelectOptimalTab._e82_, this);
                                                     }
                                                     else
                                                     {

@@ -19,7 +19,7 @@ using ValdeVan.Common.Controls;
 
 namespace EvviVan
 {
-	public partial class _ca2_ : Form
+	public partial class _c98_ : Form
 	{
         #region test
 
@@ -46,12 +46,12 @@ namespace EvviVan
 
 							// Each project is searched at most once; the set stops later passes
 							// from searching a project a second time.
-							if (proj != null && !proj._f42df_ && !searched.Contains(proj) && proj._f42e1_ != null && proj.file_name != null)
+							if (proj != null && !proj._f42df_ && !searched.Contains(proj) && proj._f411e_ != null && proj.file_name != null)
 							{
 								if (Path.GetFileNameWithoutExtension(proj.file_name) == _f3984_)
 								{
 									searched.Add(proj);
-									FTCircuit cir = _f1370_(_f49de_, proj._f42e1_);
+									FTCircuit cir = _f1370_(_f49de_, proj._f411e_);
 									if (cir != null) { return cir; }
 								}
 							}
@@ -64,7 +64,7 @@ namespace EvviVan
 			if (FullSymbolTree != null)
 			{
 				searched.Add(FullSymbolTree);
-				FTCircuit cir = _f1370_(_f49de_, FullSymbolTree._f42e1_);
+				FTCircuit cir = _f1370_(_f49de_, FullSymbolTree._f411e_);
 				if (cir != null) { return cir; }
 			}
 
@@ -74,7 +74,7 @@ namespace EvviVan
 				if (symbol_proj != null)
 				{
 					searched.Add(symbol_proj);
-					FTCircuit cir = _f1370_(_f49de_, symbol_proj._f42e1_);
+					FTCircuit cir = _f1370_(_f49de_, symbol_proj._f411e_);
 					if (cir != null) { return cir; }
 				}
 			}
@@ -82,7 +82,7 @@ namespace EvviVan
 			if (StandardSymbolTree != null)
 			{
 				searched.Add(StandardSymbolTree);
-				FTCircuit cir = _f1370_(_f49de_, StandardSymbolTree._f42e1_);
+				FTCircuit cir = _f1370_(_f49de_, StandardSymbolTree._f411e_);
 				if (cir != null) { return cir; }
 			}
 
@@ -96,9 +96,9 @@ namespace EvviVan
 					if (proj != null && !proj._f42df_ && !searched.Contains(proj))
 					{
 						searched.Add(proj);
-						if (proj._f42e1_ != null)
+						if (proj._f411e_ != null)
 						{
-							FTCircuit cir = _f1370_(_f49de_, proj._f42e1_);
+							FTCircuit cir = _f1370_(_f49de_, proj._f411e_);
 							if (cir != null) { return cir; }
 						}
 					}
@@ -118,11 +118,11 @@ namespace EvviVan
 			{
 				if (tree.Circuits != null) { tree.Circuits.Sort(new FTCircuit._c162_()); }
 
-				if (tree.TreeNodes != null)
+				if (tree._f40c4_ != null)
 				{
-					tree.TreeNodes.Sort(new FTTreeNode._c255_());
+					tree._f40c4_.Sort(new FTTreeNode._c255_());
 
-					foreach (FTTreeNode t in tree.TreeNodes) { _f1372_(t); }
+					foreach (FTTreeNode t in tree._f40c4_) { _f1372_(t); }
 				}
 			}
 			catch {}
@@ -215,7 +215,7 @@ namespace EvviVan
 				{
 					if (StandardSymbolTree != null)
 					{
-						foreach (FTCircuit circ in StandardSymbolTree._f42e1_)
+						foreach (FTCircuit circ in StandardSymbolTree._f411e_)
 						{
 							try
 							{
@@ -233,7 +233,7 @@ namespace EvviVan
 					
 					if (FullSymbolTree != null)
 					{
-						foreach (FTCircuit circ in FullSymbolTree._f42e1_)
+						foreach (FTCircuit circ in FullSymbolTree._f411e_)
 						{
 							try
 							{
@@ -248,7 +248,7 @@ namespace EvviVan
 
 					if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7) && _f12cd_ != null)
 					{
-						foreach (FTCircuit circ in _f12cd_._f42e1_)
+						foreach (FTCircuit circ in _f12cd_._f411e_)
 						{
 							try
 							{
@@ -267,7 +267,7 @@ namespace EvviVan
 						{
 							if (ft_proj == StandardSymbolTree || ft_proj == FullSymbolTree || !ft_proj._f42e0_) { continue; }
 
-							foreach (FTCircuit circ in ft_proj._f42e1_)
+							foreach (FTCircuit circ in ft_proj._f411e_)
 							{
 								try
 								{
@@ -910,9 +910,9 @@ namespace EvviVan
 						foreach (FTCircuit obj in tree.Circuits) { obj._f2ded_.draw_rect = new Rectangle(); }
 					}
 
-					if (tree.TreeNodes != null)
+					if (tree._f40c4_ != null)
 					{
-						foreach (FTTreeNode child_tree in tree.TreeNodes) { _f13d5_(child_tree); }
+						foreach (FTTreeNode child_tree in tree._f40c4_) { _f13d5_(child_tree); }
 					}
 				}
 			}
@@ -924,7 +924,7 @@ namespace EvviVan
 			try
 			{
 				FTProject proj = _f133c_();
-				if (proj != null) { _f13d5_(proj._f42e1_); }
+				if (proj != null) { _f13d5_(proj._f411e_); }
 			}
 			catch {}
 		}
