@@ -546,7 +546,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                     {
                         // Components without the object or its ID list are skipped rather than
                         // throwing.
-                        if (sydaRo._f351c_ == FTObject.ObjectType._e16f_ && sydaRo._e16f_ != null && sydaRo._e16f_._f39b1_ != null)
+                        if (sydaRo._f33b4_ == FTObject.ObjectType._e16f_ && sydaRo._e16f_ != null && sydaRo._e16f_._f39b1_ != null)
                         {
                             foreach (long item in sydaRo._e16f_._f39b1_)
                             {
@@ -607,7 +607,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
             {
                 if (con != null && this._fdb5_ > 0L)
                 {
-                    SydaRo sydaRo = this._fd9c_.FindComponent(this._fdb5_);
+                    SydaRo sydaRo = this._fd9c_._fe63_(this._fdb5_);
                     // Entered only when the source has a concrete medium other than _e1a8_ and it
                     // differs from the connector's medium.
                     if (sydaRo != null && sydaRo._e16f_._c2f0_ != FTObject._c2e0_._e1a8_ && sydaRo._e16f_._c2f0_ != con._f274a_)
@@ -619,17 +619,17 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                         {
                             // Connectors not on an _e164_ component pass; on such a component the
                             // source's _f39b8_ must pass _f39ae_.
-                            return con.component._f351c_ != FTObject.ObjectType._e164_ || SydaRo._c1c6_._f39ae_(sydaRo._e16f_._f39b8_);
+                            return con.component._f33b4_ != FTObject.ObjectType._e164_ || SydaRo._c1c6_._f39ae_(sydaRo._e16f_._f39b8_);
                         }
                         if (sydaRo._e16f_._c2f0_ == FTObject._c2e0_._e1a9_ && con._f274a_ == FTObject._c2e0_.Hydraulic && !sydaRo._e16f_._f39b4_(this._fd9c_, FTObject._c2e0_.Pneumatic))
                         {
-                            return con.component._f351c_ != FTObject.ObjectType._e164_ || SydaRo._c1c6_._f39ae_(sydaRo._e16f_._f39b8_);
+                            return con.component._f33b4_ != FTObject.ObjectType._e164_ || SydaRo._c1c6_._f39ae_(sydaRo._e16f_._f39b8_);
                         }
                         // Any other medium mismatch is rejected.
                         return false;
                     }
                     // A source ID that is not found in the circuit still allows the connection.
-                    return sydaRo == null || con.component._f351c_ != FTObject.ObjectType._e164_ || SydaRo._c1c6_._f39ae_(sydaRo._e16f_._f39b8_);
+                    return sydaRo == null || con.component._f33b4_ != FTObject.ObjectType._e164_ || SydaRo._c1c6_._f39ae_(sydaRo._e16f_._f39b8_);
                 }
                 else if (this._fdbb_ != SydaRo._c1c6_._c13e_.normal)
                 {
@@ -728,12 +728,12 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         /// </summary>
         public void _f1032_()
         {
-            List<FTConnector> list = this._fd9c_._f32a7_();
+            List<FTConnector> list = this._fd9c_.GetAllSelectedConnectors();
             if (list != null && list.Count > 0)
             {
                 // Opens the undo step before any change; the catch below calls _f2fae_ if
                 // something fails partway through.
-                this._fd9c_._f2f4f_(true);
+                this._fd9c_.BackupProperties();
                 try
                 {
                     using (List<FTConnector>.Enumerator enumerator = list.GetEnumerator())
@@ -784,7 +784,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                     this._fd9c_.SetChangedFlag();
                     // Records the undo step under the delete-connector label once the loop has
                     // finished.
-                    this._fd9c_._f2fa5_("~ActionDeleteConnector", true, false, -1L, false, false);
+                    this._fd9c_.RecordUndoStep("~ActionDeleteConnector", true, false, -1L, false);
                     FTProject fTProject = this.ParentWnd._f142d_(this._fd9c_);
                     // The project is only marked changed when it exists and its _f411e_ is set.
                     if (fTProject != null && fTProject._f411e_ != null)
@@ -795,7 +795,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                 }
                 catch (Exception)
                 {
-                    this._fd9c_._f2fae_();
+                    this._fd9c_.DiscardBackup();
                 }
             }
         }

@@ -94,5 +94,198 @@ namespace EvviVan
         {
             return zoom;
         }
+    
+        /// <summary>The component pressed last (moved or resized by the drag) and the second
+        /// object of a two-object move.</summary>
+        private SydaRo _fe00_, _fe01_;
+        /// <summary>Component of the connector hovered last.</summary>
+        private FTConnector _fdf7_;
+        /// <summary>Table whose edge is dragged, and which edge.</summary>
+        private SydaRo _fe06_;
+        private ValdeVan.EvviVan.Table.Base.Table2D.PointOnEdgeResult _fe07_;
+        /// <summary>Auxiliary points of a connector drag: the pressed connector's corner and the
+        /// line's start, turned with the component.</summary>
+        private PointD _fe12_, _fe13_;
+        /// <summary>Cursor shown while the drawing is panned.</summary>
+        private Cursor _fe1a_ = Cursors.SizeAll;
+        /// <summary>Snap result of the last connection point (line splitting).</summary>
+        private bool _fe2c_;
+        /// <summary>Template dialog, table and parts-list definition of the object placed next.</summary>
+        private TemplateManagementDialog _fdb8_;
+        private SydaRo _fdb9_;
+        private FlexListDefinition _fdba_;
+
+        /// <summary>Shows the cursor of the current mode: a cross while something is placed or
+        /// drawn, the arrow otherwise.</summary>
+        private void _ff51_()
+        {
+            _fe80_(_fdaf_ == EditMode.NormalMode ? Cursors.Default : Cursors.Cross);
+        }
+
+        private void _fe80_(Cursor cursor)
+        {
+            if (_fdf5_ != null) { _fdf5_.Cursor = cursor; }
+        }
+
+        /// <summary>Leaves the current tool: back to selecting, with no shape half drawn.</summary>
+        private void _f10c5_()
+        {
+            _fdb0_ = false;
+            _fdaf_ = EditMode.NormalMode;
+            _fdb7_ = _fdb1_._e41_;
+            _fdb3_ = draw_point2 = draw_point3 = draw_point4 = new PointD();
+            _fdb6_.Clear();
+            _ff51_();
+        }
+
+        /// <summary>Writes the text of the in-place editor into the text box it edits (its Tag).</summary>
+        private void _f10b0_()
+        {
+            SydaRo comp = _f109e_ != null ? _f109e_.Tag as SydaRo : null;
+            TextBoxBase editor = _f109e_ as TextBoxBase;
+            if (comp != null && editor != null && comp.GraphProps.text_box != null)
+            {
+                comp.GraphProps.text_box._f2e86_ = editor.Lines;
+                comp.GraphProps.text_box._fdc2_ = null;
+                _fd9c_.SetChangedFlag();
+            }
+        }
+
+        /// <summary>Closes the in-place editor.</summary>
+        private void _f10a9_()
+        {
+            if (_f109e_ != null)
+            {
+                _f109e_.Visible = false;
+                _f109e_.Tag = null;
+            }
+        }
+
+        /// <summary>Drops the context menu of the last right click, so a left click never opens it.</summary>
+        private void _ffb9_()
+        {
+            ContextMenuStrip = null;
+        }
+
+        /// <summary>Clears the selection of every component, connector and line of the page.</summary>
+        public void _ff47_()
+        {
+            if (_fd9c_ == null || _fd9c_.Components == null) { return; }
+            foreach (SydaRo comp in _fd9c_.Components)
+            {
+                comp.GraphProps.state = SydaRo.ComponentGraphics.State.Normal;
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    con.GraphProps.state = SydaRo.ComponentGraphics.State.Normal;
+                    if (con.line != null) { con.line.GraphProps.state = SydaRo.ComponentGraphics.State.Normal; }
+                }
+            }
+        }
+
+        /// <summary>A component was added by the view: the page is changed and shown anew.</summary>
+        private void _f1088_(SydaRo comp)
+        {
+            _fd9c_.SetChangedFlag();
+            FTProject prj = ParentWnd._f142d_(_fd9c_);
+            if (prj != null) { prj.SetChangedFlag(_fd9c_); }
+            ParentWnd.InvalidateAllViews(_fd9c_, false);
+        }
+
+        /// <summary>True in the modes where a press only ends a drag begun elsewhere (library, browser).</summary>
+        private bool _f10a5_()
+        {
+            return _fdaf_ == EditMode.DragMode || _fdaf_ == EditMode.MoveTreeNode;
+        }
+
+        /// <summary>Hit tolerance in drawing units: 4 pixels at the current zoom.</summary>
+        private double _ff4b_()
+        {
+            return 4.0 / (zoom > 0 ? zoom : 1f);
+        }
+
+        /// <summary>The visible connector at a point (in drawing units) of the given type
+        /// (NA: any); with only_free a connector that already holds a connection is skipped.</summary>
+        private FTConnector _ff44_(double x, double y, bool only_visible, bool only_free, FTObject._c2e0_ type)
+        {
+            PointD p = new PointD(x, y);
+            double tol = _ff4b_();
+            for (int i = _fd9c_.Components.Count - 1; i >= 0; i--)
+            {
+                foreach (FTConnector con in _fd9c_.Components[i].GetAllConnectors())
+                {
+                    if (only_visible && !con.GraphProps.visible) { continue; }
+                    if (only_free && con.connection != null) { continue; }
+                    if (type != FTObject._c2e0_.NA && con._f274a_ != type) { continue; }
+                    PointD o = con.Origin;
+                    if (x >= o.X - tol && x <= o.X + con.GraphProps.extent.Width + tol && y >= o.Y - tol && y <= o.Y + con.GraphProps.extent.Height + tol)
+                    {
+                        return con;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The line passing a point (drawing units) and the index of the hit segment's end
+        /// point; of the given medium only (NA: any), skipping the line 'except'.</summary>
+        private FTLine _ff40_(double x, double y, out int index, bool only_selected, FTLine except, FTObject._c2e0_ type)
+        {
+            index = -1;
+            PointD p = new PointD(x, y);
+            double tol = _ff4b_();
+            foreach (SydaRo comp in _fd9c_.Components)
+            {
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    FTLine line = con.line;
+                    if (line == null || line == except) { continue; }
+                    if (only_selected && line.GraphProps.state != SydaRo.ComponentGraphics.State.Selected) { continue; }
+                    if (type != FTObject._c2e0_.NA && con._f274a_ != type) { continue; }
+                    List<PointD> pts = line._f3366_();
+                    for (int i = 1; i < pts.Count; i++)
+                    {
+                        if (_ff4c_(p, pts[i - 1], pts[i]) <= tol)
+                        {
+                            index = i;
+                            return line;
+                        }
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Distance of a point from the segment a-b.</summary>
+        private static double _ff4c_(PointD p, PointD a, PointD b)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y;
+            double len = dx * dx + dy * dy;
+            double t = len > 0 ? ((p.X - a.X) * dx + (p.Y - a.Y) * dy) / len : 0;
+            t = Math.Max(0, Math.Min(1, t));
+            return FTCompare._f3e49_(p, new PointD(a.X + t * dx, a.Y + t * dy));
+        }
+
+        /// <summary>The topmost visible component whose extent holds a point (drawing units).</summary>
+        private SydaRo _ff48_(double x, double y, Predicate<SydaRo> accept)
+        {
+            double tol = _ff4b_();
+            for (int i = _fd9c_.Components.Count - 1; i >= 0; i--)
+            {
+                SydaRo comp = _fd9c_.Components[i];
+                if (!comp.GraphProps.visible || (accept != null && !accept(comp))) { continue; }
+                RectangleD r = comp.GetRealExtent();
+                if (x >= r.X - tol && x <= r.Right + tol && y >= r.Y - tol && y <= r.Bottom + tol)
+                {
+                    return comp;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The component whose text box lies at a point.</summary>
+        private SydaRo _ff45_(double x, double y)
+        {
+            return _ff48_(x, y, c => c.GraphProps.text_box != null);
+        }
     }
 }

@@ -109,7 +109,7 @@ namespace EvviVan
                     // by a left release, so the object under the cursor becomes selected before
                     // the menu is chosen. This call re-enters this handler with a left button, so
                     // the right-button branch does not run twice.
-                    if (!_fd9c_._f32a2_())
+                    if (!_fd9c_.HasSelection())
                     {
                         _f1034_(sender, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, e.Clicks, e.X, e.Y, e.Delta));
                         _f1055_(sender, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, e.Clicks, e.X, e.Y, e.Delta));
@@ -127,24 +127,24 @@ namespace EvviVan
                     // selected, and every component reported by the selection query has a selected
                     // line as its linked object. A single non-matching component falls back to the
                     // component menu.
-                    if (_fd9c_._f32a3_(1).Count == 1 && _fd9c_._f32a7_(1).Count < 1)
+                    if (_fd9c_.GetAllSelectedLines(1).Count == 1 && _fd9c_.GetAllSelectedConnectors(1).Count < 1)
                     {
                         b_line = true;
-                        foreach (GalriVia.SydaRo component in _fd9c_._f32a8_())
+                        foreach (GalriVia.SydaRo component in _fd9c_.GetAllSelectedComponents())
                         {
-                            if (component._f394a_ == null || !(component._f394a_ is GalriVia.FTLine) || ((GalriVia.FTLine)component._f394a_).GraphProps.state != GalriVia.FTLine._c1a1_.State.Selected)
+                            if (component._Attached == null || !(component._Attached is GalriVia.FTLine) || ((GalriVia.FTLine)component._Attached).GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Selected)
                             {
                                 b_line = false;
                                 break;
                             }
                         }
                     }
-                    else if (_fd9c_._f32a3_(1).Count < 1 && _fd9c_._f32a7_(1).Count == 1)
+                    else if (_fd9c_.GetAllSelectedLines(1).Count < 1 && _fd9c_.GetAllSelectedConnectors(1).Count == 1)
                     {
                         b_conn = true;
-                        foreach (GalriVia.SydaRo component in _fd9c_._f32a8_())
+                        foreach (GalriVia.SydaRo component in _fd9c_.GetAllSelectedComponents())
                         {
-                            if (component._f394a_ == null || !(component._f394a_ is GalriVia.FTConnector) || ((GalriVia.FTConnector)component._f394a_).GraphProps.state != GalriVia.FTConnector._c1c8_.State.Selected)
+                            if (component._Attached == null || !(component._Attached is GalriVia.FTConnector) || ((GalriVia.FTConnector)component._Attached).GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Selected)
                             {
                                 b_conn = false;
                                 break;
@@ -159,7 +159,7 @@ namespace EvviVan
                         List<GalriVia.SydaRo> selcomp = _fd9c_._f32b7_(2);
                         if (selcomp != null && selcomp.Count == 1)
                         {
-                            if (selcomp[0]._f351c_ == GalriVia.FTObject.ObjectType.Table && selcomp[0]._f38fe_ != null || selcomp[0]._f351c_ == GalriVia.FTObject.ObjectType._ec8_)
+                            if (selcomp[0]._f33b4_ == GalriVia.FTObject.ObjectType.Table && selcomp[0]._f38fe_ != null || selcomp[0]._f33b4_ == GalriVia.FTObject.ObjectType._ec8_)
                             {
                                 b_other_component = true;
                             }
@@ -201,7 +201,7 @@ namespace EvviVan
                 // raised and the circuit-level state is cleared.
                 _fda7_ = true;
                 _fe3c_ = false;
-                _fd9c_._f2ee1_(false);
+                _fd9c_._f2da2_(false);
                 if (_fdaf_ == _c93_.EditMode._e1a_)
                 {
                 }
@@ -261,7 +261,7 @@ namespace EvviVan
                                 // second click.
                                 _fdb7_ = _c93_._fdb1_._e42_;
                                 _fd9c_._f2f51_();
-                                _fd9c_._f2f4f_();
+                                _fd9c_.BackupProperties();
                                 GalriVia.FTConnector connector = _ff44_(xx / zoom, yy / zoom, true, true, _fdb2_);
                                 if (connector == null)
                                 {
@@ -306,15 +306,15 @@ namespace EvviVan
                                         // current drawing layer when layers are not locked, and
                                         // the wire starts from its connector.
                                         GalriVia.SydaRo newComponent = _fd9c_._f32b8_(_fdb2_, _fdb3_,
-                                            ParentWnd._f1f94_, true, _fd9c_.FindComponent(_fdc4_));
+                                            ParentWnd._f1f94_, true, _fd9c_._fe63_(_fdc4_));
                                         if (newComponent != null)
                                         {
                                             _f1088_(newComponent);
                                         }
 
-                                        if (!_fd9c_.DrawingLayers._f2de8_)
+                                        if (!_fd9c_.DrawingLayers._f2cac_)
                                         {
-                                            newComponent.GraphProps.layer = _fd9c_.DrawingLayers._f2de7_;
+                                            newComponent.GraphProps.layer = _fd9c_.DrawingLayers._f2cab_;
                                         }
 
                                         connector = newComponent._f39dd_();
@@ -334,7 +334,7 @@ namespace EvviVan
                                     _fdf8_ = connector;
                                     _fdf6_ = connector;
                                     _ff47_();
-                                    connector.GraphProps.state = GalriVia.FTConnector._c1c8_.State.Selected;
+                                    connector.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
 
                                     if (_fdf6_._f3a29_)
                                     {
@@ -413,7 +413,7 @@ namespace EvviVan
                                 {
                                     draw_point2 = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                if (_fdb6_.Count < 2 || !GalriVia.FTCompare._f3b74_(draw_point2, _fdb6_[_fdb6_.Count - 1]))
+                                if (_fdb6_.Count < 2 || !GalriVia.FTCompare._f3e3c_(draw_point2, _fdb6_[_fdb6_.Count - 1], FTCompare.Epsilon))
                                 {
                                     _fdb6_.Add(draw_point2);
                                 }
@@ -644,7 +644,7 @@ namespace EvviVan
                             _fd9c_.SetChangedFlag();
                             _fdaf_ = _c93_.EditMode._e15_;
                             bool special_edit_connector = false;
-                            _fd9c_._f2f4f_();
+                            _fd9c_.BackupProperties();
                             _fd9c_._f2f51_();
                             GalriVia.FTConnector connector_ = _ff44_(xx / zoom, yy / zoom, true, true, GalriVia.FTObject._c2e0_.NA);
                             // A connector that belongs to an ungrouped component of this type is
@@ -652,7 +652,7 @@ namespace EvviVan
                             // component tests, which select the owning component for connector
                             // editing.
                             if (connector_ != null && connector_.component != null
-                                && connector_.component._f351c_ == GalriVia.FTObject.ObjectType._e164_ && connector_.component.GroupParent == null)
+                                && connector_.component._f33b4_ == GalriVia.FTObject.ObjectType._e164_ && connector_.component.GroupParent == null)
                             {
                                 special_edit_connector = true;
                             }
@@ -661,7 +661,7 @@ namespace EvviVan
                                 _fdf8_ = connector_;
                                 // Selection is applied only when the object is editable on the
                                 // current layer settings.
-                                if (GalriVia.FTCircuit._f2d7c_(connector_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2de7_))
+                                if (GalriVia.FTCircuit._f2d7c_(connector_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
                                 {
                                     if (connector_._f3a1d_ != null)
                                     {
@@ -683,7 +683,7 @@ namespace EvviVan
                                             _fdf8_ = connector_;
                                             _fdf6_ = connector_;
                                             _ff47_();
-                                            connector_.GraphProps.state = GalriVia.FTConnector._c1c8_.State.Selected;
+                                            connector_.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
                                             if (_fdf6_._f3a29_ && !_fdf6_._f393c_(_fd9c_.Components))
                                             {
                                                 _ff4a_(ref _fe12_, connector_.Origin.X - 1, connector_.Origin.Y - 1, _fdf6_.component._f3904_);
@@ -692,20 +692,20 @@ namespace EvviVan
                                         else
                                         {
                                             _ff47_();
-                                            connector_.GraphProps.state = GalriVia.FTConnector._c1c8_.State.Selected;
+                                            connector_.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
                                         }
                                     }
                                     else
                                     {
                                         _fdf8_ = connector_;
                                         _fdf6_ = null;
-                                        if (connector_.GraphProps.state == GalriVia.FTConnector._c1c8_.State.Selected)
+                                        if (connector_.GraphProps.state == GalriVia.SydaRo.ComponentGraphics.State.Selected)
                                         {
-                                            connector_.GraphProps.state = GalriVia.FTConnector._c1c8_.State.Normal;
+                                            connector_.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Normal;
                                         }
                                         else
                                         {
-                                            connector_.GraphProps.state = GalriVia.FTConnector._c1c8_.State.Selected;
+                                            connector_.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
                                         }
                                         _fdaf_ = _c93_.EditMode.NormalMode;
                                     }
@@ -718,7 +718,7 @@ namespace EvviVan
                                 GalriVia.FTLine line_ = _ff40_(xx / zoom, yy / zoom, out _fdfa_, false, null, GalriVia.FTObject._c2e0_.NA);
                                 try
                                 {
-                                    if (line_ != null && line_.GraphProps.state != GalriVia.FTLine._c1a1_.State.Selected)
+                                    if (line_ != null && line_.GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Selected)
                                     {
                                         Dictionary<GalriVia.SydaRo, bool> compsel = new Dictionary<GalriVia.SydaRo, bool>();
                                         GalriVia.SydaRo special_edit_comp = null;
@@ -731,14 +731,14 @@ namespace EvviVan
                                         {
                                             if ((special_edit_comp = line_._f34c1_(_fdfa_, compsel)) != null)
                                             {
-                                                if (GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2de7_))
+                                                if (GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
                                                 {
                                                     _ff47_();
                                                     foreach (GalriVia.SydaRo comp in compsel.Keys)
                                                     {
                                                         if (compsel[comp])
                                                         {
-                                                            comp._f34c8_(GalriVia.SydaRo.ComponentGraphics._f35a5_.Selected, GalriVia.FTCircuit._f2d67_.All, false, 0, false);
+                                                            comp._f34c8_(GalriVia.SydaRo.ComponentGraphics.State.Selected, GalriVia.FTCircuit._f2d67_.All, false, 0, false);
                                                         }
                                                     }
                                                     // The coordinates are converted back to zoomed
@@ -763,23 +763,23 @@ namespace EvviVan
                                 }
                                 if (!special_edit_connector && line_ != null)
                                 {
-                                    if (GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2de7_))
+                                    if (GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
                                     {
                                         _fdaf_ = _c93_.EditMode._e11_;
                                     }
                                     _fdf9_ = line_;
-                                    if (line_.GraphProps.state != GalriVia.FTLine._c1a1_.State.Selected && Control.ModifierKeys != System.Windows.Forms.Keys.Control)
+                                    if (line_.GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Selected && Control.ModifierKeys != System.Windows.Forms.Keys.Control)
                                     {
                                         _ff47_();
                                     }
                                     // Ctrl+click on a line that is not in the normal state turns
                                     // it back to normal. Any other click selects it. Selecting
                                     // needs edit permission, but deselecting does not.
-                                    GalriVia.FTLine._c1a1_.State state_next = (
-                                        (line_.GraphProps.state != GalriVia.FTLine._c1a1_.State.Normal && Control.ModifierKeys == System.Windows.Forms.Keys.Control) ?
-                                        GalriVia.FTLine._c1a1_.State.Normal :
-                                        GalriVia.FTLine._c1a1_.State.Selected);
-                                    if (state_next != GalriVia.FTLine._c1a1_.State.Selected || GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2de7_))
+                                    GalriVia.SydaRo.ComponentGraphics.State state_next = (
+                                        (line_.GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Normal && Control.ModifierKeys == System.Windows.Forms.Keys.Control) ?
+                                        GalriVia.SydaRo.ComponentGraphics.State.Normal :
+                                        GalriVia.SydaRo.ComponentGraphics.State.Selected);
+                                    if (state_next != GalriVia.SydaRo.ComponentGraphics.State.Selected || GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
                                     {
                                         line_.GraphProps.state = state_next;
                                         line_._f34c8_(line_.GraphProps.state);
@@ -797,14 +797,14 @@ namespace EvviVan
                                     // with that option switched on, so a component behind it can
                                     // be picked.
                                     GalriVia.SydaRo component_ = FindComponent(xx / zoom, yy / zoom, zoom, out _fe0f_, out _fe10_, out _fe11_, false, false, true, false, (System.Windows.Forms.Panel)sender);
-                                    if (component_ != null && component_._f391b_ && !GalriVia.FTCircuit._f2d7c_(component_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2de7_))
+                                    if (component_ != null && component_._f391b_ && !GalriVia.FTCircuit._f2d7c_(component_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
                                     {
                                         component_ = FindComponent(xx / zoom, yy / zoom, zoom, out _fe0f_, out _fe10_, out _fe11_, true, false, true, false, (System.Windows.Forms.Panel)sender);
                                     }
                                     // A plain click on empty space or on an unselected component
                                     // clears the old selection first. When the parent's flag is
                                     // set, it is also switched off and all views are repainted.
-                                    if (component_ == null || (component_.GraphProps.state != GalriVia.SydaRo.ComponentGraphics._f35a5_.Selected))
+                                    if (component_ == null || (component_.GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Selected))
                                     {
                                         if (Control.ModifierKeys != System.Windows.Forms.Keys.Control)
                                         {
@@ -815,8 +815,8 @@ namespace EvviVan
                                                 ParentWnd._f1f9c_(false);
                                                 if (_fd9c_ != null)
                                                 {
-                                                    _fd9c_._f2ee3_();
-                                                    InvalidateAllViews(true);
+                                                    _fd9c_._f2da4_();
+                                                    ParentWnd.InvalidateAllViews(_fd9c_, true);
                                                 }
                                             }
                                         }
@@ -826,7 +826,7 @@ namespace EvviVan
                                         // For a cable, the first layer is reduced to its first
                                         // entry and the component is recalculated. Any failure is
                                         // ignored.
-                                        if (component_._f351c_ == GalriVia.FTObject.ObjectType.Cable)
+                                        if (component_._f33b4_ == GalriVia.FTObject.ObjectType.Cable)
                                         {
                                             try
                                             {
@@ -849,7 +849,7 @@ namespace EvviVan
                                             // never marked as selected.
                                             if ((component_.GraphProps._f35b9_ & GalriVia.SydaRo.ComponentGraphics._f35ae_.Static) == 0)
                                             {
-                                                component_.GraphProps.state = GalriVia.SydaRo.ComponentGraphics._f35a5_.Selected;
+                                                component_.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
                                             }
                                             GalriVia.RectangleD component_bounds = component_.GraphProps._f35d8_();
                                             double component_rotation = component_.GraphProps.rotation;
@@ -859,7 +859,7 @@ namespace EvviVan
                                             // The click is rotated back into the unrotated frame
                                             // of the component, so the quadrant test below works
                                             // on its own axes.
-                                            if (!GalriVia.FTCompare._f3b74_(component_rotation, 0))
+                                            if (!GalriVia.FTCompare._f39d2_(component_rotation, 0))
                                             {
                                                 double tmp_x = GalriVia.FTObject._f33ba_(1, -component_rotation, x_ - cx, y_ - cy) + cx;
                                                 double tmp_y = GalriVia.FTObject._f33ba_(0, -component_rotation, x_ - cx, y_ - cy) + cy;
@@ -881,7 +881,7 @@ namespace EvviVan
                                                 _fe2a_ = -_fe2a_;
                                             }
 
-                                            if (ParentWnd._f1a6d_ && component_._f351c_ == GalriVia.FTObject.ObjectType._e168_ && (_fe10_ >= 0 || _fe11_ >= 0))
+                                            if (ParentWnd._f1a6d_ && component_._f33b4_ == GalriVia.FTObject.ObjectType._e168_ && (_fe10_ >= 0 || _fe11_ >= 0))
                                             {
                                                 // With Ctrl, a handle hit uses a different vertex
                                                 // mode. A hit on a vertex first inserts a new point
@@ -897,14 +897,14 @@ namespace EvviVan
                                                     {
                                                         _fdaf_ = _c93_.EditMode._e28_;
                                                     }
-                                                    _fd9c_._f2faf_();
-                                                    _fd9c_._f2f4f_(true);
+                                                    _fd9c_.SetChangedFlag();
+                                                    _fd9c_.BackupProperties();
                                                 }
                                                 else if (_fe11_ >= 0)
                                                 {
                                                     _fdaf_ = _c93_.EditMode._e28_;
-                                                    _fd9c_._f2faf_();
-                                                    _fd9c_._f2f4f_(true);
+                                                    _fd9c_.SetChangedFlag();
+                                                    _fd9c_.BackupProperties();
                                                     component_.GraphProps.Layers[0]._f376d_(_fe11_, new GalriVia.PointD(x_ - cx, y_ - cy));
                                                     _fe10_ = _fe11_ + 1;
                                                 }
@@ -917,8 +917,8 @@ namespace EvviVan
                                                 if (component_._f351d_)
                                                 {
                                                     _fdaf_ = _c93_.EditMode._e27_;
-                                                    _fd9c_._f2faf_();
-                                                    _fd9c_._f2f4f_(true);
+                                                    _fd9c_.SetChangedFlag();
+                                                    _fd9c_.BackupProperties();
                                                 }
                                                 else
                                                 {
@@ -937,18 +937,18 @@ namespace EvviVan
                                         }
                                         else
                                         {
-                                            GalriVia.SydaRo.ComponentGraphics._f35a5_ state_prev = component_.GraphProps.state;
-                                            GalriVia.SydaRo.ComponentGraphics._f35a5_ state_next = (
-                                                (component_.GraphProps.state != GalriVia.SydaRo.ComponentGraphics._f35a5_.Normal && Control.ModifierKeys == System.Windows.Forms.Keys.Control) ?
-                                                GalriVia.SydaRo.ComponentGraphics._f35a5_.Normal :
-                                                GalriVia.SydaRo.ComponentGraphics._f35a5_.Selected);
+                                            GalriVia.SydaRo.ComponentGraphics.State state_prev = component_.GraphProps.state;
+                                            GalriVia.SydaRo.ComponentGraphics.State state_next = (
+                                                (component_.GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Normal && Control.ModifierKeys == System.Windows.Forms.Keys.Control) ?
+                                                GalriVia.SydaRo.ComponentGraphics.State.Normal :
+                                                GalriVia.SydaRo.ComponentGraphics.State.Selected);
                                             // The same toggle rule as for lines. A state change
                                             // records the time, which later code can use to tell a
                                             // fresh selection apart from a repeated click.
-                                            if (state_next != GalriVia.SydaRo.ComponentGraphics._f35a5_.Selected || GalriVia.FTCircuit._f2d7c_(component_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2de7_))
+                                            if (state_next != GalriVia.SydaRo.ComponentGraphics.State.Selected || GalriVia.FTCircuit._f2d7c_(component_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
                                             {
                                                 component_.GraphProps.state = state_next;
-                                                component_._f3934_(component_.GraphProps.state, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2de7_, true);
+                                                component_._f3934_(component_.GraphProps.state, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_, true);
                                             }
                                             if (state_prev != component_.GraphProps.state)
                                             {
@@ -958,9 +958,9 @@ namespace EvviVan
                                             // that connector is flagged. Its owner is flagged too
                                             // when the connector is hidden, or when the
                                             // connector's linked object has its flag set.
-                                            if (component_._f394a_ != null && component_._f394a_ is GalriVia.FTConnector)
+                                            if (component_._Attached != null && component_._Attached is GalriVia.FTConnector)
                                             {
-                                                GalriVia.FTConnector conn = (GalriVia.FTConnector)component_._f394a_;
+                                                GalriVia.FTConnector conn = (GalriVia.FTConnector)component_._Attached;
                                                 conn.GraphProps._f34bc_(GalriVia.FTConnector._c1c8_._f34af_.Flagged);
                                                 if (!conn.GraphProps.visible)
                                                 {
@@ -971,7 +971,7 @@ namespace EvviVan
                                                     conn.component.GraphProps._f34bc_(GalriVia.SydaRo.ComponentGraphics._f34af_.Flagged);
                                                 }
                                             }
-                                            if (component_.GraphProps.state == GalriVia.SydaRo.ComponentGraphics._f35a5_.Selected)
+                                            if (component_.GraphProps.state == GalriVia.SydaRo.ComponentGraphics.State.Selected)
                                             {
                                                 _fdaf_ = _c93_.EditMode._e12_;
                                                 _fe00_ = component_;
@@ -1011,11 +1011,11 @@ namespace EvviVan
                                             _fdaf_ = _c93_.EditMode.NormalMode;
                                             try
                                             {
-                                                if (text_box_comp.GraphProps.text_box != null && text_box_comp.GraphProps.text_box._f3609_ != null
-                                                    && text_box_comp.GraphProps.text_box._f3609_.Length > 0)
+                                                if (text_box_comp.GraphProps.text_box != null && text_box_comp.GraphProps.text_box._f348d_ != null
+                                                    && text_box_comp.GraphProps.text_box._f348d_.Length > 0)
                                                 {
                                                     _c138_.SelectOptimalTab f_pg = _c138_.SelectOptimalTab._e82_;
-                                                    string f_stzr_ = text_box_comp.GraphProps.text_box._f3609_[0];
+                                                    string f_stzr_ = text_box_comp.GraphProps.text_box._f348d_[0];
                                                     if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation)
                                                         && !string.IsNullOrEmpty(f_stzr_))
                                                     {
@@ -1039,7 +1039,7 @@ namespace EvviVan
                                             catch
                                             {
                                             }
-                                            _fd9c_._f2ee3_();
+                                            _fd9c_._f2da4_();
                                             return;
                                         }
                                         else if (text_box_comp == null)
@@ -1081,11 +1081,11 @@ namespace EvviVan
                                                             // written to a temporary file. Only when the dialog
                                                             // returns OK are its frame components read back into
                                                             // this drawing and the drawing marked changed.
-                                                            GalriVia.XMLInOut xml_io = new GalriVia.XMLInOut(_fd9c_._f1311_);
+                                                            GalriVia.XMLInOut xml_io = new GalriVia.XMLInOut(_fd9c_._f1238_);
                                                             string temp_file = GalriVia.SharedResources.GetTempFileName();
                                                             if (temp_file != null)
                                                             {
-                                                                GalriVia.FTCircuit circuit_copy = new GalriVia.FTCircuit(_fd9c_._f1311_, _fd9c_.Clone(true, true, true));
+                                                                GalriVia.FTCircuit circuit_copy = new GalriVia.FTCircuit(_fd9c_._f1238_, _fd9c_.Clone(true, true, true));
                                                                 circuit_copy._f2e77_._f3418_ = _fd9c_._f2e77_._f3418_;
                                                                 xml_io._f47f4_ = true;
                                                                 xml_io._f49d7_(temp_file, circuit_copy, null, true, false);
@@ -1123,7 +1123,7 @@ namespace EvviVan
                                                     catch
                                                     {
                                                     }
-                                                    _fd9c_._f2ee3_();
+                                                    _fd9c_._f2da4_();
                                                     return;
                                                 }
                                                 else
@@ -1137,7 +1137,7 @@ namespace EvviVan
                                 }
                             }
                             // All views are repainted once after the selection has changed.
-                            InvalidateAllViews(true);
+                            ParentWnd.InvalidateAllViews(_fd9c_, true);
                         }
                     }
                     catch
