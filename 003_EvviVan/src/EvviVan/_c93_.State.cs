@@ -273,7 +273,7 @@ namespace EvviVan
             {
                 SydaRo comp = _fd9c_.Components[i];
                 if (!comp.GraphProps.visible || (accept != null && !accept(comp))) { continue; }
-                RectangleD r = comp.GetRealExtent();
+                RectangleD r = comp.GraphProps.GetRealExtent();
                 if (x >= r.X - tol && x <= r.Right + tol && y >= r.Y - tol && y <= r.Bottom + tol)
                 {
                     return comp;

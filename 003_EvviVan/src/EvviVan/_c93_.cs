@@ -851,7 +851,7 @@ namespace EvviVan
                                             {
                                                 component_.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
                                             }
-                                            GalriVia.RectangleD component_bounds = component_.GraphProps._f35d8_();
+                                            GalriVia.RectangleD component_bounds = component_.GraphProps.GetRealExtent();
                                             double component_rotation = component_.GraphProps.rotation;
                                             double x_ = xx / zoom, y_ = yy / zoom;
                                             double cx = component_bounds.X + component_bounds.Width / 2;
