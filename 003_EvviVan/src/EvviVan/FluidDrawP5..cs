@@ -15,7 +15,7 @@ namespace EvviVan
 		/// <summary>
 		/// Restored by the Reset button together with cleared search options and text.
 		/// </summary>
-		private const GalriVia._f3166_ DefaultObjectTypes = GalriVia._f3166_.MainComponents | GalriVia._f3166_._f10c9_ | GalriVia._f3166_.SubComponents | GalriVia._f3166_.SecondarySymbols | GalriVia._f3166_.CableBundles;
+		private const GalriVia.ProjectTreeContent DefaultObjectTypes = GalriVia.ProjectTreeContent.MainComponents | GalriVia.ProjectTreeContent.TerminalStrips | GalriVia.ProjectTreeContent.SubComponents | GalriVia.ProjectTreeContent.SecondarySymbols | GalriVia.ProjectTreeContent.CableBundles;
 
 		private MainFrame mainForm;
 		private System.Windows.Forms.ContextMenuStrip contextMenuObject;
@@ -63,7 +63,7 @@ namespace EvviVan
         private System.Windows.Forms.Button buttonMoreFilter;
         private System.Windows.Forms.Button buttonHelp;
         private System.Windows.Forms.GroupBox groupBox1;
-        private GalriVia._f3166_ object_types = DefaultObjectTypes;
+        private GalriVia.ProjectTreeContent object_types = DefaultObjectTypes;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private bool locked;
@@ -89,7 +89,7 @@ namespace EvviVan
             {
                 // poor mans version of resizing without designer
                 if (tabControlProjects.ItemSize.Height < GalriVia.SharedResources.dpi_scale * 22)
-                    tabControlProjects.ItemSize = new GalriVia._s1e_(tabControlProjects.ItemSize.Width, tabControlProjects.ItemSize.Height * GalriVia.SharedResources.dpi_scale)._f2fe6_();
+                    tabControlProjects.ItemSize = new Size(tabControlProjects.ItemSize.Width, (int)Math.Round(tabControlProjects.ItemSize.Height * GalriVia.SharedResources.dpi_scale));
             }
 
 
@@ -122,10 +122,10 @@ namespace EvviVan
             try
             {
                 GalriVia.XMLInOut dummy = new GalriVia.XMLInOut(null);
-                if (previewToolTip.Tag != null && (previewToolTip.Tag is _cf2_._cf3_))
+                if (previewToolTip.Tag != null && (previewToolTip.Tag is ProjectTreeView.NodeInfo))
                 {
                     System.Drawing.Bitmap bmp = null;
-                    _cf2_._cf3_ tag = (_cf2_._cf3_)previewToolTip.Tag;
+                    ProjectTreeView.NodeInfo tag = (ProjectTreeView.NodeInfo)previewToolTip.Tag;
                     GalriVia.FTProject prj = _f21b1_ as GalriVia.FTProject;
                     if (prj != null)
                     {
@@ -134,7 +134,7 @@ namespace EvviVan
                         // The tag ID is tried as an object id first. If no object with a circuit
                         // is found, the same id is looked up as a circuit. A found object that is
                         // not an SydaRo gives no picture.
-                        GalriVia.FTObject obj = prj._f2cba_(tag.ID, out obj_circ);
+                        GalriVia.FTObject obj = prj.FindObject(tag.ID, out obj_circ);
                         if (obj != null && obj_circ != null)
                         {
                             if (obj is GalriVia.SydaRo)
@@ -146,10 +146,10 @@ namespace EvviVan
                         }
                         else
                         {
-                            GalriVia.FTCircuit circ = prj._f3f66_(tag.ID);
+                            GalriVia.FTCircuit circ = prj.FindCircuit(tag.ID);
                             if (circ != null)
                             {
-                                bmp = circ.GetBitmap(graphics, e.Bounds.Size.Width - 3, e.Bounds.Size.Height - 3, zoom, true);
+                                bmp = circ.GetBitmap(graphics, e.Bounds.Size.Width - 3, e.Bounds.Size.Height - 3, zoom, zoom, false, 0, true, prj);
                             }
                         }
                     }
@@ -202,17 +202,17 @@ namespace EvviVan
                     return;
                 }
 
-                if (tv != null && node != null && node.Tag is _cf2_._cf3_)
+                if (tv != null && node != null && node.Tag is ProjectTreeView.NodeInfo)
                 {
-                    _cf2_._cf3_ tag = (_cf2_._cf3_)node.Tag;
+                    ProjectTreeView.NodeInfo tag = (ProjectTreeView.NodeInfo)node.Tag;
 
                     // Only tags with a positive ID get a preview; connectors, lines, TerminalStrip
                     // and _e156_ are excluded. Every other case hides the tooltip and clears Tag
                     // below.
-                    if (tag.ID > 0 && tag._f216f_ != GalriVia.FTObject.ObjectType.Connector
-                        && tag._f216f_ != GalriVia.FTObject.ObjectType.Line
-                        && tag._f216f_ != GalriVia.FTObject.ObjectType.TerminalStrip
-                        && tag._f216f_ != GalriVia.FTObject.ObjectType._e156_)
+                    if (tag.ID > 0 && tag.object_type != GalriVia.FTObject.ObjectType.Connector
+                        && tag.object_type != GalriVia.FTObject.ObjectType.Line
+                        && tag.object_type != GalriVia.FTObject.ObjectType.TerminalStrip
+                        && tag.object_type != GalriVia.FTObject.ObjectType._e156_)
                     {
                         int offset_x = 32;
                         if(GalriVia.SharedResources.dpi_scale > 1.05)
@@ -280,7 +280,7 @@ namespace EvviVan
         /// Null when no tab is selected. _f21b2_, _f21b3_ and _f21b4_ below dereference it directly
         /// and throw in that case.
         /// </summary>
-        private _cf2_ CurrentTreeView
+        private ProjectTreeView CurrentTreeView
         {
             get
             {
@@ -288,7 +288,7 @@ namespace EvviVan
                 {
                     if (tabControlProjects.SelectedTab != null && tabControlProjects.SelectedTab.Tag != null)
                     {
-                        return (_cf2_)(tabControlProjects.SelectedTab.Tag);
+                        return (ProjectTreeView)(tabControlProjects.SelectedTab.Tag);
                     }
                 }
                 catch { }
@@ -305,7 +305,7 @@ namespace EvviVan
 		{
 			get
 			{
-				_cf2_ act = CurrentTreeView;
+				ProjectTreeView act = CurrentTreeView;
 
 				if (act != null && act.Nodes != null && act.Nodes.Count > 0 && act.Nodes[0].Tag is GalriVia.FTProject)
 					return (GalriVia.FTProject)act.Nodes[0].Tag;
@@ -326,7 +326,7 @@ namespace EvviVan
 		{
 			get 
 			{
-				return CurrentTreeView._f21b2_;
+				return CurrentTreeView.SelectedTreeNode;
 			}
 		}
 
@@ -334,11 +334,11 @@ namespace EvviVan
 		{
 			get 
 			{
-				return CurrentTreeView._f21b3_;
+				return CurrentTreeView.SelectedCircuit;
 			}
 			set
 			{
-                CurrentTreeView._c10b_(value);
+                CurrentTreeView.SelectCircuit(value);
             }
 		}
 
@@ -346,11 +346,11 @@ namespace EvviVan
 		{
 			get 
 			{
-				return CurrentTreeView._f21b4_;
+				return CurrentTreeView.SelectedID;
 			}
 			set
 			{
-                CurrentTreeView._f2227_(value);
+                CurrentTreeView.SelectObject(value);
 			}
 		}
 
@@ -363,9 +363,9 @@ namespace EvviVan
 
                 for (int i = 0; i < tabControlProjects.TabPages.Count; i++)
                 {
-                    if (tabControlProjects.TabPages[i].Tag is _cf2_)
+                    if (tabControlProjects.TabPages[i].Tag is ProjectTreeView)
                     {
-                        _cf2_ curr = (_cf2_)tabControlProjects.TabPages[i].Tag;
+                        ProjectTreeView curr = (ProjectTreeView)tabControlProjects.TabPages[i].Tag;
 
                         // Tabs match by reference to the project object.
                         if (curr.Nodes != null && curr.Nodes.Count > 0 && curr.Nodes[0].Tag is GalriVia.FTProject && curr.Nodes[0].Tag == prj)
@@ -443,7 +443,7 @@ namespace EvviVan
             {
                 System.Windows.Forms.TabPage tp = FindTabPage(project);
                 System.Windows.Forms.TabPage new_tp = null;
-                _cf2_ tv;
+                ProjectTreeView tv;
                 if (tp == null)
                 {
                     // With add_new false, only a project that already has a tab is refreshed.
@@ -452,7 +452,7 @@ namespace EvviVan
                         return;
                     }
                     new_tp = new System.Windows.Forms.TabPage();
-                    tv = new _cf2_();
+                    tv = new ProjectTreeView();
                     new_tp.Tag = tv;
 
                     tv.AllowDrop = false;
@@ -477,7 +477,7 @@ namespace EvviVan
                     // compound. Example: 16 at 1.25 gives 20 pixels.
                     if (GalriVia.SharedResources.dpi_scale > 1.0)
                     {
-                        tv.Font = (Font)mainForm.menuStrip1.Font.Clone();
+                        tv.Font = (Font)mainForm.MainMenuStrip.Font.Clone();
                         System.Windows.Forms.ImageList il = new ImageList();
                         int ilsize = (int)(16 * GalriVia.SharedResources.dpi_scale);
                         foreach (Image image in imageList1.Images)
@@ -489,40 +489,40 @@ namespace EvviVan
                         imageList1 = il;
                     }
 
-                    tv._f2221_(imageList1);
+                    tv.SetImageList(imageList1);
                 }
                 else
                 {
-                    tv = (_cf2_)tp.Tag;
+                    tv = (ProjectTreeView)tp.Tag;
                 }
                 // When the fill returns true, the window is shown again. It is re-docked in _f401_
                 // or _fc18_ if the matching flag is set. Otherwise it is floated at the stored
                 // location and size, unless it is already TopMost there. False takes it out of its
                 // panel via _f1a60_, or hides it.
-                if (tv._f1b2a_(project, object_types, filter, search_options))
+                if (tv.UpdateTree(project, object_types, filter, search_options))
                 {
                     if (tv.Nodes != null && tv.Nodes.Count > 0)
                     {
                         tabControlProjects._f26cc_(tp, tv.Nodes[0].Text, true);
-                        tp.ToolTipText = project._f3f38_;
+                        tp.ToolTipText = project.file_name;
                     }
-                    if (mainForm._f189d_._f2314_)
+                    if (mainForm.browser_docked_left)
                     {
                         if (!mainForm._f1fee_.Visible)
                             mainForm._f1a5e_(this, mainForm._f401_);
                     }
-                    else if (mainForm._f189d_._f2315_)
+                    else if (mainForm.browser_docked_right)
                     {
                         if (!mainForm._f1fef_.Visible)
                             mainForm._f1a5e_(this, mainForm._fc18_);
                     }
-                    else if (!TopMost || (!Location.Equals(mainForm._f189d_._f2317_) || !Size.Equals(mainForm._f189d_._f2318_)))
+                    else if (!TopMost || (!Location.Equals(mainForm.browser_location) || !Size.Equals(mainForm.browser_size)))
                     {
                         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
                         MainFrame._f1a5f_(this);
                         Show();
-                        Location = GalriVia._c21b_._f3d47_(mainForm._f189d_._f2317_);
-                        Size = mainForm._f189d_._f2318_;
+                        Location = GalriVia._c21b_._f3d47_(mainForm.browser_location);
+                        Size = mainForm.browser_size;
                     }
                 }
                 else if (this.Parent is System.Windows.Forms.Panel)
@@ -534,9 +534,9 @@ namespace EvviVan
                     // Records which panel held the window so the true branch above can put it back
                     // in the same one.
                     if (pnl == mainForm._f401_)
-                        mainForm._f189d_._f2314_ = true;
+                        mainForm.browser_docked_left = true;
                     if (pnl == mainForm._fc18_)
-                        mainForm._f189d_._f2315_ = true;
+                        mainForm.browser_docked_right = true;
                 }
                 else
                 {
@@ -573,11 +573,11 @@ namespace EvviVan
 				// selected, else the object.
 				if(tn != null && tn.text == GalriVia.FTConst._ObjectsToBePlaced)
 				{
-					if(mainForm._f1349_._f11f2_(tn) == null)
+					if(mainForm._f14c0_._f11f2_(tn) == null)
 					{
-						string file_name = ((GalriVia.FTProject)((_cf2_)tabControlProjects.SelectedTab.Tag).Nodes[0].Tag).file_name;
+						string file_name = ((GalriVia.FTProject)((ProjectTreeView)tabControlProjects.SelectedTab.Tag).Nodes[0].Tag).file_name;
 						
-						mainForm._f1349_._f11e4_(tn, file_name, true, true);
+						mainForm._f14c0_._f11e4_(tn, file_name, true, true);
 					}
 				}
 				else
@@ -626,7 +626,7 @@ namespace EvviVan
                 // the circuit menu is used, whatever node was clicked.
                 if (tn != null && tn.Tag != null && tn.Tag is GalriVia.FTCircuit || _f21b3_ != null)
                     CurrentTreeView.ContextMenuStrip = contextMenuCircuit;
-                else if (tn != null && tn.Tag != null && (tn.Tag is _cf2_._cf3_ || tn.Tag is GalriVia.FTProject))
+                else if (tn != null && tn.Tag != null && (tn.Tag is ProjectTreeView.NodeInfo || tn.Tag is GalriVia.FTProject))
                 {
                     CurrentTreeView.ContextMenuStrip = contextMenuObject;
                 }
@@ -640,7 +640,7 @@ namespace EvviVan
 		{
 			try
 			{
-				GalriVia.FTObject obj = CurrentTreeView._f2223_;
+				GalriVia.FTObject obj = CurrentTreeView.SelectedObject;
 
 				if(obj != null)
 				{
@@ -662,7 +662,7 @@ namespace EvviVan
 		{
 			try
 			{
-				GalriVia.FTObject obj = CurrentTreeView._f2223_;
+				GalriVia.FTObject obj = CurrentTreeView.SelectedObject;
 
 				GalriVia.FTProject project = _f21b1_;
 
@@ -671,7 +671,7 @@ namespace EvviVan
 					GalriVia.FTCircuit obj_circ = null;
 
 					// Properties open only for an object that _f2cba_ places in a circuit.
-					project._f2cba_(obj.ID, out obj_circ);
+					project.FindObject(obj.ID, out obj_circ);
 
 					if(obj_circ != null)
 					{
@@ -724,16 +724,16 @@ namespace EvviVan
 
             try
             {
-                GalriVia.FTObject obj = CurrentTreeView._f2223_;
+                GalriVia.FTObject obj = CurrentTreeView.SelectedObject;
                 GalriVia.FTProject project = _f21b1_;
 
                 if (obj != null && project != null)
                 {
                     GalriVia.FTCircuit obj_circ;
-                    project._f2cba_(obj.ID, out obj_circ);
+                    project.FindObject(obj.ID, out obj_circ);
                     // Open is disabled for TerminalStrip and _e156_ objects and when the owning
                     // circuit has _f2aac_ set.
-                    if (obj._f320d_ == GalriVia.FTObject.ObjectType.TerminalStrip || obj._f320d_ == GalriVia.FTObject.ObjectType._e156_
+                    if (obj._f33b4_ == GalriVia.FTObject.ObjectType.TerminalStrip || obj._f33b4_ == GalriVia.FTObject.ObjectType._e156_
                         || obj_circ._f2aac_)
                     {
                         openToolStripMenuItem.Enabled = false;
@@ -749,7 +749,7 @@ namespace EvviVan
                     if(obj is GalriVia.SydaRo)
                     {
                         GalriVia.SydaRo comp = (GalriVia.SydaRo)obj;
-                        if (comp._f320d_ == GalriVia.FTObject.ObjectType.TerminalStrip || comp._f320d_ == GalriVia.FTObject.ObjectType._e156_)
+                        if (comp._f33b4_ == GalriVia.FTObject.ObjectType.TerminalStrip || comp._f33b4_ == GalriVia.FTObject.ObjectType._e156_)
                         {
                             menuItemCut.Enabled = false;
                             menuItemCopy.Enabled = false;
@@ -800,7 +800,7 @@ namespace EvviVan
 
                     if (tn != null && tn.Tag != null && tn.Tag is GalriVia.FTCircuit || _f21b3_ != null)
                         CurrentTreeView.ContextMenuStrip = contextMenuCircuit;
-                    else if (tn != null && tn.Tag != null && tn.Tag is _cf2_._cf3_)
+                    else if (tn != null && tn.Tag != null && tn.Tag is ProjectTreeView.NodeInfo)
                     {
                         CurrentTreeView.ContextMenuStrip = contextMenuObject;
                     }
@@ -825,7 +825,7 @@ namespace EvviVan
 					mi.Checked = !mi.Checked;
 					TopMost = mi.Checked;
 					// The choice is stored in _f2316_ as well as applied.
-					mainForm._f189d_._f2316_ = mi.Checked;
+					mainForm.browser_on_top = mi.Checked;
 				}
 			}
 			catch{}
@@ -854,7 +854,7 @@ namespace EvviVan
 			{
 				if(_f21b1_ != null)
 				{
-					mainForm._f1b8a_(_f21b1_, _f21b1_._f411e_);
+					mainForm._f1d79_(_f21b1_, _f21b1_._f411e_, null);
 				}
 			}
 			catch{}
@@ -873,9 +873,9 @@ namespace EvviVan
 		private void checkBoxMainComponents_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(checkBoxMainComponents.Checked)
-				object_types |= GalriVia._f3166_.MainComponents;
+				object_types |= GalriVia.ProjectTreeContent.MainComponents;
 			else
-				object_types &= ~GalriVia._f3166_.MainComponents;
+				object_types &= ~GalriVia.ProjectTreeContent.MainComponents;
 			// object_types is updated before the locked test, so the mask follows the box even
 			// when the refill is suppressed.
 			if(locked)
@@ -887,9 +887,9 @@ namespace EvviVan
 		private void checkBoxSubComponents_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(checkBoxSubComponents.Checked)
-				object_types |= GalriVia._f3166_.SubComponents;
+				object_types |= GalriVia.ProjectTreeContent.SubComponents;
 			else
-				object_types &= ~GalriVia._f3166_.SubComponents;
+				object_types &= ~GalriVia.ProjectTreeContent.SubComponents;
 			if(locked)
 				return;
 
@@ -899,9 +899,9 @@ namespace EvviVan
 		private void checkBoxTerminalStrips_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(checkBoxTerminalStrips.Checked)
-				object_types |= GalriVia._f3166_._f10c9_;
+				object_types |= GalriVia.ProjectTreeContent.TerminalStrips;
 			else
-				object_types &= ~GalriVia._f3166_._f10c9_;
+				object_types &= ~GalriVia.ProjectTreeContent.TerminalStrips;
 			if(locked)
 				return;
 
@@ -911,9 +911,9 @@ namespace EvviVan
 		private void checkBoxTerminals_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(checkBoxTerminals.Checked)
-				object_types |= GalriVia._f3166_.Terminals;
+				object_types |= GalriVia.ProjectTreeContent.Terminals;
 			else
-				object_types &= ~GalriVia._f3166_.Terminals;
+				object_types &= ~GalriVia.ProjectTreeContent.Terminals;
 			if(locked)
 				return;
 
@@ -923,9 +923,9 @@ namespace EvviVan
 		private void checkBoxCables_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(checkBoxCables.Checked)
-				object_types |= GalriVia._f3166_.CableBundles;
+				object_types |= GalriVia.ProjectTreeContent.CableBundles;
 			else
-				object_types &= ~GalriVia._f3166_.CableBundles;
+				object_types &= ~GalriVia.ProjectTreeContent.CableBundles;
 			if(locked)
 				return;
 
@@ -935,9 +935,9 @@ namespace EvviVan
 		private void checkBoxInterruptions_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(checkBoxInterruptions.Checked)
-				object_types |= GalriVia._f3166_.Interruptions;
+				object_types |= GalriVia.ProjectTreeContent.Interruptions;
 			else
-				object_types &= ~GalriVia._f3166_.Interruptions;
+				object_types &= ~GalriVia.ProjectTreeContent.Interruptions;
 			if(locked)
 				return;
 
@@ -947,9 +947,9 @@ namespace EvviVan
 		private void checkBoxCrossReferences_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(checkBoxCrossReferences.Checked)
-				object_types |= GalriVia._f3166_.CrossReferences;
+				object_types |= GalriVia.ProjectTreeContent.CrossReferences;
 			else
-				object_types &= ~GalriVia._f3166_.CrossReferences;
+				object_types &= ~GalriVia.ProjectTreeContent.CrossReferences;
 			if(locked)
 				return;
 
@@ -959,9 +959,9 @@ namespace EvviVan
 		private void checkBoxConnectors_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(checkBoxConnectors.Checked)
-				object_types |= GalriVia._f3166_._f5032_;
+				object_types |= GalriVia.ProjectTreeContent.Connectors;
 			else
-				object_types &= ~GalriVia._f3166_._f5032_;
+				object_types &= ~GalriVia.ProjectTreeContent.Connectors;
 			if(locked)
 				return;
 
@@ -987,28 +987,28 @@ namespace EvviVan
 			// Setting Checked raises the CheckedChanged handlers. locked stops each of them from
 			// refilling, and their bit updates match object_types because the values come from it.
 			locked = true;
-            checkBoxMainComponents.Checked = (object_types & GalriVia._f3166_.MainComponents) == GalriVia._f3166_.MainComponents;
-			checkBoxSubComponents.Checked = (object_types & GalriVia._f3166_.SubComponents) == GalriVia._f3166_.SubComponents;
-			checkBoxSecondarySymbols.Checked = (object_types & GalriVia._f3166_.SecondarySymbols) == GalriVia._f3166_.SecondarySymbols;
-			checkBoxTerminalStrips.Checked = (object_types & GalriVia._f3166_._f10c9_) == GalriVia._f3166_._f10c9_;
-			checkBoxTerminals.Checked = (object_types & GalriVia._f3166_.Terminals) == GalriVia._f3166_.Terminals;
-			checkBoxCables.Checked = (object_types & GalriVia._f3166_.CableBundles) == GalriVia._f3166_.CableBundles;
-			checkBoxInterruptions.Checked = (object_types & GalriVia._f3166_.Interruptions) == GalriVia._f3166_.Interruptions;
-			checkBoxCrossReferences.Checked = (object_types & GalriVia._f3166_.CrossReferences) == GalriVia._f3166_.CrossReferences;
-			checkBoxConnectors.Checked = (object_types & GalriVia._f3166_._f5032_) == GalriVia._f3166_._f5032_;
-			checkBoxLines.Checked = (object_types & GalriVia._f3166_.Lines) == GalriVia._f3166_.Lines;
-            checkBoxTubes.Checked = (object_types & GalriVia._f3166_.Tubes) == GalriVia._f3166_.Tubes;
-            checkBoxWires.Checked = (object_types & GalriVia._f3166_.Wires) == GalriVia._f3166_.Wires;
-            checkBoxAttributeLinks.Checked = (object_types & GalriVia._f3166_.AttributeLinks) == GalriVia._f3166_.AttributeLinks;
+            checkBoxMainComponents.Checked = (object_types & GalriVia.ProjectTreeContent.MainComponents) == GalriVia.ProjectTreeContent.MainComponents;
+			checkBoxSubComponents.Checked = (object_types & GalriVia.ProjectTreeContent.SubComponents) == GalriVia.ProjectTreeContent.SubComponents;
+			checkBoxSecondarySymbols.Checked = (object_types & GalriVia.ProjectTreeContent.SecondarySymbols) == GalriVia.ProjectTreeContent.SecondarySymbols;
+			checkBoxTerminalStrips.Checked = (object_types & GalriVia.ProjectTreeContent.TerminalStrips) == GalriVia.ProjectTreeContent.TerminalStrips;
+			checkBoxTerminals.Checked = (object_types & GalriVia.ProjectTreeContent.Terminals) == GalriVia.ProjectTreeContent.Terminals;
+			checkBoxCables.Checked = (object_types & GalriVia.ProjectTreeContent.CableBundles) == GalriVia.ProjectTreeContent.CableBundles;
+			checkBoxInterruptions.Checked = (object_types & GalriVia.ProjectTreeContent.Interruptions) == GalriVia.ProjectTreeContent.Interruptions;
+			checkBoxCrossReferences.Checked = (object_types & GalriVia.ProjectTreeContent.CrossReferences) == GalriVia.ProjectTreeContent.CrossReferences;
+			checkBoxConnectors.Checked = (object_types & GalriVia.ProjectTreeContent.Connectors) == GalriVia.ProjectTreeContent.Connectors;
+			checkBoxLines.Checked = (object_types & GalriVia.ProjectTreeContent.Lines) == GalriVia.ProjectTreeContent.Lines;
+            checkBoxTubes.Checked = (object_types & GalriVia.ProjectTreeContent.Tubes) == GalriVia.ProjectTreeContent.Tubes;
+            checkBoxWires.Checked = (object_types & GalriVia.ProjectTreeContent.Wires) == GalriVia.ProjectTreeContent.Wires;
+            checkBoxAttributeLinks.Checked = (object_types & GalriVia.ProjectTreeContent.AttributeLinks) == GalriVia.ProjectTreeContent.AttributeLinks;
 			locked = false;
         }
 
 		private void checkBoxLines_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(checkBoxLines.Checked)
-				object_types |= GalriVia._f3166_.Lines;
+				object_types |= GalriVia.ProjectTreeContent.Lines;
 			else
-				object_types &= ~GalriVia._f3166_.Lines;
+				object_types &= ~GalriVia.ProjectTreeContent.Lines;
 			if(locked)
 				return;
 
@@ -1073,14 +1073,14 @@ namespace EvviVan
         {
 			try
 			{
-				GalriVia.FTObject obj = CurrentTreeView._f2223_;
+				GalriVia.FTObject obj = CurrentTreeView.SelectedObject;
 				GalriVia.FTProject prj = _f21b1_;
 
 				if(obj != null && prj != null)
 				{
 					GalriVia.FTCircuit obj_circ = null;
 
-					prj._f2cba_(obj.ID, out obj_circ);
+					prj.FindObject(obj.ID, out obj_circ);
 
 					if(obj_circ != null)
 					{
@@ -1089,7 +1089,7 @@ namespace EvviVan
 						if( obj_circ._f0_ || (obj_circ._f23ff_._f3150_ & GalriVia._f314b_.WBT_NOEDIT) != 0)
 							return null;
 
-						obj_circ._fe45_();
+						obj_circ._fe7d_();
 
 						if(obj is GalriVia.SydaRo)
 						{
@@ -1098,15 +1098,15 @@ namespace EvviVan
                             // is returned so the caller does nothing further. Cut and copy are
                             // disabled for these types in contextMenuObject_Opening, so only
                             // delete reaches this branch.
-                            if (comp._f320d_ == GalriVia.FTObject.ObjectType.TerminalStrip || comp._f320d_ == GalriVia.FTObject.ObjectType._e156_)
+                            if (comp._f33b4_ == GalriVia.FTObject.ObjectType.TerminalStrip || comp._f33b4_ == GalriVia.FTObject.ObjectType._e156_)
                             {
-                                obj_circ._f2c2b_();
-                                obj_circ._f2c95_();
+                                obj_circ._f2da2_(false);
+                                obj_circ.BackupProperties();
                                 obj_circ.Components.Remove(comp);
-                                obj_circ._f2cd7_("~ActionDeleteObjects", true, false, -1, false);
+                                obj_circ.RecordUndoStep("~ActionDeleteObjects", true, false, -1, false);
                                 obj_circ.SetChangedFlag();
                                 prj.SetChangedFlag(null);
-                                obj_circ._f2c2d_();
+                                obj_circ._f2da4_();
                                 return null;
                             }
                             else
@@ -1117,7 +1117,7 @@ namespace EvviVan
                                 {
                                     ((GalriVia.SydaRo)obj).SelectObject();
 
-                                    ((GalriVia.SydaRo)obj)._f35ec_(((GalriVia.SydaRo)obj).GraphProps.state, GalriVia.FTCircuit._f2ac4_.All, false, 0, false);
+                                    ((GalriVia.SydaRo)obj).Select(((GalriVia.SydaRo)obj).GraphProps.state, GalriVia.FTCircuit.FTSelectRules.All, false, 0, false);
 
                                     SelectDependentComponents(obj_circ, ((GalriVia.SydaRo)obj));
                                 }
@@ -1160,7 +1160,7 @@ namespace EvviVan
                     if (comp2._f3616_._f1346_ == comp.ID)
                     {
                         comp2.SelectObject();
-                        comp2._f35ec_(comp2.GraphProps.state, GalriVia.FTCircuit._f2ac4_.All, false, 0, false);
+                        comp2.Select(comp2.GraphProps.state, GalriVia.FTCircuit.FTSelectRules.All, false, 0, false);
                         SelectDependentComponents(obj_circ, comp2);
                     }
                 }
@@ -1204,7 +1204,7 @@ namespace EvviVan
 					// ermittlen aller Objekte, die von den zu löschenden abhängen und wenn etwas gefunden wird, das auch löschen
 					System.Collections.Generic.Dictionary<long, GalriVia.SydaRo> all_objs = new System.Collections.Generic.Dictionary<long, GalriVia.SydaRo>();
 					// Keyed by id, so a repeated id keeps one entry.
-					foreach (GalriVia.SydaRo comp in obj_circ._f2fcd_())
+					foreach (GalriVia.SydaRo comp in obj_circ.GetAllSelectedComponents())
 						all_objs[comp.ID] = comp;
 					System.Collections.Generic.Dictionary<GalriVia.SydaRo, GalriVia.FTCircuit> remove_objs = new System.Collections.Generic.Dictionary<GalriVia.SydaRo, GalriVia.FTCircuit>();
 					HashSet<GalriVia.FTCircuit> remove_obj_circs = new HashSet<GalriVia.FTCircuit>();
@@ -1254,8 +1254,8 @@ namespace EvviVan
 										if (!remove_obj_circs.Contains(curr_obj_circ))
 										{
 											remove_obj_circs.Add(curr_obj_circ);
-											curr_obj_circ._f2c2b_();
-											curr_obj_circ._f2c95_();
+											curr_obj_circ._f2da2_(false);
+											curr_obj_circ.BackupProperties();
 										}
 										remove_objs[comp] = curr_obj_circ;
 									}
@@ -1276,8 +1276,8 @@ namespace EvviVan
 							remove_objs.Clear();
 							foreach (GalriVia.FTCircuit curr_obj_circ in remove_obj_circs)
 							{
-								curr_obj_circ._f2ce0_();
-								curr_obj_circ._f2c2d_();
+								curr_obj_circ.DiscardBackup();
+								curr_obj_circ._f2da4_();
 							}
 						}
 						if(dr == DialogResult.Cancel)
@@ -1288,7 +1288,7 @@ namespace EvviVan
 					{
 						// Read before any removal, so each touched circuit's _f2cd7_ gets the
 						// selected circuit's _f2cd3_ value.
-						long changed_id = obj_circ._f2cd3_;
+						long changed_id = obj_circ.UndoID;
 						foreach (GalriVia.SydaRo comp in remove_objs.Keys)
 						{
 							remove_objs[comp].Components.Remove(comp);
@@ -1302,8 +1302,8 @@ namespace EvviVan
 							curr_obj_circ.Components = GalriVia.FTCircuit._f2f86_(curr_obj_circ.Components, curr_obj_circ._f11bc_, null);
 							curr_obj_circ.Components = GalriVia.FTCircuit._f2f85_(curr_obj_circ.Components, null);
 							GalriVia.FTCircuit._f2f90_(curr_obj_circ.Components);
-							curr_obj_circ._f2cd7_("~ActionDeleteObjects", true, true, changed_id, false);
-							curr_obj_circ._f2c2d_();
+							curr_obj_circ.RecordUndoStep("~ActionDeleteObjects", true, true, changed_id, false);
+							curr_obj_circ._f2da4_();
 						}
 					}
 					mainForm._f1ada_(obj_circ);
@@ -1384,9 +1384,9 @@ namespace EvviVan
         private void checkBoxSecondarySymbols_CheckedChanged(object sender, System.EventArgs e)
         {
             if (checkBoxSecondarySymbols.Checked)
-                object_types |= GalriVia._f3166_.SecondarySymbols;
+                object_types |= GalriVia.ProjectTreeContent.SecondarySymbols;
             else
-                object_types &= ~GalriVia._f3166_.SecondarySymbols;
+                object_types &= ~GalriVia.ProjectTreeContent.SecondarySymbols;
             if (locked)
                 return;
 
@@ -1396,9 +1396,9 @@ namespace EvviVan
         private void checkBoxTubes_CheckedChanged(object sender, System.EventArgs e)
         {
             if (checkBoxTubes.Checked)
-                object_types |= GalriVia._f3166_.Tubes;
+                object_types |= GalriVia.ProjectTreeContent.Tubes;
             else
-                object_types &= ~GalriVia._f3166_.Tubes;
+                object_types &= ~GalriVia.ProjectTreeContent.Tubes;
             if (locked)
                 return;
 
@@ -1409,9 +1409,9 @@ namespace EvviVan
         private void checkBoxWires_CheckedChanged(object sender, System.EventArgs e)
         {
             if (checkBoxWires.Checked)
-                object_types |= GalriVia._f3166_.Wires;
+                object_types |= GalriVia.ProjectTreeContent.Wires;
             else
-                object_types &= ~GalriVia._f3166_.Wires;
+                object_types &= ~GalriVia.ProjectTreeContent.Wires;
             if (locked)
                 return;
 
@@ -1422,9 +1422,9 @@ namespace EvviVan
         private void checkBoxAttributeLinks_CheckedChanged(object sender, System.EventArgs e)
         {
             if (checkBoxAttributeLinks.Checked)
-                object_types |= GalriVia._f3166_.AttributeLinks;
+                object_types |= GalriVia.ProjectTreeContent.AttributeLinks;
             else
-                object_types &= ~GalriVia._f3166_.AttributeLinks;
+                object_types &= ~GalriVia.ProjectTreeContent.AttributeLinks;
             if (locked)
                 return;
 

@@ -165,8 +165,8 @@ namespace EvviVan
             checkBoxActuatedContact.Visible = false;
             checkBoxContactNumber.Visible = false;
 
-			DesignationFormatControl._f420_ = true;
-			referenceFormatControl._f420_ = true;
+			DesignationFormatControl.ShowResetButton = true;
+			referenceFormatControl._f404_ = true;
 
             if( !SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) )
             {
@@ -195,11 +195,11 @@ namespace EvviVan
             {
                 RemovePage(tabPageReferences);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_._f3225_) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature._f3225_) )
             {
 				RemovePage(tabPageWarnings);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_._f17e8_) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature._f17e8_) )
             {
                 RemovePage(tabPageUpdates);
             }
@@ -207,7 +207,7 @@ namespace EvviVan
             {
 				groupBoxTranslationTable.Visible = false;
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_._f104a_) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature._f104a_) )
             {
                 RemovePage(tabPageConnections);
             }
@@ -218,14 +218,14 @@ namespace EvviVan
 
             // Uses both checks, while the page removal above tests only the first, so the controls
             // may be filled for a removed page.
-            if (SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) || SharedResources._f3305_(SharedResources._f32fe_.Dimensioning))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.Dimensioning))
             {
                 FillDimensionLayers(null);
             }
 
-            if (SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.DetailedDesignation))
             {
-                DesignationFormatControl._f98b_(new DesignationFormat(
+                DesignationFormatControl.SetDesignationFormat(new DesignationFormat(
                     options._f22ad_,
                     options._f22ae_,
                     options._f22af_,
@@ -237,12 +237,12 @@ namespace EvviVan
                 false
                 );
             }
-            if (SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences) || SharedResources._f3305_(SharedResources._f32fe_.CrossReferences))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.CrossReferences))
             {
-                referenceFormatControl._f987_(options._f22b1_, options._f253a_);
+                referenceFormatControl._f8db_(options._f22b1_, options._f253a_);
             }
 
-            if (SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.DetailedDesignation))
             {
                 checkBoxEnumerate.Checked = options._f1089_;
                 checkBoxAllProjectFiles.Checked = options._f22b0_;
@@ -251,7 +251,7 @@ namespace EvviVan
                 checkBoxAllProjectFiles.Enabled = checkBoxEnumerate.Checked;
             }
 
-            if (SharedResources._f3304_(SharedResources._f32fe_._f3225_) || SharedResources._f3305_(SharedResources._f32fe_._f3225_))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature._f3225_) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature._f3225_))
             {
                 // The list holds the options' own warning objects, so the check state written on
                 // OK changes them in place.
@@ -283,7 +283,7 @@ namespace EvviVan
 			textBoxDatabaseFolder.Text = options._f22d6_;
 			checkBoxUnplacedObjects.Checked = options._f2546_;
 
-            if( SharedResources._f3304_(SharedResources._f32fe_._f17e8_) || SharedResources._f3305_(SharedResources._f32fe_._f17e8_) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature._f17e8_) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature._f17e8_) )
             {
 				// Stored values below 1 mean no check, 1 means notify, and above 1 means download.
 				// Saving writes 0, 1 or 2, so a stored 5 comes back as 2.
@@ -306,13 +306,13 @@ namespace EvviVan
 			checkBoxSnapRadius.Checked = options._fedc_;
             // With detailed designation, the frame flag is edited in the designation control;
             // otherwise it is edited in the check box. Both write the same option on OK.
-            if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.DetailedDesignation) )
             {
                 checkBoxFrameDesignation.Visible = false;
-				DesignationFormatControl._f98e_ = options._f404_;
-				DesignationFormatControl._f98f_ = options._f405_;
-				DesignationFormatControl._f990_ = options._f2312_;
-				DesignationFormatControl._f991_ = options._f2313_;
+				DesignationFormatControl.FluidicFrameDesignationAutomatic = options._f404_;
+				DesignationFormatControl.ElectricFrameDesignationAutomatic = options._f405_;
+				DesignationFormatControl.UserDefinedFrameDesignationAutomatic = options._f2312_;
+				DesignationFormatControl.FreeInputFrameDesignationAutomatic = options._f2313_;
 				DesignationFormatControl.NumberBeforeComponent = options._f2589_;
 			}
 			else
@@ -508,7 +508,7 @@ namespace EvviVan
                 tabControl.SelectedIndex = 0;
             }
 
-            if( SharedResources._f3304_(SharedResources._f32fe_._f104a_) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature._f104a_) )
             {
 				checkBoxSameTypeOnly.Checked = options._febb_;
 				checkBoxPneumaticHorizontal.Checked = options._f22c8_;
@@ -524,7 +524,7 @@ namespace EvviVan
 				checkBoxGrafcetVertical.Checked = options._f2551_;
 			}
 
-			if( SharedResources.HasFeature(SharedResources.LicenseFeature.TextSizes) || SharedResources._f3305_(SharedResources._f32fe_.TextSizes) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.TextSizes) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.TextSizes) )
 			{
 				textBoxAutoInsertFontSize.Visible = false;
 				labelAutoInsertFontSize.Visible = false;
@@ -573,21 +573,21 @@ namespace EvviVan
 			}
 			options._f254a_ = checkBoxReverseWheel.Checked;
 
-			if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.DetailedDesignation) )
 			{
-				options._f22ad_ = DesignationFormatControl._f993_();
-				options._f22ae_ = DesignationFormatControl._f994_();
-				options._f22af_ = DesignationFormatControl._f995_();
+				options._f22ad_ = DesignationFormatControl.GetFluidicFormat();
+				options._f22ae_ = DesignationFormatControl.GetElectricFormat();
+				options._f22af_ = DesignationFormatControl.GetUserDefinedFormat();
 				options._f1089_ = checkBoxEnumerate.Checked;
 				options._f22b0_ = checkBoxAllProjectFiles.Checked;
 			}
-			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences) || SharedResources._f3305_(SharedResources._f32fe_.CrossReferences) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.CrossReferences) )
 			{
-                options._f22b1_ = referenceFormatControl._f992_();
-                options._f253a_ = referenceFormatControl._f4d52_();
+                options._f22b1_ = referenceFormatControl._f8e6_();
+                options._f253a_ = referenceFormatControl._f4923_();
             }
 
-            if( SharedResources._f3304_(SharedResources._f32fe_._f17e8_) || SharedResources._f3305_(SharedResources._f32fe_._f17e8_) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature._f17e8_) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature._f17e8_) )
             {
                 if( radioDownloadUpdates.Checked ) options._f22e0_ = 2;
                 else if( radioNotifyUpdates.Checked ) options._f22e0_ = 1;
@@ -596,7 +596,7 @@ namespace EvviVan
 
             options._f2546_ = checkBoxUnplacedObjects.Checked;
 
-            if( SharedResources._f3304_(SharedResources._f32fe_._f3225_) || SharedResources._f3305_(SharedResources._f32fe_._f3225_) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature._f3225_) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature._f3225_) )
             {
                 // Each warning item is updated from its check mark. The items are the same objects
                 // listed from the options on load.
@@ -674,12 +674,12 @@ namespace EvviVan
             options._f22db_ = checkBoxNewProjectFolder.Checked;
 
 			options._fedc_ = checkBoxSnapRadius.Checked;
-			if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.DetailedDesignation) )
 			{
-				options._f404_ = DesignationFormatControl._f98e_;
-				options._f405_ = DesignationFormatControl._f98f_;
-				options._f2312_ = DesignationFormatControl._f990_;
-				options._f2313_ = DesignationFormatControl._f991_;
+				options._f404_ = DesignationFormatControl.FluidicFrameDesignationAutomatic;
+				options._f405_ = DesignationFormatControl.ElectricFrameDesignationAutomatic;
+				options._f2312_ = DesignationFormatControl.UserDefinedFrameDesignationAutomatic;
+				options._f2313_ = DesignationFormatControl.FreeInputFrameDesignationAutomatic;
 				options._f2589_ = DesignationFormatControl.NumberBeforeComponent;
 			}
 			else
@@ -777,7 +777,7 @@ namespace EvviVan
 				}
 			}
 
-			if( SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) || SharedResources._f3305_(SharedResources._f32fe_.Dimensioning) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.Dimensioning) )
 			{
 				options._f22cc_ = FTConvert.GetFTUnitLength((string) comboBoxDimensionUnit.SelectedItem);
 				options._f22d0_ = checkBoxAutoDimensioning.Checked;
@@ -792,7 +792,7 @@ namespace EvviVan
 			try{ options._f22cf_ = double.Parse(textBoxScaleFactor.Text); }catch{}
 			try{ options._f22ce_ = (int) numericDecimals.Value; }catch{}
 			
-			if( SharedResources._f3304_(SharedResources._f32fe_._f104a_) || SharedResources._f3305_(SharedResources._f32fe_._f104a_) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature._f104a_) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature._f104a_) )
 			{
 				options._febb_ = checkBoxSameTypeOnly.Checked;
 				options._f22c8_ = checkBoxPneumaticHorizontal.Checked;
@@ -807,7 +807,7 @@ namespace EvviVan
 				options._f2551_ = checkBoxGrafcetVertical.Checked;
 			}
 
-            if( SharedResources.HasFeature(SharedResources.LicenseFeature.TextSizes) || SharedResources._f3305_(SharedResources._f32fe_.TextSizes) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature.TextSizes) || SharedResources.HasOpcFeature(SharedResources.LicenseFeature.TextSizes) )
             {
                 // No guard is needed here, since the boxes only hold values inside their range.
                 options._f2309_ = (double) numericPartsList.Value;
@@ -1324,11 +1324,11 @@ namespace EvviVan
             this.tabPageDesignation = new TabPage();
             this.checkBoxAllProjectFiles = new CheckBox();
             this.groupBoxDesignationDefaults = new GroupBox();
-            this.DesignationFormatControl = new DsgnCtrl._c64_();
+            this.DesignationFormatControl = new DsgnCtrl.DesignationFormatControl();
             this.checkBoxEnumerate = new CheckBox();
             this.tabPageReferences = new TabPage();
             this.groupBoxReferenceDefaults = new GroupBox();
-            this.referenceFormatControl = new RefCtrl._c2b5_();
+            this.referenceFormatControl = new RefCtrl._c294_();
             this.tabPageConnections = new TabPage();
             this.groupBoxConnectAutomatically = new GroupBox();
             this.groupBoxGrafcetConnector = new GroupBox();
@@ -2223,10 +2223,10 @@ namespace EvviVan
             // 
             // DesignationFormatControl
             // 
-            this.DesignationFormatControl._f98f_ = false;
-            this.DesignationFormatControl._f98e_ = false;
-            this.DesignationFormatControl._f991_ = false;
-            this.DesignationFormatControl._f990_ = false;
+            this.DesignationFormatControl.ElectricFrameDesignationAutomatic = false;
+            this.DesignationFormatControl.FluidicFrameDesignationAutomatic = false;
+            this.DesignationFormatControl.FreeInputFrameDesignationAutomatic = false;
+            this.DesignationFormatControl.UserDefinedFrameDesignationAutomatic = false;
             this.DesignationFormatControl.Location = new Point(6, 15);
             this.DesignationFormatControl.Margin = new Padding(0);
             this.DesignationFormatControl.Name = "DesignationFormatControl";
@@ -3497,7 +3497,7 @@ namespace EvviVan
         private Button buttonBrowseDatabase;
         private TextBox textBoxDatabaseFolder;
         private TabPage tabPageDesignation;
-        private DsgnCtrl._c64_ DesignationFormatControl;
+        private DsgnCtrl.DesignationFormatControl DesignationFormatControl;
         private CheckBox checkBoxEnumerate;
         private GroupBox groupBoxDesignationDefaults;
         private CheckBox checkBoxAllProjectFiles;
@@ -3516,7 +3516,7 @@ namespace EvviVan
         private GroupBox groupBoxTranslationTable;
         private TabPage tabPageReferences;
         private GroupBox groupBoxReferenceDefaults;
-        private RefCtrl._c2b5_ referenceFormatControl;
+        private RefCtrl._c294_ referenceFormatControl;
         private TabPage tabPageConnections;
         private GroupBox groupBoxConnectAutomatically;
         private CheckBox checkBoxSameTypeOnly;

@@ -531,12 +531,12 @@ namespace EvviVan
               else if (comp._f33b4_ == GalriVia.FTObject.ObjectType.TerminalStrip) // Terminal Strip
               {
                 terminal_strips[comp.ID] = comp;
-                foreach(GalriVia.SydaRo.TerminalStripInfo.Terminal terminal in comp.TerminalStrip.terminals)
+                foreach(GalriVia.SydaRo._c1b3_._c1b4_ terminal in comp.TerminalStrip.terminals)
                 {
                   // A terminal with an object ID greater than zero is mapped to its strip.
-                  if (terminal.object_id > 0)
+                  if (terminal.ref_id > 0)
                   {
-                    termimal_strip_ref[terminal.object_id] = comp.ID;
+                    termimal_strip_ref[terminal.ref_id] = comp.ID;
                   }
                 }
               }
@@ -580,7 +580,7 @@ namespace EvviVan
                 pot_comps[comp.ID] = comp;
                 // Interruptions are grouped by their GUID attribute so that matching ones can be
                 // linked.
-                string terminal_strip_id = comp.GetAttributeText(GalriVia.FTConst.AttrInterruptionGuid);
+                string terminal_strip_id = comp.GetAttributeValue(GalriVia.FTConst.AttrInterruptionGuid);
                 if (!string.IsNullOrEmpty(terminal_strip_id))
                 {
                   if (!guids.ContainsKey(terminal_strip_id))
@@ -622,7 +622,7 @@ namespace EvviVan
           {
             if(conn.GraphProps.visible)
             {
-              NodeInfo conn_node = new NodeInfo(connectors_node, conn.ID, GalriVia.SharedResources.TransProg("~ObjectTypeConnector") + ": " + conn.designation, conn.connection_type.ToString(), GalriVia.FTObject.ObjectType.Connector);
+              NodeInfo conn_node = new NodeInfo(connectors_node, conn.ID, GalriVia.SharedResources.TransProg("~ObjectTypeConnector") + ": " + conn.designation, conn._f274a_.ToString(), GalriVia.FTObject.ObjectType.Connector);
             }
           }
         }
@@ -777,16 +777,16 @@ namespace EvviVan
                   if ((types & GalriVia.ProjectTreeContent.Terminals) == GalriVia.ProjectTreeContent.Terminals)
                   {
                     NodeInfo terminals_node = new NodeInfo(trm_strip_node, -2, "~MenuItemSelectionTerminals", "", GalriVia.FTObject.ObjectType.NA);
-                    foreach (GalriVia.SydaRo.TerminalStripInfo.Terminal terminal in trm_strip.TerminalStrip.terminals)
+                    foreach (GalriVia.SydaRo._c1b3_._c1b4_ terminal in trm_strip.TerminalStrip.terminals)
                     {
                       // Only terminals that were collected, meaning visible and on a page that is
                       // not excluded, are listed under their strip.
-                      if (terminal.object_id > 0 && terminals.ContainsKey(terminal.object_id))
+                      if (terminal.ref_id > 0 && terminals.ContainsKey(terminal.ref_id))
                       {
-                        NodeInfo conn_node = new NodeInfo(terminals_node, terminal.object_id, GalriVia.SharedResources.TransProg("~TitleElectricalTerminal") + ": " + terminal.designation, terminal.description, GalriVia.FTObject.ObjectType.Terminal);
-                        if (pages.ContainsKey(terminal.object_id))
+                        NodeInfo conn_node = new NodeInfo(terminals_node, terminal.ref_id, GalriVia.SharedResources.TransProg("~TitleElectricalTerminal") + ": " + terminal.name, terminals[terminal.ref_id].DKI.description, GalriVia.FTObject.ObjectType.Terminal);
+                        if (pages.ContainsKey(terminal.ref_id))
                         {
-                          AddPageNode(conn_node, pages[terminal.object_id]);
+                          AddPageNode(conn_node, pages[terminal.ref_id]);
                         }
                       }
                     }
@@ -921,7 +921,7 @@ namespace EvviVan
                 foreach (GalriVia.SydaRo interruption in pot_comps.Values)
                 {
                   GalriVia.FTCircuit page = pages[interruption.ID];
-                  string id = interruption.GetAttributeText(GalriVia.FTConst.AttrInterruptionGuid);
+                  string id = interruption.GetAttributeValue(GalriVia.FTConst.AttrInterruptionGuid);
                   NodeInfo intr_node = new NodeInfo(null, interruption.ID, interruption.GetAttributeValue(GalriVia.FTConst.AttrInterruptionName), interruption.GetAttributeValue(GalriVia.FTConst.AttrInterruptionGuid), GalriVia.FTObject.ObjectType.NA);
                   // Interruptions sharing the same interruption GUID attribute are listed as
                   // targets of each other; the node itself is skipped.
@@ -1052,12 +1052,12 @@ namespace EvviVan
                         if ((types & GalriVia.ProjectTreeContent.Connectors) == GalriVia.ProjectTreeContent.Connectors)
                         {
                           NodeInfo conns_node = new NodeInfo(line_node, -8, "~MenuItemSelectionConnectors", "", GalriVia.FTObject.ObjectType.NA);
-                          AddPageNode(new NodeInfo(new NodeInfo(conns_node, connector.ID, GalriVia.SharedResources.TransProg("~ObjectTypeConnector") + ": " + connector.designation, connector.connection_type.ToString(), GalriVia.FTObject.ObjectType.Connector),
+                          AddPageNode(new NodeInfo(new NodeInfo(conns_node, connector.ID, GalriVia.SharedResources.TransProg("~ObjectTypeConnector") + ": " + connector.designation, connector._f274a_.ToString(), GalriVia.FTObject.ObjectType.Connector),
                             component.ID, GalriVia.SharedResources.TransProg("~TitleComponent") + ": " + component.designation, component.DKI.description, GalriVia.FTObject.ObjectType.Component), circuit);
                           GalriVia.FTConnector con = connector.connection;
                           if (con != null)
                           {
-                            NodeInfo conns_node2 = new NodeInfo(conns_node, con.ID, GalriVia.SharedResources.TransProg("~ObjectTypeConnector") + ": " + con.designation, con.connection_type.ToString(), GalriVia.FTObject.ObjectType.Connector);
+                            NodeInfo conns_node2 = new NodeInfo(conns_node, con.ID, GalriVia.SharedResources.TransProg("~ObjectTypeConnector") + ": " + con.designation, con._f274a_.ToString(), GalriVia.FTObject.ObjectType.Connector);
                             GalriVia.SydaRo con_comp = con.component;
                             if (con_comp != null)
                             {
@@ -1100,12 +1100,12 @@ namespace EvviVan
                       {
                         GalriVia.FTLine line = connector.line;
                         NodeInfo line_node = new NodeInfo(null, line.ID, line.designation, line.DKI.description, GalriVia.FTObject.ObjectType.Line);
-                        AddPageNode(new NodeInfo(new NodeInfo(line_node, connector.ID, GalriVia.SharedResources.TransProg("~ObjectTypeConnector") + ": " + connector.designation, connector.connection_type.ToString(), GalriVia.FTObject.ObjectType.Connector),
+                        AddPageNode(new NodeInfo(new NodeInfo(line_node, connector.ID, GalriVia.SharedResources.TransProg("~ObjectTypeConnector") + ": " + connector.designation, connector._f274a_.ToString(), GalriVia.FTObject.ObjectType.Connector),
                           component.ID, GalriVia.SharedResources.TransProg("~TitleComponent") + ": " + component.designation, component.DKI.description, GalriVia.FTObject.ObjectType.Component), circuit);
                         GalriVia.FTConnector con = connector.connection;
                         if (con != null)
                         {
-                          NodeInfo conns_node2 = new NodeInfo(line_node, con.ID, GalriVia.SharedResources.TransProg("~ObjectTypeConnector") + ": " + con.designation, con.connection_type.ToString(), GalriVia.FTObject.ObjectType.Connector);
+                          NodeInfo conns_node2 = new NodeInfo(line_node, con.ID, GalriVia.SharedResources.TransProg("~ObjectTypeConnector") + ": " + con.designation, con._f274a_.ToString(), GalriVia.FTObject.ObjectType.Connector);
                           GalriVia.SydaRo con_comp = con.component;
                           if (con_comp != null)
                           {
@@ -1179,7 +1179,7 @@ namespace EvviVan
                 TreeNode[] nodes = BuildTreeNodes(root_node.Nodes, project.file_name);
                 // The title is used as the root text when it is set; otherwise the file name
                 // without its directory.
-                String text = project._f411e_.title != null && project._f411e_.title.Length > 0 ? project._f411e_.title : System.IO.Path.GetFileName(project.file_name);
+                String text = project._f411e_._f2e6f_ != null && project._f411e_._f2e6f_.Length > 0 ? project._f411e_._f2e6f_ : System.IO.Path.GetFileName(project.file_name);
                 if (nodes != null)
                 {
                   root = new TreeNode(text, nodes);
@@ -1196,7 +1196,7 @@ namespace EvviVan
                     root.SelectedImageIndex = 1;
                   }
                 }
-                root.ToolTipText = project.tool_tip;
+                root.ToolTipText = project.file_name;
                 root.Tag = project;
                 // Equal trees return at once, before BeginUpdate, so an unchanged project causes
                 // no redraw and keeps selection, expansion and scroll exactly as they were.
@@ -1416,7 +1416,7 @@ namespace EvviVan
     {
       if (!circ.is_hidden)
       {
-        new NodeInfo(node, circ.ID, GalriVia.SharedResources.TransProg("~TitlePage") + ": " + circ.page_number, circ.file_name, GalriVia.FTObject.ObjectType.NA);
+        new NodeInfo(node, circ.ID, GalriVia.SharedResources.TransProg("~TitlePage") + ": " + circ._f2d38_, circ.file_name, GalriVia.FTObject.ObjectType.NA);
       }
     }
 

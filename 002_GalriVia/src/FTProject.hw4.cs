@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalriVia
+{
+    /// <summary>
+    /// Look-ups by ID and the changed flag the object browser (003 _cf1_, ProjectTreeView) uses.
+    /// </summary>
+    public partial class FTProject
+    {
+        bool changed_flag;
+
+        // true after SetChangedFlag: the project's pages or objects were changed
+        public bool changed
+        {
+            get { return changed_flag; }
+        }
+
+        /// <summary>
+        /// Marks the project as changed; circ (may be null) is the page that was changed.
+        /// </summary>
+        public void SetChangedFlag(FTCircuit circ)
+        {
+            changed_flag = true;
+            if (circ != null)
+                circ.SetChangedFlag();
+        }
+
+        /// <summary>
+        /// Finds a component, connector or line by ID on any page of the tree; circuit receives
+        /// its page (null when nothing is found).
+        /// </summary>
+        public FTObject FindObject(long id, out FTCircuit circuit)
+        {
+            circuit = null;
+            if (_f411e_ == null)
+                return null;
+            foreach (FTCircuit circ in _f411e_)
+            {
+                foreach (SydaRo comp in circ.Components)
+                {
+                    if (comp.ID == id)
+                    {
+                        circuit = circ;
+                        return comp;
+                    }
+                    foreach (FTConnector con in comp.GetAllConnectors())
+                    {
+                        if (con.ID == id)
+                        {
+                            circuit = circ;
+                            return con;
+                        }
+                        if (con.line != null && con.line.ID == id)
+                        {
+                            circuit = circ;
+                            return con.line;
+                        }
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The page with the given ID in the tree, null when there is none.
+        /// </summary>
+        public FTCircuit FindCircuit(long id)
+        {
+            if (_f411e_ == null)
+                return null;
+            foreach (FTCircuit circ in _f411e_)
+            {
+                if (circ.ID == id)
+                    return circ;
+            }
+            return null;
+        }
+    }
+}
