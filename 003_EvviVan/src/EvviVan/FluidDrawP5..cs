@@ -1157,7 +1157,7 @@ namespace EvviVan
                 for (int i = 0; i < obj_circ.Components.Count; i++)
                 {
                     GalriVia.SydaRo comp2 = (GalriVia.SydaRo)obj_circ.Components[i];
-                    if (comp2._f3616_._f1346_ == comp.ID)
+                    if (comp2.detailed_designation._f13dc_ == comp.ID)
                     {
                         comp2.SelectObject();
                         comp2.Select(comp2.GraphProps.state, GalriVia.FTCircuit.FTSelectRules.All, false, 0, false);
@@ -1235,13 +1235,13 @@ namespace EvviVan
 									// points at an id in all_objs. Ids from circuits visited
 									// earlier are already in all_objs, so dependencies can chain
 									// across circuits in the order they are visited.
-									if(comp._f3220_ && all_objs.ContainsKey(comp._f3616_._f1346_))
+									if(comp._f375a_ && all_objs.ContainsKey(comp.detailed_designation._f13dc_))
 										remove = true;
-									if (comp._f326e_ && all_objs.ContainsKey(comp._f920_))
+									if (comp._f3419_ && all_objs.ContainsKey(comp._f93a_))
 										remove = true;
-									else if (comp._f3602_ != null && all_objs.ContainsKey(comp._f3602_.ID))
+									else if (comp._f37b8_ != null && all_objs.ContainsKey(comp._f37b8_.ID))
 										remove = true;
-									else if (comp._f32e9_ && comp.GraphProps.text_box._f2f25_ != null && comp.GraphProps.text_box._f32dc_.Length > 0 && all_objs.ContainsKey(comp.GraphProps.text_box._f2f25_[0]))
+									else if (comp._f33e0_ && comp.GraphProps.text_box.attribute_ids != null && comp.GraphProps.text_box._f348d_.Length > 0 && all_objs.ContainsKey(comp.GraphProps.text_box.attribute_ids[0]))
 										remove = true;
 
 									if (remove)
@@ -1299,7 +1299,7 @@ namespace EvviVan
 							// and _f2f85_ in this order, each result replacing the list, before
 							// _f2f90_ and _f2cd7_ run on it.
 							curr_obj_circ.Components = GalriVia.FTCircuit._f2f87_(curr_obj_circ.Components, null);
-							curr_obj_circ.Components = GalriVia.FTCircuit._f2f86_(curr_obj_circ.Components, curr_obj_circ._f11bc_, null);
+							curr_obj_circ.Components = GalriVia.FTCircuit._f2f86_(curr_obj_circ.Components, curr_obj_circ._f1238_, null);
 							curr_obj_circ.Components = GalriVia.FTCircuit._f2f85_(curr_obj_circ.Components, null);
 							GalriVia.FTCircuit._f2f90_(curr_obj_circ.Components);
 							curr_obj_circ.RecordUndoStep("~ActionDeleteObjects", true, true, changed_id, false);

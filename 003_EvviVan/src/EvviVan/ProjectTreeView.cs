@@ -479,7 +479,7 @@ namespace EvviVan
             }
             else
             {
-              if (comp.is_hidden_part) { continue; }
+              if (!comp._f1183_) { continue; }
 
               // Every collected component is mapped to its page; later code reads pages by indexer
               // and relies on this entry.
@@ -512,20 +512,20 @@ namespace EvviVan
                   sec_comps[comp.ID] = comp;
                   // Secondary symbols are grouped by main symbol ID and sub symbols by parent ID,
                   // to be placed under their owner later.
-                  if (!sec_comp_refs.ContainsKey(comp.main_symbol_id))
+                  if (!sec_comp_refs.ContainsKey(comp.detailed_designation._f13dc_))
                   {
-                    sec_comp_refs[comp.main_symbol_id] = new List<long>();
+                    sec_comp_refs[comp.detailed_designation._f13dc_] = new List<long>();
                   }
-                  sec_comp_refs[comp.main_symbol_id].Add(comp.ID);
+                  sec_comp_refs[comp.detailed_designation._f13dc_].Add(comp.ID);
                 }
                 else if (comp.is_sub_symbol)
                 {
                   sub_comps[comp.ID] = comp;
-                  if (!sub_comp_refs.ContainsKey(comp.sub_symbol_info.parent_id))
+                  if (!sub_comp_refs.ContainsKey(comp.owner_id))
                   {
-                    sub_comp_refs[comp.sub_symbol_info.parent_id] = new List<long>();
+                    sub_comp_refs[comp.owner_id] = new List<long>();
                   }
-                  sub_comp_refs[comp.sub_symbol_info.parent_id].Add(comp.ID);
+                  sub_comp_refs[comp.owner_id].Add(comp.ID);
                 }
               }
               else if (comp._f33b4_ == GalriVia.FTObject.ObjectType.TerminalStrip) // Terminal Strip
@@ -547,11 +547,11 @@ namespace EvviVan
               else if (comp._f33b4_ == GalriVia.FTObject.ObjectType.CableBundle) // Cable Bundle
               {
                 cable_bundles[comp.ID] = comp;
-                foreach (GalriVia.SydaRo.CableBundleInfo.Cable cable in comp.CableBundle.cables)
+                foreach (GalriVia.SydaRo.ComponentMcable.Cable_t cable in comp.Mcable.cables)
                 {
-                  if (cable.object_id > 0)
+                  if (cable.ref_id > 0)
                   {
-                    cable_bundle_ref[cable.object_id] = comp.ID;
+                    cable_bundle_ref[cable.ref_id] = comp.ID;
                   }
                 }
               }
@@ -559,7 +559,7 @@ namespace EvviVan
               {
                 cables[comp.ID] = comp;
               }
-              else if (comp._f33b4_ == GalriVia.FTObject.ObjectType.Text && comp.is_attribute_link)
+              else if (comp._f33b4_ == GalriVia.FTObject.ObjectType.Text && comp._f33e0_)
               {
                 text_comps[comp.ID] = comp;
               }
@@ -615,7 +615,7 @@ namespace EvviVan
         GalriVia.FTCircuit page = pages[comp.ID];
         NodeInfo comp_node = new NodeInfo(null, comp.ID, comp.designation, comp.DKI.description, GalriVia.FTObject.ObjectType.Component);
         #region Connectors
-        if ((types & GalriVia.ProjectTreeContent.Connectors) == GalriVia.ProjectTreeContent.Connectors && comp.connector_count > 0)
+        if ((types & GalriVia.ProjectTreeContent.Connectors) == GalriVia.ProjectTreeContent.Connectors && comp.GetAllConnectors().Length > 0)
         {
           NodeInfo connectors_node = new NodeInfo(comp_node, -8, "~MenuItemSelectionConnectors", "", GalriVia.FTObject.ObjectType.NA);
           foreach (GalriVia.FTConnector conn in comp.GetAllConnectors())
@@ -739,7 +739,7 @@ namespace EvviVan
               // pass; the groups below are built from these tables.
               foreach (GalriVia.FTCircuit circ in project._f411e_)
               {
-                if (!circ.is_excluded)
+                if (!circ._f2c12_)
                 {
                   CollectCircuitObjects(circ, termimal_strip_ref, cable_bundle_ref, sub_comp_refs, sec_comp_refs, main_comps, sec_comps, sub_comps, terminal_strips, terminals, cable_bundles, cables, cross_ref_comps, pot_comps, text_comps, connertors, lines, pages, cross_ref_label_comps, guids);
                 }
@@ -810,11 +810,11 @@ namespace EvviVan
                 {
                   GalriVia.FTCircuit page = pages[cable_bundle.ID];
                   NodeInfo bdl_node = new NodeInfo(null, cable_bundle.ID, cable_bundle.designation, cable_bundle.DKI.description, GalriVia.FTObject.ObjectType.CableBundle);
-                  foreach (GalriVia.SydaRo.CableBundleInfo.Cable cable in cable_bundle.CableBundle.cables)
+                  foreach (GalriVia.SydaRo.ComponentMcable.Cable_t cable in cable_bundle.Mcable.cables)
                   {
-                    if (cable.object_id > 0 && cables.ContainsKey(cable.object_id))
+                    if (cable.ref_id > 0 && cables.ContainsKey(cable.ref_id))
                     {
-                      GalriVia.SydaRo component = cables[cable.object_id];
+                      GalriVia.SydaRo component = cables[cable.ref_id];
                       int wire_count = 0;
                       if (component != null && component.Cable != null && component.Cable.wires != null)
                       {
@@ -822,43 +822,29 @@ namespace EvviVan
                       }
                       // For example a cable holding 3 wires is shown as the translated cable label
                       // followed by ": 3 wires".
-                      NodeInfo cable_node = new NodeInfo(bdl_node, cable.object_id, GalriVia.SharedResources.TransProg("~ElectricCableSymbol")+": " + wire_count.ToString() + " wires", cable.description, GalriVia.FTObject.ObjectType.Cable);
+                      NodeInfo cable_node = new NodeInfo(bdl_node, cable.ref_id, GalriVia.SharedResources.TransProg("~ElectricCableSymbol")+": " + wire_count.ToString() + " wires", cable.name, GalriVia.FTObject.ObjectType.Cable);
                       // Wires
                       if ((types & GalriVia.ProjectTreeContent.Wires) == GalriVia.ProjectTreeContent.Wires && wire_count > 0)
                       {
                         NodeInfo wires_node = new NodeInfo(cable_node, -4096, "~ElectricWires", "", GalriVia.FTObject.ObjectType.NA);
-                        foreach (GalriVia.SydaRo.CableInfo.Wire wire in component.Cable.wires)
+                        foreach (GalriVia.SydaRo._c1b6_._c1b7_ wire in component.Cable.wires)
                         {
-                          if (lines.ContainsKey(wire.line_id))
+                          if (lines.ContainsKey(wire._f1898_))
                           {
-                            GalriVia.FTLine line = lines[wire.line_id];
+                            GalriVia.FTLine line = lines[wire._f1898_];
                             if (line != null && line.Wire != null)
                             {
                               GalriVia.FTConnector conn1 = null;
                               GalriVia.FTConnector conn2 = null;
-                              // A connector is taken only when its ID is in the connector table
-                              // and is also listed in the end's connector_ids.
-                              if (line.Wire.source.connector_ids != null && connertors.ContainsKey(line.Wire.source.connector_id))
+                              // The wire's end connectors are taken when they are in the connector
+                              // table (visible, on a page that is not excluded).
+                              if (connertors.ContainsKey(wire._f37e0_))
                               {
-                                foreach (long cid in line.Wire.source.connector_ids)
-                                {
-                                  if (line.Wire.source.connector_id == cid)
-                                  {
-                                    conn1 = connertors[line.Wire.source.connector_id];
-                                    break;
-                                  }
-                                }
+                                conn1 = connertors[wire._f37e0_];
                               }
-                              if (line.Wire.target.connector_ids != null && connertors.ContainsKey(line.Wire.target.connector_id))
+                              if (connertors.ContainsKey(wire._f37e1_))
                               {
-                                foreach (long cid in line.Wire.target.connector_ids)
-                                {
-                                  if (line.Wire.target.connector_id == cid)
-                                  {
-                                    conn2 = connertors[line.Wire.target.connector_id];
-                                    break;
-                                  }
-                                }
+                                conn2 = connertors[wire._f37e1_];
                               }
                               String term1 = "";
                               if (conn1 != null)
@@ -892,14 +878,14 @@ namespace EvviVan
                               // Each wire is shown as its line designation, then "component :
                               // connector" of the source, " --> ", and the same for the target;
                               // missing parts stay empty.
-                              new NodeInfo(wires_node, wire.line_id, GalriVia.SharedResources.TransProg("~CableWire")+": " + line_des + term1 + " --> " + term2, wire.description, GalriVia.FTObject.ObjectType.Line);
+                              new NodeInfo(wires_node, wire._f1898_, GalriVia.SharedResources.TransProg("~CableWire")+": " + line_des + term1 + " --> " + term2, wire.name, GalriVia.FTObject.ObjectType.Line);
                             }
                           }
                         }
                       }
-                      if (pages.ContainsKey(cable.object_id))
+                      if (pages.ContainsKey(cable.ref_id))
                       {
-                        AddPageNode(cable_node, pages[cable.object_id]);
+                        AddPageNode(cable_node, pages[cable.ref_id]);
                       }
                     }
                   }
@@ -962,7 +948,7 @@ namespace EvviVan
                   GalriVia.SydaRo cross_ref_attr_comp = cross_ref;
                   // When a cross-reference has at least two children, its reference and label are
                   // read from the child returned by GetCrossReferenceChild.
-                  if (cross_ref.children != null && cross_ref.children.Count >= 2)
+                  if (cross_ref.child_components != null && cross_ref.child_components.Count >= 2)
                   {
                     cross_ref_attr_comp = cross_ref.GetCrossReferenceChild();
                   }
@@ -974,9 +960,9 @@ namespace EvviVan
                     Label = cross_ref_attr_comp.GetAttributeValue("Label");
                     // When the Reference attribute is empty or the text box is not an attribute
                     // link, the first text line of the text box is used as the reference.
-                    if (string.IsNullOrEmpty(Reference) || !cross_ref_attr_comp.GraphProps.text_box.is_attribute_link)
+                    if (string.IsNullOrEmpty(Reference) || !cross_ref_attr_comp.GraphProps.text_box._f349c_)
                     {
-                      Reference = cross_ref_attr_comp.GraphProps.text_box != null && cross_ref_attr_comp.GraphProps.text_box.lines != null && cross_ref_attr_comp.GraphProps.text_box.lines.Length > 0 ? cross_ref_attr_comp.GraphProps.text_box.lines[0] : "";
+                      Reference = cross_ref_attr_comp.GraphProps.text_box != null && cross_ref_attr_comp.GraphProps.text_box._f2e86_ != null && cross_ref_attr_comp.GraphProps.text_box._f2e86_.Length > 0 ? cross_ref_attr_comp.GraphProps.text_box._f2e86_[0] : "";
                     }
                   }
                   NodeInfo page_node = new NodeInfo(null, cross_ref.ID, Reference, Label, GalriVia.FTObject.ObjectType.NA);
@@ -1140,9 +1126,9 @@ namespace EvviVan
                   {
                     GalriVia.FTCircuit page = pages[text_box.ID];
                     // A text box without lines is skipped; any failure drops only this text box.
-                    if (text_box.GraphProps.text_box.lines != null)
+                    if (text_box.GraphProps.text_box._f2e86_ != null)
                     {
-                      NodeInfo text_node = new NodeInfo(null, text_box.ID, String.Join(" | ", text_box.GraphProps.text_box.lines), String.Join(Environment.NewLine, text_box.GraphProps.text_box.attribute_names), GalriVia.FTObject.ObjectType.Text);
+                      NodeInfo text_node = new NodeInfo(null, text_box.ID, String.Join(" | ", text_box.GraphProps.text_box._f2e86_), String.Join(Environment.NewLine, text_box.GraphProps.text_box._f348d_), GalriVia.FTObject.ObjectType.Text);
                       AddPageNode(text_node, page);
                       if (text_node.Matches(filter, search_options))
                       {
