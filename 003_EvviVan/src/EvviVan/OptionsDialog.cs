@@ -612,7 +612,7 @@ namespace EvviVan
 			}
 			else
 			{
-				options._f22d2_ = SharedResources._f3386_;
+				options._f22d2_ = GalriVia.Options._c1cd_.FolderLocationCircuits.Value;
 			}
 			if( textBoxProjectFolder.Text.Length > 0 )
 			{
@@ -620,7 +620,7 @@ namespace EvviVan
 			}
 			else
 			{
-				options._f22d3_ = SharedResources._f3388_;
+				options._f22d3_ = GalriVia.Options._c1cd_.FolderLocationProjects.Value;
 			}
             if (textBoxTemplatesFolder.Text.Length > 0)
             {
@@ -628,7 +628,7 @@ namespace EvviVan
             }
             else
             {
-                options._f2555_ = SharedResources._f338d_;
+                options._f2555_ = GalriVia.Options._c1cd_.FolderLocationProjectTemplates.Value;
             }
 			if( textBoxLibraryFolder.Text.Length > 0 )
 			{
@@ -636,7 +636,7 @@ namespace EvviVan
 			}
 			else
 			{
-				options._f22d4_ = SharedResources._f3387_;
+				options._f22d4_ = GalriVia.Options._c1cd_.FolderLocationLibraries.Value;
 			}
 			if( textBoxFramesFolder.Text.Length > 0 )
 			{
@@ -644,7 +644,7 @@ namespace EvviVan
 			}
 			else
 			{
-				options._f22d5_ = SharedResources._f3389_;
+				options._f22d5_ = GalriVia.Options._c1cd_.FolderLocationDrawingFrames.Value;
 			}
 
 			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase) )
@@ -829,23 +829,23 @@ namespace EvviVan
 				options._f2539_.Layers = drawingLayerControl.Layers;
 				// Reverses the n - 1 offset: index 2 stores layer 3, and no selection (-1) stores
 				// 0.
-				options._f2539_._f2de7_ = comboBoxDefaultLayer.SelectedIndex + 1;
-				options._f2539_._f2de8_ = radioPreserveLayer.Checked;
+				options._f2539_._f2cab_ = comboBoxDefaultLayer.SelectedIndex + 1;
+				options._f2539_._f2cac_ = radioPreserveLayer.Checked;
 				options._f2539_._f1b15_ = checkBoxHiddenObjects.Checked;
 			}
 			catch{}
 		}
 
-		void LoadDrawingLayers(FTCircuit._c165_ DrawingLayers)
+		void LoadDrawingLayers(FTCircuit._c15f_ DrawingLayers)
 		{
 			// Zeichnungsebenen
 			FillDefaultLayerCombo(DrawingLayers.Layers);
 			// The combo omits layer 0, so layer n sits at index n - 1, and layer 1 is index 0.
-			comboBoxDefaultLayer.SelectedIndex = DrawingLayers._f2de7_ - 1;
-			radioPreserveLayer.Checked = DrawingLayers._f2de8_;
-			radioDefaultLayer.Checked = !DrawingLayers._f2de8_;
+			comboBoxDefaultLayer.SelectedIndex = DrawingLayers._f2cab_ - 1;
+			radioPreserveLayer.Checked = DrawingLayers._f2cac_;
+			radioDefaultLayer.Checked = !DrawingLayers._f2cac_;
             // Set here as well, because the radio handlers run only on a change.
-            comboBoxDefaultLayer.Enabled = !DrawingLayers._f2de8_;
+            comboBoxDefaultLayer.Enabled = !DrawingLayers._f2cac_;
             checkBoxHiddenObjects.Checked = DrawingLayers._f1b15_;
 		}
 
@@ -862,7 +862,7 @@ namespace EvviVan
 				{
 					// A missing layer or description gives an empty name. A "~" prefix marks a
 					// translation key.
-					string description = layers[i] == null || layers[i].description == null ? "" : layers[i].description;
+					string description = layers[i] == null || layers[i].name == null ? "" : layers[i].name;
 					if( description.StartsWith("~") ) description = SharedResources.TransProg(description);
 					comboBoxDefaultLayer.Items.Add(i.ToString() + sep_str + description);
 				}
@@ -1027,11 +1027,11 @@ namespace EvviVan
 
 		private void ButtonResetFolders_Click(object sender, EventArgs e)
 		{
-			textBoxCircuitFolder.Text = SharedResources._f3386_;
-			textBoxProjectFolder.Text = SharedResources._f3388_;
-            textBoxTemplatesFolder.Text = SharedResources._f338d_;
-            textBoxLibraryFolder.Text = SharedResources._f3387_;
-			textBoxFramesFolder.Text = SharedResources._f3389_;
+			textBoxCircuitFolder.Text = GalriVia.Options._c1cd_.FolderLocationCircuits.Value;
+			textBoxProjectFolder.Text = GalriVia.Options._c1cd_.FolderLocationProjects.Value;
+            textBoxTemplatesFolder.Text = GalriVia.Options._c1cd_.FolderLocationProjectTemplates.Value;
+            textBoxLibraryFolder.Text = GalriVia.Options._c1cd_.FolderLocationLibraries.Value;
+			textBoxFramesFolder.Text = GalriVia.Options._c1cd_.FolderLocationDrawingFrames.Value;
 			textBoxDatabaseFolder.Text = SharedResources._f338b_;
 		}
 
