@@ -398,7 +398,7 @@ namespace EvviVan
 				// The translated name and the second form are joined with " - " only when they
 				// differ.
 				string st = SharedResources.TransProg(lang._f2bca_);
-				string s = SharedResources._f33ce_(lang._f2bca_, lang.ident, false);
+				string s = SharedResources.TransLanguage(lang._f2bca_, lang.ident);
 				if (st == s)
 					item._f2bcb_ = st;
                 else
@@ -424,7 +424,7 @@ namespace EvviVan
 					item.ident = lang.ident;
 					item._f2bca_ = lang._f2bca_;
 					string st = SharedResources.TransProg(lang._f2bca_);
-					string s = SharedResources._f33ce_(lang._f2bca_, lang.ident, false);
+					string s = SharedResources.TransLanguage(lang._f2bca_, lang.ident);
 					if( st == s )
 						item._f2bcb_ = st;
 					else
@@ -1059,7 +1059,7 @@ namespace EvviVan
 			string custom_language_file = comboBoxTranslationFile.Text;
             try
 			{
-				_s13_[] new_languages = SharedResources._f33c1_(custom_language_file, dataLanguages);
+				_s13_[] new_languages = SharedResources.GetLocalisationList(custom_language_file, dataLanguages);
 				if( new_languages != null )
 				{
 					foreach( _s13_ language in new_languages )
