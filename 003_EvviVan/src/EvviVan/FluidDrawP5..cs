@@ -732,9 +732,9 @@ namespace EvviVan
                     GalriVia.FTCircuit obj_circ;
                     project.FindObject(obj.ID, out obj_circ);
                     // Open is disabled for TerminalStrip and _e156_ objects and when the owning
-                    // circuit has _f2aac_ set.
+                    // circuit is the page of the objects to be placed.
                     if (obj._f33b4_ == GalriVia.FTObject.ObjectType.TerminalStrip || obj._f33b4_ == GalriVia.FTObject.ObjectType._e156_
-                        || obj_circ._f2aac_)
+                        || obj_circ._f2c12_)
                     {
                         openToolStripMenuItem.Enabled = false;
                     }
