@@ -26,6 +26,32 @@ namespace EvviVan
         /// <summary>Components last copied or cut from the object browser.</summary>
         public FTCircuit._c158_<SydaRo> browser_clipboard;
 
+        /// <summary>The object browser window (created when it is first shown).</summary>
+        public _cf1_ object_browser;
+
+        /// <summary>
+        /// Shows the object browser (View menu) with a tab for each open project: floating, or
+        /// docked at the side it was docked at last (left the first time).
+        /// </summary>
+        public void ShowObjectBrowser(bool floating)
+        {
+            if (object_browser == null || object_browser.IsDisposed)
+                object_browser = new _cf1_(this);
+            if (floating)
+                browser_docked_left = browser_docked_right = false;
+            else if (!browser_docked_left && !browser_docked_right)
+                browser_docked_left = true;
+            foreach (FTProject project in Projects)
+                object_browser._f21b9_(project);
+        }
+
+        /// <summary>Refreshes the project's tree in the object browser when it shows the project.</summary>
+        public void _f1b2a_(FTProject project)
+        {
+            if (object_browser != null && !object_browser.IsDisposed)
+                object_browser._f1b2a_(project);
+        }
+
         Panel dock_left, dock_right;
         Splitter split_left, split_right;
 
@@ -91,17 +117,13 @@ namespace EvviVan
         /// the View menu.</summary>
         public void _f1e55_()
         {
-            foreach (Panel panel in new Panel[] { _f401_, _fc18_ })
+            if (object_browser != null && !object_browser.IsDisposed)
             {
-                foreach (Form form in panel.Controls.OfType<_cf1_>().ToArray())
-                {
-                    _f1a60_(form, panel);
-                    _f1a5f_(form);
-                    form.Hide();
-                }
+                if (object_browser.Parent is Panel)
+                    _f1a60_(object_browser, (Panel)object_browser.Parent);
+                _f1a5f_(object_browser);
+                object_browser.Hide();
             }
-            foreach (Form form in Application.OpenForms.OfType<_cf1_>().ToArray())
-                form.Hide();
             _f220d_.Checked = false;
             _f2242_.Checked = false;
         }
@@ -330,11 +352,8 @@ namespace EvviVan
             if (project._f411e_ != null)
                 foreach (FTCircuit circ in project._f411e_)
                     _f1b0c_(circ);
-            foreach (_cf1_ browser in Application.OpenForms.OfType<_cf1_>().ToArray())
-                browser._f1b79_(project);
-            foreach (Panel panel in new Panel[] { _f401_, _fc18_ })
-                foreach (_cf1_ browser in panel.Controls.OfType<_cf1_>())
-                    browser._f1b79_(project);
+            if (object_browser != null && !object_browser.IsDisposed)
+                object_browser._f1b79_(project);
             Projects.Remove(project);
             if (_f1855_ == project)
                 _f1855_ = null;
