@@ -169,5 +169,20 @@ namespace GalriVia
         {
             return _f3831_ != null && _f3831_.Exists(a => a.name == name);
         }
+        // what the page is: a circuit page or a parts list
+        public enum CircuitType
+        {
+            MODEL_PAGE,
+            PARTS_LIST
+        }
+        public CircuitType _f2e76_ = CircuitType.MODEL_PAGE;
+
+        // removes the objects on the given drawing layer (layer 0 holds the drawing frame)
+        public void _f2eea_(int layer)
+        {
+            if (Components == null)
+                return;
+            Components.RemoveAll(c => c.GraphProps != null && c.GraphProps.layer == layer);
+        }
     }
 }

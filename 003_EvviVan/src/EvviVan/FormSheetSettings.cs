@@ -827,14 +827,14 @@ namespace EvviVan
 					{
 						// The item whose text equals _f42eb_ is selected. If none
 						// matches, the selection is left as it was.
-						if (this.prj._f42eb_.ToString() == this._f2a66_.Items[i].ToString())
+						if (this.prj._f4128_ == this._f2a66_.Items[i].ToString())
 						{
 							this._f2a66_.SelectedIndex = i;
 							break;
 						}
 					}
 
-					this._f2a65_.Checked = this.prj._f42ec_;
+					this._f2a65_.Checked = this.prj._f4129_;
 				}
 				else
 				{

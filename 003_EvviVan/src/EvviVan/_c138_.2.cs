@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using GalriVia;
 using static GalriVia.AdoDb;
-using EvviVan.FTGraph;
-using EvviVan.Service;
 
 using ValdeVan.EvviVan.DrawingFrame.Controls;
 
@@ -160,7 +158,7 @@ namespace EvviVan
 
 						if (df != null)
 						{
-							RectangleD df_extent = df.GetRealExtent();
+							RectangleD df_extent = df.GetRealExtent(new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true));
 							// Frame components are shifted so the extent's top-left corner lands
 							// at 0,0. With Left 10 and Top 5, an origin of (30, 20) becomes (20,
 							// 15).
@@ -182,7 +180,7 @@ namespace EvviVan
 							{
 								try
 								{
-									_f27d6_.Image = df.GetBitmap(g, _f27d6_.ClientRectangle.Width, _f27d6_.ClientRectangle.Height, 0.0, true);
+									_f27d6_.Image = df.GetBitmap(g, _f27d6_.ClientRectangle.Width, _f27d6_.ClientRectangle.Height, 0.0, 0.0, true, 0, false, prj);
 								}
 								catch
 								{
@@ -205,7 +203,7 @@ namespace EvviVan
 					{
 						try
 						{
-							_f27d6_.Image = oc.GetBitmap(g, _f27d6_.ClientRectangle.Width, _f27d6_.ClientRectangle.Height, 0.0, true);
+							_f27d6_.Image = oc.GetBitmap(g, _f27d6_.ClientRectangle.Width, _f27d6_.ClientRectangle.Height, 0.0, 0.0, true, 0, false, prj);
 						}
 						catch
 						{

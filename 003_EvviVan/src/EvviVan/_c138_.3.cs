@@ -1022,9 +1022,9 @@ namespace EvviVan
                 string new_value = _f413_.Text;
                 if (translation_table != null)
                 {
-                    if (prj != null && prj._f42ec_)
+                    if (prj != null && prj._f4129_)
                     {
-                        new_value = GalriVia.FTTreeNode._f4291_(prj, _f413_.Text, translation_table);
+                        new_value = GalriVia.FTTreeNode._f40cf_(prj, _f413_.Text, translation_table);
                     }
                     else
                     {

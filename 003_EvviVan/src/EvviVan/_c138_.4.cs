@@ -81,7 +81,7 @@ namespace EvviVan {
 					foreach (FTCircuit c in prj._f411e_) {
 						// The current circuit was scanned above. Circuits with _f2d4c_ are left
 						// out.
-						if ((c != circ) && !c._f2d4c_) {
+						if ((c != circ) && !c._f2c12_) {
 							foreach (SydaRo component in c.Components) {
 								if (component.IsVisibleComponent && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
 									_f1215_(component, all, atd);
@@ -131,7 +131,7 @@ namespace EvviVan {
 				if (circ == null) {
 					int circuitCount = 0;
 					foreach (FTCircuit c in node) {
-						if (!c._f2d4e_ && !c._f2d4c_ && c._f2c3d_) {
+						if (!c._f2c0c_ && !c._f2c12_ && c._f2c3d_) {
 							circuitCount++;
 						}
 					}

@@ -198,7 +198,7 @@ namespace EvviVan
 					_f25c6_.Maximum=_f25c5_.Maximum=99;
 					// layers
 					_f1996_.Layers=circuit.DrawingLayers.Clone().Layers;
-					_f1996_.ReadOnly=circuit._f14_;
+					_f1996_.ReadOnly=circuit._f2c0c_;
 				}else if( _f6f_!=null ){
 					// node
 					ori_auto_attrib_display=_f6f_._f2c3c_;

@@ -592,12 +592,12 @@ namespace EvviVan
 							}
 							if (node.Parent == null)
 							{
-								prj._f42ec_ = _f2a65_.Checked;
+								prj._f4129_ = _f2a65_.Checked;
 								// Only a single character is accepted as this project setting. Any
 								// other length leaves it unchanged.
 								if (_f2a66_.Text != null && _f2a66_.Text.Length == 1)
 								{
-									prj._f42eb_ = _f2a66_.Text[0];
+									prj._f4128_ = _f2a66_.Text;
 								}
 							}
 							if (old_attrib != null)
