@@ -3174,24 +3174,5 @@ namespace GalriVia
 						}
 						return changed;
 				}
-
-				/// <summary>
-				/// The folder above this one whose own (not inherited) attribute name gives the value
-				/// this folder inherits; null when no folder above has it.
-				/// </summary>
-				public FTTreeNode _f42c1_(string name)
-				{
-						for (FTTreeNode n = Parent; n != null; n = n.Parent)
-						{
-								if (n._f3831_ == null)
-										continue;
-								foreach (SydaRo.ComponentAttribute a in n._f3831_)
-								{
-										if (a.name == name && !a.inherited)
-												return n;
-								}
-						}
-						return null;
-				}
 		}
 }

@@ -1010,5 +1010,27 @@ namespace GalriVia
 				/// </summary>
 				public delegate System.Drawing.Bitmap GetBitmapFromFileDelegate(string fileName, int width, int height, System.ComponentModel.BackgroundWorker worker);
 				#endregion
+
+				/// <summary>
+				/// The preview of a page file for the file browser (see GetBitmapFromFileDelegate):
+				/// the page read and drawn to fit width x height; null when it cannot be read or the
+				/// worker was cancelled.
+				/// </summary>
+				public System.Drawing.Bitmap _f3c05_(string fileName, int width, int height, System.ComponentModel.BackgroundWorker worker)
+				{
+						try
+						{
+								if (worker != null && worker.CancellationPending)
+										return null;
+								FTCircuit circ = _f47a2_(fileName, null);
+								if (circ == null || (worker != null && worker.CancellationPending))
+										return null;
+								return circ.GetBitmap(null, width, height, 0.0, 0.0, false, 0, false, null);
+						}
+						catch
+						{
+								return null;
+						}
+				}
 		}
 }

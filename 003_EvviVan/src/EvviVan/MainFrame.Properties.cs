@@ -25,5 +25,17 @@ namespace EvviVan
                 return result;
             }
         }
+        /// <summary>
+        /// Marks the page of the active view changed (e.g. after the terms it shows were edited),
+        /// so it is saved and redrawn.
+        /// </summary>
+        public void SetChangedFlag()
+        {
+            if (_f1a9b_ != null && _f1a9b_._fd9c_ != null)
+            {
+                _f1a9b_._fd9c_.SetChangedFlag();
+                InvalidateAllViews(_f1a9b_._fd9c_, false);
+            }
+        }
     }
 }

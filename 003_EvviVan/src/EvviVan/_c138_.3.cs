@@ -220,7 +220,7 @@ namespace EvviVan
                 // list was already cleared and ends disabled.
                 try
                 {
-                    GalriVia.AdoDb._s13_[] pvs = GalriVia.SharedResources._f33c1_(sel_sdb, _f11d4_);
+                    GalriVia.AdoDb._s13_[] pvs = GalriVia.SharedResources.GetLocalisationList(sel_sdb, _f11d4_);
                     if (pvs != null)
                     {
                         foreach (GalriVia.AdoDb._s13_ pv in pvs)

@@ -150,7 +150,7 @@ namespace EvviVan {
 				if (circ != null) {
 					circ._f2da2_(false);
 					circ.BackupProperties();
-					circ._f2f75_(new FTCircuit._c158_<SydaRo>(circ.Components), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
+					circ._f2f75_(new FTCircuit._c158_<SydaRo>(circ.Components, circ.Components._fdee_), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
 					circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
 					circ.SetChangedFlag();
 					circ._f2da4_();
@@ -175,7 +175,7 @@ namespace EvviVan {
 						if (c != old) {
 							c.BackupProperties();
 						}
-						c._f2f75_(new FTCircuit._c158_<SydaRo>(c.Components), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
+						c._f2f75_(new FTCircuit._c158_<SydaRo>(c.Components, c.Components._fdee_), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
 						// With no current circuit, the first circuit in the loop opens the undo
 						// action and becomes the anchor for the rest.
 						if (old == null) {

@@ -20,13 +20,13 @@ namespace EvviVan
 							System.Windows.Forms.DataGridViewTextBoxCell ncell=( System.Windows.Forms.DataGridViewTextBoxCell )_f2a0e_.Rows[e.RowIndex].Cells[0];
 							System.Windows.Forms.DataGridViewTextBoxCell tcell=( System.Windows.Forms.DataGridViewTextBoxCell )_f2a0e_.Rows[e.RowIndex].Cells[1];
 							System.Windows.Forms.DataGridViewTextBoxCell ccell=( System.Windows.Forms.DataGridViewTextBoxCell )_f2a0e_.Rows[e.RowIndex].Cells[4];
-							tcell.Value=owner._f42bf_( ncell.Value.ToString() );
+							tcell.Value=owner._f40fd_( ncell.Value.ToString() );
 							if( tcell.Value==null && ncell.Tag is string ){
-								tcell.Value=owner._f42bf_( ncell.Tag as string ); // fb 25519
+								tcell.Value=owner._f40fd_( ncell.Tag as string ); // fb 25519
 							}
-							ccell.Value=owner._f42c0_( ncell.Value.ToString() );
+							ccell.Value=owner._f40fe_( ncell.Value.ToString() );
 							if( ccell.Value==null && ncell.Tag is string ){
-								ccell.Value=owner._f42c0_( ncell.Tag as string ); // fb 25519
+								ccell.Value=owner._f40fe_( ncell.Tag as string ); // fb 25519
 							}
 							ncell.ReadOnly=tcell.ReadOnly=ccell.ReadOnly=true;
 							ncell.Style=tcell.Style=ccell.Style=GalriVia.DataGridViewDisableCheckBoxCell._f3b31_;
@@ -88,13 +88,13 @@ namespace EvviVan
 											System.Windows.Forms.DataGridViewTextBoxCell ncell=( System.Windows.Forms.DataGridViewTextBoxCell )_f2a0e_.Rows[e.RowIndex].Cells[0];
 											System.Windows.Forms.DataGridViewTextBoxCell tcell=( System.Windows.Forms.DataGridViewTextBoxCell )_f2a0e_.Rows[e.RowIndex].Cells[1];
 											System.Windows.Forms.DataGridViewTextBoxCell ccell=( System.Windows.Forms.DataGridViewTextBoxCell )_f2a0e_.Rows[e.RowIndex].Cells[4];
-											tcell.Value=owner._f42bf_( ncell.Value.ToString() );
+											tcell.Value=owner._f40fd_( ncell.Value.ToString() );
 											if( tcell.Value==null && ncell.Tag is string ){
-												tcell.Value=owner._f42bf_( ncell.Tag as string ); // fb 25519
+												tcell.Value=owner._f40fd_( ncell.Tag as string ); // fb 25519
 											}
-											ccell.Value=owner._f42c0_( ncell.Value.ToString() );
+											ccell.Value=owner._f40fe_( ncell.Value.ToString() );
 											if( ccell.Value==null && ncell.Tag is string ){
-												ccell.Value=owner._f42c0_( ncell.Tag as string ); // fb 25519
+												ccell.Value=owner._f40fe_( ncell.Tag as string ); // fb 25519
 											}
 										}
 									}

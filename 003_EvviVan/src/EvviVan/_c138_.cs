@@ -181,7 +181,7 @@ namespace EvviVan
 										// parent chain. When that lookup returns null, treeNode is
 										// used.
 										buttonCell.Tag = treeNode.Parent != 
-											null ? treeNode._f42c1_(a.name) : treeNode;
+											null ? treeNode._f40ff_(a.name) : treeNode;
 
 										if (buttonCell.Tag == null)
 											buttonCell.Tag = treeNode;
