@@ -73,5 +73,11 @@ namespace GalriVia
             int first = format.IndexOf("%CM%", StringComparison.Ordinal);
             return first >= 0 && format.IndexOf("%CM%", first + 1, StringComparison.Ordinal) < 0;
         }
+
+        // the warning shown when a format is not usable (see _f33ae_)
+        public static string _f3458_
+        {
+            get { return SharedResources.TransProg("~MessageInvalidDesignationFormat"); }
+        }
     }
 }

@@ -146,7 +146,7 @@ namespace EvviVan
 							_s._f2bca_ = _it._f2bca_;
 
 							string _sCheckShareSettingNameTrans = SharedResources.TransProg(_it._f2bca_);
-							string _sCheckShareSettingNameDefault = SharedResources.GetEventSchedulerText(_it._f2bca_, _it.ident, false);
+							string _sCheckShareSettingNameDefault = SharedResources._f33ce_(_it._f2bca_, _it.ident, false);
 							// The two texts are joined only when they differ. For example, "Pump"
 							// and "Pump" give "Pump", while "Pump" and "P1" give "Pump - P1".
 							if (_sCheckShareSettingNameTrans == _sCheckShareSettingNameDefault)
@@ -302,7 +302,7 @@ namespace EvviVan
 
 					// Only Shift held alone passes false. Shift combined with another modifier
 					// counts as not held.
-					this.DesignationFormatControl.Setup(this.circ.GetAutoNumberSettings(this.prj), (ModifierKeys != Keys.Shift));
+					this.DesignationFormatControl.SetDesignationFormat(this.circ._f2d56_(this.prj), (ModifierKeys != Keys.Shift));
 					this._f2a26_.Checked = this.circ._f2c31_.inherit;
 					this.DesignationFormatControl.Enabled = !this.circ._f2c31_.inherit;
 
@@ -467,7 +467,7 @@ namespace EvviVan
 					}
 					this._f298e_(_f2a32_);
 
-					this.MyHierarchyControl.Setup(this.prj, this.node.GetDefaultSharedSetting(), SharedResources.GetDesignationFormatType(this.node, this.prj));
+					this.MyHierarchyControl.Setup(this.prj, this.node._f40f3_(), SharedResources.GetDesignationFormatType(this.node, this.prj));
 					this._f19_(node._f2c3d_);
 					this._f2a59_.Checked = node._f2c3d_;
 					this._f2a57_.Checked = node._f2e84_;
@@ -508,14 +508,14 @@ namespace EvviVan
 
 					if (this._f11d4_ != null)
 					{
-						string _sNodeIdent = this.node.GetDefaultSharedSetting();
+						string _sNodeIdent = this.node._f40f3_();
 						foreach (AdoDb._s13_ _it in this._f11d4_)
 						{
 							AdoDb._s13_ _s = default(AdoDb._s13_);
 							_s.ident = _it.ident;
 							_s._f2bca_ = _it._f2bca_;
 							// Unlike the sheet branch, node entries show only the scheduler text.
-							_s._f2bcb_ = SharedResources.GetEventSchedulerText(_it._f2bca_, _it.ident, false);
+							_s._f2bcb_ = SharedResources._f33ce_(_it._f2bca_, _it.ident, false);
 
 							this._f2628_.Items.Add(_s);
 
@@ -608,7 +608,7 @@ namespace EvviVan
 						{
 							_node_auto = this.node;
 						}
-						this.DesignationFormatControl.Setup(_node_auto._f2c31_, (ModifierKeys != Keys.Shift));
+						this.DesignationFormatControl.SetDesignationFormat(_node_auto._f2c31_, (ModifierKeys != Keys.Shift));
 
 						if (!this._f23f_._f1a7c_.ShowUncommonFields && !this.node._f2c31_.inherit && this.node.Parent == null)
 							this._f2a26_.Visible = false;

@@ -161,7 +161,7 @@ namespace EvviVan {
 					FTCircuit old = null;
 					if (_f23f_._f1a9b_ != null) {
 						if (_f23f_._f1a9b_._fd9c_ != null) {
-							if (node._f2e0e_(_f23f_._f1a9b_._fd9c_)) {
+							if (node._f40d9_(_f23f_._f1a9b_._fd9c_) != null) {
 								old = _f23f_._f1a9b_._fd9c_;
 								old.BackupProperties();
 								old.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
