@@ -691,13 +691,13 @@ namespace EvviVan
                                                         // Symbols without a role that have a single-pole
                                                         // connector are collected for the remapping pass
                                                         // below.
-                                                        if (ftconnector._f25f8_ == FTObject._c2cf_.ElectricSinglePole)
+                                                        if (ftconnector._f274a_ == FTObject._c2e0_.ElectricSinglePole)
                                                         {
                                                             hashSet.Add(text);
-                                                            if (ftconnector._f36cb_ == null)
+                                                            if (ftconnector._f387b_ == null)
                                                             {
-                                                                ftconnector._f36cb_ = new FTConnector._c1b1_();
-                                                                ftconnector._f36cb_._f13e9_ = "universal-interface-target";
+                                                                ftconnector._f387b_ = new FTConnector._c1bc_();
+                                                                ftconnector._f387b_._f1480_ = "universal-interface-target";
                                                             }
                                                         }
                                                     }
@@ -804,9 +804,9 @@ namespace EvviVan
                                         {
                                             foreach (FTConnector ftconnector in sydaro2.GetAllConnectors(list3))
                                             {
-                                                if (ftconnector._f36cd_ != null && ftconnector._f2b11_ != null && (spec.con_descr_pos == null || !spec.con_descr_pos.ContainsKey(ftconnector._f2b11_.ToUpper())))
+                                                if (ftconnector._f387d_ != null && ftconnector._f2c81_ != null && (spec.con_descr_pos == null || !spec.con_descr_pos.ContainsKey(ftconnector._f2c81_.ToUpper())))
                                                 {
-                                                    SydaRo sydaro3 = ftconnector._f36cd_;
+                                                    SydaRo sydaro3 = ftconnector._f387d_;
                                                     if (sydaro3._f32e9_)
                                                     {
                                                         _c209_ descr_pos = new _c209_();
@@ -841,7 +841,7 @@ namespace EvviVan
                                                             // _f368e_ for connector-name keys.
                                                             spec.con_descr_pos = new Dictionary<string, _c209_>(sydaro2._f368e_);
                                                         }
-                                                        spec.con_descr_pos.Add(ftconnector._f2b11_.ToUpper(), descr_pos);
+                                                        spec.con_descr_pos.Add(ftconnector._f2c81_.ToUpper(), descr_pos);
                                                     }
                                                 }
                                             }
@@ -882,7 +882,7 @@ namespace EvviVan
                                             {
                                                 while (enumerator4.MoveNext())
                                                 {
-                                                    enumerator4.Current._f2b11_ = "A" + num.ToString();
+                                                    enumerator4.Current._f2c81_ = "A" + num.ToString();
                                                     num++;
                                                 }
                                             }
@@ -891,12 +891,12 @@ namespace EvviVan
                                         // label at the origin.
                                         if (sydaro2._f36a5_() == null)
                                         {
-                                            FTConnector ftconnector2 = new FTConnector(FTObject._c2cf_.ElectricLabel);
-                                            ftconnector2._f2b11_ = "E";
-                                            ftconnector2.GraphProps._f36bd_ = new PointD(0.0, 0.0);
-                                            ftconnector2._f36cb_ = new FTConnector._c1b1_();
-                                            ftconnector2._f36cb_._f36ae_ = true;
-                                            ftconnector2._f36cb_.description = "~ElectricContact";
+                                            FTConnector ftconnector2 = new FTConnector(FTObject._c2e0_.ElectricLabel);
+                                            ftconnector2._f2c81_ = "E";
+                                            ftconnector2.GraphProps._f386d_ = new PointD(0.0, 0.0);
+                                            ftconnector2._f387b_ = new FTConnector._c1bc_();
+                                            ftconnector2._f387b_._f385c_ = true;
+                                            ftconnector2._f387b_.description = "~ElectricContact";
                                             sydaro2.AddConnector(sydaro2.GraphProps.Layers[0], ftconnector2);
                                         }
                                         FTConnector ftconnector3 = sydaro2._f36a5_();
@@ -911,10 +911,10 @@ namespace EvviVan
                                         {
                                             try
                                             {
-                                                if (ftconnector4._f25f8_ == FTObject._c2cf_.ElectricLabel)
+                                                if (ftconnector4._f274a_ == FTObject._c2e0_.ElectricLabel)
                                                 {
-                                                    ftconnector4._f36cb_ = new FTConnector._c1b1_();
-                                                    ftconnector4._f36cb_._f13e9_ = "electric-plug";
+                                                    ftconnector4._f387b_ = new FTConnector._c1bc_();
+                                                    ftconnector4._f387b_._f1480_ = "electric-plug";
                                                 }
                                             }
                                             catch
@@ -930,36 +930,36 @@ namespace EvviVan
                                         {
                                             try
                                             {
-                                                if (ftconnector5._f25f8_ == FTObject._c2cf_.ElectricLabel)
+                                                if (ftconnector5._f274a_ == FTObject._c2e0_.ElectricLabel)
                                                 {
                                                     if (spec._f50d_.EndsWith("-valve") || ftconnector5.component._f35fc_)
                                                     {
-                                                        ftconnector5._f36cb_ = new FTConnector._c1b1_();
-                                                        ftconnector5._f36cb_._f13e9_ = "solenoid-valve-coil-target";
+                                                        ftconnector5._f387b_ = new FTConnector._c1bc_();
+                                                        ftconnector5._f387b_._f1480_ = "solenoid-valve-coil-target";
                                                         // The side follows the larger axis of the offset:
                                                         // negative X or positive Y means left, named "LE".
                                                         // For example, (-3,1) gives LE, (1,-4) gives RE, and
                                                         // (2,2) gives LE because the tie falls to Y.
-                                                        bool flag2 = Math.Abs(ftconnector5.GraphProps._f36bd_.X) > Math.Abs(ftconnector5.GraphProps._f36bd_.Y);
-                                                        if ((flag2 && ftconnector5.GraphProps._f36bd_.X < 0.0) || (!flag2 && ftconnector5.GraphProps._f36bd_.Y > 0.0))
+                                                        bool flag2 = Math.Abs(ftconnector5.GraphProps._f386d_.X) > Math.Abs(ftconnector5.GraphProps._f386d_.Y);
+                                                        if ((flag2 && ftconnector5.GraphProps._f386d_.X < 0.0) || (!flag2 && ftconnector5.GraphProps._f386d_.Y > 0.0))
                                                         {
                                                             // Only empty names or names containing "default."
                                                             // are replaced.
-                                                            if (string.IsNullOrEmpty(ftconnector5._f2b11_) || ftconnector5._f2b11_.Contains("default."))
+                                                            if (string.IsNullOrEmpty(ftconnector5._f2c81_) || ftconnector5._f2c81_.Contains("default."))
                                                             {
-                                                                ftconnector5._f2b11_ = "LE";
+                                                                ftconnector5._f2c81_ = "LE";
                                                             }
-                                                            ftconnector5._f36cb_.description = "~ElectricValveActuation";
-                                                            ftconnector5._f36cb_._f36b3_ = true;
+                                                            ftconnector5._f387b_.description = "~ElectricValveActuation";
+                                                            ftconnector5._f387b_._f36b3_ = true;
                                                         }
                                                         else
                                                         {
-                                                            if (string.IsNullOrEmpty(ftconnector5._f2b11_) || ftconnector5._f2b11_.Contains("default."))
+                                                            if (string.IsNullOrEmpty(ftconnector5._f2c81_) || ftconnector5._f2c81_.Contains("default."))
                                                             {
-                                                                ftconnector5._f2b11_ = "RE";
+                                                                ftconnector5._f2c81_ = "RE";
                                                             }
-                                                            ftconnector5._f36cb_.description = "~ElectricValveActuation";
-                                                            ftconnector5._f36cb_._f36b3_ = false;
+                                                            ftconnector5._f387b_.description = "~ElectricValveActuation";
+                                                            ftconnector5._f387b_._f36b3_ = false;
                                                         }
                                                         try
                                                         {
@@ -967,12 +967,12 @@ namespace EvviVan
                                                             {
                                                                 foreach (GalriVia._c207_ actuation in spec._f3a1a_)
                                                                 {
-                                                                    if (actuation.connector == ftconnector5._f2b11_)
+                                                                    if (actuation.connector == ftconnector5._f2c81_)
                                                                     {
                                                                         // A matching actuation entry in the specification
                                                                         // overrides the side. A name starting with "L" means
                                                                         // left.
-                                                                        ftconnector5._f36cb_._f36b3_ = actuation._f3a17_.StartsWith("L");
+                                                                        ftconnector5._f387b_._f36b3_ = actuation._f3a17_.StartsWith("L");
                                                                     }
                                                                 }
                                                                 // The continue skips the motor and pneumatic checks
@@ -987,27 +987,27 @@ namespace EvviVan
                                                         }
                                                     }
                                                 }
-                                                if (ftconnector5._f25f8_ == FTObject._c2cf_.ElectricLabel && spec._f50d_.StartsWith("motor-controller"))
+                                                if (ftconnector5._f274a_ == FTObject._c2e0_.ElectricLabel && spec._f50d_.StartsWith("motor-controller"))
                                                 {
-                                                    ftconnector5._f36cb_ = new FTConnector._c1b1_();
-                                                    ftconnector5._f36cb_._f13e9_ = "controller-interface-target";
+                                                    ftconnector5._f387b_ = new FTConnector._c1bc_();
+                                                    ftconnector5._f387b_._f1480_ = "controller-interface-target";
                                                 }
-                                                else if (ftconnector5._f25f8_ == FTObject._c2cf_.ElectricSinglePole && spec._f50d_.StartsWith("motor-controller"))
+                                                else if (ftconnector5._f274a_ == FTObject._c2e0_.ElectricSinglePole && spec._f50d_.StartsWith("motor-controller"))
                                                 {
-                                                    ftconnector5._f36cb_ = new FTConnector._c1b1_();
-                                                    ftconnector5._f36cb_._f13e9_ = "controller-interface-target";
+                                                    ftconnector5._f387b_ = new FTConnector._c1bc_();
+                                                    ftconnector5._f387b_._f1480_ = "controller-interface-target";
                                                 }
-                                                else if (ftconnector5._f25f8_ == FTObject._c2cf_.ElectricLabel && spec._f50d_.EndsWith("-motor"))
+                                                else if (ftconnector5._f274a_ == FTObject._c2e0_.ElectricLabel && spec._f50d_.EndsWith("-motor"))
                                                 {
-                                                    ftconnector5._f36cb_ = new FTConnector._c1b1_();
-                                                    ftconnector5._f36cb_._f13e9_ = "motor-interface-target";
+                                                    ftconnector5._f387b_ = new FTConnector._c1bc_();
+                                                    ftconnector5._f387b_._f1480_ = "motor-interface-target";
                                                 }
-                                                else if (ftconnector5._f25f8_ == FTObject._c2cf_.ElectricSinglePole && spec._f50d_.EndsWith("-motor"))
+                                                else if (ftconnector5._f274a_ == FTObject._c2e0_.ElectricSinglePole && spec._f50d_.EndsWith("-motor"))
                                                 {
-                                                    ftconnector5._f36cb_ = new FTConnector._c1b1_();
-                                                    ftconnector5._f36cb_._f13e9_ = "motor-interface-target";
+                                                    ftconnector5._f387b_ = new FTConnector._c1bc_();
+                                                    ftconnector5._f387b_._f1480_ = "motor-interface-target";
                                                 }
-                                                else if (ftconnector5._f25f8_ == FTObject._c2cf_.Pneumatic)
+                                                else if (ftconnector5._f274a_ == FTObject._c2e0_.Pneumatic)
                                                 {
                                                     // Pneumatic connectors are counted by side: left or
                                                     // right into num3, others into num2.
@@ -1064,9 +1064,9 @@ namespace EvviVan
                                         while (enumerator8.MoveNext())
                                         {
                                             FTConnector ftconnector6 = enumerator8.Current;
-                                            if (spec2.con_descr_pos.ContainsKey(ftconnector6._f2b11_.ToUpper()))
+                                            if (spec2.con_descr_pos.ContainsKey(ftconnector6._f2c81_.ToUpper()))
                                             {
-                                                PointD offset = spec2.con_descr_pos[ftconnector6._f2b11_.ToUpper()]._f3a18_;
+                                                PointD offset = spec2.con_descr_pos[ftconnector6._f2c81_.ToUpper()]._f3a18_;
                                                 // Values are rounded to one decimal and any comma is
                                                 // turned into a dot, so the text doesn't depend on
                                                 // the culture's decimal separator. Math.Round rounds

@@ -146,7 +146,7 @@ namespace EvviVan
                 }
 
                 prj._f411e_._f40c6_ = false;
-                prj._f411e_._f3f10_(false);
+                prj._f411e_._f4100_(false);
 
                 try
                 {

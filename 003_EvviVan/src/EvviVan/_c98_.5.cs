@@ -44,7 +44,7 @@ namespace EvviVan
 					// A file named "dirinfo.ct", in any letter case, is never added as a circuit.
 					// If its description is not empty, it replaces the folder's text.
 					if (string.Compare(Path.GetFileName(file_name), "dirinfo.ct", true) != 0)
-						folder._f3f23_(circ);
+						folder._f4113_(circ);
 					else if (circ.description != null && circ.description.Length > 0)
 						folder.text = circ.description;
 				}

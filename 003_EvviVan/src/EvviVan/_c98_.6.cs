@@ -21,7 +21,7 @@ namespace EvviVan {
 				if (dest_circ != null) {
 					if (_f117c_ != null && _f117c_._f411e_ != null && _f117c_._f3f2c_) {
 						bool state_changed = false;
-						if (_f117c_._f411e_.Parent._f2b5f_(dest_circ)) {
+						if (_f117c_._f411e_.Parent._f2cd1_(dest_circ)) {
 							foreach (FTCircuit circ in _f117c_._f411e_) {
 								if (circ._f2b3f_.state != SydaRo.ComponentGraphics.State.Normal && circ._f2b3f_.visible) {
 									circ._f2b3f_.visible = false;
@@ -51,7 +51,7 @@ namespace EvviVan {
 				_fccc_ = EditMode.NormalMode;
 				_fcc4_ = false;
 				if (_f117c_ != null && _f117c_._f411e_ != null && _f117c_._f3f2c_) {
-					if (!_f117c_._f411e_.Parent._f2b5f_(dest_circ)) {
+					if (!_f117c_._f411e_.Parent._f2cd1_(dest_circ)) {
 						foreach (FTCircuit circ in _f117c_._f411e_) {
 							circ._f2b3f_.visible = true;
 						}
@@ -71,7 +71,7 @@ namespace EvviVan {
 							backupProject._f1bfe_ = true;
 						}
 						foreach (var circ in list) {
-							_f117c_._f411e_._f3f1f_(circ);
+							_f117c_._f411e_._f410f_(circ);
 							deleted = true;
 							// The file is deleted after the circuit leaves the tree. A missing
 							// file still counts as deleted.
@@ -418,8 +418,8 @@ namespace EvviVan {
 				foreach (SydaRo component in circ.Components) {
 					FTConnector connector = null;
 					// The id and description come from the first component with connector data.
-					if ((connector = component._f36a5_()) != null && connector._f36cb_ != null) {
-						circ._f2aa7_ = connector._f36cb_._f36b2_;
+					if ((connector = component._f36a5_()) != null && connector._f387b_ != null) {
+						circ._f2aa7_ = connector._f387b_._f36b2_;
 						circ.description = connector.designation;
 						break;
 					}
@@ -462,8 +462,8 @@ namespace EvviVan {
 							component.GraphProps._f3276_ = component.GraphProps.origin;
 							component.GraphProps._f3277_ = component.GraphProps.extent;
 							FTConnector connector = null;
-							if (circuit._f2aa7_ > 0 && (connector = component._f36a5_()) != null && connector._f36cb_ != null) {
-								connector._f36cb_._f36b2_ = circuit._f2aa7_;
+							if (circuit._f2aa7_ > 0 && (connector = component._f36a5_()) != null && connector._f387b_ != null) {
+								connector._f387b_._f36b2_ = circuit._f2aa7_;
 							}
 							foreach (SydaRo.ComponentGraphics._c199_ layer in component.GraphProps.Layers) {
 								layer._f3406_ = layer.reference_x;
@@ -554,7 +554,7 @@ namespace EvviVan {
 									// When this check is true, node3 moves into the dragged node's
 									// former parent. _f120a_.Parent still refers to that old
 									// parent at this point.
-									if (node3._f3f1d_(_f120a_)) {
+									if (node3._f410d_(_f120a_)) {
 										_f120a_.Parent._f40c4_.Add(node3);
 										node3.Parent._f40c4_.Remove(node3);
 										node3.Parent = _f120a_.Parent;
@@ -579,7 +579,7 @@ namespace EvviVan {
 								ParentWnd._f1892_._fcb9_._f2ce1_();
 								FTCircuit tempCircuit = null;
 								if ((tempCircuit = _f1211_(e.Location, _f117c_._f411e_)) != null) {
-									FTTreeNode parent = _f117c_._f411e_._f2235_(tempCircuit);
+									FTTreeNode parent = _f117c_._f411e_._f40d9_(tempCircuit);
 									if (parent != null) {
 										parent._f40c6_ = false;
 										List<FTCircuit> list = parent.Circuits;
@@ -590,9 +590,9 @@ namespace EvviVan {
 											parent.Circuits = new List<FTCircuit>();
 											foreach (FTCircuit circuit3 in list) {
 												if (circuit3 == tempCircuit) {
-													parent._f3f23_(selCirc);
+													parent._f4113_(selCirc);
 												}
-												parent._f3f23_(circuit3);
+												parent._f4113_(circuit3);
 											}
 										}
 									}
@@ -605,7 +605,7 @@ namespace EvviVan {
 									if (destNode == null) {
 										destNode = _f117c_._f411e_;
 									}
-									destNode._f3f23_(selCirc);
+									destNode._f4113_(selCirc);
 									destNode._f40c6_ = false;
 								}
 								_fe45_(_f117c_._f411e_);
@@ -667,13 +667,13 @@ namespace EvviVan {
 										if (string.IsNullOrEmpty(fileForm._f17c4_.Text)) {
 											MessageBox.Show(SharedResources.TransProg("~MessagePleaseEnterText").Replace("%TITLE%", SharedResources.TransProg("~DKISymbolName")), "FluidDraw Professional", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 										} else {
-											if (_f117c_._f411e_._f2b5f_(fileForm._f17c4_.Text, false)) {
+											if (_f117c_._f411e_._f2cd1_(fileForm._f17c4_.Text, false)) {
 												if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#", fileForm._f17c4_.Text), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) {
 													// Declining the overwrite reopens the dialog.
 													// Accepting it removes the existing symbol first.
 													continue;
 												}
-												_f117c_._f3f1f_(_f117c_._f411e_._f3f1a_(fileForm._f17c4_.Text));
+												_f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(fileForm._f17c4_.Text));
 											}
 											selCirc.file_name = fileForm._f17c4_.Text;
 											_f12a0_(selCirc);
@@ -682,7 +682,7 @@ namespace EvviVan {
 									}
 									// Cancelling removes the circuit that was just inserted.
 									if (result != DialogResult.OK) {
-										_f117c_._f3f1f_(selCirc);
+										_f117c_._f411e_._f410f_(selCirc);
 									}
 								}
 								if (_f117c_._f3f2c_) {
@@ -708,9 +708,9 @@ namespace EvviVan {
 									// Remove the moved circuits first, then reinsert them as a
 									// block in front of the drop target.
 									foreach (FTCircuit movedCircuit in SelectedCircuits) {
-										_f117c_._f3f1f_(movedCircuit);
+										_f117c_._f411e_._f410f_(movedCircuit);
 									}
-									FTTreeNode dropParent = _f117c_._f411e_._f2235_(dropCircuit);
+									FTTreeNode dropParent = _f117c_._f411e_._f40d9_(dropCircuit);
 									if (dropParent != null) {
 										_f117c_._f2c30_ = true;
 										dropParent._f40c6_ = false;
@@ -724,7 +724,7 @@ namespace EvviVan {
 													}
 													dropParent.Circuits.AddRange(SelectedCircuits);
 												}
-												dropParent._f3f23_(oldCircuit);
+												dropParent._f4113_(oldCircuit);
 											}
 										}
 									}
@@ -735,7 +735,7 @@ namespace EvviVan {
 									if (dropCircuit == null) {
 										_f117c_._f2c30_ = true;
 										foreach (FTCircuit movedCircuit in SelectedCircuits) {
-											_f117c_._f3f1f_(movedCircuit);
+											_f117c_._f411e_._f410f_(movedCircuit);
 										}
 										FTTreeNode ownerNode = FindOwnerNode(e.Location, _f117c_._f411e_);
 										if (ownerNode == null) {

@@ -58,13 +58,13 @@ namespace EvviVan
                     // Unless _f116d_ or _f116e_ is set, nodes flagged _f3edb_ or marked HIDDEN are
                     // skipped together with all their descendants. Nothing below this point runs
                     // for them, so their draw_rect keeps its value from an earlier paint.
-                    if (tree == null || (!_f116d_ && !_f116e_ && (tree._f3edb_ || tree._f3edc_ == GalriVia.FTTreeNode._f3eda_.HIDDEN)))
+                    if (tree == null || (!_f116d_ && !_f116e_ && (tree._f40c8_ || tree._f40c9_ == GalriVia.FTTreeNode._f40c7_._e1fe_)))
                     {
                         return;
                     }
                     // In _f116e_ mode a node flagged _f3edb_ is still skipped. Only _f116d_ shows
                     // it.
-                    if (!_f116d_ && tree._f3edb_)
+                    if (!_f116d_ && tree._f40c8_)
                     {
                         return;
                     }
@@ -160,7 +160,7 @@ namespace EvviVan
                             Rectangle rect = new RectangleD(tree.draw_rect.Width - sz3 - 2 * _f1183_ + offset.X, top + 1 * _f1183_ + offset.Y, sz3, sz3).ToRectangle();
                             g.FillRectangle(controlBrush, rect);
                             g.DrawRectangle(borderPen, rect);
-                            if (tree._f3edc_ == GalriVia.FTTreeNode._f3eda_.HIDDEN)
+                            if (tree._f40c9_ == GalriVia.FTTreeNode._f40c7_._e1fe_)
                             {
                                 // draw X
 
@@ -168,7 +168,7 @@ namespace EvviVan
                                 g.DrawLine(_f116a_, rect.Left, rect.Top, rect.Right, rect.Bottom);
                                 g.DrawLine(_f116a_, rect.Right, rect.Top, rect.Left, rect.Bottom);
                             }
-                            else if (tree._f3edc_ == GalriVia.FTTreeNode._f3eda_.DISPLAYED)
+                            else if (tree._f40c9_ == GalriVia.FTTreeNode._f40c7_._e1ff_)
                             {
                                 // draw check mark
                                 rect.Inflate(new _s1e_(-4 * _f1183_, -4 * _f1183_)._f2fe6_());
@@ -486,7 +486,7 @@ namespace EvviVan
                             {
                                 foreach (GalriVia.FTTreeNode node in _f117c_._f411e_._f40c4_)
                                 {
-                                    if (!node._f3edb_ || _f116d_)
+                                    if (!node._f40c8_ || _f116d_)
                                     {
                                         foreach (FTCircuit circuit in node)
                                         {
@@ -604,7 +604,7 @@ namespace EvviVan
         /// </summary>
         private GalriVia.FTTreeNode FindHitNode(Point point, GalriVia.FTTreeNode tree)
         {
-            if (tree._f3edc_ != GalriVia.FTTreeNode._f3eda_.HIDDEN || _f116d_ || _f116e_)
+            if (tree._f40c9_ != GalriVia.FTTreeNode._f40c7_._e1fe_ || _f116d_ || _f116e_)
             {
                 if (tree.draw_rect.Contains(point))
                 {
@@ -710,7 +710,7 @@ namespace EvviVan
                         // click expands or collapses the node.
                         if (_f116d_ && _f1296_(e.Location, ftree))
                         {
-                            _f1299_(ftree, ftree._f3edc_ != GalriVia.FTTreeNode._f3eda_.HIDDEN);
+                            _f1299_(ftree, ftree._f40c9_ != GalriVia.FTTreeNode._f40c7_._e1fe_);
                             _f129a_(ftree);
                         }
                         else
@@ -720,7 +720,7 @@ namespace EvviVan
                             // state.
                             if (Control.ModifierKeys == Keys.Shift)
                             {
-                                ftree._f3f10_(ftree._f40c6_);
+                                ftree._f4100_(ftree._f40c6_);
                             }
                         }
 
@@ -737,7 +737,7 @@ namespace EvviVan
             {
                 // Applies the state to the node, its circuits and every descendant. Parents are
                 // not updated here, so callers follow with _f129a_.
-                node._f3edc_ = hide ? GalriVia.FTTreeNode._f3eda_.HIDDEN : GalriVia.FTTreeNode._f3eda_.DISPLAYED;
+                node._f40c9_ = hide ? GalriVia.FTTreeNode._f40c7_._e1fe_ : GalriVia.FTTreeNode._f40c7_._e1ff_;
 
                 if (node.Circuits != null)
                 {
@@ -770,7 +770,7 @@ namespace EvviVan
                 {
                     bool off = true;
                     bool on = true;
-                    GalriVia.FTTreeNode ftree = tree._f3eea_(circuit);
+                    GalriVia.FTTreeNode ftree = tree._f40d9_(circuit);
                     if (ftree != null)
                     {
                         foreach (FTCircuit circ in ftree)
@@ -787,15 +787,15 @@ namespace EvviVan
                         }
                         if (on)
                         {
-                            ftree._f3edc_ = GalriVia.FTTreeNode._f3eda_.DISPLAYED;
+                            ftree._f40c9_ = GalriVia.FTTreeNode._f40c7_._e1ff_;
                         }
                         else if (off)
                         {
-                            ftree._f3edc_ = GalriVia.FTTreeNode._f3eda_.HIDDEN;
+                            ftree._f40c9_ = GalriVia.FTTreeNode._f40c7_._e1fe_;
                         }
                         else
                         {
-                            ftree._f3edc_ = GalriVia.FTTreeNode._f3eda_.Indeterminate;
+                            ftree._f40c9_ = GalriVia.FTTreeNode._f40c7_.Indeterminate;
                         }
                         _f129a_(ftree);
                     }
@@ -820,11 +820,11 @@ namespace EvviVan
                         // parent without a child list throws and stops the walk silently.
                         foreach (GalriVia.FTTreeNode node in parent._f40c4_)
                         {
-                            if (node._f3edc_ != GalriVia.FTTreeNode._f3eda_.HIDDEN)
+                            if (node._f40c9_ != GalriVia.FTTreeNode._f40c7_._e1fe_)
                             {
                                 off = false;
                             }
-                            if (node._f3edc_ != GalriVia.FTTreeNode._f3eda_.DISPLAYED)
+                            if (node._f40c9_ != GalriVia.FTTreeNode._f40c7_._e1ff_)
                             {
                                 on = false;
                             }
@@ -832,15 +832,15 @@ namespace EvviVan
                         }
                         if (on)
                         {
-                            parent._f3edc_ = GalriVia.FTTreeNode._f3eda_.DISPLAYED;
+                            parent._f40c9_ = GalriVia.FTTreeNode._f40c7_._e1ff_;
                         }
                         else if (off)
                         {
-                            parent._f3edc_ = GalriVia.FTTreeNode._f3eda_.HIDDEN;
+                            parent._f40c9_ = GalriVia.FTTreeNode._f40c7_._e1fe_;
                         }
                         else
                         {
-                            parent._f3edc_ = GalriVia.FTTreeNode._f3eda_.Indeterminate;
+                            parent._f40c9_ = GalriVia.FTTreeNode._f40c7_.Indeterminate;
                         }
                         _f129a_(parent);
                     }
@@ -895,7 +895,7 @@ namespace EvviVan
                     if (ftree != null)
                     {
                         // Passes the node's current collapsed state to _f3f10_.
-                        ftree._f3f10_(ftree._f40c6_);
+                        ftree._f4100_(ftree._f40c6_);
                     }
                 }
                 if (_fccc_ == EditMode.MoveCircuit)

@@ -861,8 +861,8 @@ namespace EvviVan
                     }
                     // Both string fields of the loaded tree are cleared to empty strings, not
                     // null, after every load.
-                    prj._f411e_._f2062_ = "";
-                    prj._f411e_._f2063_ = "";
+                    prj._f411e_._f218f_ = "";
+                    prj._f411e_._f218e_ = "";
                     if (full_read)
                     {
                         _f120e_(prj._f411e_);
