@@ -35,11 +35,11 @@ namespace EvviVan
 			}
 			// Child nodes are searched only while this node and the child both have symbol groups
 			// hidden, the same rule used by the pick and selection walks below.
-			if (!tree.symbol_groups_visible && tree._f40c4_ != null)
+			if (!tree._f40c6_ && tree._f40c4_ != null)
 			{
 				foreach (var subtree in tree._f40c4_)
 				{
-					if (!subtree.symbol_groups_visible)
+					if (!subtree._f40c6_)
 					{
 						FTCircuit circ = GetPickedBySelection(point, subtree);
 						if (circ != null)
@@ -67,11 +67,11 @@ namespace EvviVan
 					}
 				}
 			}
-			if (!tree.symbol_groups_visible && tree._f40c4_ != null)
+			if (!tree._f40c6_ && tree._f40c4_ != null)
 			{
 				foreach (var subtree in tree._f40c4_)
 				{
-					if (!subtree.symbol_groups_visible)
+					if (!subtree._f40c6_)
 					{
 						FTCircuit circ = GetPickedByPoint(point, subtree);
 						if (circ != null)
@@ -98,11 +98,11 @@ namespace EvviVan
 					}
 				}
 			}
-			if (!tree.symbol_groups_visible && tree._f40c4_ != null)
+			if (!tree._f40c6_ && tree._f40c4_ != null)
 			{
 				foreach (FTTreeNode subtree in tree._f40c4_)
 				{
-					if (!subtree.symbol_groups_visible)
+					if (!subtree._f40c6_)
 					{
 						ret.AddRange(GetSelectedCircuits(subtree));
 					}

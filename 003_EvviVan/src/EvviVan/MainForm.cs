@@ -16,19 +16,19 @@ namespace EvviVan
 		private void DragDropComponent(FTCircuit circ)
 		{
 			// A read-only project or a null symbol skips the dialog but still repaints.
-			if (_f117c_.ReadOnly == false && circ != null)
+			if (_f117c_._f0_ == false && circ != null)
 			{
-				SelectProject(_f117c_.StandardSymbolTree);
+				SelectProject(_f117c_._f411e_);
 
 				// The symbol is shown selected while the dialog is open.
-				circ.m_CircuitGrafics.state = SydaRo.ComponentGraphics.State.Selected;
+				circ._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
 				SelectedCircuits.Add(circ);
 
 				_f401_.Invalidate();
 
 				LibraryFileNameDialog LibraryFileNameForm = new LibraryFileNameDialog();
 				LibraryFileNameForm.ComponentName.Text = circ.description;
-				if (_f117c_.StandardSymbolTreeActive == true)
+				if (_f117c_ == StandardSymbolTree)
 				{
 					LibraryFileNameForm.checkBoxFileName.Visible = LibraryFileNameForm.FileName.Visible = false;
 				}
@@ -43,14 +43,14 @@ namespace EvviVan
 					if (LibraryFileNameForm.ShowDialog() == DialogResult.OK)
 					{
 						circ.description = LibraryFileNameForm.ComponentName.Text;
-						_f117c_.Changed = true;
-						if (_f117c_.StandardSymbolTreeActive == true)
+						_f117c_._f2c30_ = true;
+						if (_f117c_ == StandardSymbolTree)
 						{
 							// In the standard symbol tree only the description changes; the file
 							// name and DKI name stay as they are.
 							break;
 						}
-						if (_f117c_.StandardSymbolTreeActive == false && !String.IsNullOrEmpty(LibraryFileNameForm.FileName.Text))
+						if (_f117c_ != StandardSymbolTree && !String.IsNullOrEmpty(LibraryFileNameForm.FileName.Text))
 						{
 							// The database is checked only when the file name actually changes,
 							// and its references are renamed before the new name is assigned.
@@ -64,13 +64,13 @@ namespace EvviVan
 							}
 							// Another symbol in this library already uses the new name; Yes
 							// removes that symbol so the name stays unique.
-							if (_f117c_.StandardSymbolTree.FileNameAssigned(LibraryFileNameForm.FileName.Text, false)	&& _f117c_.StandardSymbolTree.GetCircuitFromFileName(LibraryFileNameForm.FileName.Text) != circ)
+							if (_f117c_._f411e_._f2cd1_(LibraryFileNameForm.FileName.Text, false)	&& _f117c_._f411e_._f410a_(LibraryFileNameForm.FileName.Text) != circ)
 							{
 								if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#",	LibraryFileNameForm.FileName.Text),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
 								{
 									continue;
 								}
-								_f117c_.RemoveCircuit(_f117c_.StandardSymbolTree.GetCircuitFromFileName(LibraryFileNameForm.FileName.Text));
+								_f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(LibraryFileNameForm.FileName.Text));
 							}
 						}
 						circ.file_name = LibraryFileNameForm.FileName.Text;
@@ -126,7 +126,7 @@ namespace EvviVan
 						FTProject prj = ParentWnd._f142d_(circ);
 						if (prj != null)
 						{
-							if (prj.StandardSymbolTree != null)
+							if (prj._f411e_ != null)
 							{
 								FTCircuit mircirc;
 								FTConnector mycon = prj.GetConnectorFromID(circ.dki_id, out mircirc);
@@ -164,11 +164,11 @@ namespace EvviVan
 		}
 		public void AbortOperation()
 		{
-			if (_f117c_ != null && _f117c_.StandardSymbolTree != null)
+			if (_f117c_ != null && _f117c_._f411e_ != null)
 			{
-				foreach (FTCircuit circ in _f117c_.StandardSymbolTree)
+				foreach (FTCircuit circ in _f117c_._f411e_)
 				{
-					circ.m_CircuitGrafics.visible = true;
+					circ._f2b3f_.visible = true;
 				}
 			}
 			// Symbol visibility is restored in every mode; selection, clipboard and cursor are
@@ -299,9 +299,9 @@ namespace EvviVan
 			{
 				// Collects the partial paths of all collapsed nodes, depth first; an exception
 				// ends the walk with the paths found so far.
-				if (tree.Expanded == false)
+				if (tree._f40c6_)
 				{
-					list.Add(root.StandardSymbolTree.GetPartialPath(tree));
+					list.Add(root._f411e_._f4102_(tree));
 				}
 				if (tree._f40c4_ != null)
 				{
@@ -315,7 +315,7 @@ namespace EvviVan
 			{
 			}
 		}
-		public List<string> GetHoverableCircuits(FTProject prj)
+		public List<string> _f12ab_(FTProject prj)
 		{
 			try
 			{
@@ -330,7 +330,7 @@ namespace EvviVan
 							// list stays empty. Null means no tab holds prj.
 							if (_f117c_ != null)
 							{
-								SearchHoverableComponents(list, prj, prj.StandardSymbolTree);
+								SearchHoverableComponents(list, prj, prj._f411e_);
 
 							}
 							return list;
@@ -345,22 +345,22 @@ namespace EvviVan
 		}
 		/// <summary>
 		/// Collapses every node whose partial path is listed, e.g. a list from
-		/// GetHoverableCircuits.
+		/// _f12ab_.
 		/// </summary>
-		private void SearchLibraryComponents(List<string> list, FTTreeNode tree)
+		private void _f12ac_(List<string> list, FTTreeNode tree)
 		{
 			if (list != null && _f117c_ != null)
 			{
-				if (list.Contains(_f117c_.StandardSymbolTree.GetPartialPath(tree)))
+				if (list.Contains(_f117c_._f411e_._f4102_(tree)))
 				{
-					tree.Expanded = false;
+					tree._f40c6_ = true;
 				}
 
 				if (tree._f40c4_ != null)
 				{
 					foreach (FTTreeNode node in tree._f40c4_)
 					{
-						SearchLibraryComponents(list, node);
+						_f12ac_(list, node);
 					}
 				}
 			}
@@ -410,10 +410,10 @@ namespace EvviVan
 		{
 			try
 			{
-				if (_f117c_ != null && _f117c_.ReadOnly == false)
+				if (_f117c_ != null && _f117c_._f0_ == false)
 				{
 					//Abfrage, ob Symbole aus der Bibliothek gelöscht werden sollen, die von der aktuellen Schaltung verwendet werden
-					List<FTCircuit> hc = SelectionToList(_f117c_.StandardSymbolTree);
+					List<FTCircuit> hc = SelectionToList(_f117c_._f411e_);
 					// References are collected before anything is removed, so every lookup sees
 					// the library as it was.
 					HashSet<string> refs = new HashSet<string>();
@@ -437,18 +437,18 @@ namespace EvviVan
 							}
 							if (dr == DialogResult.Yes)
 							{
-								_f117c_.RemoveCircuit(circ);
+								_f117c_._f411e_._f410f_(circ);
 							}
 
 						}
 						else
 						{
-							_f117c_.RemoveCircuit(circ);
+							_f117c_._f411e_._f410f_(circ);
 						}
 					}
 					// Marked changed even when nothing was removed.
-					_f117c_.Changed = true;
-					SelectProject(_f117c_.StandardSymbolTree);
+					_f117c_._f2c30_ = true;
+					SelectProject(_f117c_._f411e_);
 					SetDeletionOfComponentsToMenu(false);
 					_f401_.Invalidate();
 					ParentWnd.RefreshView();
@@ -464,7 +464,7 @@ namespace EvviVan
 		{
 			try
 			{
-				if (_f117c_ != null && _f117c_.ReadOnly == false)
+				if (_f117c_ != null && _f117c_._f0_ == false)
 				{
 					XMLInOut xmlio = new XMLInOut(ParentWnd._f1311_);
 					List<FTCircuit._c158_<SydaRo>> list = xmlio.LoadClipboard(1.0);
@@ -484,12 +484,12 @@ namespace EvviVan
 							FTCircuit circ = new FTCircuit(ParentWnd._f1311_);
 							circ.Components = newcomps;
 							circ.SetChangedFlag();
-							SelectProject(_f117c_.StandardSymbolTree);
-							circ.m_CircuitGrafics.state = SydaRo.ComponentGraphics.State.Selected;
-							_f117c_.AddCircuit(circ);
+							SelectProject(_f117c_._f411e_);
+							circ._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
+							_f117c_._f411e_._f4113_(circ);
 							SelectedCircuits.Add(circ);
 
-							_f117c_.Changed = true;
+							_f117c_._f2c30_ = true;
 							_f401_.Invalidate();
 							ParentWnd.RefreshView();
 
@@ -501,7 +501,7 @@ namespace EvviVan
 
 					}
 					// Runs even when the clipboard held nothing to paste.
-					SearchDeletedCircuits(_f117c_.StandardSymbolTree);
+					SearchDeletedCircuits(_f117c_._f411e_);
 				}
 			}
 			catch
@@ -513,8 +513,8 @@ namespace EvviVan
 		{
 			if (_f117c_ != null)
 			{
-				_f117c_.StandardSymbolTree.Expanded = false;
-				_f117c_.StandardSymbolTree.RefreshCircuitsAppearance(false);
+				_f117c_._f411e_._f40c6_ = true;
+				_f117c_._f411e_.RefreshCircuitsAppearance(false);
 			}
 			_f401_.Invalidate();
 			ParentWnd.RefreshView();
@@ -524,18 +524,18 @@ namespace EvviVan
 		{
 			if (_f117c_ != null)
 			{
-				if (_f117c_.StandardSymbolTreeActive == true)
+				if (_f117c_ == StandardSymbolTree)
 				{
-					_f117c_.StandardSymbolTree.Expanded = true;
-					_f117c_.StandardSymbolTree.RefreshCircuitsAppearance(true);
+					_f117c_._f411e_._f40c6_ = false;
+					_f117c_._f411e_.RefreshCircuitsAppearance(true);
 				}
 				else
 				{
-					if (_f117c_.StandardSymbolTree._f40c4_ != null)
+					if (_f117c_._f411e_._f40c4_ != null)
 					{
-						foreach (FTTreeNode node in _f117c_.StandardSymbolTree._f40c4_)
+						foreach (FTTreeNode node in _f117c_._f411e_._f40c4_)
 						{
-							node.Expanded = true;
+							node._f40c6_ = false;
 							node.RefreshCircuitsAppearance(true);
 						}
 					}
@@ -564,14 +564,14 @@ namespace EvviVan
 				{
 
 					FTProject project = (FTProject)((ToolStripItem)sender).Tag;
-					if (project.ReadOnly == false)
+					if (project._f0_ == false)
 					{
 						List<FTCircuit> selected = new List<FTCircuit>();
 						// A snapshot is needed because the loop adds to SelectedCircuits, which
 						// would break enumeration of that list.
 						selected.AddRange(SelectedCircuits);
 
-						SelectProject(project.StandardSymbolTree);
+						SelectProject(project._f411e_);
 						foreach (FTCircuit circ in selected)
 						{
 							//Inhalt der Zeichnung wird Liste der Elemente hinzugefügt
@@ -585,7 +585,7 @@ namespace EvviVan
 							// In the standard tree the copy takes the DKI symbol name of a
 							// top-level component as its file name; with several such components
 							// the last one wins.
-							if (_f117c_.StandardSymbolTreeActive == true)
+							if (_f117c_ == StandardSymbolTree)
 							{
 								foreach (SydaRo comp in newcomps)
 								{
@@ -603,11 +603,11 @@ namespace EvviVan
 							}
 							else
 							{
-								if (project.StandardSymbolTree.FileNameAssigned(newCir.file_name, false))
+								if (project._f411e_._f2cd1_(newCir.file_name, false))
 								{
 									if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#", newCir.file_name), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 									{
-										project.RemoveCircuit(project.StandardSymbolTree.GetCircuitFromFileName(newCir.file_name));
+										project._f411e_._f410f_(project._f411e_._f410a_(newCir.file_name));
 									}
 									else
 									{
@@ -621,14 +621,14 @@ namespace EvviVan
 							}
 							if (newCir != null)
 							{
-								newCir.m_CircuitGrafics.state = SydaRo.ComponentGraphics.State.Selected;
-								project.AddCircuit(newCir);
+								newCir._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
+								project._f411e_._f4113_(newCir);
 								SelectedCircuits.Add(newCir);
-								project.Changed = true;
+								project._f2c30_ = true;
 							}
 						}
 					}
-					SearchDeletedCircuits(project.StandardSymbolTree);
+					SearchDeletedCircuits(project._f411e_);
 
 					//select the selected project
 					foreach (TabPage tp in _f1308_.TabPages)
@@ -701,10 +701,10 @@ namespace EvviVan
 					foreach (TabPage tp in _f1308_.TabPages)
 					{
 						// Copy targets are the other open projects that are writable.
-						if ((tp.Tag is FTProject) && (((FTProject)tp.Tag).ReadOnly == false) && (tp.Tag != _f117c_))
+						if ((tp.Tag is FTProject) && (((FTProject)tp.Tag)._f0_ == false) && (tp.Tag != _f117c_))
 						{
 							ToolStripMenuItem tsmi = new ToolStripMenuItem();
-							tsmi.Text = Path.GetFileNameWithoutExtension(((FTProject)tp.Tag).StandardSymbolTree.text);
+							tsmi.Text = Path.GetFileNameWithoutExtension(((FTProject)tp.Tag)._f411e_.text);
 							tsmi.Tag = (FTProject)tp.Tag;
 							tsmi.Click += new EventHandler(popupCopy_Click);
 							LaunchDataBase.DropDownItems.Add(tsmi);
@@ -712,7 +712,7 @@ namespace EvviVan
 					}
 
 					MenuItemCopy.Enabled = true;
-					if (_f117c_ != null && _f117c_.ReadOnly == false)
+					if (_f117c_ != null && _f117c_._f0_ == false)
 					{
 						MenuItemDelete.Enabled = true;
 					}
@@ -723,9 +723,9 @@ namespace EvviVan
 
 					// Generating a symbol needs exactly one selected symbol in a writable project
 					// with no dki_id_deprecated value.
-					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_.ReadOnly == false && String.IsNullOrEmpty(SelectedCircuits[0].dki_id_deprecated));
+					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_._f0_ == false && String.IsNullOrEmpty(SelectedCircuits[0].dki_id_deprecated));
 
-					if (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_.StandardSymbolTreeActive && SelectedCircuits[0].dki_id > 0)
+					if (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_ == StandardSymbolTree && SelectedCircuits[0].dki_id > 0)
 					{
 						DLLibRef1.Enabled = true;
 					}
@@ -744,16 +744,16 @@ namespace EvviVan
 					DLLibRef1.Enabled = false;
 					MenuItemAssignReferenceID.Enabled = false;
 				}
-				if (_f117c_ != null && _f117c_.ReadOnly == false)
+				if (_f117c_ != null && _f117c_._f0_ == false)
 				{
 					XMLInOut xmlio = new XMLInOut(null);
 					MenuItemPaste.Enabled = xmlio.CanLoadClipboard();
 					MenuItemAddExistingSymbolFiles.Enabled = (_f117c_ != null);
-					FTTreeNode hit = FindHitNode(m_MouseLocationMM, _f117c_.StandardSymbolTree);
-					FTTreeNode owner = FindOwnerNode(m_MouseLocationMM, _f117c_.StandardSymbolTree);
-					MenuItemCreateFolder.Enabled = (owner != null && _f117c_.StandardSymbolTreeActive == false);
-					MenuItemDeleteFolder.Enabled = (hit != null && (hit != _f117c_.StandardSymbolTree));
-					MenuItemRenameFolder.Enabled = (hit != null && _f117c_.StandardSymbolTreeActive == false);
+					FTTreeNode hit = FindHitNode(m_MouseLocationMM, _f117c_._f411e_);
+					FTTreeNode owner = FindOwnerNode(m_MouseLocationMM, _f117c_._f411e_);
+					MenuItemCreateFolder.Enabled = (owner != null && _f117c_ != StandardSymbolTree);
+					MenuItemDeleteFolder.Enabled = (hit != null && (hit != _f117c_._f411e_));
+					MenuItemRenameFolder.Enabled = (hit != null && _f117c_ != StandardSymbolTree);
 
 					DoFolderOperationUIChange(false);
 				}
@@ -807,7 +807,7 @@ namespace EvviVan
 				// entry in autoScrollPosMemory.
 				System.Drawing.Point pt = autoScrollPosMemory[(FTProject)page.Tag];
 				_f117c_ = (FTProject)page.Tag;
-				SelectedCircuits = SelectionToList(_f117c_.StandardSymbolTree);
+				SelectedCircuits = SelectionToList(_f117c_._f411e_);
 				_f401_.Invalidate();
 				// Update paints the new project right away, before the scroll position is applied.
 				_f401_.Update();
@@ -825,12 +825,12 @@ namespace EvviVan
 		}
 		private void MenuItemCreateFolder_Click(object sender, EventArgs e)
 		{
-			if (_f117c_.ReadOnly == false)
+			if (_f117c_._f0_ == false)
 			{
-				FTTreeNode parentNode = FindOwnerNode(m_MouseLocationMM, _f117c_.StandardSymbolTree);
+				FTTreeNode parentNode = FindOwnerNode(m_MouseLocationMM, _f117c_._f411e_);
 				// Without a folder under the mouse the new folder goes into the library root.
 				if (parentNode == null)
-					parentNode = _f117c_.StandardSymbolTree;
+					parentNode = _f117c_._f411e_;
 
 				if (parentNode != null)
 				{
@@ -857,10 +857,10 @@ namespace EvviVan
 											parentNode._f40c4_ = new List<FTTreeNode>(1);
 										}
 										parentNode._f40c4_.Add(node);
-										node.Expanded = false;
-										node.Parent.Expanded = false;
+										node._f40c6_ = true;
+										node.Parent._f40c6_ = true;
 										_f401_.Invalidate();
-										_f117c_.Changed = true;
+										_f117c_._f2c30_ = true;
 										break;
 									}
 								}
@@ -877,9 +877,9 @@ namespace EvviVan
 
 		private void DeleteFolder_Click(object sender, EventArgs e)
 		{
-			if (_f117c_.ReadOnly == false)
+			if (_f117c_._f0_ == false)
 			{
-				FTTreeNode removeNode = FindHitNode(m_MouseLocationMM, _f117c_.StandardSymbolTree);
+				FTTreeNode removeNode = FindHitNode(m_MouseLocationMM, _f117c_._f411e_);
 				if (removeNode != null)
 				{
 					// Confirmation is asked only for folders that hold subfolders or symbols.
@@ -894,7 +894,7 @@ namespace EvviVan
 					if (removeNode.Parent != null)
 					{
 						removeNode.Parent._f40c4_.Remove(removeNode);
-						_f117c_.Changed = true;
+						_f117c_._f2c30_ = true;
 					}
 					_f401_.Invalidate();
 				}
@@ -933,10 +933,10 @@ namespace EvviVan
 									{
 										if (tp.Tag is FTProject)
 										{
-											if (((FTProject)tp.Tag).StandardSymbolTree == node)
+											if (((FTProject)tp.Tag)._f411e_ == node)
 											{
 												tp.Text = newname;
-												_f117c_.Changed = true;
+												_f117c_._f2c30_ = true;
 												break;
 											}
 										}
@@ -960,7 +960,7 @@ namespace EvviVan
 			{
 				// Nothing is written for read-only, unchanged or unnamed projects; the result is
 				// then false.
-				if (prj != null && prj.ReadOnly == false && prj.Changed && prj.file_name != null)
+				if (prj != null && prj._f0_ == false && prj._f2c30_ && prj.file_name != null)
 				{
 					foreach (TabPage tp in _f1308_.TabPages)
 					{
@@ -990,7 +990,7 @@ namespace EvviVan
 					{
 						prj.SaveActiveViewPointAndScrollPos = true;
 						result = xmlio.Save(prj.file_name, prj, ParentWnd.Options.HandleCreatedComponentIDsForMacros, new WaitingOnTreeGenerationForm.SetProgressBarValueDelegate(waitformform.SetValue));
-						prj.Changed = false;
+						prj._f2c30_ = false;
 					}
 					catch
 					{
@@ -1113,9 +1113,9 @@ namespace EvviVan
 		}
 		private void MenuItemRenameFolder_Click(object sender, EventArgs e)
 		{
-			if (_f117c_.ReadOnly == false)
+			if (_f117c_._f0_ == false)
 			{
-				FTTreeNode node = FindHitNode(m_MouseLocationMM, _f117c_.StandardSymbolTree);
+				FTTreeNode node = FindHitNode(m_MouseLocationMM, _f117c_._f411e_);
 				if (node != null)
 				{
 					RenameFolder(node);
@@ -1125,7 +1125,7 @@ namespace EvviVan
 
 		private void drawPanel_DragEnter(object sender, DragEventArgs e)
 		{
-			if ((_f117c_ != null) && (_f117c_.ReadOnly == false))
+			if ((_f117c_ != null) && (_f117c_._f0_ == false))
 			{
 				// Only file drops are accepted, as a copy; a read-only or missing project leaves
 				// the effect unchanged.
