@@ -493,6 +493,16 @@ namespace GalriVia
                         }
                     }
                     #endregion
+
+                    /// <summary>
+                    /// Draws a text (lines split at line breaks) into the box (x, y, w, h), as the
+                    /// library window (_c98_) draws folder names and symbol labels.
+                    /// </summary>
+                    public static void DrawString(Graphics g, Matrix m, SolidBrush brush, double x, double y, double w, double h, string font_name, double font_height, _f343c_ h_align, _f343d_ v_align, FontStyle font_style, string text, bool clip, bool wrap)
+                    {
+                        SizeF measured = SizeF.Empty;
+                        _f352c_(g, m, brush, x, y, w, h, font_name, font_height, h_align, v_align, font_style, (text ?? "").Split('\n'), ref measured, clip, false, wrap, 0, 0, Color.Transparent, Color.Transparent, 0, null);
+                    }
                 }
             }
         }

@@ -21,5 +21,11 @@ namespace GalriVia
         {
             return new PointD(p.X + s.Width, p.Y + s.Height);
         }
+
+        // rounded to a pixel size (as PointD._f316a_ rounds a point)
+        public System.Drawing.Size _f316a_()
+        {
+            return new System.Drawing.Size((int)Math.Round(Width), (int)Math.Round(Height));
+        }
     }
 }

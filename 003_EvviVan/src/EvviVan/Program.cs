@@ -817,21 +817,21 @@ namespace EvviVan
                                                         // width 6, right-aligned gives (6+6, 3) = (12, 3).
                                                         descr_pos._f3a18_ = new PointD(sydaro3.GraphProps.origin.X - center.X, sydaro3.GraphProps.origin.Y - center.Y);
                                                         SydaRo.ComponentGraphics.FTTextBox text_box = sydaro3.GraphProps.text_box;
-                                                        descr_pos._f32e6_ = text_box._f32e6_;
-                                                        if (descr_pos._f32e6_ == SydaRo.ComponentGraphics._f3291_.Right)
+                                                        descr_pos._f3499_ = text_box._f3499_;
+                                                        if (descr_pos._f3499_ == SydaRo.ComponentGraphics._f343c_.Right)
                                                         {
                                                             descr_pos._f3a18_.X += sydaro3.GraphProps.extent.Width;
                                                         }
-                                                        else if (descr_pos._f32e6_ == SydaRo.ComponentGraphics._f3291_.Center)
+                                                        else if (descr_pos._f3499_ == SydaRo.ComponentGraphics._f343c_.Center)
                                                         {
                                                             descr_pos._f3a18_.X += sydaro3.GraphProps.extent.Width / 2.0;
                                                         }
-                                                        descr_pos._f32e7_ = text_box._f32e7_;
-                                                        if (descr_pos._f32e7_ == SydaRo.ComponentGraphics._f3292_.Bottom)
+                                                        descr_pos._f349a_ = text_box._f349a_;
+                                                        if (descr_pos._f349a_ == SydaRo.ComponentGraphics._f343d_.Bottom)
                                                         {
                                                             descr_pos._f3a18_.Y += sydaro3.GraphProps.extent.Height;
                                                         }
-                                                        else if (descr_pos._f32e7_ == SydaRo.ComponentGraphics._f3292_.Center)
+                                                        else if (descr_pos._f349a_ == SydaRo.ComponentGraphics._f343d_.Center)
                                                         {
                                                             descr_pos._f3a18_.Y += sydaro3.GraphProps.extent.Height / 2.0;
                                                         }

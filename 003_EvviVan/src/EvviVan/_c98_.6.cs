@@ -344,9 +344,9 @@ namespace EvviVan {
 				// releases capture first.
 				if (viewer != null && !viewer._fd57_()) {
 					SetCapture(false);
-					FTCircuit._c150_<SydaRo> list = _f1208_();
+					FTCircuit._c158_<SydaRo> list = _f1208_();
 					ParentWnd._f1c51_(list, viewer._fcb9_);
-					if (SharedResources._f3025_(SharedResources._f301f_.CustomProductDataBase)) {
+					if (SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase)) {
 						try {
 							if ((_f117c_._f0_ == false) && ParentWnd._f18a6_ != null && ParentWnd._f18a6_._f18a2_ != null) {
 								foreach (string libFile in ParentWnd._f18a6_._f18a2_) {
@@ -398,7 +398,7 @@ namespace EvviVan {
 			return _f117c_ == null || _f117c_._f0_;
 		}
 
-		public void _fd58_(FTCircuit._c150_<SydaRo> list, Point offset, double old_basic_unit) {
+		public void _fd58_(FTCircuit._c158_<SydaRo> list, Point offset, double old_basic_unit) {
 			_f117e_ = new List<FTCircuit>(1);
 			FTCircuit circ = new FTCircuit(ParentWnd._f1311_, list);
 			circ._f2657_ = old_basic_unit;
@@ -435,9 +435,9 @@ namespace EvviVan {
 		/// is null are repositioned. If an exception occurs, the components cloned so far are
 		/// returned.
 		/// </summary>
-		public FTCircuit._c150_<SydaRo> _f1208_() {
-			FTCircuit._c150_<SydaRo> list = new FTCircuit._c150_<SydaRo>();
-			SydaRo.ComponentGraphics._c199_._c19c_ layers = new SydaRo.ComponentGraphics._c199_._c19c_(true, true, true, true, true, true, true);
+		public FTCircuit._c158_<SydaRo> _f1208_() {
+			FTCircuit._c158_<SydaRo> list = new FTCircuit._c158_<SydaRo>();
+			SydaRo.ComponentGraphics._c1a4_._c1a7_ layers = new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true);
 			Point ptScroll = _f401_.AutoScrollPosition;
 			int ptX = ptScroll.X;
 			int ptY = ptScroll.Y;
@@ -445,7 +445,7 @@ namespace EvviVan {
 				foreach (FTCircuit circuit in SelectedCircuits) {
 					RectangleD orig = circuit.GetRealExtent(layers);
 					if (circuit.Components != null) {
-						FTCircuit._c150_<SydaRo> newlist = circuit.Clone(true, true, true);
+						FTCircuit._c158_<SydaRo> newlist = circuit.Clone(true, true, true);
 						foreach (SydaRo component in newlist) {
 							if (component._f35bf_ == null) {
 								component.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
@@ -465,7 +465,7 @@ namespace EvviVan {
 							if (circuit._f2aa7_ > 0 && (connector = component._f36a5_()) != null && connector._f387b_ != null) {
 								connector._f387b_._f36b2_ = circuit._f2aa7_;
 							}
-							foreach (SydaRo.ComponentGraphics._c199_ layer in component.GraphProps.Layers) {
+							foreach (SydaRo.ComponentGraphics._c1a4_ layer in component.GraphProps.Layers) {
 								layer._f3406_ = layer.reference_x;
 								layer.reference_y_before_move = layer.reference_y;
 							}

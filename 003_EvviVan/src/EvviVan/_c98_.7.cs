@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Text.RegularExpressions;
 using GalriVia;
-using GalriVia.SydaRo.ComponentGraphics;
+using static GalriVia.SydaRo.ComponentGraphics;
 
 namespace EvviVan
 {
@@ -112,10 +112,10 @@ namespace EvviVan
                             for (int i2 = 0; i2 < depth; i2++)
                             {
                                 //   vertical line
-                                g.DrawLine(borderPen, new PointD(4 * _f1183_ + i2 * sz1 + 5 * _f1183_ + offset.X, top + 2 * _f1183_ + offset.Y)._f2fe6_(), new PointD(4 * _f1183_ + i2 * sz1 + 5 * _f1183_ + offset.X, top + 2 * _f1183_ + 17 * _f1183_ + offset.Y)._f2fe6_());
+                                g.DrawLine(borderPen, new PointD(4 * _f1183_ + i2 * sz1 + 5 * _f1183_ + offset.X, top + 2 * _f1183_ + offset.Y)._f316d_(), new PointD(4 * _f1183_ + i2 * sz1 + 5 * _f1183_ + offset.X, top + 2 * _f1183_ + 17 * _f1183_ + offset.Y)._f316d_());
                             }
                             // horizontal line
-                            g.DrawLine(borderPen, new PointD(4 * _f1183_ + sz5 - sz1 + 6 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f2fe6_(), new PointD(4 * _f1183_ + sz5 - sz1 + 6 * _f1183_ + 9 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f2fe6_());
+                            g.DrawLine(borderPen, new PointD(4 * _f1183_ + sz5 - sz1 + 6 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f316d_(), new PointD(4 * _f1183_ + sz5 - sz1 + 6 * _f1183_ + 9 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f316d_());
 
                         }
                         // draw rectangle labels
@@ -133,11 +133,11 @@ namespace EvviVan
                         if (SharedResources._f30c9_(SharedResources._f1181_)
                             && !_c21c_.IsAnyCharacterRightToLeft(s))
                         {
-                            _c199_._s28_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f3291_.Right, _f3292_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
+                            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f343c_.Right, _f343d_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
                         }
                         else
                         {
-                            _c199_._s28_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f3291_.Left, _f3292_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
+                            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f343c_.Left, _f343d_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
                         }
 
                         //  draw expander box
@@ -145,11 +145,11 @@ namespace EvviVan
                         g.FillRectangle(controlBrush, rect_circle);
                         g.DrawRectangle(borderPen, rect_circle);
                         // draw minus symbol
-                        g.DrawLine(symbolPen, new PointD(4 * _f1183_ + sz5 + 2 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f2fe6_(), new PointD(4 * _f1183_ + sz5 + 2 * _f1183_ + 6 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f2fe6_());
+                        g.DrawLine(symbolPen, new PointD(4 * _f1183_ + sz5 + 2 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f316d_(), new PointD(4 * _f1183_ + sz5 + 2 * _f1183_ + 6 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f316d_());
                         if (tree._f40c6_)
                         {
                             // draw plus symbol (vertical line)
-                            g.DrawLine(symbolPen, new PointD(4 * _f1183_ + sz5 + 5 * _f1183_ + offset.X, top + 5 * _f1183_ + 2 * _f1183_ + offset.Y)._f2fe6_(), new PointD(4 * _f1183_ + sz5 + 5 * _f1183_ + offset.X, top + 5 * _f1183_ + 2 * _f1183_ + 6 * _f1183_ + offset.Y)._f2fe6_());
+                            g.DrawLine(symbolPen, new PointD(4 * _f1183_ + sz5 + 5 * _f1183_ + offset.X, top + 5 * _f1183_ + 2 * _f1183_ + offset.Y)._f316d_(), new PointD(4 * _f1183_ + sz5 + 5 * _f1183_ + offset.X, top + 5 * _f1183_ + 2 * _f1183_ + 6 * _f1183_ + offset.Y)._f316d_());
                         }
                         // draw control
                         if (_f116d_)
@@ -164,21 +164,21 @@ namespace EvviVan
                             {
                                 // draw X
 
-                                rect.Inflate(new _s1e_(-4 * _f1183_, -4 * _f1183_)._f2fe6_());
+                                rect.Inflate(new _s20_(-4 * _f1183_, -4 * _f1183_)._f316a_());
                                 g.DrawLine(_f116a_, rect.Left, rect.Top, rect.Right, rect.Bottom);
                                 g.DrawLine(_f116a_, rect.Right, rect.Top, rect.Left, rect.Bottom);
                             }
                             else if (tree._f40c9_ == GalriVia.FTTreeNode._f40c7_._e1ff_)
                             {
                                 // draw check mark
-                                rect.Inflate(new _s1e_(-4 * _f1183_, -4 * _f1183_)._f2fe6_());
+                                rect.Inflate(new _s20_(-4 * _f1183_, -4 * _f1183_)._f316a_());
                                 g.DrawLine(_f116b_, rect.Left, rect.Top + rect.Height / 2, rect.Left + rect.Width / 2, rect.Bottom);
                                 g.DrawLine(_f116b_, rect.Left + rect.Width / 2, rect.Bottom, rect.Right, rect.Top);
                             }
                             else
                             {
                                 // draw solid rect
-                                rect.Inflate(new _s1e_(-4 * _f1183_, -4 * _f1183_)._f2fe6_());
+                                rect.Inflate(new _s20_(-4 * _f1183_, -4 * _f1183_)._f316a_());
                                 g.FillRectangle(_f116c_, rect);
                             }
                         }
@@ -222,7 +222,7 @@ namespace EvviVan
                                                 circuit._f2b3f_.draw_rect = r;
                                             }
 
-                                            _c199_._c19c_ extentOptions = new _c199_._c19c_(true, true, true, true, true, true, true);
+                                            _c1a4_._c1a7_ extentOptions = new _c1a4_._c1a7_(true, true, true, true, true, true, true);
                                             RectangleD extent = circuit.GetRealExtent(extentOptions);
                                             // Scale that fits the larger side of the real extent
                                             // into the cell. For example, sz = 62 and an extent of
@@ -309,8 +309,8 @@ namespace EvviVan
                                                         }
                                                         if (showDesignation)
                                                         {
-                                                            _c199_._s28_.DrawString(g, null, designationBrush, x + offset.X - 2 * _f1183_, top + offset.Y, (_f1184_ * _f1183_), (20 * _f1183_),
-                                                                                         SharedResources._f3056_, designationSize, _f3291_.Right, _f3292_.Top, fs, s, true, true);
+                                                            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, designationBrush, x + offset.X - 2 * _f1183_, top + offset.Y, (_f1184_ * _f1183_), (20 * _f1183_),
+                                                                                         SharedResources._f3056_, designationSize, _f343c_.Right, _f343d_.Top, fs, s, true, true);
 
                                                         }
                                                     }
@@ -367,7 +367,7 @@ namespace EvviVan
                                                 FontStyle fontStyle = FontStyle.Regular;
                                                 double fontSize = 6.7 * _f1183_;
                                                 {
-                                                    _c199_._s28_.DrawString(g, null, textBrush, x - bpad + offset.X + 2 * _f1183_, top + sz - 15 * _f1183_ + offset.Y, _f1184_ * _f1183_, 20 * _f1183_, SharedResources._f3056_, fontSize, _f3291_.Center, _f3292_.Center, fontStyle, symName, true, true);
+                                                    SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, x - bpad + offset.X + 2 * _f1183_, top + sz - 15 * _f1183_ + offset.Y, _f1184_ * _f1183_, 20 * _f1183_, SharedResources._f3056_, fontSize, _f343c_.Center, _f343d_.Center, fontStyle, symName, true, true);
                                                 }
                                             }
                                         }

@@ -409,14 +409,14 @@ namespace EvviVan
                             }
                             if (set_filename_as_circ_description)
                             {
-                                circ.description = GalriVia.SharedResources._f30e2_("~" + short_name, lang);
+                                circ.description = GalriVia.SharedResources.TransLanguage("~" + short_name, lang);
                             }
                         }
                         // A result that still starts with "~" means no translation was found, so
                         // the saved description itself is translated instead.
                         if (circ.description == null || circ.description.StartsWith("~") || !set_filename_as_circ_description)
                         {
-                            circ.description = GalriVia.SharedResources._f30e2_(circ_desc.Trim(), lang);
+                            circ.description = GalriVia.SharedResources.TransLanguage(circ_desc.Trim(), lang);
                         }
                         foreach (GalriVia.SydaRo cp in circ.Components)
                         {
@@ -439,13 +439,13 @@ namespace EvviVan
                                     {
                                         sym = sym.Substring(0, 8);
                                     }
-                                    cp.DKI.description = GalriVia.SharedResources._f30e2_("~" + sym, lang);
+                                    cp.DKI.description = GalriVia.SharedResources.TransLanguage("~" + sym, lang);
                                 }
                                 // When no symbol name exists, or the key built from it is not
                                 // found, the saved component description is translated instead.
                                 if (cp.DKI.sym_name == null || cp.DKI.description.StartsWith("~"))
                                 {
-                                    cp.DKI.description = GalriVia.SharedResources._f30e2_(comp_desc.Trim(), lang);
+                                    cp.DKI.description = GalriVia.SharedResources.TransLanguage(comp_desc.Trim(), lang);
                                 }
                             }
                         }
@@ -477,7 +477,7 @@ namespace EvviVan
                 // translation is found, so ordinary labels stay as they are.
                 if (!text.StartsWith("~"))
                 {
-                    String translated = GalriVia.SharedResources._f30e2_("~" + text, lang);
+                    String translated = GalriVia.SharedResources.TransLanguage("~" + text, lang);
                     if (!translated.StartsWith("~"))
                     {
                         text = translated;
@@ -487,11 +487,11 @@ namespace EvviVan
                 // fixed tab title, whatever its stored text.
                 if (StandardSymbolTree != null && StandardSymbolTree._f411e_ != null && (object)StandardSymbolTree._f411e_ == (object)tree)
                 {
-                    tree.text = GalriVia.SharedResources._f30e2_("~TabStandardSymbols", lang);
+                    tree.text = GalriVia.SharedResources.TransLanguage("~TabStandardSymbols", lang);
                 }
                 else
                 {
-                    tree.text = GalriVia.SharedResources._f30e2_(text, lang);
+                    tree.text = GalriVia.SharedResources.TransLanguage(text, lang);
                 }
                 if (tree._f40c4_ != null)
                 {
@@ -612,7 +612,7 @@ namespace EvviVan
             {
                 if (_f1308_.ItemSize.Height < GalriVia.SharedResources.dpi_scale * 22)
                 {
-                    _f1308_.ItemSize = new GalriVia._s1e_(_f1308_.ItemSize.Width, _f1308_.ItemSize.Height * GalriVia.SharedResources.dpi_scale)._f2fe6_();
+                    _f1308_.ItemSize = new GalriVia._s20_(_f1308_.ItemSize.Width, _f1308_.ItemSize.Height * GalriVia.SharedResources.dpi_scale)._f316a_();
                 }
             }
             _f1307_.Height = _f1308_.ItemSize.Height + 3;
@@ -737,7 +737,7 @@ namespace EvviVan
                 GalriVia.SharedResources._f3064_.GraphProps.Layers[0]._f3431_(0.5, false);
                 // The second copy is scaled to half size on layer 0 and has its extent halved to
                 // match, for example 200 x 100 becomes 100 x 50.
-                GalriVia.SharedResources._f3064_.GraphProps.extent = new GalriVia._s1e_(GalriVia.SharedResources._f3064_.GraphProps.extent.Width / 2.0, GalriVia.SharedResources._f3064_.GraphProps.extent.Height / 2.0);
+                GalriVia.SharedResources._f3064_.GraphProps.extent = new GalriVia._s20_(GalriVia.SharedResources._f3064_.GraphProps.extent.Width / 2.0, GalriVia.SharedResources._f3064_.GraphProps.extent.Height / 2.0);
             }
             GalriVia.SharedResources._f3065_ = GalriVia.SharedResources._f3013_(_f1221_("00992064"));
             GalriVia.SharedResources.Fitting = GalriVia.SharedResources._f3013_(_f1221_("900001"));
