@@ -16,7 +16,7 @@ using FTPDFlib;
 
 namespace GalriVia
 {
-    public static class SharedResources
+    public static partial class SharedResources
     {
         public static object translation_file_lock = new object();
         public const MessageBoxIcon MessageIcon = MessageBoxIcon.Exclamation;

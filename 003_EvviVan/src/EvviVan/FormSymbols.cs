@@ -610,7 +610,7 @@ namespace EvviVan
 		}
 
 		// Find Symbol Circuit.
-		public FTCircuit FindSymCirc(string sym_name)
+		public FTCircuit _f1221_(string sym_name)
 		{
 			if (sym_name == null || sym_name.Length < 1)
 			{

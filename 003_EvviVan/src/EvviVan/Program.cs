@@ -26,7 +26,7 @@ namespace EvviVan
                 // The dialog is created before the worker starts so the completion handler can
                 // find and close it.
                 this._f118a_ = new GalriVia._c238_(title, new GalriVia._c238_.SetProgressBarValueDelegate(Program._fc11_));
-                byte[] array = GalriVia.XMLInOut._f440d_(filename, null);
+                byte[] array = GalriVia.XMLInOut.Read_File(filename, null);
                 this._f1187_.RunWorkerAsync(new object[]
                 {
                 filename,
@@ -62,7 +62,7 @@ namespace EvviVan
                 {
                     try
                     {
-                        byte[] buffer = GalriVia.XMLInOut._f440d_(filename, null);
+                        byte[] buffer = GalriVia.XMLInOut.Read_File(filename, null);
                         // Exceptions are swallowed here, so prj stays null and an OK result still
                         // returns null.
                         prj = this._f11ad_(filename, buffer, false, true, false, token, delegate (int n)
@@ -265,7 +265,7 @@ namespace EvviVan
                 for (int i = 0; i < file_names.Length; i++)
                 {
                     string text = file_names[i];
-                    byte[] ms = GalriVia.XMLInOut._f440d_(text, null);
+                    byte[] ms = GalriVia.XMLInOut.Read_File(text, null);
                     GalriVia.XMLInOut xmlinOut = new GalriVia.XMLInOut(this._f1180_);
                     // A file that can't be read adds no jobs, and its slot stays null.
                     if (ms != null)
@@ -574,7 +574,7 @@ namespace EvviVan
                                                                         // extracted folder, with the name given the .circ
                                                                         // extension.
                                                                         string text6 = Path.ChangeExtension(Path.Combine(text3, text5), ".circ");
-                                                                        FTCircuit ftcircuit = xmlinOut2._f456b_(text6, null);
+                                                                        FTCircuit ftcircuit = xmlinOut2._f47a2_(text6, null);
                                                                         if (ftcircuit == null || ftcircuit.file_name == null)
                                                                         {
                                                                             continue;

@@ -37,7 +37,7 @@ namespace EvviVan
 				if (Path.GetExtension(file_name).ToUpperInvariant() == ".CT")
 					circ = new FTCircuit(file_name, ParentWnd._f1311_);
                 else
-                    circ = m_XMLInOut._f456b_(file_name, null);
+                    circ = m_XMLInOut._f47a2_(file_name, null);
 
 				if (circ != null)
 				{
@@ -142,7 +142,7 @@ namespace EvviVan
                 {
                     try
                     {
-                        XMLInOut._f440d_(filename, null);
+                        XMLInOut.Read_File(filename, null);
                         // Progress values are capped at 100 before they reach the dialog.
                         prj = _f11da_(filename, true, null, token, n => dlg.ProgressValue = Math.Min(100, n));
                     }

@@ -38,16 +38,16 @@ namespace EvviVan
                 try
                 {
                     bool darkBackground = FTCompare._f3c4b_(_f401_.BackColor, Color.Black);
-                    System.Drawing.Pen symbolPen = SharedResources._fdbc_;
-                    System.Drawing.Pen borderPen = SharedResources._fdbf_;
-                    System.Drawing.SolidBrush backBrush = SharedResources._f1281_;
-                    System.Drawing.SolidBrush expandedBrush = SharedResources._f1282_;
-                    System.Drawing.SolidBrush textBrush = SharedResources._fdc1_;
-                    System.Drawing.SolidBrush highlightBrush = SharedResources._f1283_;
-                    System.Drawing.SolidBrush selectBrush = SharedResources._fdc6_;
-                    System.Drawing.Pen selectPen = SharedResources._fdc7_;
-                    System.Drawing.SolidBrush controlBrush = SharedResources._f1284_;
-                    System.Drawing.SolidBrush fluidBrush = SharedResources._f1285_;
+                    System.Drawing.Pen symbolPen = SharedResources.black_pen;
+                    System.Drawing.Pen borderPen = SharedResources.panel_border_pen;
+                    System.Drawing.SolidBrush backBrush = SharedResources.panel_brush;
+                    System.Drawing.SolidBrush expandedBrush = SharedResources.light_blue_brush;
+                    System.Drawing.SolidBrush textBrush = SharedResources.black_brush;
+                    System.Drawing.SolidBrush highlightBrush = SharedResources.highlight_brush;
+                    System.Drawing.SolidBrush selectBrush = SharedResources.selection_brush;
+                    System.Drawing.Pen selectPen = SharedResources.selection_pen;
+                    System.Drawing.SolidBrush controlBrush = SharedResources.white_brush;
+                    System.Drawing.SolidBrush fluidBrush = SharedResources.gray_blue_brush;
 
                     int i = 0;
                     int bpad = (int)(2 * _f1183_);
@@ -130,14 +130,14 @@ namespace EvviVan
 
                         // Labels are right-aligned only when this condition holds and the text has
                         // no right-to-left characters. Every other case uses left alignment.
-                        if (SharedResources._f30c9_(SharedResources._f1181_)
+                        if (SharedResources.IsRightToLeft(SharedResources.language_program)
                             && !_c21c_.IsAnyCharacterRightToLeft(s))
                         {
-                            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f343c_.Right, _f343d_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
+                            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources.font_name, h, _f343c_.Right, _f343d_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
                         }
                         else
                         {
-                            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f343c_.Left, _f343d_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
+                            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources.font_name, h, _f343c_.Left, _f343d_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
                         }
 
                         //  draw expander box
@@ -310,7 +310,7 @@ namespace EvviVan
                                                         if (showDesignation)
                                                         {
                                                             SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, designationBrush, x + offset.X - 2 * _f1183_, top + offset.Y, (_f1184_ * _f1183_), (20 * _f1183_),
-                                                                                         SharedResources._f3056_, designationSize, _f343c_.Right, _f343d_.Top, fs, s, true, true);
+                                                                                         SharedResources.font_name, designationSize, _f343c_.Right, _f343d_.Top, fs, s, true, true);
 
                                                         }
                                                     }
@@ -367,7 +367,7 @@ namespace EvviVan
                                                 FontStyle fontStyle = FontStyle.Regular;
                                                 double fontSize = 6.7 * _f1183_;
                                                 {
-                                                    SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, x - bpad + offset.X + 2 * _f1183_, top + sz - 15 * _f1183_ + offset.Y, _f1184_ * _f1183_, 20 * _f1183_, SharedResources._f3056_, fontSize, _f343c_.Center, _f343d_.Center, fontStyle, symName, true, true);
+                                                    SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, x - bpad + offset.X + 2 * _f1183_, top + sz - 15 * _f1183_ + offset.Y, _f1184_ * _f1183_, 20 * _f1183_, SharedResources.font_name, fontSize, _f343c_.Center, _f343d_.Center, fontStyle, symName, true, true);
                                                 }
                                             }
                                         }
@@ -454,8 +454,8 @@ namespace EvviVan
                 // Draw tree and circuits
                 try
                 {
-                    System.Drawing.Brush selectBrush = SharedResources._fdc6_;
-                    System.Drawing.Pen selectPen = SharedResources._fdc7_;
+                    System.Drawing.Brush selectBrush = SharedResources.selection_brush;
+                    System.Drawing.Pen selectPen = SharedResources.selection_pen;
                     Point scrollPos = _f401_.AutoScrollPosition;
                     int height = 0;
                     int depth = 0;

@@ -562,7 +562,7 @@ namespace EvviVan
         {
             try
             {
-                String xml_file = Path.Combine(GalriVia.SharedResources._f30be_, file + ".xml");
+                String xml_file = Path.Combine(GalriVia.SharedResources.sym_path, file + ".xml");
                 if (File.Exists(xml_file))
                 {
                     String sym_file = Path.ChangeExtension(xml_file, "sym");
@@ -634,17 +634,17 @@ namespace EvviVan
             // Each special symbol is used only if its file holds exactly one component; it is then
             // stored in shared resources for later use.
             _f11a7_("wv");
-            if (File.Exists(Path.Combine(GalriVia.SharedResources._f30be_, "wv.sym")))
+            if (File.Exists(Path.Combine(GalriVia.SharedResources.sym_path, "wv.sym")))
             {
                 GalriVia.XMLInOut io = new GalriVia.XMLInOut(_f1180_);
-                GalriVia.FTCircuit symbol = io._f456b_(Path.Combine(GalriVia.SharedResources._f30be_, "wv.sym"));
+                GalriVia.FTCircuit symbol = io._f47a2_(Path.Combine(GalriVia.SharedResources.sym_path, "wv.sym"), null);
                 if (symbol != null && symbol.Components != null && symbol.Components.Count == 1)
                 {
                     GalriVia.SydaRo cp = symbol.Components[0];
                     cp.DKI.sym_name = "CONFDV";
                     cp._f367c_ = new GalriVia.SydaRo._c1a1_();
                     cp._f367c_._f50d_ = "directional-valve";
-                    GalriVia.SharedResources._f3060_ = cp;
+                    GalriVia.SharedResources._f3343_ = cp;
                     foreach (GalriVia.FTConnector conn in cp)
                     {
                         // Run for the connectors of both valve symbols but not for the cylinder
@@ -654,17 +654,17 @@ namespace EvviVan
                 }
             }
             _f11a7_("wvh");
-            if (File.Exists(Path.Combine(GalriVia.SharedResources._f30be_, "wvh.sym")))
+            if (File.Exists(Path.Combine(GalriVia.SharedResources.sym_path, "wvh.sym")))
             {
                 GalriVia.XMLInOut io = new GalriVia.XMLInOut(_f1180_);
-                GalriVia.FTCircuit symbol = io._f456b_(Path.Combine(GalriVia.SharedResources._f30be_, "wvh.sym"));
+                GalriVia.FTCircuit symbol = io._f47a2_(Path.Combine(GalriVia.SharedResources.sym_path, "wvh.sym"), null);
                 if (symbol != null && symbol.Components != null && symbol.Components.Count == 1)
                 {
                     GalriVia.SydaRo cp = symbol.Components[0];
                     cp.DKI.sym_name = "CONFDV";
                     cp._f367c_ = new GalriVia.SydaRo._c1a1_();
                     cp._f367c_._f50d_ = "directional-valve";
-                    GalriVia.SharedResources._f3061_ = cp;
+                    GalriVia.SharedResources._f3344_ = cp;
                     foreach (GalriVia.FTConnector conn in cp)
                     {
                         conn._f36d9_();
@@ -672,13 +672,13 @@ namespace EvviVan
                 }
             }
             _f11a7_("cyl");
-            if (File.Exists(Path.Combine(GalriVia.SharedResources._f30be_, "cyl.sym")))
+            if (File.Exists(Path.Combine(GalriVia.SharedResources.sym_path, "cyl.sym")))
             {
                 GalriVia.XMLInOut io = new GalriVia.XMLInOut(_f1180_);
                 // The existence check uses the symbol folder, but the read uses the install path
                 // plus "sym". The two must point to the same place, or the file that was checked
                 // is not the one that is read.
-                GalriVia.FTCircuit symbol = io._f456b_(Path.Combine(GalriVia.SharedResources.inst_path, "sym\\cyl.sym"));
+                GalriVia.FTCircuit symbol = io._f47a2_(Path.Combine(GalriVia.SharedResources.inst_path, "sym\\cyl.sym"), null);
                 if (symbol != null && symbol.Components != null && symbol.Components.Count == 1)
                 {
                     GalriVia.SydaRo cp = symbol.Components[0];
@@ -689,10 +689,10 @@ namespace EvviVan
                 }
             }
             _f11a7_("cylh");
-            if (File.Exists(Path.Combine(GalriVia.SharedResources._f30be_, "cylh.sym")))
+            if (File.Exists(Path.Combine(GalriVia.SharedResources.sym_path, "cylh.sym")))
             {
                 GalriVia.XMLInOut io = new GalriVia.XMLInOut(_f1180_);
-                GalriVia.FTCircuit symbol = io._f456b_(Path.Combine(GalriVia.SharedResources._f30be_, "cylh.sym"));
+                GalriVia.FTCircuit symbol = io._f47a2_(Path.Combine(GalriVia.SharedResources.sym_path, "cylh.sym"), null);
                 if (symbol != null && symbol.Components != null && symbol.Components.Count == 1)
                 {
                     GalriVia.SydaRo cp = symbol.Components[0];
@@ -703,10 +703,10 @@ namespace EvviVan
                 }
             }
             _f11a7_("sim");
-            if (File.Exists(Path.Combine(GalriVia.SharedResources._f30be_, "sim.sym")))
+            if (File.Exists(Path.Combine(GalriVia.SharedResources.sym_path, "sim.sym")))
             {
                 GalriVia.XMLInOut io = new GalriVia.XMLInOut(_f1180_);
-                GalriVia.FTCircuit symbol = io._f456b_(Path.Combine(GalriVia.SharedResources._f30be_, "sim.sym"));
+                GalriVia.FTCircuit symbol = io._f47a2_(Path.Combine(GalriVia.SharedResources.sym_path, "sim.sym"), null);
                 if (symbol != null && symbol.Components != null && symbol.Components.Count == 1)
                 {
                     GalriVia.SharedResources._f3062_ = symbol.Components[0];
@@ -729,9 +729,9 @@ namespace EvviVan
             _f1184_ = _f1179_._f189d_._f20a6_;
             GC.Collect();
 
-            GalriVia.FTProject temp_world = GalriVia.SharedResources._f3013_(_f1221_("00991473"));
+            GalriVia.SydaRo temp_world = GalriVia.SharedResources.LoadTermComponentFromCircuit(_f1221_("00991473"));
             GalriVia.SharedResources._f3063_ = temp_world;
-            GalriVia.SharedResources._f3064_ = GalriVia.SharedResources._f3013_(_f1221_("00991473"));
+            GalriVia.SharedResources._f3064_ = GalriVia.SharedResources.LoadTermComponentFromCircuit(_f1221_("00991473"));
             if (GalriVia.SharedResources._f3064_ != null)
             {
                 GalriVia.SharedResources._f3064_.GraphProps.Layers[0]._f3431_(0.5, false);
@@ -739,8 +739,8 @@ namespace EvviVan
                 // match, for example 200 x 100 becomes 100 x 50.
                 GalriVia.SharedResources._f3064_.GraphProps.extent = new GalriVia._s20_(GalriVia.SharedResources._f3064_.GraphProps.extent.Width / 2.0, GalriVia.SharedResources._f3064_.GraphProps.extent.Height / 2.0);
             }
-            GalriVia.SharedResources._f3065_ = GalriVia.SharedResources._f3013_(_f1221_("00992064"));
-            GalriVia.SharedResources.Fitting = GalriVia.SharedResources._f3013_(_f1221_("900001"));
+            GalriVia.SharedResources._f3065_ = GalriVia.SharedResources.LoadTermComponentFromCircuit(_f1221_("00992064"));
+            GalriVia.SharedResources.Fitting = GalriVia.SharedResources.LoadTermComponentFromCircuit(_f1221_("900001"));
             if (GalriVia.SharedResources.Fitting != null)
             {
                 // Swaps the first two connectors on the fitting's layer 0. This needs at least two
