@@ -16,7 +16,7 @@ namespace EvviVan
 	public partial class _c98_ : Form
 	{
 		// Get Picked By Selection Point.
-		FTCircuit GetPickedBySelection(Point point, FTTreeNode tree)
+		FTCircuit _f1212_(Point point, FTTreeNode tree)
 		{
 			if (tree.Circuits != null)
 			{
@@ -41,7 +41,7 @@ namespace EvviVan
 				{
 					if (!subtree._f40c6_)
 					{
-						FTCircuit circ = GetPickedBySelection(point, subtree);
+						FTCircuit circ = _f1212_(point, subtree);
 						if (circ != null)
 						{
 							return circ;
@@ -52,6 +52,7 @@ namespace EvviVan
 			return null;
 		}
 
+#if LIBRARY_READABLE_COPIES // the other copy of _f1211_ (_c98_.6.cs), which is built; this one stays out
 		// Get Picked By Point.
 		FTCircuit GetPickedByPoint(Point point, FTTreeNode tree)
 		{
@@ -83,6 +84,7 @@ namespace EvviVan
 			}
 			return null;
 		}
+#endif
 
 		// Get Selected Circuits.
 		List<FTCircuit> GetSelectedCircuits(FTTreeNode tree)
@@ -140,7 +142,7 @@ namespace EvviVan
 								// Only the first selected, visible, top-level, non-table component
 								// of each symbol is written; the break stops after one symbol-info
 								// element per circuit.
-								if (comp.IsSelected && comp.Owner == null && comp.ObjTyp != FTObject.ObjectType.Table && comp.GroupParent == null && !comp.hidden)
+								if (comp.IsSelected && comp.Owner == null && comp._f33b4_ != FTObject.ObjectType.Table && comp.GroupParent == null && !comp.hidden)
 								{
 									RectangleD rect = comp.GraphProps.GetBoundingRect();
 									str.AppendLine(string.Format("<symbol-info name=\"{0}\" width=\"{1}\" height=\"{2}\">", sym_name, rect.ToRectangle().Width, rect.ToRectangle().Height));
@@ -283,7 +285,7 @@ namespace EvviVan
 		}
 
 		// Find And Remove Symbol Circuit.
-		static bool FindAndRemoveSymCirc(string sym_name, FTTreeNode tree, string node_path)
+		static bool _f1219_(string sym_name, FTTreeNode tree, string node_path)
 		{
 			try
 			{
@@ -318,7 +320,7 @@ namespace EvviVan
 						{
 							foreach (FTTreeNode subtree in tree._f40c4_)
 							{
-								if (FindAndRemoveSymCirc(sym_name, subtree, node_path.Substring(path[0].Length + 1)))
+								if (_f1219_(sym_name, subtree, node_path.Substring(path[0].Length + 1)))
 								{
 									return true;
 								}
@@ -866,7 +868,7 @@ namespace EvviVan
 							// A group is built for two or more top-level components, or for one
 							// that is not already a group, so an existing group is never wrapped
 							// again.
-							if ((list_copy.Count > 1) || ((list_copy.Count > 0) && (list_copy[0].ObjTyp != FTObject.ObjectType.group_comp)))
+							if ((list_copy.Count > 1) || ((list_copy.Count > 0) && (list_copy[0]._f33b4_ != FTObject.ObjectType.group_comp)))
 							{
 								grp.Components = list_copy;
 								grp.SetState(SydaRo.ComponentGraphics.State.Selected, FTCircuit.SetStateScope.All, false, 0, false);

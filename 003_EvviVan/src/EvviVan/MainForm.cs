@@ -76,7 +76,7 @@ namespace EvviVan
 						circ.file_name = LibraryFileNameForm.FileName.Text;
 						// Runs after file_name is assigned, because the DKI symbol name is copied
 						// from it.
-						RenameDKIComponents(circ);
+						_f12a0_(circ);
 					}
 					break;
 				}
@@ -84,14 +84,14 @@ namespace EvviVan
 			_f401_.Invalidate();
 			ParentWnd.RefreshView();
 		}
-		private static void RenameDKIComponents(FTCircuit circ)
+		private static void _f12a0_(FTCircuit circ)
 		{
 			List<SydaRo> comps = new List<SydaRo>();
 			foreach (SydaRo comp in circ.Components)
 			{
 				if (comp.GroupParent == null)
 				{
-					if (comp.ObjectKind == FTObject.ObjectType.Component || comp.DKIComponent)
+					if (comp._f33b4_ == FTObject.ObjectType.Component || comp.DKIComponent)
 					{
 						comps.Add(comp);
 					}
@@ -591,7 +591,7 @@ namespace EvviVan
 								{
 									if (comp.GroupParent == null)
 									{
-										if (comp.ObjectKind == FTObject.ObjectType.Component || comp.DKIComponent == true)
+										if (comp._f33b4_ == FTObject.ObjectType.Component || comp.DKIComponent == true)
 										{
 											if (!String.IsNullOrEmpty(comp.DKI.sym_name))
 											{ 
@@ -952,7 +952,7 @@ namespace EvviVan
 				}
 			}
 		}
-		private bool SaveProject(FTProject prj)
+		private bool _f12bd_(FTProject prj)
 		{
 			bool result = false;
 			TabPage watcher = null;
@@ -981,15 +981,15 @@ namespace EvviVan
 					{
 						fwatchers[watcher].EnableRaisingEvents = false;
 					}
-					XMLInOut xmlio = new XMLInOut(m_DataBase);
-					xmlio.m_sApplication = "FluidDraw Professional";
-					xmlio.m_Platform = ParentWnd.m_Platform;
-					WaitingOnTreeGenerationForm waitformform = new WaitingOnTreeGenerationForm(SharedResources.TransProg("~TitleWaitWhileSaving"), null);
+					XMLInOut xmlio = new XMLInOut(_f1180_);
+					xmlio._f329a_ = "FluidDraw Professional";
+					xmlio._f1c6b_ = ParentWnd.m_Platform;
+					GalriVia._c238_ waitformform = new GalriVia._c238_(SharedResources.TransProg("~TitleWaitWhileSaving"), null);
 					waitformform.Show(this);
 					try
 					{
 						prj.SaveActiveViewPointAndScrollPos = true;
-						result = xmlio.Save(prj.file_name, prj, ParentWnd.Options.HandleCreatedComponentIDsForMacros, new WaitingOnTreeGenerationForm.SetProgressBarValueDelegate(waitformform.SetValue));
+						result = xmlio.Save(prj.file_name, prj, ParentWnd.Options.HandleCreatedComponentIDsForMacros, new GalriVia._c238_.SetProgressBarValueDelegate(waitformform.SetValue));
 						prj._f2c30_ = false;
 					}
 					catch
@@ -1022,7 +1022,7 @@ namespace EvviVan
 					{
 
 						FTProject prj = (FTProject)tp.Tag;
-						SaveProject(prj);
+						_f12bd_(prj);
 					}
 				}
 			}
@@ -1037,10 +1037,10 @@ namespace EvviVan
 			if (SharedResources.DeveloperMode)
 			{
 				FTProject webservice = StandardSymbolTree;
-				XMLInOut xmlio = new XMLInOut(m_DataBase);
-				xmlio.m_sApplication = "FluidDraw Professional";
-				xmlio.m_Platform = ParentWnd.m_Platform;
-				WaitingOnTreeGenerationForm waitformform = new WaitingOnTreeGenerationForm(SharedResources.TransProg("~TitleWaitWhileSaving"), null);
+				XMLInOut xmlio = new XMLInOut(_f1180_);
+				xmlio._f329a_ = "FluidDraw Professional";
+				xmlio._f1c6b_ = ParentWnd.m_Platform;
+				GalriVia._c238_ waitformform = new GalriVia._c238_(SharedResources.TransProg("~TitleWaitWhileSaving"), null);
 				waitformform.Show(this);
 				try
 				{
@@ -1092,7 +1092,7 @@ namespace EvviVan
 							}
 						}
 						webservice.SaveActiveViewPointAndScrollPos = true;
-						xmlio.Save("f:\\temp\\webservice.lib", webservice, false, new WaitingOnTreeGenerationForm.SetProgressBarValueDelegate(waitformform.SetValue));
+						xmlio.Save("f:\\temp\\webservice.lib", webservice, false, new GalriVia._c238_.SetProgressBarValueDelegate(waitformform.SetValue));
 					}
 					else
 					{ 

@@ -590,7 +590,7 @@ namespace EvviVan
                                                                                 // Only a single top-level component without _f3602_
                                                                                 // gets the symbol name. If two qualify, none is
                                                                                 // named.
-                                                                                if (sydaro2.GroupParent == null && sydaro2._f320d_ == FTObject.ObjectType.Component && sydaro2._f3602_ == null)
+                                                                                if (sydaro2.GroupParent == null && sydaro2._f33b4_ == FTObject.ObjectType.Component && sydaro2._f3602_ == null)
                                                                                 {
                                                                                     if (sydaro != null)
                                                                                     {

@@ -638,7 +638,7 @@ namespace EvviVan {
 								string symName = "";
 								if (name.Length < 1) {
 									foreach (SydaRo component in selCirc.Components) {
-										if (component._f3602_ == null && component._f320d_ == FTObject.ObjectType.Component && component.GraphProps.extent.Width > 20.0D && component.GraphProps.extent.Height > 20.0D) {
+										if (component._f3602_ == null && component._f33b4_ == FTObject.ObjectType.Component && component.GraphProps.extent.Width > 20.0D && component.GraphProps.extent.Height > 20.0D) {
 											if (!string.IsNullOrEmpty(component.DKI.description) && name.Length > 0) {
 												symName = (name = "");
 												break;
