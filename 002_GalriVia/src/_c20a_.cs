@@ -30,5 +30,27 @@ namespace GalriVia
         public string _f1552_;
         public SydaRo.DesignatingSystem designating_system = SydaRo.DesignatingSystem._e19e_;
         public List<_c20b_> requirements = new List<_c20b_>();
+
+        // ---- members the symbol library (003 _c98_) sets while it reads the symbols ----
+        // function of the symbol's components (e.g. "directional-valve", "-contact", "2d-object")
+        public string _f50d_;
+        // the components of the symbol are marked through SydaRo._f35a8_
+        public bool _f3a19_;
+        // number of the pneumatic connectors at the top or bottom and at the left or right side
+        public int _f3a1c_;
+        public int _f3a1d_;
+        // where the designation label of each connector (by upper-case name) stands
+        public Dictionary<string, _c209_> con_descr_pos;
+    }
+
+    /// <summary>
+    /// Position of a connector's designation label, relative to the connector centre, with the
+    /// label's alignment.
+    /// </summary>
+    public class _c209_
+    {
+        public PointD _f3a18_;
+        public SydaRo.ComponentGraphics._f343c_ _f3499_;
+        public SydaRo.ComponentGraphics._f343d_ _f349a_;
     }
 }

@@ -655,7 +655,7 @@ namespace EvviVan
 		}
 
 		// Sort Nodes.
-		void SortNodes(FTTreeNode tree)
+		void _f1223_(FTTreeNode tree)
 		{
 			try
 			{
@@ -666,10 +666,10 @@ namespace EvviVan
 				}
 				if (tree._f40c4_ != null)
 				{
-					tree._f40c4_.Sort(new FTTreeNode.CompareByText());
+					tree._f40c4_.Sort(new FTTreeNode._c246_());
 					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
-						SortNodes(subtree);
+						_f1223_(subtree);
 					}
 				}
 			}

@@ -121,7 +121,7 @@ namespace EvviVan
 
 					// A dki_id of zero or less means there is no connector to look up in the
 					// catalogue.
-					if (circ.dki_id > 0)
+					if (circ._f2aa7_ > 0)
 					{
 						FTProject prj = ParentWnd._f142d_(circ);
 						if (prj != null)
@@ -129,7 +129,7 @@ namespace EvviVan
 							if (prj._f411e_ != null)
 							{
 								FTCircuit mircirc;
-								FTConnector mycon = prj.GetConnectorFromID(circ.dki_id, out mircirc);
+								FTConnector mycon = prj.GetConnectorFromID(circ._f2aa7_, out mircirc);
 
 								if (mycon != null)
 								{
@@ -723,9 +723,9 @@ namespace EvviVan
 
 					// Generating a symbol needs exactly one selected symbol in a writable project
 					// with no dki_id_deprecated value.
-					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_._f0_ == false && String.IsNullOrEmpty(SelectedCircuits[0].dki_id_deprecated));
+					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_._f0_ == false && String.IsNullOrEmpty(SelectedCircuits[0]._f2aa8_));
 
-					if (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_ == StandardSymbolTree && SelectedCircuits[0].dki_id > 0)
+					if (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_ == StandardSymbolTree && SelectedCircuits[0]._f2aa7_ > 0)
 					{
 						DLLibRef1.Enabled = true;
 					}

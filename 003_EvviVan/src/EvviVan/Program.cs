@@ -580,7 +580,7 @@ namespace EvviVan
                                                                             continue;
                                                                         }
                                                                         ftcircuit.file_name = Path.GetFileName(ftcircuit.file_name);
-                                                                        ftcircuit._f2bf1_(1.0, false);
+                                                                        ftcircuit._f2d61_(1.0, false);
                                                                         SydaRo sydaro = null;
                                                                         using (List<SydaRo>.Enumerator enumerator2 = ftcircuit.Components.GetEnumerator())
                                                                         {
@@ -922,7 +922,7 @@ namespace EvviVan
                                             }
                                         }
                                     }
-                                    if (spec._f50d_.EndsWith("-valve") || spec._f50d_.StartsWith("motor-controller") || spec._f50d_.EndsWith("-motor") || (string.IsNullOrEmpty(spec._f50d_) && (spec.designation == "Q" || spec.designation == "QM") && spec._f3a1a_ != null && spec._f3a1a_.Count > 0))
+                                    if (spec._f50d_.EndsWith("-valve") || spec._f50d_.StartsWith("motor-controller") || spec._f50d_.EndsWith("-motor") || (string.IsNullOrEmpty(spec._f50d_) && (spec.designation == "Q" || spec.designation == "QM") && spec.requirements != null && spec.requirements.Count > 0))
                                     {
                                         int num2 = 0;
                                         int num3 = 0;
@@ -963,16 +963,16 @@ namespace EvviVan
                                                         }
                                                         try
                                                         {
-                                                            if (spec._f3a1a_ != null && spec._f3a1a_.Count > 0)
+                                                            if (spec.requirements != null && spec.requirements.Count > 0)
                                                             {
-                                                                foreach (GalriVia._c207_ actuation in spec._f3a1a_)
+                                                                foreach (GalriVia._c20a_._c20b_ actuation in spec.requirements)
                                                                 {
                                                                     if (actuation.connector == ftconnector5._f2c81_)
                                                                     {
                                                                         // A matching actuation entry in the specification
                                                                         // overrides the side. A name starting with "L" means
                                                                         // left.
-                                                                        ftconnector5._f387b_._f36b3_ = actuation._f3a17_.StartsWith("L");
+                                                                        ftconnector5._f387b_._f36b3_ = actuation.symbol.StartsWith("L");
                                                                     }
                                                                 }
                                                                 // The continue skips the motor and pneumatic checks

@@ -401,8 +401,8 @@ namespace EvviVan {
 		public void _fd58_(FTCircuit._c158_<SydaRo> list, Point offset, double old_basic_unit) {
 			_f117e_ = new List<FTCircuit>(1);
 			FTCircuit circ = new FTCircuit(ParentWnd._f1311_, list);
-			circ._f2657_ = old_basic_unit;
-			circ._f2bf1_(1.0D, false);
+			circ._fdee_ = old_basic_unit;
+			circ._f2d61_(1.0D, false);
 			_f117e_.Add(circ);
 			_fccc_ = EditMode._e13_;
 			_fcc4_ = true;

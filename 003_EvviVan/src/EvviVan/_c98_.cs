@@ -857,7 +857,7 @@ namespace EvviVan
                     prj._f411e_._f40c6_ = false;
                     foreach (GalriVia.FTCircuit circ in prj._f411e_)
                     {
-                        circ._f2bf1_(1.0);
+                        circ._f2d61_(1.0, true);
                     }
                     // Both string fields of the loaded tree are cleared to empty strings, not
                     // null, after every load.
