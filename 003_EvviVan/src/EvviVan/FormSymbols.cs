@@ -142,7 +142,7 @@ namespace EvviVan
 								// Only the first selected, visible, top-level, non-table component
 								// of each symbol is written; the break stops after one symbol-info
 								// element per circuit.
-								if (comp.IsSelected && comp.Owner == null && comp._f33b4_ != FTObject.ObjectType.Table && comp.GroupParent == null && !comp.hidden)
+								if (comp.IsSelected && comp._Attached == null && comp._f33b4_ != FTObject.ObjectType.Table && comp.GroupParent == null && !comp.hidden)
 								{
 									RectangleD rect = comp.GraphProps.GetBoundingRect();
 									str.AppendLine(string.Format("<symbol-info name=\"{0}\" width=\"{1}\" height=\"{2}\">", sym_name, rect.ToRectangle().Width, rect.ToRectangle().Height));
@@ -818,18 +818,18 @@ namespace EvviVan
 									comp.DKI.sym_name = sym_name;
 									if (ds != SydaRo.DesignatingSystem.NoSymbol)
 									{
-										comp.designation_proposal.designating_system = ds;
-										comp.designation_proposal.has_proposal = true;
-										comp.designation = comp.designation_proposal.proposal = hd.designation;
+										comp._f3616_.designating_system = ds;
+										comp._f3616_._f360c_ = true;
+										comp.designation = comp._f3616_._f3607_ = hd.designation;
 									}
 								}
 							}
 							catch { }
 							// Every component leaves here with a designation; an empty one becomes
 							// "?" plus its ID, so ID 17 gives "?17".
-							if (comp.designation_proposal.has_proposal && string.IsNullOrEmpty(comp.designation_proposal.proposal))
+							if (comp._f3616_._f360c_ && string.IsNullOrEmpty(comp._f3616_._f3607_))
 							{
-								comp.designation_proposal.proposal = "?" + comp.ID.ToString();
+								comp._f3616_._f3607_ = "?" + comp.ID.ToString();
 							}
 							if (string.IsNullOrEmpty(comp.designation))
 							{

@@ -590,7 +590,7 @@ namespace EvviVan
                                                                                 // Only a single top-level component without _f3602_
                                                                                 // gets the symbol name. If two qualify, none is
                                                                                 // named.
-                                                                                if (sydaro2.GroupParent == null && sydaro2._f33b4_ == FTObject.ObjectType.Component && sydaro2._f3602_ == null)
+                                                                                if (sydaro2.GroupParent == null && sydaro2._f33b4_ == FTObject.ObjectType.Component && sydaro2._Attached == null)
                                                                                 {
                                                                                     if (sydaro != null)
                                                                                     {
@@ -787,9 +787,9 @@ namespace EvviVan
                                     try
                                     {
                                         // The part is hidden only when it has a positive width.
-                                        if (sydaro2._f317d_ != null && sydaro2._f317d_.GraphProps.extent.Width > 0.0)
+                                        if (sydaro2._f3318_ != null && sydaro2._f3318_.GraphProps.extent.Width > 0.0)
                                         {
-                                            sydaro2._f317d_.GraphProps.visible = false;
+                                            sydaro2._f3318_.GraphProps.visible = false;
                                         }
                                     }
                                     catch
@@ -897,7 +897,7 @@ namespace EvviVan
                                             ftconnector2._f387b_ = new FTConnector._c1bc_();
                                             ftconnector2._f387b_._f385c_ = true;
                                             ftconnector2._f387b_.description = "~ElectricContact";
-                                            sydaro2.AddConnector(sydaro2.GraphProps.Layers[0], ftconnector2);
+                                            sydaro2.GraphProps.Layers[0].AddConnector(ftconnector2);
                                         }
                                         FTConnector ftconnector3 = sydaro2._f36a5_();
                                         if (ftconnector3 != null)

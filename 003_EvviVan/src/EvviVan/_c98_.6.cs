@@ -625,7 +625,7 @@ namespace EvviVan {
 											// With more than one top-level component the name
 											// becomes ambiguous. Both name and description are
 											// then cleared, and the loop stops.
-											if (component._f3602_ == null && component.GroupParent == null) {
+											if (component._Attached == null && component.GroupParent == null) {
 												if (name.Length > 0) {
 													name = (selCirc.description = "");
 													break;
@@ -638,7 +638,7 @@ namespace EvviVan {
 								string symName = "";
 								if (name.Length < 1) {
 									foreach (SydaRo component in selCirc.Components) {
-										if (component._f3602_ == null && component._f33b4_ == FTObject.ObjectType.Component && component.GraphProps.extent.Width > 20.0D && component.GraphProps.extent.Height > 20.0D) {
+										if (component._Attached == null && component._f33b4_ == FTObject.ObjectType.Component && component.GraphProps.extent.Width > 20.0D && component.GraphProps.extent.Height > 20.0D) {
 											if (!string.IsNullOrEmpty(component.DKI.description) && name.Length > 0) {
 												symName = (name = "");
 												break;
@@ -810,7 +810,7 @@ namespace EvviVan {
 			if (tree != null) {
 				foreach (FTCircuit circuit in tree) {
 					foreach (SydaRo component in circuit.Components) {
-						if (component._f3602_ != null && component._f3602_ is FTConnector && component.GraphProps.text_box != null) {
+						if (component._Attached != null && component._Attached is FTConnector && component.GraphProps.text_box != null) {
 							component.GraphProps.text_box.height = Options._c1cd_.ConnectorIDFontSize.Value;
 						}
 					}
