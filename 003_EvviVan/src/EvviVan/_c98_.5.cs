@@ -37,14 +37,14 @@ namespace EvviVan
 				if (Path.GetExtension(file_name).ToUpperInvariant() == ".CT")
 					circ = new FTCircuit(file_name, ParentWnd._f1311_);
                 else
-                    circ = m_XMLInOut._f456b_(file_name, null);
+                    circ = m_XMLInOut._f47a2_(file_name, null);
 
 				if (circ != null)
 				{
 					// A file named "dirinfo.ct", in any letter case, is never added as a circuit.
 					// If its description is not empty, it replaces the folder's text.
 					if (string.Compare(Path.GetFileName(file_name), "dirinfo.ct", true) != 0)
-						folder._f3f23_(circ);
+						folder._f4113_(circ);
 					else if (circ.description != null && circ.description.Length > 0)
 						folder.text = circ.description;
 				}
@@ -142,7 +142,7 @@ namespace EvviVan
                 {
                     try
                     {
-                        XMLInOut._f440d_(filename, null);
+                        XMLInOut.Read_File(filename, null);
                         // Progress values are capped at 100 before they reach the dialog.
                         prj = _f11da_(filename, true, null, token, n => dlg.ProgressValue = Math.Min(100, n));
                     }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Text.RegularExpressions;
 using GalriVia;
-using GalriVia.SydaRo.ComponentGraphics;
+using static GalriVia.SydaRo.ComponentGraphics;
 
 namespace EvviVan
 {
@@ -38,16 +38,16 @@ namespace EvviVan
                 try
                 {
                     bool darkBackground = FTCompare._f3c4b_(_f401_.BackColor, Color.Black);
-                    System.Drawing.Pen symbolPen = SharedResources._fdbc_;
-                    System.Drawing.Pen borderPen = SharedResources._fdbf_;
-                    System.Drawing.SolidBrush backBrush = SharedResources._f1281_;
-                    System.Drawing.SolidBrush expandedBrush = SharedResources._f1282_;
-                    System.Drawing.SolidBrush textBrush = SharedResources._fdc1_;
-                    System.Drawing.SolidBrush highlightBrush = SharedResources._f1283_;
-                    System.Drawing.SolidBrush selectBrush = SharedResources._fdc6_;
-                    System.Drawing.Pen selectPen = SharedResources._fdc7_;
-                    System.Drawing.SolidBrush controlBrush = SharedResources._f1284_;
-                    System.Drawing.SolidBrush fluidBrush = SharedResources._f1285_;
+                    System.Drawing.Pen symbolPen = SharedResources.black_pen;
+                    System.Drawing.Pen borderPen = SharedResources.panel_border_pen;
+                    System.Drawing.SolidBrush backBrush = SharedResources.panel_brush;
+                    System.Drawing.SolidBrush expandedBrush = SharedResources.light_blue_brush;
+                    System.Drawing.SolidBrush textBrush = SharedResources.black_brush;
+                    System.Drawing.SolidBrush highlightBrush = SharedResources.highlight_brush;
+                    System.Drawing.SolidBrush selectBrush = SharedResources.selection_brush;
+                    System.Drawing.Pen selectPen = SharedResources.selection_pen;
+                    System.Drawing.SolidBrush controlBrush = SharedResources.white_brush;
+                    System.Drawing.SolidBrush fluidBrush = SharedResources.gray_blue_brush;
 
                     int i = 0;
                     int bpad = (int)(2 * _f1183_);
@@ -58,13 +58,13 @@ namespace EvviVan
                     // Unless _f116d_ or _f116e_ is set, nodes flagged _f3edb_ or marked HIDDEN are
                     // skipped together with all their descendants. Nothing below this point runs
                     // for them, so their draw_rect keeps its value from an earlier paint.
-                    if (tree == null || (!_f116d_ && !_f116e_ && (tree._f3edb_ || tree._f3edc_ == GalriVia.FTTreeNode._f3eda_.HIDDEN)))
+                    if (tree == null || (!_f116d_ && !_f116e_ && (tree._f40c8_ || tree._f40c9_ == GalriVia.FTTreeNode._f40c7_._e1fe_)))
                     {
                         return;
                     }
                     // In _f116e_ mode a node flagged _f3edb_ is still skipped. Only _f116d_ shows
                     // it.
-                    if (!_f116d_ && tree._f3edb_)
+                    if (!_f116d_ && tree._f40c8_)
                     {
                         return;
                     }
@@ -112,10 +112,10 @@ namespace EvviVan
                             for (int i2 = 0; i2 < depth; i2++)
                             {
                                 //   vertical line
-                                g.DrawLine(borderPen, new PointD(4 * _f1183_ + i2 * sz1 + 5 * _f1183_ + offset.X, top + 2 * _f1183_ + offset.Y)._f2fe6_(), new PointD(4 * _f1183_ + i2 * sz1 + 5 * _f1183_ + offset.X, top + 2 * _f1183_ + 17 * _f1183_ + offset.Y)._f2fe6_());
+                                g.DrawLine(borderPen, new PointD(4 * _f1183_ + i2 * sz1 + 5 * _f1183_ + offset.X, top + 2 * _f1183_ + offset.Y)._f316d_(), new PointD(4 * _f1183_ + i2 * sz1 + 5 * _f1183_ + offset.X, top + 2 * _f1183_ + 17 * _f1183_ + offset.Y)._f316d_());
                             }
                             // horizontal line
-                            g.DrawLine(borderPen, new PointD(4 * _f1183_ + sz5 - sz1 + 6 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f2fe6_(), new PointD(4 * _f1183_ + sz5 - sz1 + 6 * _f1183_ + 9 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f2fe6_());
+                            g.DrawLine(borderPen, new PointD(4 * _f1183_ + sz5 - sz1 + 6 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f316d_(), new PointD(4 * _f1183_ + sz5 - sz1 + 6 * _f1183_ + 9 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f316d_());
 
                         }
                         // draw rectangle labels
@@ -130,14 +130,14 @@ namespace EvviVan
 
                         // Labels are right-aligned only when this condition holds and the text has
                         // no right-to-left characters. Every other case uses left alignment.
-                        if (SharedResources._f30c9_(SharedResources._f1181_)
+                        if (SharedResources.IsRightToLeft(SharedResources.language_program)
                             && !_c21c_.IsAnyCharacterRightToLeft(s))
                         {
-                            _c199_._s28_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f3291_.Right, _f3292_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
+                            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources.font_name, h, _f343c_.Right, _f343d_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
                         }
                         else
                         {
-                            _c199_._s28_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources._f3056_, h, _f3291_.Left, _f3292_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
+                            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, 18 * _f1183_ + sz5 + offset.X, top + offset.Y, tree.draw_rect.Width - sz5 - 18 * _f1183_, tree.draw_rect.Height, SharedResources.font_name, h, _f343c_.Left, _f343d_.Center, tree._f40c6_ ? FontStyle.Regular : FontStyle.Bold, s, true, true);
                         }
 
                         //  draw expander box
@@ -145,11 +145,11 @@ namespace EvviVan
                         g.FillRectangle(controlBrush, rect_circle);
                         g.DrawRectangle(borderPen, rect_circle);
                         // draw minus symbol
-                        g.DrawLine(symbolPen, new PointD(4 * _f1183_ + sz5 + 2 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f2fe6_(), new PointD(4 * _f1183_ + sz5 + 2 * _f1183_ + 6 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f2fe6_());
+                        g.DrawLine(symbolPen, new PointD(4 * _f1183_ + sz5 + 2 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f316d_(), new PointD(4 * _f1183_ + sz5 + 2 * _f1183_ + 6 * _f1183_ + offset.X, top + 5 * _f1183_ + 5 * _f1183_ + offset.Y)._f316d_());
                         if (tree._f40c6_)
                         {
                             // draw plus symbol (vertical line)
-                            g.DrawLine(symbolPen, new PointD(4 * _f1183_ + sz5 + 5 * _f1183_ + offset.X, top + 5 * _f1183_ + 2 * _f1183_ + offset.Y)._f2fe6_(), new PointD(4 * _f1183_ + sz5 + 5 * _f1183_ + offset.X, top + 5 * _f1183_ + 2 * _f1183_ + 6 * _f1183_ + offset.Y)._f2fe6_());
+                            g.DrawLine(symbolPen, new PointD(4 * _f1183_ + sz5 + 5 * _f1183_ + offset.X, top + 5 * _f1183_ + 2 * _f1183_ + offset.Y)._f316d_(), new PointD(4 * _f1183_ + sz5 + 5 * _f1183_ + offset.X, top + 5 * _f1183_ + 2 * _f1183_ + 6 * _f1183_ + offset.Y)._f316d_());
                         }
                         // draw control
                         if (_f116d_)
@@ -160,25 +160,25 @@ namespace EvviVan
                             Rectangle rect = new RectangleD(tree.draw_rect.Width - sz3 - 2 * _f1183_ + offset.X, top + 1 * _f1183_ + offset.Y, sz3, sz3).ToRectangle();
                             g.FillRectangle(controlBrush, rect);
                             g.DrawRectangle(borderPen, rect);
-                            if (tree._f3edc_ == GalriVia.FTTreeNode._f3eda_.HIDDEN)
+                            if (tree._f40c9_ == GalriVia.FTTreeNode._f40c7_._e1fe_)
                             {
                                 // draw X
 
-                                rect.Inflate(new _s1e_(-4 * _f1183_, -4 * _f1183_)._f2fe6_());
+                                rect.Inflate(new _s20_(-4 * _f1183_, -4 * _f1183_)._f316a_());
                                 g.DrawLine(_f116a_, rect.Left, rect.Top, rect.Right, rect.Bottom);
                                 g.DrawLine(_f116a_, rect.Right, rect.Top, rect.Left, rect.Bottom);
                             }
-                            else if (tree._f3edc_ == GalriVia.FTTreeNode._f3eda_.DISPLAYED)
+                            else if (tree._f40c9_ == GalriVia.FTTreeNode._f40c7_._e1ff_)
                             {
                                 // draw check mark
-                                rect.Inflate(new _s1e_(-4 * _f1183_, -4 * _f1183_)._f2fe6_());
+                                rect.Inflate(new _s20_(-4 * _f1183_, -4 * _f1183_)._f316a_());
                                 g.DrawLine(_f116b_, rect.Left, rect.Top + rect.Height / 2, rect.Left + rect.Width / 2, rect.Bottom);
                                 g.DrawLine(_f116b_, rect.Left + rect.Width / 2, rect.Bottom, rect.Right, rect.Top);
                             }
                             else
                             {
                                 // draw solid rect
-                                rect.Inflate(new _s1e_(-4 * _f1183_, -4 * _f1183_)._f2fe6_());
+                                rect.Inflate(new _s20_(-4 * _f1183_, -4 * _f1183_)._f316a_());
                                 g.FillRectangle(_f116c_, rect);
                             }
                         }
@@ -222,7 +222,7 @@ namespace EvviVan
                                                 circuit._f2b3f_.draw_rect = r;
                                             }
 
-                                            _c199_._c19c_ extentOptions = new _c199_._c19c_(true, true, true, true, true, true, true);
+                                            _c1a4_._c1a7_ extentOptions = new _c1a4_._c1a7_(true, true, true, true, true, true, true);
                                             RectangleD extent = circuit.GetRealExtent(extentOptions);
                                             // Scale that fits the larger side of the real extent
                                             // into the cell. For example, sz = 62 and an extent of
@@ -309,8 +309,8 @@ namespace EvviVan
                                                         }
                                                         if (showDesignation)
                                                         {
-                                                            _c199_._s28_.DrawString(g, null, designationBrush, x + offset.X - 2 * _f1183_, top + offset.Y, (_f1184_ * _f1183_), (20 * _f1183_),
-                                                                                         SharedResources._f3056_, designationSize, _f3291_.Right, _f3292_.Top, fs, s, true, true);
+                                                            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, designationBrush, x + offset.X - 2 * _f1183_, top + offset.Y, (_f1184_ * _f1183_), (20 * _f1183_),
+                                                                                         SharedResources.font_name, designationSize, _f343c_.Right, _f343d_.Top, fs, s, true, true);
 
                                                         }
                                                     }
@@ -367,7 +367,7 @@ namespace EvviVan
                                                 FontStyle fontStyle = FontStyle.Regular;
                                                 double fontSize = 6.7 * _f1183_;
                                                 {
-                                                    _c199_._s28_.DrawString(g, null, textBrush, x - bpad + offset.X + 2 * _f1183_, top + sz - 15 * _f1183_ + offset.Y, _f1184_ * _f1183_, 20 * _f1183_, SharedResources._f3056_, fontSize, _f3291_.Center, _f3292_.Center, fontStyle, symName, true, true);
+                                                    SydaRo.ComponentGraphics._c1a4_._s2a_.DrawString(g, null, textBrush, x - bpad + offset.X + 2 * _f1183_, top + sz - 15 * _f1183_ + offset.Y, _f1184_ * _f1183_, 20 * _f1183_, SharedResources.font_name, fontSize, _f343c_.Center, _f343d_.Center, fontStyle, symName, true, true);
                                                 }
                                             }
                                         }
@@ -454,8 +454,8 @@ namespace EvviVan
                 // Draw tree and circuits
                 try
                 {
-                    System.Drawing.Brush selectBrush = SharedResources._fdc6_;
-                    System.Drawing.Pen selectPen = SharedResources._fdc7_;
+                    System.Drawing.Brush selectBrush = SharedResources.selection_brush;
+                    System.Drawing.Pen selectPen = SharedResources.selection_pen;
                     Point scrollPos = _f401_.AutoScrollPosition;
                     int height = 0;
                     int depth = 0;
@@ -486,7 +486,7 @@ namespace EvviVan
                             {
                                 foreach (GalriVia.FTTreeNode node in _f117c_._f411e_._f40c4_)
                                 {
-                                    if (!node._f3edb_ || _f116d_)
+                                    if (!node._f40c8_ || _f116d_)
                                     {
                                         foreach (FTCircuit circuit in node)
                                         {
@@ -604,7 +604,7 @@ namespace EvviVan
         /// </summary>
         private GalriVia.FTTreeNode FindHitNode(Point point, GalriVia.FTTreeNode tree)
         {
-            if (tree._f3edc_ != GalriVia.FTTreeNode._f3eda_.HIDDEN || _f116d_ || _f116e_)
+            if (tree._f40c9_ != GalriVia.FTTreeNode._f40c7_._e1fe_ || _f116d_ || _f116e_)
             {
                 if (tree.draw_rect.Contains(point))
                 {
@@ -710,7 +710,7 @@ namespace EvviVan
                         // click expands or collapses the node.
                         if (_f116d_ && _f1296_(e.Location, ftree))
                         {
-                            _f1299_(ftree, ftree._f3edc_ != GalriVia.FTTreeNode._f3eda_.HIDDEN);
+                            _f1299_(ftree, ftree._f40c9_ != GalriVia.FTTreeNode._f40c7_._e1fe_);
                             _f129a_(ftree);
                         }
                         else
@@ -720,7 +720,7 @@ namespace EvviVan
                             // state.
                             if (Control.ModifierKeys == Keys.Shift)
                             {
-                                ftree._f3f10_(ftree._f40c6_);
+                                ftree._f4100_(ftree._f40c6_);
                             }
                         }
 
@@ -737,7 +737,7 @@ namespace EvviVan
             {
                 // Applies the state to the node, its circuits and every descendant. Parents are
                 // not updated here, so callers follow with _f129a_.
-                node._f3edc_ = hide ? GalriVia.FTTreeNode._f3eda_.HIDDEN : GalriVia.FTTreeNode._f3eda_.DISPLAYED;
+                node._f40c9_ = hide ? GalriVia.FTTreeNode._f40c7_._e1fe_ : GalriVia.FTTreeNode._f40c7_._e1ff_;
 
                 if (node.Circuits != null)
                 {
@@ -770,7 +770,7 @@ namespace EvviVan
                 {
                     bool off = true;
                     bool on = true;
-                    GalriVia.FTTreeNode ftree = tree._f3eea_(circuit);
+                    GalriVia.FTTreeNode ftree = tree._f40d9_(circuit);
                     if (ftree != null)
                     {
                         foreach (FTCircuit circ in ftree)
@@ -787,15 +787,15 @@ namespace EvviVan
                         }
                         if (on)
                         {
-                            ftree._f3edc_ = GalriVia.FTTreeNode._f3eda_.DISPLAYED;
+                            ftree._f40c9_ = GalriVia.FTTreeNode._f40c7_._e1ff_;
                         }
                         else if (off)
                         {
-                            ftree._f3edc_ = GalriVia.FTTreeNode._f3eda_.HIDDEN;
+                            ftree._f40c9_ = GalriVia.FTTreeNode._f40c7_._e1fe_;
                         }
                         else
                         {
-                            ftree._f3edc_ = GalriVia.FTTreeNode._f3eda_.Indeterminate;
+                            ftree._f40c9_ = GalriVia.FTTreeNode._f40c7_.Indeterminate;
                         }
                         _f129a_(ftree);
                     }
@@ -820,11 +820,11 @@ namespace EvviVan
                         // parent without a child list throws and stops the walk silently.
                         foreach (GalriVia.FTTreeNode node in parent._f40c4_)
                         {
-                            if (node._f3edc_ != GalriVia.FTTreeNode._f3eda_.HIDDEN)
+                            if (node._f40c9_ != GalriVia.FTTreeNode._f40c7_._e1fe_)
                             {
                                 off = false;
                             }
-                            if (node._f3edc_ != GalriVia.FTTreeNode._f3eda_.DISPLAYED)
+                            if (node._f40c9_ != GalriVia.FTTreeNode._f40c7_._e1ff_)
                             {
                                 on = false;
                             }
@@ -832,15 +832,15 @@ namespace EvviVan
                         }
                         if (on)
                         {
-                            parent._f3edc_ = GalriVia.FTTreeNode._f3eda_.DISPLAYED;
+                            parent._f40c9_ = GalriVia.FTTreeNode._f40c7_._e1ff_;
                         }
                         else if (off)
                         {
-                            parent._f3edc_ = GalriVia.FTTreeNode._f3eda_.HIDDEN;
+                            parent._f40c9_ = GalriVia.FTTreeNode._f40c7_._e1fe_;
                         }
                         else
                         {
-                            parent._f3edc_ = GalriVia.FTTreeNode._f3eda_.Indeterminate;
+                            parent._f40c9_ = GalriVia.FTTreeNode._f40c7_.Indeterminate;
                         }
                         _f129a_(parent);
                     }
@@ -895,7 +895,7 @@ namespace EvviVan
                     if (ftree != null)
                     {
                         // Passes the node's current collapsed state to _f3f10_.
-                        ftree._f3f10_(ftree._f40c6_);
+                        ftree._f4100_(ftree._f40c6_);
                     }
                 }
                 if (_fccc_ == EditMode.MoveCircuit)
