@@ -4,26 +4,29 @@ using System.Collections.Generic;
 namespace GalriVia
 {
     /// <summary>
-    /// Look-ups by ID and the changed flag the object browser (003 _cf1_, ProjectTreeView) uses.
+    /// Look-ups by ID and the changed mark the object browser (003 _cf1_, ProjectTreeView) uses.
     /// </summary>
     public partial class FTProject
     {
-        bool changed_flag;
-
-        // true after SetChangedFlag: the project's pages or objects were changed
-        public bool changed
-        {
-            get { return changed_flag; }
-        }
-
         /// <summary>
-        /// Marks the project as changed; circ (may be null) is the page that was changed.
+        /// Brings the project's changed mark (_f2c30_) in line with its pages: circ (may be null)
+        /// is marked as changed first, and a changed page marks the project. A project marked
+        /// for other reasons stays marked.
         /// </summary>
         public void SetChangedFlag(FTCircuit circ)
         {
-            changed_flag = true;
             if (circ != null)
                 circ.SetChangedFlag();
+            if (_f411e_ == null)
+                return;
+            foreach (FTCircuit page in _f411e_)
+            {
+                if (page.changed)
+                {
+                    _f2c30_ = true;
+                    return;
+                }
+            }
         }
 
         /// <summary>

@@ -344,7 +344,7 @@ namespace EvviVan
                 return;
             // nothing here writes a project back: closing a changed one drops its changes, so
             // ask_save asks first
-            if (ask_save && project.changed)
+            if (ask_save && project._f2c30_)
             {
                 if (MessageBox.Show(this, SharedResources.TransProg("~QuestionCloseProject"), AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     return;

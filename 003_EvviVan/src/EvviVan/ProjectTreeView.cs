@@ -1381,8 +1381,8 @@ namespace EvviVan
                 ResumeLayout();
                 begin_update = false;
               }
-              // The changed flag is cleared only after a successful rebuild; any exception falls
-              // through to return false.
+              // The project's changed mark follows its pages only after a successful rebuild; any
+              // exception falls through to return false.
               project.SetChangedFlag(null);
               return true;
             }
