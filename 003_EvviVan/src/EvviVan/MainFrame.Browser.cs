@@ -65,6 +65,10 @@ namespace EvviVan
             split_right = new Splitter { Dock = DockStyle.Right, Visible = false };
             // docked controls are laid out last to first: panel at the edge, its splitter inside
             Controls.AddRange(new Control[] { split_left, split_right, dock_left, dock_right });
+            // the bars keep the whole width: they are laid out before the side panels
+            statusStrip1.SendToBack();
+            toolStripContainer1.SendToBack();
+            menuStrip1.SendToBack();
         }
 
         /// <summary>The panel at the left edge the object browser docks in.</summary>
@@ -232,7 +236,8 @@ namespace EvviVan
             if (activate)
             {
                 view.Activate();
-                _f1a9b_ = view;
+                _f1a37_(view);
+                _f1d16_(circ, id);
             }
             InvalidateAllViews(circ, false);
             return view;
