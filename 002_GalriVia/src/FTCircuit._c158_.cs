@@ -14,6 +14,8 @@ namespace GalriVia
             // zoom of the view the objects belong to
             public double _fdee_ = 1.0;
             public List<long> LinkedComponents = new List<long>();
+            // ids of the objects deleted from the collection by the circuit view
+            public List<long> _f2d48_ = new List<long>();
 
             public _c158_()
             {

@@ -15,6 +15,8 @@ namespace GalriVia
             public bool visible = true;
             public bool printable = true;
             public Color color = Color.Black;
+            // objects of the layer can be changed in the circuit view
+            public bool editable = true;
 
             public _c161_ Clone()
             {

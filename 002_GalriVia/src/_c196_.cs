@@ -10,5 +10,11 @@ namespace GalriVia
 				/// True while the folder inherits the setting from its parent; a new folder does.
 				/// </summary>
 				public bool _f32b9_ = true;
+				/// <summary>
+				/// Drawing frame of the page or folder: its file, and the frame itself as saved with
+				/// the page (null: none).
+				/// </summary>
+				public string file_name;
+				public string _f3418_;
 		}
 }

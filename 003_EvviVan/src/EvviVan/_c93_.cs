@@ -156,7 +156,7 @@ namespace EvviVan
                         // A single table that has the extra data attached, or a single component
                         // of the other listed type, gets the popup menu. Any other selection,
                         // including an empty one, gets the component menu.
-                        List<GalriVia.SydaRo> selcomp = _fd9c_._f32b7_(2);
+                        List<GalriVia.SydaRo> selcomp = _fd9c_.GetAllSelectedComponents(2);
                         if (selcomp != null && selcomp.Count == 1)
                         {
                             if (selcomp[0]._f33b4_ == GalriVia.FTObject.ObjectType.Table && selcomp[0]._f38fe_ != null || selcomp[0]._f33b4_ == GalriVia.FTObject.ObjectType._ec8_)
@@ -317,7 +317,7 @@ namespace EvviVan
                                             newComponent.GraphProps.layer = _fd9c_.DrawingLayers._f2cab_;
                                         }
 
-                                        connector = newComponent._f39dd_();
+                                        connector = newComponent._f3841_();
                                     }
                                 }
                                 else
@@ -746,7 +746,7 @@ namespace EvviVan
                                                     // again.
                                                     xx = (int)(special_edit_comp.GraphProps.center.X * zoom);
                                                     yy = (int)(special_edit_comp.GraphProps.center.Y * zoom);
-                                                    connector_ = special_edit_comp.GraphProps.Layers[0]._f3743_[0];
+                                                    connector_ = special_edit_comp.GraphProps.Layers[0]._f35b5_[0];
                                                     auto_move_sel_line = line_;
                                                     _fdfe_ = _fdfa_;
                                                     line_ = null;
@@ -980,11 +980,11 @@ namespace EvviVan
                                                 // main connector as the drag target.
                                                 if (special_edit_connector)
                                                 {
-                                                    List<GalriVia.SydaRo> comps = _fd9c_._f32ab_();
+                                                    List<GalriVia.SydaRo> comps = _fd9c_.GetAllSelectedComponents();
                                                     if (comps.Count == 1)
                                                     {
                                                         _fdaf_ = _c93_.EditMode._e14_;
-                                                        _fdf7_ = comps[0]._f39dd_();
+                                                        _fdf7_ = comps[0]._f3841_();
                                                     }
                                                     _ff4a_(ref _fe12_, connector_.Origin.X - 1,
                                                         connector_.Origin.Y - 1, component_._f3904_);
@@ -1056,26 +1056,26 @@ namespace EvviVan
                                                 _fda7_ = false;
                                                 _fdaf_ = _c93_.EditMode.NormalMode;
                                                 ParentWnd._f1a73_ = false;
-                                                string fileNameForProps = _fd9c_._f2e77_.file_name ?? "";
-                                                if (_fd9c_._f2e77_._f3419_)
+                                                string fileNameForProps = _fd9c_._f2d37_.file_name ?? "";
+                                                if (_fd9c_._f2d37_._f32b9_)
                                                 {
                                                     GalriVia.FTProject project = ParentWnd._f142d_(_fd9c_);
                                                     if (project != null)
                                                     {
-                                                        GalriVia.FTTreeNode node = GalriVia.FTTreeNode._f2337_(project._f429d_(_fd9c_));
+                                                        GalriVia.FTTreeNode node = GalriVia.FTTreeNode._f2211_(project._f411e_._f40d9_(_fd9c_));
                                                         if (node != null)
                                                         {
-                                                            fileNameForProps = node._f2e77_.file_name ?? "";
+                                                            fileNameForProps = node._f2d37_.file_name ?? "";
                                                         }
                                                     }
                                                 }
-                                                if (!_fd9c_._f2e77_._f3419_ || !fileNameForProps.Contains("|"))
+                                                if (!_fd9c_._f2d37_._f32b9_ || !fileNameForProps.Contains("|"))
                                                 {
 
                                                     try
                                                     {
                                                         if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DrawingFrameEditor)
-                                                            && !string.IsNullOrEmpty(_fd9c_._f2e77_._f3418_))
+                                                            && !string.IsNullOrEmpty(_fd9c_._f2d37_._f3418_))
                                                         {
                                                             // The editor works on a cloned circuit that is
                                                             // written to a temporary file. Only when the dialog
@@ -1086,19 +1086,19 @@ namespace EvviVan
                                                             if (temp_file != null)
                                                             {
                                                                 GalriVia.FTCircuit circuit_copy = new GalriVia.FTCircuit(_fd9c_._f1238_, _fd9c_.Clone(true, true, true));
-                                                                circuit_copy._f2e77_._f3418_ = _fd9c_._f2e77_._f3418_;
+                                                                circuit_copy._f2d37_._f3418_ = _fd9c_._f2d37_._f3418_;
                                                                 xml_io._f47f4_ = true;
-                                                                xml_io._f49d7_(temp_file, circuit_copy, null, true, false);
+                                                                xml_io._f45cd_(temp_file, circuit_copy, null, true, false);
                                                                 ValdeVan.EvviVan.DrawingFrame.Controls.DrawingFrameEditor frame_editor = _c11d_._f27ca_(ParentWnd._f1a7c_, null, false);
                                                                 if (frame_editor.LoadDrawingFrame(temp_file, true))
                                                                 {
                                                                     frame_editor.SelectTitleBlockCustomizingPage();
                                                                     if (frame_editor.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                                                                     {
-                                                                        GalriVia.FTCircuit edited_circuit = xml_io._f4974_(temp_file, null);
+                                                                        GalriVia.FTCircuit edited_circuit = xml_io._f47a2_(temp_file, null);
                                                                         if (edited_circuit != null)
                                                                         {
-                                                                            _fd9c_.SetDrawingFrameComponents(edited_circuit.Components, edited_circuit._f2e77_._f3418_);
+                                                                            _fd9c_.SetDrawingFrameComponents(edited_circuit.Components, edited_circuit._f2d37_._f3418_);
                                                                             _fd9c_._f2e7e_ = true;
                                                                             _fd9c_.SetChangedFlag();
                                                                         }

@@ -198,7 +198,7 @@ namespace EvviVan
 
 				// Returns null when the db file is missing or cannot be read; callers then pass
 				// null streams on.
-				if (File.Exists(db_filename)) { return new MemoryStream(XMLInOut._f480b_(db_filename)); }
+				if (File.Exists(db_filename)) { return new MemoryStream(XMLInOut.Read_File(db_filename, null)); }
 			}
 			catch {}
 
