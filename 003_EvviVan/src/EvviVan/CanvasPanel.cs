@@ -226,7 +226,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                             // int.MinValue in both coordinates is passed as the dialog position,
                             // as in the table dialog below.
                             Point p = new Point(int.MinValue, int.MinValue);
-                            IFlexListObject flexListObject = new ValdeVan.EvviVan.FlexList.Adapter._c3ae_()._f5e1e_(this.ParentWnd._f1a33_, this._fd9c_, this.ParentWnd._f2265_);
+                            IFlexListObject flexListObject = new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(this.ParentWnd._f1a33_, this._fd9c_, this.ParentWnd._f2265_);
                             using (FlexListDefinitionEditingDialog flexListDefinitionEditingDialog = new FlexListDefinitionEditingDialog(p, flexListDefinition, flexListObject))
                             {
                                 flexListDefinitionEditingDialog.CurrentCircuitID = this._fd9c_.ID;

@@ -86,6 +86,9 @@ namespace EvviVan
             _fdf5_.Dock = DockStyle.Fill;
             _fdf5_.AutoScroll = true;
             _fdf5_.MouseDown += new MouseEventHandler(_f1034_);
+            _fdf5_.MouseMove += new MouseEventHandler(Canvas_MouseMove);
+            _fdf5_.MouseUp += new MouseEventHandler(_f1055_);
+            _fdf5_.Paint += new PaintEventHandler(Canvas_Paint);
             Controls.Add(_fdf5_);
         }
 
@@ -286,6 +289,142 @@ namespace EvviVan
         private SydaRo _ff45_(double x, double y)
         {
             return _ff48_(x, y, c => c.GraphProps.text_box != null);
+        }
+
+        /// <summary>Draws the page: its components, then its lines; selected objects are framed.</summary>
+        private void Canvas_Paint(object sender, PaintEventArgs e)
+        {
+            if (_fd9c_ == null || _fd9c_.Components == null) { return; }
+            PointF offset = new PointF(_fe4a_.X, _fe4a_.Y);
+            SydaRo.ComponentGraphics._c1a4_._c1a7_ options = new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true);
+            using (Pen sel = new Pen(Color.Red) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
+            {
+                foreach (SydaRo comp in _fd9c_.Components)
+                {
+                    if (!comp.GraphProps.visible) { continue; }
+                    comp.GraphProps.Draw(e.Graphics, zoom, offset, options, Color.Transparent);
+                    if (comp.GraphProps.state == SydaRo.ComponentGraphics.State.Selected)
+                    {
+                        RectangleD r = comp.GraphProps.GetRealExtent();
+                        e.Graphics.DrawRectangle(sel, (float)(r.X * zoom) + offset.X, (float)(r.Y * zoom) + offset.Y, (float)(r.Width * zoom), (float)(r.Height * zoom));
+                    }
+                    foreach (FTConnector con in comp.GetAllConnectors())
+                    {
+                        if (con.line == null) { continue; }
+                        List<PointD> pts = con.line._f3366_();
+                        if (pts.Count < 2) { continue; }
+                        PointF[] pf = new PointF[pts.Count];
+                        for (int i = 0; i < pts.Count; i++) { pf[i] = new PointF((float)(pts[i].X * zoom) + offset.X, (float)(pts[i].Y * zoom) + offset.Y); }
+                        Color color = con.line.GraphProps.state == SydaRo.ComponentGraphics.State.Selected ? Color.Red : con.line.GraphProps.color;
+                        using (Pen pen = new Pen(color, (float)Math.Max(1.0, (con.line.GraphProps.thickness > 0 ? con.line.GraphProps.thickness : 0.35) * zoom)))
+                        {
+                            e.Graphics.DrawLines(pen, pf);
+                        }
+                    }
+                }
+            }
+            if (_fda7_ && _fdaf_ == EditMode._e15_ && (_fdaa_.Width != 0 || _fdaa_.Height != 0))
+            {
+                Rectangle band = Rectangle.FromLTRB(Math.Min(_fdaa_.Left, _fdaa_.Right), Math.Min(_fdaa_.Top, _fdaa_.Bottom), Math.Max(_fdaa_.Left, _fdaa_.Right), Math.Max(_fdaa_.Top, _fdaa_.Bottom));
+                using (Pen pen = new Pen(Color.Gray) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dot })
+                {
+                    e.Graphics.DrawRectangle(pen, band.X * zoom + offset.X, band.Y * zoom + offset.Y, band.Width * zoom, band.Height * zoom);
+                }
+            }
+        }
+
+        /// <summary>While the button is held: moves the selected objects with the pointer (move
+        /// mode), or widens the rubber band (selection on empty space). _fdaa_ keeps the press
+        /// point and, in its size, how far the pointer has gone.</summary>
+        private void Canvas_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (_fd9c_ == null || !_fda7_ || e.Button != MouseButtons.Left) { return; }
+            int x = (int)((e.X - _fe4a_.X) / zoom);
+            int y = (int)((e.Y - _fe4a_.Y) / zoom);
+            int dx = x - _fdaa_.X - _fdaa_.Width;
+            int dy = y - _fdaa_.Y - _fdaa_.Height;
+            if (dx == 0 && dy == 0) { return; }
+            if (_fdaf_ == EditMode._e12_)
+            {
+                if (ParentWnd._f1a6e_) { return; }
+                foreach (SydaRo comp in _fd9c_.GetAllSelectedComponents())
+                {
+                    if (!_ff4d_(comp.GraphProps.layer)) { continue; }
+                    comp.GraphProps.origin.X += dx;
+                    comp.GraphProps.origin.Y += dy;
+                }
+                _fe3c_ = true;
+            }
+            else if (_fdaf_ != EditMode._e15_)
+            {
+                return;
+            }
+            _fdaa_.Width += dx;
+            _fdaa_.Height += dy;
+            _fdf5_.Invalidate();
+        }
+
+        /// <summary>Ends a move: the page (and its project) are marked changed and shown anew.</summary>
+        private void _f104e_(bool changed)
+        {
+            if (changed)
+            {
+                _fd9c_.SetChangedFlag();
+                FTProject prj = ParentWnd._f142d_(_fd9c_);
+                if (prj != null) { prj.SetChangedFlag(_fd9c_); }
+            }
+            _fe3c_ = false;
+            _fdaf_ = EditMode.NormalMode;
+            ParentWnd.InvalidateAllViews(_fd9c_, false);
+        }
+
+        /// <summary>Release: ends a move or a rubber band (selecting the components inside it) and
+        /// the gesture begun by the press; the one-click modes go back to selecting.</summary>
+        private void _f1055_(object sender, MouseEventArgs e)
+        {
+            if (_fd9c_ == null) { return; }
+            if (_fdaf_ == EditMode._e12_)
+            {
+                _f104e_(_fe3c_);
+            }
+            else if (_fdaf_ == EditMode._e15_ && _fda7_ && (_fdaa_.Width != 0 || _fdaa_.Height != 0))
+            {
+                RectangleD band = new RectangleD(Math.Min(_fdaa_.Left, _fdaa_.Right), Math.Min(_fdaa_.Top, _fdaa_.Bottom), Math.Abs(_fdaa_.Width), Math.Abs(_fdaa_.Height));
+                foreach (SydaRo comp in _fd9c_.Components)
+                {
+                    RectangleD r = comp.GraphProps.GetRealExtent();
+                    if (comp.GraphProps.visible && r.X >= band.X && r.Y >= band.Y && r.Right <= band.Right && r.Bottom <= band.Bottom && _ff4d_(comp.GraphProps.layer))
+                    {
+                        comp.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
+                    }
+                }
+            }
+            if (_fdaf_ == EditMode._e10_ || _fdaf_ == EditMode._e11_ || _fdaf_ == EditMode._e14_ || _fdaf_ == EditMode._e15_ || _fdaf_ == EditMode._e17_ || _fdaf_ == EditMode._e18_ || _fdaf_ == EditMode._e19_)
+            {
+                _fdaf_ = EditMode.NormalMode;
+            }
+            _fda7_ = false;
+            _fd9c_._f2da4_();
+            ParentWnd.InvalidateAllViews(_fd9c_, false);
+        }
+
+        /// <summary>Objects of the layer can be changed (a layer without settings can).</summary>
+        private bool _ff4d_(int layer)
+        {
+            FTCircuit._c161_[] layers = _fd9c_.DrawingLayers.Layers;
+            return layer < 0 || layer >= layers.Length || layers[layer] == null || layers[layer].editable;
+        }
+
+        /// <summary>Opens the object properties dialog for one component of the page.</summary>
+        private void OpenCompPropsDlg(SydaRo comp)
+        {
+            using (_c97_ dlg = new _c97_(ParentWnd, _fd9c_, new FTObject[] { comp }))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    ParentWnd.InvalidateAllViews(_fd9c_, false);
+                }
+            }
         }
     }
 }

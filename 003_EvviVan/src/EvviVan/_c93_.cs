@@ -1019,14 +1019,14 @@ namespace EvviVan
                                                     if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation)
                                                         && !string.IsNullOrEmpty(f_stzr_))
                                                     {
-                                                        if (f_stzr_ == GalriVia.FTConst._f3f96_ || f_stzr_ == GalriVia.FTConst._f3f98_ || f_stzr_ == GalriVia.FTConst._f3f97_)
+                                                        if (f_stzr_ == GalriVia.FTConst._f3dde_ || f_stzr_ == GalriVia.FTConst._f3de0_ || f_stzr_ == GalriVia.FTConst._f3ddf_)
                                                         {
                                                             f_pg = _c138_.SelectOptimalTab.TabDesignationFormat;
                                                         }
                                                     }
                                                     GalriVia.FTProject text_project = ParentWnd._f142d_(_fd9c_);
                                                     if (text_project != null && !string.IsNullOrEmpty(f_stzr_)
-                                                        && (f_stzr_ == GalriVia.FTConst._f3fa1_ || f_stzr_ == GalriVia.FTConst._f3f9c_))
+                                                        && (f_stzr_ == GalriVia.FTConst._f3de9_ || f_stzr_ == GalriVia.FTConst._f3de4_))
                                                     {
                                                         ParentWnd._f1d79_(text_project, text_project._f411e_, null, _c138_.SelectOptimalTab._e82_, this);
                                                     }
