@@ -25,5 +25,22 @@ namespace GalriVia
                 }
             }
         }
+
+        /// <summary>
+        /// Sets the selection state of the component and, with with_subcomponents, of its
+        /// sub-components; a sub-component is only selected where the layer rule
+        /// (FTCircuit._f2d7c_) allows it.
+        /// </summary>
+        public void _f3934_(ComponentGraphics.State state, bool only_current_layer, bool all_layers, int current_layer, bool with_subcomponents)
+        {
+            GraphProps.state = state;
+            if (!with_subcomponents)
+                return;
+            foreach (SydaRo sub in _GetAllSubComponents())
+            {
+                if (state != ComponentGraphics.State.Selected || FTCircuit._f2d7c_(sub, only_current_layer, all_layers, current_layer))
+                    sub.GraphProps.state = state;
+            }
+        }
     }
 }

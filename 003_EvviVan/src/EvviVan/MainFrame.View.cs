@@ -20,8 +20,8 @@ namespace EvviVan
         public bool _f1a6b_, _f1a6c_, _f1a6d_, _f1a6e_;
         /// <summary>Objects found by a search are shown highlighted; a press on empty space ends it.</summary>
         public bool _f1a70_;
-        /// <summary>Layer rules of selecting: only objects of the current layer (_f1a2c_), objects
-        /// of hidden layers too (_f1a2a_).</summary>
+        /// <summary>Layer rules of selecting (FTCircuit._f2d7c_): only objects of the current layer
+        /// (_f1a2c_), unless objects of all layers may be (_f1a2a_).</summary>
         public bool _f1a2c_, _f1a2a_;
         /// <summary>Terminals are placed as a strip (set by the terminal tool).</summary>
         public bool _f1f9a_;

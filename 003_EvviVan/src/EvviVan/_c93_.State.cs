@@ -426,5 +426,40 @@ namespace EvviVan
                 }
             }
         }
+
+        /// <summary>
+        /// The component at a point (drawing units), topmost first. port and handle tell what of
+        /// it was hit: handle is the corner (0 top left, then clockwise) of a selected component's
+        /// extent near the point, else -1; point (a point of its outline) is -1, as is port NA.
+        /// With skip_locked, components of layers that cannot be changed are passed over (the one
+        /// beneath is found); with only_visible, hidden ones.
+        /// </summary>
+        private SydaRo FindComponent(double x, double y, float view_zoom, out FTConst.InPortConnectorIndex port, out int handle, out int point,
+            bool skip_locked, bool _f1043_, bool only_visible, bool _f1045_, Panel panel)
+        {
+            port = FTConst.InPortConnectorIndex.NA;
+            handle = -1;
+            point = -1;
+            double tol = 4.0 / (view_zoom > 0 ? view_zoom : 1f);
+            for (int i = _fd9c_.Components.Count - 1; i >= 0; i--)
+            {
+                SydaRo comp = _fd9c_.Components[i];
+                if (only_visible && !comp.GraphProps.visible) { continue; }
+                if (skip_locked && !_ff4d_(comp.GraphProps.layer)) { continue; }
+                RectangleD r = comp.GraphProps.GetRealExtent();
+                if (x < r.X - tol || x > r.Right + tol || y < r.Y - tol || y > r.Bottom + tol) { continue; }
+                if (comp.GraphProps.state == SydaRo.ComponentGraphics.State.Selected)
+                {
+                    PointD p = new PointD(x, y);
+                    PointD[] corners = { new PointD(r.X, r.Y), new PointD(r.Right, r.Y), new PointD(r.Right, r.Bottom), new PointD(r.X, r.Bottom) };
+                    for (int c = 0; c < corners.Length; c++)
+                    {
+                        if (FTCompare._f3e3c_(p, corners[c], tol)) { handle = c; break; }
+                    }
+                }
+                return comp;
+            }
+            return null;
+        }
     }
 }
