@@ -29,6 +29,19 @@ namespace GalriVia
             {
                 return (ConnectorGraphics)MemberwiseClone();
             }
+
+            // marks of the last click (see SydaRo.ComponentGraphics._f34af_)
+            public SydaRo.ComponentGraphics._f34af_ marks = SydaRo.ComponentGraphics._f34af_.None;
+
+            public void _f34bc_(SydaRo.ComponentGraphics._f34af_ mark)
+            {
+                marks |= mark;
+            }
+
+            public void _f34bf_()
+            {
+                marks = SydaRo.ComponentGraphics._f34af_.None;
+            }
         }
 
         /// <summary>

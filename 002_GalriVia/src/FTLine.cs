@@ -36,6 +36,19 @@ namespace GalriVia
                     g.point = new List<PointD>(point);
                 return g;
             }
+
+            // marks of the last click (see SydaRo.ComponentGraphics._f34af_)
+            public SydaRo.ComponentGraphics._f34af_ marks = SydaRo.ComponentGraphics._f34af_.None;
+
+            public void _f34bc_(SydaRo.ComponentGraphics._f34af_ mark)
+            {
+                marks |= mark;
+            }
+
+            public void _f34bf_()
+            {
+                marks = SydaRo.ComponentGraphics._f34af_.None;
+            }
         }
 
         /// <summary>

@@ -42,5 +42,39 @@ namespace GalriVia
                     sub.GraphProps.state = state;
             }
         }
+
+        public partial class ComponentGraphics
+        {
+            // marks a click sets on the objects related to the clicked one (drawn highlighted)
+            [System.Flags]
+            public enum _f34af_
+            {
+                None = 0,
+                Flagged = 1,
+            }
+
+            // how the component takes part in editing: Static ones are shown but never selected
+            [System.Flags]
+            public enum _f35ae_
+            {
+                None = 0,
+                Static = 1,
+            }
+
+            public _f34af_ marks = _f34af_.None;
+            public _f35ae_ _f35b9_ = _f35ae_.None;
+
+            // sets a mark
+            public void _f34bc_(_f34af_ mark)
+            {
+                marks |= mark;
+            }
+
+            // clears the marks of the last click
+            public void _f34bf_()
+            {
+                marks = _f34af_.None;
+            }
+        }
     }
 }

@@ -413,7 +413,7 @@ namespace EvviVan
                                 {
                                     draw_point2 = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                if (_fdb6_.Count < 2 || !GalriVia.FTCompare._f3e3c_(draw_point2, _fdb6_[_fdb6_.Count - 1], FTCompare.Epsilon))
+                                if (_fdb6_.Count < 2 || !GalriVia.FTCompare._f3e3c_(draw_point2, _fdb6_[_fdb6_.Count - 1], GalriVia.FTCompare.Epsilon))
                                 {
                                     _fdb6_.Add(draw_point2);
                                 }
@@ -872,11 +872,11 @@ namespace EvviVan
                                             // horizontally mirrored component gives -1.
                                             _fe29_ = x_ > cx ? 1 : -1;
                                             _fe2a_ = y_ > cy ? 1 : -1;
-                                            if (component_.GraphProps._f247_ < 0)
+                                            if (component_.GraphProps._f248_ < 0)
                                             {
                                                 _fe29_ = -_fe29_;
                                             }
-                                            if (component_.GraphProps._f248_ < 0)
+                                            if (component_.GraphProps._f249_ < 0)
                                             {
                                                 _fe2a_ = -_fe2a_;
                                             }
@@ -961,7 +961,7 @@ namespace EvviVan
                                             if (component_._Attached != null && component_._Attached is GalriVia.FTConnector)
                                             {
                                                 GalriVia.FTConnector conn = (GalriVia.FTConnector)component_._Attached;
-                                                conn.GraphProps._f34bc_(GalriVia.FTConnector._c1c8_._f34af_.Flagged);
+                                                conn.GraphProps._f34bc_(GalriVia.SydaRo.ComponentGraphics._f34af_.Flagged);
                                                 if (!conn.GraphProps.visible)
                                                 {
                                                     conn.component.GraphProps._f34bc_(GalriVia.SydaRo.ComponentGraphics._f34af_.Flagged);
