@@ -663,11 +663,11 @@ namespace EvviVan
                                 // current layer settings.
                                 if (GalriVia.FTCircuit._f2d7c_(connector_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
                                 {
-                                    if (connector_._f3a1d_ != null)
+                                    if (connector_._f387d_ != null)
                                     {
-                                        connector_._f3a1d_.GraphProps._f34bc_(GalriVia.SydaRo.ComponentGraphics._f34af_.Flagged);
+                                        connector_._f387d_.GraphProps._f34bc_(GalriVia.SydaRo.ComponentGraphics._f34af_.Flagged);
                                     }
-                                    if (connector_._f3a1b_ != null)
+                                    if (connector_._f387b_ != null)
                                     {
                                         ParentWnd._f14c0_._f134e_(connector_.ID);
                                     }
@@ -966,7 +966,7 @@ namespace EvviVan
                                                 {
                                                     conn.component.GraphProps._f34bc_(GalriVia.SydaRo.ComponentGraphics._f34af_.Flagged);
                                                 }
-                                                else if (conn._f3a1b_ != null && conn._f3a1b_._f39fc_)
+                                                else if (conn._f387b_ != null && conn._f387b_._f385c_)
                                                 {
                                                     conn.component.GraphProps._f34bc_(GalriVia.SydaRo.ComponentGraphics._f34af_.Flagged);
                                                 }
