@@ -66,3 +66,32 @@ namespace GalriVia
         public const bool _f3bd7_ = false;
     }
 }
+
+namespace GalriVia
+{
+    // Catalogue code of each part of the way-valve template (SharedResources._f3343_/_f3344_),
+    // named after its layer: the bodies "B<ways>_<n>" as in the circuit reader's body tables
+    // (_c22d_), the left actuations as the codes the reader turns into those layers (AL_MA1 ->
+    // AMANL1, AL_ME3B -> AMECHL3b, AL_PE12 -> APNEUEML). Read by the valve configurator
+    // (CompCtrls.ValveConfigCtrl), which looks a right part up under its left name.
+    public static partial class FTConst
+    {
+        public static readonly System.Collections.Generic.Dictionary<string, string> confLayerMapping = _ValveLayerCodes();
+
+        static System.Collections.Generic.Dictionary<string, string> _ValveLayerCodes()
+        {
+            var map = new System.Collections.Generic.Dictionary<string, string>();
+            foreach (var bodies in _c22d_._ValveBodyTables())
+                foreach (var code in bodies)
+                    map[code.Value] = code.Key;
+            // manual: the even variants are detented, "F"
+            for (int i = 1; i <= 8; i++)
+                map["AMANL" + i] = "AL_MA" + i + (i % 2 == 0 ? "F" : "");
+            string[] mech = { "AMECHL1", "AL_ME1", "AMECHL2", "AL_ME2", "AMECHL3a", "AL_ME3", "AMECHL3b", "AL_ME3B", "AMECHL4", "AL_ME4", "AMECHL5", "AL_ME5",
+                              "AEML", "AL_PE1", "APNEUL", "AL_PE2", "APNEUEML", "AL_PE12", "AHYDL", "AL_PE2H", "AHYDEML", "AL_PE12H" };
+            for (int i = 0; i < mech.Length; i += 2)
+                map[mech[i]] = mech[i + 1];
+            return map;
+        }
+    }
+}

@@ -193,5 +193,19 @@ namespace GalriVia
             line.style = LineStyle.STY_STDLINE;
             return line;
         }
+
+        /// <summary>
+        /// An actuation part that can carry a dominant signal: one worked by pressure (pneumatic
+        /// or hydraulic, alone or as the pilot of a solenoid: APNEU.., AHYD..), not a direct
+        /// solenoid (AEM..). Read by the valve configurator for its dominant-signal option.
+        /// </summary>
+        public bool _f3944_
+        {
+            get
+            {
+                string name = _PartName(this);
+                return name != null && (name.StartsWith("APNEU") || name.StartsWith("AHYD"));
+            }
+        }
     }
 }

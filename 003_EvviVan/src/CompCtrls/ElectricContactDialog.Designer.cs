@@ -67,24 +67,24 @@ namespace CompCtrls
                 this.con.designation = this.con.component.designation = this.labelCtrl._f4815_;
                 if (this.labelCtrl.TargetId > 0)
                 {
-                    this.con._f36cb_._ffd8_ = this.labelCtrl.TargetId;
-                    GalriVia.FTConnector tagCon = circ._fe42_(con._f36cb_._ffd8_);
+                    this.con._f387b_._f3860_ = this.labelCtrl.TargetId;
+                    GalriVia.FTConnector tagCon = circ._fe7a_(con._f387b_._f3860_);
                     if (tagCon == null && prj != null)
                     {
                         GalriVia.FTCircuit circuit_tmp;
-                        tagCon = prj._fe42_(con._f36cb_._ffd8_, out circuit_tmp);
+                        tagCon = prj._fe7a_(con._f387b_._f3860_);
                     }
                     if (tagCon != null)
-                        this.con._f36cb_._f36b1_ = tagCon.component.ID;
+                        this.con._f387b_._f385f_ = tagCon.component.ID;
                     else
-                        this.con._f36cb_._f36b1_ = -1;
-                    this.con._f36cb_._f3184_ = null;
+                        this.con._f387b_._f385f_ = -1;
+                    this.con._f387b_._f331f_ = null;
                 }
                 else
                 {
-                    this.con._f36cb_._ffd8_ = -1;
-                    this.con._f36cb_._f36b1_ = -1;
-                    this.con._f36cb_._f3184_ = null;
+                    this.con._f387b_._f3860_ = -1;
+                    this.con._f387b_._f385f_ = -1;
+                    this.con._f387b_._f331f_ = null;
                 }
             }
             catch { }

@@ -91,7 +91,7 @@ namespace CompCtrls
 			{
 				pinCount = 0;
 				var geosrc = SharedResources._f3343_;
-				if (c.PMO.MoName != null)
+				if (c._f32fc_.MoName != null)
 				{
 					string typeprefix = "Pneu";
 					// Hydraulic valves have no pneumatic spring or pilot-air exhaust. The
@@ -112,39 +112,39 @@ namespace CompCtrls
 					// The model name must be the medium prefix plus ".DirectionalValve.<N>Pins",
 					// with N from Two to Ten. Any other name leaves pinCount at 0, and setup stops
 					// below.
-					if (c.PMO.MoName == typeprefix + ".DirectionalValve.TwoPins")
+					if (c._f32fc_.MoName == typeprefix + ".DirectionalValve.TwoPins")
 					{
 						pinCount = 2;
 					}
-					else if (c.PMO.MoName == typeprefix + ".DirectionalValve.ThreePins")
+					else if (c._f32fc_.MoName == typeprefix + ".DirectionalValve.ThreePins")
 					{
 						pinCount = 3;
 					}
-					else if (c.PMO.MoName == typeprefix + ".DirectionalValve.FourPins")
+					else if (c._f32fc_.MoName == typeprefix + ".DirectionalValve.FourPins")
 					{
 						pinCount = 4;
 					}
-					else if (c.PMO.MoName == typeprefix + ".DirectionalValve.FivePins")
+					else if (c._f32fc_.MoName == typeprefix + ".DirectionalValve.FivePins")
 					{
 						pinCount = 5;
 					}
-					else if (c.PMO.MoName == typeprefix + ".DirectionalValve.SixPins")
+					else if (c._f32fc_.MoName == typeprefix + ".DirectionalValve.SixPins")
 					{
 						pinCount = 6;
 					}
-					else if (c.PMO.MoName == typeprefix + ".DirectionalValve.SevenPins")
+					else if (c._f32fc_.MoName == typeprefix + ".DirectionalValve.SevenPins")
 					{
 						pinCount = 7;
 					}
-					else if (c.PMO.MoName == typeprefix + ".DirectionalValve.EightPins")
+					else if (c._f32fc_.MoName == typeprefix + ".DirectionalValve.EightPins")
 					{
 						pinCount = 8;
 					}
-					else if (c.PMO.MoName == typeprefix + ".DirectionalValve.NinePins")
+					else if (c._f32fc_.MoName == typeprefix + ".DirectionalValve.NinePins")
 					{
 						pinCount = 9;
 					}
-					else if (c.PMO.MoName == typeprefix + ".DirectionalValve.TenPins")
+					else if (c._f32fc_.MoName == typeprefix + ".DirectionalValve.TenPins")
 					{
 						pinCount = 10;
 					}
@@ -214,13 +214,13 @@ namespace CompCtrls
 					// symbol. Its reference point is zeroed so it is drawn from the origin, and
 					// its extent is the layer's real size.
 					body.DKI.description = GetLayerDescription(icomp.name);
-					body.GraphProps.Layers = new SydaRo.ComponentGraphics._c1ae_[1];
+					body.GraphProps.Layers = new SydaRo.ComponentGraphics._c1a4_[1];
 					var l = icomp.Clone(true, true);
 					body.GraphProps.Layers[0] = l;
 					l.reference_x = l.reference_y = 0;
 					var rect = l.GetRealExtent();
 					
-					body.GraphProps.extent = new _s22_(rect.Width, rect.Height);
+					body.GraphProps.extent = new _s20_(rect.Width, rect.Height);
 					
 					dict.Add(icomp.name, body);
 
@@ -416,8 +416,8 @@ namespace CompCtrls
 				// in P5 wurde als Standardstellung Position 1 angenommen
 				// in P6 hat ein Ventil bei fehlendem Parameter posNoActuated und posNoInit die zuletzt gewählte Position
 				// bei mehreren Position und neuer Ventil-Konfiguration Position 1 voreinstellen
-				if (c.PMO._f38e5_("posNoActuated", out int posNoActuated) && posNoActuated != 0 &&
-					c.PMO._f38e5_("posNoInit", out int posNoInit) && posNoInit > 0)
+				if (c._f32fc_._f3755_("posNoActuated", out int posNoActuated) && posNoActuated != 0 &&
+					c._f32fc_._f3755_("posNoInit", out int posNoInit) && posNoInit > 0)
 				{
 					// Only values 1 to 4 are used. A position is checked only when its slot holds
 					// a body; otherwise the choice read from the layers stays.
@@ -685,7 +685,7 @@ namespace CompCtrls
 
 		private static void AppendLayer(SydaRo body, ArrayList layers, ref double x, ref int layerCount)
 		{
-			SydaRo.ComponentGraphics._c1ae_ layer = body.GraphProps.Layers[0].Clone(true, true);
+			SydaRo.ComponentGraphics._c1a4_ layer = body.GraphProps.Layers[0].Clone(true, true);
 			layer.reference_x += x;
 			RectangleD extent = layer.GetRealExtent();
 			layers.Add(layer);
@@ -748,7 +748,7 @@ namespace CompCtrls
 		/// Passes every option to _f911_ by position. The many bool arguments compile in any order,
 		/// so their sequence must match that method's parameter list.
 		/// </summary>
-		private void UpdateValve(FTCircuit._c15e_<SydaRo> comps, SydaRo c, int pins, bool remove_lost_connector_obects)
+		private void UpdateValve(FTCircuit._c158_<SydaRo> comps, SydaRo c, int pins, bool remove_lost_connector_obects)
 		{
 
 			if (initializing) return;
@@ -765,7 +765,7 @@ namespace CompCtrls
 		/// </summary>
 		private void UpdateValve()
 		{
-			UpdateValve(new FTCircuit._c15e_<SydaRo>() { comp }, comp, pinCount, false);
+			UpdateValve(new FTCircuit._c158_<SydaRo>() { comp }, comp, pinCount, false);
 		}
 
 		/// <summary>

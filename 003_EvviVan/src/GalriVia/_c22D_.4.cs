@@ -146,6 +146,13 @@ namespace GalriVia {
             public string descr2;
             public string descr3;
         }
+
+        // the body tables of the way valves (catalogue code -> template layer), for the valve
+        // configurator's part names (FTConst.confLayerMapping)
+        internal static Dictionary<string, string>[] _ValveBodyTables()
+        {
+            return new[] { v2bodies, v3bodies, v4bodies, v5bodies, v6bodies, v8bodies };
+        }
     }
 
     internal class DWF3Z
