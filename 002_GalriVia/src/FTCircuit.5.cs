@@ -647,5 +647,22 @@ namespace GalriVia
             return bmp;
         }
         #endregion
+
+        #region export (FluidDrawControls.FormExportCircuit)
+        // pages not exported as pages of their own or in a vector format: made by the program
+        // from generated components, the logo of a title block, a drawing frame
+        public bool is_generated;
+        public bool is_logo;
+        public bool is_frame;
+        // the paper of the page (A4 landscape unless set)
+        public _f2d42_ PageSetup = new _f2d42_ { width = 210.0, height = 297.0, landscape = true };
+        // the sheet of the page drawn; a page here is one sheet, its last sheet index is 0
+        public int current_page;
+
+        public int GetLastPageIndex()
+        {
+            return 0;
+        }
+        #endregion
     }
 }

@@ -195,5 +195,10 @@ namespace GalriVia
 								base.SetItem(index, item);
 						}
 				}
+
+				#region export (FluidDrawControls.FormExportCircuit)
+				// the export dialog exports all pages chosen (print_collection), not the open one
+				public bool export_all_circuits;
+				#endregion
 		}
 }

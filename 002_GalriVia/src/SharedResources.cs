@@ -2886,5 +2886,12 @@ namespace GalriVia
         // actuations are drawn inline, side by side with the body, instead of stacked
         public static bool _f3334_ = true;
         #endregion
+
+        #region export (FluidDrawControls.FormExportCircuit)
+        // the program shows generated content: it is not exported in a vector format or as PDF
+        public static bool is_generated;
+        // the drawing layers printed and exported (256 flags); null: all layers
+        public static bool[] SpotPrintLayers;
+        #endregion
     }
 }

@@ -107,8 +107,8 @@ namespace FluidDrawControls {
                 wmf_enabled = pdf_enabled = dxf_enabled = svg_enabled = false;
             }
             else {
-                if ( prj != null && prj.Circuits != null ) {
-                    foreach ( GalriVia.FTCircuit circuit in prj.Circuits ) {
+                if ( prj != null && prj._f411e_ != null ) {
+                    foreach ( GalriVia.FTCircuit circuit in prj._f411e_ ) {
                         if ( circuit.is_generated == true ) {
                             wmf_enabled = pdf_enabled = dxf_enabled = svg_enabled = false;
                             break;
@@ -202,12 +202,12 @@ namespace FluidDrawControls {
 
             {
                 bool project_set = false;
-                if (prj != null && prj.Circuits != null)
+                if (prj != null && prj._f411e_ != null)
                 {
                     project_set = prj.export_all_circuits;
                     if (prj.print_collection == null)
-                        prj.print_collection = new List<GalriVia.FTCircuit.PrintItem>( prj.Circuits.AllCircuits.Count );
-                    foreach ( GalriVia.FTCircuit circuit in prj.Circuits ) {
+                        prj.print_collection = new List<GalriVia.FTCircuit.PrintItem>( prj._f411e_.AllCircuits.Count );
+                    foreach ( GalriVia.FTCircuit circuit in prj._f411e_ ) {
                         // Logo and frame circuits never appear in the list. A circuit is checked
                         // only if it is already in the print collection.
                         if ( circuit.is_logo == false && circuit.is_frame == false ) { // it is not a generated logo or a frame circuit
@@ -808,7 +808,7 @@ namespace FluidDrawControls {
                 List<GalriVia.FTCircuit> circList = new List<GalriVia.FTCircuit>();
                 Dictionary<string, bool>[] layer_descriptions = new Dictionary<string, bool>[256];
 
-                if (checkBoxExportMultipleCircuits.Checked && prj != null && prj.Circuits != null)
+                if (checkBoxExportMultipleCircuits.Checked && prj != null && prj._f411e_ != null)
                 {
                     if (prj.print_collection != null)
                     {
@@ -827,7 +827,7 @@ namespace FluidDrawControls {
                         {
                             layer_descriptions[i] = new Dictionary<string, bool>();
                         }
-                        GalriVia.FTCircuit.DrawingLayer layer = circuit.DrawingLayers.Layers[i];
+                        GalriVia.FTCircuit._c161_ layer = circuit.DrawingLayers.Layers[i];
 
                         // With no spot printing, a layer counts as active if it is undefined or
                         // visible in any of the circuits. With spot printing, the stored selection
@@ -840,9 +840,9 @@ namespace FluidDrawControls {
                         else
                             layers[i].active = GalriVia.SharedResources.SpotPrintLayers[i];
                         if ( layer != null ) {
-                            if (!String.IsNullOrEmpty(layer.description))
+                            if (!String.IsNullOrEmpty(layer.name))
                             {
-                                string desc = layer.description;
+                                string desc = layer.name;
                                 // Descriptions that start with "~" are translation keys and are
                                 // translated before display. Identical descriptions from several
                                 // circuits are listed once per layer.
@@ -983,12 +983,12 @@ namespace FluidDrawControls {
                         var cache_key = sb_cache_key.ToString();
                         // calc page size
                         {
-                            GalriVia.SizeD page_size;
+                            GalriVia._s20_ page_size;
                             {
                                 // When the page is landscape, paper_width and paper_height are
                                 // swapped so that the preview uses the orientation as printed.
                                 var first = print_items[0].circ;
-                                page_size = (first.PageSetup.landscape) ? new GalriVia.SizeD(first.PageSetup.paper_height, first.PageSetup.paper_width) : new GalriVia.SizeD(first.PageSetup.paper_width, first.PageSetup.paper_height);
+                                page_size = (first.PageSetup.landscape) ? new GalriVia._s20_(first.PageSetup.height, first.PageSetup.width) : new GalriVia._s20_(first.PageSetup.width, first.PageSetup.height);
                             }
                             // The overview takes the aspect ratio of the first checked circuit's
                             // paper, fitted inside the picture box. For a 299x229 box and 210x297
@@ -1033,10 +1033,10 @@ namespace FluidDrawControls {
                                     GalriVia.FTCircuit page_circ = item.circ;
                                     logo_box_id = item.logo_box_id;
                                     {
-                                        GalriVia.SizeD tile_page_size;
+                                        GalriVia._s20_ tile_page_size;
                                         {
                                             GalriVia.FTCircuit c = page_circ;
-                                            tile_page_size = (c.PageSetup.landscape) ? new GalriVia.SizeD(c.PageSetup.paper_height, c.PageSetup.paper_width) : new GalriVia.SizeD(c.PageSetup.paper_width, c.PageSetup.paper_height);
+                                            tile_page_size = (c.PageSetup.landscape) ? new GalriVia._s20_(c.PageSetup.height, c.PageSetup.width) : new GalriVia._s20_(c.PageSetup.width, c.PageSetup.height);
                                         }
                                         // Each page is fitted into its own tile using its own
                                         // paper size, so circuits with different paper formats
@@ -1057,11 +1057,11 @@ namespace FluidDrawControls {
                                         // restored to saved_page afterwards, so the editor's page
                                         // position is not changed.
                                         page_circ.current_page = 0;
-                                        bool updated;
+                                        bool updated = false;
                                         // The components are prepared before the first GetBitmap
                                         // call, because each page drawn below depends on that
                                         // preparation.
-                                        GalriVia.FTCircuit.PrepareDrawing(page_circ.Components, page_circ, prj, out updated, null, null, null, 8d, null, new ValdeVan.EvviVan.FlexList.Adapter.ComponentAdapter());
+                                        GalriVia.FTCircuit._f1282_(page_circ.Components, page_circ, prj, null, new GalriVia.FTProject._c249_(), null, null, null, page_circ._f1238_, out updated, out updated, out updated, ref updated, worker);
                                         while (page_circ.current_page <= page_circ.GetLastPageIndex()) {
                                             // A cancelled run returns null in the middle of the
                                             // loop. In that case neither the current page nor the
@@ -1072,7 +1072,7 @@ namespace FluidDrawControls {
                                             try
                                             {
                                                 page_bitmap = page_circ.GetBitmap(graphics, bitmap_width, bitmap_height,
-                                                        item.logo_box_id, 0.0, false, 24, true, worker);
+                                                        item.logo_box_id, 0.0, false, 24, true, prj);
                                             }
                                             catch { page_bitmap = null; }
                                             if (page_bitmap != null)
@@ -1147,7 +1147,7 @@ namespace FluidDrawControls {
                         try
                         {
                             bitmap = circuit.GetBitmap( null, width, height, logo_box_id,
-                                    0.0, false, 24, true, worker );
+                                    0.0, false, 24, true, prj );
                         }
                         catch { bitmap = null; }
                         // A failed render still yields a blank bitmap, so the preview shows an
@@ -1233,7 +1233,7 @@ namespace FluidDrawControls {
                         }
                         if ( SharedResources.SpotPrintLayers[i] == false ) {
                             if ( circ.DrawingLayers.Layers[i] == null )
-                                circ.DrawingLayers.Layers[i] = new GalriVia.FTCircuit.DrawingLayer();
+                                circ.DrawingLayers.Layers[i] = new GalriVia.FTCircuit._c161_();
                             circ.DrawingLayers.Layers[i].visible = false;
                         }
                         else if ( circ.DrawingLayers.Layers[i] != null ) {
