@@ -69,6 +69,15 @@ namespace GalriVia
 
 namespace GalriVia
 {
+    // Attribute id of a component's own description, read first by the parts list (005 FlexList adapters).
+    public static partial class FTConst
+    {
+        public const string _f3b31_ = "Description";
+    }
+}
+
+namespace GalriVia
+{
     // Catalogue code of each part of the way-valve template (SharedResources._f3343_/_f3344_),
     // named after its layer: the bodies "B<ways>_<n>" as in the circuit reader's body tables
     // (_c22d_), the left actuations as the codes the reader turns into those layers (AL_MA1 ->

@@ -24,7 +24,7 @@ namespace EvviVan
 				{
 					// Hits are tested against the drawn rectangle, and circuits in _f117e_ are
 					// passed over, so a covered point can fall through to the next match.
-					if (circ.graph_props.draw_rect.Contains(point))
+					if (circ._f2b3f_.draw_rect.Contains(point))
 					{
 						if (!_f117e_.Contains(circ))
 						{
@@ -35,9 +35,9 @@ namespace EvviVan
 			}
 			// Child nodes are searched only while this node and the child both have symbol groups
 			// hidden, the same rule used by the pick and selection walks below.
-			if (!tree.symbol_groups_visible && tree.Children != null)
+			if (!tree.symbol_groups_visible && tree._f40c4_ != null)
 			{
-				foreach (var subtree in tree.Children)
+				foreach (var subtree in tree._f40c4_)
 				{
 					if (!subtree.symbol_groups_visible)
 					{
@@ -61,15 +61,15 @@ namespace EvviVan
 				{
 					// Unlike selection picking, this tests the symbol rectangle and returns the
 					// first hit without any exclusion.
-					if (circ.graph_props.symbol_rect.Contains(point))
+					if (circ._f2b3f_.draw_rect.Contains(point))
 					{
 						return circ;
 					}
 				}
 			}
-			if (!tree.symbol_groups_visible && tree.Children != null)
+			if (!tree.symbol_groups_visible && tree._f40c4_ != null)
 			{
-				foreach (var subtree in tree.Children)
+				foreach (var subtree in tree._f40c4_)
 				{
 					if (!subtree.symbol_groups_visible)
 					{
@@ -92,15 +92,15 @@ namespace EvviVan
 			{
 				foreach (FTCircuit circ in tree.Circuits)
 				{
-					if (circ.graph_props.state == SydaRo.ComponentGraphics.State.Selected)
+					if (circ._f2b3f_.state == SydaRo.ComponentGraphics.State.Selected)
 					{
 						ret.Add(circ);
 					}
 				}
 			}
-			if (!tree.symbol_groups_visible && tree.Children != null)
+			if (!tree.symbol_groups_visible && tree._f40c4_ != null)
 			{
-				foreach (FTTreeNode subtree in tree.Children)
+				foreach (FTTreeNode subtree in tree._f40c4_)
 				{
 					if (!subtree.symbol_groups_visible)
 					{
@@ -156,9 +156,9 @@ namespace EvviVan
 						catch { }
 					}
 				}
-				if (tree.Children != null)
+				if (tree._f40c4_ != null)
 				{
-					foreach (FTTreeNode subtree in tree.Children)
+					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
 						WriteSymbolInfos(subtree, str);
 					}
@@ -179,20 +179,20 @@ namespace EvviVan
 				// project tabs are added after it, skipping both trees and externally loaded ones.
 				if (FullSymbolTree != null)
 				{
-					WriteSymbolInfos(FullSymbolTree.RootNode, str);
+					WriteSymbolInfos(FullSymbolTree._f411e_, str);
 				}
 				else
 				{
-					WriteSymbolInfos(StandardSymbolTree.RootNode, str);
+					WriteSymbolInfos(StandardSymbolTree._f411e_, str);
 				}
 				foreach (TabPage tab_page in _f1308_.TabPages)
 				{
 					if (tab_page.Tag != null)
 					{
 						FTProject tree = tab_page.Tag as FTProject;
-						if (tree != null && tree != StandardSymbolTree && tree != FullSymbolTree && !tree.IS_EXTERNAL_TREE_LOADED && tree.RootNode != null)
+						if (tree != null && tree != StandardSymbolTree && tree != FullSymbolTree && !tree.IS_EXTERNAL_TREE_LOADED && tree._f411e_ != null)
 						{
-							WriteSymbolInfos(tree.RootNode, str);
+							WriteSymbolInfos(tree._f411e_, str);
 						}
 					}
 				}
@@ -232,9 +232,9 @@ namespace EvviVan
 					path = parent + "\\" + path;
 				}
 				dict.Add(path, tree);
-				if (tree.Children != null && tree.Children.Count > 0)
+				if (tree._f40c4_ != null && tree._f40c4_.Count > 0)
 				{
-					foreach (FTTreeNode subtree in tree.Children)
+					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
 						GetNodePaths(subtree, path, dict);
 					}
@@ -270,9 +270,9 @@ namespace EvviVan
 						}
 					}
 				}
-				if (tree.Children != null && tree.Children.Count > 0)
+				if (tree._f40c4_ != null && tree._f40c4_.Count > 0)
 				{
-					foreach (FTTreeNode subtree in tree.Children)
+					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
 						GetNodeSymbolNames(subtree, dict);
 					}
@@ -314,9 +314,9 @@ namespace EvviVan
 							}
 						}
 						// Searh for next node within this node.
-						if (tree.Children != null)
+						if (tree._f40c4_ != null)
 						{
-							foreach (FTTreeNode subtree in tree.Children)
+							foreach (FTTreeNode subtree in tree._f40c4_)
 							{
 								if (FindAndRemoveSymCirc(sym_name, subtree, node_path.Substring(path[0].Length + 1)))
 								{
@@ -440,9 +440,9 @@ namespace EvviVan
 							return true;
 						}
 					}
-					if (tree.Children != null)
+					if (tree._f40c4_ != null)
 					{
-						foreach (FTTreeNode subtree in tree.Children)
+						foreach (FTTreeNode subtree in tree._f40c4_)
 						{
 							if (FindAndUpdateSymCirc(sym_circ, subtree, node_path.Substring(path[0].Length + 1)))
 							{
@@ -550,9 +550,9 @@ namespace EvviVan
 				}
 				// Children are searched even after a match here, so a name held in several nodes
 				// is replaced in all of them.
-				if (tree.Children != null)
+				if (tree._f40c4_ != null)
 				{
-					foreach (FTTreeNode subtree in tree.Children)
+					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
 						if (FindAndRemoveSymCirc(sym_name, subtree, sym_circ))
 						{
@@ -593,9 +593,9 @@ namespace EvviVan
 					}
 				}
 				// Look in child nodes.
-				if (tree.Children != null)
+				if (tree._f40c4_ != null)
 				{
-					foreach (FTTreeNode child in tree.Children)
+					foreach (FTTreeNode child in tree._f40c4_)
 					{
 						FTCircuit ret = FindSymCirc(sym_name, child);
 						if (ret != null)
@@ -620,7 +620,7 @@ namespace EvviVan
 			// wins.
 			if (FullSymbolTree != null)
 			{
-				FTCircuit ret = FindSymCirc(sym_name, FullSymbolTree.RootNode);
+				FTCircuit ret = FindSymCirc(sym_name, FullSymbolTree._f411e_);
 				if (ret != null)
 				{
 					return ret;
@@ -628,7 +628,7 @@ namespace EvviVan
 			}
 			if (StandardSymbolTree != null)
 			{
-				FTCircuit ret = FindSymCirc(sym_name, StandardSymbolTree.RootNode);
+				FTCircuit ret = FindSymCirc(sym_name, StandardSymbolTree._f411e_);
 				if (ret != null)
 				{
 					return ret;
@@ -639,9 +639,9 @@ namespace EvviVan
 				if (tab_page.Tag != null && tab_page.Tag is FTProject && tab_page.Tag != StandardSymbolTree)
 				{
 					FTProject tree = (FTProject)tab_page.Tag;
-					if (tree.RootNode != null)
+					if (tree._f411e_ != null)
 					{
-						FTCircuit ret = FindSymCirc(sym_name, tree.RootNode);
+						FTCircuit ret = FindSymCirc(sym_name, tree._f411e_);
 						if (ret != null)
 						{
 							return ret;
@@ -662,10 +662,10 @@ namespace EvviVan
 					// Circuits and child nodes are sorted by text at every level, depth first.
 					tree.Circuits.Sort(new FTCircuit.CompareByText());
 				}
-				if (tree.Children != null)
+				if (tree._f40c4_ != null)
 				{
-					tree.Children.Sort(new FTTreeNode.CompareByText());
-					foreach (FTTreeNode subtree in tree.Children)
+					tree._f40c4_.Sort(new FTTreeNode.CompareByText());
+					foreach (FTTreeNode subtree in tree._f40c4_)
 					{
 						SortNodes(subtree);
 					}
@@ -785,7 +785,7 @@ namespace EvviVan
 		}
 
 		// Import Circuit.
-		private FTCircuit.CompList<SydaRo> ImportCircFile(string @file, FTCircuit.CompList<SydaRo> new_comps)
+		private FTCircuit._c158_<SydaRo> ImportCircFile(string @file, FTCircuit._c158_<SydaRo> new_comps)
 		{
 			try
 			{
@@ -855,7 +855,7 @@ namespace EvviVan
 						{
 							SydaRo grp = new SydaRo(FTObject.ObjectType.group_comp);
 							grp.group_selected = true;
-							FTCircuit.CompList<SydaRo> list_copy = new FTCircuit.CompList<SydaRo>();
+							FTCircuit._c158_<SydaRo> list_copy = new FTCircuit._c158_<SydaRo>();
 							foreach (SydaRo comp in new_comps)
 							{
 								if (comp.GroupParent == null)
@@ -892,7 +892,7 @@ namespace EvviVan
 		}
 
 		// Get Imx Circuit.
-		public FTCircuit.CompList<SydaRo> ImportCircuit(string lang, string ident_code1, string ident_code2, string part_no, out bool offline_message, out bool msg_server_config)
+		public FTCircuit._c158_<SydaRo> ImportCircuit(string lang, string ident_code1, string ident_code2, string part_no, out bool offline_message, out bool msg_server_config)
 		{
 			offline_message = false;
 			bool offline = false;
@@ -909,7 +909,7 @@ namespace EvviVan
 			string curr_dir = System.IO.Directory.GetCurrentDirectory();
 			try
 			{
-				FTCircuit.CompList<SydaRo> new_comps = null;
+				FTCircuit._c158_<SydaRo> new_comps = null;
 				if (IMXFileCache.ContainsKey(cache_key))
 				{
 					// A cached entry can be null or point at a deleted file; ImportCircFile then
@@ -1041,7 +1041,7 @@ namespace EvviVan
 		}
 
 		// Assemble Ident Code.
-		public FTCircuit.CompList<SydaRo> AssembleIdentCode(string ident_code, bool set_used_layer_debug, double maxStripe, string domain, out string warnings, bool show_message = true)
+		public FTCircuit._c158_<SydaRo> AssembleIdentCode(string ident_code, bool set_used_layer_debug, double maxStripe, string domain, out string warnings, bool show_message = true)
 		{
 			warnings = "";
 			try
@@ -1176,12 +1176,12 @@ namespace EvviVan
 					{
 						foreach (FTCircuit circ in tree.Circuits)
 						{
-							circ.graph_props.draw_rect = default(Rectangle);
+							circ._f2b3f_.draw_rect = default(Rectangle);
 						}
 					}
-					if (tree.Children != null)
+					if (tree._f40c4_ != null)
 					{
-						foreach (FTTreeNode subtree in tree.Children)
+						foreach (FTTreeNode subtree in tree._f40c4_)
 						{
 							ClearDrawRects(subtree);
 						}
@@ -1199,7 +1199,7 @@ namespace EvviVan
 				FTProject proj = GetActiveProject();
 				if (proj != null)
 				{
-					ClearDrawRects(proj.RootNode);
+					ClearDrawRects(proj._f411e_);
 				}
 			}
 			catch { }

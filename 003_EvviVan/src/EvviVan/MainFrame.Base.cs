@@ -47,7 +47,7 @@ namespace EvviVan
         /// <summary>The user's parts databases and translation tables.</summary>
         public ManageDataBase.DataBaseListState _f1a86_;
         /// <summary>Program and data (catalogue) languages.</summary>
-        public AdoDb._s15_[] _f1b4e_, _f11d4_;
+        public AdoDb._s13_[] _f1b4e_, _f11d4_;
         /// <summary>Folder of the user's settings files.</summary>
         public string _f1a04_;
         /// <summary>Product catalogues already read, by catalogue language.</summary>
@@ -75,7 +75,7 @@ namespace EvviVan
             _f1a04_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zallevia", "FluidDrawP6");
             Directory.CreateDirectory(_f1a04_);
             _f1a7c_ = new _cf7_(null, RegKeyOptions, false);
-            _f1a86_ = new ManageDataBase.DataBaseListState(GalriVia.Options._c1e5_.TranslationTables.Value, GalriVia.Options._c1e5_.DataBases.Value);
+            _f1a86_ = new ManageDataBase.DataBaseListState(GalriVia.Options._c1cd_.TranslationTables.Value, GalriVia.Options._c1cd_.DataBases.Value);
             _f1b3c_ = _f1a7c_._f22fd_;
             _f1b3d_ = _f1a7c_._f22fe_;
             _f220e_.Checked = _f1a7c_._f22ff_ == 1;
@@ -188,7 +188,7 @@ namespace EvviVan
         {
             foreach (FTProject project in Projects)
             {
-                if (project != null && project._f431b_().Contains(circuit))
+                if (project != null && project._f411e_ != null && project._f411e_.Cast<FTCircuit>().Contains(circuit))
                 {
                     return project;
                 }
@@ -336,18 +336,6 @@ namespace EvviVan
                 dlg.CancelButton = cancel;
                 return dlg.ShowDialog();
             }
-        }
-
-        /// <summary>Progress of a long load, shown in the status bar (Program._fc11_).</summary>
-        public void SetProgressValue(int val)
-        {
-            if (InvokeRequired)
-            {
-                BeginInvoke(new Action<int>(SetProgressValue), val);
-                return;
-            }
-            toolStripProgressBar1.Value = Math.Max(toolStripProgressBar1.Minimum, Math.Min(toolStripProgressBar1.Maximum, val));
-            toolStripProgressBar1.Visible = val > 0 && val < toolStripProgressBar1.Maximum;
         }
     }
 }

@@ -175,7 +175,7 @@ namespace EvviVan
             double bsx = 20, bsy = 20;
             double need_space_y = 10;
 
-            GalriVia.FTCircuit._c15e_<GalriVia.SydaRo> circuit = new GalriVia.FTCircuit._c15e_<GalriVia.SydaRo>();
+            GalriVia.FTCircuit._c158_<GalriVia.SydaRo> circuit = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>();
             GalriVia.FTCircuit diki = null;
             bool first_diki = false;
 
@@ -252,7 +252,7 @@ namespace EvviVan
 
                         // This option forces the assembly passes even when the part-number check
                         // failed or threw.
-                        if (Options._c1e5_.InsertLegacyValveTerminalSymbols.Value)
+                        if (Options._c1cd_.InsertLegacyValveTerminalSymbols.Value)
                             try_assemble = true;
 
                         // tryidx -2 uses the part number, -1 the type code, 0 and 1 ident1 and
@@ -260,7 +260,7 @@ namespace EvviVan
                         // while nothing has been found.
                         for (int tryidx = -2; tryidx < max_try; tryidx++)
                         {
-                            GalriVia.FTCircuit._c15e_<GalriVia.SydaRo> symbols = null;
+                            GalriVia.FTCircuit._c158_<GalriVia.SydaRo> symbols = null;
 
                             if (!use_symbol_names && !cancelled && !found_sym && try_assemble)
                             {
@@ -438,7 +438,7 @@ namespace EvviVan
                                                  text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f3615_._e199_, 0f, Color.Black, ho, vo,
                                                 GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType._e191_);
                                     }
-                                    symbols = new GalriVia.FTCircuit._c15e_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._feb8_);
+                                    symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._feb8_);
                                     symbols.Add(text_component);
                                 }
                             }
@@ -450,7 +450,7 @@ namespace EvviVan
                                 GalriVia.FTCircuit._f2ea0_(symbols, _f1a9b_._fd9c_._feb8_, false);
                                 double need_space_x = 10;
                                 bool attributes_set = false;
-                                GalriVia.FTCircuit._c15e_<GalriVia.SydaRo> text_boxes = new GalriVia.FTCircuit._c15e_<GalriVia.SydaRo>();
+                                GalriVia.FTCircuit._c158_<GalriVia.SydaRo> text_boxes = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>();
                                 double min_x = 0.0;
                                 double min_y = 0.0;
                                 // The smallest origin X and Y are taken so the group's top-left
@@ -545,8 +545,8 @@ namespace EvviVan
                                             {
                                                 if (!_f1a7c_._f1ee3_ && found_sym)
                                                 {
-                                                    if (GalriVia.SharedResources._f3304_
-                                                        (GalriVia.SharedResources._f32fe_.ObjectBrowser) && ftp != null)
+                                                    if (GalriVia.SharedResources.HasFeature
+                                                        (GalriVia.SharedResources.LicenseFeature.ObjectBrowser) && ftp != null)
                                                     {
                                                         diki = ftp._f4321_(true);
                                                         if (diki != null && cmp._f3919_)
@@ -617,7 +617,7 @@ namespace EvviVan
                 {
                     if (!first_diki) diki._f2f4f_(false);
                     first_diki = true;
-                    diki._f2f5e_(new GalriVia.FTCircuit._c15e_<GalriVia.SydaRo> { dummy_figure }, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, false);
+                    diki._f2f5e_(new GalriVia.FTCircuit._c158_<GalriVia.SydaRo> { dummy_figure }, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, false);
                     diki.Components.Add(dummy_figure);
                     diki.SetChangedFlag();
                     diki._f2ee6_ = true;
@@ -631,7 +631,7 @@ namespace EvviVan
             _f1a9b_._fd9c_.Components.AddRange(circuit);
             if (ftp != null)
             {
-                GalriVia.FTCircuit._c15e_<GalriVia.SydaRo> components = new GalriVia.FTCircuit._c15e_<GalriVia.SydaRo>(circuit);
+                GalriVia.FTCircuit._c158_<GalriVia.SydaRo> components = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(circuit);
 
                 components.AddRange(dummy_figures);
 
@@ -681,16 +681,16 @@ namespace EvviVan
 
             bool isdiki1p6 = !_f1a7c_._f2583_;
 
-            if (GalriVia.Options._c1e5_.SymbolTypePneumatic.Value)
+            if (GalriVia.Options._c1cd_.SymbolTypePneumatic.Value)
                 relateddevicetypes.Add(isdiki1p6 ? "PIM" : "MFS");
-            if (GalriVia.Options._c1e5_.SymbolTypeElectric.Value)
+            if (GalriVia.Options._c1cd_.SymbolTypeElectric.Value)
                 relateddevicetypes.Add("EFS");
-            if (GalriVia.Options._c1e5_.SymbolType2DConstruction.Value)
+            if (GalriVia.Options._c1cd_.SymbolType2DConstruction.Value)
                 relateddevicetypes.Add("ELU");
             // A HashSet absorbs the duplicate when pneumatic and catalog both add "PIM".
-            if (GalriVia.Options._c1e5_.SymbolTypeCatalog.Value)
+            if (GalriVia.Options._c1cd_.SymbolTypeCatalog.Value)
                 relateddevicetypes.Add("PIM");
-            if (GalriVia.Options._c1e5_.SymbolTypePhoto.Value)
+            if (GalriVia.Options._c1cd_.SymbolTypePhoto.Value)
                 relateddevicetypes.Add("99");
 
             return relateddevicetypes;

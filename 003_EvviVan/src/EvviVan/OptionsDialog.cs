@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Globalization;
 
-using GalriVia.AdoDb;
+using static GalriVia.AdoDb;
 using GalriVia;
 using Options = GalriVia.Options;
 using FTCircuit = GalriVia.FTCircuit;
@@ -60,7 +60,7 @@ namespace EvviVan
         public int LastTabIndex;
 
 		MainFrame._cf7_ options;
-        _s15_[] dataLanguages, programLanguages;
+        _s13_[] dataLanguages, programLanguages;
         string[] translationFiles;
         public bool LockProductSubSet;
         /// <summary>
@@ -74,7 +74,7 @@ namespace EvviVan
         /// <summary>
         /// Keeps a reference to opts and writes into it only on OK, so Cancel leaves it as given.
         /// </summary>
-        public OptionsDialog(MainFrame._cf7_ opts, MainFrame.CheckForUpdateDelegate ftupd, _s15_[] plangs, _s15_[] dlangs, string[] trans_files, OptionsTab selected_tab)
+        public OptionsDialog(MainFrame._cf7_ opts, MainFrame.CheckForUpdateDelegate ftupd, _s13_[] plangs, _s13_[] dlangs, string[] trans_files, OptionsTab selected_tab)
         {
             InitializeComponent();
 
@@ -139,7 +139,7 @@ namespace EvviVan
 			}
 			checkBoxReverseWheel.Checked = options._f254a_;
 
-			if( !SharedResources._f3304_(SharedResources._f32fe_.Grafcet) )
+			if( !SharedResources.HasFeature(SharedResources.LicenseFeature.Grafcet) )
 			{
 				groupBoxGrafcetConnector.Visible = false;
 				RemovePage(tabPageGrafcet);
@@ -168,30 +168,30 @@ namespace EvviVan
 			DesignationFormatControl._f420_ = true;
 			referenceFormatControl._f420_ = true;
 
-            if( !SharedResources._f3304_(SharedResources._f32fe_.Dimensioning) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) )
             {
                 RemovePage(tabPageDimension);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.ProductCatalog) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) )
             {
                 groupBoxCatalogue.Visible = false;
                 labelProductCatalogue.Visible = false;
                 comboBoxCatalogueLanguage.Visible = false;
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.AdvancedPhysicalProperties) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.AdvancedPhysicalProperties) )
             {
 				RemovePage(tabPagePhysical);
 				RemovePage(tabPageFluid);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.CustomProductDataBase) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase) )
             {
                 groupBoxDatabaseFolder.Visible = false;
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) )
             {
                 RemovePage(tabPageDesignation);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.CrossReferences) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences) )
             {
                 RemovePage(tabPageReferences);
             }
@@ -203,7 +203,7 @@ namespace EvviVan
             {
                 RemovePage(tabPageUpdates);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.CustomLanguages) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.CustomLanguages) )
             {
 				groupBoxTranslationTable.Visible = false;
             }
@@ -211,19 +211,19 @@ namespace EvviVan
             {
                 RemovePage(tabPageConnections);
             }
-            if( !SharedResources._f3304_(SharedResources._f32fe_.TextSizes) )
+            if( !SharedResources.HasFeature(SharedResources.LicenseFeature.TextSizes) )
             {
 				RemovePage(tabPageTextSizes);
             }
 
             // Uses both checks, while the page removal above tests only the first, so the controls
             // may be filled for a removed page.
-            if (SharedResources._f3304_(SharedResources._f32fe_.Dimensioning) || SharedResources._f3305_(SharedResources._f32fe_.Dimensioning))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) || SharedResources._f3305_(SharedResources._f32fe_.Dimensioning))
             {
                 FillDimensionLayers(null);
             }
 
-            if (SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation))
             {
                 DesignationFormatControl._f98b_(new DesignationFormat(
                     options._f22ad_,
@@ -237,12 +237,12 @@ namespace EvviVan
                 false
                 );
             }
-            if (SharedResources._f3304_(SharedResources._f32fe_.CrossReferences) || SharedResources._f3305_(SharedResources._f32fe_.CrossReferences))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences) || SharedResources._f3305_(SharedResources._f32fe_.CrossReferences))
             {
                 referenceFormatControl._f987_(options._f22b1_, options._f253a_);
             }
 
-            if (SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation))
+            if (SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation))
             {
                 checkBoxEnumerate.Checked = options._f1089_;
                 checkBoxAllProjectFiles.Checked = options._f22b0_;
@@ -306,7 +306,7 @@ namespace EvviVan
 			checkBoxSnapRadius.Checked = options._fedc_;
             // With detailed designation, the frame flag is edited in the designation control;
             // otherwise it is edited in the check box. Both write the same option on OK.
-            if( SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
             {
                 checkBoxFrameDesignation.Visible = false;
 				DesignationFormatControl._f98e_ = options._f404_;
@@ -362,7 +362,7 @@ namespace EvviVan
 			checkBoxAutoTypeDisplay.Checked = options._f230f_;
 			checkBoxFluidDrawSymbol.Checked = options._f2583_;
 
-			textBoxAutoInsertFontSize.Text = Math.Round(Options._c1e5_.AutoInsertFontSize.Value, 1).ToString();
+			textBoxAutoInsertFontSize.Text = Math.Round(Options._c1cd_.AutoInsertFontSize.Value, 1).ToString();
 			try{
 				// NumericUpDown throws when the value lies outside its Minimum of 1 and its
 				// Maximum. The exception is swallowed and the designer value of 1 stays.
@@ -370,7 +370,7 @@ namespace EvviVan
             }catch{}
             textBoxAutoInsertFontSize.Enabled = checkBoxAutoTypeDisplay.Checked;
 
-            if( SharedResources._f3304_(SharedResources._f32fe_.ProductCatalog) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) )
             {
 				try{
                     comboBoxProductSubSet.Items.Clear();
@@ -390,19 +390,19 @@ namespace EvviVan
 				}
             }
 
-			if( programLanguages != null ) foreach( _s15_ lang in programLanguages )
+			if( programLanguages != null ) foreach( _s13_ lang in programLanguages )
 			{
-                _s15_ item = new _s15_();
+                _s13_ item = new _s13_();
 				item.ident = lang.ident;
-				item._f2d04_ = lang._f2d04_;
+				item._f2bca_ = lang._f2bca_;
 				// The translated name and the second form are joined with " - " only when they
 				// differ.
-				string st = SharedResources.TransProg(lang._f2d04_);
-				string s = SharedResources._f33ce_(lang._f2d04_, lang.ident, false);
+				string st = SharedResources.TransProg(lang._f2bca_);
+				string s = SharedResources._f33ce_(lang._f2bca_, lang.ident, false);
 				if (st == s)
-					item._f2d05_ = st;
+					item._f2bcb_ = st;
                 else
-					item._f2d05_ = st + " - " + s;
+					item._f2bcb_ = st + " - " + s;
                 comboBoxProgramLanguage.Items.Add(item);
                 if (options.language_program == item.ident)
                 {
@@ -416,24 +416,24 @@ namespace EvviVan
             if( options._f22b2_ == "ENUS" ) comboBoxPartsListLanguage.SelectedIndex = 0;
             else comboBoxPartsListLanguage.SelectedIndex = 1;
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.ProductCatalog) && dataLanguages != null )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) && dataLanguages != null )
 			{
-				foreach( _s15_ lang in dataLanguages )
+				foreach( _s13_ lang in dataLanguages )
 				{
-					_s15_ item = new _s15_();
+					_s13_ item = new _s13_();
 					item.ident = lang.ident;
-					item._f2d04_ = lang._f2d04_;
-					string st = SharedResources.TransProg(lang._f2d04_);
-					string s = SharedResources._f33ce_(lang._f2d04_, lang.ident, false);
+					item._f2bca_ = lang._f2bca_;
+					string st = SharedResources.TransProg(lang._f2bca_);
+					string s = SharedResources._f33ce_(lang._f2bca_, lang.ident, false);
 					if( st == s )
-						item._f2d05_ = st;
+						item._f2bcb_ = st;
 					else
-						item._f2d05_ = st + " - " + s;
+						item._f2bcb_ = st + " - " + s;
 					comboBoxCatalogueLanguage.Items.Add(item);
 					if( options._f22b3_ == item.ident ) comboBoxCatalogueLanguage.SelectedItem = item;
 				}
 			}
-			if( SharedResources._f3304_(SharedResources._f32fe_.CustomLanguages) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CustomLanguages) )
 			{
                 // Disabled until a translation file yields languages; the selection handler
                 // enables it again when it has items.
@@ -455,9 +455,9 @@ namespace EvviVan
                 // matching file it is empty and nothing is selected.
                 if (!string.IsNullOrEmpty(options._f22b4_))
                 {
-                    foreach (_s15_ lang in comboBoxCustomTranslation.Items)
+                    foreach (_s13_ lang in comboBoxCustomTranslation.Items)
                     {
-                        if (lang._f2d04_ == options._f22b4_)
+                        if (lang._f2bca_ == options._f22b4_)
                         {
                             comboBoxCustomTranslation.SelectedItem = lang;
                             break;
@@ -474,7 +474,7 @@ namespace EvviVan
 			}
 			checkBoxDisplayUnit.Checked = options._f22cd_;
 			checkBoxAutoDimensioning.Checked = options._f22d0_;
-			textBoxDimensionFontSize.Text = Math.Round(Options._c1e5_.DimensionFontSize.Value, 1).ToString();
+			textBoxDimensionFontSize.Text = Math.Round(Options._c1cd_.DimensionFontSize.Value, 1).ToString();
 			numericDecimals.Value = options._f22ce_;
 			textBoxScaleFactor.Text = Math.Round(options._f22cf_, 6).ToString();
 
@@ -524,7 +524,7 @@ namespace EvviVan
 				checkBoxGrafcetVertical.Checked = options._f2551_;
 			}
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.TextSizes) || SharedResources._f3305_(SharedResources._f32fe_.TextSizes) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.TextSizes) || SharedResources._f3305_(SharedResources._f32fe_.TextSizes) )
 			{
 				textBoxAutoInsertFontSize.Visible = false;
 				labelAutoInsertFontSize.Visible = false;
@@ -573,7 +573,7 @@ namespace EvviVan
 			}
 			options._f254a_ = checkBoxReverseWheel.Checked;
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
 			{
 				options._f22ad_ = DesignationFormatControl._f993_();
 				options._f22ae_ = DesignationFormatControl._f994_();
@@ -581,7 +581,7 @@ namespace EvviVan
 				options._f1089_ = checkBoxEnumerate.Checked;
 				options._f22b0_ = checkBoxAllProjectFiles.Checked;
 			}
-			if( SharedResources._f3304_(SharedResources._f32fe_.CrossReferences) || SharedResources._f3305_(SharedResources._f32fe_.CrossReferences) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CrossReferences) || SharedResources._f3305_(SharedResources._f32fe_.CrossReferences) )
 			{
                 options._f22b1_ = referenceFormatControl._f992_();
                 options._f253a_ = referenceFormatControl._f4d52_();
@@ -647,7 +647,7 @@ namespace EvviVan
 				options._f22d5_ = SharedResources._f3389_;
 			}
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.CustomProductDataBase) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase) )
 			{
 				if( textBoxDatabaseFolder.Text.Length > 0 )
 				{
@@ -674,7 +674,7 @@ namespace EvviVan
             options._f22db_ = checkBoxNewProjectFolder.Checked;
 
 			options._fedc_ = checkBoxSnapRadius.Checked;
-			if( SharedResources._f3304_(SharedResources._f32fe_.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.DetailedDesignation) || SharedResources._f3305_(SharedResources._f32fe_.DetailedDesignation) )
 			{
 				options._f404_ = DesignationFormatControl._f98e_;
 				options._f405_ = DesignationFormatControl._f98f_;
@@ -738,9 +738,9 @@ namespace EvviVan
 			}catch{}
 
 			// With nothing selected, the stored program language stays unchanged.
-			if( comboBoxProgramLanguage.SelectedItem != null && comboBoxProgramLanguage.SelectedItem is _s15_ )
+			if( comboBoxProgramLanguage.SelectedItem != null && comboBoxProgramLanguage.SelectedItem is _s13_ )
 			{
-				_s15_ language = (_s15_) comboBoxProgramLanguage.SelectedItem;
+				_s13_ language = (_s13_) comboBoxProgramLanguage.SelectedItem;
                 options.language_program = language.ident;
 			}
 
@@ -753,18 +753,18 @@ namespace EvviVan
                 options._f22b2_ = "DE";
             }
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.ProductCatalog) && comboBoxCatalogueLanguage.SelectedItem != null  && comboBoxCatalogueLanguage.SelectedItem is _s15_ )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.ProductCatalog) && comboBoxCatalogueLanguage.SelectedItem != null  && comboBoxCatalogueLanguage.SelectedItem is _s13_ )
 			{
-				_s15_ language = (_s15_) comboBoxCatalogueLanguage.SelectedItem;
+				_s13_ language = (_s13_) comboBoxCatalogueLanguage.SelectedItem;
 				options._f22b3_ = language.ident;
 			}
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.CustomLanguages) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CustomLanguages) )
 			{
-				if( comboBoxCustomTranslation.SelectedItem != null && comboBoxCustomTranslation.SelectedItem is _s15_ )
+				if( comboBoxCustomTranslation.SelectedItem != null && comboBoxCustomTranslation.SelectedItem is _s13_ )
 				{
-					_s15_ item = (_s15_) comboBoxCustomTranslation.SelectedItem;
-					options._f22b4_ = item._f2d04_;
+					_s13_ item = (_s13_) comboBoxCustomTranslation.SelectedItem;
+					options._f22b4_ = item._f2bca_;
 				}
 				if( comboBoxTranslationFile.SelectedItem != null && comboBoxTranslationFile.SelectedItem is string )
 				{
@@ -777,7 +777,7 @@ namespace EvviVan
 				}
 			}
 
-			if( SharedResources._f3304_(SharedResources._f32fe_.Dimensioning) || SharedResources._f3305_(SharedResources._f32fe_.Dimensioning) )
+			if( SharedResources.HasFeature(SharedResources.LicenseFeature.Dimensioning) || SharedResources._f3305_(SharedResources._f32fe_.Dimensioning) )
 			{
 				options._f22cc_ = FTConvert.GetFTUnitLength((string) comboBoxDimensionUnit.SelectedItem);
 				options._f22d0_ = checkBoxAutoDimensioning.Checked;
@@ -807,7 +807,7 @@ namespace EvviVan
 				options._f2551_ = checkBoxGrafcetVertical.Checked;
 			}
 
-            if( SharedResources._f3304_(SharedResources._f32fe_.TextSizes) || SharedResources._f3305_(SharedResources._f32fe_.TextSizes) )
+            if( SharedResources.HasFeature(SharedResources.LicenseFeature.TextSizes) || SharedResources._f3305_(SharedResources._f32fe_.TextSizes) )
             {
                 // No guard is needed here, since the boxes only hold values inside their range.
                 options._f2309_ = (double) numericPartsList.Value;
@@ -1059,10 +1059,10 @@ namespace EvviVan
 			string custom_language_file = comboBoxTranslationFile.Text;
             try
 			{
-				_s15_[] new_languages = SharedResources._f33c1_(custom_language_file, dataLanguages);
+				_s13_[] new_languages = SharedResources._f33c1_(custom_language_file, dataLanguages);
 				if( new_languages != null )
 				{
-					foreach( _s15_ language in new_languages )
+					foreach( _s13_ language in new_languages )
 					{
 						comboBoxCustomTranslation.Items.Add(language);
 						if( selected_language_name == language.ToString() )

@@ -68,7 +68,7 @@ namespace EvviVan
 				if (cir != null) { return cir; }
 			}
 
-			if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7) && _f12cc_ != null)
+			if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7) && _f12cc_ != null)
 			{
 				FTProject symbol_proj = _f12cc_.Tag as FTProject;
 				if (symbol_proj != null)
@@ -171,7 +171,7 @@ namespace EvviVan
 				List<FTProject> projs = new List<FTProject>();
 				if (FullSymbolTree != null) { projs.Add(FullSymbolTree); }
 				if (StandardSymbolTree != null) { projs.Add(StandardSymbolTree); }
-				if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7) && _f12cd_ != null) { projs.Add(_f12cd_); }
+				if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7) && _f12cd_ != null) { projs.Add(_f12cd_); }
 
 				foreach (TabPage tp in _f1476_.TabPages)
 				{
@@ -182,7 +182,7 @@ namespace EvviVan
 					}
 				}
 
-				return new FTIdentCode(_f12d1_, projs, _f12c8_._f2265_[lang_key], Options._c1e5_.InsertLegacyValveTerminalSymbols.Value);
+				return new FTIdentCode(_f12d1_, projs, _f12c8_._f2265_[lang_key], Options._c1cd_.InsertLegacyValveTerminalSymbols.Value);
 
 			}
 			catch {}
@@ -246,7 +246,7 @@ namespace EvviVan
 						}
 					}
 
-					if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7) && _f12cd_ != null)
+					if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7) && _f12cd_ != null)
 					{
 						foreach (FTCircuit circ in _f12cd_._f42e1_)
 						{
@@ -320,12 +320,12 @@ namespace EvviVan
 			IMXFileCache.Clear();
 		}
 
-		private bool _f13c0_(FTCircuit._c15e_<SydaRo> comps)
+		private bool _f13c0_(FTCircuit._c158_<SydaRo> comps)
 		{
 			return FTIdentCode._f13c0_(comps);
 		}
 
-		private FTCircuit._c15e_<SydaRo> _f13c1_(string circ_file, string domain, string fd_main, int build, int _f13bd_, double top, out RectangleD bounding_box)
+		private FTCircuit._c158_<SydaRo> _f13c1_(string circ_file, string domain, string fd_main, int build, int _f13bd_, double top, out RectangleD bounding_box)
 		{
 			_f13bc_();
 
@@ -335,7 +335,7 @@ namespace EvviVan
 		public async Task<bool> _f2850_(string _f13c7_, string _f13c8_, string _f13c9_)
 		{
 			Dictionary<string, _s8_> tmp_circ_files = new Dictionary<string, _s8_>();
-			FTCircuit._c15e_<SydaRo> comps = null;
+			FTCircuit._c158_<SydaRo> comps = null;
 			bool offline = false;
 
 			if (_f13c7_ == null) { _f13c7_ = ""; }
@@ -376,7 +376,7 @@ namespace EvviVan
 
 						FTIdent.IMX._c32b_ result;
 
-						if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7))
+						if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7))
 						{
 							result = await imx.CreateCircuitAsync(_f13c7_ ?? "", _f13c8_ ?? "", "ALL", token, options);
 						}
@@ -404,7 +404,7 @@ namespace EvviVan
 
 								info.Item5.Save(tmp_circ_files[file_key].file_name);
 
-								if (comps == null) { comps = new FTCircuit._c15e_<SydaRo>(); }
+								if (comps == null) { comps = new FTCircuit._c158_<SydaRo>(); }
 									
 								// Each returned circuit is placed 144 units below the bounding box
 								// of the one before, so circuits from one code stack vertically
@@ -460,7 +460,7 @@ namespace EvviVan
 		* @param {bool} _f13c2_ An output value. The value will be set to true if one of the conditions is met: (1) a valid symbol does not exist (2) the IMX part cannot be found on the server. Otherwise the value will be set to false.
 		* @param {bool} _f1bb1_ An output value. The value will be set to true if the operation is cancelled by the user. Otherwise the value will be set to false.
 		*/
-		public FTCircuit._c15e_<SydaRo> _f13c4_(string lang, string _f13c7_, string _f13c8_, string _f13c9_, out bool _f13c2_, out bool _f1bb1_)
+		public FTCircuit._c158_<SydaRo> _f13c4_(string lang, string _f13c7_, string _f13c8_, string _f13c9_, out bool _f13c2_, out bool _f1bb1_)
 		{
 			return _f13c5_(SharedResources.language_program, new string[] { _f13c7_ }, new string[] { _f13c8_ }, new string[] { _f13c9_ }, out _f13c2_, out _f1bb1_)?[0];
 		}
@@ -473,7 +473,7 @@ namespace EvviVan
 		* @param {bool} _f13c2_ An output value. The value will be set to true if one of the conditions is met: (1) a valid symbol does not exist (2) the IMX part cannot be found on the server. Otherwise the value will be set to false.
 		* @param {bool} _f1bb1_ An output value. The value will be set to true if the operation is cancelled by the user. Otherwise the value will be set to false.
 		*/
-		public FTCircuit._c15e_<SydaRo>[] _f13c5_(string lang, string[] ident_codes1, string[] ident_codes2, string[] part_nos, out bool _f13c2_, out bool _f1bb1_)
+		public FTCircuit._c158_<SydaRo>[] _f13c5_(string lang, string[] ident_codes1, string[] ident_codes2, string[] part_nos, out bool _f13c2_, out bool _f1bb1_)
 		{
 			_f13c2_ = false;
 			bool not_found = false;
@@ -481,7 +481,7 @@ namespace EvviVan
 
 			HashSet<string> failed_ident_codes = new HashSet<string>();
 
-			FTCircuit._c15e_<SydaRo>[] ret_comps = new FTCircuit._c15e_<SydaRo>[ident_codes1.Length];
+			FTCircuit._c158_<SydaRo>[] ret_comps = new FTCircuit._c158_<SydaRo>[ident_codes1.Length];
 
 			string currentDir = Directory.GetCurrentDirectory();
 
@@ -499,7 +499,7 @@ namespace EvviVan
 
 					try
 					{
-						FTCircuit._c15e_<SydaRo> comps = null;
+						FTCircuit._c158_<SydaRo> comps = null;
 
 						if (IMXFileCache.ContainsKey(key))
 						{
@@ -517,7 +517,7 @@ namespace EvviVan
 										
 									if (new_comps != null)
 									{
-										if (comps == null) { comps = new FTCircuit._c15e_<SydaRo>(); }
+										if (comps == null) { comps = new FTCircuit._c158_<SydaRo>(); }
 											
 										comps.AddRange(new_comps);
 									}
@@ -586,11 +586,11 @@ namespace EvviVan
 
 									options["part-number"] = part_no;
 
-									FTCircuit._c15e_<SydaRo> comps = null;
+									FTCircuit._c158_<SydaRo> comps = null;
 
 									FTIdent.IMX._c32b_ result;
 
-									if (SharedResources._f3304_(SharedResources._f32fe_.FluidDrawV7))
+									if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7))
 									{
 										result = await imx.CreateCircuitAsync(ident_code1 ?? "", ident_code2 ?? "", "ALL", token, options);
 									}
@@ -623,7 +623,7 @@ namespace EvviVan
 
 											info.Item5.Save(tmp_circ_files[file_key].file_name);
 
-											if (comps == null) { comps = new FTCircuit._c15e_<SydaRo>(); }
+											if (comps == null) { comps = new FTCircuit._c158_<SydaRo>(); }
 											
 											var new_comps = _f13c1_(tmp_circ_files[file_key].file_name, info.Item1, info.Item2, info.Item3, info.Item4, bottom + 144, out box);
 										
@@ -765,7 +765,7 @@ namespace EvviVan
 		/// <summary>
 		/// Assembles an ident code into a component tree.
 		/// </summary>
-		public FTCircuit._c15e_<SydaRo> AssembleIdentCode(string _f1e46_, bool set_used_layer_debug, double _f2e87_, string domain, out string warnings, bool show_message = true)
+		public FTCircuit._c158_<SydaRo> AssembleIdentCode(string _f1e46_, bool set_used_layer_debug, double _f2e87_, string domain, out string warnings, bool show_message = true)
 		{
 			warnings = "";
 
@@ -775,7 +775,7 @@ namespace EvviVan
 
 				if (ident != null)
 				{
-					FTCircuit._c15e_<SydaRo> comps = ident.AssembleIdentCode(_f1e46_, set_used_layer_debug, _f2e87_, domain, out warnings, show_message);
+					FTCircuit._c158_<SydaRo> comps = ident.AssembleIdentCode(_f1e46_, set_used_layer_debug, _f2e87_, domain, out warnings, show_message);
 
 					// When the first assembly fails with this flag set, it is cleared and assembly
 					// is tried once more without it.
@@ -830,7 +830,7 @@ namespace EvviVan
 		{
 		  try
 		  {
-			  if (Options._c1e5_.InsertLegacyValveTerminalSymbols.Value) { return false; }
+			  if (Options._c1cd_.InsertLegacyValveTerminalSymbols.Value) { return false; }
 
 			  if (_f13cb_(_f13c7_))
 			  {
@@ -842,7 +842,7 @@ namespace EvviVan
 						  // the question waits up to 60000 ms.
 						  if (_f12c8_._f1b8d_(SharedResources.TransProg("~QuestionGrantInternetAccessForOnlineServices").Replace("|", Environment.NewLine), 60000, true) == DialogResult.Yes)
 						  {
-							  SharedResources._f255b_ = _f12c8_._f1a7c_._f255b_ = Options._c1e5_.EnableZalleviaOnlineServices.Value = true;
+							  SharedResources._f255b_ = _f12c8_._f1a7c_._f255b_ = Options._c1cd_.EnableZalleviaOnlineServices.Value = true;
 							  // After the user grants access, the check is repeated so the same
 							  // path runs with access now enabled.
 							  return _f13cc_(_f13c7_, _f13c8_, ref part_nr);
