@@ -423,16 +423,12 @@ namespace EvviVan
             return layer < 0 || layer >= layers.Length || layers[layer] == null || layers[layer].editable;
         }
 
-        /// <summary>Opens the object properties dialog for one component of the page.</summary>
+        /// <summary>Opens the component properties of one component of the page (the main
+        /// window's opener, which the object browser and the dialogs use too).</summary>
         private void OpenCompPropsDlg(SydaRo comp)
         {
-            using (_c97_ dlg = new _c97_(ParentWnd, _fd9c_, new FTObject[] { comp }))
-            {
-                if (dlg.ShowDialog(this) == DialogResult.OK)
-                {
-                    ParentWnd.InvalidateAllViews(_fd9c_, false);
-                }
-            }
+            ParentWnd._f3e3_(_fd9c_, comp);
+            ParentWnd.InvalidateAllViews(_fd9c_, false);
         }
 
         /// <summary>
