@@ -341,12 +341,13 @@ namespace EvviVan
             }
         }
 
-        /// <summary>While the button is held: moves the selected objects with the pointer (move
-        /// mode), or widens the rubber band (selection on empty space). _fdaa_ keeps the press
-        /// point and, in its size, how far the pointer has gone.</summary>
+        /// <summary>Moves the selected objects with the pointer (move mode: while the button is
+        /// held, or after objects were inserted until the next click, see _ffe4_), or widens the
+        /// rubber band while the button is held on empty space. _fdaa_ keeps the start point and,
+        /// in its size, how far the pointer has gone.</summary>
         private void Canvas_MouseMove(object sender, MouseEventArgs e)
         {
-            if (_fd9c_ == null || !_fda7_ || e.Button != MouseButtons.Left) { return; }
+            if (_fd9c_ == null || !_fda7_ || (_fdaf_ != EditMode._e12_ && e.Button != MouseButtons.Left)) { return; }
             int x = (int)((e.X - _fe4a_.X) / zoom);
             int y = (int)((e.Y - _fe4a_.Y) / zoom);
             int dx = x - _fdaa_.X - _fdaa_.Width;
