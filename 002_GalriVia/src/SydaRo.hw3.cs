@@ -51,6 +51,8 @@ namespace GalriVia
             {
                 None = 0,
                 Flagged = 1,
+                // the object of the row picked in the page properties dialog
+                AnimatedHighlighted = 2,
             }
 
             // how the component takes part in editing: Static ones are shown but never selected
