@@ -11,6 +11,10 @@ namespace EvviVan
     /// <summary>
     /// Members the windows of the main window call on it (new: the library window, the circuit
     /// views, the object browser and the dialogs use them and nothing defined them).
+    /// Names of the other naming run that stand for members MainFrame already has (point the
+    /// callers at them): _f12c5_ = _f142d_, _f1349_ = _f14c0_, _f189d_ = _f1a7c_ (field names
+    /// at _f1a7c_), SetStatusText = _f1a64_, DkiDataBases = _f2265_, GetProjectByFileName =
+    /// _f1ec6_, RenameCircuitReferences = _f1ec7_, _f1915_ = TestAllShortcutKeys' command.
     /// </summary>
     public partial class MainFrame : Form
     {
@@ -127,6 +131,68 @@ namespace EvviVan
         public void delete_mem(string file_name)
         {
             _f1a7f_.Remove(Path.GetFullPath(file_name));
+        }
+        /// <summary>Escape in the library window: ends its running operation and clears the status text.</summary>
+        public void AbortActualOperation()
+        {
+            if (_f14c0_ != null) _f14c0_.AbortOperation();
+            _f1a64_(string.Empty);
+        }
+
+        /// <summary>
+        /// Writes prj to its file with all its pages. Without silent a failure is reported.
+        /// Returns whether it was written.
+        /// </summary>
+        public bool SaveProject(FTProject prj, bool handle_ids, bool silent)
+        {
+            bool saved = false;
+            if (prj != null && !string.IsNullOrEmpty(prj.file_name))
+            {
+                try
+                {
+                    saved = new XMLInOut(_f1311_).Save(prj.file_name, prj, handle_ids, Program._fc11_);
+                }
+                catch (Exception)
+                {
+                    saved = false;
+                }
+            }
+            if (!saved && !silent)
+            {
+                MessageBox.Show(this, SharedResources.TransProg("~MessageErrorWritingFile") + Environment.NewLine + (prj == null ? string.Empty : prj.file_name), AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            return saved;
+        }
+
+        /// <summary>
+        /// Before the program ends (subscription expired, update by hand): asks for every changed
+        /// project and every changed page outside a project whether to save it, and saves it.
+        /// With can_cancel the question offers Cancel, which returns false; otherwise true.
+        /// </summary>
+        public bool _f1efb_(bool can_cancel)
+        {
+            MessageBoxButtons buttons = can_cancel ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo;
+            foreach (FTProject prj in Projects.ToArray())
+            {
+                if (prj == null || !prj.changed) continue;
+                DialogResult answer = MessageBox.Show(this, SharedResources.TransProg("~QuestionSaveChanges") + Environment.NewLine + prj.file_name, AppName, buttons, MessageBoxIcon.Question);
+                if (answer == DialogResult.Cancel) return false;
+                if (answer == DialogResult.Yes) SaveProject(prj, true, false);
+            }
+            List<FTCircuit> asked = new List<FTCircuit>();
+            foreach (_c93_ view in _f1a16_.ToArray())
+            {
+                FTCircuit circ = view._fd9c_;
+                if (circ == null || !circ.changed || asked.Contains(circ) || _f142d_(circ) != null) continue;
+                asked.Add(circ);
+                DialogResult answer = MessageBox.Show(this, SharedResources.TransProg("~QuestionSaveChanges") + Environment.NewLine + circ.file_name, AppName, buttons, MessageBoxIcon.Question);
+                if (answer == DialogResult.Cancel) return false;
+                if (answer == DialogResult.Yes && !string.IsNullOrEmpty(circ.file_name))
+                {
+                    new XMLInOut(_f1311_)._f45cd_(circ.file_name, circ, null, true, false);
+                }
+            }
+            return true;
         }
     }
 }
