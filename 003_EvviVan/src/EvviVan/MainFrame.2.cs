@@ -9,14 +9,7 @@ using Microsoft.Win32;
 using GalriVia;
 using Options = GalriVia.Options;
 using EvviVan;
-using ValdeVan.EvviVan.Config.Components;
-using ValdeVan.EvviVan.Config.Components.ComponentCatalogBridges;
-using ValdeVan.EvviVan.Config.Components.OnlineService;
-using ValdeVan.EvviVan.Config.Components.Serialization;
-using ValdeVan.EvviVan.Config.CrossSection.Decompiler;
-using ValdeVan.EvviVan.Config.Translation;
 using ValdeVan.EvviVan.Config.Base.Templates;
-using FluidDraw.ViewModels.Layouts;
 
 namespace EvviVan
 {
@@ -133,7 +126,7 @@ namespace EvviVan
                 {
                     if (Options._c1cd_.DrawingLayers.Value[layer] != null)
                     {
-                        Options._c1cd_.DimensionDefaultLayer.ValueNames[layer] = layer.ToString() + "  " + Options._c1cd_.DrawingLayers.Value[layer].description;
+                        Options._c1cd_.DimensionDefaultLayer.ValueNames[layer] = layer.ToString() + "  " + Options._c1cd_.DrawingLayers.Value[layer].name;
                     }
                 }
             }
@@ -143,7 +136,8 @@ namespace EvviVan
             }
             // Everything below depends on this result. On Cancel the method returns false, and the
             // only lasting effect is the options save done before the dialog was shown.
-            result = GlobalOptionsHandling.ShowOptionsDialog(ParentDlg, _f1b4e_, _f11d4_, _f1a86_, new CheckForUpdateDelegate(_f1a4d_), new ManageCustomDesignationsDelegateDelegate(_f1828_), option, AppName, _f1a04_, null, null);
+            using (OptionsDialog dlg = new OptionsDialog(_f1a7c_, new CheckForUpdateDelegate(_f1a4d_), _f1b4e_, _f11d4_, _f1a86_.TranslationTables.ToArray(), _fd23_))
+                result = dlg.ShowDialog(ParentDlg);
 
 
             if (result == System.Windows.Forms.DialogResult.OK)
@@ -155,7 +149,7 @@ namespace EvviVan
                     // options are still applied.
                     foreach (FTProject project in Projects)
                     {
-                        foreach (FTCircuit circuit in project._f431b_())
+                        foreach (FTCircuit circuit in project._f411e_)
                         {
                             circuit._f2f97_();
                         }

@@ -79,6 +79,8 @@ namespace EvviVan
             InitializeComponent();
             _f1a04_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zallevia", "FluidDrawP6");
             Directory.CreateDirectory(_f1a04_);
+            GlobalOptionsHandling.LoadFTGlobalOptionsFromXml(_f1a04_);
+            GlobalTemplateOptionsHandling.LoadTemplateOptions(_f1a04_);
             _f1a7c_ = new _cf7_(null, RegKeyOptions, false);
             _f1a86_ = new ManageDataBase.DataBaseListState(GalriVia.Options._c1cd_.TranslationTables.Value, GalriVia.Options._c1cd_.DataBases.Value);
             _f1b3c_ = _f1a7c_._f22fd_;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -193,6 +194,93 @@ namespace EvviVan
                 }
             }
             return true;
+        }
+        /// <summary>The library window's state kept on the main window: a press in its panel is
+        /// under way (_f1894_); objects dragged out of it come from a project library, not the
+        /// standard one (_f1893_); it has been redrawn since its contents changed (_f1a9d_ false).</summary>
+        public bool _f1894_, _f1893_, _f1a9d_;
+
+        BackgroundWorker _f1b05_;
+
+        /// <summary>
+        /// Reads a product catalogue (argument: its language) in the background into _f2265_;
+        /// the options dialog starts it when the catalogue language changed.
+        /// </summary>
+        BackgroundWorker _f1b04_
+        {
+            get
+            {
+                if (_f1b05_ == null)
+                {
+                    _f1b05_ = new BackgroundWorker();
+                    _f1b05_.DoWork += (s, e) =>
+                    {
+                        string lang = (string)e.Argument;
+                        e.Result = new KeyValuePair<string, List<XMLInOut.DkiDbStruct>>(lang, _f1b06_(lang));
+                    };
+                    _f1b05_.RunWorkerCompleted += (s, e) =>
+                    {
+                        if (e.Error != null || e.Result == null) return;
+                        KeyValuePair<string, List<XMLInOut.DkiDbStruct>> read = (KeyValuePair<string, List<XMLInOut.DkiDbStruct>>)e.Result;
+                        if (read.Value != null) _f2265_[read.Key] = read.Value;
+                    };
+                }
+                return _f1b05_;
+            }
+        }
+
+        /// <summary>Reads the product catalogue of a language (from the user's cache when it is current).</summary>
+        List<XMLInOut.DkiDbStruct> _f1b06_(string lang)
+        {
+            return new FTDataBase.DkiDatabaseReader(AppName, AppName + " " + EVVIVAN_APP_VERSION, SharedResources.product_version, true).ReadDkiDb(lang);
+        }
+
+        /// <summary>The product catalogue of a language, read on first use; null when it cannot be read.</summary>
+        public List<XMLInOut.DkiDbStruct> GetDKIDBList(string lang)
+        {
+            if (string.IsNullOrEmpty(lang)) return null;
+            List<XMLInOut.DkiDbStruct> list;
+            lock (_f2265_)
+            {
+                if (_f2265_.TryGetValue(lang, out list)) return list;
+            }
+            try
+            {
+                list = _f1b06_(lang);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+            if (list != null)
+            {
+                lock (_f2265_) { _f2265_[lang] = list; }
+            }
+            return list;
+        }
+
+        /// <summary>Saves the list of the user's parts databases; catalogues read so far are read anew.</summary>
+        public void _f1a1f_()
+        {
+            _f1a86_.Save();
+            lock (_f2265_) { _f2265_.Clear(); }
+        }
+
+        /// <summary>The units changed: the texts of every open page are laid out anew and shown.</summary>
+        void _f2043_()
+        {
+            foreach (_c93_ view in _f1a16_)
+            {
+                if (view._fd9c_ == null) continue;
+                view._fd9c_.UpdateLayout();
+                InvalidateAllViews(view._fd9c_, false);
+            }
+        }
+
+        /// <summary>Enables the commands that need an open page (after the options or a mode change).</summary>
+        public void _f1abc_()
+        {
+            menuItemSplitObjects.Enabled = _f1a9b_ != null && _f1a9b_._fd9c_ != null;
         }
     }
 }
