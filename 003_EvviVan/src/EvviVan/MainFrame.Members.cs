@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using GalriVia;
 
@@ -16,25 +14,11 @@ namespace EvviVan
     /// Names of the other naming run that stand for members MainFrame already has (point the
     /// callers at them): _f12c5_ = _f142d_, _f1349_ = _f14c0_, _f189d_ = _f1a7c_ (field names
     /// at _f1a7c_), SetStatusText = _f1a64_, DkiDataBases = _f2265_, GetProjectByFileName =
-    /// _f1ec6_, RenameCircuitReferences = _f1ec7_, _f3e4_ = _f1311_ (the knowledge base _c97_ hands
-    /// its contact control), _f18a6_ = _f1a86_ (its _f18a2_ = DataBases); the library window's
+    /// _f1ec6_, RenameCircuitReferences = _f1ec7_, _f18a6_ = _f1a86_ (its _f18a2_ = DataBases); the library window's
     /// viewer type _c8b_ is the circuit view _c93_ (_fcb9_ = _fd9c_).
     /// </summary>
     public partial class MainFrame : Form
     {
-        /// <summary>Dialogs that stay registered with the main window until they close.</summary>
-        public class _c1897_ : Collection<Form>
-        {
-            protected override void InsertItem(int index, Form item)
-            {
-                base.InsertItem(index, item);
-                item.FormClosed += (s, e) => Remove(item);
-            }
-        }
-
-        /// <summary>The open cable-symbol dialogs (_c88_ registers itself).</summary>
-        public readonly _c1897_ _f1897_ = new _c1897_();
-
         /// <summary>Circuits read by read_file3 and kept until delete_mem, by full file name.</summary>
         readonly Dictionary<string, FTCircuit> _f1a7f_ = new Dictionary<string, FTCircuit>(StringComparer.OrdinalIgnoreCase);
 
@@ -178,7 +162,7 @@ namespace EvviVan
             MessageBoxButtons buttons = can_cancel ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo;
             foreach (FTProject prj in Projects.ToArray())
             {
-                if (prj == null || !prj.changed) continue;
+                if (prj == null || !prj._f2c30_) continue;
                 DialogResult answer = MessageBox.Show(this, SharedResources.TransProg("~QuestionSaveChanges") + Environment.NewLine + prj.file_name, AppName, buttons, MessageBoxIcon.Question);
                 if (answer == DialogResult.Cancel) return false;
                 if (answer == DialogResult.Yes) SaveProject(prj, true, false);
@@ -285,30 +269,6 @@ namespace EvviVan
         {
             menuItemSplitObjects.Enabled = _f1a9b_ != null && _f1a9b_._fd9c_ != null;
         }
-        /// <summary>The object browsers, floating or docked in a side panel.</summary>
-        IEnumerable<_cf1_> _f18b9_()
-        {
-            List<_cf1_> browsers = Application.OpenForms.OfType<_cf1_>().ToList();
-            foreach (Panel panel in new Panel[] { _f401_, _fc18_ })
-            {
-                foreach (_cf1_ browser in panel.Controls.OfType<_cf1_>())
-                {
-                    if (!browsers.Contains(browser)) browsers.Add(browser);
-                }
-            }
-            return browsers;
-        }
-
-        /// <summary>Shows prj's tree anew in the object browsers.</summary>
-        public void _f1b2a_(FTProject prj)
-        {
-            if (prj == null) return;
-            foreach (_cf1_ browser in _f18b9_())
-            {
-                browser._f1b2a_(prj);
-            }
-        }
-
         /// <summary>prj was changed by a dialog (circ: the page it changed, may be null): marked as changed and shown anew.</summary>
         public void _f1c05_(FTProject prj, FTCircuit circ)
         {
@@ -341,45 +301,5 @@ namespace EvviVan
             return _f18bc_(screen);
         }
 
-        /// <summary>
-        /// The cable with the given designation: on circ, else on an open page (circ then becomes
-        /// that page); null when none is open.
-        /// </summary>
-        public SydaRo _f1da5_(string designation, ref FTCircuit circ)
-        {
-            if (string.IsNullOrEmpty(designation)) return null;
-            SydaRo found = circ != null ? circ._f1da5_(designation) : null;
-            if (found != null) return found;
-            foreach (_c93_ view in _f1a16_)
-            {
-                if (view._fd9c_ == null) continue;
-                found = view._fd9c_._f1da5_(designation);
-                if (found != null)
-                {
-                    circ = view._fd9c_;
-                    return found;
-                }
-            }
-            return null;
-        }
-
-        /// <summary>The terminal strip with the given designation: on circ, else on an open page (circ then becomes that page).</summary>
-        public SydaRo _f1da4_(string designation, ref FTCircuit circ)
-        {
-            if (string.IsNullOrEmpty(designation)) return null;
-            SydaRo found = circ != null ? circ._f1da4_(designation, _f142d_(circ)) : null;
-            if (found != null) return found;
-            foreach (_c93_ view in _f1a16_)
-            {
-                if (view._fd9c_ == null) continue;
-                found = view._fd9c_._f1da4_(designation, _f142d_(view._fd9c_));
-                if (found != null)
-                {
-                    circ = view._fd9c_;
-                    return found;
-                }
-            }
-            return null;
-        }
     }
 }
