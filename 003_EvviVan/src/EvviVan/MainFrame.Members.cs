@@ -301,5 +301,22 @@ namespace EvviVan
             return _f18bc_(screen);
         }
 
+        /// <summary>
+        /// Saves the options as they stand (before the options dialog opens, so Cancel leaves
+        /// them saved as they were).
+        /// </summary>
+        void _f1c0e_()
+        {
+            _f1a7c_.SaveOptions(RegKeyOptions, _f1a04_);
+            GlobalOptionsHandling.SaveFTGlobalOptionsToXml(AppName, _f1a04_);
+        }
+
+        /// <summary>The main window closes: the user's database list, the options and the template folders are saved.</summary>
+        void _f1c0c_()
+        {
+            _f1a86_.Save();
+            GlobalOptionsHandling.SaveFTGlobalOptionsToXml(AppName, _f1a04_);
+            GlobalTemplateOptionsHandling._f1840_(AppName, _f1a04_);
+        }
     }
 }
