@@ -378,7 +378,7 @@ namespace EvviVan
                                                 if (attrib.id == FTConst._f3f3c_)
                                                 {
                                                     if ((symbols = _f14c0_.AssembleIdentCode(attrib.value, false,
-                                                        cwnd._fd9c_._feb8_, null, out erpMessage, true)) == null)
+                                                        cwnd._fd9c_._fdee_, null, out erpMessage, true)) == null)
                                                         break;
                                                     identAssembled = true;
                                                     found = true;
@@ -390,7 +390,7 @@ namespace EvviVan
                                         if (step == 0 && item.ident1 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
-                                                cwnd._fd9c_._feb8_, null, out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, null, out erpMessage, true)) != null)
                                             {
                                                 found = true;
                                                 // The second assignment overwrites the first, so a
@@ -405,7 +405,7 @@ namespace EvviVan
                                         if (step == 1 && item.ident2 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
-                                                cwnd._fd9c_._feb8_, null, out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, null, out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -415,7 +415,7 @@ namespace EvviVan
                                         if (step == 2 && item.ident1 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
-                                                cwnd._fd9c_._feb8_, "M", out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, "M", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -425,7 +425,7 @@ namespace EvviVan
                                         if (step == 3 && item.ident2 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
-                                                cwnd._fd9c_._feb8_, "M", out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, "M", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -435,7 +435,7 @@ namespace EvviVan
                                         if (step == 4 && item.ident1 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
-                                                cwnd._fd9c_._feb8_, "S", out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, "S", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -445,7 +445,7 @@ namespace EvviVan
                                         if (step == 5 && item.ident2 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
-                                                cwnd._fd9c_._feb8_, "S", out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, "S", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -531,7 +531,7 @@ namespace EvviVan
                                                 textComponent.GraphProps.text_box._f2e86_ = new string[] { attribValue };
                                                 textComponent.GraphProps._f35ca_();
                                             }
-                                            symbols = new FTCircuit._c158_<SydaRo>(1, cwnd._fd9c_._feb8_);
+                                            symbols = new FTCircuit._c158_<SydaRo>(1, cwnd._fd9c_._fdee_);
                                             symbols.Add(textComponent);
                                         }
                                     }
@@ -582,7 +582,7 @@ namespace EvviVan
                                                 // When DKI is null the condition is true and the
                                                 // next line throws. The outer catch then aborts the
                                                 // whole insertion.
-                                                if (comp.DKI == null || comp.DKI.build != 2)
+                                                if (comp.DKI == null || comp.DKI.build != "2")
                                                 {
                                                     dkiAssigned = true;
                                                     comp.DKI.sym_name = symbolName;
@@ -775,10 +775,10 @@ namespace EvviVan
                 cwnd._fd9c_.Components.AddRange(newComponents);
                 if (project != null)
                 {
-                    FTCircuit._c158_<SydaRo> allComponents = new FTCircuit._c158_<SydaRo>(newComponents);
+                    FTCircuit._c158_<SydaRo> allComponents = new FTCircuit._c158_<SydaRo>(newComponents, newComponents._fdee_);
                     allComponents.AddRange(groupComponents);
 
-                    project._f4306_(allComponents, new ValdeVan.EvviVan.FlexList.Adapter._c3ae_()._f5e1e_(project));
+                    project._f4306_(allComponents, new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(project));
 
                     // Beziehungen im Browser auflösen
                     foreach (SydaRo comp in newComponents)

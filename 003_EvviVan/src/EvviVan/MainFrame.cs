@@ -277,7 +277,7 @@ namespace EvviVan
                                         // decides which ident attribute name the label uses.
                                         foreach (GalriVia.SydaRo cmp in symbols.ToArray())
                                         {
-                                            if (cmp.DKI.build == 1)
+                                            if (cmp.DKI.build == "1")
                                             {
                                                 if (cmp.DKI._f13bd_ == 1)
                                                     txtstr = GalriVia.FTConst._f3f45_;
@@ -298,7 +298,7 @@ namespace EvviVan
                                 if (tryidx == -1 && String.IsNullOrEmpty(str.ident1) && String.IsNullOrEmpty(str.ident2) && !String.IsNullOrEmpty(str.type))
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode(str.type, false,
-                                       _f1a9b_._fd9c_._feb8_, null, out assembled_text, true)) != null)
+                                       _f1a9b_._fd9c_._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -309,7 +309,7 @@ namespace EvviVan
                                 if (tryidx == 0 && str.ident1 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident1, false, _f1a9b_._fd9c_._feb8_, null, out assembled_text, true)) != null)
+                                        (str.ident1, false, _f1a9b_._fd9c_._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         // The second assignment wins, so an ident1 match is
                                         // labelled like a part-number match, and got_sym is not
@@ -323,7 +323,7 @@ namespace EvviVan
                                 if (tryidx == 1 && str.ident2 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident2, false, _f1a9b_._fd9c_._feb8_, null, out assembled_text, true)) != null)
+                                        (str.ident2, false, _f1a9b_._fd9c_._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -333,7 +333,7 @@ namespace EvviVan
                                 if (tryidx == 2 && str.ident1 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident1, false, _f1a9b_._fd9c_._feb8_, "M", out assembled_text, true)) != null)
+                                        (str.ident1, false, _f1a9b_._fd9c_._fdee_, "M", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -343,7 +343,7 @@ namespace EvviVan
                                 if (tryidx == 3 && str.ident2 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident2, false, _f1a9b_._fd9c_._feb8_, "M", out assembled_text, true)) != null)
+                                        (str.ident2, false, _f1a9b_._fd9c_._fdee_, "M", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -353,7 +353,7 @@ namespace EvviVan
                                 if (tryidx == 4 && str.ident1 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident1, false, _f1a9b_._fd9c_._feb8_, "S", out assembled_text, true)) != null)
+                                        (str.ident1, false, _f1a9b_._fd9c_._fdee_, "S", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -363,7 +363,7 @@ namespace EvviVan
                                 if (tryidx == 5 && str.ident2 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident2, false, _f1a9b_._fd9c_._feb8_, "S", out assembled_text, true)) != null)
+                                        (str.ident2, false, _f1a9b_._fd9c_._fdee_, "S", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -438,7 +438,7 @@ namespace EvviVan
                                                  text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_, 0f, Color.Black, ho, vo,
                                                 GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType._e191_);
                                     }
-                                    symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._feb8_);
+                                    symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._fdee_);
                                     symbols.Add(text_component);
                                 }
                             }
@@ -447,7 +447,7 @@ namespace EvviVan
                             {
                                 // _f2ea0_ is applied to the new symbols before they are offset, so
                                 // the bounding box is measured on its result.
-                                GalriVia.FTCircuit._f2ea0_(symbols, _f1a9b_._fd9c_._feb8_, false);
+                                GalriVia.FTCircuit._f2ea0_(symbols, _f1a9b_._fd9c_._fdee_, false);
                                 double need_space_x = 10;
                                 bool attributes_set = false;
                                 GalriVia.FTCircuit._c158_<GalriVia.SydaRo> text_boxes = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>();
@@ -477,7 +477,7 @@ namespace EvviVan
                                         if (dummy_figure != null &&
                                             cmp._f33b4_ == GalriVia.FTObject.ObjectType.Component
                                             && cmp.DKI != null &&
-                                            cmp.DKI.build == 2 &&
+                                            cmp.DKI.build == "2" &&
                                             cmp.DKI.domain == "EFS" && cmp.detailed_designation._f13dc_ < 1)
                                         {
                                             cmp.detailed_designation._f13dc_ = dummy_figure.ID;
@@ -501,7 +501,7 @@ namespace EvviVan
                                     // once.
                                     if (cmp._f394a_ == null && !cmp._f3928_ && !attributes_set)
                                     {
-                                        if (cmp.DKI == null || cmp.DKI.build != 2)
+                                        if (cmp.DKI == null || cmp.DKI.build != "2")
                                         {
                                             attributes_set = true;
                                             // The test passes when DKI is null, so this line needs
@@ -631,11 +631,11 @@ namespace EvviVan
             _f1a9b_._fd9c_.Components.AddRange(circuit);
             if (ftp != null)
             {
-                GalriVia.FTCircuit._c158_<GalriVia.SydaRo> components = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(circuit);
+                GalriVia.FTCircuit._c158_<GalriVia.SydaRo> components = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(circuit, circuit._fdee_);
 
                 components.AddRange(dummy_figures);
 
-                ftp._f4306_(components, new ValdeVan.EvviVan.FlexList.Adapter._c3ae_()._f5e1e_(ftp));
+                ftp._f4306_(components, new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(ftp));
                 // Components that point to a project component by _f9cd_ are matched by ID with
                 // the project list, dummy figures included.
                 foreach (GalriVia.SydaRo cmp in circuit)
