@@ -673,16 +673,16 @@ namespace EvviVan
             {
                 try
                 {
-                    _c1e0_ dialog = new _c1e0_(new GalriVia.XMLInOut.GetBitmapFromFileDelegate(new XMLInOut(_f1311_)._f3c05_), false);
-                    dialog._f3c02_ = GalriVia.Controls._f4154_.Bottom;
-                    dialog._f3c00_.InitialDirectory = _f1c10_(".CSV");
-                    dialog._f3c00_.AddExtension = true;
-                    dialog._f3c00_.Filter = SharedResources.TransProg("~FileTypeCSV") + " (*.csv)|*.csv|" + SharedResources.TransProg("~FileTypeXML") + " (*.xml)|*.xml|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
+                    ImageFileBrowser dialog = new ImageFileBrowser(new GalriVia.XMLInOut.GetBitmapFromFileDelegate(new XMLInOut(_f1311_)._f3c05_), false);
+                    dialog.StartLocation = GalriVia.Controls.AddonWindowLocation.Bottom;
+                    dialog.OpenDialog.InitialDirectory = _f1c10_(".CSV");
+                    dialog.OpenDialog.AddExtension = true;
+                    dialog.OpenDialog.Filter = SharedResources.TransProg("~FileTypeCSV") + " (*.csv)|*.csv|" + SharedResources.TransProg("~FileTypeXML") + " (*.xml)|*.xml|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
 
                     DialogResult result = dialog.ShowDialog(this);
                     // The file name is read before Dispose, because the dialog and its file dialog
                     // cannot be used after that.
-                    string fileName = dialog._f3c00_.FileName;
+                    string fileName = dialog.OpenDialog.FileName;
                     dialog.Dispose();
 
                     if (result == DialogResult.OK)
