@@ -9,7 +9,7 @@ namespace GalriVia
 		/// was read from or is saved to, and the project-wide settings the pages consult. Lookups by
 		/// ID walk every page of the tree.
 		/// </summary>
-		public class FTProject
+		public partial class FTProject
 		{
 				public FTProject()
 				{
@@ -195,5 +195,10 @@ namespace GalriVia
 								base.SetItem(index, item);
 						}
 				}
+
+				#region export (FluidDrawControls.FormExportCircuit)
+				// the export dialog exports all pages chosen (print_collection), not the open one
+				public bool export_all_circuits;
+				#endregion
 		}
 }

@@ -40,7 +40,7 @@ namespace EvviVan
         /// <summary>The mode stays after one object was placed.</summary>
         private bool _fdb0_;
         /// <summary>Kind of object the next click places, and the component it belongs to.</summary>
-        private FTObject._c2f0_ _fdb2_ = FTObject._c2f0_.NA;
+        private FTObject._c2e0_ _fdb2_ = FTObject._c2e0_.NA;
         private long _fdb5_;
         private SydaRo._c1c6_._c13e_ _fdbb_ = SydaRo._c1c6_._c13e_.normal;
         /// <summary>ID of the selected component.</summary>
@@ -86,6 +86,9 @@ namespace EvviVan
             _fdf5_.Dock = DockStyle.Fill;
             _fdf5_.AutoScroll = true;
             _fdf5_.MouseDown += new MouseEventHandler(_f1034_);
+            _fdf5_.MouseMove += new MouseEventHandler(Canvas_MouseMove);
+            _fdf5_.MouseUp += new MouseEventHandler(_f1055_);
+            _fdf5_.Paint += new PaintEventHandler(Canvas_Paint);
             Controls.Add(_fdf5_);
         }
 
@@ -93,6 +96,375 @@ namespace EvviVan
         public float _fda4_()
         {
             return zoom;
+        }
+    
+        /// <summary>The component pressed last (moved or resized by the drag) and the second
+        /// object of a two-object move.</summary>
+        private SydaRo _fe00_, _fe01_;
+        /// <summary>Component of the connector hovered last.</summary>
+        private FTConnector _fdf7_;
+        /// <summary>Table whose edge is dragged, and which edge.</summary>
+        private SydaRo _fe06_;
+        private ValdeVan.EvviVan.Table.Base.Table2D.PointOnEdgeResult _fe07_;
+        /// <summary>Auxiliary points of a connector drag: the pressed connector's corner and the
+        /// line's start, turned with the component.</summary>
+        private PointD _fe12_, _fe13_;
+        /// <summary>Cursor shown while the drawing is panned.</summary>
+        private Cursor _fe1a_ = Cursors.SizeAll;
+        /// <summary>Snap result of the last connection point (line splitting).</summary>
+        private bool _fe2c_;
+        /// <summary>Template dialog, table and parts-list definition of the object placed next.</summary>
+        private TemplateManagementDialog _fdb8_;
+        private SydaRo _fdb9_;
+        private FlexListDefinition _fdba_;
+
+        /// <summary>Shows the cursor of the current mode: a cross while something is placed or
+        /// drawn, the arrow otherwise.</summary>
+        private void _ff51_()
+        {
+            _fe80_(_fdaf_ == EditMode.NormalMode ? Cursors.Default : Cursors.Cross);
+        }
+
+        private void _fe80_(Cursor cursor)
+        {
+            if (_fdf5_ != null) { _fdf5_.Cursor = cursor; }
+        }
+
+        /// <summary>Leaves the current tool: back to selecting, with no shape half drawn.</summary>
+        private void _f10c5_()
+        {
+            _fdb0_ = false;
+            _fdaf_ = EditMode.NormalMode;
+            _fdb7_ = _fdb1_._e41_;
+            _fdb3_ = draw_point2 = draw_point3 = draw_point4 = new PointD();
+            _fdb6_.Clear();
+            _ff51_();
+        }
+
+        /// <summary>Writes the text of the in-place editor into the text box it edits (its Tag).</summary>
+        private void _f10b0_()
+        {
+            SydaRo comp = _f109e_ != null ? _f109e_.Tag as SydaRo : null;
+            TextBoxBase editor = _f109e_ as TextBoxBase;
+            if (comp != null && editor != null && comp.GraphProps.text_box != null)
+            {
+                comp.GraphProps.text_box._f2e86_ = editor.Lines;
+                comp.GraphProps.text_box._fdc2_ = null;
+                _fd9c_.SetChangedFlag();
+            }
+        }
+
+        /// <summary>Closes the in-place editor.</summary>
+        private void _f10a9_()
+        {
+            if (_f109e_ != null)
+            {
+                _f109e_.Visible = false;
+                _f109e_.Tag = null;
+            }
+        }
+
+        /// <summary>Drops the context menu of the last right click, so a left click never opens it.</summary>
+        private void _ffb9_()
+        {
+            ContextMenuStrip = null;
+        }
+
+        /// <summary>Clears the selection of every component, connector and line of the page.</summary>
+        public void _ff47_()
+        {
+            if (_fd9c_ == null || _fd9c_.Components == null) { return; }
+            foreach (SydaRo comp in _fd9c_.Components)
+            {
+                comp.GraphProps.state = SydaRo.ComponentGraphics.State.Normal;
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    con.GraphProps.state = SydaRo.ComponentGraphics.State.Normal;
+                    if (con.line != null) { con.line.GraphProps.state = SydaRo.ComponentGraphics.State.Normal; }
+                }
+            }
+        }
+
+        /// <summary>A component was added by the view: the page is changed and shown anew.</summary>
+        private void _f1088_(SydaRo comp)
+        {
+            _fd9c_.SetChangedFlag();
+            FTProject prj = ParentWnd._f142d_(_fd9c_);
+            if (prj != null) { prj.SetChangedFlag(_fd9c_); }
+            ParentWnd.InvalidateAllViews(_fd9c_, false);
+        }
+
+        /// <summary>True in the modes where a press only ends a drag begun elsewhere (library, browser).</summary>
+        private bool _f10a5_()
+        {
+            return _fdaf_ == EditMode.DragMode || _fdaf_ == EditMode.MoveTreeNode;
+        }
+
+        /// <summary>Hit tolerance in drawing units: 4 pixels at the current zoom.</summary>
+        private double _ff4b_()
+        {
+            return 4.0 / (zoom > 0 ? zoom : 1f);
+        }
+
+        /// <summary>The visible connector at a point (in drawing units) of the given type
+        /// (NA: any); with only_free a connector that already holds a connection is skipped.</summary>
+        private FTConnector _ff44_(double x, double y, bool only_visible, bool only_free, FTObject._c2e0_ type)
+        {
+            PointD p = new PointD(x, y);
+            double tol = _ff4b_();
+            for (int i = _fd9c_.Components.Count - 1; i >= 0; i--)
+            {
+                foreach (FTConnector con in _fd9c_.Components[i].GetAllConnectors())
+                {
+                    if (only_visible && !con.GraphProps.visible) { continue; }
+                    if (only_free && con.connection != null) { continue; }
+                    if (type != FTObject._c2e0_.NA && con._f274a_ != type) { continue; }
+                    PointD o = con.Origin;
+                    if (x >= o.X - tol && x <= o.X + con.GraphProps.extent.Width + tol && y >= o.Y - tol && y <= o.Y + con.GraphProps.extent.Height + tol)
+                    {
+                        return con;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The line passing a point (drawing units) and the index of the hit segment's end
+        /// point; of the given medium only (NA: any), skipping the line 'except'.</summary>
+        private FTLine _ff40_(double x, double y, out int index, bool only_selected, FTLine except, FTObject._c2e0_ type)
+        {
+            index = -1;
+            PointD p = new PointD(x, y);
+            double tol = _ff4b_();
+            foreach (SydaRo comp in _fd9c_.Components)
+            {
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    FTLine line = con.line;
+                    if (line == null || line == except) { continue; }
+                    if (only_selected && line.GraphProps.state != SydaRo.ComponentGraphics.State.Selected) { continue; }
+                    if (type != FTObject._c2e0_.NA && con._f274a_ != type) { continue; }
+                    List<PointD> pts = line._f3366_();
+                    for (int i = 1; i < pts.Count; i++)
+                    {
+                        if (_ff4c_(p, pts[i - 1], pts[i]) <= tol)
+                        {
+                            index = i;
+                            return line;
+                        }
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Distance of a point from the segment a-b.</summary>
+        private static double _ff4c_(PointD p, PointD a, PointD b)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y;
+            double len = dx * dx + dy * dy;
+            double t = len > 0 ? ((p.X - a.X) * dx + (p.Y - a.Y) * dy) / len : 0;
+            t = Math.Max(0, Math.Min(1, t));
+            return FTCompare._f3e49_(p, new PointD(a.X + t * dx, a.Y + t * dy));
+        }
+
+        /// <summary>The topmost visible component whose extent holds a point (drawing units).</summary>
+        private SydaRo _ff48_(double x, double y, Predicate<SydaRo> accept)
+        {
+            double tol = _ff4b_();
+            for (int i = _fd9c_.Components.Count - 1; i >= 0; i--)
+            {
+                SydaRo comp = _fd9c_.Components[i];
+                if (!comp.GraphProps.visible || (accept != null && !accept(comp))) { continue; }
+                RectangleD r = comp.GraphProps.GetRealExtent();
+                if (x >= r.X - tol && x <= r.Right + tol && y >= r.Y - tol && y <= r.Bottom + tol)
+                {
+                    return comp;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The component whose text box lies at a point.</summary>
+        private SydaRo _ff45_(double x, double y)
+        {
+            return _ff48_(x, y, c => c.GraphProps.text_box != null);
+        }
+
+        /// <summary>Draws the page: its components, then its lines; selected objects are framed.</summary>
+        private void Canvas_Paint(object sender, PaintEventArgs e)
+        {
+            if (_fd9c_ == null || _fd9c_.Components == null) { return; }
+            PointF offset = new PointF(_fe4a_.X, _fe4a_.Y);
+            SydaRo.ComponentGraphics._c1a4_._c1a7_ options = new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true);
+            using (Pen sel = new Pen(Color.Red) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
+            {
+                foreach (SydaRo comp in _fd9c_.Components)
+                {
+                    if (!comp.GraphProps.visible) { continue; }
+                    comp.GraphProps.Draw(e.Graphics, zoom, offset, options, Color.Transparent);
+                    if (comp.GraphProps.state == SydaRo.ComponentGraphics.State.Selected || (comp.GraphProps.marks & SydaRo.ComponentGraphics._f34af_.Flagged) != 0)
+                    {
+                        RectangleD r = comp.GraphProps.GetRealExtent();
+                        sel.Color = comp.GraphProps.state == SydaRo.ComponentGraphics.State.Selected ? Color.Red : Color.Orange;
+                        e.Graphics.DrawRectangle(sel, (float)(r.X * zoom) + offset.X, (float)(r.Y * zoom) + offset.Y, (float)(r.Width * zoom), (float)(r.Height * zoom));
+                    }
+                    foreach (FTConnector con in comp.GetAllConnectors())
+                    {
+                        if ((con.GraphProps.marks & SydaRo.ComponentGraphics._f34af_.Flagged) != 0)
+                        {
+                            PointD o = con.Origin;
+                            sel.Color = Color.Orange;
+                            e.Graphics.DrawRectangle(sel, (float)(o.X * zoom) + offset.X, (float)(o.Y * zoom) + offset.Y, (float)(con.GraphProps.extent.Width * zoom), (float)(con.GraphProps.extent.Height * zoom));
+                        }
+                        if (con.line == null) { continue; }
+                        List<PointD> pts = con.line._f3366_();
+                        if (pts.Count < 2) { continue; }
+                        PointF[] pf = new PointF[pts.Count];
+                        for (int i = 0; i < pts.Count; i++) { pf[i] = new PointF((float)(pts[i].X * zoom) + offset.X, (float)(pts[i].Y * zoom) + offset.Y); }
+                        Color color = con.line.GraphProps.state == SydaRo.ComponentGraphics.State.Selected ? Color.Red
+                            : (con.line.GraphProps.marks & SydaRo.ComponentGraphics._f34af_.Flagged) != 0 ? Color.Orange : con.line.GraphProps.color;
+                        using (Pen pen = new Pen(color, (float)Math.Max(1.0, (con.line.GraphProps.thickness > 0 ? con.line.GraphProps.thickness : 0.35) * zoom)))
+                        {
+                            e.Graphics.DrawLines(pen, pf);
+                        }
+                    }
+                }
+            }
+            if (_fda7_ && _fdaf_ == EditMode._e15_ && (_fdaa_.Width != 0 || _fdaa_.Height != 0))
+            {
+                Rectangle band = Rectangle.FromLTRB(Math.Min(_fdaa_.Left, _fdaa_.Right), Math.Min(_fdaa_.Top, _fdaa_.Bottom), Math.Max(_fdaa_.Left, _fdaa_.Right), Math.Max(_fdaa_.Top, _fdaa_.Bottom));
+                using (Pen pen = new Pen(Color.Gray) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dot })
+                {
+                    e.Graphics.DrawRectangle(pen, band.X * zoom + offset.X, band.Y * zoom + offset.Y, band.Width * zoom, band.Height * zoom);
+                }
+            }
+        }
+
+        /// <summary>Moves the selected objects with the pointer (move mode: while the button is
+        /// held, or after objects were inserted until the next click, see _ffe4_), or widens the
+        /// rubber band while the button is held on empty space. _fdaa_ keeps the start point and,
+        /// in its size, how far the pointer has gone.</summary>
+        private void Canvas_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (_fd9c_ == null || !_fda7_ || (_fdaf_ != EditMode._e12_ && e.Button != MouseButtons.Left)) { return; }
+            int x = (int)((e.X - _fe4a_.X) / zoom);
+            int y = (int)((e.Y - _fe4a_.Y) / zoom);
+            int dx = x - _fdaa_.X - _fdaa_.Width;
+            int dy = y - _fdaa_.Y - _fdaa_.Height;
+            if (dx == 0 && dy == 0) { return; }
+            if (_fdaf_ == EditMode._e12_)
+            {
+                if (ParentWnd._f1a6e_) { return; }
+                foreach (SydaRo comp in _fd9c_.GetAllSelectedComponents())
+                {
+                    if (!_ff4d_(comp.GraphProps.layer)) { continue; }
+                    comp.GraphProps.origin.X += dx;
+                    comp.GraphProps.origin.Y += dy;
+                }
+                _fe3c_ = true;
+            }
+            else if (_fdaf_ != EditMode._e15_)
+            {
+                return;
+            }
+            _fdaa_.Width += dx;
+            _fdaa_.Height += dy;
+            _fdf5_.Invalidate();
+        }
+
+        /// <summary>Ends a move: the page (and its project) are marked changed and shown anew.</summary>
+        private void _f104e_(bool changed)
+        {
+            if (changed)
+            {
+                _fd9c_.SetChangedFlag();
+                FTProject prj = ParentWnd._f142d_(_fd9c_);
+                if (prj != null) { prj.SetChangedFlag(_fd9c_); }
+            }
+            _fe3c_ = false;
+            _fdaf_ = EditMode.NormalMode;
+            ParentWnd.InvalidateAllViews(_fd9c_, false);
+        }
+
+        /// <summary>Release: ends a move or a rubber band (selecting the components inside it) and
+        /// the gesture begun by the press; the one-click modes go back to selecting.</summary>
+        private void _f1055_(object sender, MouseEventArgs e)
+        {
+            if (_fd9c_ == null) { return; }
+            if (_fdaf_ == EditMode._e12_)
+            {
+                _f104e_(_fe3c_);
+            }
+            else if (_fdaf_ == EditMode._e15_ && _fda7_ && (_fdaa_.Width != 0 || _fdaa_.Height != 0))
+            {
+                RectangleD band = new RectangleD(Math.Min(_fdaa_.Left, _fdaa_.Right), Math.Min(_fdaa_.Top, _fdaa_.Bottom), Math.Abs(_fdaa_.Width), Math.Abs(_fdaa_.Height));
+                foreach (SydaRo comp in _fd9c_.Components)
+                {
+                    RectangleD r = comp.GraphProps.GetRealExtent();
+                    if (comp.GraphProps.visible && r.X >= band.X && r.Y >= band.Y && r.Right <= band.Right && r.Bottom <= band.Bottom && _ff4d_(comp.GraphProps.layer))
+                    {
+                        comp.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
+                    }
+                }
+            }
+            if (_fdaf_ == EditMode._e10_ || _fdaf_ == EditMode._e11_ || _fdaf_ == EditMode._e14_ || _fdaf_ == EditMode._e15_ || _fdaf_ == EditMode._e17_ || _fdaf_ == EditMode._e18_ || _fdaf_ == EditMode._e19_)
+            {
+                _fdaf_ = EditMode.NormalMode;
+            }
+            _fda7_ = false;
+            _fd9c_._f2da4_();
+            ParentWnd.InvalidateAllViews(_fd9c_, false);
+        }
+
+        /// <summary>Objects of the layer can be changed (a layer without settings can).</summary>
+        private bool _ff4d_(int layer)
+        {
+            FTCircuit._c161_[] layers = _fd9c_.DrawingLayers.Layers;
+            return layer < 0 || layer >= layers.Length || layers[layer] == null || layers[layer].editable;
+        }
+
+        /// <summary>Opens the component properties of one component of the page (the main
+        /// window's opener, which the object browser and the dialogs use too).</summary>
+        private void OpenCompPropsDlg(SydaRo comp)
+        {
+            ParentWnd._f3e3_(_fd9c_, comp);
+            ParentWnd.InvalidateAllViews(_fd9c_, false);
+        }
+
+        /// <summary>
+        /// The component at a point (drawing units), topmost first. port and handle tell what of
+        /// it was hit: handle is the corner (0 top left, then clockwise) of a selected component's
+        /// extent near the point, else -1; point (a point of its outline) is -1, as is port NA.
+        /// With skip_locked, components of layers that cannot be changed are passed over (the one
+        /// beneath is found); with only_visible, hidden ones.
+        /// </summary>
+        private SydaRo FindComponent(double x, double y, float view_zoom, out FTConst.InPortConnectorIndex port, out int handle, out int point,
+            bool skip_locked, bool _f1043_, bool only_visible, bool _f1045_, Panel panel)
+        {
+            port = FTConst.InPortConnectorIndex.NA;
+            handle = -1;
+            point = -1;
+            double tol = 4.0 / (view_zoom > 0 ? view_zoom : 1f);
+            for (int i = _fd9c_.Components.Count - 1; i >= 0; i--)
+            {
+                SydaRo comp = _fd9c_.Components[i];
+                if (only_visible && !comp.GraphProps.visible) { continue; }
+                if (skip_locked && !_ff4d_(comp.GraphProps.layer)) { continue; }
+                RectangleD r = comp.GraphProps.GetRealExtent();
+                if (x < r.X - tol || x > r.Right + tol || y < r.Y - tol || y > r.Bottom + tol) { continue; }
+                if (comp.GraphProps.state == SydaRo.ComponentGraphics.State.Selected)
+                {
+                    PointD p = new PointD(x, y);
+                    PointD[] corners = { new PointD(r.X, r.Y), new PointD(r.Right, r.Y), new PointD(r.Right, r.Bottom), new PointD(r.X, r.Bottom) };
+                    for (int c = 0; c < corners.Length; c++)
+                    {
+                        if (FTCompare._f3e3c_(p, corners[c], tol)) { handle = c; break; }
+                    }
+                }
+                return comp;
+            }
+            return null;
         }
     }
 }
