@@ -295,7 +295,7 @@ namespace EvviVan
 
                 // Any change to the designation formats, flags or text settings is pushed to the
                 // shared copies. Designations are then redone for every open circuit that inherits
-                // the settings and has components, and for every project that has a _f42e1_ value.
+                // the settings and has components, and for every project that has a _f411e_ value.
                 if (oldFormatA != _f1a7c_._f22ad_ || oldFormatB != _f1a7c_._f22ae_ || oldFormatC != _f1a7c_._f22af_ || oldFlagA != _f1a7c_._f404_ || oldFlagB != _f1a7c_._f405_ || oldFlagC != _f1a7c_._f2312_ || oldTextSetting != _f1a7c_._f22b1_ || oldTextFlag != _f1a7c_._f253a_)
                 {
                     SharedResources._f22ad_ = _f1a7c_._f22ad_;
@@ -333,9 +333,9 @@ namespace EvviVan
                     {
                         if (project != null)
                         {
-                            if (project._f42e1_ != null)
+                            if (project._f411e_ != null)
                             {
-                                project._f2dd9_(project._f42e1_);
+                                project._f2dd9_(project._f411e_);
                             }
                         }
                     }
@@ -363,9 +363,9 @@ namespace EvviVan
 
                 foreach (FTProject project in Projects)
                 {
-                    if (project._f42e1_ != null)
+                    if (project._f411e_ != null)
                     {
-                        // Projects with a _f42e1_ value get the _f2ee6_ flag set when the project
+                        // Projects with a _f411e_ value get the _f2ee6_ flag set when the project
                         // setting captured at the start differs from the new one.
                         if (_f1a7c_._f22d8_ != previousProjectSetting)
                         {

@@ -575,9 +575,9 @@ namespace EvviVan
                                             if (!cwnd._fd9c_.DrawingLayers._f2cac_) 
                                                 comp.GraphProps.layer = cwnd._fd9c_.DrawingLayers._f2cab_;
                                             // Only the first component of a group that has no
-                                            // _f394a_ and no _f3928_ gets the article data. The
+                                            // _Attached and no _f3928_ gets the article data. The
                                             // rest of the group stays unchanged.
-                                            if (comp._f394a_ == null && !comp._f3928_ && !dkiAssigned)
+                                            if (comp._Attached == null && !comp._f3928_ && !dkiAssigned)
                                             {
                                                 // When DKI is null the condition is true and the
                                                 // next line throws. The outer catch then aborts the
@@ -661,7 +661,7 @@ namespace EvviVan
                                                                 }
                                                             }
                                                             assemblyComponent = _f2167_(comp,
-                                                                _f1a9b_._fd9c_._f2e95_(project), browserComponent);
+                                                                _f1a9b_._fd9c_._f2d56_(project), browserComponent);
                                                             if (assemblyComponent != null)
                                                                 newComponents.Add(assemblyComponent);
                                                         }

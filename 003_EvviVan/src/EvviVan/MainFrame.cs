@@ -499,7 +499,7 @@ namespace EvviVan
                                     // Attributes and the text box go to the first component that
                                     // qualifies only, so a group of several components is labelled
                                     // once.
-                                    if (cmp._f394a_ == null && !cmp._f3928_ && !attributes_set)
+                                    if (cmp._Attached == null && !cmp._f3928_ && !attributes_set)
                                     {
                                         if (cmp.DKI == null || cmp.DKI.build != "2")
                                         {
@@ -556,7 +556,7 @@ namespace EvviVan
                                                     }
 
                                                     dummy_component = AddDummyComponent(cmp,
-                                                        _f1a9b_._fd9c_._f2e95_(ftp), dummy_figure);
+                                                        _f1a9b_._fd9c_._f2d56_(ftp), dummy_figure);
                                                     if (dummy_component != null)
                                                         circuit.Add(dummy_component);
                                                 }
