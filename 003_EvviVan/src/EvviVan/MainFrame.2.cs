@@ -313,7 +313,7 @@ namespace EvviVan
                         // A circuit shown in several views is processed only once.
                         if (!circuits.Contains(view._fd9c_))
                         {
-                            if (view._fd9c_._f2d6b_.inherit)
+                            if (view._fd9c_._f2c31_.inherit)
                             {
                                 if (view._fd9c_.Components.Count > 0)
                                 {
@@ -778,7 +778,7 @@ namespace EvviVan
 
                             // Reading is serialized on the shared lock. The write further down is
                             // not made under that lock.
-                            lock (SharedResources._f32e7_)
+                            lock (SharedResources.dblocker)
                             {
                                 dataSet.ReadXml(xml_file_name, XmlReadMode.Auto);
                             }
