@@ -554,7 +554,7 @@ namespace EvviVan
                                             if (comp.GraphProps.origin.Y < minY)
                                                 minY = comp.GraphProps.origin.Y;
                                         }
-                                        int partCount = _f2166_(symbols);
+                                        int partCount = CountSymbolComponents(symbols);
                                         foreach (SydaRo comp in symbols)
                                         {
                                             comp.GraphProps.origin.Offset(-minX, -minY);

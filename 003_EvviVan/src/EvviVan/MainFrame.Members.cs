@@ -318,5 +318,20 @@ namespace EvviVan
             GlobalOptionsHandling.SaveFTGlobalOptionsToXml(AppName, _f1a04_);
             GlobalTemplateOptionsHandling._f1840_(AppName, _f1a04_);
         }
+        /// <summary>
+        /// The number of parts (components) among the objects a symbol or an assembled ident code
+        /// brought; texts, lines and other drawing objects do not count. More than one part makes
+        /// the inserted article an assembly.
+        /// </summary>
+        static int CountSymbolComponents(FTCircuit._c158_<SydaRo> symbols)
+        {
+            int count = 0;
+            if (symbols == null) return 0;
+            foreach (SydaRo comp in symbols)
+            {
+                if (comp != null && comp._f33b4_ == FTObject.ObjectType.Component) count++;
+            }
+            return count;
+        }
     }
 }
