@@ -9,14 +9,7 @@ using Microsoft.Win32;
 using GalriVia;
 using Options = GalriVia.Options;
 using EvviVan;
-using ValdeVan.EvviVan.Config.Components;
-using ValdeVan.EvviVan.Config.Components.ComponentCatalogBridges;
-using ValdeVan.EvviVan.Config.Components.OnlineService;
-using ValdeVan.EvviVan.Config.Components.Serialization;
-using ValdeVan.EvviVan.Config.CrossSection.Decompiler;
-using ValdeVan.EvviVan.Config.Translation;
 using ValdeVan.EvviVan.Config.Base.Templates;
-using FluidDraw.ViewModels.Layouts;
 
 namespace EvviVan
 {
@@ -133,7 +126,7 @@ namespace EvviVan
                 {
                     if (Options._c1cd_.DrawingLayers.Value[layer] != null)
                     {
-                        Options._c1cd_.DimensionDefaultLayer.ValueNames[layer] = layer.ToString() + "  " + Options._c1cd_.DrawingLayers.Value[layer].description;
+                        Options._c1cd_.DimensionDefaultLayer.ValueNames[layer] = layer.ToString() + "  " + Options._c1cd_.DrawingLayers.Value[layer].name;
                     }
                 }
             }
@@ -143,7 +136,8 @@ namespace EvviVan
             }
             // Everything below depends on this result. On Cancel the method returns false, and the
             // only lasting effect is the options save done before the dialog was shown.
-            result = GlobalOptionsHandling.ShowOptionsDialog(ParentDlg, _f1b4e_, _f11d4_, _f1a86_, new CheckForUpdateDelegate(_f1a4d_), new ManageCustomDesignationsDelegateDelegate(_f1828_), option, AppName, _f1a04_, null, null);
+            using (OptionsDialog dlg = new OptionsDialog(_f1a7c_, new CheckForUpdateDelegate(_f1a4d_), _f1b4e_, _f11d4_, _f1a86_.TranslationTables.ToArray(), _fd23_))
+                result = dlg.ShowDialog(ParentDlg);
 
 
             if (result == System.Windows.Forms.DialogResult.OK)
@@ -155,7 +149,7 @@ namespace EvviVan
                     // options are still applied.
                     foreach (FTProject project in Projects)
                     {
-                        foreach (FTCircuit circuit in project._f431b_())
+                        foreach (FTCircuit circuit in project._f411e_)
                         {
                             circuit._f2f97_();
                         }
@@ -301,7 +295,7 @@ namespace EvviVan
 
                 // Any change to the designation formats, flags or text settings is pushed to the
                 // shared copies. Designations are then redone for every open circuit that inherits
-                // the settings and has components, and for every project that has a _f42e1_ value.
+                // the settings and has components, and for every project that has a _f411e_ value.
                 if (oldFormatA != _f1a7c_._f22ad_ || oldFormatB != _f1a7c_._f22ae_ || oldFormatC != _f1a7c_._f22af_ || oldFlagA != _f1a7c_._f404_ || oldFlagB != _f1a7c_._f405_ || oldFlagC != _f1a7c_._f2312_ || oldTextSetting != _f1a7c_._f22b1_ || oldTextFlag != _f1a7c_._f253a_)
                 {
                     SharedResources._f22ad_ = _f1a7c_._f22ad_;
@@ -319,7 +313,7 @@ namespace EvviVan
                         // A circuit shown in several views is processed only once.
                         if (!circuits.Contains(view._fd9c_))
                         {
-                            if (view._fd9c_._f2d6b_.inherit)
+                            if (view._fd9c_._f2c31_.inherit)
                             {
                                 if (view._fd9c_.Components.Count > 0)
                                 {
@@ -339,9 +333,9 @@ namespace EvviVan
                     {
                         if (project != null)
                         {
-                            if (project._f42e1_ != null)
+                            if (project._f411e_ != null)
                             {
-                                project._f2dd9_(project._f42e1_);
+                                project._f2dd9_(project._f411e_);
                             }
                         }
                     }
@@ -369,9 +363,9 @@ namespace EvviVan
 
                 foreach (FTProject project in Projects)
                 {
-                    if (project._f42e1_ != null)
+                    if (project._f411e_ != null)
                     {
-                        // Projects with a _f42e1_ value get the _f2ee6_ flag set when the project
+                        // Projects with a _f411e_ value get the _f2ee6_ flag set when the project
                         // setting captured at the start differs from the new one.
                         if (_f1a7c_._f22d8_ != previousProjectSetting)
                         {
@@ -679,16 +673,16 @@ namespace EvviVan
             {
                 try
                 {
-                    _c1e0_ dialog = new _c1e0_(new GalriVia.XMLInOut.GetBitmapFromFileDelegate(new XMLInOut(_f1311_)._f3c05_), false);
-                    dialog._f3c02_ = GalriVia.Controls._f4154_.Bottom;
-                    dialog._f3c00_.InitialDirectory = _f1c10_(".CSV");
-                    dialog._f3c00_.AddExtension = true;
-                    dialog._f3c00_.Filter = SharedResources.TransProg("~FileTypeCSV") + " (*.csv)|*.csv|" + SharedResources.TransProg("~FileTypeXML") + " (*.xml)|*.xml|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
+                    ImageFileBrowser dialog = new ImageFileBrowser(new GalriVia.XMLInOut.GetBitmapFromFileDelegate(new XMLInOut(_f1311_)._f3c05_), false);
+                    dialog.StartLocation = GalriVia.Controls.AddonWindowLocation.Bottom;
+                    dialog.OpenDialog.InitialDirectory = _f1c10_(".CSV");
+                    dialog.OpenDialog.AddExtension = true;
+                    dialog.OpenDialog.Filter = SharedResources.TransProg("~FileTypeCSV") + " (*.csv)|*.csv|" + SharedResources.TransProg("~FileTypeXML") + " (*.xml)|*.xml|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
 
                     DialogResult result = dialog.ShowDialog(this);
                     // The file name is read before Dispose, because the dialog and its file dialog
                     // cannot be used after that.
-                    string fileName = dialog._f3c00_.FileName;
+                    string fileName = dialog.OpenDialog.FileName;
                     dialog.Dispose();
 
                     if (result == DialogResult.OK)
@@ -784,7 +778,7 @@ namespace EvviVan
 
                             // Reading is serialized on the shared lock. The write further down is
                             // not made under that lock.
-                            lock (SharedResources._f32e7_)
+                            lock (SharedResources.dblocker)
                             {
                                 dataSet.ReadXml(xml_file_name, XmlReadMode.Auto);
                             }
