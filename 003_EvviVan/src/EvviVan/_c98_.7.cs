@@ -84,7 +84,7 @@ namespace EvviVan
                         // While this node is being dragged in MoveTreeNode mode its background
                         // fill is left out. The row then shows only its border, and the paint
                         // handler draws the drag shadow for it.
-                        if (_fccc_ != EditMode.MoveTreeNode || _f120a_ != tree)
+                        if (_fccc_ != EditMode._e59_ || _f120a_ != tree)
                         {
                             // _f3ed9_ true marks a collapsed node. It gets the plain back brush, a
                             // regular-weight label and the plus sign, and its circuits and
@@ -217,7 +217,7 @@ namespace EvviVan
                                             // EditCircuit. During drags they keep the positions
                                             // from before the drag, and the paint handler draws
                                             // the drag shadows at those positions.
-                                            if (_fccc_ == EditMode.NormalMode || _fccc_ == EditMode.EditCircuit)
+                                            if (_fccc_ == EditMode.NormalMode || _fccc_ == EditMode._e12_)
                                             {
                                                 circuit._f2b3f_.draw_rect = r;
                                             }
@@ -425,11 +425,11 @@ namespace EvviVan
             lock (this)
             {
                 // Update cursor
-                if (_fccc_ == EditMode.DragMode)
+                if (_fccc_ == EditMode._e15_)
                 {
                     _fd7e_(_fd1e_);
                 }
-                else if (_fccc_ == EditMode.MoveCircuit)
+                else if (_fccc_ == EditMode._e13_)
                 {
                     if (ParentWnd._f1892_ != null)
                     {
@@ -539,7 +539,7 @@ namespace EvviVan
                         // Draw drag shadows
                         if (_f401_.Capture)
                         {
-                            if (_fccc_ == EditMode.MoveCircuit)
+                            if (_fccc_ == EditMode._e13_)
                             {
                                 // Drag shadows reuse the cached thumbnail and draw at each
                                 // circuit's frozen draw_rect. A missing thumbnail is rendered on
@@ -562,7 +562,7 @@ namespace EvviVan
                                     }
                                 }
                             }
-                            else if (!_f117c_._f0_ && _fccc_ == EditMode.MoveTreeNode)
+                            else if (!_f117c_._f0_ && _fccc_ == EditMode._e59_)
                             {
                                 // The node-drag shadow appears only while the cursor is over this
                                 // window. It is offset vertically from the node's row by
@@ -898,7 +898,7 @@ namespace EvviVan
                         ftree._f4100_(ftree._f40c6_);
                     }
                 }
-                if (_fccc_ == EditMode.MoveCircuit)
+                if (_fccc_ == EditMode._e13_)
                 {
                     FTCircuit circ = _f1211_(e.Location, _f117c_._f411e_);
                     // Only circuits with an empty _f2aa8_ are passed on in MoveCircuit mode.

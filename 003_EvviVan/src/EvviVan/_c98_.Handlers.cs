@@ -116,5 +116,138 @@ namespace EvviVan
             _f131d_.Checked = !_f131d_.Checked;
             TopMost = _f131d_.Checked;
         }
+
+        // ---- designer handlers that call the window's own actions ----
+        private void _f12cf_(object sender, EventArgs e)
+        {
+            _f11ea_(false);
+        }
+
+        /// <summary>The close button of a tab closes that tab (the standard library stays).</summary>
+        private void _f12d7_(object sender, TabControlEx._c124_ e)
+        {
+            if (e.Index >= 0 && e.Index < _f1308_.TabPages.Count)
+                _f1308_.SelectedIndex = e.Index;
+            _f11ea_(false);
+        }
+
+        private void _f1304_(object sender, EventArgs e)
+        {
+            _f11f7_(false);
+        }
+
+        private void _f1305_(object sender, EventArgs e)
+        {
+            _f11f8_(false);
+        }
+
+        private void _f1306_(object sender, EventArgs e)
+        {
+            _f11f9_(false);
+        }
+
+        /// <summary>Shows the symbol and folder texts translated or as read from the files.</summary>
+        private void _f12dd_(object sender, EventArgs e)
+        {
+            if (_f1185_)
+                _f119f_(null);
+            _f1185_ = !_f1185_;
+            _f1323_.Checked = _f1185_;
+            if (_f1185_)
+                _f119f_(_f1181_);
+            _f401_.Invalidate();
+        }
+
+        // ---- the title bar shown while the window is docked ----
+        bool _titleMouseDown;
+
+        private void _f1300_(object sender, MouseEventArgs e)
+        {
+            _titleMouseDown = true;
+        }
+
+        /// <summary>Dragging the title undocks the window (once per press).</summary>
+        private void _f1301_(object sender, MouseEventArgs e)
+        {
+            if (_titleMouseDown)
+            {
+                _titleMouseDown = false;
+                _f12fc_(this, EventArgs.Empty);
+            }
+        }
+
+        private void _f1302_(object sender, MouseEventArgs e)
+        {
+            _titleMouseDown = false;
+        }
+
+        /// <summary>Undocks the window into a floating tool window beside its parent's left edge.</summary>
+        private void _f12fc_(object sender, EventArgs e)
+        {
+            try
+            {
+                FormBorderStyle = FormBorderStyle.FixedToolWindow;
+                Dock = DockStyle.None;
+                Location = Parent != null && Parent.Location.X >= 128 ? new System.Drawing.Point(-32, 32) : new System.Drawing.Point(32, 32);
+            }
+            catch { }
+        }
+
+        /// <summary>The title panel with its pin and close buttons is shown only while docked.</summary>
+        private void _f1303_(object sender, EventArgs e)
+        {
+            SuspendLayout();
+            _f132f_.Visible = Dock != DockStyle.None;
+            _f132f_.Width = ClientRectangle.Width;
+            ResumeLayout();
+        }
+
+        // ---- symbol view modes and search box ----
+        /// <summary>Empties the search box; its TextChanged handler shows all symbols again.</summary>
+        private void _f12f9_(object sender, EventArgs e)
+        {
+            _f1329_.Text = string.Empty;
+        }
+
+        private void _f12e5_(object sender, EventArgs e)
+        {
+            _f132c_.Checked = !_f132c_.Checked;
+        }
+
+        /// <summary>Customize mode (_f116d_): hidden symbols are shown with a check box to hide or show them.</summary>
+        private void _f12f8_(object sender, EventArgs e)
+        {
+            _f116d_ = _f132c_.Checked;
+            MenuItemCustomize.Checked = _f116d_;
+            _f401_.Invalidate();
+        }
+
+        /// <summary>Shows the hidden symbols and folders too (_f116e_), or hides them again.</summary>
+        private void _f12d4_(object sender, EventArgs e)
+        {
+            _f116e_ = !_f116e_;
+            MenuItemShowAllSymbols.Checked = _f1327_.Checked = _f116e_;
+            _f401_.Invalidate();
+        }
+
+        private void _f12e8_(object sender, EventArgs e)
+        {
+            _f12d4_(sender, e);
+        }
+
+        /// <summary>Enables the items of the tab menu for the selected library.</summary>
+        private void _f12d3_(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            _f1319_.Enabled = _f11ea_(true);
+            _f1333_.Enabled = _f11f7_(true);
+            MenuItemEdit.Enabled = _f11f8_(true);
+            MenuItemUnlockFile.Enabled = _f11f9_(true);
+            _f1323_.Checked = _f1185_;
+        }
+
+        private void _f12a7_(object sender, KeyPressEventArgs e)
+        {
+            drawPanel_KeyPress(sender, e);
+        }
     }
 }

@@ -601,7 +601,7 @@ namespace EvviVan
 
         public _c98_(MainFrame parent, Dictionary<String, GalriVia._c20a_> specs)
         {
-            _f15_();
+            InitializeComponent();
 
             GalriVia.SharedResources.TranslateControls(this);
             _f116a_.SetLineCap(LineCap.Round, LineCap.Round, DashCap.Round);
@@ -753,7 +753,7 @@ namespace EvviVan
 
         public _c98_(GalriVia.FTKB kb, String lang, Dictionary<String, GalriVia._c20a_> specs)
         {
-            _f15_();
+            InitializeComponent();
             _f1180_ = kb;
             _f1181_ = lang;
             _f11b6_(false);
