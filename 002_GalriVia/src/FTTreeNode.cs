@@ -3080,5 +3080,8 @@ namespace GalriVia
 				{
 						None, _e1fe_, _e1ff_, Indeterminate
 				}
+
+				// the folder text as read from the file, before the library window (003 _c98_) translated it
+				public string _f3edf_;
 		}
 }

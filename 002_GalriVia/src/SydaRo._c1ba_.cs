@@ -80,6 +80,9 @@ namespace GalriVia
                 ComponentAttribute a = Find(id);
                 return a != null && _f37ef_.Remove(a);
             }
+
+            // the description as read from the file, before the library window (003 _c98_) translated it
+            public string _f2bc3_;
         }
     }
 }

@@ -13,6 +13,7 @@ namespace EvviVan
 {
 	public partial class _c98_ : System.Windows.Forms.Form
 	{
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void DragDropComponent(FTCircuit circ)
 		{
 			// A read-only project or a null symbol skips the dialog but still repaints.
@@ -84,6 +85,7 @@ namespace EvviVan
 			_f401_.Invalidate();
 			ParentWnd.RefreshView();
 		}
+#endif
 		private static void _f12a0_(FTCircuit circ)
 		{
 			List<SydaRo> comps = new List<SydaRo>();
@@ -103,6 +105,7 @@ namespace EvviVan
 				comps[0].DKI.sym_name = circ.file_name;
 			}
 		}
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void ButtonDelete_Click(object sender, EventArgs e)
 		{
 			// Works only on exactly one selected symbol.
@@ -144,6 +147,7 @@ namespace EvviVan
 			{
 			}
 		}
+#endif
 
 		public void drawPanel_KeyDown(object sender, KeyEventArgs e)
 		{
@@ -162,6 +166,7 @@ namespace EvviVan
 				ParentWnd.AbortActualOperation();
 			}
 		}
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		public void AbortOperation()
 		{
 			if (_f117c_ != null && _f117c_._f411e_ != null)
@@ -211,6 +216,7 @@ namespace EvviVan
 		private void drawPanel_MouseDown(object sender, EventArgs e)
 		{
 		}
+#endif
 		private void drawPanel_MouseLeave(object sender, EventArgs e)
 		{
 			ParentWnd.SetStatusText("");
@@ -233,6 +239,7 @@ namespace EvviVan
 			}
 		}
 
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		//Changes the hover level by one mouse wheel step while the zoom keys are held
 		public bool WheelHover(MouseEventArgs e)
 		{
@@ -282,6 +289,7 @@ namespace EvviVan
 			}
 			return true;
 		}
+#endif
 
 		protected override void OnMouseWheel(MouseEventArgs e)
 		{
@@ -366,6 +374,7 @@ namespace EvviVan
 			}
 		}
 
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		public void StopHoverTimer()
 		{
 			HoverTimer.Stop();
@@ -377,6 +386,7 @@ namespace EvviVan
 			}
 
 		}
+#endif
 
 		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
@@ -390,6 +400,7 @@ namespace EvviVan
 			}
 		}
 
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void GenerateSymbol_Click(object sender, EventArgs e)
 		{
 			if (SelectionHasFocus())
@@ -405,6 +416,7 @@ namespace EvviVan
 				ParentWnd.RefreshView();
 			}
 		}
+#endif
 
 		private void MenuItemDelete_Click(object sender, EventArgs e)
 		{
@@ -509,6 +521,7 @@ namespace EvviVan
 			}
 		}
 
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void MenuItemRefreshAppearance_Click(object sender, EventArgs e)
 		{
 			if (_f117c_ != null)
@@ -544,6 +557,7 @@ namespace EvviVan
 			_f401_.Invalidate();
 			ParentWnd.RefreshView();
 		}
+#endif
 
 		private void Popup_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -1012,6 +1026,7 @@ namespace EvviVan
 
 			return result;
 		}
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		public void SaveAllProjects()
 		{
 			try
@@ -1111,6 +1126,7 @@ namespace EvviVan
 
 			}
 		}
+#endif
 		private void MenuItemRenameFolder_Click(object sender, EventArgs e)
 		{
 			if (_f117c_._f0_ == false)

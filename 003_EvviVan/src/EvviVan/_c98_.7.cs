@@ -37,7 +37,7 @@ namespace EvviVan
             {
                 try
                 {
-                    bool darkBackground = FTCompare._f3c4b_(_f401_.BackColor, Color.Black);
+                    bool darkBackground = FTCompare._f3e3d_(_f401_.BackColor, Color.Black);
                     System.Drawing.Pen symbolPen = SharedResources.black_pen;
                     System.Drawing.Pen borderPen = SharedResources.panel_border_pen;
                     System.Drawing.SolidBrush backBrush = SharedResources.panel_brush;
