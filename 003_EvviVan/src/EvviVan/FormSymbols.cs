@@ -148,7 +148,7 @@ namespace EvviVan
 									str.AppendLine(string.Format("<symbol-info name=\"{0}\" width=\"{1}\" height=\"{2}\">", sym_name, rect.ToRectangle().Width, rect.ToRectangle().Height));
 									foreach (FTConnector conn in (IEnumerable)comp)
 									{
-										str.AppendLine(string.Format("<connector ident=\"{0}\" type=\"{1}\" x=\"{2}\" y=\"{3}\"/>", conn.ident, conn.conn_type.ToString(), conn.Center.ToPoint().X, conn.Center.ToPoint().Y));
+										str.AppendLine(string.Format("<connector ident=\"{0}\" type=\"{1}\" x=\"{2}\" y=\"{3}\"/>", conn._f2c81_, conn._f274a_.ToString(), conn.Center._f316a_().X, conn.Center._f316a_().Y));
 									}
 									str.AppendLine("</symbol-info>");
 									break;
@@ -383,7 +383,7 @@ namespace EvviVan
 						// components, so later edits to the passed circuit do not reach the tree.
 						sym_circ = new FTCircuit((FTKB)null) { file_name = sym_circ.file_name, Components = sym_circ.Clone(true, true, true) };
 					}
-					if (node.Add(sym_circ))
+					if (node._f4113_(sym_circ))
 					{
 						return true;
 					}
@@ -437,7 +437,7 @@ namespace EvviVan
 							}
 						}
 						catch { }
-						if (tree.Add(sym_circ))
+						if (tree._f4113_(sym_circ))
 						{
 							return true;
 						}
@@ -497,7 +497,7 @@ namespace EvviVan
 											// A null circuit means remove only; otherwise the
 											// replacement must be added for the node to count as
 											// done.
-											if (sym_circ == null || node.Add(sym_circ))
+											if (sym_circ == null || node._f4113_(sym_circ))
 											{
 												ret = true;
 												break;
@@ -539,7 +539,7 @@ namespace EvviVan
 							{
 								if (tree.Circuits.Remove(stored_circ))
 								{
-									if (sym_circ == null || tree.Add(sym_circ))
+									if (sym_circ == null || tree._f4113_(sym_circ))
 									{
 										ret = true;
 										break;
@@ -686,9 +686,9 @@ namespace EvviVan
 				return comp_g;
 			}
 			SydaRo master = null;
-			if (comp_g.Components != null)
+			if (comp_g.group_members != null)
 			{
-				foreach (var comp in comp_g.Components)
+				foreach (var comp in comp_g.group_members)
 				{
 					if (comp.ident_used_for_code > 0)
 					{
@@ -698,7 +698,7 @@ namespace EvviVan
 				}
 				if (master == null)
 				{
-					foreach (var subcomp_g in comp_g.Components)
+					foreach (var subcomp_g in comp_g.group_members)
 					{
 						master = GetMasterComp(subcomp_g);
 						if (master != null)
@@ -870,7 +870,7 @@ namespace EvviVan
 							// again.
 							if ((list_copy.Count > 1) || ((list_copy.Count > 0) && (list_copy[0]._f33b4_ != FTObject.ObjectType.group_comp)))
 							{
-								grp.Components = list_copy;
+								grp.group_members = list_copy;
 								grp.SetState(SydaRo.ComponentGraphics.State.Selected, FTCircuit.SetStateScope.All, false, 0, false);
 								new_comps.Add(grp);
 								FTCircuit.GetAllChildren(new_comps);
@@ -1198,7 +1198,7 @@ namespace EvviVan
 		{
 			try
 			{
-				FTProject proj = GetActiveProject();
+				FTProject proj = _f11ec_();
 				if (proj != null)
 				{
 					ClearDrawRects(proj._f411e_);

@@ -233,7 +233,7 @@ namespace EvviVan
 					hoverbutton.ClosePopup();
 				}
 				// (-1, -1) marks the mouse as outside the panel.
-				m_MouseLocationMM = new System.Drawing.Point(-1, -1);
+				_f1182_ = new System.Drawing.Point(-1, -1);
 				lastChangedCircle = null;
 				_f401_.Invalidate();
 			}
@@ -425,7 +425,7 @@ namespace EvviVan
 				if (_f117c_ != null && _f117c_._f0_ == false)
 				{
 					//Abfrage, ob Symbole aus der Bibliothek gelöscht werden sollen, die von der aktuellen Schaltung verwendet werden
-					List<FTCircuit> hc = SelectionToList(_f117c_._f411e_);
+					List<FTCircuit> hc = GetSelectedCircuits(_f117c_._f411e_);
 					// References are collected before anything is removed, so every lookup sees
 					// the library as it was.
 					HashSet<string> refs = new HashSet<string>();
@@ -763,11 +763,11 @@ namespace EvviVan
 					XMLInOut xmlio = new XMLInOut(null);
 					MenuItemPaste.Enabled = xmlio.CanLoadClipboard();
 					MenuItemAddExistingSymbolFiles.Enabled = (_f117c_ != null);
-					FTTreeNode hit = FindHitNode(m_MouseLocationMM, _f117c_._f411e_);
-					FTTreeNode owner = FindOwnerNode(m_MouseLocationMM, _f117c_._f411e_);
-					MenuItemCreateFolder.Enabled = (owner != null && _f117c_ != StandardSymbolTree);
-					MenuItemDeleteFolder.Enabled = (hit != null && (hit != _f117c_._f411e_));
-					MenuItemRenameFolder.Enabled = (hit != null && _f117c_ != StandardSymbolTree);
+					FTTreeNode hit = FindHitNode(_f1182_, _f117c_._f411e_);
+					FTTreeNode owner = FindOwnerNode(_f1182_, _f117c_._f411e_);
+					_f1310_.Enabled = (owner != null && _f117c_ != StandardSymbolTree);
+					_f1311_.Enabled = (hit != null && (hit != _f117c_._f411e_));
+					_f1313_.Enabled = (hit != null && _f117c_ != StandardSymbolTree);
 
 					DoFolderOperationUIChange(false);
 				}
@@ -775,9 +775,9 @@ namespace EvviVan
 				{
 					MenuItemPaste.Enabled = false;
 					MenuItemAddExistingSymbolFiles.Enabled = false;
-					MenuItemCreateFolder.Enabled = false;
-					MenuItemDeleteFolder.Enabled = false;
-					MenuItemRenameFolder.Enabled = false;
+					_f1310_.Enabled = false;
+					_f1311_.Enabled = false;
+					_f1313_.Enabled = false;
 					try
 					{
 						// In a read-only project the library save items appear only when exactly
@@ -793,8 +793,8 @@ namespace EvviVan
 				MenuItemExportAsGrafic.Enabled = CanSaveOnEditMode(true);
 				MenuItemExport.Enabled = CanExport(true);
 				SpeziellEXPORTToolStripMenuItem.Enabled = CanSaveAsProject(true);
-				MenuItemEdit.Enabled = CanDeleteCircuits(true);
-				MenuItemUnlockFile.Enabled = CanUnlockFile(true);
+				MenuItemEdit.Enabled = _f11f8_(true);
+				MenuItemUnlockFile.Enabled = _f11f9_(true);
 				MenuItemShowAllSymbols.Checked = ShowAllSymbols != null;
 				MenuItemShowAllSymbols.Enabled = (_f117c_ == StandardSymbolTree);
 				MenuItemRoundSelectedComponentEndings.Checked = ParentWnd.Options.RoundSelectedComponentEndings;
@@ -818,10 +818,10 @@ namespace EvviVan
 			if (page != null && page.Tag is FTProject)
 			{
 				// The indexer throws KeyNotFoundException unless every project tab already has an
-				// entry in autoScrollPosMemory.
-				System.Drawing.Point pt = autoScrollPosMemory[(FTProject)page.Tag];
+				// entry in _fd4f_.
+				System.Drawing.Point pt = _fd4f_[(FTProject)page.Tag];
 				_f117c_ = (FTProject)page.Tag;
-				SelectedCircuits = SelectionToList(_f117c_._f411e_);
+				SelectedCircuits = GetSelectedCircuits(_f117c_._f411e_);
 				_f401_.Invalidate();
 				// Update paints the new project right away, before the scroll position is applied.
 				_f401_.Update();
@@ -830,7 +830,7 @@ namespace EvviVan
 				_f401_.AutoScrollPosition = new Point(-pt.X, -pt.Y);
 				// The value is read back and stored because the control may clamp the requested
 				// position to the new content size.
-				autoScrollPosMemory[_f117c_] = _f401_.AutoScrollPosition;
+				_fd4f_[_f117c_] = _f401_.AutoScrollPosition;
 
 				ParentWnd.RefreshView();
 				SetDeletionOfComponentsToMenu();
@@ -841,7 +841,7 @@ namespace EvviVan
 		{
 			if (_f117c_._f0_ == false)
 			{
-				FTTreeNode parentNode = FindOwnerNode(m_MouseLocationMM, _f117c_._f411e_);
+				FTTreeNode parentNode = FindOwnerNode(_f1182_, _f117c_._f411e_);
 				// Without a folder under the mouse the new folder goes into the library root.
 				if (parentNode == null)
 					parentNode = _f117c_._f411e_;
@@ -893,7 +893,7 @@ namespace EvviVan
 		{
 			if (_f117c_._f0_ == false)
 			{
-				FTTreeNode removeNode = FindHitNode(m_MouseLocationMM, _f117c_._f411e_);
+				FTTreeNode removeNode = FindHitNode(_f1182_, _f117c_._f411e_);
 				if (removeNode != null)
 				{
 					// Confirmation is asked only for folders that hold subfolders or symbols.
@@ -1131,7 +1131,7 @@ namespace EvviVan
 		{
 			if (_f117c_._f0_ == false)
 			{
-				FTTreeNode node = FindHitNode(m_MouseLocationMM, _f117c_._f411e_);
+				FTTreeNode node = FindHitNode(_f1182_, _f117c_._f411e_);
 				if (node != null)
 				{
 					RenameFolder(node);
