@@ -12,7 +12,7 @@ namespace GalriVia
 		/// for each page the path of its own page file (relative to the project file when it lies
 		/// below it). A page file holds the page's ID, description and attributes.
 		/// </summary>
-		public class XMLInOut
+		public partial class XMLInOut
 		{
 				public delegate string AskForPasswordDelegate(string file_name);
 				public delegate void ShowValidationMessagesDelegate(string file_name, List<string> messages);

@@ -724,13 +724,13 @@ namespace EvviVan
                 }
                 try
                 {
-                    foreach (GalriVia.SharedResources._c187_ remapping in GalriVia.SharedResources.PartNoRemapping.Values)
+                    foreach (GalriVia.SharedResources.PartNoSymbolMapping remapping in GalriVia.SharedResources.PartNoRemapping.Values)
                     {
                         bool flag = false;
                         // Within one remapping, entries after a collected symbol that have
                         // ParentID other than "0" and no role get "universal-interface". A name
                         // missing from specs throws here and ends the whole remapping pass.
-                        foreach (GalriVia.SharedResources._c187_._c188_ entry in remapping._f306e_)
+                        foreach (GalriVia.SharedResources.PartNoSymbolMapping.PartNoSymbolMatch entry in remapping.Mappings)
                         {
                             if (!string.IsNullOrEmpty(entry.SymbolName))
                             {
@@ -878,7 +878,7 @@ namespace EvviVan
                                             // Contact connectors are renamed A1, A2, … in the
                                             // order GetAllConnectors returns them.
                                             int num = 1;
-                                            using (IEnumerator<FTConnector> enumerator4 = sydaro2.GetAllConnectors(list3).GetEnumerator())
+                                            using (IEnumerator<FTConnector> enumerator4 = ((IEnumerable<FTConnector>)sydaro2.GetAllConnectors(list3)).GetEnumerator())
                                             {
                                                 while (enumerator4.MoveNext())
                                                 {
