@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using GalriVia;
 using Options = GalriVia.Options;
-using ValdeVan.Common.Data;
 
 namespace EvviVan
 {

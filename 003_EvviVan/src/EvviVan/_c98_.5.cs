@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using GalriVia;
-using ValdeVan.Common.Data;
 using ValdeVan.Common.Controls;
 using System.Threading;
 using System.Threading.Tasks;

@@ -243,7 +243,7 @@ namespace EvviVan
                                                 // only after a non-null replacement exists.
                                                 if (circuit._f2b3f_.bmp == null)
                                                 {
-                                                    circuit._f2b3f_.bmp = circuit._f2cbb_(g, (int)(_f1184_ * _f1183_), (int)(_f1184_ * _f1183_), hh < SharedResources.dpi_scale ? 0 : SharedResources.dpi_scale);
+                                                    circuit._f2b3f_.bmp = circuit.GetBitmap(g, (int)(_f1184_ * _f1183_), (int)(_f1184_ * _f1183_), 0, hh < SharedResources.dpi_scale ? 0 : SharedResources.dpi_scale, false, 0, false, null);
                                                     if (circuit._f2b3f_.bmp != null)
                                                     {
                                                         circuit._f2b3f_.bmp.MakeTransparent(Color.White);

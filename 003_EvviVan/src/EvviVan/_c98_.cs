@@ -734,7 +734,7 @@ namespace EvviVan
             GalriVia.SharedResources._f3064_ = GalriVia.SharedResources.LoadTermComponentFromCircuit(_f1221_("00991473"));
             if (GalriVia.SharedResources._f3064_ != null)
             {
-                GalriVia.SharedResources._f3064_.GraphProps.Layers[0]._f3431_(0.5, false);
+                GalriVia.SharedResources._f3064_.GraphProps.Layers[0]._f35e2_(0.5, false);
                 // The second copy is scaled to half size on layer 0 and has its extent halved to
                 // match, for example 200 x 100 becomes 100 x 50.
                 GalriVia.SharedResources._f3064_.GraphProps.extent = new GalriVia._s20_(GalriVia.SharedResources._f3064_.GraphProps.extent.Width / 2.0, GalriVia.SharedResources._f3064_.GraphProps.extent.Height / 2.0);
@@ -745,9 +745,9 @@ namespace EvviVan
             {
                 // Swaps the first two connectors on the fitting's layer 0. This needs at least two
                 // connectors there, or it throws out of the constructor.
-                GalriVia.FTConnector temp = GalriVia.SharedResources.Fitting.GraphProps.Layers[0]._f3404_[0];
-                GalriVia.SharedResources.Fitting.GraphProps.Layers[0]._f3404_[0] = GalriVia.SharedResources.Fitting.GraphProps.Layers[0]._f3404_[1];
-                GalriVia.SharedResources.Fitting.GraphProps.Layers[0]._f3404_[1] = temp;
+                GalriVia.FTConnector temp = GalriVia.SharedResources.Fitting.GraphProps.Layers[0]._f35b4_[0];
+                GalriVia.SharedResources.Fitting.GraphProps.Layers[0]._f35b4_[0] = GalriVia.SharedResources.Fitting.GraphProps.Layers[0]._f35b4_[1];
+                GalriVia.SharedResources.Fitting.GraphProps.Layers[0]._f35b4_[1] = temp;
             }
         }
 
