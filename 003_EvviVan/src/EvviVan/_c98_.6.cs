@@ -466,7 +466,7 @@ namespace EvviVan {
 								connector._f387b_._f36b2_ = circuit._f2aa7_;
 							}
 							foreach (SydaRo.ComponentGraphics._c1a4_ layer in component.GraphProps.Layers) {
-								layer._f3406_ = layer.reference_x;
+								layer._f35b7_ = layer.reference_x;
 								layer.reference_y_before_move = layer.reference_y;
 							}
 						}
@@ -695,7 +695,7 @@ namespace EvviVan {
 												// "unplaced" name in the project folder before the
 												// project is saved.
 												circuit.file_name = ParentWnd._f1ac7_("unplaced", Path.GetDirectoryName(prj.file_name));
-												circuit._f2c30_ = true;
+												circuit.SetChangedFlag();
 											}
 										}
 										ParentWnd._f1b2a_(prj);
@@ -729,7 +729,7 @@ namespace EvviVan {
 										}
 									}
 								} else {
-									dropCircuit = _f1213_(e.Location, _f117c_._f411e_);
+									dropCircuit = _f1211_(e.Location, _f117c_._f411e_);
 									// Circuits are appended to the owner node or the root only
 									// when no circuit is hit.
 									if (dropCircuit == null) {

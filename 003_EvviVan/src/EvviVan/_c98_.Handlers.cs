@@ -249,5 +249,20 @@ namespace EvviVan
         {
             drawPanel_KeyPress(sender, e);
         }
+
+        /// <summary>A right click on a tab selects it, so its menu acts on that library.</summary>
+        private void _f12d2_(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+                return;
+            for (int i = 0; i < _f1308_.TabCount; i++)
+            {
+                if (_f1308_.GetTabRect(i).Contains(e.Location))
+                {
+                    _f1308_.SelectedIndex = i;
+                    break;
+                }
+            }
+        }
     }
 }
