@@ -142,7 +142,7 @@ namespace EvviVan
 								// Only the first selected, visible, top-level, non-table component
 								// of each symbol is written; the break stops after one symbol-info
 								// element per circuit.
-								if (comp.IsSelected && comp._Attached == null && comp._f33b4_ != FTObject.ObjectType.Table && comp.GroupParent == null && !comp.hidden)
+								if ((comp.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) && comp._Attached == null && comp._f33b4_ != FTObject.ObjectType.Table && comp.GroupParent == null && !comp.hidden)
 								{
 									RectangleD rect = comp.GraphProps.GetBoundingRect();
 									str.AppendLine(string.Format("<symbol-info name=\"{0}\" width=\"{1}\" height=\"{2}\">", sym_name, rect.ToRectangle().Width, rect.ToRectangle().Height));
@@ -839,7 +839,7 @@ namespace EvviVan
 						int counter = 0;
 						foreach (SydaRo comp in new_comps)
 						{
-							if (comp.IsSelected)
+							if ((comp.GraphProps.state == SydaRo.ComponentGraphics.State.Selected))
 							{
 								counter++;
 							}
@@ -850,7 +850,7 @@ namespace EvviVan
 						{
 							foreach (SydaRo comp in new_comps)
 							{
-								comp.SetState(SydaRo.ComponentGraphics.State.Selected, FTCircuit.SetStateScope.All, false, 0, false);
+								comp.Select(SydaRo.ComponentGraphics.State.Selected, FTCircuit.FTSelectRules.All, false, 0, false);
 							}
 						}
 						else
@@ -871,7 +871,7 @@ namespace EvviVan
 							if ((list_copy.Count > 1) || ((list_copy.Count > 0) && (list_copy[0]._f33b4_ != FTObject.ObjectType.group_comp)))
 							{
 								grp.group_members = list_copy;
-								grp.SetState(SydaRo.ComponentGraphics.State.Selected, FTCircuit.SetStateScope.All, false, 0, false);
+								grp.Select(SydaRo.ComponentGraphics.State.Selected, FTCircuit.FTSelectRules.All, false, 0, false);
 								new_comps.Add(grp);
 								FTCircuit.GetAllChildren(new_comps);
 								grp.GroupComponents();
