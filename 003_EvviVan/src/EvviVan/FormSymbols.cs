@@ -334,7 +334,7 @@ namespace EvviVan
 		}
 
 		// Find And Update Symbol Circuit.
-		static bool FindAndUpdateSymCirc(FTCircuit sym_circ, string node_path, Dictionary<string, FTTreeNode> paths, bool make_copy)
+		static bool _f121b_(FTCircuit sym_circ, string node_path, Dictionary<string, FTTreeNode> paths, bool make_copy)
 		{
 			if (node_path == null || node_path.Length < 1)
 			{
@@ -459,7 +459,7 @@ namespace EvviVan
 		}
 
 		// Find And Remove Symbol Circuit.
-		static bool FindAndRemoveSymCirc(string sym_name, FTCircuit sym_circ, Dictionary<string, List<FTTreeNode>> paths, bool make_copy)
+		static bool _f121e_(string sym_name, FTCircuit sym_circ, Dictionary<string, List<FTTreeNode>> paths, bool make_copy)
 		{
 			if (sym_name == null || sym_name.Length < 1)
 			{

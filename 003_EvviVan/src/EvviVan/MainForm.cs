@@ -219,7 +219,7 @@ namespace EvviVan
 #endif
 		private void drawPanel_MouseLeave(object sender, EventArgs e)
 		{
-			ParentWnd.SetStatusText("");
+			ParentWnd._f1a64_("");
 
 			// While the context menu is open, hover state is kept so the menu still refers to the
 			// hovered item.
