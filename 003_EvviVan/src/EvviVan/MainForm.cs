@@ -239,9 +239,8 @@ namespace EvviVan
 			}
 		}
 
-#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		//Changes the hover level by one mouse wheel step while the zoom keys are held
-		public bool WheelHover(MouseEventArgs e)
+		public bool _fd63_(MouseEventArgs e)
 		{
 			try
 			{
@@ -289,13 +288,12 @@ namespace EvviVan
 			}
 			return true;
 		}
-#endif
 
 		protected override void OnMouseWheel(MouseEventArgs e)
 		{
 			try
 			{
-				_f401_.drawPanel_MouseWheel(e);
+				_f401_._fd63_(e);
 			}
 			catch
 			{
