@@ -3081,6 +3081,100 @@ namespace GalriVia
 						None, _e1fe_, _e1ff_, Indeterminate
 				}
 
+				// --- page-properties dialog (003 _c138_): drawing frame and cross-reference texts ---
+				public _c19e_ _f2e77_ = new _c19e_();
+				public string _f22b1_;
+				public bool _f253a_;
+				public bool _f2d6c_ = true;
+
+				/// <summary>
+				/// The cross-reference format and flag in effect: the folder's own, or its parent's
+				/// when it takes them from above; the root uses its own.
+				/// </summary>
+				public string _f42af_
+				{
+						get
+						{
+								if (!_f2d6c_ || Parent == null)
+										return _f22b1_;
+								return Parent._f42af_;
+						}
+				}
+
+				public bool _f42b0_
+				{
+						get
+						{
+								if (!_f2d6c_ || Parent == null)
+										return _f253a_;
+								return Parent._f42b0_;
+						}
+				}
+
+				// automatic numbering of new objects: taken from the parent (_f2e84_) or set here
+				public bool _f2e84_ = true;
+				public FTCircuit._f2e82_ _f2e83_ = FTCircuit._f2e82_._fc75_;
+
+				/// <summary>
+				/// The folder's own setting, or the parent's when it takes it from above (or with
+				/// overwrite_inherit); the root uses its own.
+				/// </summary>
+				public bool GetCircuitAutoNumberFlag(bool overwrite_inherit)
+				{
+						if ((overwrite_inherit || _f2e84_) && Parent != null)
+								return Parent.GetCircuitAutoNumberFlag(false);
+						return _f2e83_ == FTCircuit._f2e82_._fc76_;
+				}
+
+				// the root of the tree this folder is in
+				public FTTreeNode _f428f_
+				{
+						get
+						{
+								FTTreeNode n = this;
+								while (n.Parent != null)
+										n = n.Parent;
+								return n;
+						}
+				}
+
+				/// <summary>
+				/// The dotted path of target below this folder ("Root.Folder.Sub"), as texts name
+				/// the attributes of folders and pages; null when target is not in this tree.
+				/// </summary>
+				public string _f42c4_(FTTreeNode target)
+				{
+						for (FTTreeNode n = target; n != null; n = n.Parent)
+						{
+								if (n == this)
+								{
+										string path = null;
+										for (FTTreeNode m = target; m != Parent; m = m.Parent)
+												path = path == null ? m.text : m.text + "." + path;
+										return path;
+								}
+						}
+						return null;
+				}
+
+				/// <summary>
+				/// Renames the attribute references old_ref to new_ref in the texts of every page of
+				/// this folder and its subfolders; true when a text changed.
+				/// </summary>
+				public bool _f2eed_(string old_ref, string new_ref)
+				{
+						bool changed = false;
+						foreach (FTCircuit circ in this)
+						{
+								if (FTCircuit._f2eed_(circ.Components, old_ref, new_ref))
+								{
+										circ.SetChangedFlag();
+										changed = true;
+								}
+						}
+						return changed;
+				}
+
 				// the folder text as read from the file, before the library window (003 _c98_) translated it
 				public string _f3edf_;
 		}

@@ -54,8 +54,8 @@ namespace EvviVan
 
 				this.TitleLabel.Text = SharedResources.TransProg("~MenuItemProject / ~MenuItemCircuitPage / ~TitleReport", true);
 
-				// A sheet counts as a sub sheet only when the project has an event tree and the
-				// sheet is an event schedule. A node counts as one only when it has a parent.
+				// A page counts as a sub sheet (it can inherit) only when it is a page of the
+				// project's tree. A node counts as one only when it has a parent.
 				// Either circ or node must be set, because node is dereferenced when circ is null.
 				bool bIsSubSheet = true;
 				if (this.circ == null && this.node.Parent == null)
@@ -75,11 +75,11 @@ namespace EvviVan
 				{
 					if (this.circ != null)
 					{
-						this._f2a2f_._f987_(this.circ._f22b1_, this.circ._f253a_);
+						this._f2a2f_._f8db_(this.circ._f22b1_, this.circ._f253a_);
 					}
 					else
 					{
-						this._f2a2f_._f987_(this.node._f22b1_, this.node._f253a_);
+						this._f2a2f_._f8db_(this.node._f22b1_, this.node._f253a_);
 					}
 				}
 
@@ -94,7 +94,7 @@ namespace EvviVan
 					this._f2a68_.Visible = false;
 					this._f299f_();
 
-					// The name is locked only for an event-schedule sheet under move protection.
+					// The name is locked only for a page of a project saved as a single file.
 					// In that case _f2732_.Text is not filled below either.
 					if (this.prj != null && this.prj._f411e_ != null && this.prj._f1d0e_
 						&& this.prj._f411e_._f2cd1_(this.circ))
@@ -118,7 +118,7 @@ namespace EvviVan
 					this._f413_.Text = this.circ.description;
 					this._f29f3_();
 
-					this._f2a30_.Text = this.circ._f2dcd_;
+					this._f2a30_.Text = this.circ._f2c91_;
 
 					if (this.prj == null || this.prj._f411e_ == null || !prj._f1d0e_
 						|| !this.prj._f411e_._f2cd1_(this.circ))
@@ -136,26 +136,26 @@ namespace EvviVan
 					if (this._f11d4_ != null)
 					{
 						string _sCircIdent = this.circ._f2e99_(this.prj);
-						foreach (AdoDb._s15_ _it in this._f11d4_)
+						foreach (AdoDb._s13_ _it in this._f11d4_)
 						{
-							// _s15_ is a value type, so SelectedItem finds the boxed copy
+							// AdoDb._s13_ is a value type, so SelectedItem finds the boxed copy
 							// by field equality. If several settings share the ident, the last one
 							// stays selected.
-							AdoDb._s15_ _s = default(AdoDb._s15_);
+							AdoDb._s13_ _s = default(AdoDb._s13_);
 							_s.ident = _it.ident;
-							_s.name = _it.name;
+							_s._f2bca_ = _it._f2bca_;
 
-							string _sCheckShareSettingNameTrans = SharedResources.TransProg(_it.name);
-							string _sCheckShareSettingNameDefault = SharedResources.GetEventSchedulerText(_it.name, _it.ident, false);
+							string _sCheckShareSettingNameTrans = SharedResources.TransProg(_it._f2bca_);
+							string _sCheckShareSettingNameDefault = SharedResources._f33ce_(_it._f2bca_, _it.ident, false);
 							// The two texts are joined only when they differ. For example, "Pump"
 							// and "Pump" give "Pump", while "Pump" and "P1" give "Pump - P1".
 							if (_sCheckShareSettingNameTrans == _sCheckShareSettingNameDefault)
 							{
-								_s.trans = _sCheckShareSettingNameTrans;
+								_s._f2bcb_ = _sCheckShareSettingNameTrans;
 							}
 							else
 							{
-								_s.trans = _sCheckShareSettingNameTrans + " - " + _sCheckShareSettingNameDefault;
+								_s._f2bcb_ = _sCheckShareSettingNameTrans + " - " + _sCheckShareSettingNameDefault;
 							}
 
 							this._f2628_.Items.Add(_s);
@@ -165,7 +165,7 @@ namespace EvviVan
 						}
 					}
 
-					// A non-null _f22b3_ leaves the event radios as the designer set them.
+					// A non-null _f22b3_ leaves the inherit box as the designer set it.
 					if (this.circ._f22b3_ == null)
 					{
 						this._f16b8_.Checked = true;
@@ -302,7 +302,7 @@ namespace EvviVan
 
 					// Only Shift held alone passes false. Shift combined with another modifier
 					// counts as not held.
-					this.DesignationFormatControl.Setup(this.circ.GetAutoNumberSettings(this.prj), (ModifierKeys != Keys.Shift));
+					this.DesignationFormatControl.SetDesignationFormat(this.circ._f2d56_(this.prj), (ModifierKeys != Keys.Shift));
 					this._f2a26_.Checked = this.circ._f2c31_.inherit;
 					this.DesignationFormatControl.Enabled = !this.circ._f2c31_.inherit;
 
@@ -343,7 +343,7 @@ namespace EvviVan
 
 					if (SharedResources.HasFeature(SharedResources.LicenseFeature.Encryption))
 					{
-						// Under move protection on an event schedule, the stored password is never
+						// On a page kept in a single-file project, the stored password is never
 						// loaded. Instead the note is shown and the password controls are
 						// disabled.
 						if (this.prj == null || this.prj._f411e_ == null || !this.prj._f1d0e_
@@ -375,13 +375,13 @@ namespace EvviVan
 
 					if (SharedResources.HasFeature(SharedResources.LicenseFeature.PageDivider))
 					{
-						this.bPageGrid = this.circ._f2e78_.mode == PageDivisionData.DivisionMode.Page;
+						this.bPageGrid = this.circ._f2e78_.mode == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DivisionMode.Page;
 
 						// _f3405_ and _f3407_ must not be null. With labels
 						// {"1","2","3","4"}, ascending picks "4" and descending picks "1". An
 						// empty array gives "".
 						this._f25b4_ = this.circ._f2e78_._f3405_.Length;
-						this._f25b5_ = PageDivisionData._f25bb_(this.circ._f2e78_._f3405_);
+						this._f25b5_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f25bb_(this.circ._f2e78_._f3405_);
 						this._f119d_ = this.circ._f2e78_._f340f_;
 						if (this._f25b4_ > 0)
 						{
@@ -396,7 +396,7 @@ namespace EvviVan
 						}
 
 						this._f25b7_ = this.circ._f2e78_._f3407_.Length;
-						this._f25b8_ = PageDivisionData._f25bb_(this.circ._f2e78_._f3407_);
+						this._f25b8_ = ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f25bb_(this.circ._f2e78_._f3407_);
 						this._f119a_ = this.circ._f2e78_._f340e_;
 						if (this._f25b7_ > 0)
 						{
@@ -467,7 +467,7 @@ namespace EvviVan
 					}
 					this._f298e_(_f2a32_);
 
-					this.MyHierarchyControl.Setup(this.prj, this.node.GetDefaultSharedSetting(), SharedResources.GetDesignationFormatType(this.node, this.prj));
+					this.MyHierarchyControl.Setup(this.prj, this.node._f40f3_(), SharedResources.GetDesignationFormatType(this.node, this.prj));
 					this._f19_(node._f2c3d_);
 					this._f2a59_.Checked = node._f2c3d_;
 					this._f2a57_.Checked = node._f2e84_;
@@ -508,14 +508,14 @@ namespace EvviVan
 
 					if (this._f11d4_ != null)
 					{
-						string _sNodeIdent = this.node.GetDefaultSharedSetting();
-						foreach (AdoDb._s15_ _it in this._f11d4_)
+						string _sNodeIdent = this.node._f40f3_();
+						foreach (AdoDb._s13_ _it in this._f11d4_)
 						{
-							AdoDb._s15_ _s = default(AdoDb._s15_);
+							AdoDb._s13_ _s = default(AdoDb._s13_);
 							_s.ident = _it.ident;
-							_s.name = _it.name;
+							_s._f2bca_ = _it._f2bca_;
 							// Unlike the sheet branch, node entries show only the scheduler text.
-							_s.trans = SharedResources.GetEventSchedulerText(_it.name, _it.ident, false);
+							_s._f2bcb_ = SharedResources._f33ce_(_it._f2bca_, _it.ident, false);
 
 							this._f2628_.Items.Add(_s);
 
@@ -524,16 +524,16 @@ namespace EvviVan
 						}
 					}
 
-					if (this.node._f22b3_ == null)
+					if (this.node._f218d_ == null)
 					{
 						this._f16b8_.Checked = true;
 						this._f2628_.Enabled = false;
 					}
 
-					if (!this._f23f_._f1a7c_.ShowUncommonFields && this.node._f22b3_ != null && this.node.Parent == null)
+					if (!this._f23f_._f1a7c_.ShowUncommonFields && this.node._f218d_ != null && this.node.Parent == null)
 						this._f16b8_.Visible = false;
 
-					// The archive tab is kept only for the event tree root.
+					// The archive tab is kept only for the project root.
 					if (this.prj != null && this.node == this.prj._f411e_)
 					{
 						this._f24d4_.Checked = this.prj._f1d0e_;
@@ -608,7 +608,7 @@ namespace EvviVan
 						{
 							_node_auto = this.node;
 						}
-						this.DesignationFormatControl.Setup(_node_auto._f2c31_, (ModifierKeys != Keys.Shift));
+						this.DesignationFormatControl.SetDesignationFormat(_node_auto._f2c31_, (ModifierKeys != Keys.Shift));
 
 						if (!this._f23f_._f1a7c_.ShowUncommonFields && !this.node._f2c31_.inherit && this.node.Parent == null)
 							this._f2a26_.Visible = false;
@@ -677,7 +677,7 @@ namespace EvviVan
 					}
 				}
 
-				// This writes false into the unit data object (circ.uu or node.uu) itself, so
+				// This writes false into the drawing-frame data (circ._f2e77_ or node._f2e77_) itself, so
 				// _user_unit must be non-null here.
 				if (!bIsSubSheet)
 				{
@@ -697,7 +697,7 @@ namespace EvviVan
 					{
 						this._f2a11_.Enabled = false;
 					}
-					// The preview is refreshed only when no unit file name is stored.
+					// The preview is refreshed only when no drawing-frame file name is stored.
 					if (_user_unit.file_name != null && _user_unit.file_name.Length > 0)
 					{
 						this._f27d9_.Text = _user_unit.file_name;
@@ -827,14 +827,14 @@ namespace EvviVan
 					{
 						// The item whose text equals _f42eb_ is selected. If none
 						// matches, the selection is left as it was.
-						if (this.prj._f42eb_.ToString() == this._f2a66_.Items[i].ToString())
+						if (this.prj._f4128_ == this._f2a66_.Items[i].ToString())
 						{
 							this._f2a66_.SelectedIndex = i;
 							break;
 						}
 					}
 
-					this._f2a65_.Checked = this.prj._f42ec_;
+					this._f2a65_.Checked = this.prj._f4129_;
 				}
 				else
 				{
@@ -880,7 +880,7 @@ namespace EvviVan
 				{
 					// The leading empty item stands for no custom language file.
 					this._f24ec_.Items.Add("");
-					string sLanguageFile = this.circ != null ? this.circ._f2e97_(this.prj) : this.node._f42b3_();
+					string sLanguageFile = this.circ != null ? this.circ._f2e97_(this.prj) : this.node._f40f2_();
 
 					try
 					{
@@ -939,14 +939,14 @@ namespace EvviVan
 						this._f24ec_.SelectedItem = sLanguageFile;
 					}
 
-					string _curr_language = this.circ != null ? this.circ._f2e98_(this.prj) : this.node._f42b4_();
+					string _curr_language = this.circ != null ? this.circ._f2e98_(this.prj) : this.node._f40f1_();
 					if (!string.IsNullOrEmpty(_curr_language))
 					{
-						// Each item is cast to _s15_, so the names combo must hold only
+						// Each item is cast to AdoDb._s13_, so the names combo must hold only
 						// that type.
-						foreach (AdoDb._s15_ _it in this._f16b9_.Items)
+						foreach (AdoDb._s13_ _it in this._f16b9_.Items)
 						{
-							if (_it._f2d04_ == _curr_language)
+							if (_it._f2bca_ == _curr_language)
 							{
 								this._f16b9_.SelectedItem = _it;
 								break;

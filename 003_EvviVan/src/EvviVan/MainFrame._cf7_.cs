@@ -88,7 +88,7 @@ namespace EvviVan
             public bool _f22de_ = true, _f22df_;
             public int _f22fd_, _f22fe_, _f22ff_, _f2300_;
             // drawing layers
-            public FTCircuit._c165_ _f2539_ = new FTCircuit._c165_();
+            public FTCircuit._c15f_ _f2539_ = new FTCircuit._c15f_();
 
             public _cf7_()
             {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using GalriVia;
 using static GalriVia.AdoDb;
-using EvviVan.FTGraph;
-using EvviVan.Service;
 
 using ValdeVan.EvviVan.DrawingFrame.Controls;
 
@@ -160,7 +158,7 @@ namespace EvviVan
 
 						if (df != null)
 						{
-							RectangleD df_extent = df.GetRealExtent();
+							RectangleD df_extent = df.GetRealExtent(new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true));
 							// Frame components are shifted so the extent's top-left corner lands
 							// at 0,0. With Left 10 and Top 5, an origin of (30, 20) becomes (20,
 							// 15).
@@ -182,7 +180,7 @@ namespace EvviVan
 							{
 								try
 								{
-									_f27d6_.Image = df.GetBitmap(g, _f27d6_.ClientRectangle.Width, _f27d6_.ClientRectangle.Height, 0.0, true);
+									_f27d6_.Image = df.GetBitmap(g, _f27d6_.ClientRectangle.Width, _f27d6_.ClientRectangle.Height, 0.0, 0.0, true, 0, false, prj);
 								}
 								catch
 								{
@@ -205,7 +203,7 @@ namespace EvviVan
 					{
 						try
 						{
-							_f27d6_.Image = oc.GetBitmap(g, _f27d6_.ClientRectangle.Width, _f27d6_.ClientRectangle.Height, 0.0, true);
+							_f27d6_.Image = oc.GetBitmap(g, _f27d6_.ClientRectangle.Width, _f27d6_.ClientRectangle.Height, 0.0, 0.0, true, 0, false, prj);
 						}
 						catch
 						{
@@ -356,42 +354,42 @@ namespace EvviVan
 					// format, then put back. Nothing is committed until the dialog is confirmed.
 					bool old_inherit = this.circ._f2c31_.inherit;
 					this.circ._f2c31_.inherit = this._f2a26_.Checked;
-					df = this.circ._f2e95_(this.prj);
+					df = this.circ._f2d56_(this.prj);
 					this.circ._f2c31_.inherit = old_inherit;
 				}
 				else if (this.node != null)
 				{
 					bool old_inherit = this.node._f2c31_.inherit;
 					this.node._f2c31_.inherit = this._f2a26_.Checked;
-					df = this.node._f42b1_;
+					df = this.node._f40ef_;
 					this.node._f2c31_.inherit = old_inherit;
 				}
 
-				DesignationFormatControl._f98b_(df, false);
+				DesignationFormatControl.SetDesignationFormat(df, false);
 				DesignationFormatControl.Enabled = !this._f2a26_.Checked;
 			}
 			catch
 			{ }
 		}
 
-		static private ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem[] _f27c3_()
+		static private ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem[] _f27c3_()
 		{
-			List<ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem> std_sizes = new List<ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem>();
+			List<ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem> std_sizes = new List<ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem>();
 			try
 			{
 				// Widths come before heights; DIN sizes are in millimetres and US sizes in inches.
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A5", 148, 210, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A4", 210, 297, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A3", 297, 420, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A2", 420, 594, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A1", 594, 841, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~DIN A0", 841, 1189, FTUnitLength.Unit_mm));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~US A (Letter)", 8.5, 11, FTUnitLength.Unit_in));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~Legal", 8.5, 14, FTUnitLength.Unit_in));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~US B", 11, 17, FTUnitLength.Unit_in));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~US C", 17, 22, FTUnitLength.Unit_in));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~US D", 22, 34, FTUnitLength.Unit_in));
-				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Controls.FTStandardDrawingSizeItem("~US E", 34, 44, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A5", 148, 210, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A4", 210, 297, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A3", 297, 420, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A2", 420, 594, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A1", 594, 841, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~DIN A0", 841, 1189, FTUnitLength.Unit_mm));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~US A (Letter)", 8.5, 11, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~Legal", 8.5, 14, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~US B", 11, 17, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~US C", 17, 22, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~US D", 22, 34, FTUnitLength.Unit_in));
+				std_sizes.Add(new ValdeVan.EvviVan.DrawingFrame.Base.FTStandardDrawingSizeItem("~US E", 34, 44, FTUnitLength.Unit_in));
 			}
 			catch
 			{ }
@@ -623,26 +621,26 @@ namespace EvviVan
 				}
 				else if (this.node != null)
 				{
-					string old_lang = node._f22b3_;
-					string old_route = node._f22b4_;
-					string old_country = node._f22b5_;
+					string old_lang = node._f218d_;
+					string old_route = node._f218f_;
+					string old_country = node._f218e_;
 					if (this._f16b8_.Checked)
 					{
-						node._f22b3_ = null;
-						node._f22b4_ = null;
-						node._f22b5_ = null;
+						node._f218d_ = null;
+						node._f218f_ = null;
+						node._f218e_ = null;
 					}
-					lang = node._f42b5_();
-					route = node._f42b4_();
-					country = node._f42b3_();
-					node._f22b3_ = old_lang;
-					node._f22b4_ = old_route;
-					node._f22b5_ = old_country;
+					lang = node._f40f3_();
+					route = node._f40f1_();
+					country = node._f40f2_();
+					node._f218d_ = old_lang;
+					node._f218f_ = old_route;
+					node._f218e_ = old_country;
 				}
 
 				// lang
 				bool found = false;
-				foreach (_s15_ _s in this._f2628_.Items)
+				foreach (AdoDb._s13_ _s in this._f2628_.Items)
 				{
 					if (_s.ident == lang)
 					{
@@ -658,9 +656,9 @@ namespace EvviVan
 
 				//route
 				found = false;
-				foreach (_s15_ _s in this._f16b9_.Items)
+				foreach (AdoDb._s13_ _s in this._f16b9_.Items)
 				{
-					if (_s._f2d04_ == route)
+					if (_s._f2bca_ == route)
 					{
 						this._f16b9_.SelectedItem = _s;
 						found = true;
@@ -826,8 +824,8 @@ namespace EvviVan
 							// boxes whose first entry equals the row's designation get
 							// highlighted.
 							co.GraphProps._f34bf_();
-							if (co.GraphProps.layer == 0 && co.GraphProps.text_box != null && co.GraphProps.text_box._f3616_ &&
-								co.GraphProps.text_box._f3609_ != null && co.GraphProps.text_box._f3609_.Length > 0 && co.GraphProps.text_box._f3609_[0] == designation)
+							if (co.GraphProps.layer == 0 && co.GraphProps.text_box != null && co.GraphProps.text_box._f349c_ &&
+								co.GraphProps.text_box._f348d_ != null && co.GraphProps.text_box._f348d_.Length > 0 && co.GraphProps.text_box._f348d_[0] == designation)
 							{
 								// Highlight corresponding circuit component
 								co.GraphProps._f34bc_(GalriVia.SydaRo.ComponentGraphics._f34af_.AnimatedHighlighted);
@@ -919,7 +917,7 @@ namespace EvviVan
 					foreach (SydaRo co in this.circ.Components)
 					{
 						co.GraphProps._f34bf_();
-						if (co.GraphProps.layer == 0 && co.GraphProps.text_box != null && co.GraphProps.text_box._f3616_)
+						if (co.GraphProps.layer == 0 && co.GraphProps.text_box != null && co.GraphProps.text_box._f349c_)
 						{
 							co.GraphProps._f34bf_();
 						}
@@ -1031,9 +1029,9 @@ namespace EvviVan
 						// Edit embedded drawing frame
 						if (String.IsNullOrEmpty(_f2982_) || !System.IO.File.Exists(_f2982_))
 						{
-							GalriVia.XMLInOut xioDrawingFrame = new GalriVia.XMLInOut(circ._f1311_);
+							GalriVia.XMLInOut xioDrawingFrame = new GalriVia.XMLInOut(circ._f1238_);
 							string temp_file = SharedResources.GetTempFileName();
-							FTCircuit tempCircuit = new FTCircuit(circ._f1311_, circ.Clone(true, true, true));
+							FTCircuit tempCircuit = new FTCircuit(circ._f1238_, circ.Clone(true, true, true));
 							tempCircuit._f2e77_._f3418_ = circ._f2e77_._f3418_;
 							xioDrawingFrame._f47f4_ = true;
 							xioDrawingFrame._f45cd_(temp_file, tempCircuit, null, true, false);

@@ -51,7 +51,7 @@ namespace EvviVan {
 					foreach (SydaRo component in circ.Components) {
 						// Only flagged components on layer 1 or higher contribute, and cables
 						// never do.
-						if (component._f3530_ && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
+						if (component.IsVisibleComponent && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
 							_f1215_(component, all, atd);
 						}
 					}
@@ -81,9 +81,9 @@ namespace EvviVan {
 					foreach (FTCircuit c in prj._f411e_) {
 						// The current circuit was scanned above. Circuits with _f2d4c_ are left
 						// out.
-						if ((c != circ) && !c._f2d4c_) {
+						if ((c != circ) && !c._f2c12_) {
 							foreach (SydaRo component in c.Components) {
-								if (component._f3530_ && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
+								if (component.IsVisibleComponent && component.GraphProps.layer >= 1 && component._f33b4_ != FTObject.ObjectType.Cable) {
 									_f1215_(component, all, atd);
 								}
 							}
@@ -131,7 +131,7 @@ namespace EvviVan {
 				if (circ == null) {
 					int circuitCount = 0;
 					foreach (FTCircuit c in node) {
-						if (!c._f2d4e_ && !c._f2d4c_ && c._f2c3d_) {
+						if (!c._f2c0c_ && !c._f2c12_ && c._f2c3d_) {
 							circuitCount++;
 						}
 					}
@@ -148,46 +148,46 @@ namespace EvviVan {
 				}
 				_f92_(sender, e);
 				if (circ != null) {
-					circ._f2ee1_(false);
-					circ._f2f4f_();
-					circ._f2f75_(new FTCircuit._c158_<SydaRo>(circ.Components), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
-					circ._f2fa5_("~ActionEditComponentProperties", true, false, -1, false, false);
+					circ._f2da2_(false);
+					circ.BackupProperties();
+					circ._f2f75_(new FTCircuit._c158_<SydaRo>(circ.Components, circ.Components._fdee_), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
+					circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
 					circ.SetChangedFlag();
-					circ._f2ee3_();
+					circ._f2da4_();
 				} else if (node != null) {
 					// The current circuit, if it lies under this folder, records its undo step
-					// first. Every other circuit passes old._f2fad_, so all edits form one linked
+					// first. Every other circuit passes old.UndoID, so all edits form one linked
 					// undo action.
 					FTCircuit old = null;
 					if (_f23f_._f1a9b_ != null) {
 						if (_f23f_._f1a9b_._fd9c_ != null) {
-							if (node._f2e0e_(_f23f_._f1a9b_._fd9c_)) {
+							if (node._f40d9_(_f23f_._f1a9b_._fd9c_) != null) {
 								old = _f23f_._f1a9b_._fd9c_;
-								old._f2f4f_();
-								old._f2fa5_("~ActionEditComponentProperties", true, false, -1, false, false);
+								old.BackupProperties();
+								old.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
 							}
 						}
 					}
 					foreach (FTCircuit c in node) {
-						c._f2ee1_(false);
+						c._f2da2_(false);
 						// The circuit recorded earlier was already prepared and must not be
 						// prepared twice.
 						if (c != old) {
-							c._f2f4f_();
+							c.BackupProperties();
 						}
-						c._f2f75_(new FTCircuit._c158_<SydaRo>(c.Components), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
+						c._f2f75_(new FTCircuit._c158_<SydaRo>(c.Components, c.Components._fdee_), prj, dialog._fd10_, dialog.AddText, dialog._fd0f_, true, null, true);
 						// With no current circuit, the first circuit in the loop opens the undo
 						// action and becomes the anchor for the rest.
 						if (old == null) {
-							c._f2fa5_("~ActionEditComponentProperties", true, false, -1, false, false);
+							c.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
 							old = c;
 						} else {
 							if (c != old) {
-								c._f2fa5_("~ActionEditComponentProperties", true, false, old._f2fad_, false, false);
+								c.RecordUndoStep("~ActionEditComponentProperties", true, false, old.UndoID, false);
 							}
 						}
 						c.SetChangedFlag();
-						c._f2ee3_();
+						c._f2da4_();
 					}
 				}
 			} catch {
@@ -252,7 +252,7 @@ namespace EvviVan {
 						_f23f_._f1d79_(prj, t_node, null, SelectOptimalTab.TabRepresentation, _f23f_);
 					}
 				} else {
-					FTTreeNode t_node = node._f42ba_();
+					FTTreeNode t_node = node._f40f8_();
 					// The settings open only when a different folder is found.
 					if (t_node != null && node != t_node) {
 						_f23f_._f1d79_(prj, t_node, null, SelectOptimalTab.TabRepresentation, _f23f_);
@@ -289,9 +289,9 @@ namespace EvviVan {
 				}
 				if (t_node._f40c4_ != null) {
 					foreach (FTTreeNode t_tNode in t_node._f40c4_) {
-						t_tNode._f22b3_ = _f25f3_;
-						t_tNode._f22b4_ = _f2983_;
-						t_tNode._f22b5_ = _f2984_;
+						t_tNode._f218d_ = _f25f3_;
+						t_tNode._f218f_ = _f2983_;
+						t_tNode._f218e_ = _f2984_;
 						_f2a09_(t_tNode);
 					}
 				}
@@ -322,7 +322,7 @@ namespace EvviVan {
 					if (circ != null) {
 						_f2a73_.Checked = circ._f2e9f_(prj, _f2a74_.Checked);
 					} else if (node != null) {
-						_f2a73_.Checked = node._f2e9f_(_f2a74_.Checked);
+						_f2a73_.Checked = node._f2d60_(_f2a74_.Checked);
 					}
 				}
 			} catch {

@@ -32,7 +32,7 @@ namespace EvviVan
 					SharedResources.translation_struct change_info = null;
 					string prefix = circuit != null ?
 						circuit._f2e99_(prj) :
-						treeNode._f42b5_();
+						treeNode._f40f3_();
 
 					if (_f2a0e_.Tag != null && _f2a0e_.Tag is SharedResources.translation_struct)
 					{
@@ -181,7 +181,7 @@ namespace EvviVan
 										// parent chain. When that lookup returns null, treeNode is
 										// used.
 										buttonCell.Tag = treeNode.Parent != 
-											null ? treeNode._f42c1_(a.name) : treeNode;
+											null ? treeNode._f40ff_(a.name) : treeNode;
 
 										if (buttonCell.Tag == null)
 											buttonCell.Tag = treeNode;
