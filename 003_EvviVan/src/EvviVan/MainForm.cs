@@ -670,14 +670,14 @@ namespace EvviVan
 
 			if (this.Parent == null)
 			{ 
-				MenuItemFrame.Visible = true;
-				toolStripSeparator38.Visible = true;
-				MenuItemFrame.Checked = TopMost;
+				_f131d_.Visible = true;
+				_f131e_.Visible = true;
+				_f131d_.Checked = TopMost;
 			}
 			else
 			{ 
-				MenuItemFrame.Visible = false;
-				toolStripSeparator38.Visible = false;
+				_f131d_.Visible = false;
+				_f131e_.Visible = false;
 			}
 			MenuItemShowDataBase.Visible = false;
 			MenuItemHideDataBase.Visible = false;
@@ -691,7 +691,7 @@ namespace EvviVan
 			{
 				// Handlers are detached before the items are cleared, because the copy targets are
 				// rebuilt on every opening.
-				foreach (object o in LaunchDataBase.DropDownItems)
+				foreach (object o in _f130d_.DropDownItems)
 				{
 					((ToolStripMenuItem)o).Click -= new System.EventHandler(this.popupCopy_Click);
 				}
@@ -700,7 +700,7 @@ namespace EvviVan
 			{
 			}
 
-			LaunchDataBase.DropDownItems.Clear();
+			_f130d_.DropDownItems.Clear();
 
 			BehaviorMassiveModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_PIN;
 			BehaviorPushModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_SYMBOL;
@@ -719,7 +719,7 @@ namespace EvviVan
 							tsmi.Text = Path.GetFileNameWithoutExtension(((FTProject)tp.Tag)._f411e_.text);
 							tsmi.Tag = (FTProject)tp.Tag;
 							tsmi.Click += new EventHandler(popupCopy_Click);
-							LaunchDataBase.DropDownItems.Add(tsmi);
+							_f130d_.DropDownItems.Add(tsmi);
 						}
 					}
 
@@ -787,7 +787,7 @@ namespace EvviVan
 					}
 				}
 				// Without another writable project the copy submenu stays disabled.
-				LaunchDataBase.Enabled = LaunchDataBase.DropDownItems.Count > 0;
+				_f130d_.Enabled = _f130d_.DropDownItems.Count > 0;
 				MenuItemExportAsGrafic.Enabled = CanSaveOnEditMode(true);
 				MenuItemExport.Enabled = CanExport(true);
 				SpeziellEXPORTToolStripMenuItem.Enabled = CanSaveAsProject(true);
