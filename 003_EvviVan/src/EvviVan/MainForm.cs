@@ -19,7 +19,7 @@ namespace EvviVan
 			// A read-only project or a null symbol skips the dialog but still repaints.
 			if (_f117c_._f0_ == false && circ != null)
 			{
-				SelectProject(_f117c_._f411e_);
+				_fe45_(_f117c_._f411e_);
 
 				// The symbol is shown selected while the dialog is open.
 				circ._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
@@ -458,7 +458,7 @@ namespace EvviVan
 					}
 					// Marked changed even when nothing was removed.
 					_f117c_._f2c30_ = true;
-					SelectProject(_f117c_._f411e_);
+					_fe45_(_f117c_._f411e_);
 					SetDeletionOfComponentsToMenu(false);
 					_f401_.Invalidate();
 					ParentWnd.RefreshView();
@@ -494,7 +494,7 @@ namespace EvviVan
 							FTCircuit circ = new FTCircuit(ParentWnd._f1311_);
 							circ.Components = newcomps;
 							circ.SetChangedFlag();
-							SelectProject(_f117c_._f411e_);
+							_fe45_(_f117c_._f411e_);
 							circ._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
 							_f117c_._f411e_._f4113_(circ);
 							SelectedCircuits.Add(circ);
@@ -583,7 +583,7 @@ namespace EvviVan
 						// would break enumeration of that list.
 						selected.AddRange(SelectedCircuits);
 
-						SelectProject(project._f411e_);
+						_fe45_(project._f411e_);
 						foreach (FTCircuit circ in selected)
 						{
 							//Inhalt der Zeichnung wird Liste der Elemente hinzugefügt
