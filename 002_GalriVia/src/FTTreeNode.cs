@@ -3174,5 +3174,8 @@ namespace GalriVia
 						}
 						return changed;
 				}
+
+				// the folder text as read from the file, before the library window (003 _c98_) translated it
+				public string _f3edf_;
 		}
 }

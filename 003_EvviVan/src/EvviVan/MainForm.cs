@@ -13,12 +13,13 @@ namespace EvviVan
 {
 	public partial class _c98_ : System.Windows.Forms.Form
 	{
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void DragDropComponent(FTCircuit circ)
 		{
 			// A read-only project or a null symbol skips the dialog but still repaints.
 			if (_f117c_._f0_ == false && circ != null)
 			{
-				SelectProject(_f117c_._f411e_);
+				_fe45_(_f117c_._f411e_);
 
 				// The symbol is shown selected while the dialog is open.
 				circ._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
@@ -84,6 +85,7 @@ namespace EvviVan
 			_f401_.Invalidate();
 			ParentWnd.RefreshView();
 		}
+#endif
 		private static void _f12a0_(FTCircuit circ)
 		{
 			List<SydaRo> comps = new List<SydaRo>();
@@ -103,6 +105,7 @@ namespace EvviVan
 				comps[0].DKI.sym_name = circ.file_name;
 			}
 		}
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void ButtonDelete_Click(object sender, EventArgs e)
 		{
 			// Works only on exactly one selected symbol.
@@ -144,6 +147,7 @@ namespace EvviVan
 			{
 			}
 		}
+#endif
 
 		public void drawPanel_KeyDown(object sender, KeyEventArgs e)
 		{
@@ -162,6 +166,7 @@ namespace EvviVan
 				ParentWnd.AbortActualOperation();
 			}
 		}
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		public void AbortOperation()
 		{
 			if (_f117c_ != null && _f117c_._f411e_ != null)
@@ -211,9 +216,10 @@ namespace EvviVan
 		private void drawPanel_MouseDown(object sender, EventArgs e)
 		{
 		}
+#endif
 		private void drawPanel_MouseLeave(object sender, EventArgs e)
 		{
-			ParentWnd.SetStatusText("");
+			ParentWnd._f1a64_("");
 
 			// While the context menu is open, hover state is kept so the menu still refers to the
 			// hovered item.
@@ -227,14 +233,14 @@ namespace EvviVan
 					hoverbutton.ClosePopup();
 				}
 				// (-1, -1) marks the mouse as outside the panel.
-				m_MouseLocationMM = new System.Drawing.Point(-1, -1);
+				_f1182_ = new System.Drawing.Point(-1, -1);
 				lastChangedCircle = null;
 				_f401_.Invalidate();
 			}
 		}
 
 		//Changes the hover level by one mouse wheel step while the zoom keys are held
-		public bool WheelHover(MouseEventArgs e)
+		public bool _fd63_(MouseEventArgs e)
 		{
 			try
 			{
@@ -287,7 +293,7 @@ namespace EvviVan
 		{
 			try
 			{
-				_f401_.drawPanel_MouseWheel(e);
+				_f401_._fd63_(e);
 			}
 			catch
 			{
@@ -366,6 +372,7 @@ namespace EvviVan
 			}
 		}
 
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		public void StopHoverTimer()
 		{
 			HoverTimer.Stop();
@@ -377,6 +384,7 @@ namespace EvviVan
 			}
 
 		}
+#endif
 
 		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
@@ -390,6 +398,7 @@ namespace EvviVan
 			}
 		}
 
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void GenerateSymbol_Click(object sender, EventArgs e)
 		{
 			if (SelectionHasFocus())
@@ -405,6 +414,7 @@ namespace EvviVan
 				ParentWnd.RefreshView();
 			}
 		}
+#endif
 
 		private void MenuItemDelete_Click(object sender, EventArgs e)
 		{
@@ -413,7 +423,7 @@ namespace EvviVan
 				if (_f117c_ != null && _f117c_._f0_ == false)
 				{
 					//Abfrage, ob Symbole aus der Bibliothek gelöscht werden sollen, die von der aktuellen Schaltung verwendet werden
-					List<FTCircuit> hc = SelectionToList(_f117c_._f411e_);
+					List<FTCircuit> hc = GetSelectedCircuits(_f117c_._f411e_);
 					// References are collected before anything is removed, so every lookup sees
 					// the library as it was.
 					HashSet<string> refs = new HashSet<string>();
@@ -448,7 +458,7 @@ namespace EvviVan
 					}
 					// Marked changed even when nothing was removed.
 					_f117c_._f2c30_ = true;
-					SelectProject(_f117c_._f411e_);
+					_fe45_(_f117c_._f411e_);
 					SetDeletionOfComponentsToMenu(false);
 					_f401_.Invalidate();
 					ParentWnd.RefreshView();
@@ -484,7 +494,7 @@ namespace EvviVan
 							FTCircuit circ = new FTCircuit(ParentWnd._f1311_);
 							circ.Components = newcomps;
 							circ.SetChangedFlag();
-							SelectProject(_f117c_._f411e_);
+							_fe45_(_f117c_._f411e_);
 							circ._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
 							_f117c_._f411e_._f4113_(circ);
 							SelectedCircuits.Add(circ);
@@ -509,6 +519,7 @@ namespace EvviVan
 			}
 		}
 
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void MenuItemRefreshAppearance_Click(object sender, EventArgs e)
 		{
 			if (_f117c_ != null)
@@ -544,6 +555,7 @@ namespace EvviVan
 			_f401_.Invalidate();
 			ParentWnd.RefreshView();
 		}
+#endif
 
 		private void Popup_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -571,7 +583,7 @@ namespace EvviVan
 						// would break enumeration of that list.
 						selected.AddRange(SelectedCircuits);
 
-						SelectProject(project._f411e_);
+						_fe45_(project._f411e_);
 						foreach (FTCircuit circ in selected)
 						{
 							//Inhalt der Zeichnung wird Liste der Elemente hinzugefügt
@@ -658,14 +670,14 @@ namespace EvviVan
 
 			if (this.Parent == null)
 			{ 
-				MenuItemFrame.Visible = true;
-				toolStripSeparator38.Visible = true;
-				MenuItemFrame.Checked = TopMost;
+				_f131d_.Visible = true;
+				_f131e_.Visible = true;
+				_f131d_.Checked = TopMost;
 			}
 			else
 			{ 
-				MenuItemFrame.Visible = false;
-				toolStripSeparator38.Visible = false;
+				_f131d_.Visible = false;
+				_f131e_.Visible = false;
 			}
 			MenuItemShowDataBase.Visible = false;
 			MenuItemHideDataBase.Visible = false;
@@ -679,7 +691,7 @@ namespace EvviVan
 			{
 				// Handlers are detached before the items are cleared, because the copy targets are
 				// rebuilt on every opening.
-				foreach (object o in LaunchDataBase.DropDownItems)
+				foreach (object o in _f130d_.DropDownItems)
 				{
 					((ToolStripMenuItem)o).Click -= new System.EventHandler(this.popupCopy_Click);
 				}
@@ -688,7 +700,7 @@ namespace EvviVan
 			{
 			}
 
-			LaunchDataBase.DropDownItems.Clear();
+			_f130d_.DropDownItems.Clear();
 
 			BehaviorMassiveModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_PIN;
 			BehaviorPushModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_SYMBOL;
@@ -707,7 +719,7 @@ namespace EvviVan
 							tsmi.Text = Path.GetFileNameWithoutExtension(((FTProject)tp.Tag)._f411e_.text);
 							tsmi.Tag = (FTProject)tp.Tag;
 							tsmi.Click += new EventHandler(popupCopy_Click);
-							LaunchDataBase.DropDownItems.Add(tsmi);
+							_f130d_.DropDownItems.Add(tsmi);
 						}
 					}
 
@@ -749,11 +761,11 @@ namespace EvviVan
 					XMLInOut xmlio = new XMLInOut(null);
 					MenuItemPaste.Enabled = xmlio.CanLoadClipboard();
 					MenuItemAddExistingSymbolFiles.Enabled = (_f117c_ != null);
-					FTTreeNode hit = FindHitNode(m_MouseLocationMM, _f117c_._f411e_);
-					FTTreeNode owner = FindOwnerNode(m_MouseLocationMM, _f117c_._f411e_);
-					MenuItemCreateFolder.Enabled = (owner != null && _f117c_ != StandardSymbolTree);
-					MenuItemDeleteFolder.Enabled = (hit != null && (hit != _f117c_._f411e_));
-					MenuItemRenameFolder.Enabled = (hit != null && _f117c_ != StandardSymbolTree);
+					FTTreeNode hit = FindHitNode(_f1182_, _f117c_._f411e_);
+					FTTreeNode owner = FindOwnerNode(_f1182_, _f117c_._f411e_);
+					_f1310_.Enabled = (owner != null && _f117c_ != StandardSymbolTree);
+					_f1311_.Enabled = (hit != null && (hit != _f117c_._f411e_));
+					_f1313_.Enabled = (hit != null && _f117c_ != StandardSymbolTree);
 
 					DoFolderOperationUIChange(false);
 				}
@@ -761,9 +773,9 @@ namespace EvviVan
 				{
 					MenuItemPaste.Enabled = false;
 					MenuItemAddExistingSymbolFiles.Enabled = false;
-					MenuItemCreateFolder.Enabled = false;
-					MenuItemDeleteFolder.Enabled = false;
-					MenuItemRenameFolder.Enabled = false;
+					_f1310_.Enabled = false;
+					_f1311_.Enabled = false;
+					_f1313_.Enabled = false;
 					try
 					{
 						// In a read-only project the library save items appear only when exactly
@@ -775,12 +787,12 @@ namespace EvviVan
 					}
 				}
 				// Without another writable project the copy submenu stays disabled.
-				LaunchDataBase.Enabled = LaunchDataBase.DropDownItems.Count > 0;
+				_f130d_.Enabled = _f130d_.DropDownItems.Count > 0;
 				MenuItemExportAsGrafic.Enabled = CanSaveOnEditMode(true);
 				MenuItemExport.Enabled = CanExport(true);
 				SpeziellEXPORTToolStripMenuItem.Enabled = CanSaveAsProject(true);
-				MenuItemEdit.Enabled = CanDeleteCircuits(true);
-				MenuItemUnlockFile.Enabled = CanUnlockFile(true);
+				MenuItemEdit.Enabled = _f11f8_(true);
+				MenuItemUnlockFile.Enabled = _f11f9_(true);
 				MenuItemShowAllSymbols.Checked = ShowAllSymbols != null;
 				MenuItemShowAllSymbols.Enabled = (_f117c_ == StandardSymbolTree);
 				MenuItemRoundSelectedComponentEndings.Checked = ParentWnd.Options.RoundSelectedComponentEndings;
@@ -804,10 +816,10 @@ namespace EvviVan
 			if (page != null && page.Tag is FTProject)
 			{
 				// The indexer throws KeyNotFoundException unless every project tab already has an
-				// entry in autoScrollPosMemory.
-				System.Drawing.Point pt = autoScrollPosMemory[(FTProject)page.Tag];
+				// entry in _fd4f_.
+				System.Drawing.Point pt = _fd4f_[(FTProject)page.Tag];
 				_f117c_ = (FTProject)page.Tag;
-				SelectedCircuits = SelectionToList(_f117c_._f411e_);
+				SelectedCircuits = GetSelectedCircuits(_f117c_._f411e_);
 				_f401_.Invalidate();
 				// Update paints the new project right away, before the scroll position is applied.
 				_f401_.Update();
@@ -816,7 +828,7 @@ namespace EvviVan
 				_f401_.AutoScrollPosition = new Point(-pt.X, -pt.Y);
 				// The value is read back and stored because the control may clamp the requested
 				// position to the new content size.
-				autoScrollPosMemory[_f117c_] = _f401_.AutoScrollPosition;
+				_fd4f_[_f117c_] = _f401_.AutoScrollPosition;
 
 				ParentWnd.RefreshView();
 				SetDeletionOfComponentsToMenu();
@@ -827,7 +839,7 @@ namespace EvviVan
 		{
 			if (_f117c_._f0_ == false)
 			{
-				FTTreeNode parentNode = FindOwnerNode(m_MouseLocationMM, _f117c_._f411e_);
+				FTTreeNode parentNode = FindOwnerNode(_f1182_, _f117c_._f411e_);
 				// Without a folder under the mouse the new folder goes into the library root.
 				if (parentNode == null)
 					parentNode = _f117c_._f411e_;
@@ -879,7 +891,7 @@ namespace EvviVan
 		{
 			if (_f117c_._f0_ == false)
 			{
-				FTTreeNode removeNode = FindHitNode(m_MouseLocationMM, _f117c_._f411e_);
+				FTTreeNode removeNode = FindHitNode(_f1182_, _f117c_._f411e_);
 				if (removeNode != null)
 				{
 					// Confirmation is asked only for folders that hold subfolders or symbols.
@@ -1012,6 +1024,7 @@ namespace EvviVan
 
 			return result;
 		}
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		public void SaveAllProjects()
 		{
 			try
@@ -1111,11 +1124,12 @@ namespace EvviVan
 
 			}
 		}
+#endif
 		private void MenuItemRenameFolder_Click(object sender, EventArgs e)
 		{
 			if (_f117c_._f0_ == false)
 			{
-				FTTreeNode node = FindHitNode(m_MouseLocationMM, _f117c_._f411e_);
+				FTTreeNode node = FindHitNode(_f1182_, _f117c_._f411e_);
 				if (node != null)
 				{
 					RenameFolder(node);
