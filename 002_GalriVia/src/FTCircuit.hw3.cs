@@ -29,5 +29,45 @@ namespace GalriVia
                 return true;
             return layer == current_layer;
         }
+
+        /// <summary>
+        /// Creates a junction component with one connector of the given type centred on pos, as a
+        /// wire starts where there is no connector to start from. The connector is drawn when
+        /// visible is set; with add_to_page the component joins the page; a parent component takes
+        /// it as its child.
+        /// </summary>
+        public SydaRo _f32b8_(FTObject._c2e0_ type, PointD pos, bool visible, bool add_to_page, SydaRo parent)
+        {
+            SydaRo comp = new SydaRo(FTObject.ObjectType.Component, parent, false);
+            FTConnector con = new FTConnector(type) { component = comp };
+            comp.GraphProps.extent = con.GraphProps.extent;
+            comp.GraphProps.origin = new PointD(pos.X - con.GraphProps.extent.Width / 2.0, pos.Y - con.GraphProps.extent.Height / 2.0);
+            con.GraphProps._f386d_ = new PointD(-con.GraphProps.extent.Width / 2.0, -con.GraphProps.extent.Height / 2.0);
+            con.GraphProps.visible = visible;
+            comp.GraphProps._f345f_("default").AddConnector(con);
+            if (parent != null)
+                parent.AddChildComponent(comp);
+            if (add_to_page)
+                Components.Add(comp);
+            return comp;
+        }
+
+        /// <summary>
+        /// Clears the marks the last click left on the objects of the page (see
+        /// SydaRo.ComponentGraphics._f34af_); called before a new press is handled.
+        /// </summary>
+        public void _f2f51_()
+        {
+            foreach (SydaRo comp in Components)
+            {
+                comp.GraphProps._f34bf_();
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    con.GraphProps._f34bf_();
+                    if (con.line != null)
+                        con.line.GraphProps._f34bf_();
+                }
+            }
+        }
     }
 }
