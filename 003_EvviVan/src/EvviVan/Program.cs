@@ -26,7 +26,7 @@ namespace EvviVan
                 // The dialog is created before the worker starts so the completion handler can
                 // find and close it.
                 this._f118a_ = new GalriVia._c238_(title, new GalriVia._c238_.SetProgressBarValueDelegate(Program._fc11_));
-                byte[] array = GalriVia.XMLInOut._f440d_(filename, null);
+                byte[] array = GalriVia.XMLInOut.Read_File(filename, null);
                 this._f1187_.RunWorkerAsync(new object[]
                 {
                 filename,
@@ -62,7 +62,7 @@ namespace EvviVan
                 {
                     try
                     {
-                        byte[] buffer = GalriVia.XMLInOut._f440d_(filename, null);
+                        byte[] buffer = GalriVia.XMLInOut.Read_File(filename, null);
                         // Exceptions are swallowed here, so prj stays null and an OK result still
                         // returns null.
                         prj = this._f11ad_(filename, buffer, false, true, false, token, delegate (int n)
@@ -265,7 +265,7 @@ namespace EvviVan
                 for (int i = 0; i < file_names.Length; i++)
                 {
                     string text = file_names[i];
-                    byte[] ms = GalriVia.XMLInOut._f440d_(text, null);
+                    byte[] ms = GalriVia.XMLInOut.Read_File(text, null);
                     GalriVia.XMLInOut xmlinOut = new GalriVia.XMLInOut(this._f1180_);
                     // A file that can't be read adds no jobs, and its slot stays null.
                     if (ms != null)
@@ -574,13 +574,13 @@ namespace EvviVan
                                                                         // extracted folder, with the name given the .circ
                                                                         // extension.
                                                                         string text6 = Path.ChangeExtension(Path.Combine(text3, text5), ".circ");
-                                                                        FTCircuit ftcircuit = xmlinOut2._f456b_(text6, null);
+                                                                        FTCircuit ftcircuit = xmlinOut2._f47a2_(text6, null);
                                                                         if (ftcircuit == null || ftcircuit.file_name == null)
                                                                         {
                                                                             continue;
                                                                         }
                                                                         ftcircuit.file_name = Path.GetFileName(ftcircuit.file_name);
-                                                                        ftcircuit._f2bf1_(1.0, false);
+                                                                        ftcircuit._f2d61_(1.0, false);
                                                                         SydaRo sydaro = null;
                                                                         using (List<SydaRo>.Enumerator enumerator2 = ftcircuit.Components.GetEnumerator())
                                                                         {
@@ -590,7 +590,7 @@ namespace EvviVan
                                                                                 // Only a single top-level component without _f3602_
                                                                                 // gets the symbol name. If two qualify, none is
                                                                                 // named.
-                                                                                if (sydaro2.GroupParent == null && sydaro2._f320d_ == FTObject.ObjectType.Component && sydaro2._f3602_ == null)
+                                                                                if (sydaro2.GroupParent == null && sydaro2._f33b4_ == FTObject.ObjectType.Component && sydaro2._Attached == null)
                                                                                 {
                                                                                     if (sydaro != null)
                                                                                     {
@@ -691,13 +691,13 @@ namespace EvviVan
                                                         // Symbols without a role that have a single-pole
                                                         // connector are collected for the remapping pass
                                                         // below.
-                                                        if (ftconnector._f25f8_ == FTObject._c2cf_.ElectricSinglePole)
+                                                        if (ftconnector._f274a_ == FTObject._c2e0_.ElectricSinglePole)
                                                         {
                                                             hashSet.Add(text);
-                                                            if (ftconnector._f36cb_ == null)
+                                                            if (ftconnector._f387b_ == null)
                                                             {
-                                                                ftconnector._f36cb_ = new FTConnector._c1b1_();
-                                                                ftconnector._f36cb_._f13e9_ = "universal-interface-target";
+                                                                ftconnector._f387b_ = new FTConnector._c1bc_();
+                                                                ftconnector._f387b_._f1480_ = "universal-interface-target";
                                                             }
                                                         }
                                                     }
@@ -787,9 +787,9 @@ namespace EvviVan
                                     try
                                     {
                                         // The part is hidden only when it has a positive width.
-                                        if (sydaro2._f317d_ != null && sydaro2._f317d_.GraphProps.extent.Width > 0.0)
+                                        if (sydaro2._f3318_ != null && sydaro2._f3318_.GraphProps.extent.Width > 0.0)
                                         {
-                                            sydaro2._f317d_.GraphProps.visible = false;
+                                            sydaro2._f3318_.GraphProps.visible = false;
                                         }
                                     }
                                     catch
@@ -804,9 +804,9 @@ namespace EvviVan
                                         {
                                             foreach (FTConnector ftconnector in sydaro2.GetAllConnectors(list3))
                                             {
-                                                if (ftconnector._f36cd_ != null && ftconnector._f2b11_ != null && (spec.con_descr_pos == null || !spec.con_descr_pos.ContainsKey(ftconnector._f2b11_.ToUpper())))
+                                                if (ftconnector._f387d_ != null && ftconnector._f2c81_ != null && (spec.con_descr_pos == null || !spec.con_descr_pos.ContainsKey(ftconnector._f2c81_.ToUpper())))
                                                 {
-                                                    SydaRo sydaro3 = ftconnector._f36cd_;
+                                                    SydaRo sydaro3 = ftconnector._f387d_;
                                                     if (sydaro3._f32e9_)
                                                     {
                                                         _c209_ descr_pos = new _c209_();
@@ -817,21 +817,21 @@ namespace EvviVan
                                                         // width 6, right-aligned gives (6+6, 3) = (12, 3).
                                                         descr_pos._f3a18_ = new PointD(sydaro3.GraphProps.origin.X - center.X, sydaro3.GraphProps.origin.Y - center.Y);
                                                         SydaRo.ComponentGraphics.FTTextBox text_box = sydaro3.GraphProps.text_box;
-                                                        descr_pos._f32e6_ = text_box._f32e6_;
-                                                        if (descr_pos._f32e6_ == SydaRo.ComponentGraphics._f3291_.Right)
+                                                        descr_pos._f3499_ = text_box._f3499_;
+                                                        if (descr_pos._f3499_ == SydaRo.ComponentGraphics._f343c_.Right)
                                                         {
                                                             descr_pos._f3a18_.X += sydaro3.GraphProps.extent.Width;
                                                         }
-                                                        else if (descr_pos._f32e6_ == SydaRo.ComponentGraphics._f3291_.Center)
+                                                        else if (descr_pos._f3499_ == SydaRo.ComponentGraphics._f343c_.Center)
                                                         {
                                                             descr_pos._f3a18_.X += sydaro3.GraphProps.extent.Width / 2.0;
                                                         }
-                                                        descr_pos._f32e7_ = text_box._f32e7_;
-                                                        if (descr_pos._f32e7_ == SydaRo.ComponentGraphics._f3292_.Bottom)
+                                                        descr_pos._f349a_ = text_box._f349a_;
+                                                        if (descr_pos._f349a_ == SydaRo.ComponentGraphics._f343d_.Bottom)
                                                         {
                                                             descr_pos._f3a18_.Y += sydaro3.GraphProps.extent.Height;
                                                         }
-                                                        else if (descr_pos._f32e7_ == SydaRo.ComponentGraphics._f3292_.Center)
+                                                        else if (descr_pos._f349a_ == SydaRo.ComponentGraphics._f343d_.Center)
                                                         {
                                                             descr_pos._f3a18_.Y += sydaro3.GraphProps.extent.Height / 2.0;
                                                         }
@@ -841,7 +841,7 @@ namespace EvviVan
                                                             // _f368e_ for connector-name keys.
                                                             spec.con_descr_pos = new Dictionary<string, _c209_>(sydaro2._f368e_);
                                                         }
-                                                        spec.con_descr_pos.Add(ftconnector._f2b11_.ToUpper(), descr_pos);
+                                                        spec.con_descr_pos.Add(ftconnector._f2c81_.ToUpper(), descr_pos);
                                                     }
                                                 }
                                             }
@@ -882,7 +882,7 @@ namespace EvviVan
                                             {
                                                 while (enumerator4.MoveNext())
                                                 {
-                                                    enumerator4.Current._f2b11_ = "A" + num.ToString();
+                                                    enumerator4.Current._f2c81_ = "A" + num.ToString();
                                                     num++;
                                                 }
                                             }
@@ -891,13 +891,13 @@ namespace EvviVan
                                         // label at the origin.
                                         if (sydaro2._f36a5_() == null)
                                         {
-                                            FTConnector ftconnector2 = new FTConnector(FTObject._c2cf_.ElectricLabel);
-                                            ftconnector2._f2b11_ = "E";
-                                            ftconnector2.GraphProps._f36bd_ = new PointD(0.0, 0.0);
-                                            ftconnector2._f36cb_ = new FTConnector._c1b1_();
-                                            ftconnector2._f36cb_._f36ae_ = true;
-                                            ftconnector2._f36cb_.description = "~ElectricContact";
-                                            sydaro2.AddConnector(sydaro2.GraphProps.Layers[0], ftconnector2);
+                                            FTConnector ftconnector2 = new FTConnector(FTObject._c2e0_.ElectricLabel);
+                                            ftconnector2._f2c81_ = "E";
+                                            ftconnector2.GraphProps._f386d_ = new PointD(0.0, 0.0);
+                                            ftconnector2._f387b_ = new FTConnector._c1bc_();
+                                            ftconnector2._f387b_._f385c_ = true;
+                                            ftconnector2._f387b_.description = "~ElectricContact";
+                                            sydaro2.GraphProps.Layers[0].AddConnector(ftconnector2);
                                         }
                                         FTConnector ftconnector3 = sydaro2._f36a5_();
                                         if (ftconnector3 != null)
@@ -911,10 +911,10 @@ namespace EvviVan
                                         {
                                             try
                                             {
-                                                if (ftconnector4._f25f8_ == FTObject._c2cf_.ElectricLabel)
+                                                if (ftconnector4._f274a_ == FTObject._c2e0_.ElectricLabel)
                                                 {
-                                                    ftconnector4._f36cb_ = new FTConnector._c1b1_();
-                                                    ftconnector4._f36cb_._f13e9_ = "electric-plug";
+                                                    ftconnector4._f387b_ = new FTConnector._c1bc_();
+                                                    ftconnector4._f387b_._f1480_ = "electric-plug";
                                                 }
                                             }
                                             catch
@@ -922,7 +922,7 @@ namespace EvviVan
                                             }
                                         }
                                     }
-                                    if (spec._f50d_.EndsWith("-valve") || spec._f50d_.StartsWith("motor-controller") || spec._f50d_.EndsWith("-motor") || (string.IsNullOrEmpty(spec._f50d_) && (spec.designation == "Q" || spec.designation == "QM") && spec._f3a1a_ != null && spec._f3a1a_.Count > 0))
+                                    if (spec._f50d_.EndsWith("-valve") || spec._f50d_.StartsWith("motor-controller") || spec._f50d_.EndsWith("-motor") || (string.IsNullOrEmpty(spec._f50d_) && (spec.designation == "Q" || spec.designation == "QM") && spec.requirements != null && spec.requirements.Count > 0))
                                     {
                                         int num2 = 0;
                                         int num3 = 0;
@@ -930,49 +930,49 @@ namespace EvviVan
                                         {
                                             try
                                             {
-                                                if (ftconnector5._f25f8_ == FTObject._c2cf_.ElectricLabel)
+                                                if (ftconnector5._f274a_ == FTObject._c2e0_.ElectricLabel)
                                                 {
                                                     if (spec._f50d_.EndsWith("-valve") || ftconnector5.component._f35fc_)
                                                     {
-                                                        ftconnector5._f36cb_ = new FTConnector._c1b1_();
-                                                        ftconnector5._f36cb_._f13e9_ = "solenoid-valve-coil-target";
+                                                        ftconnector5._f387b_ = new FTConnector._c1bc_();
+                                                        ftconnector5._f387b_._f1480_ = "solenoid-valve-coil-target";
                                                         // The side follows the larger axis of the offset:
                                                         // negative X or positive Y means left, named "LE".
                                                         // For example, (-3,1) gives LE, (1,-4) gives RE, and
                                                         // (2,2) gives LE because the tie falls to Y.
-                                                        bool flag2 = Math.Abs(ftconnector5.GraphProps._f36bd_.X) > Math.Abs(ftconnector5.GraphProps._f36bd_.Y);
-                                                        if ((flag2 && ftconnector5.GraphProps._f36bd_.X < 0.0) || (!flag2 && ftconnector5.GraphProps._f36bd_.Y > 0.0))
+                                                        bool flag2 = Math.Abs(ftconnector5.GraphProps._f386d_.X) > Math.Abs(ftconnector5.GraphProps._f386d_.Y);
+                                                        if ((flag2 && ftconnector5.GraphProps._f386d_.X < 0.0) || (!flag2 && ftconnector5.GraphProps._f386d_.Y > 0.0))
                                                         {
                                                             // Only empty names or names containing "default."
                                                             // are replaced.
-                                                            if (string.IsNullOrEmpty(ftconnector5._f2b11_) || ftconnector5._f2b11_.Contains("default."))
+                                                            if (string.IsNullOrEmpty(ftconnector5._f2c81_) || ftconnector5._f2c81_.Contains("default."))
                                                             {
-                                                                ftconnector5._f2b11_ = "LE";
+                                                                ftconnector5._f2c81_ = "LE";
                                                             }
-                                                            ftconnector5._f36cb_.description = "~ElectricValveActuation";
-                                                            ftconnector5._f36cb_._f36b3_ = true;
+                                                            ftconnector5._f387b_.description = "~ElectricValveActuation";
+                                                            ftconnector5._f387b_._f36b3_ = true;
                                                         }
                                                         else
                                                         {
-                                                            if (string.IsNullOrEmpty(ftconnector5._f2b11_) || ftconnector5._f2b11_.Contains("default."))
+                                                            if (string.IsNullOrEmpty(ftconnector5._f2c81_) || ftconnector5._f2c81_.Contains("default."))
                                                             {
-                                                                ftconnector5._f2b11_ = "RE";
+                                                                ftconnector5._f2c81_ = "RE";
                                                             }
-                                                            ftconnector5._f36cb_.description = "~ElectricValveActuation";
-                                                            ftconnector5._f36cb_._f36b3_ = false;
+                                                            ftconnector5._f387b_.description = "~ElectricValveActuation";
+                                                            ftconnector5._f387b_._f36b3_ = false;
                                                         }
                                                         try
                                                         {
-                                                            if (spec._f3a1a_ != null && spec._f3a1a_.Count > 0)
+                                                            if (spec.requirements != null && spec.requirements.Count > 0)
                                                             {
-                                                                foreach (GalriVia._c207_ actuation in spec._f3a1a_)
+                                                                foreach (GalriVia._c20a_._c20b_ actuation in spec.requirements)
                                                                 {
-                                                                    if (actuation.connector == ftconnector5._f2b11_)
+                                                                    if (actuation.connector == ftconnector5._f2c81_)
                                                                     {
                                                                         // A matching actuation entry in the specification
                                                                         // overrides the side. A name starting with "L" means
                                                                         // left.
-                                                                        ftconnector5._f36cb_._f36b3_ = actuation._f3a17_.StartsWith("L");
+                                                                        ftconnector5._f387b_._f36b3_ = actuation.symbol.StartsWith("L");
                                                                     }
                                                                 }
                                                                 // The continue skips the motor and pneumatic checks
@@ -987,27 +987,27 @@ namespace EvviVan
                                                         }
                                                     }
                                                 }
-                                                if (ftconnector5._f25f8_ == FTObject._c2cf_.ElectricLabel && spec._f50d_.StartsWith("motor-controller"))
+                                                if (ftconnector5._f274a_ == FTObject._c2e0_.ElectricLabel && spec._f50d_.StartsWith("motor-controller"))
                                                 {
-                                                    ftconnector5._f36cb_ = new FTConnector._c1b1_();
-                                                    ftconnector5._f36cb_._f13e9_ = "controller-interface-target";
+                                                    ftconnector5._f387b_ = new FTConnector._c1bc_();
+                                                    ftconnector5._f387b_._f1480_ = "controller-interface-target";
                                                 }
-                                                else if (ftconnector5._f25f8_ == FTObject._c2cf_.ElectricSinglePole && spec._f50d_.StartsWith("motor-controller"))
+                                                else if (ftconnector5._f274a_ == FTObject._c2e0_.ElectricSinglePole && spec._f50d_.StartsWith("motor-controller"))
                                                 {
-                                                    ftconnector5._f36cb_ = new FTConnector._c1b1_();
-                                                    ftconnector5._f36cb_._f13e9_ = "controller-interface-target";
+                                                    ftconnector5._f387b_ = new FTConnector._c1bc_();
+                                                    ftconnector5._f387b_._f1480_ = "controller-interface-target";
                                                 }
-                                                else if (ftconnector5._f25f8_ == FTObject._c2cf_.ElectricLabel && spec._f50d_.EndsWith("-motor"))
+                                                else if (ftconnector5._f274a_ == FTObject._c2e0_.ElectricLabel && spec._f50d_.EndsWith("-motor"))
                                                 {
-                                                    ftconnector5._f36cb_ = new FTConnector._c1b1_();
-                                                    ftconnector5._f36cb_._f13e9_ = "motor-interface-target";
+                                                    ftconnector5._f387b_ = new FTConnector._c1bc_();
+                                                    ftconnector5._f387b_._f1480_ = "motor-interface-target";
                                                 }
-                                                else if (ftconnector5._f25f8_ == FTObject._c2cf_.ElectricSinglePole && spec._f50d_.EndsWith("-motor"))
+                                                else if (ftconnector5._f274a_ == FTObject._c2e0_.ElectricSinglePole && spec._f50d_.EndsWith("-motor"))
                                                 {
-                                                    ftconnector5._f36cb_ = new FTConnector._c1b1_();
-                                                    ftconnector5._f36cb_._f13e9_ = "motor-interface-target";
+                                                    ftconnector5._f387b_ = new FTConnector._c1bc_();
+                                                    ftconnector5._f387b_._f1480_ = "motor-interface-target";
                                                 }
-                                                else if (ftconnector5._f25f8_ == FTObject._c2cf_.Pneumatic)
+                                                else if (ftconnector5._f274a_ == FTObject._c2e0_.Pneumatic)
                                                 {
                                                     // Pneumatic connectors are counted by side: left or
                                                     // right into num3, others into num2.
@@ -1064,9 +1064,9 @@ namespace EvviVan
                                         while (enumerator8.MoveNext())
                                         {
                                             FTConnector ftconnector6 = enumerator8.Current;
-                                            if (spec2.con_descr_pos.ContainsKey(ftconnector6._f2b11_.ToUpper()))
+                                            if (spec2.con_descr_pos.ContainsKey(ftconnector6._f2c81_.ToUpper()))
                                             {
-                                                PointD offset = spec2.con_descr_pos[ftconnector6._f2b11_.ToUpper()]._f3a18_;
+                                                PointD offset = spec2.con_descr_pos[ftconnector6._f2c81_.ToUpper()]._f3a18_;
                                                 // Values are rounded to one decimal and any comma is
                                                 // turned into a dot, so the text doesn't depend on
                                                 // the culture's decimal separator. Math.Round rounds

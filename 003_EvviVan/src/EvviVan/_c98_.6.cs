@@ -21,7 +21,7 @@ namespace EvviVan {
 				if (dest_circ != null) {
 					if (_f117c_ != null && _f117c_._f411e_ != null && _f117c_._f3f2c_) {
 						bool state_changed = false;
-						if (_f117c_._f411e_.Parent._f2b5f_(dest_circ)) {
+						if (_f117c_._f411e_.Parent._f2cd1_(dest_circ)) {
 							foreach (FTCircuit circ in _f117c_._f411e_) {
 								if (circ._f2b3f_.state != SydaRo.ComponentGraphics.State.Normal && circ._f2b3f_.visible) {
 									circ._f2b3f_.visible = false;
@@ -51,7 +51,7 @@ namespace EvviVan {
 				_fccc_ = EditMode.NormalMode;
 				_fcc4_ = false;
 				if (_f117c_ != null && _f117c_._f411e_ != null && _f117c_._f3f2c_) {
-					if (!_f117c_._f411e_.Parent._f2b5f_(dest_circ)) {
+					if (!_f117c_._f411e_.Parent._f2cd1_(dest_circ)) {
 						foreach (FTCircuit circ in _f117c_._f411e_) {
 							circ._f2b3f_.visible = true;
 						}
@@ -71,7 +71,7 @@ namespace EvviVan {
 							backupProject._f1bfe_ = true;
 						}
 						foreach (var circ in list) {
-							_f117c_._f411e_._f3f1f_(circ);
+							_f117c_._f411e_._f410f_(circ);
 							deleted = true;
 							// The file is deleted after the circuit leaves the tree. A missing
 							// file still counts as deleted.
@@ -344,9 +344,9 @@ namespace EvviVan {
 				// releases capture first.
 				if (viewer != null && !viewer._fd57_()) {
 					SetCapture(false);
-					FTCircuit._c150_<SydaRo> list = _f1208_();
+					FTCircuit._c158_<SydaRo> list = _f1208_();
 					ParentWnd._f1c51_(list, viewer._fcb9_);
-					if (SharedResources._f3025_(SharedResources._f301f_.CustomProductDataBase)) {
+					if (SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase)) {
 						try {
 							if ((_f117c_._f0_ == false) && ParentWnd._f18a6_ != null && ParentWnd._f18a6_._f18a2_ != null) {
 								foreach (string libFile in ParentWnd._f18a6_._f18a2_) {
@@ -398,11 +398,11 @@ namespace EvviVan {
 			return _f117c_ == null || _f117c_._f0_;
 		}
 
-		public void _fd58_(FTCircuit._c150_<SydaRo> list, Point offset, double old_basic_unit) {
+		public void _fd58_(FTCircuit._c158_<SydaRo> list, Point offset, double old_basic_unit) {
 			_f117e_ = new List<FTCircuit>(1);
 			FTCircuit circ = new FTCircuit(ParentWnd._f1311_, list);
-			circ._f2657_ = old_basic_unit;
-			circ._f2bf1_(1.0D, false);
+			circ._fdee_ = old_basic_unit;
+			circ._f2d61_(1.0D, false);
 			_f117e_.Add(circ);
 			_fccc_ = EditMode._e13_;
 			_fcc4_ = true;
@@ -418,8 +418,8 @@ namespace EvviVan {
 				foreach (SydaRo component in circ.Components) {
 					FTConnector connector = null;
 					// The id and description come from the first component with connector data.
-					if ((connector = component._f36a5_()) != null && connector._f36cb_ != null) {
-						circ._f2aa7_ = connector._f36cb_._f36b2_;
+					if ((connector = component._f36a5_()) != null && connector._f387b_ != null) {
+						circ._f2aa7_ = connector._f387b_._f36b2_;
 						circ.description = connector.designation;
 						break;
 					}
@@ -435,9 +435,9 @@ namespace EvviVan {
 		/// is null are repositioned. If an exception occurs, the components cloned so far are
 		/// returned.
 		/// </summary>
-		public FTCircuit._c150_<SydaRo> _f1208_() {
-			FTCircuit._c150_<SydaRo> list = new FTCircuit._c150_<SydaRo>();
-			SydaRo.ComponentGraphics._c199_._c19c_ layers = new SydaRo.ComponentGraphics._c199_._c19c_(true, true, true, true, true, true, true);
+		public FTCircuit._c158_<SydaRo> _f1208_() {
+			FTCircuit._c158_<SydaRo> list = new FTCircuit._c158_<SydaRo>();
+			SydaRo.ComponentGraphics._c1a4_._c1a7_ layers = new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true);
 			Point ptScroll = _f401_.AutoScrollPosition;
 			int ptX = ptScroll.X;
 			int ptY = ptScroll.Y;
@@ -445,7 +445,7 @@ namespace EvviVan {
 				foreach (FTCircuit circuit in SelectedCircuits) {
 					RectangleD orig = circuit.GetRealExtent(layers);
 					if (circuit.Components != null) {
-						FTCircuit._c150_<SydaRo> newlist = circuit.Clone(true, true, true);
+						FTCircuit._c158_<SydaRo> newlist = circuit.Clone(true, true, true);
 						foreach (SydaRo component in newlist) {
 							if (component._f35bf_ == null) {
 								component.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
@@ -462,10 +462,10 @@ namespace EvviVan {
 							component.GraphProps._f3276_ = component.GraphProps.origin;
 							component.GraphProps._f3277_ = component.GraphProps.extent;
 							FTConnector connector = null;
-							if (circuit._f2aa7_ > 0 && (connector = component._f36a5_()) != null && connector._f36cb_ != null) {
-								connector._f36cb_._f36b2_ = circuit._f2aa7_;
+							if (circuit._f2aa7_ > 0 && (connector = component._f36a5_()) != null && connector._f387b_ != null) {
+								connector._f387b_._f36b2_ = circuit._f2aa7_;
 							}
-							foreach (SydaRo.ComponentGraphics._c199_ layer in component.GraphProps.Layers) {
+							foreach (SydaRo.ComponentGraphics._c1a4_ layer in component.GraphProps.Layers) {
 								layer._f3406_ = layer.reference_x;
 								layer.reference_y_before_move = layer.reference_y;
 							}
@@ -554,7 +554,7 @@ namespace EvviVan {
 									// When this check is true, node3 moves into the dragged node's
 									// former parent. _f120a_.Parent still refers to that old
 									// parent at this point.
-									if (node3._f3f1d_(_f120a_)) {
+									if (node3._f410d_(_f120a_)) {
 										_f120a_.Parent._f40c4_.Add(node3);
 										node3.Parent._f40c4_.Remove(node3);
 										node3.Parent = _f120a_.Parent;
@@ -579,7 +579,7 @@ namespace EvviVan {
 								ParentWnd._f1892_._fcb9_._f2ce1_();
 								FTCircuit tempCircuit = null;
 								if ((tempCircuit = _f1211_(e.Location, _f117c_._f411e_)) != null) {
-									FTTreeNode parent = _f117c_._f411e_._f2235_(tempCircuit);
+									FTTreeNode parent = _f117c_._f411e_._f40d9_(tempCircuit);
 									if (parent != null) {
 										parent._f40c6_ = false;
 										List<FTCircuit> list = parent.Circuits;
@@ -590,9 +590,9 @@ namespace EvviVan {
 											parent.Circuits = new List<FTCircuit>();
 											foreach (FTCircuit circuit3 in list) {
 												if (circuit3 == tempCircuit) {
-													parent._f3f23_(selCirc);
+													parent._f4113_(selCirc);
 												}
-												parent._f3f23_(circuit3);
+												parent._f4113_(circuit3);
 											}
 										}
 									}
@@ -605,7 +605,7 @@ namespace EvviVan {
 									if (destNode == null) {
 										destNode = _f117c_._f411e_;
 									}
-									destNode._f3f23_(selCirc);
+									destNode._f4113_(selCirc);
 									destNode._f40c6_ = false;
 								}
 								_fe45_(_f117c_._f411e_);
@@ -625,7 +625,7 @@ namespace EvviVan {
 											// With more than one top-level component the name
 											// becomes ambiguous. Both name and description are
 											// then cleared, and the loop stops.
-											if (component._f3602_ == null && component.GroupParent == null) {
+											if (component._Attached == null && component.GroupParent == null) {
 												if (name.Length > 0) {
 													name = (selCirc.description = "");
 													break;
@@ -638,7 +638,7 @@ namespace EvviVan {
 								string symName = "";
 								if (name.Length < 1) {
 									foreach (SydaRo component in selCirc.Components) {
-										if (component._f3602_ == null && component._f320d_ == FTObject.ObjectType.Component && component.GraphProps.extent.Width > 20.0D && component.GraphProps.extent.Height > 20.0D) {
+										if (component._Attached == null && component._f33b4_ == FTObject.ObjectType.Component && component.GraphProps.extent.Width > 20.0D && component.GraphProps.extent.Height > 20.0D) {
 											if (!string.IsNullOrEmpty(component.DKI.description) && name.Length > 0) {
 												symName = (name = "");
 												break;
@@ -667,13 +667,13 @@ namespace EvviVan {
 										if (string.IsNullOrEmpty(fileForm._f17c4_.Text)) {
 											MessageBox.Show(SharedResources.TransProg("~MessagePleaseEnterText").Replace("%TITLE%", SharedResources.TransProg("~DKISymbolName")), "FluidDraw Professional", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 										} else {
-											if (_f117c_._f411e_._f2b5f_(fileForm._f17c4_.Text, false)) {
+											if (_f117c_._f411e_._f2cd1_(fileForm._f17c4_.Text, false)) {
 												if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#", fileForm._f17c4_.Text), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) {
 													// Declining the overwrite reopens the dialog.
 													// Accepting it removes the existing symbol first.
 													continue;
 												}
-												_f117c_._f3f1f_(_f117c_._f411e_._f3f1a_(fileForm._f17c4_.Text));
+												_f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(fileForm._f17c4_.Text));
 											}
 											selCirc.file_name = fileForm._f17c4_.Text;
 											_f12a0_(selCirc);
@@ -682,7 +682,7 @@ namespace EvviVan {
 									}
 									// Cancelling removes the circuit that was just inserted.
 									if (result != DialogResult.OK) {
-										_f117c_._f3f1f_(selCirc);
+										_f117c_._f411e_._f410f_(selCirc);
 									}
 								}
 								if (_f117c_._f3f2c_) {
@@ -708,9 +708,9 @@ namespace EvviVan {
 									// Remove the moved circuits first, then reinsert them as a
 									// block in front of the drop target.
 									foreach (FTCircuit movedCircuit in SelectedCircuits) {
-										_f117c_._f3f1f_(movedCircuit);
+										_f117c_._f411e_._f410f_(movedCircuit);
 									}
-									FTTreeNode dropParent = _f117c_._f411e_._f2235_(dropCircuit);
+									FTTreeNode dropParent = _f117c_._f411e_._f40d9_(dropCircuit);
 									if (dropParent != null) {
 										_f117c_._f2c30_ = true;
 										dropParent._f40c6_ = false;
@@ -724,7 +724,7 @@ namespace EvviVan {
 													}
 													dropParent.Circuits.AddRange(SelectedCircuits);
 												}
-												dropParent._f3f23_(oldCircuit);
+												dropParent._f4113_(oldCircuit);
 											}
 										}
 									}
@@ -735,7 +735,7 @@ namespace EvviVan {
 									if (dropCircuit == null) {
 										_f117c_._f2c30_ = true;
 										foreach (FTCircuit movedCircuit in SelectedCircuits) {
-											_f117c_._f3f1f_(movedCircuit);
+											_f117c_._f411e_._f410f_(movedCircuit);
 										}
 										FTTreeNode ownerNode = FindOwnerNode(e.Location, _f117c_._f411e_);
 										if (ownerNode == null) {
@@ -810,7 +810,7 @@ namespace EvviVan {
 			if (tree != null) {
 				foreach (FTCircuit circuit in tree) {
 					foreach (SydaRo component in circuit.Components) {
-						if (component._f3602_ != null && component._f3602_ is FTConnector && component.GraphProps.text_box != null) {
+						if (component._Attached != null && component._Attached is FTConnector && component.GraphProps.text_box != null) {
 							component.GraphProps.text_box.height = Options._c1cd_.ConnectorIDFontSize.Value;
 						}
 					}
