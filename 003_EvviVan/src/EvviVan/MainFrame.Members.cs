@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -11,22 +11,14 @@ namespace EvviVan
     /// <summary>
     /// Members the windows of the main window call on it (new: the library window, the circuit
     /// views, the object browser and the dialogs use them and nothing defined them).
+    /// Names of the other naming run that stand for members MainFrame already has (point the
+    /// callers at them): _f12c5_ = _f142d_, _f1349_ = _f14c0_, _f189d_ = _f1a7c_ (field names
+    /// at _f1a7c_), SetStatusText = _f1a64_, DkiDataBases = _f2265_, GetProjectByFileName =
+    /// _f1ec6_, RenameCircuitReferences = _f1ec7_, _f18a6_ = _f1a86_ (its _f18a2_ = DataBases); the library window's
+    /// viewer type _c8b_ is the circuit view _c93_ (_fcb9_ = _fd9c_).
     /// </summary>
     public partial class MainFrame : Form
     {
-        /// <summary>Dialogs that stay registered with the main window until they close.</summary>
-        public class _c1897_ : Collection<Form>
-        {
-            protected override void InsertItem(int index, Form item)
-            {
-                base.InsertItem(index, item);
-                item.FormClosed += (s, e) => Remove(item);
-            }
-        }
-
-        /// <summary>The open cable-symbol dialogs (_c88_ registers itself).</summary>
-        public readonly _c1897_ _f1897_ = new _c1897_();
-
         /// <summary>Circuits read by read_file3 and kept until delete_mem, by full file name.</summary>
         readonly Dictionary<string, FTCircuit> _f1a7f_ = new Dictionary<string, FTCircuit>(StringComparer.OrdinalIgnoreCase);
 
@@ -127,6 +119,204 @@ namespace EvviVan
         public void delete_mem(string file_name)
         {
             _f1a7f_.Remove(Path.GetFullPath(file_name));
+        }
+        /// <summary>Escape in the library window: ends its running operation and clears the status text.</summary>
+        public void AbortActualOperation()
+        {
+            if (_f14c0_ != null) _f14c0_.AbortOperation();
+            _f1a64_(string.Empty);
+        }
+
+        /// <summary>
+        /// Writes prj to its file with all its pages. Without silent a failure is reported.
+        /// Returns whether it was written.
+        /// </summary>
+        public bool SaveProject(FTProject prj, bool handle_ids, bool silent)
+        {
+            bool saved = false;
+            if (prj != null && !string.IsNullOrEmpty(prj.file_name))
+            {
+                try
+                {
+                    saved = new XMLInOut(_f1311_).Save(prj.file_name, prj, handle_ids, Program._fc11_);
+                }
+                catch (Exception)
+                {
+                    saved = false;
+                }
+            }
+            if (!saved && !silent)
+            {
+                MessageBox.Show(this, SharedResources.TransProg("~MessageErrorWritingFile") + Environment.NewLine + (prj == null ? string.Empty : prj.file_name), AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            return saved;
+        }
+
+        /// <summary>
+        /// Before the program ends (subscription expired, update by hand): asks for every changed
+        /// project and every changed page outside a project whether to save it, and saves it.
+        /// With can_cancel the question offers Cancel, which returns false; otherwise true.
+        /// </summary>
+        public bool _f1efb_(bool can_cancel)
+        {
+            MessageBoxButtons buttons = can_cancel ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo;
+            foreach (FTProject prj in Projects.ToArray())
+            {
+                if (prj == null || !prj._f2c30_) continue;
+                DialogResult answer = MessageBox.Show(this, SharedResources.TransProg("~QuestionSaveChanges") + Environment.NewLine + prj.file_name, AppName, buttons, MessageBoxIcon.Question);
+                if (answer == DialogResult.Cancel) return false;
+                if (answer == DialogResult.Yes) SaveProject(prj, true, false);
+            }
+            List<FTCircuit> asked = new List<FTCircuit>();
+            foreach (_c93_ view in _f1a16_.ToArray())
+            {
+                FTCircuit circ = view._fd9c_;
+                if (circ == null || !circ.changed || asked.Contains(circ) || _f142d_(circ) != null) continue;
+                asked.Add(circ);
+                DialogResult answer = MessageBox.Show(this, SharedResources.TransProg("~QuestionSaveChanges") + Environment.NewLine + circ.file_name, AppName, buttons, MessageBoxIcon.Question);
+                if (answer == DialogResult.Cancel) return false;
+                if (answer == DialogResult.Yes && !string.IsNullOrEmpty(circ.file_name))
+                {
+                    new XMLInOut(_f1311_)._f45cd_(circ.file_name, circ, null, true, false);
+                }
+            }
+            return true;
+        }
+        /// <summary>The library window's state kept on the main window: a press in its panel is
+        /// under way (_f1894_); objects dragged out of it come from a project library, not the
+        /// standard one (_f1893_); it has been redrawn since its contents changed (_f1a9d_ false).</summary>
+        public bool _f1894_, _f1893_, _f1a9d_;
+
+        BackgroundWorker _f1b05_;
+
+        /// <summary>
+        /// Reads a product catalogue (argument: its language) in the background into _f2265_;
+        /// the options dialog starts it when the catalogue language changed.
+        /// </summary>
+        BackgroundWorker _f1b04_
+        {
+            get
+            {
+                if (_f1b05_ == null)
+                {
+                    _f1b05_ = new BackgroundWorker();
+                    _f1b05_.DoWork += (s, e) =>
+                    {
+                        string lang = (string)e.Argument;
+                        e.Result = new KeyValuePair<string, List<XMLInOut.DkiDbStruct>>(lang, _f1b06_(lang));
+                    };
+                    _f1b05_.RunWorkerCompleted += (s, e) =>
+                    {
+                        if (e.Error != null || e.Result == null) return;
+                        KeyValuePair<string, List<XMLInOut.DkiDbStruct>> read = (KeyValuePair<string, List<XMLInOut.DkiDbStruct>>)e.Result;
+                        if (read.Value != null) _f2265_[read.Key] = read.Value;
+                    };
+                }
+                return _f1b05_;
+            }
+        }
+
+        /// <summary>Reads the product catalogue of a language (from the user's cache when it is current).</summary>
+        List<XMLInOut.DkiDbStruct> _f1b06_(string lang)
+        {
+            return new FTDataBase.DkiDatabaseReader(AppName, AppName + " " + EVVIVAN_APP_VERSION, SharedResources.product_version, true).ReadDkiDb(lang);
+        }
+
+        /// <summary>The product catalogue of a language, read on first use; null when it cannot be read.</summary>
+        public List<XMLInOut.DkiDbStruct> GetDKIDBList(string lang)
+        {
+            if (string.IsNullOrEmpty(lang)) return null;
+            List<XMLInOut.DkiDbStruct> list;
+            lock (_f2265_)
+            {
+                if (_f2265_.TryGetValue(lang, out list)) return list;
+            }
+            try
+            {
+                list = _f1b06_(lang);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+            if (list != null)
+            {
+                lock (_f2265_) { _f2265_[lang] = list; }
+            }
+            return list;
+        }
+
+        /// <summary>Saves the list of the user's parts databases; catalogues read so far are read anew.</summary>
+        public void _f1a1f_()
+        {
+            _f1a86_.Save();
+            lock (_f2265_) { _f2265_.Clear(); }
+        }
+
+        /// <summary>The units changed: the texts of every open page are laid out anew and shown.</summary>
+        void _f2043_()
+        {
+            foreach (_c93_ view in _f1a16_)
+            {
+                if (view._fd9c_ == null) continue;
+                view._fd9c_.UpdateLayout();
+                InvalidateAllViews(view._fd9c_, false);
+            }
+        }
+
+        /// <summary>Enables the commands that need an open page (after the options or a mode change).</summary>
+        public void _f1abc_()
+        {
+            menuItemSplitObjects.Enabled = _f1a9b_ != null && _f1a9b_._fd9c_ != null;
+        }
+        /// <summary>prj was changed by a dialog (circ: the page it changed, may be null): marked as changed and shown anew.</summary>
+        public void _f1c05_(FTProject prj, FTCircuit circ)
+        {
+            if (prj == null) return;
+            prj.SetChangedFlag(circ);
+            _f1b2a_(prj);
+        }
+
+        /// <summary>Shows circ in a circuit window (a dialog's find button: its found objects are highlighted).</summary>
+        public void _f238_(FTCircuit circ)
+        {
+            if (circ != null) _f1b0e_(circ, 0, true);
+        }
+
+        /// <summary>The circuit view under a screen point, null when none is.</summary>
+        public _c93_ _f18bc_(Point screen)
+        {
+            foreach (Form child in MdiChildren)
+            {
+                _c93_ view = child as _c93_;
+                if (view != null && view.Visible && view.RectangleToScreen(view.ClientRectangle).Contains(screen)) return view;
+            }
+            return null;
+        }
+
+        /// <summary>The window under a screen point: the library window or a circuit view; null when neither is.</summary>
+        public Form _f18c6_(Point screen)
+        {
+            if (_f14c0_ != null && _f14c0_.Visible && _f14c0_.RectangleToScreen(_f14c0_.ClientRectangle).Contains(screen)) return _f14c0_;
+            return _f18bc_(screen);
+        }
+
+        /// <summary>
+        /// Saves the options as they stand (before the options dialog opens, so Cancel leaves
+        /// them saved as they were).
+        /// </summary>
+        void _f1c0e_()
+        {
+            _f1a7c_.SaveOptions(RegKeyOptions, _f1a04_);
+            GlobalOptionsHandling.SaveFTGlobalOptionsToXml(AppName, _f1a04_);
+        }
+
+        /// <summary>The main window closes: the user's database list, the options and the template folders are saved.</summary>
+        void _f1c0c_()
+        {
+            _f1a86_.Save();
+            GlobalOptionsHandling.SaveFTGlobalOptionsToXml(AppName, _f1a04_);
+            GlobalTemplateOptionsHandling._f1840_(AppName, _f1a04_);
         }
     }
 }
