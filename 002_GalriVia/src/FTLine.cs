@@ -13,7 +13,7 @@ namespace GalriVia
         /// <summary>
         /// Graphics of a line: its points and how it is drawn.
         /// </summary>
-        public class LineGraphics
+        public partial class LineGraphics
         {
             // points relative to the holding connector's origin
             public List<PointD> point;

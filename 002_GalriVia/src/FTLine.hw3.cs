@@ -63,6 +63,13 @@ namespace GalriVia
             return junction;
         }
 
+        public partial class LineGraphics
+        {
+            // the segment (point index, see _f3370_) hit by the last click on the line (set by
+            // the circuit view)
+            public int _f199b_ = -1;
+        }
+
         // page points made relative to a connector's origin
         private static List<PointD> _f3502_(List<PointD> page_points, PointD origin)
         {

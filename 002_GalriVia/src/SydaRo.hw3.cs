@@ -76,5 +76,67 @@ namespace GalriVia
                 marks = _f34af_.None;
             }
         }
+
+        // diagnosis data of a diagnosis object (ObjectType._e16f_), null for other components
+        public _c1c6_ _e16f_;
+
+        // recalculates the component after its layers changed: the extent is fitted to the
+        // bounds of its layers
+        public void _f2df5_()
+        {
+            RectangleD r = GraphProps.GetRealExtent();
+            GraphProps.origin = new PointD(r.X, r.Y);
+            GraphProps.extent = new _s20_(r.Width, r.Height);
+        }
+
+        /// <summary>
+        /// Diagnosis data: the connectors a diagnosis object watches (by id), the medium it
+        /// measures and its kind. Only the kind normal (a plain watch) is known; it may be set on
+        /// connectors of every medium.
+        /// </summary>
+        public class _c1c6_
+        {
+            public enum _c13e_
+            {
+                normal,
+            }
+
+            // medium of the diagnosis object
+            public FTObject._c2e0_ _c2f0_ = FTObject._c2e0_.NA;
+            // ids of the watched connectors
+            public List<long> _f39b1_ = new List<long>();
+            // kind of the diagnosis
+            public _c13e_ _f39b8_ = _c13e_.normal;
+
+            // whether a watched connector of the medium is on the page
+            public bool _f39b4_(FTCircuit circ, FTObject._c2e0_ medium)
+            {
+                foreach (long id in _f39b1_)
+                {
+                    FTConnector con = circ._fe7a_(id);
+                    if (con != null && con._f274a_ == medium)
+                        return true;
+                }
+                return false;
+            }
+
+            // the kind may be set on a connector of a special (_e164_) component
+            public static bool _f39ae_(_c13e_ kind)
+            {
+                return kind == _c13e_.normal;
+            }
+
+            // the kind may be set on an electric connector
+            public static bool _f39ad_(_c13e_ kind)
+            {
+                return kind == _c13e_.normal;
+            }
+
+            // the kind may be set on a pneumatic or hydraulic connector
+            public static bool _f39ac_(_c13e_ kind)
+            {
+                return kind == _c13e_.normal;
+            }
+        }
     }
 }

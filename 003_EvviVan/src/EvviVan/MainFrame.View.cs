@@ -25,6 +25,8 @@ namespace EvviVan
         public bool _f1a2c_, _f1a2a_;
         /// <summary>Terminals are placed as a strip (set by the terminal tool).</summary>
         public bool _f1f9a_;
+        /// <summary>Junction points placed where a wire starts on empty space are drawn (FTCircuit._f32b8_).</summary>
+        public bool _f1f94_ = true;
         /// <summary>The project of the page in the active view.</summary>
         public FTProject _f1a33_;
 

@@ -738,7 +738,7 @@ namespace EvviVan
                                                     {
                                                         if (compsel[comp])
                                                         {
-                                                            comp._f34c8_(GalriVia.SydaRo.ComponentGraphics.State.Selected, GalriVia.FTCircuit._f2d67_.All, false, 0, false);
+                                                            comp._f3934_(GalriVia.SydaRo.ComponentGraphics.State.Selected, false, true, 0, false);
                                                         }
                                                     }
                                                     // The coordinates are converted back to zoomed
@@ -830,8 +830,8 @@ namespace EvviVan
                                         {
                                             try
                                             {
-                                                GalriVia.SydaRo.ComponentGraphics._c1a4_._s2d_ layer = component_.GraphProps.Layers[0]._f3767_[0];
-                                                component_.GraphProps.Layers[0]._f376a_(new GalriVia.SydaRo.ComponentGraphics._c1a4_._s2d_[] { layer });
+                                                GalriVia.SydaRo.ComponentGraphics._c1a4_._s2a_ layer = component_.GraphProps.Layers[0]._f35d6_[0];
+                                                component_.GraphProps.Layers[0]._f35d9_(new GalriVia.SydaRo.ComponentGraphics._c1a4_._s2a_[] { layer });
                                                 component_._f2df5_();
                                             }
                                             catch
@@ -905,7 +905,7 @@ namespace EvviVan
                                                     _fdaf_ = _c93_.EditMode._e28_;
                                                     _fd9c_.SetChangedFlag();
                                                     _fd9c_.BackupProperties();
-                                                    component_.GraphProps.Layers[0]._f376d_(_fe11_, new GalriVia.PointD(x_ - cx, y_ - cy));
+                                                    component_.GraphProps.Layers[0]._f35dc_(_fe11_, new GalriVia.PointD(x_ - cx, y_ - cy));
                                                     _fe10_ = _fe11_ + 1;
                                                 }
                                             }
