@@ -77,6 +77,9 @@ namespace GalriVia
             }
         }
 
+        // the component this one is placed at (its location), null when none
+        public SydaRo _f3904_;
+
         // diagnosis data of a diagnosis object (ObjectType._e16f_), null for other components
         public _c1c6_ _e16f_;
 

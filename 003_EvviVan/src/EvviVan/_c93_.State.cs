@@ -258,6 +258,19 @@ namespace EvviVan
             return null;
         }
 
+        /// <summary>Sets an auxiliary point of a gesture (drawing units); for an object placed at
+        /// a location component the point is kept relative to that component's centre.</summary>
+        private static void _ff4a_(ref PointD p, double x, double y, SydaRo location)
+        {
+            if (location != null)
+            {
+                PointD c = location.GraphProps.center;
+                x -= c.X;
+                y -= c.Y;
+            }
+            p = new PointD(x, y);
+        }
+
         /// <summary>Distance of a point from the segment a-b.</summary>
         private static double _ff4c_(PointD p, PointD a, PointD b)
         {
