@@ -280,7 +280,7 @@ namespace EvviVan
                                             // below, so without snapping both values stay zero and
                                             // the split lands exactly under the cursor.
                                             _fd9c_._f2f3a_(xx, yy, zoom, ref x2, ref y2, out lines, out lines2,
-                                                ParentWnd._f1a7c_._f22be_(_fd9c_._feb8_), ParentWnd._f1a7c_._f22c0_(),
+                                                ParentWnd._f1a7c_._f22be_(_fd9c_._fdee_), ParentWnd._f1a7c_._f22c0_(),
                                                 out _fe2c_, ParentWnd._f1a7c_._f22c1_, _fdc4_, null);
                                         }
                                         x2 += xx / zoom;
