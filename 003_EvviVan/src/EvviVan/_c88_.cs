@@ -140,7 +140,7 @@ namespace EvviVan
                 {
                     tabControl.SelectedTab = tabPage2;
                 }
-                SydaRo component = circ._fe2b_(componentId);
+                SydaRo component = circ._fe63_(componentId);
                 if (component == null)
                 {
                     this.Close();
@@ -244,7 +244,7 @@ namespace EvviVan
         /// </summary>
         private void PopulateLayerList()
         {
-            SydaRo component = circ._fe2b_(componentId);
+            SydaRo component = circ._fe63_(componentId);
             if (component == null)
             {
                 this.Close();
@@ -274,7 +274,7 @@ namespace EvviVan
 
         private void PopulateCableList()
         {
-            SydaRo component = circ._fe2b_(componentId);
+            SydaRo component = circ._fe63_(componentId);
             FTProject baseProject = mainWindow._f12c5_(circ);
             if (component == null)
             {
@@ -304,7 +304,7 @@ namespace EvviVan
                     {
                         FTCircuit baseCircuit = circ;
                         long cableId = component.Cable._f363d_._f363a_;
-                        FTConnector pin = circ._fe42_(cableId);
+                        FTConnector pin = circ._fe7a_(cableId);
                         // baseCircuit receives the circuit of the base project that holds the pin,
                         // so the cable search runs there.
                         if (pin == null && baseProject != null)
@@ -342,7 +342,7 @@ namespace EvviVan
         /// Rebuilds the wire grid from the cable data. Each row holds the position, name, start and
         /// end connectors, a display checkbox and a find button.
         /// </summary>
-        private void PopulateWireGrid(SydaRo._c1ab_ CD)
+        private void PopulateWireGrid(SydaRo._c1b6_ CD)
         {
             if (CD == null) return;
             radioButtonCable.Checked = !CD._f363f_;
@@ -371,7 +371,7 @@ namespace EvviVan
             DataGridViewCellStyle cs_readonly = new DataGridViewCellStyle();
             cs_readonly.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
             int i = 0;
-            foreach (SydaRo._c1ab_._c1ac_ wire in CD.wires)
+            foreach (SydaRo._c1b6_._c1ac_ wire in CD.wires)
             {
                 try
                 {
@@ -403,7 +403,7 @@ namespace EvviVan
                         }
                         foreach (long l2 in ln.Wire._f3189_._f3185_)
                         {
-                            Pin = CC._fe42_(l2);
+                            Pin = CC._fe7a_(l2);
                             if (Pin == null && baseProject != null)
                                 Pin = baseProject._fe42_(l2);
                             if (Pin != null)
@@ -436,7 +436,7 @@ namespace EvviVan
                         }
                         foreach (long l2 in ln.Wire._f3188_._f3185_)
                         {
-                            Pin = CC._fe42_(l2);
+                            Pin = CC._fe7a_(l2);
                             if (Pin == null && baseProject != null)
                                 Pin = baseProject._fe42_(l2);
                             if (Pin != null)
@@ -529,14 +529,14 @@ namespace EvviVan
         /// <param name="cable_attribs">The cable's attributes</param>
         private void SetupUserAttributes(SydaRo.ComponentAttribute[] cable_attribs, List<SydaRo.ComponentAttribute> this_attribs)
         {
-            SydaRo component = circ._fe2b_(componentId);
+            SydaRo component = circ._fe63_(componentId);
             if (component == null)
             {
                 this.Close();
                 return;
             }
 
-            circ._f2c2b_();
+            circ._f2da2_(false);
             FTProject baseProject = mainWindow._f12c5_(circ);
             DataGridViewCellStyle cs_readonly = new DataGridViewCellStyle();
             cs_readonly.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
@@ -554,14 +554,14 @@ namespace EvviVan
                     // The attribute named _f3bc8_ and any attribute whose name starts with _f3b84_
                     // are not offered.
                     if (cable_attrib.name == FTConst._f3bc8_ || cable_attrib.name.StartsWith(FTConst._f3b84_)) continue;
-                    SydaRo attrib_component = component._f31a3_(cable_attrib.name);
+                    SydaRo attrib_component = component._f333f_(cable_attrib.name);
                     // An attribute starts checked only if its text component exists and is
                     // visible.
                     checkedListBoxAttributes.Items.Add(new _c8a_(cable_attrib), ((attrib_component != null && attrib_component.GraphProps.visible)));
                 }
                 catch { }
             }
-            circ._f2c2d_();
+            circ._f2da4_();
         }
 
         public void SetupDialog()
@@ -571,14 +571,14 @@ namespace EvviVan
                 // Keeps change handlers such as RadioButtonCable_CheckedChanged from applying
                 // while controls are filled.
                 isSettingUp = true;
-                SydaRo component = circ._fe2b_(componentId);
+                SydaRo component = circ._fe63_(componentId);
                 if (component == null)
                 {
                     this.Close();
                     return;
                 }
 
-                circ._f2c2b_();
+                circ._f2da2_(false);
                 FTProject baseProject = mainWindow._f12c5_(circ);
                 FTCircuit._f120d_(circ, baseProject, mainWindow._f1311_);
 
@@ -588,15 +588,15 @@ namespace EvviVan
                 textBoxWiring.Text = component.Cable._f3640_;
                 // Set after PopulateCableList, because selecting a cable there sets the checkbox
                 // to true through ComboBoxCable_SelectedIndexChanged.
-                SydaRo component2 = component._f31a3_(FTConst._f3bc8_);
-                bool showDesignation = component2 != null && component2.GraphProps.visible && circ._fe2b_(component2.ID) != null;
+                SydaRo component2 = component._f333f_(FTConst._f3bc8_);
+                bool showDesignation = component2 != null && component2.GraphProps.visible && circ._fe63_(component2.ID) != null;
                 checkBoxDisplayObjectID.Checked = showDesignation;
                 if (component.Cable != null)
                     PopulateWireGrid(component.Cable);
                 UpdateControls();
                 this.ResumeLayout(false);
                 this.PerformLayout();
-                circ._f2c2d_();
+                circ._f2da4_();
             }
             finally
             {
@@ -768,7 +768,7 @@ namespace EvviVan
                     FTLine line = circ._fe3e_(lineID);
                     if (line != null)
                     {
-                        autonomCircuit._f2c2b_();
+                        autonomCircuit._f2da2_(false);
 
                         foreach (SydaRo c in autonomCircuit.Components)
                         {
@@ -808,7 +808,7 @@ namespace EvviVan
                         this.highlightTimer.Start();
 
                         autonomCircuit.SetChangedFlag();
-                        autonomCircuit._f2c2d_();
+                        autonomCircuit._f2da4_();
                     }
                 }
             }
@@ -847,7 +847,7 @@ namespace EvviVan
         {
             try
             {
-                SydaRo component = circ._fe2b_(componentId);
+                SydaRo component = circ._fe63_(componentId);
                 if (component == null)
                 {
                     this.Close();
@@ -858,9 +858,9 @@ namespace EvviVan
                     // Applies first so pending grid edits are stored, because SetupDialog rebuilds
                     // the grid from the model afterwards.
                     this.ButtonApply_Click(sender, e);
-                    circ._f2c2b_();
-                    circ._f2c95_();
-                    foreach (SydaRo._c1ab_._c1ac_ wire in component.Cable.wires)
+                    circ._f2da2_(false);
+                    circ.BackupProperties();
+                    foreach (SydaRo._c1b6_._c1ac_ wire in component.Cable.wires)
                     {
                         FTLine line = circ._fe3e_(wire._f17c6_);
                         if (line != null)
@@ -868,8 +868,8 @@ namespace EvviVan
                             line.Wire.Reverse();
                         }
                     }
-                    circ._f2cd7_("~ActionEditComponentProperties", true, false, -1L, false);
-                    circ._f2c2d_();
+                    circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
+                    circ._f2da4_();
                     SetupDialog();
                 }
             }
@@ -883,7 +883,7 @@ namespace EvviVan
             {
                 if (0 < _fc72_.SelectedRows.Count)
                 {
-                    SydaRo component = circ._fe2b_(componentId);
+                    SydaRo component = circ._fe63_(componentId);
                     if (component == null)
                     {
                         this.Close();
@@ -894,7 +894,7 @@ namespace EvviVan
                         // Applies first so pending grid edits are stored, because SetupDialog
                         // rebuilds the grid from the model afterwards.
                         this.ButtonApply_Click(sender, e);
-                        circ._f2c2b_();
+                        circ._f2da2_(false);
                         foreach (DataGridViewRow dsrow in _fc72_.SelectedRows)
                         {
                             // Only rows that have a wire ID can be reversed.
@@ -908,7 +908,7 @@ namespace EvviVan
                                 }
                             }
                         }
-                        circ._f2c2d_();
+                        circ._f2da4_();
                         SetupDialog();
                     }
                 }
@@ -923,7 +923,7 @@ namespace EvviVan
         {
             try
             {
-                SydaRo component = circ._fe2b_(componentId);
+                SydaRo component = circ._fe63_(componentId);
                 if (component == null)
                 {
                     this.Close();
@@ -963,7 +963,7 @@ namespace EvviVan
             {
                 if (!changedCircuits.Contains(term_circ))
                 {
-                    term_circ._f2c2b_();
+                    term_circ._f2da2_(false);
                     term_circ.SetChangedFlag();
                     changedCircuits.Add(term_circ);
                 }
@@ -971,7 +971,7 @@ namespace EvviVan
                 {
                     savedCircuits.Add(term_circ);
                     if (!undoStrings.ContainsKey(term_circ)) undoStrings[term_circ] = undo_str;
-                    term_circ._f2c95_();
+                    term_circ.BackupProperties();
                 }
             }
         }
@@ -982,12 +982,12 @@ namespace EvviVan
         private void ButtonProperties_Click(object sender, EventArgs e)
         {
             this.ButtonApply_Click(sender, e);
-            if (circ._fe2b_(componentId) == null)
+            if (circ._fe63_(componentId) == null)
             {
                 this.Close();
                 return;
             }
-            circ._f2c2b_();
+            circ._f2da2_(false);
             try
             {
                 FTCircuit cc = circ;
@@ -1000,18 +1000,18 @@ namespace EvviVan
                 }
             }
             catch { }
-            circ._f2c2d_();
+            circ._f2da4_();
         }
 
         private void ButtonCreateNewCable_Click(object sender, EventArgs e)
         {
             this.ButtonApply_Click(sender, e);
-            if (circ._fe2b_(componentId) == null)
+            if (circ._fe63_(componentId) == null)
             {
                 this.Close();
                 return;
             }
-            circ._f2c2b_();
+            circ._f2da2_(false);
             SydaRo component = mainWindow._f1e21_(this, prj, circ, FTObject.ObjectType._e156_);
 
             if (!isSettingUp && component != null)
@@ -1020,7 +1020,7 @@ namespace EvviVan
                 SetupDialog();
                 comboBoxCable.Text = component.designation;
             }
-            circ._f2c2d_();
+            circ._f2da4_();
         }
 
         private void ComboBoxCable_SelectedIndexChanged(object sender, EventArgs e)
@@ -1039,7 +1039,7 @@ namespace EvviVan
 
         private void UpdateControls()
         {
-            SydaRo component = circ._fe2b_(componentId);
+            SydaRo component = circ._fe63_(componentId);
             if (component == null)
             {
                 this.Close();
@@ -1075,12 +1075,12 @@ namespace EvviVan
                             if (wc._fc5b_ != componentId)
                             {
                                 FTCircuit cc2 = circ;
-                                SydaRo sID2 = circ._fe2b_(wc._fc5b_);
+                                SydaRo sID2 = circ._fe63_(wc._fc5b_);
                                 if (sID2 == null && baseProject != null)
-                                    sID2 = baseProject._fe2b_(wc._fc5b_, out cc2);
+                                    sID2 = baseProject._fe63_(wc._fc5b_, out cc2);
                                 if (sID2 != null && sID2.Cable != null && cc2 != null)
                                 {
-                                    foreach (SydaRo._c1ab_._c1ac_ wwc in sID2.Cable.wires)
+                                    foreach (SydaRo._c1b6_._c1ac_ wwc in sID2.Cable.wires)
                                     {
                                         int t;
                                         if (int.TryParse(wwc._f363c_, out t) && t > nextCableNumber) nextCableNumber = t;
@@ -1141,26 +1141,26 @@ namespace EvviVan
         private void ButtonApply_Click(object sender, EventArgs e)
         {
             applySucceeded = true;
-            SydaRo component = circ._fe2b_(componentId);
+            SydaRo component = circ._fe63_(componentId);
             if (component == null)
             {
                 this.Close();
                 return;
             }
             // Paired with the _f2c2d_ call near the end of this method.
-            circ._f2c2b_();
+            circ._f2da2_(false);
             circ.SetChangedFlag();
-            circ._f2c95_();
+            circ.BackupProperties();
             component.changed = true;
             component._f30f1_ = SharedResources._f30ef_;
             // A symbol without cable data gets an empty one before its wires are stored.
-            if (component.Cable == null) component.Cable = new SydaRo._c1ab_();
+            if (component.Cable == null) component.Cable = new SydaRo._c1b6_();
             FTProject baseProject = mainWindow._f12c5_(circ);
             List<FTCircuit> changed = new List<FTCircuit>();
             List<FTCircuit> saved = new List<FTCircuit>();
             Dictionary<FTCircuit, string> undo_strings = new Dictionary<FTCircuit, string>();
             // Capacity is the row count, since each non-new row adds exactly one wire.
-            component.Cable.wires = new List<SydaRo._c1ab_._c1ac_>(_fc72_.Rows.Count);
+            component.Cable.wires = new List<SydaRo._c1b6_._c1ac_>(_fc72_.Rows.Count);
             // Rebuilds the wire list from scratch in grid row order, so moving rows up or down
             // changes the stored wire order. Every non-new row adds a wire entry, even a row whose
             // Tag is null; such an entry keeps its default fields.
@@ -1169,7 +1169,7 @@ namespace EvviVan
                 if (!row.IsNewRow)
                 {
                     DataGridViewTextBoxCell cell1 = (DataGridViewTextBoxCell)row.Cells[1];
-                    SydaRo._c1ab_._c1ac_ wire = new SydaRo._c1ab_._c1ac_();
+                    SydaRo._c1b6_._c1ac_ wire = new SydaRo._c1b6_._c1ac_();
                     component.Cable.wires.Add(wire);
                     if (row.Tag != null)
                     {
@@ -1205,7 +1205,7 @@ namespace EvviVan
                                             ln.Wire._f3189_._ffd8_ = Item.id;
                                             ln.Wire._f3189_.target = Item.designation;
 
-                                            FTConnector pin = cc._fe42_(Item.id) ;
+                                            FTConnector pin = cc._fe7a_(Item.id) ;
                                             if (pin == null && baseProject != null)
                                             {
                                                 FTCircuit atcc = cc;
@@ -1249,7 +1249,7 @@ namespace EvviVan
                                                 ln.Wire._f3188_._ffd8_ = Item.id;
                                                 ln.Wire._f3188_.target = Item.designation;
 
-                                                FTConnector pin = cc._fe42_(Item.id);
+                                                FTConnector pin = cc._fe7a_(Item.id);
                                                 if (pin == null && baseProject != null)
                                                 {
                                                     FTCircuit atcc = cc;
@@ -1381,9 +1381,9 @@ namespace EvviVan
                 component.SetAttribute(FTConst._f3bc8_, component.Cable._f3642_, "");
 
                 SydaRo fc;
-                fc = component._f31a3_(FTConst._f3bc8_);
-                if (fc != null && circ._fe2b_(fc.ID) != null)
-                    circ._fe2b_(fc.ID).GraphProps.visible = checkBoxDisplayObjectID.Checked;
+                fc = component._f333f_(FTConst._f3bc8_);
+                if (fc != null && circ._fe63_(fc.ID) != null)
+                    circ._fe63_(fc.ID).GraphProps.visible = checkBoxDisplayObjectID.Checked;
                 else if (checkBoxDisplayObjectID.Checked)
                 {
                     // A new object ID text is created only when no auto-display entry for _f3bbb_
@@ -1416,13 +1416,13 @@ namespace EvviVan
                     // Attributes the symbol has no value for are skipped, even when checked.
                     if (component.GetAttributeValue(attrib_name) == null) continue;
                     bool is_checked = (bool)checkedListBoxAttributes.GetItemChecked(i);
-                    SydaRo fc = component._f31a3_(attrib_name);
-                    if (fc != null && circ._fe2b_(fc.ID) != null)
-                        circ._fe2b_(fc.ID).GraphProps.visible = is_checked;
+                    SydaRo fc = component._f333f_(attrib_name);
+                    if (fc != null && circ._fe63_(fc.ID) != null)
+                        circ._fe63_(fc.ID).GraphProps.visible = is_checked;
                     else if (is_checked)
                     {
-                        SydaRo.ComponentGraphics._f3291_ tp = SydaRo.ComponentGraphics._f3291_.Center;
-                        SydaRo.ComponentGraphics._f3292_ tq = SydaRo.ComponentGraphics._f3292_.Top;
+                        SydaRo.ComponentGraphics._f343c_ tp = SydaRo.ComponentGraphics._f343c_.Center;
+                        SydaRo.ComponentGraphics._f343d_ tq = SydaRo.ComponentGraphics._f343d_.Top;
 
                         SydaRo text = new SydaRo(FTObject.ObjectType.Text, component._f35bf_, false);
                         text.GraphProps.origin = component._f31c5_(0.1, 1.0, 0, 10.0, 0, 1);
@@ -1462,10 +1462,10 @@ namespace EvviVan
             FTCircuit._c150_<SydaRo> comp = new FTCircuit._c150_<SydaRo>();
             comp.Add(component);
             circ._f2cb2_(comp, baseProject, true, true, false, false, autonomyAttributs);
-            circ._f2cd7_("~ActionEditComponentProperties", true, false, -1L, false);
+            circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
 
-            circ._f2c9c_();
-            circ._f2c2d_();
+            circ.UpdateLayout();
+            circ._f2da4_();
 
             // Each circuit collected by SaveChangedAndUndo gets its stored undo description here.
             // Its _f2c2b_ is then matched by _f2c2d_, after circ has been closed.
@@ -1473,18 +1473,18 @@ namespace EvviVan
             {
                 foreach (FTCircuit cc in saved)
                 {
-                    if (undo_strings.ContainsKey(cc)) cc._f2cd7_(undo_strings[cc], true, false, circ._f2cdf_, false);
+                    if (undo_strings.ContainsKey(cc)) cc.RecordUndoStep(undo_strings[cc], true, false, circ.UndoID, false);
                 }
                 foreach (FTCircuit cc in changed)
                 {
-                    cc._f2c2d_();
+                    cc._f2da4_();
                 }
             }
             catch
             {
             }
 
-            circ._f2b47_();
+            circ.Redraw();
 
             // After every apply the dialog is refilled from the model. During setup this is
             // skipped, since SetupDialog itself can lead back here.
@@ -1498,7 +1498,7 @@ namespace EvviVan
         {
             try
             {
-                SydaRo autonomComponent = circ._fe2b_(componentId);
+                SydaRo autonomComponent = circ._fe63_(componentId);
                 if (autonomComponent == null)
                 {
                     Close();
@@ -1509,15 +1509,15 @@ namespace EvviVan
                     // Applies first so pending edits are stored before the single linked line is
                     // reversed and the dialog is reloaded.
                     this.ButtonApply_Click(sender, e);
-                    circ._f2c2b_();
-                    circ._f2c95_();
+                    circ._f2da2_(false);
+                    circ.BackupProperties();
                     FTLine line = circ._fe3e_(autonomComponent.Cable._f363d_._f17c6_);
                     if (line != null)
                     {
                         line.Wire.Reverse();
                     }
-                    circ._f2cd7_("~ActionEditComponentProperties", true, false, -1L, false);
-                    circ._f2c2d_();
+                    circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
+                    circ._f2da4_();
                     SetupDialog();
                 }
             }

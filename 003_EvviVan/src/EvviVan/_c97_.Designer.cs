@@ -55,7 +55,7 @@ namespace EvviVan
             this.groupBoxHatching = new System.Windows.Forms.GroupBox();
             this.hatchingControl = new FTHatchingControl.HatchingControl();
             this.tabPageRepresentation = new System.Windows.Forms.TabPage();
-            this.representationControl = new CompCtrls._c52_();
+            this.representationControl = new CompCtrls.TriConStyleControl();
             this.tabPageContact = new System.Windows.Forms.TabPage();
             this.contactControl = new LabelCtrl._c281_();
             this.tabPageTerminal = new System.Windows.Forms.TabPage();
@@ -896,7 +896,7 @@ namespace EvviVan
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage tabPageDrawing;
         private System.Windows.Forms.TabPage tabPageRepresentation;
-        private CompCtrls._c52_ representationControl;
+        private CompCtrls.TriConStyleControl representationControl;
         private System.Windows.Forms.TabPage tabPageContact;
         private LabelCtrl._c281_ contactControl;
         private System.Windows.Forms.TabPage tabPageTerminal;

@@ -235,7 +235,7 @@ namespace EvviVan
 			bool hasTargetDescription = false;
 			string stripDesignation = "";
 			bool hasStripDesignation = false;
-			ComponentGraphics._c199_._c19b_ hatching = new ComponentGraphics._c199_._c19b_();
+			ComponentGraphics._c1a4_._c19b_ hatching = new ComponentGraphics._c1a4_._c19b_();
 			bool hasHatching = false;
 			ComponentGraphics.TriConStyle triConStyle = ComponentGraphics.TriConStyle.Normal;
 			bool hasTriConStyle = false;
@@ -247,7 +247,7 @@ namespace EvviVan
 			DesignatingSystem designatingSystem = DesignatingSystem.None;
 			bool hasDesignatingSystem = false;
 			// The last argument is false while Shift is held.
-			if (GalriVia.SharedResources._f3025_(GalriVia.SharedResources._f301f_.DetailedDesignation))
+			if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation))
 			{
 				this.designationControl.Setup(new DetailedDesignation(), "", -1L, this.circ, this.prj, null, new TextBox(), new TextBox(), this.parentWindow._f3e4_, null, null, Control.ModifierKeys != Keys.Shift);
 				this.designationControl._f930_();
@@ -303,19 +303,19 @@ namespace EvviVan
 					{
 						// Invariant "G" formatting keeps the text readable by the invariant parse
 						// in OK.
-						this.textBoxScaleX.Text = string.Format(CultureInfo.InvariantCulture, "{0:G}", new object[] { scaleX = component.GraphProps._f234_ });
+						this.textBoxScaleX.Text = string.Format(CultureInfo.InvariantCulture, "{0:G}", new object[] { scaleX = component.GraphProps._f248_ });
 						hasScaleX = true;
 					}
-					else if (!FTCompare._f381e_(scaleX, component.GraphProps._f234_))
+					else if (!FTCompare._f381e_(scaleX, component.GraphProps._f248_))
 					{
 						this.textBoxScaleX.Text = "";
 					}
 					if (!hasScaleY)
 					{
-						this.textBoxScaleY.Text = string.Format(CultureInfo.InvariantCulture, "{0:G}", new object[] { scaleY = component.GraphProps._f235_ });
+						this.textBoxScaleY.Text = string.Format(CultureInfo.InvariantCulture, "{0:G}", new object[] { scaleY = component.GraphProps._f249_ });
 						hasScaleY = true;
 					}
-					else if (!FTCompare._f381e_(scaleY, component.GraphProps._f235_))
+					else if (!FTCompare._f381e_(scaleY, component.GraphProps._f249_))
 					{
 						this.textBoxScaleY.Text = "";
 					}
@@ -328,7 +328,7 @@ namespace EvviVan
 					{
 						this.textBoxRotation.Text = "";
 					}
-					if ((component._f320d_ != FTObject.ObjectType._e151_ || component._f35d1_) && !component._f35e0_ && component._f320d_ != FTObject.ObjectType._ec7_ && component._f320d_ != FTObject.ObjectType._e158_ && component._f320d_ != FTObject.ObjectType._e150_ && !component._f3235_)
+					if ((component._f33b4_ != FTObject.ObjectType._e151_ || component._f35d1_) && !component._f35e0_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && !component._f3235_)
 					{
 						if (!hasPartsLists)
 						{
@@ -340,10 +340,10 @@ namespace EvviVan
 							this.checkBoxPartsLists.CheckState = CheckState.Indeterminate;
 						}
 					}
-					if (component._f320d_ != FTObject.ObjectType._e151_ && component._f320d_ != FTObject.ObjectType._ec7_ && component._f320d_ != FTObject.ObjectType._e158_ && component._f320d_ != FTObject.ObjectType._e150_ && !component._f3235_ && (!component.designation.StartsWith("?") || (component._f317d_ != null && component._f317d_.GraphProps.visible)))
+					if (component._f33b4_ != FTObject.ObjectType._e151_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && !component._f3235_ && (!component.designation.StartsWith("?") || (component._f317d_ != null && component._f317d_.GraphProps.visible)))
 					{
 						SydaRo idLabel = component._f317d_;
-						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ._fe2b_(idLabel.ID) != null;
+						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ._fe63_(idLabel.ID) != null;
 						// Without a visible label object, the ID still counts as shown when the
 						// only text line is the designation plus _f3bbc_.
 						if (!idVisible && component._f3602_ == null && component.GraphProps.text_box != null && component.GraphProps.text_box._f32e9_ && component.GraphProps.text_box._f32dc_ != null && component.GraphProps.text_box._f32dc_.Length == 1 && component.GraphProps.text_box._f32dc_[0].Equals(component.designation + FTConst._f3bbc_))
@@ -365,10 +365,10 @@ namespace EvviVan
 						// For these three kinds the colour lives on element 0. It is used only
 						// when layer 0 holds exactly one element; other objects keep it in
 						// GraphProps.color. Mixed colours show as Black.
-						if (component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_)
+						if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 						{
-							ComponentGraphics._c199_._s28_[] elements = component.GraphProps.Layers[0]._f3425_;
-							if (elements != null && component.GraphProps.Layers[0]._f3423_ == 1)
+							ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
+							if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 							{
 								this.colorControl.color = (color = elements[0]._f3009_);
 							}
@@ -381,10 +381,10 @@ namespace EvviVan
 						this.checkBoxColor.Checked = !FTCompare._f3c4b_(color, Color.Transparent);
 						hasColor = true;
 					}
-					else if (component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_)
+					else if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 					{
-						ComponentGraphics._c199_._s28_[] elements = component.GraphProps.Layers[0]._f3425_;
-						if (elements != null && component.GraphProps.Layers[0]._f3423_ == 1 && !FTCompare._f3c4b_(elements[0]._f3009_, color))
+						ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
+						if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1 && !FTCompare._f3c4b_(elements[0]._f3009_, color))
 						{
 							this.colorControl.color = Color.Black;
 							this.checkBoxColor.CheckState = CheckState.Indeterminate;
@@ -395,10 +395,10 @@ namespace EvviVan
 						this.colorControl.color = Color.Black;
 						this.checkBoxColor.CheckState = CheckState.Indeterminate;
 					}
-					if (component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_)
+					if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 					{
-						ComponentGraphics._c199_._s28_[] elements = component.GraphProps.Layers[0]._f3425_;
-						if (elements != null && component.GraphProps.Layers[0]._f3423_ == 1)
+						ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
+						if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 						{
 							if (!hasFillColor)
 							{
@@ -413,10 +413,10 @@ namespace EvviVan
 							}
 						}
 					}
-					if (component._f320d_ == FTObject.ObjectType._e154_)
+					if (component._f33b4_ == FTObject.ObjectType._e154_)
 					{
-						ComponentGraphics._c199_._s28_[] elements = component.GraphProps.Layers[0]._f3425_;
-						if (elements != null && component.GraphProps.Layers[0]._f3423_ == 1)
+						ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
+						if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 						{
 							if (!hasFillMode)
 							{
@@ -431,9 +431,9 @@ namespace EvviVan
 							}
 						}
 					}
-					if (component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_)
+					if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 					{
-						ComponentGraphics._c199_ graphicsLayer = component.GraphProps.Layers[0];
+						ComponentGraphics._c1a4_ graphicsLayer = component.GraphProps.Layers[0];
 						if (graphicsLayer != null)
 						{
 							if (!hasHatching)
@@ -454,16 +454,16 @@ namespace EvviVan
 							}
 						}
 					}
-					if (GalriVia.SharedResources._f3025_(GalriVia.SharedResources._f301f_.DetailedDesignation) && component._f3602_ == null && !component._f35d3_ && !component._f35e0_ && component.GraphProps.visible)
+					if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation) && component._f3602_ == null && !component._f35d3_ && !component._f35e0_ && component.GraphProps.visible)
 					{
 						designationCount++;
 						// The system shows as None unless _f360c_ is set, matching OK, which sets
 						// _f360c_ whenever the system is not None.
-						DesignatingSystem componentSystem = component._f3616_.designating_system;
+						DesignatingSystem componentSystem = component.detailed_designation.designating_system;
 						if (!hasDesignatingSystem)
 						{
 							designatingSystem = componentSystem;
-							if (component._f3616_._f360c_)
+							if (component.detailed_designation._f37c0_)
 							{
 								this.designationControl.DesignatingSystem = componentSystem;
 							}
@@ -481,23 +481,23 @@ namespace EvviVan
 						{
 							// Both prefixes "\0" mean no prefix. Different prefix text also makes
 							// the box indeterminate and blanks both fields.
-							noPrefix = component._f3616_._f3606_ == "\0" && component._f3616_._f3608_ == "\0";
+							noPrefix = component.detailed_designation._f37ba_ == "\0" && component.detailed_designation._f37bc_ == "\0";
 							if (!noPrefix)
 							{
-								this.designationControl._f94f_.Text = (prefix1 = component._f3616_._f3606_);
-								this.designationControl._f950_.Text = (prefix2 = component._f3616_._f3608_);
+								this.designationControl._f94f_.Text = (prefix1 = component.detailed_designation._f37ba_);
+								this.designationControl._f950_.Text = (prefix2 = component.detailed_designation._f37bc_);
 							}
 							this.designationControl._f951_.Checked = noPrefix;
 							hasNoPrefix = true;
 						}
 						else
 						{
-							bool componentNoPrefix = component._f3616_._f3606_ == "\0" && component._f3616_._f3608_ == "\0";
+							bool componentNoPrefix = component.detailed_designation._f37ba_ == "\0" && component.detailed_designation._f37bc_ == "\0";
 							if (noPrefix != componentNoPrefix)
 							{
 								this.designationControl._f951_.CheckState = CheckState.Indeterminate;
 							}
-							else if (component._f3616_._f3606_ != prefix1 || component._f3616_._f3608_ != prefix2)
+							else if (component.detailed_designation._f37ba_ != prefix1 || component.detailed_designation._f37bc_ != prefix2)
 							{
 								this.designationControl._f951_.CheckState = CheckState.Indeterminate;
 								this.designationControl._f94f_.Text = "";
@@ -506,11 +506,11 @@ namespace EvviVan
 						}
 						if (!hasOption)
 						{
-							option = component._f3616_._f2f23_;
+							option = component.detailed_designation._f2f23_;
 							this.designationControl._f3f8_.Checked = option;
 							hasOption = true;
 						}
-						else if (option != component._f3616_._f2f23_)
+						else if (option != component.detailed_designation._f2f23_)
 						{
 							this.designationControl._f3f8_.CheckState = CheckState.Indeterminate;
 						}
@@ -518,63 +518,63 @@ namespace EvviVan
 						{
 							// The text field is filled only for a manual part; differing texts
 							// blank it.
-							auto1 = component._f3616_._f3609_;
+							auto1 = component.detailed_designation._f37bd_;
 							this.designationControl._f942_.Checked = auto1;
 							if (!auto1)
 							{
-								this.designationControl._f945_.Text = (text1 = component._f3616_._f1126_);
+								this.designationControl._f945_.Text = (text1 = component.detailed_designation._f119a_);
 							}
 							hasAuto1 = true;
 						}
-						else if (auto1 != component._f3616_._f3609_)
+						else if (auto1 != component.detailed_designation._f37bd_)
 						{
 							this.designationControl._f942_.CheckState = CheckState.Indeterminate;
 						}
-						else if (component._f3616_._f1126_ != text1)
+						else if (component.detailed_designation._f119a_ != text1)
 						{
 							this.designationControl._f945_.Text = "";
 						}
 						if (!hasAuto2)
 						{
-							auto2 = component._f3616_._f360a_;
+							auto2 = component.detailed_designation._f37be_;
 							this.designationControl._f941_.Checked = auto2;
 							if (!auto2)
 							{
-								this.designationControl._f944_.Text = (text2 = component._f3616_._f1127_);
+								this.designationControl._f944_.Text = (text2 = component.detailed_designation._f119b_);
 							}
 							hasAuto2 = true;
 						}
-						else if (auto2 != component._f3616_._f360a_)
+						else if (auto2 != component.detailed_designation._f37be_)
 						{
 							this.designationControl._f941_.CheckState = CheckState.Indeterminate;
 						}
-						else if (component._f3616_._f1127_ != text2)
+						else if (component.detailed_designation._f119b_ != text2)
 						{
 							this.designationControl._f944_.Text = "";
 						}
 						if (!hasAuto3)
 						{
-							auto3 = component._f3616_._f360b_;
+							auto3 = component.detailed_designation._f37bf_;
 							this.designationControl._f940_.Checked = auto3;
 							if (!auto3)
 							{
-								this.designationControl._f943_.Text = (text3 = component._f3616_._f1128_);
+								this.designationControl._f943_.Text = (text3 = component.detailed_designation._f119c_);
 							}
 							hasAuto3 = true;
 						}
-						else if (auto3 != component._f3616_._f360b_)
+						else if (auto3 != component.detailed_designation._f37bf_)
 						{
 							this.designationControl._f940_.CheckState = CheckState.Indeterminate;
 						}
-						else if (component._f3616_._f1128_ != text3)
+						else if (component.detailed_designation._f119c_ != text3)
 						{
 							this.designationControl._f943_.Text = "";
 						}
 					}
-					if (component._f320d_ == FTObject.ObjectType.Bitmap || component._f320d_ == FTObject.ObjectType._e155_ || component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_ || component._f320d_ == FTObject.ObjectType._e157_)
+					if (component._f33b4_ == FTObject.ObjectType.Bitmap || component._f33b4_ == FTObject.ObjectType._e155_ || component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_ || component._f33b4_ == FTObject.ObjectType._e157_)
 					{
 						graphicCount++;
-						if (component._f320d_ != FTObject.ObjectType._e157_)
+						if (component._f33b4_ != FTObject.ObjectType._e157_)
 						{
 							if (!hasZLocation)
 							{
@@ -594,13 +594,13 @@ namespace EvviVan
 								this.radioButtonBackground.Checked = (this.radioButtonForeground.Checked = false);
 							}
 						}
-						if (component._f320d_ == FTObject.ObjectType._e155_ || component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_ || component._f320d_ == FTObject.ObjectType._e157_)
+						if (component._f33b4_ == FTObject.ObjectType._e155_ || component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_ || component._f33b4_ == FTObject.ObjectType._e157_)
 						{
 							// Line and arc settings are taken from element 0 only.
-							ComponentGraphics._c199_._s28_ element = component.GraphProps.Layers[0]._f3425_[0];
-							if (component._f320d_ == FTObject.ObjectType._e154_)
+							ComponentGraphics._c1a4_._s2a_ element = component.GraphProps.Layers[0]._f35d6_[0];
+							if (component._f33b4_ == FTObject.ObjectType._e154_)
 							{
-								if (element._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Arc || element._f332c_ == ComponentGraphics._c199_._s28_._f3328_._e187_ || element._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Circle || element._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Ellipse)
+								if (element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Arc || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e187_ || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Circle || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Ellipse)
 								{
 									if (!hasArcStart)
 									{
@@ -622,9 +622,9 @@ namespace EvviVan
 									}
 								}
 							}
-							if (component._f320d_ == FTObject.ObjectType._e155_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_)
+							if (component._f33b4_ == FTObject.ObjectType._e155_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 							{
-								if (element._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Arc || element._f332c_ == ComponentGraphics._c199_._s28_._f3328_._e187_ || element._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Line || element._f332c_ == ComponentGraphics._c199_._s28_._f3328_._e185_)
+								if (element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Arc || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e187_ || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Line || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e185_)
 								{
 									if (!hasStartCap)
 									{
@@ -665,7 +665,7 @@ namespace EvviVan
 								// -1 marks mixed thickness; OK applies only values of 0 or more.
 								this.lineWidthControl.thickness = -1.0;
 							}
-							if (component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_)
+							if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 							{
 								if (!hasFillArea)
 								{
@@ -683,7 +683,7 @@ namespace EvviVan
 					}
 					else
 					{
-						if (component._f320d_ == FTObject.ObjectType._e14f_)
+						if (component._f33b4_ == FTObject.ObjectType._e14f_)
 						{
 							triConCount++;
 							if (component._f3235_)
@@ -694,7 +694,7 @@ namespace EvviVan
 							// tri-con as electric.
 							foreach (FTConnector connector in component)
 							{
-								if (connector._f25f8_ != FTObject._c2cf_.Electric && connector._f25f8_ != FTObject._c2cf_.ElectricSinglePole)
+								if (connector._f274a_ != FTObject._c2e0_.Electric && connector._f274a_ != FTObject._c2e0_.ElectricSinglePole)
 								{
 									break;
 								}
@@ -703,16 +703,16 @@ namespace EvviVan
 							}
 							if (!hasTriConStyle)
 							{
-								triConStyle = component.GraphProps._f2058_;
+								triConStyle = component.GraphProps._f2184_;
 								this.representationControl.style = triConStyle;
 								hasTriConStyle = true;
 							}
-							else if (triConStyle != component.GraphProps._f2058_)
+							else if (triConStyle != component.GraphProps._f2184_)
 							{
 								this.representationControl.style = ComponentGraphics.TriConStyle.Undefined;
 							}
 						}
-						if (component._f320d_ == FTObject.ObjectType._e150_ && component._e150_ != null)
+						if (component._f33b4_ == FTObject.ObjectType._e150_ && component._e15a_ != null)
 						{
 							terminalCount++;
 							if (!hasDirection)
@@ -720,33 +720,33 @@ namespace EvviVan
 								// direction is -1 when _f261a_ is set, 1 when it is not, and 0
 								// once terminals differ. Below, 1 checks IntExt and -1 checks
 								// ExtInt.
-								direction = (component._e150_._f261a_ ? (-1) : 1);
+								direction = (component._e15a_._f261a_ ? (-1) : 1);
 								hasDirection = true;
 							}
-							else if ((direction > 0 && component._e150_._f261a_) || (direction < 0 && !component._e150_._f261a_))
+							else if ((direction > 0 && component._e15a_._f261a_) || (direction < 0 && !component._e15a_._f261a_))
 							{
 								direction = 0;
 							}
 							if (!hasDirectionArrow)
 							{
-								this.checkBoxDirectionArrow.Checked = (directionArrow = component._e150_._f1119_);
+								this.checkBoxDirectionArrow.Checked = (directionArrow = component._e15a_._f1119_);
 								hasDirectionArrow = true;
 							}
-							else if (directionArrow != component._e150_._f1119_)
+							else if (directionArrow != component._e15a_._f1119_)
 							{
 								this.checkBoxDirectionArrow.CheckState = CheckState.Indeterminate;
 							}
 							if (!hasStripID)
 							{
-								SydaRo label = component._f31a3_(FTConst._f3bc4_);
-								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe2b_(label.ID) != null;
+								SydaRo label = component._f333f_(FTConst._f3bc4_);
+								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe63_(label.ID) != null;
 								this.checkBoxStripID.Checked = (stripID = labelVisible);
 								hasStripID = true;
 							}
 							else
 							{
-								SydaRo label = component._f31a3_(FTConst._f3bc4_);
-								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe2b_(label.ID) != null;
+								SydaRo label = component._f333f_(FTConst._f3bc4_);
+								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe63_(label.ID) != null;
 								if (stripID != labelVisible)
 								{
 									this.checkBoxStripID.CheckState = CheckState.Indeterminate;
@@ -754,15 +754,15 @@ namespace EvviVan
 							}
 							if (!hasTargetDescription)
 							{
-								SydaRo label = component._f31a3_(FTConst._f3bc2_);
-								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe2b_(label.ID) != null;
+								SydaRo label = component._f333f_(FTConst._f3bc2_);
+								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe63_(label.ID) != null;
 								this.checkBoxTargetDescription.Checked = (targetDescription = labelVisible);
 								hasTargetDescription = true;
 							}
 							else
 							{
-								SydaRo label = component._f31a3_(FTConst._f3bc2_);
-								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe2b_(label.ID) != null;
+								SydaRo label = component._f333f_(FTConst._f3bc2_);
+								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe63_(label.ID) != null;
 								if (targetDescription != labelVisible)
 								{
 									this.checkBoxTargetDescription.CheckState = CheckState.Indeterminate;
@@ -771,10 +771,10 @@ namespace EvviVan
 							if (!hasStripDesignation)
 							{
 								// Differing strips leave the designation empty.
-								stripDesignation = ((component._e150_._ff53_ != null) ? component._e150_._ff53_ : "");
+								stripDesignation = ((component._e15a_._ff53_ != null) ? component._e15a_._ff53_ : "");
 								hasStripDesignation = true;
 							}
-							else if (component._e150_._ff53_ != stripDesignation)
+							else if (component._e15a_._ff53_ != stripDesignation)
 							{
 								stripDesignation = "";
 							}
@@ -827,7 +827,7 @@ namespace EvviVan
 					if (!line.designation.StartsWith("?"))
 					{
 						SydaRo idLabel = line._f317d_;
-						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ._fe2b_(idLabel.ID) != null;
+						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ._fe63_(idLabel.ID) != null;
 						if (!hasShowID)
 						{
 							this.checkBoxObjectID.Checked = showID = idVisible;
@@ -1096,7 +1096,7 @@ namespace EvviVan
 		{
 			// _f2c2b_ pairs with _f2c2d_ at the end of this method. Keep the pair around all
 			// changes.
-			this.circ._f2c2b_();
+			this.circ._f2da2_(false);
 			double rotation = 0.0;
 			bool hasRotation = false;
 			double scaleX = 1.0;
@@ -1413,7 +1413,7 @@ namespace EvviVan
 				{
 					if (ftobject is SydaRo)
 					{
-						SydaRo component = this.circ._fe2b_(ftobject.ID);
+						SydaRo component = this.circ._fe63_(ftobject.ID);
 						if (component != null)
 						{
 							// The boxes hold absolute values, but the root is changed by relative
@@ -1423,7 +1423,7 @@ namespace EvviVan
 							double deltaRotation = (hasRotation ? (rotation - component.GraphProps._f3287_) : 0.0);
 							double factorX = (hasScaleX ? (scaleX / component.GraphProps._f3284_) : 1.0);
 							double factorY = (hasScaleY ? (scaleY / component.GraphProps._f3285_) : 1.0);
-							if (component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_)
+							if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 							{
 								try
 								{
@@ -1438,10 +1438,10 @@ namespace EvviVan
 							}
 							if (hasColor)
 							{
-								if (component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_)
+								if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 								{
-									ComponentGraphics._c199_._s28_[] elements = component.GraphProps.Layers[0]._f3425_;
-									if (elements != null && component.GraphProps.Layers[0]._f3423_ == 1)
+									ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
+									if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 									{
 										elements[0]._f3009_ = color;
 									}
@@ -1451,40 +1451,40 @@ namespace EvviVan
 									component.GraphProps.color = color;
 								}
 							}
-							if (hasFillColor && (component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_))
+							if (hasFillColor && (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_))
 							{
-								ComponentGraphics._c199_._s28_[] elements = component.GraphProps.Layers[0]._f3425_;
-								if (elements != null && component.GraphProps.Layers[0]._f3423_ == 1)
+								ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
+								if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 								{
 									elements[0]._f2b6d_ = fillColor;
 								}
 							}
-							if (hasFillMode && (component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_))
+							if (hasFillMode && (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_))
 							{
-								ComponentGraphics._c199_._s28_[] elements = component.GraphProps.Layers[0]._f3425_;
-								if (elements != null && component.GraphProps.Layers[0]._f3423_ == 1)
+								ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
+								if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 								{
 									elements[0]._f3331_ = sectorMode;
 								}
 							}
 							// Same exclusions as the load pass, plus Table objects.
-							if (hasPartsLists && (component._f320d_ != FTObject.ObjectType._e151_ || component._f35d1_) && !component._f35e0_ && component._f320d_ != FTObject.ObjectType._ec7_ && component._f320d_ != FTObject.ObjectType._e158_ && component._f320d_ != FTObject.ObjectType._e150_ && component._f320d_ != FTObject.ObjectType.Table && !component._f3235_)
+							if (hasPartsLists && (component._f33b4_ != FTObject.ObjectType._e151_ || component._f35d1_) && !component._f35e0_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && component._f33b4_ != FTObject.ObjectType.Table && !component._f3235_)
 							{
 								component._f110f_ = partsLists;
 							}
-							if (hasShowID && component._f320d_ != FTObject.ObjectType._e151_ && component._f320d_ != FTObject.ObjectType._ec7_ && component._f320d_ != FTObject.ObjectType._e158_ && component._f320d_ != FTObject.ObjectType._e150_ && component._f320d_ != FTObject.ObjectType.Table && !component._f3235_)
+							if (hasShowID && component._f33b4_ != FTObject.ObjectType._e151_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && component._f33b4_ != FTObject.ObjectType.Table && !component._f3235_)
 							{
 								try
 								{
 									SydaRo idLabel = component._f317d_;
-									if (idLabel != null && this.circ._fe2b_(idLabel.ID) != null)
+									if (idLabel != null && this.circ._fe63_(idLabel.ID) != null)
 									{
-										this.circ._fe2b_(idLabel.ID).GraphProps.visible = showID;
+										this.circ._fe63_(idLabel.ID).GraphProps.visible = showID;
 									}
 									else if (showID && component.GraphProps.text_box == null && !component._f362c_)
 									{
 										bool designated = false;
-										if (GalriVia.SharedResources._f3025_(GalriVia.SharedResources._f301f_.DetailedDesignation))
+										if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation))
 										{
 											designated = component._f320a_(format);
 										}
@@ -1502,35 +1502,35 @@ namespace EvviVan
 								{
 								}
 							}
-							if (component._f320d_ == FTObject.ObjectType._e14f_ && hasStyle)
+							if (component._f33b4_ == FTObject.ObjectType._e14f_ && hasStyle)
 							{
-								component.GraphProps._f2058_ = style;
+								component.GraphProps._f2184_ = style;
 								component.GraphProps.Layers[0]._f3427_();
 							}
-							if (component._f320d_ == FTObject.ObjectType._e150_)
+							if (component._f33b4_ == FTObject.ObjectType._e150_)
 							{
 								try
 								{
-									if (component._e150_ != null && hasDirection)
+									if (component._e15a_ != null && hasDirection)
 									{
 										if (direction < -1)
 										{
-											component._e150_._f261a_ = !component._e150_._f261a_;
+											component._e15a_._f261a_ = !component._e15a_._f261a_;
 										}
 										else if (direction > 0)
 										{
-											component._e150_._f261a_ = true;
+											component._e15a_._f261a_ = true;
 										}
 										else if (direction < 0)
 										{
-											component._e150_._f261a_ = false;
+											component._e15a_._f261a_ = false;
 										}
 									}
-									if (component._e150_ != null && hasDirectionArrow)
+									if (component._e15a_ != null && hasDirectionArrow)
 									{
-										component._e150_._f1119_ = directionArrow;
+										component._e15a_._f1119_ = directionArrow;
 									}
-									if (component._e150_ != null)
+									if (component._e15a_ != null)
 									{
 										// An empty strip box keeps each terminal on its current
 										// strip. _f2afe_ runs for every terminal, even when no
@@ -1538,7 +1538,7 @@ namespace EvviVan
 										string text = this.comboBoxStrip.Text;
 										if (string.IsNullOrEmpty(text))
 										{
-											text = component._e150_._ff53_;
+											text = component._e15a_._ff53_;
 										}
 										this.circ._f2afe_(text, component, this.prj, false, "", this.checkBoxTargetDescription.Checked ? 1 : 0, this.checkBoxStripID.Checked ? 1 : 0, 0, null);
 									}
@@ -1556,7 +1556,7 @@ namespace EvviVan
 									{
 										this.contactControl._f4800_ = connector.ID;
 										this.contactControl._f22a_ = component.ID;
-										this.contactControl._f4813_(connector.component, connector.component._f3616_._f2f23_, this.parentWindow._f189d_._f3e7_, this.parentWindow._f189d_._f3e8_);
+										this.contactControl._f4813_(connector.component, connector.component.detailed_designation._f2f23_, this.parentWindow._f189d_._f3e7_, this.parentWindow._f189d_._f3e8_);
 									}
 									catch
 									{
@@ -1582,8 +1582,8 @@ namespace EvviVan
 									{
 										root.GraphProps.rotation = root.GraphProps.rotation + deltaRotation;
 									}
-									root.GraphProps._f234_ = root.GraphProps._f234_ * factorX;
-									root.GraphProps._f235_ = root.GraphProps._f235_ * factorY;
+									root.GraphProps._f248_ = root.GraphProps._f248_ * factorX;
+									root.GraphProps._f249_ = root.GraphProps._f249_ * factorY;
 									if (root._f35b8_ != null && root._f35b8_.Count > 0)
 									{
 										root._f35e1_(factorX, factorY, deltaRotation, this.circ.Components);
@@ -1630,9 +1630,9 @@ namespace EvviVan
 								try
 								{
 									SydaRo idLabel = line._f317d_;
-									if (idLabel != null && this.circ._fe2b_(idLabel.ID) != null)
+									if (idLabel != null && this.circ._fe63_(idLabel.ID) != null)
 									{
-										this.circ._fe2b_(idLabel.ID).GraphProps.visible = showID;
+										this.circ._fe63_(idLabel.ID).GraphProps.visible = showID;
 									}
 									else if (showID && !line.designation.StartsWith("?"))
 									{
@@ -1664,7 +1664,7 @@ namespace EvviVan
 				{
 					if (ftobject2 is SydaRo)
 					{
-						SydaRo component = this.circ._fe2b_(ftobject2.ID);
+						SydaRo component = this.circ._fe63_(ftobject2.ID);
 						if (component != null)
 						{
 							// List index i stands for layer i + 1. An index of -1 means mixed and
@@ -1673,7 +1673,7 @@ namespace EvviVan
 							{
 								component.GraphProps.layer = this.comboBoxLayer.SelectedIndex + 1;
 							}
-							if (component._f320d_ == FTObject.ObjectType.Bitmap || component._f320d_ == FTObject.ObjectType._e155_ || component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_ || component._f320d_ == FTObject.ObjectType._e157_)
+							if (component._f33b4_ == FTObject.ObjectType.Bitmap || component._f33b4_ == FTObject.ObjectType._e155_ || component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_ || component._f33b4_ == FTObject.ObjectType._e157_)
 							{
 								// Neither radio checked means mixed Z location, and each object
 								// keeps its own.
@@ -1685,9 +1685,9 @@ namespace EvviVan
 								{
 									component.GraphProps._f329d_ = ComponentGraphics.ZLocation.Foreground;
 								}
-								if (component._f320d_ == FTObject.ObjectType._e155_ || component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_ || component._f320d_ == FTObject.ObjectType._e157_)
+								if (component._f33b4_ == FTObject.ObjectType._e155_ || component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_ || component._f33b4_ == FTObject.ObjectType._e157_)
 								{
-									ComponentGraphics._c199_._s28_[] elements = component.GraphProps.Layers[0]._f3425_;
+									ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
 									for (int j = 0; j < elements.Length; j++)
 									{
 										// Elements with _f332d_ set are skipped. NO_VALUE and a
@@ -1703,7 +1703,7 @@ namespace EvviVan
 									}
 									// Caps go on element 0 only, and only for Line, Arc, _e187_
 									// and _e185_ kinds.
-									if (elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Line || elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Arc || elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_._e187_ || elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_._e185_)
+									if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Line || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Arc || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e187_ || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e185_)
 									{
 										if (this.startCapControl.cap != LineEndCap.CAP_NO_VALUE)
 										{
@@ -1714,7 +1714,7 @@ namespace EvviVan
 											elements[0]._f31b1_ = this.endCapControl.cap;
 										}
 									}
-									if (elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Arc || elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_._e187_ || elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Circle || elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Ellipse)
+									if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Arc || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e187_ || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Circle || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Ellipse)
 									{
 										double start = elements[0]._f2c80_;
 										double end = elements[0].end;
@@ -1746,45 +1746,45 @@ namespace EvviVan
 										// 0, so arcs become closed shapes on OK.
 										if ((start != 0.0 || end != 0.0) && start != end)
 										{
-											if (elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Circle)
+											if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Circle)
 											{
-												ComponentGraphics._c199_._s28_ arc = default(ComponentGraphics._c199_._s28_);
+												ComponentGraphics._c1a4_._s2a_ arc = default(ComponentGraphics._c1a4_._s2a_);
 												arc._f333f_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, start, end, elements[0].thickness, elements[0].color, elements[0]._f2b6d_, elements[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c199_._s28_[] { arc }, 0);
+												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { arc }, 0);
 											}
-											if (elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Ellipse)
+											if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Ellipse)
 											{
-												ComponentGraphics._c199_._s28_ arc = default(ComponentGraphics._c199_._s28_);
+												ComponentGraphics._c1a4_._s2a_ arc = default(ComponentGraphics._c1a4_._s2a_);
 												arc._f3340_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0]._f3310_, start, end, elements[0]._f3330_, elements[0].thickness, elements[0].color, elements[0]._f2b6d_, elements[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c199_._s28_[] { arc }, 0);
+												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { arc }, 0);
 											}
 											elements[0]._f2c80_ = start;
 											elements[0].end = end;
 										}
 										else
 										{
-											if (elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_.Arc)
+											if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Arc)
 											{
-												ComponentGraphics._c199_._s28_ closed = default(ComponentGraphics._c199_._s28_);
+												ComponentGraphics._c1a4_._s2a_ closed = default(ComponentGraphics._c1a4_._s2a_);
 												closed._f333d_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0].thickness, elements[0].color, elements[0]._f2b6d_, elements[0].style, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c199_._s28_[] { closed }, 0);
+												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { closed }, 0);
 											}
-											if (elements[0]._f332c_ == ComponentGraphics._c199_._s28_._f3328_._e187_)
+											if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e187_)
 											{
-												ComponentGraphics._c199_._s28_ closed = default(ComponentGraphics._c199_._s28_);
+												ComponentGraphics._c1a4_._s2a_ closed = default(ComponentGraphics._c1a4_._s2a_);
 												closed._f333e_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0]._f3310_, elements[0]._f3330_, elements[0].thickness, elements[0].color, elements[0]._f2b6d_, elements[0].style, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c199_._s28_[] { closed }, 0);
+												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { closed }, 0);
 											}
 										}
 										// Replacing element 0 installs a new element array, so the
 										// steps below must read it again.
-										elements = component.GraphProps.Layers[0]._f3425_;
+										elements = component.GraphProps.Layers[0]._f35d6_;
 									}
-									if (component._f320d_ == FTObject.ObjectType._e154_)
+									if (component._f33b4_ == FTObject.ObjectType._e154_)
 									{
 										// The bounds of an _e154_ shape depend on its angles. The
 										// element is laid out once without rotation and scale,
@@ -1794,10 +1794,10 @@ namespace EvviVan
 										// 10 gives offsets 0 + 10 - 10 - 5 = -5 and 0 + 10 - 0 - 5
 										// = 5.
 										double oldRotation = component.GraphProps.rotation;
-										double oldScaleX = component.GraphProps._f234_;
-										double oldScaleY = component.GraphProps._f235_;
+										double oldScaleX = component.GraphProps._f248_;
+										double oldScaleY = component.GraphProps._f249_;
 										component.GraphProps.rotation = 0.0;
-										component.GraphProps._f234_ = (component.GraphProps._f235_ = 1.0);
+										component.GraphProps._f248_ = (component.GraphProps._f249_ = 1.0);
 										component.GraphProps.extent = new _s1e_(2.0 * elements[0].r1, 2.0 * elements[0]._f3310_);
 										elements[0].x1 = 0.0;
 										elements[0].y1 = 0.0;
@@ -1810,8 +1810,8 @@ namespace EvviVan
 										// The saved transform is restored only after the extent
 										// has been measured unrotated and unscaled.
 										component.GraphProps.rotation = oldRotation;
-										component.GraphProps._f234_ = oldScaleX;
-										component.GraphProps._f235_ = oldScaleY;
+										component.GraphProps._f248_ = oldScaleX;
+										component.GraphProps._f249_ = oldScaleY;
 										component.GraphProps.extent = new _s1e_(realExtent.Width, realExtent.Height);
 										// A grouped object also has _f35ea_ run on its group root,
 										// because its own extent has just changed.
@@ -1843,11 +1843,11 @@ namespace EvviVan
 										// Bottom anchor measures from origin.Y plus the height;
 										// Center uses origin.Y plus half the height.
 										PointD point = component.GraphProps.origin;
-										if (component.GraphProps.text_box._f32e7_ == ComponentGraphics._f3292_.Bottom)
+										if (component.GraphProps.text_box._f32e7_ == ComponentGraphics._f343d_.Bottom)
 										{
 											point.Y += component.GraphProps.extent.Height;
 										}
-										else if (component.GraphProps.text_box._f32e7_ == ComponentGraphics._f3292_.Center)
+										else if (component.GraphProps.text_box._f32e7_ == ComponentGraphics._f343d_.Center)
 										{
 											point.Y += component.GraphProps.extent.Height / 2.0;
 										}
@@ -1858,11 +1858,11 @@ namespace EvviVan
 										// and uses the old width before it is overwritten. Centred
 										// text narrowing from 40 to 30 moves right by 5;
 										// right-aligned text moves by 10.
-										if (component.GraphProps.text_box._f32e6_ == ComponentGraphics._f3291_.Center)
+										if (component.GraphProps.text_box._f32e6_ == ComponentGraphics._f343c_.Center)
 										{
 											component.GraphProps.origin.X = component.GraphProps.origin.X + (component.GraphProps.extent.Width / 2.0 - textRect.Width / 2.0);
 										}
-										else if (component.GraphProps.text_box._f32e6_ == ComponentGraphics._f3291_.Right)
+										else if (component.GraphProps.text_box._f32e6_ == ComponentGraphics._f343c_.Right)
 										{
 											component.GraphProps.origin.X = component.GraphProps.origin.X + (component.GraphProps.extent.Width - textRect.Width);
 										}
@@ -1883,24 +1883,24 @@ namespace EvviVan
 								{
 								}
 							}
-							if (component._f320d_ == FTObject.ObjectType._e152_ || component._f320d_ == FTObject.ObjectType._e154_ || component._f320d_ == FTObject.ObjectType._e153_)
+							if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 							{
 								try
 								{
-									ComponentGraphics._c199_._s28_[] elements = component.GraphProps.Layers[0]._f3425_;
+									ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
 									// A null hatching (box unchecked) is passed on as is. Without
 									// a new setting, the existing hatching is regenerated with the
 									// current transform.
 									if (hasHatching)
 									{
-										if (elements != null && component.GraphProps.Layers[0]._f3423_ == 1)
+										if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 										{
-											component.GraphProps.Layers[0]._f340e_(hatching, component.GraphProps._f234_, component.GraphProps._f235_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f10e0_, component.GraphProps.Layers[0].Hatching._f10e1_);
+											component.GraphProps.Layers[0]._f340e_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f10e0_, component.GraphProps.Layers[0].Hatching._f10e1_);
 										}
 									}
-									else if (elements != null && component.GraphProps.Layers[0]._f3423_ == 1)
+									else if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 									{
-										component.GraphProps.Layers[0]._f340e_(component.GraphProps._f234_, component.GraphProps._f235_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_);
+										component.GraphProps.Layers[0]._f340e_(component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_);
 									}
 								}
 								catch
@@ -1912,62 +1912,62 @@ namespace EvviVan
 						{
 							if (hasDesignatingSystem)
 							{
-								component._f3616_.designating_system = designatingSystem;
-								component._f3616_._f360c_ = designatingSystem != DesignatingSystem.None;
+								component.detailed_designation.designating_system = designatingSystem;
+								component.detailed_designation._f37c0_ = designatingSystem != DesignatingSystem.None;
 							}
 							if (hasNoPrefix)
 							{
 								// "\0" in both prefixes is the marker for no prefix.
 								if (noPrefix)
 								{
-									component._f3616_._f3606_ = (component._f3616_._f3608_ = "\0");
+									component.detailed_designation._f37ba_ = (component.detailed_designation._f37bc_ = "\0");
 								}
 								else
 								{
-									component._f3616_._f3606_ = this.designationControl._f94f_.Text;
-									component._f3616_._f3608_ = this.designationControl._f950_.Text;
+									component.detailed_designation._f37ba_ = this.designationControl._f94f_.Text;
+									component.detailed_designation._f37bc_ = this.designationControl._f950_.Text;
 								}
 							}
 							if (hasOption)
 							{
-								component._f3616_._f2f23_ = option;
+								component.detailed_designation._f2f23_ = option;
 							}
 							if (hasAuto1)
 							{
 								// An automatic part gets a null text. A manual part gets the box
 								// text, which is empty when the objects differed.
-								component._f3616_._f3609_ = auto1;
+								component.detailed_designation._f37bd_ = auto1;
 								if (auto1)
 								{
-									component._f3616_._f1126_ = null;
+									component.detailed_designation._f119a_ = null;
 								}
 								else
 								{
-									component._f3616_._f1126_ = this.designationControl._f945_.Text;
+									component.detailed_designation._f119a_ = this.designationControl._f945_.Text;
 								}
 							}
 							if (hasAuto2)
 							{
-								component._f3616_._f360a_ = auto2;
+								component.detailed_designation._f37be_ = auto2;
 								if (auto2)
 								{
-									component._f3616_._f1127_ = null;
+									component.detailed_designation._f119b_ = null;
 								}
 								else
 								{
-									component._f3616_._f1127_ = this.designationControl._f944_.Text;
+									component.detailed_designation._f119b_ = this.designationControl._f944_.Text;
 								}
 							}
 							if (hasAuto3)
 							{
-								component._f3616_._f360b_ = auto3;
+								component.detailed_designation._f37bf_ = auto3;
 								if (auto3)
 								{
-									component._f3616_._f1128_ = null;
+									component.detailed_designation._f119c_ = null;
 								}
 								else
 								{
-									component._f3616_._f1128_ = this.designationControl._f943_.Text;
+									component.detailed_designation._f119c_ = this.designationControl._f943_.Text;
 								}
 							}
 						}
@@ -2008,10 +2008,10 @@ namespace EvviVan
 			catch
 			{
 			}
-			this.circ._f2c2d_();
+			this.circ._f2da4_();
 			this.circ.SetChangedFlag();
-			this.circ._f2b47_();
-			this.circ._f2c9c_();
+			this.circ.Redraw();
+			this.circ.UpdateLayout();
 		}
 
 		private void checkBoxColor_CheckedChanged(object sender, EventArgs e)
@@ -2187,10 +2187,10 @@ namespace EvviVan
 					if (this.terminalStripID > 0L)
 					{
 						FTCircuit ftcircuit = this.circ;
-						SydaRo sydaro = this.circ._fe2b_(this.terminalStripID);
+						SydaRo sydaro = this.circ._fe63_(this.terminalStripID);
 						if (sydaro == null && this.prj != null)
 						{
-							sydaro = this.prj._fe2b_(this.terminalStripID, out ftcircuit);
+							sydaro = this.prj._fe63_(this.terminalStripID, out ftcircuit);
 						}
 						if (sydaro != null && sydaro.designation != null)
 						{
@@ -2214,7 +2214,7 @@ namespace EvviVan
 		/// </summary>
 		private void buttonStripProperties_Click(object sender, EventArgs e)
 		{
-			this.circ._f2c2b_();
+			this.circ._f2da2_(false);
 			try
 			{
 				FTCircuit ftcircuit = this.circ;
@@ -2227,7 +2227,7 @@ namespace EvviVan
 			catch
 			{
 			}
-			this.circ._f2c2d_();
+			this.circ._f2da4_();
 		}
 
 		private void buttonNewStrip_Click(object sender, EventArgs e)
