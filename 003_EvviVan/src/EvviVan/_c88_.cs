@@ -309,7 +309,7 @@ namespace EvviVan
                         // so the cable search runs there.
                         if (pin == null && baseProject != null)
                             // The pin is found in the reference project
-                            pin = baseProject._fe42_(cableId, out baseCircuit);
+                            pin = baseProject._fe7a_(cableId, out baseCircuit);
                         // Check the favorite connection cable
                         if (pin != null)
                         {
@@ -405,7 +405,7 @@ namespace EvviVan
                         {
                             Pin = CC._fe7a_(l2);
                             if (Pin == null && baseProject != null)
-                                Pin = baseProject._fe42_(l2);
+                                Pin = baseProject._fe7a_(l2);
                             if (Pin != null)
                             {
                                 // Shown as "component : connector", or as the component alone when
@@ -438,7 +438,7 @@ namespace EvviVan
                         {
                             Pin = CC._fe7a_(l2);
                             if (Pin == null && baseProject != null)
-                                Pin = baseProject._fe42_(l2);
+                                Pin = baseProject._fe7a_(l2);
                             if (Pin != null)
                             {
                                 string buf = Pin.designation == null ? Pin.component.designation : Pin.component.designation + " : " + Pin.designation;
@@ -1209,7 +1209,7 @@ namespace EvviVan
                                             if (pin == null && baseProject != null)
                                             {
                                                 FTCircuit atcc = cc;
-                                                pin = baseProject._fe42_(Item.id, out atcc);
+                                                pin = baseProject._fe7a_(Item.id, out atcc);
                                                 ln.Wire._f3189_._f3184_ = FTCircuit._f2f0a_(baseProject, pin, atcc);
                                                 break;
                                             }
@@ -1253,7 +1253,7 @@ namespace EvviVan
                                                 if (pin == null && baseProject != null)
                                                 {
                                                     FTCircuit atcc = cc;
-                                                    pin = baseProject._fe42_(Item.id, out atcc);
+                                                    pin = baseProject._fe7a_(Item.id, out atcc);
                                                     ln.Wire._f3188_._f3184_ = FTCircuit._f2f0a_(baseProject, pin, atcc);
                                                     break;
                                                 }
@@ -1434,7 +1434,7 @@ namespace EvviVan
                         // Shows the symbol designation, a dot and the attribute name; symbol W1
                         // with attribute Colour gives "W1.Colour".
                         text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { component.designation + "." + attrib_name }, SydaRo.ComponentGraphics.FTTextBox._f32e8_._e182_, 0.0, Color.Black, tp, tq, SydaRo.ComponentGraphics.FTTextBox.TextType._e17a_);
-                        text.GraphProps.text_box._f2f25_ = new long[] { component._f31a4_(attrib_name) };
+                        text.GraphProps.text_box._f2f25_ = new long[] { component._f3340_(attrib_name) };
 
                         circ.Components.Add(text);
 

@@ -100,13 +100,13 @@ namespace EvviVan
 						SydaRo component = (SydaRo)ftobject;
 						if (component._f35a8_)
 						{
-							FTConnector connector = component._f36a5_();
+							FTConnector connector = component._f3854_();
 							if (connector != null && connector._f36cb_ != null && connector._f36cb_._f36ae_)
 							{
 								if (firstComponent == null)
 								{
 									firstComponent = component.Clone(false, false, false);
-									FTConnector cloneConnector = firstComponent._f36a5_();
+									FTConnector cloneConnector = firstComponent._f3854_();
 									if (cloneConnector != null && cloneConnector._f36cb_ != null && cloneConnector._f36cb_._f36ae_)
 									{
 										firstConnector = cloneConnector;
@@ -306,7 +306,7 @@ namespace EvviVan
 						this.textBoxScaleX.Text = string.Format(CultureInfo.InvariantCulture, "{0:G}", new object[] { scaleX = component.GraphProps._f248_ });
 						hasScaleX = true;
 					}
-					else if (!FTCompare._f381e_(scaleX, component.GraphProps._f248_))
+					else if (!FTCompare._f39d2_(scaleX, component.GraphProps._f248_))
 					{
 						this.textBoxScaleX.Text = "";
 					}
@@ -315,7 +315,7 @@ namespace EvviVan
 						this.textBoxScaleY.Text = string.Format(CultureInfo.InvariantCulture, "{0:G}", new object[] { scaleY = component.GraphProps._f249_ });
 						hasScaleY = true;
 					}
-					else if (!FTCompare._f381e_(scaleY, component.GraphProps._f249_))
+					else if (!FTCompare._f39d2_(scaleY, component.GraphProps._f249_))
 					{
 						this.textBoxScaleY.Text = "";
 					}
@@ -324,7 +324,7 @@ namespace EvviVan
 						this.textBoxRotation.Text = string.Format(CultureInfo.InvariantCulture, "{0:G}", new object[] { rotation = component.GraphProps.rotation });
 						hasRotation = true;
 					}
-					else if (!FTCompare._f381e_(rotation, component.GraphProps.rotation))
+					else if (!FTCompare._f39d2_(rotation, component.GraphProps.rotation))
 					{
 						this.textBoxRotation.Text = "";
 					}
@@ -370,7 +370,7 @@ namespace EvviVan
 							ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
 							if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 							{
-								this.colorControl.color = (color = elements[0]._f3009_);
+								this.colorControl.color = (color = elements[0].color);
 							}
 						}
 						else
@@ -378,19 +378,19 @@ namespace EvviVan
 							this.colorControl.color = (color = component.GraphProps.color);
 						}
 						// Transparent means no colour override and shows as an unchecked box.
-						this.checkBoxColor.Checked = !FTCompare._f3c4b_(color, Color.Transparent);
+						this.checkBoxColor.Checked = !FTCompare._f3e3d_(color, Color.Transparent);
 						hasColor = true;
 					}
 					else if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 					{
 						ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
-						if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1 && !FTCompare._f3c4b_(elements[0]._f3009_, color))
+						if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1 && !FTCompare._f3e3d_(elements[0].color, color))
 						{
 							this.colorControl.color = Color.Black;
 							this.checkBoxColor.CheckState = CheckState.Indeterminate;
 						}
 					}
-					else if (!FTCompare._f3c4b_(component.GraphProps.color, color))
+					else if (!FTCompare._f3e3d_(component.GraphProps.color, color))
 					{
 						this.colorControl.color = Color.Black;
 						this.checkBoxColor.CheckState = CheckState.Indeterminate;
@@ -402,11 +402,11 @@ namespace EvviVan
 						{
 							if (!hasFillColor)
 							{
-								this.fillColorControl.color = (fillColor = elements[0]._f2b6d_);
-								this.checkBoxFillColor.Checked = !FTCompare._f3c4b_(fillColor, Color.Transparent);
+								this.fillColorControl.color = (fillColor = elements[0]._f2cdf_);
+								this.checkBoxFillColor.Checked = !FTCompare._f3e3d_(fillColor, Color.Transparent);
 								hasFillColor = true;
 							}
-							else if (!FTCompare._f3c4b_(elements[0]._f2b6d_, fillColor))
+							else if (!FTCompare._f3e3d_(elements[0]._f2cdf_, fillColor))
 							{
 								this.fillColorControl.color = Color.Transparent;
 								this.checkBoxFillColor.CheckState = CheckState.Indeterminate;
@@ -600,14 +600,14 @@ namespace EvviVan
 							ComponentGraphics._c1a4_._s2a_ element = component.GraphProps.Layers[0]._f35d6_[0];
 							if (component._f33b4_ == FTObject.ObjectType._e154_)
 							{
-								if (element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Arc || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e187_ || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Circle || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Ellipse)
+								if (element._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Arc || element._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_._e187_ || element._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Circle || element._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Ellipse)
 								{
 									if (!hasArcStart)
 									{
-										this.textBoxArcStart.Text = string.Format(CultureInfo.InvariantCulture, "{0:G}", new object[] { arcStart = element._f2c80_ });
+										this.textBoxArcStart.Text = string.Format(CultureInfo.InvariantCulture, "{0:G}", new object[] { arcStart = element._f2df7_ });
 										hasArcStart = true;
 									}
-									else if (!FTCompare._f381e_(element._f2c80_, arcStart))
+									else if (!FTCompare._f39d2_(element._f2df7_, arcStart))
 									{
 										this.textBoxArcStart.Text = "";
 									}
@@ -616,7 +616,7 @@ namespace EvviVan
 										this.textBoxArcEnd.Text = string.Format(CultureInfo.InvariantCulture, "{0:G}", new object[] { arcEnd = element.end });
 										hasArcEnd = true;
 									}
-									else if (!FTCompare._f381e_(element.end, arcEnd))
+									else if (!FTCompare._f39d2_(element.end, arcEnd))
 									{
 										this.textBoxArcEnd.Text = "";
 									}
@@ -624,7 +624,7 @@ namespace EvviVan
 							}
 							if (component._f33b4_ == FTObject.ObjectType._e155_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 							{
-								if (element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Arc || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e187_ || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Line || element._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e185_)
+								if (element._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Arc || element._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_._e187_ || element._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Line || element._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_._e185_)
 								{
 									if (!hasStartCap)
 									{
@@ -671,10 +671,10 @@ namespace EvviVan
 								{
 									// This also drives checkBoxFillColor. hasFillArea decides
 									// whether the fill and hatching controls are shown at all.
-									this.checkBoxFillColor.Checked = (fillArea = !FTCompare._f3c4b_(element._f2b6d_, Color.Transparent));
+									this.checkBoxFillColor.Checked = (fillArea = !FTCompare._f3e3d_(element._f2cdf_, Color.Transparent));
 									hasFillArea = true;
 								}
-								else if (!FTCompare._f3c4b_(element._f2b6d_, Color.Transparent) != fillArea)
+								else if (!FTCompare._f3e3d_(element._f2cdf_, Color.Transparent) != fillArea)
 								{
 									this.checkBoxFillColor.CheckState = CheckState.Indeterminate;
 								}
@@ -720,10 +720,10 @@ namespace EvviVan
 								// direction is -1 when _f261a_ is set, 1 when it is not, and 0
 								// once terminals differ. Below, 1 checks IntExt and -1 checks
 								// ExtInt.
-								direction = (component._e15a_._f261a_ ? (-1) : 1);
+								direction = (component._e15a_._f276c_ ? (-1) : 1);
 								hasDirection = true;
 							}
-							else if ((direction > 0 && component._e15a_._f261a_) || (direction < 0 && !component._e15a_._f261a_))
+							else if ((direction > 0 && component._e15a_._f276c_) || (direction < 0 && !component._e15a_._f276c_))
 							{
 								direction = 0;
 							}
@@ -771,10 +771,10 @@ namespace EvviVan
 							if (!hasStripDesignation)
 							{
 								// Differing strips leave the designation empty.
-								stripDesignation = ((component._e15a_._ff53_ != null) ? component._e15a_._ff53_ : "");
+								stripDesignation = ((component._e15a_._ff95_ != null) ? component._e15a_._ff95_ : "");
 								hasStripDesignation = true;
 							}
-							else if (component._e15a_._ff53_ != stripDesignation)
+							else if (component._e15a_._ff95_ != stripDesignation)
 							{
 								stripDesignation = "";
 							}
@@ -865,10 +865,10 @@ namespace EvviVan
 					if (!hasColor)
 					{
 						this.colorControl.color = (color = line.GraphProps.color);
-						this.checkBoxColor.Checked = !FTCompare._f3c4b_(color, Color.Transparent);
+						this.checkBoxColor.Checked = !FTCompare._f3e3d_(color, Color.Transparent);
 						hasColor = true;
 					}
-					else if (!FTCompare._f3c4b_(line.GraphProps.color, color))
+					else if (!FTCompare._f3e3d_(line.GraphProps.color, color))
 					{
 						this.colorControl.color = Color.Black;
 						this.checkBoxColor.CheckState = CheckState.Indeterminate;
@@ -1443,7 +1443,7 @@ namespace EvviVan
 									ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
 									if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 									{
-										elements[0]._f3009_ = color;
+										elements[0].color = color;
 									}
 								}
 								else
@@ -1456,7 +1456,7 @@ namespace EvviVan
 								ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
 								if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 								{
-									elements[0]._f2b6d_ = fillColor;
+									elements[0]._f2cdf_ = fillColor;
 								}
 							}
 							if (hasFillMode && (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_))
@@ -1486,11 +1486,11 @@ namespace EvviVan
 										bool designated = false;
 										if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation))
 										{
-											designated = component._f320a_(format);
+											designated = component._f33ab_(format);
 										}
 										else
 										{
-											designated = component._f320a_(this.parentWindow._f189d_._f3e7_, this.parentWindow._f189d_._f3e8_);
+											designated = component._f33ab_(this.parentWindow._f189d_._f3e7_, this.parentWindow._f189d_._f3e8_);
 										}
 										if (!this.circ._f2aac_)
 										{
@@ -1515,15 +1515,15 @@ namespace EvviVan
 									{
 										if (direction < -1)
 										{
-											component._e15a_._f261a_ = !component._e15a_._f261a_;
+											component._e15a_._f276c_ = !component._e15a_._f276c_;
 										}
 										else if (direction > 0)
 										{
-											component._e15a_._f261a_ = true;
+											component._e15a_._f276c_ = true;
 										}
 										else if (direction < 0)
 										{
-											component._e15a_._f261a_ = false;
+											component._e15a_._f276c_ = false;
 										}
 									}
 									if (component._e15a_ != null && hasDirectionArrow)
@@ -1538,7 +1538,7 @@ namespace EvviVan
 										string text = this.comboBoxStrip.Text;
 										if (string.IsNullOrEmpty(text))
 										{
-											text = component._e15a_._ff53_;
+											text = component._e15a_._ff95_;
 										}
 										this.circ._f2afe_(text, component, this.prj, false, "", this.checkBoxTargetDescription.Checked ? 1 : 0, this.checkBoxStripID.Checked ? 1 : 0, 0, null);
 									}
@@ -1549,7 +1549,7 @@ namespace EvviVan
 							}
 							if (hasContact && component._f35a8_)
 							{
-								FTConnector connector = component._f36a5_();
+								FTConnector connector = component._f3854_();
 								if (connector != null && connector._f36cb_ != null && connector._f36cb_._f36ae_)
 								{
 									try
@@ -1566,10 +1566,10 @@ namespace EvviVan
 							bool transformed = false;
 							// Only a real change in rotation or scale puts the component on the
 							// list for the _f2bdb_ pass after the loop.
-							if (!FTCompare._f381e_(deltaRotation, 0f) || !FTCompare._f381e_(factorX, 1f) || !FTCompare._f381e_(factorY, 1f))
+							if (!FTCompare._f39d2_(deltaRotation, 0f) || !FTCompare._f39d2_(factorX, 1f) || !FTCompare._f39d2_(factorY, 1f))
 							{
 								transformed = true;
-								SydaRo root = component._f35db_();
+								SydaRo root = component._f3792_();
 								// Several selected objects can share one group root. The hashtable
 								// makes each root take the rotation and scale change once, so two
 								// members of one group don't apply a factor of 1.5 twice (2.25).
@@ -1584,7 +1584,7 @@ namespace EvviVan
 									}
 									root.GraphProps._f248_ = root.GraphProps._f248_ * factorX;
 									root.GraphProps._f249_ = root.GraphProps._f249_ * factorY;
-									if (root._f35b8_ != null && root._f35b8_.Count > 0)
+									if (root._f3796_ != null && root._f3796_.Count > 0)
 									{
 										root._f35e1_(factorX, factorY, deltaRotation, this.circ.Components);
 									}
@@ -1703,7 +1703,7 @@ namespace EvviVan
 									}
 									// Caps go on element 0 only, and only for Line, Arc, _e187_
 									// and _e185_ kinds.
-									if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Line || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Arc || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e187_ || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e185_)
+									if (elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Line || elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Arc || elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_._e187_ || elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_._e185_)
 									{
 										if (this.startCapControl.cap != LineEndCap.CAP_NO_VALUE)
 										{
@@ -1714,9 +1714,9 @@ namespace EvviVan
 											elements[0]._f31b1_ = this.endCapControl.cap;
 										}
 									}
-									if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Arc || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e187_ || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Circle || elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Ellipse)
+									if (elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Arc || elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_._e187_ || elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Circle || elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Ellipse)
 									{
-										double start = elements[0]._f2c80_;
+										double start = elements[0]._f2df7_;
 										double end = elements[0].end;
 										try
 										{
@@ -1746,36 +1746,36 @@ namespace EvviVan
 										// 0, so arcs become closed shapes on OK.
 										if ((start != 0.0 || end != 0.0) && start != end)
 										{
-											if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Circle)
+											if (elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Circle)
 											{
 												ComponentGraphics._c1a4_._s2a_ arc = default(ComponentGraphics._c1a4_._s2a_);
-												arc._f333f_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, start, end, elements[0].thickness, elements[0].color, elements[0]._f2b6d_, elements[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+												arc._f333f_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, start, end, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
 												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { arc }, 0);
 											}
-											if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Ellipse)
+											if (elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Ellipse)
 											{
 												ComponentGraphics._c1a4_._s2a_ arc = default(ComponentGraphics._c1a4_._s2a_);
-												arc._f3340_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0]._f3310_, start, end, elements[0]._f3330_, elements[0].thickness, elements[0].color, elements[0]._f2b6d_, elements[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+												arc._f3340_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0]._f3310_, start, end, elements[0]._f3330_, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
 												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { arc }, 0);
 											}
-											elements[0]._f2c80_ = start;
+											elements[0]._f2df7_ = start;
 											elements[0].end = end;
 										}
 										else
 										{
-											if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_.Arc)
+											if (elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Arc)
 											{
 												ComponentGraphics._c1a4_._s2a_ closed = default(ComponentGraphics._c1a4_._s2a_);
-												closed._f333d_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0].thickness, elements[0].color, elements[0]._f2b6d_, elements[0].style, true);
+												closed._f333d_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
 												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { closed }, 0);
 											}
-											if (elements[0]._f332c_ == ComponentGraphics._c1a4_._s2a_._f3328_._e187_)
+											if (elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_._e187_)
 											{
 												ComponentGraphics._c1a4_._s2a_ closed = default(ComponentGraphics._c1a4_._s2a_);
-												closed._f333e_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0]._f3310_, elements[0]._f3330_, elements[0].thickness, elements[0].color, elements[0]._f2b6d_, elements[0].style, true);
+												closed._f333e_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0]._f3310_, elements[0]._f3330_, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
 												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { closed }, 0);
 											}
@@ -1817,7 +1817,7 @@ namespace EvviVan
 										// because its own extent has just changed.
 										if (component.GroupParent != null)
 										{
-											component._f35db_()._f35ea_();
+											component._f3792_()._f35ea_();
 										}
 									}
 								}
@@ -1984,7 +1984,7 @@ namespace EvviVan
 							if (hasColor)
 							{
 								// A transparent colour is not kept for lines; it becomes Black.
-								if (FTCompare._f3c4b_(color, Color.Transparent))
+								if (FTCompare._f3e3d_(color, Color.Transparent))
 								{
 									line.GraphProps.color = Color.Black;
 								}
