@@ -47,7 +47,7 @@ namespace EvviVan
             this.endCapControl = new LineCtrls._c282_();
             this.lineStyleControl = new LineCtrls.LineStyleControl();
             this.colorControl = new LineCtrls.ColorControl();
-            this.lineWidthControl = new LineCtrls._c284_();
+            this.lineWidthControl = new LineCtrls.LineThicknessControlComboBox();
             this.startCapControl = new LineCtrls._c282_();
             this.groupBoxColor = new System.Windows.Forms.GroupBox();
             this.groupBoxFillColor = new System.Windows.Forms.GroupBox();
@@ -859,7 +859,7 @@ namespace EvviVan
         private System.Windows.Forms.Button buttonReset;
         private System.Windows.Forms.Label labelDegrees;
         private LineCtrls.ColorControl colorControl;
-        private LineCtrls._c284_ lineWidthControl;
+        private LineCtrls.LineThicknessControlComboBox lineWidthControl;
         private System.Windows.Forms.Label labelLineWidth;
         private System.Windows.Forms.TextBox textBoxArcEnd;
         private LineCtrls._c282_ startCapControl;

@@ -27,10 +27,10 @@ namespace EvviVan
 			this.InitializeComponent();
 			GalriVia.SharedResources.TranslateControls(this);
 			GalriVia.SharedResources.ReplaceHelpButton(this, this._f49_, new CancelEventHandler(this.Dialog_HelpButtonClicked));
-			this.lineWidthControl._f483a_ = GalriVia.SharedResources.thickness_list();
+			this.lineWidthControl.lineThicknessList = GalriVia.SharedResources.thickness_list();
 			this.parentWindow = parent_wnd;
 			this.circ = ref_circ;
-			this.prj = this.parentWindow._f12c5_(this.circ);
+			this.prj = this.parentWindow._f142d_(this.circ);
 			this.objs = objects;
 		}
 
@@ -128,7 +128,7 @@ namespace EvviVan
 					}
 					// _f4800_ starts at 0; OK applies contact data only once it is positive.
 					this.contactControl._f4800_ = 0L;
-					this.contactControl.prj = this.parentWindow._f12c5_(this.circ);
+					this.contactControl.prj = this.parentWindow._f142d_(this.circ);
 					this.contactControl.circ = this.circ;
 					this.contactControl._f22a_ = firstConnector.component.ID;
 					this.contactControl._f24cd_ = this.parentWindow._f3e4_;
@@ -281,7 +281,7 @@ namespace EvviVan
 				this.radioButtonSector.Image = new Bitmap(this.radioButtonSector.Image, this.radioButtonSector.Height, this.radioButtonSector.Height);
 			}
 			// All four representation flags start true; the tab setup below may clear some.
-			this.representationControl._fed8_ = (this.representationControl.le = (this.representationControl._f816_ = (this.representationControl._f2391_ = true)));
+			this.representationControl.hasNorth = (this.representationControl.hasSouth = (this.representationControl.hasEast = (this.representationControl.hasWest = true)));
 			foreach (FTObject ftobject in this.objs)
 			{
 				if (ftobject is SydaRo)
@@ -1038,11 +1038,11 @@ namespace EvviVan
 				// only if every selected component is an electric tri-con.
 				if (triConCount != flaggedTriConCount)
 				{
-					this.representationControl._f817_ = false;
+					this.representationControl.showInterruption = false;
 				}
 				if (electricCount != componentCount)
 				{
-					this.representationControl._f818_ = (this.representationControl._f819_ = false);
+					this.representationControl.showBridge = (this.representationControl.showJunction = false);
 				}
 				this.representationControl.Setup();
 				// A tab is preselected only when every component is of its kind. Dialog_Activated
@@ -1490,7 +1490,7 @@ namespace EvviVan
 										}
 										else
 										{
-											designated = component._f33ab_(this.parentWindow._f189d_._f3e7_, this.parentWindow._f189d_._f3e8_);
+											designated = component._f33ab_(this.parentWindow._f1a7c_._f3e7_, this.parentWindow._f1a7c_._f3e8_);
 										}
 										if (!this.circ._f2aac_)
 										{
@@ -1556,7 +1556,7 @@ namespace EvviVan
 									{
 										this.contactControl._f4800_ = connector.ID;
 										this.contactControl._f22a_ = component.ID;
-										this.contactControl._f4813_(connector.component, connector.component.detailed_designation._f2f23_, this.parentWindow._f189d_._f3e7_, this.parentWindow._f189d_._f3e8_);
+										this.contactControl._f4813_(connector.component, connector.component.detailed_designation._f2f23_, this.parentWindow._f1a7c_._f3e7_, this.parentWindow._f1a7c_._f3e8_);
 									}
 									catch
 									{
@@ -1636,7 +1636,7 @@ namespace EvviVan
 									}
 									else if (showID && !line.designation.StartsWith("?"))
 									{
-										line._f317f_(this.circ, this.parentWindow._f189d_._f20c1_, this.prj);
+										line._f317f_(this.circ, this.parentWindow._f1a7c_._f20c1_, this.prj);
 									}
 								}
 								catch
@@ -2232,7 +2232,7 @@ namespace EvviVan
 
 		private void buttonNewStrip_Click(object sender, EventArgs e)
 		{
-			SydaRo sydaro = this.parentWindow._f1e21_(this, this.parentWindow._f12c5_(this.circ), this.circ, FTObject.ObjectType.TerminalStrip);
+			SydaRo sydaro = this.parentWindow._f1e21_(this, this.parentWindow._f142d_(this.circ), this.circ, FTObject.ObjectType.TerminalStrip);
 			if (sydaro != null)
 			{
 				this.FillTerminalStripList(sydaro.designation);

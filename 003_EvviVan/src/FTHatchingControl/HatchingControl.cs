@@ -1,0 +1,61 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using GalriVia;
+
+namespace FTHatchingControl
+{
+    /// <summary>
+    /// Editor of a hatching (GalriVia._c20f_): angle, spacing and line width in one row, the line
+    /// colour on a button. HatchingSettings hands out a copy of the values shown.
+    /// </summary>
+    public class HatchingControl : UserControl
+    {
+        private readonly NumericUpDown angle = new NumericUpDown { Minimum = -360, Maximum = 360, DecimalPlaces = 1, Width = 50 };
+        private readonly NumericUpDown spacing = new NumericUpDown { Minimum = 0.1m, Maximum = 1000, DecimalPlaces = 2, Increment = 0.5m, Width = 55 };
+        private readonly NumericUpDown width = new NumericUpDown { Minimum = 0, Maximum = 100, DecimalPlaces = 2, Increment = 0.05m, Width = 55 };
+        private readonly Button color = new Button { Width = 24, FlatStyle = FlatStyle.Flat };
+        private _c20f_ settings = new _c20f_();
+
+        public HatchingControl()
+        {
+            FlowLayoutPanel row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+            row.Controls.AddRange(new Control[] { angle, spacing, width, color });
+            Controls.Add(row);
+            color.Click += (s, e) =>
+            {
+                using (ColorDialog dlg = new ColorDialog { Color = color.BackColor })
+                    if (dlg.ShowDialog(this) == DialogResult.OK)
+                        color.BackColor = dlg.Color;
+            };
+            HatchingSettings = settings;
+        }
+
+        public _c20f_ HatchingSettings
+        {
+            get
+            {
+                _c20f_ h = settings.Clone();
+                h.Angle = (double)angle.Value;
+                h.Spacing = (double)spacing.Value;
+                h._f3a9b_ = (double)width.Value;
+                h.LineColor = color.BackColor;
+                return h;
+            }
+            set
+            {
+                settings = value != null ? value.Clone() : new _c20f_();
+                angle.Value = Clamp(angle, settings.Angle);
+                spacing.Value = Clamp(spacing, settings.Spacing);
+                width.Value = Clamp(width, settings._f3a9b_);
+                color.BackColor = settings.LineColor;
+            }
+        }
+
+        private static decimal Clamp(NumericUpDown box, double v)
+        {
+            return Math.Max(box.Minimum, Math.Min(box.Maximum, (decimal)v));
+        }
+    }
+}
