@@ -9,7 +9,7 @@ namespace GalriVia
 		/// was read from or is saved to, and the project-wide settings the pages consult. Lookups by
 		/// ID walk every page of the tree.
 		/// </summary>
-		public class FTProject
+		public partial class FTProject
 		{
 				public FTProject()
 				{

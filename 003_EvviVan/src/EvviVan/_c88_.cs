@@ -381,7 +381,7 @@ namespace EvviVan
                     cell0.Tag = i;
                     DataGridViewTextBoxCell cell1 = new DataGridViewTextBoxCell();
                     FTCircuit CC = circ;
-                    ln = circ._fe3e_(wire._f17c6_);
+                    ln = circ._fe76_(wire._f17c6_);
                     if (ln != null && ln.designation != null)
                     {
                         cell1.Value = ln.designation;
@@ -740,7 +740,7 @@ namespace EvviVan
             {
                 if (highlightCircuit != null && !highlightCircuit.Changed && !highlightCircuit._f2c2c_)
                 {
-                    FTLine line = highlightCircuit._fe3e_(highlightLineId);
+                    FTLine line = highlightCircuit._fe76_(highlightLineId);
                     if (highlightTicks-- <= 0)
                     {
                         highlightTimer.Stop();
@@ -765,7 +765,7 @@ namespace EvviVan
                 {
                     long lineID = (long)row.Tag;
                     FTCircuit autonomCircuit = circ;
-                    FTLine line = circ._fe3e_(lineID);
+                    FTLine line = circ._fe76_(lineID);
                     if (line != null)
                     {
                         autonomCircuit._f2da2_(false);
@@ -862,7 +862,7 @@ namespace EvviVan
                     circ.BackupProperties();
                     foreach (SydaRo._c1b6_._c1ac_ wire in component.Cable.wires)
                     {
-                        FTLine line = circ._fe3e_(wire._f17c6_);
+                        FTLine line = circ._fe76_(wire._f17c6_);
                         if (line != null)
                         {
                             line.Wire.Reverse();
@@ -901,7 +901,7 @@ namespace EvviVan
                             if (dsrow.Tag != null && !dsrow.IsNewRow)
                             {
                                 long autonomID = (long)dsrow.Tag;
-                                FTLine line = circ._fe3e_(autonomID);
+                                FTLine line = circ._fe76_(autonomID);
                                 if (line != null)
                                 {
                                     line.Wire.Reverse();
@@ -1175,7 +1175,7 @@ namespace EvviVan
                     {
                         wire._f17c6_ = (long)row.Tag;
                         FTCircuit cc = circ;
-                        FTLine ln = circ._fe3e_(wire._f17c6_);
+                        FTLine ln = circ._fe76_(wire._f17c6_);
                         if (ln != null)
                         {
                             // Only a changed name is written, and _f2ca6_ is cleared along with
@@ -1433,8 +1433,8 @@ namespace EvviVan
                         text.GraphProps.layer = circ.DrawingLayers._f2b3a_ ? component.GraphProps.layer : circ.DrawingLayers._f2b39_;
                         // Shows the symbol designation, a dot and the attribute name; symbol W1
                         // with attribute Colour gives "W1.Colour".
-                        text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { component.designation + "." + attrib_name }, SydaRo.ComponentGraphics.FTTextBox._f32e8_._e182_, 0.0, Color.Black, tp, tq, SydaRo.ComponentGraphics.FTTextBox.TextType._e17a_);
-                        text.GraphProps.text_box._f2f25_ = new long[] { component._f3340_(attrib_name) };
+                        text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { component.designation + "." + attrib_name }, SydaRo.ComponentGraphics.FTTextBox._f349b_._e182_, 0.0, Color.Black, tp, tq, SydaRo.ComponentGraphics.FTTextBox.TextType._e17a_);
+                        text.GraphProps.text_box.attribute_ids = new long[] { component._f3340_(attrib_name) };
 
                         circ.Components.Add(text);
 
@@ -1511,7 +1511,7 @@ namespace EvviVan
                     this.ButtonApply_Click(sender, e);
                     circ._f2da2_(false);
                     circ.BackupProperties();
-                    FTLine line = circ._fe3e_(autonomComponent.Cable._f363d_._f17c6_);
+                    FTLine line = circ._fe76_(autonomComponent.Cable._f363d_._f17c6_);
                     if (line != null)
                     {
                         line.Wire.Reverse();

@@ -346,7 +346,7 @@ namespace EvviVan
 						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ._fe63_(idLabel.ID) != null;
 						// Without a visible label object, the ID still counts as shown when the
 						// only text line is the designation plus _f3bbc_.
-						if (!idVisible && component._f3602_ == null && component.GraphProps.text_box != null && component.GraphProps.text_box._f32e9_ && component.GraphProps.text_box._f32dc_ != null && component.GraphProps.text_box._f32dc_.Length == 1 && component.GraphProps.text_box._f32dc_[0].Equals(component.designation + FTConst._f3bbc_))
+						if (!idVisible && component._f3602_ == null && component.GraphProps.text_box != null && component.GraphProps.text_box._f349c_ && component.GraphProps.text_box._f2e86_ != null && component.GraphProps.text_box._f2e86_.Length == 1 && component.GraphProps.text_box._f2e86_[0].Equals(component.designation + FTConst._f3bbc_))
 						{
 							idVisible = true;
 						}
@@ -783,10 +783,10 @@ namespace EvviVan
 						{
 							if (!hasFont)
 							{
-								this.font = GalriVia.SharedResources.GetFont(null, component.GraphProps.text_box.font_name, component.GraphProps.text_box.height, component.GraphProps.text_box._f22f_);
+								this.font = GalriVia.SharedResources.GetFont(null, component.GraphProps.text_box.font_name, component.GraphProps.text_box.height, component.GraphProps.text_box._f243_);
 								hasFont = true;
 							}
-							else if (this.font != null && (this.font.Name != component.GraphProps.text_box.font_name || this.font.Size != component.GraphProps.text_box.height || this.font.Style != component.GraphProps.text_box._f22f_))
+							else if (this.font != null && (this.font.Name != component.GraphProps.text_box.font_name || this.font.Size != component.GraphProps.text_box.height || this.font.Style != component.GraphProps.text_box._f243_))
 							{
 								this.font = null;
 							}
@@ -1607,7 +1607,7 @@ namespace EvviVan
 					}
 					if (ftobject is FTLine)
 					{
-						FTLine line = this.circ._fe3e_(ftobject.ID);
+						FTLine line = this.circ._fe76_(ftobject.ID);
 						if (line != null)
 						{
 							if (hasPartsLists)
@@ -1832,8 +1832,8 @@ namespace EvviVan
 									{
 										component.GraphProps.text_box.font_name = this._f114f_.Font.Name;
 										component.GraphProps.text_box.height = this._f114f_.Font.Size;
-										component.GraphProps.text_box._f22f_ = this._f114f_.Font.Style;
-										if (component.GraphProps.text_box._f32ea_)
+										component.GraphProps.text_box._f243_ = this._f114f_.Font.Style;
+										if (component.GraphProps.text_box._f349d_)
 										{
 											component.GraphProps.text_box.PartsListSettings.font_name = this._f114f_.Font.Name;
 											component.GraphProps.text_box.PartsListSettings._f22e_ = this._f114f_.Font.Size;
@@ -1843,26 +1843,26 @@ namespace EvviVan
 										// Bottom anchor measures from origin.Y plus the height;
 										// Center uses origin.Y plus half the height.
 										PointD point = component.GraphProps.origin;
-										if (component.GraphProps.text_box._f32e7_ == ComponentGraphics._f343d_.Bottom)
+										if (component.GraphProps.text_box._f349a_ == ComponentGraphics._f343d_.Bottom)
 										{
 											point.Y += component.GraphProps.extent.Height;
 										}
-										else if (component.GraphProps.text_box._f32e7_ == ComponentGraphics._f343d_.Center)
+										else if (component.GraphProps.text_box._f349a_ == ComponentGraphics._f343d_.Center)
 										{
 											point.Y += component.GraphProps.extent.Height / 2.0;
 										}
-										RectangleD textRect = component.GraphProps.text_box._f32f8_(point);
+										RectangleD textRect = component.GraphProps.text_box._f34ab_(point);
 										component.GraphProps.origin.Y = textRect.Y;
 										component.GraphProps.extent.Height = textRect.Height;
 										// Horizontal alignment keeps the anchored edge in place
 										// and uses the old width before it is overwritten. Centred
 										// text narrowing from 40 to 30 moves right by 5;
 										// right-aligned text moves by 10.
-										if (component.GraphProps.text_box._f32e6_ == ComponentGraphics._f343c_.Center)
+										if (component.GraphProps.text_box._f3499_ == ComponentGraphics._f343c_.Center)
 										{
 											component.GraphProps.origin.X = component.GraphProps.origin.X + (component.GraphProps.extent.Width / 2.0 - textRect.Width / 2.0);
 										}
-										else if (component.GraphProps.text_box._f32e6_ == ComponentGraphics._f343c_.Right)
+										else if (component.GraphProps.text_box._f3499_ == ComponentGraphics._f343c_.Right)
 										{
 											component.GraphProps.origin.X = component.GraphProps.origin.X + (component.GraphProps.extent.Width - textRect.Width);
 										}
@@ -1876,7 +1876,7 @@ namespace EvviVan
 								{
 									if (component.GraphProps.text_box != null && hasFrameText)
 									{
-										component.GraphProps.text_box._f2acb_ = (frameText ? ComponentGraphics.FTTextBox.TextFrameStyle.RoundRectangle : ComponentGraphics.FTTextBox.TextFrameStyle.None);
+										component.GraphProps.text_box._f2c36_ = (frameText ? ComponentGraphics.FTTextBox.TextFrameStyle.RoundRectangle : ComponentGraphics.FTTextBox.TextFrameStyle.None);
 									}
 								}
 								catch
@@ -1974,7 +1974,7 @@ namespace EvviVan
 					}
 					if (ftobject2 is FTLine)
 					{
-						FTLine line = this.circ._fe3e_(ftobject2.ID);
+						FTLine line = this.circ._fe76_(ftobject2.ID);
 						if (line != null)
 						{
 							if (this.comboBoxLayer.SelectedIndex >= 0)
