@@ -150,12 +150,12 @@ namespace EvviVan
                 // wiring flag left set is reset and its name cleared. The wire tab is removed, and
                 // the single-line reverse button moves to the cable combo's left edge. Otherwise
                 // that button is hidden.
-                if (component.Cable == null || component.Cable._f363d_ != null)
+                if (component.Cable == null || component.Cable._f37e3_ != null)
                 {
                     if (component.Cable != null && component.Cable._f363f_)
                     {
                         component.Cable._f363f_ = false;
-                        component.Cable._f3640_ = "";
+                        component.Cable._f37e7_ = "";
                     }
                     radioButtonWiring.Visible = false;
                     textBoxWiring.Visible = false;
@@ -259,9 +259,9 @@ namespace EvviVan
             {
                 if (circ.DrawingLayers.Layers[index] == null)
                 {
-                    circ.DrawingLayers.Layers[index] = new FTCircuit._c153_();
+                    circ.DrawingLayers.Layers[index] = new FTCircuit._c161_();
                 }
-                string str = circ.DrawingLayers.Layers[index].description != null ? circ.DrawingLayers.Layers[index].description : "";
+                string str = circ.DrawingLayers.Layers[index].name != null ? circ.DrawingLayers.Layers[index].name : "";
                 comboBoxLayer.Items.Add((object)(index.ToString() + " " + str));
             }
             int layer = component.GraphProps.layer;
@@ -284,8 +284,8 @@ namespace EvviVan
             comboBoxCable.SuspendLayout();
             comboBoxCable.Items.Clear();
             string item = "";
-            if (component.Cable._f3640_ != null)
-                item = component.Cable._f3640_;
+            if (component.Cable._f37e7_ != null)
+                item = component.Cable._f37e7_;
             List<string> designationsList = new List<string>();
             // The list position is computed from the stored name before the search below. A name
             // found by that search is shown only when this position is negative.
@@ -294,8 +294,8 @@ namespace EvviVan
             try
             {
                 // Search the base connection of cable wirings
-                if (component.Cable != null && component.Cable._f363d_ != null
-                    && 0 < component.Cable._f363d_._f17c6_)
+                if (component.Cable != null && component.Cable._f37e3_ != null
+                    && 0 < component.Cable._f37e3_._f1898_)
                 {
                     // In wiring mode, or when no name is stored, the name is taken from cables
                     // running on lines at the component that owns the linked pin. When several are
@@ -303,7 +303,7 @@ namespace EvviVan
                     if (component.Cable._f363f_ || String.IsNullOrEmpty(item))
                     {
                         FTCircuit baseCircuit = circ;
-                        long cableId = component.Cable._f363d_._f363a_;
+                        long cableId = component.Cable._f37e3_._f37e0_;
                         FTConnector pin = circ._fe7a_(cableId);
                         // baseCircuit receives the circuit of the base project that holds the pin,
                         // so the cable search runs there.
@@ -321,7 +321,7 @@ namespace EvviVan
                                     wiringCables = baseCircuit._f2cb6_(line.ID);
                                     if (wiringCables != null
                                         && 0 < wiringCables.Length)
-                                        item = wiringCables[0].Cable._f3640_;
+                                        item = wiringCables[0].Cable._f37e7_;
                                 }
                         }
                     }
@@ -371,7 +371,7 @@ namespace EvviVan
             DataGridViewCellStyle cs_readonly = new DataGridViewCellStyle();
             cs_readonly.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
             int i = 0;
-            foreach (SydaRo._c1b6_._c1ac_ wire in CD.wires)
+            foreach (SydaRo._c1b6_._c1b7_ wire in CD.wires)
             {
                 try
                 {
@@ -381,7 +381,7 @@ namespace EvviVan
                     cell0.Tag = i;
                     DataGridViewTextBoxCell cell1 = new DataGridViewTextBoxCell();
                     FTCircuit CC = circ;
-                    ln = circ._fe76_(wire._f17c6_);
+                    ln = circ._fe76_(wire._f1898_);
                     if (ln != null && ln.designation != null)
                     {
                         cell1.Value = ln.designation;
@@ -478,7 +478,7 @@ namespace EvviVan
                         cell5.Tag = ln.ID;
                         // Row.Tag is set only when the line exists. The click and reverse handlers
                         // ignore rows without it.
-                        row.Tag = wire._f17c6_;
+                        row.Tag = wire._f1898_;
                     }
                     row.Cells.Add(cell0);
                     row.Cells.Add(cell1);
@@ -487,7 +487,7 @@ namespace EvviVan
                     row.Cells.Add(cell4);
                     row.Cells.Add(cell5);
                     _fc72_.Rows.Add(row);
-                    row.Selected = selID.Contains(wire._f17c6_);
+                    row.Selected = selID.Contains(wire._f1898_);
 
                     if (cell1.Tag == null)
                     {
@@ -585,7 +585,7 @@ namespace EvviVan
                 this.SuspendLayout();
                 PopulateLayerList();
                 PopulateCableList();
-                textBoxWiring.Text = component.Cable._f3640_;
+                textBoxWiring.Text = component.Cable._f37e7_;
                 // Set after PopulateCableList, because selecting a cable there sets the checkbox
                 // to true through ComboBoxCable_SelectedIndexChanged.
                 SydaRo component2 = component._f333f_(FTConst._f3bc8_);
@@ -860,9 +860,9 @@ namespace EvviVan
                     this.ButtonApply_Click(sender, e);
                     circ._f2da2_(false);
                     circ.BackupProperties();
-                    foreach (SydaRo._c1b6_._c1ac_ wire in component.Cable.wires)
+                    foreach (SydaRo._c1b6_._c1b7_ wire in component.Cable.wires)
                     {
-                        FTLine line = circ._fe76_(wire._f17c6_);
+                        FTLine line = circ._fe76_(wire._f1898_);
                         if (line != null)
                         {
                             line.Wire.Reverse();
@@ -1080,7 +1080,7 @@ namespace EvviVan
                                     sID2 = baseProject._fe63_(wc._fc5b_, out cc2);
                                 if (sID2 != null && sID2.Cable != null && cc2 != null)
                                 {
-                                    foreach (SydaRo._c1b6_._c1ac_ wwc in sID2.Cable.wires)
+                                    foreach (SydaRo._c1b6_._c1b7_ wwc in sID2.Cable.wires)
                                     {
                                         int t;
                                         if (int.TryParse(wwc._f363c_, out t) && t > nextCableNumber) nextCableNumber = t;
@@ -1160,7 +1160,7 @@ namespace EvviVan
             List<FTCircuit> saved = new List<FTCircuit>();
             Dictionary<FTCircuit, string> undo_strings = new Dictionary<FTCircuit, string>();
             // Capacity is the row count, since each non-new row adds exactly one wire.
-            component.Cable.wires = new List<SydaRo._c1b6_._c1ac_>(_fc72_.Rows.Count);
+            component.Cable.wires = new List<SydaRo._c1b6_._c1b7_>(_fc72_.Rows.Count);
             // Rebuilds the wire list from scratch in grid row order, so moving rows up or down
             // changes the stored wire order. Every non-new row adds a wire entry, even a row whose
             // Tag is null; such an entry keeps its default fields.
@@ -1169,13 +1169,13 @@ namespace EvviVan
                 if (!row.IsNewRow)
                 {
                     DataGridViewTextBoxCell cell1 = (DataGridViewTextBoxCell)row.Cells[1];
-                    SydaRo._c1b6_._c1ac_ wire = new SydaRo._c1b6_._c1ac_();
+                    SydaRo._c1b6_._c1b7_ wire = new SydaRo._c1b6_._c1b7_();
                     component.Cable.wires.Add(wire);
                     if (row.Tag != null)
                     {
-                        wire._f17c6_ = (long)row.Tag;
+                        wire._f1898_ = (long)row.Tag;
                         FTCircuit cc = circ;
-                        FTLine ln = circ._fe76_(wire._f17c6_);
+                        FTLine ln = circ._fe76_(wire._f1898_);
                         if (ln != null)
                         {
                             // Only a changed name is written, and _f2ca6_ is cleared along with
@@ -1294,13 +1294,13 @@ namespace EvviVan
                 string newTextValue = radioButtonCable.Checked ? comboBoxCable.Text : textBoxWiring.Text;
                 // The cable link is rebuilt only when the name or the cable/wiring choice differs
                 // from what is stored.
-                if (component.Cable._f3640_ == newTextValue && component.Cable._f363f_ == radioButtonWiring.Checked) ;
+                if (component.Cable._f37e7_ == newTextValue && component.Cable._f363f_ == radioButtonWiring.Checked) ;
                 else
                 {
-                    component.Cable._f363e_ = true;
+                    component.Cable._f37e4_ = true;
                     component.Cable._f363f_ = radioButtonWiring.Checked;
-                    component.Cable._f3640_ = newTextValue;
-                    component.SetAttribute(FTConst._f3bc8_, component.Cable._f3640_, "");
+                    component.Cable._f37e7_ = newTextValue;
+                    component.SetAttribute(FTConst._f3bc8_, component.Cable._f37e7_, "");
                     bool finished = false;
                     string cableTag = null;
                     // Repeats until neither circ nor the base project returns a holder for this
@@ -1365,7 +1365,7 @@ namespace EvviVan
             int oldLayer = component.GraphProps.layer;
             component.GraphProps.layer = layer;
 
-            FTCircuit._c150_<SydaRo> pins = component._f31a6_(false);
+            FTCircuit._c158_<SydaRo> pins = component._f31a6_(false);
             if (pins != null && 0 < pins.Count)
             {
                 foreach (SydaRo pin in pins)
@@ -1390,7 +1390,7 @@ namespace EvviVan
                     // is shown at a position other than _e182_. Entries with _f2acc_ set are not
                     // counted.
                     bool all0_flag = true;
-                    foreach (FTCircuit._c152_ cc in circ.FindCircuitAutoAttributeDisplay(baseProject))
+                    foreach (FTCircuit._c15a_ cc in circ.FindCircuitAutoAttributeDisplay(baseProject))
                     {
                         if (cc._f1b_ != FTConst._f3bbb_) continue;
                         if (cc._f2acc_) continue;
@@ -1430,7 +1430,7 @@ namespace EvviVan
                         text.GraphProps.extent.Height = 10f;
                         // The text follows the symbol's layer when _f2b3a_ is set, and otherwise
                         // goes on layer _f2b39_.
-                        text.GraphProps.layer = circ.DrawingLayers._f2b3a_ ? component.GraphProps.layer : circ.DrawingLayers._f2b39_;
+                        text.GraphProps.layer = circ.DrawingLayers._f2cac_ ? component.GraphProps.layer : circ.DrawingLayers._f2cab_;
                         // Shows the symbol designation, a dot and the attribute name; symbol W1
                         // with attribute Colour gives "W1.Colour".
                         text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { component.designation + "." + attrib_name }, SydaRo.ComponentGraphics.FTTextBox._f349b_._e182_, 0.0, Color.Black, tp, tq, SydaRo.ComponentGraphics.FTTextBox.TextType._e17a_);
@@ -1459,7 +1459,7 @@ namespace EvviVan
                 autonomyAttributs = null;
             }
 
-            FTCircuit._c150_<SydaRo> comp = new FTCircuit._c150_<SydaRo>();
+            FTCircuit._c158_<SydaRo> comp = new FTCircuit._c158_<SydaRo>();
             comp.Add(component);
             circ._f2cb2_(comp, baseProject, true, true, false, false, autonomyAttributs);
             circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
@@ -1504,14 +1504,14 @@ namespace EvviVan
                     Close();
                     return;
                 }
-                if (autonomComponent.Cable != null && autonomComponent.Cable._f363d_ != null)
+                if (autonomComponent.Cable != null && autonomComponent.Cable._f37e3_ != null)
                 {
                     // Applies first so pending edits are stored before the single linked line is
                     // reversed and the dialog is reloaded.
                     this.ButtonApply_Click(sender, e);
                     circ._f2da2_(false);
                     circ.BackupProperties();
-                    FTLine line = circ._fe76_(autonomComponent.Cable._f363d_._f17c6_);
+                    FTLine line = circ._fe76_(autonomComponent.Cable._f37e3_._f1898_);
                     if (line != null)
                     {
                         line.Wire.Reverse();

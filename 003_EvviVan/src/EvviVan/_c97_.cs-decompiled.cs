@@ -63,9 +63,9 @@ namespace EvviVan
 				{
 					if (this.circ.DrawingLayers.Layers[i] == null)
 					{
-						this.circ.DrawingLayers.Layers[i] = new FTCircuit._c153_();
+						this.circ.DrawingLayers.Layers[i] = new FTCircuit._c161_();
 					}
-					string str = ((this.circ.DrawingLayers.Layers[i].description != null) ? this.circ.DrawingLayers.Layers[i].description : "");
+					string str = ((this.circ.DrawingLayers.Layers[i].name != null) ? this.circ.DrawingLayers.Layers[i].name : "");
 					this.comboBoxLayer.Items.Add(i.ToString() + " " + str);
 				}
 			}
@@ -1408,7 +1408,7 @@ namespace EvviVan
 				// Pairs with _f2c9c_ after all changes.
 				this.circ._f2c97_();
 				Hashtable transformedGroups = new Hashtable(this.objs.Length);
-				DesignationFormat format = this.circ._f2be7_(this.prj);
+				DesignationFormat format = this.circ._f2d56_(this.prj);
 				foreach (FTObject ftobject in this.objs)
 				{
 					if (ftobject is SydaRo)
