@@ -8,5 +8,23 @@ namespace GalriVia
         {
             return _fe76_(Components, id);
         }
+
+        // the terminal strip with the given designation on the page, null when there is none
+        public SydaRo _f1da4_(string designation, FTProject prj)
+        {
+            foreach (SydaRo comp in Components)
+                if (comp._f33b4_ == FTObject.ObjectType.TerminalStrip && comp.designation == designation)
+                    return comp;
+            return null;
+        }
+
+        // the cable (a component holding cable data) with the given designation, null when there is none
+        public SydaRo _f1da5_(string designation)
+        {
+            foreach (SydaRo comp in Components)
+                if (comp.Cable != null && comp.designation == designation)
+                    return comp;
+            return null;
+        }
     }
 }

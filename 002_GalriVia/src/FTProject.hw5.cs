@@ -22,5 +22,39 @@ namespace GalriVia
             }
             return null;
         }
+
+        // the terminal strip with the given designation on any page of the tree, with its page
+        public SydaRo _f1da4_(string designation, out FTCircuit circuit)
+        {
+            circuit = null;
+            if (_f411e_ != null)
+                foreach (FTCircuit circ in _f411e_)
+                {
+                    SydaRo strip = circ._f1da4_(designation, this);
+                    if (strip != null)
+                    {
+                        circuit = circ;
+                        return strip;
+                    }
+                }
+            return null;
+        }
+
+        // the cable with the given designation on any page of the tree, with its page
+        public SydaRo _f1da5_(string designation, out FTCircuit circuit)
+        {
+            circuit = null;
+            if (_f411e_ != null)
+                foreach (FTCircuit circ in _f411e_)
+                {
+                    SydaRo cable = circ._f1da5_(designation);
+                    if (cable != null)
+                    {
+                        circuit = circ;
+                        return cable;
+                    }
+                }
+            return null;
+        }
     }
 }

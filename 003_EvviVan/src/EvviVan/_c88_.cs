@@ -938,7 +938,7 @@ namespace EvviVan
                 {
                     this.SetupDialog();
                 }
-                circ._fe45_();
+                circ._fe7d_();
                 component.SelectObject();
                 mainWindow.InvalidateAllViews(circ, true);
             }

@@ -332,10 +332,10 @@ namespace EvviVan
 					{
 						if (!hasPartsLists)
 						{
-							this.checkBoxPartsLists.Checked = partsLists = component._f110f_;
+							this.checkBoxPartsLists.Checked = partsLists = component.shown_in_parts_list;
 							hasPartsLists = true;
 						}
-						else if (partsLists != component._f110f_)
+						else if (partsLists != component.shown_in_parts_list)
 						{
 							this.checkBoxPartsLists.CheckState = CheckState.Indeterminate;
 						}
@@ -817,10 +817,10 @@ namespace EvviVan
 					}
 					if (!hasPartsLists)
 					{
-						this.checkBoxPartsLists.Checked = partsLists = line._f110f_;
+						this.checkBoxPartsLists.Checked = partsLists = line.display_in_tube_or_wiring_lists;
 						hasPartsLists = true;
 					}
-					else if (partsLists != line._f110f_)
+					else if (partsLists != line.display_in_tube_or_wiring_lists)
 					{
 						this.checkBoxPartsLists.CheckState = CheckState.Indeterminate;
 					}
@@ -1470,7 +1470,7 @@ namespace EvviVan
 							// Same exclusions as the load pass, plus Table objects.
 							if (hasPartsLists && (component._f33b4_ != FTObject.ObjectType._e151_ || component._f35d1_) && !component._f35e0_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && component._f33b4_ != FTObject.ObjectType.Table && !component._f3235_)
 							{
-								component._f110f_ = partsLists;
+								component.shown_in_parts_list = partsLists;
 							}
 							if (hasShowID && component._f33b4_ != FTObject.ObjectType._e151_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && component._f33b4_ != FTObject.ObjectType.Table && !component._f3235_)
 							{
@@ -1612,7 +1612,7 @@ namespace EvviVan
 						{
 							if (hasPartsLists)
 							{
-								line._f110f_ = partsLists;
+								line.display_in_tube_or_wiring_lists = partsLists;
 							}
 							// Tube and wiring lists share display_in_tube_or_wiring_lists. If both
 							// _f318e_ and _f318a_ are set, the wiring value is written last and
