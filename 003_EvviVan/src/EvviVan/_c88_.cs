@@ -553,7 +553,7 @@ namespace EvviVan
                     SydaRo.ComponentAttribute cable_attrib = cable_attribs[i];
                     // The attribute named _f3bc8_ and any attribute whose name starts with _f3b84_
                     // are not offered.
-                    if (cable_attrib.name == FTConst._f3bc8_ || cable_attrib.name.StartsWith(FTConst._f3b84_)) continue;
+                    if (cable_attrib.name == FTConst._f3dac_ || cable_attrib.name.StartsWith(FTConst._f3b84_)) continue;
                     SydaRo attrib_component = component._f333f_(cable_attrib.name);
                     // An attribute starts checked only if its text component exists and is
                     // visible.
@@ -588,7 +588,7 @@ namespace EvviVan
                 textBoxWiring.Text = component.Cable._f37e7_;
                 // Set after PopulateCableList, because selecting a cable there sets the checkbox
                 // to true through ComboBoxCable_SelectedIndexChanged.
-                SydaRo component2 = component._f333f_(FTConst._f3bc8_);
+                SydaRo component2 = component._f333f_(FTConst._f3dac_);
                 bool showDesignation = component2 != null && component2.GraphProps.visible && circ._fe63_(component2.ID) != null;
                 checkBoxDisplayObjectID.Checked = showDesignation;
                 if (component.Cable != null)
@@ -1300,7 +1300,7 @@ namespace EvviVan
                     component.Cable._f37e4_ = true;
                     component.Cable._f363f_ = radioButtonWiring.Checked;
                     component.Cable._f37e7_ = newTextValue;
-                    component.SetAttribute(FTConst._f3bc8_, component.Cable._f37e7_, "");
+                    component.SetAttribute(FTConst._f3dac_, component.Cable._f37e7_, "");
                     bool finished = false;
                     string cableTag = null;
                     // Repeats until neither circ nor the base project returns a holder for this
@@ -1378,10 +1378,10 @@ namespace EvviVan
 
             try
             {
-                component.SetAttribute(FTConst._f3bc8_, component.Cable._f3642_, "");
+                component.SetAttribute(FTConst._f3dac_, component.Cable._f3642_, "");
 
                 SydaRo fc;
-                fc = component._f333f_(FTConst._f3bc8_);
+                fc = component._f333f_(FTConst._f3dac_);
                 if (fc != null && circ._fe63_(fc.ID) != null)
                     circ._fe63_(fc.ID).GraphProps.visible = checkBoxDisplayObjectID.Checked;
                 else if (checkBoxDisplayObjectID.Checked)
