@@ -59,8 +59,35 @@ namespace GalriVia
 
             public _c1c0_ Clone()
             {
-                return (_c1c0_)MemberwiseClone();
+                _c1c0_ w = (_c1c0_)MemberwiseClone();
+                w._f3188_ = _f3188_.Clone();
+                w._f3189_ = _f3189_.Clone();
+                return w;
             }
+
+            /// <summary>
+            /// One end of the wire in the wiring (cable symbol dialog): the connectors it may end on,
+            /// the chosen one, its designation and its reference ("O" + component id + "." + connector).
+            /// </summary>
+            public class WireEnd
+            {
+                public long[] _f3185_;
+                public long _ffd8_;
+                public string target;
+                public string _f3184_;
+
+                public WireEnd Clone()
+                {
+                    WireEnd e = (WireEnd)MemberwiseClone();
+                    if (_f3185_ != null)
+                        e._f3185_ = (long[])_f3185_.Clone();
+                    return e;
+                }
+            }
+
+            // the end and the start of the wire
+            public WireEnd _f3188_ = new WireEnd();
+            public WireEnd _f3189_ = new WireEnd();
         }
 
         public LineGraphics GraphProps = new LineGraphics();

@@ -1219,7 +1219,7 @@ namespace EvviVan
                                             // "O", then the owning component's ID, a dot and the
                                             // connector's _f2b11_. Component 42 gives "O42."
                                             // followed by that value.
-                                            ln.Wire._f3189_._f3184_ = "O" + pin.component.ID.ToString() + "." + pin._f2b11_;
+                                            ln.Wire._f3189_._f3184_ = "O" + pin.component.ID.ToString() + "." + pin._f2c81_;
                                             break;
                                         }
                                         else        // Start the wiring is not selected
@@ -1258,7 +1258,7 @@ namespace EvviVan
                                                     break;
                                                 }
                                                 if (pin == null) break;
-                                                ln.Wire._f3188_._f3184_ = "O" + pin.component.ID.ToString() + "." + pin._f2b11_;
+                                                ln.Wire._f3188_._f3184_ = "O" + pin.component.ID.ToString() + "." + pin._f2c81_;
                                                 break;
                                             }
                                             else        // End of wiring is not selected

@@ -101,13 +101,13 @@ namespace EvviVan
 						if (component._f35a8_)
 						{
 							FTConnector connector = component._f3854_();
-							if (connector != null && connector._f36cb_ != null && connector._f36cb_._f36ae_)
+							if (connector != null && connector._f387b_ != null && connector._f387b_._f36ae_)
 							{
 								if (firstComponent == null)
 								{
 									firstComponent = component.Clone(false, false, false);
 									FTConnector cloneConnector = firstComponent._f3854_();
-									if (cloneConnector != null && cloneConnector._f36cb_ != null && cloneConnector._f36cb_._f36ae_)
+									if (cloneConnector != null && cloneConnector._f387b_ != null && cloneConnector._f387b_._f36ae_)
 									{
 										firstConnector = cloneConnector;
 									}
@@ -1550,7 +1550,7 @@ namespace EvviVan
 							if (hasContact && component._f35a8_)
 							{
 								FTConnector connector = component._f3854_();
-								if (connector != null && connector._f36cb_ != null && connector._f36cb_._f36ae_)
+								if (connector != null && connector._f387b_ != null && connector._f387b_._f36ae_)
 								{
 									try
 									{
