@@ -46,6 +46,10 @@ namespace GalriVia
                         c.wires.Add(w.Clone());
                 return c;
             }
+
+            // --- set by the cable symbol dialog (003 _c88_) ---
+            // the name is that of a wiring (single wires run together), not of a cable
+            public bool _f363f_;
         }
     }
 }

@@ -235,7 +235,7 @@ namespace EvviVan
 			bool hasTargetDescription = false;
 			string stripDesignation = "";
 			bool hasStripDesignation = false;
-			ComponentGraphics._c1a4_._c19b_ hatching = new ComponentGraphics._c1a4_._c19b_();
+			ComponentGraphics._c1a4_._c1a6_ hatching = new ComponentGraphics._c1a4_._c1a6_();
 			bool hasHatching = false;
 			ComponentGraphics.TriConStyle triConStyle = ComponentGraphics.TriConStyle.Normal;
 			bool hasTriConStyle = false;
@@ -1798,7 +1798,7 @@ namespace EvviVan
 										double oldScaleY = component.GraphProps._f249_;
 										component.GraphProps.rotation = 0.0;
 										component.GraphProps._f248_ = (component.GraphProps._f249_ = 1.0);
-										component.GraphProps.extent = new _s1e_(2.0 * elements[0].r1, 2.0 * elements[0]._f3310_);
+										component.GraphProps.extent = new _s20_(2.0 * elements[0].r1, 2.0 * elements[0]._f3310_);
 										elements[0].x1 = 0.0;
 										elements[0].y1 = 0.0;
 										component.GraphProps.Layers[0]._f32d4_();
@@ -1812,7 +1812,7 @@ namespace EvviVan
 										component.GraphProps.rotation = oldRotation;
 										component.GraphProps._f248_ = oldScaleX;
 										component.GraphProps._f249_ = oldScaleY;
-										component.GraphProps.extent = new _s1e_(realExtent.Width, realExtent.Height);
+										component.GraphProps.extent = new _s20_(realExtent.Width, realExtent.Height);
 										// A grouped object also has _f35ea_ run on its group root,
 										// because its own extent has just changed.
 										if (component.GroupParent != null)
@@ -1895,7 +1895,7 @@ namespace EvviVan
 									{
 										if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 										{
-											component.GraphProps.Layers[0]._f340e_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f10e0_, component.GraphProps.Layers[0].Hatching._f10e1_);
+											component.GraphProps.Layers[0]._f340e_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f114f_, component.GraphProps.Layers[0].Hatching._f1150_);
 										}
 									}
 									else if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
