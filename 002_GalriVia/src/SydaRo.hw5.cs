@@ -8,12 +8,5 @@ namespace GalriVia
         {
             GraphProps.state = ComponentGraphics.State.Selected;
         }
-
-        // the component is listed in parts lists
-        public bool shown_in_parts_list
-        {
-            get { return !hide_in_parts_list; }
-            set { hide_in_parts_list = !value; }
-        }
     }
 }

@@ -328,25 +328,25 @@ namespace EvviVan
 					{
 						this.textBoxRotation.Text = "";
 					}
-					if ((component._f33b4_ != FTObject.ObjectType._e151_ || component._f35d1_) && !component._f35e0_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && !component._f3235_)
+					if ((component._f33b4_ != FTObject.ObjectType._e151_ || component._f35d1_) && !component._f3797_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && !component._f3235_)
 					{
 						if (!hasPartsLists)
 						{
-							this.checkBoxPartsLists.Checked = partsLists = component.shown_in_parts_list;
+							this.checkBoxPartsLists.Checked = partsLists = component._f1183_;
 							hasPartsLists = true;
 						}
-						else if (partsLists != component.shown_in_parts_list)
+						else if (partsLists != component._f1183_)
 						{
 							this.checkBoxPartsLists.CheckState = CheckState.Indeterminate;
 						}
 					}
-					if (component._f33b4_ != FTObject.ObjectType._e151_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && !component._f3235_ && (!component.designation.StartsWith("?") || (component._f317d_ != null && component._f317d_.GraphProps.visible)))
+					if (component._f33b4_ != FTObject.ObjectType._e151_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && !component._f3235_ && (!component.designation.StartsWith("?") || (component._f3318_ != null && component._f3318_.GraphProps.visible)))
 					{
-						SydaRo idLabel = component._f317d_;
+						SydaRo idLabel = component._f3318_;
 						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ._fe63_(idLabel.ID) != null;
 						// Without a visible label object, the ID still counts as shown when the
 						// only text line is the designation plus _f3bbc_.
-						if (!idVisible && component._f3602_ == null && component.GraphProps.text_box != null && component.GraphProps.text_box._f349c_ && component.GraphProps.text_box._f2e86_ != null && component.GraphProps.text_box._f2e86_.Length == 1 && component.GraphProps.text_box._f2e86_[0].Equals(component.designation + FTConst._f3bbc_))
+						if (!idVisible && component._f37b8_ == null && component.GraphProps.text_box != null && component.GraphProps.text_box._f349c_ && component.GraphProps.text_box._f2e86_ != null && component.GraphProps.text_box._f2e86_.Length == 1 && component.GraphProps.text_box._f2e86_[0].Equals(component.designation + FTConst._f3bbc_))
 						{
 							idVisible = true;
 						}
@@ -454,7 +454,7 @@ namespace EvviVan
 							}
 						}
 					}
-					if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation) && component._f3602_ == null && !component._f35d3_ && !component._f35e0_ && component.GraphProps.visible)
+					if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation) && component._f37b8_ == null && !component._f35d3_ && !component._f3797_ && component.GraphProps.visible)
 					{
 						designationCount++;
 						// The system shows as None unless _f360c_ is set, matching OK, which sets
@@ -1468,15 +1468,15 @@ namespace EvviVan
 								}
 							}
 							// Same exclusions as the load pass, plus Table objects.
-							if (hasPartsLists && (component._f33b4_ != FTObject.ObjectType._e151_ || component._f35d1_) && !component._f35e0_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && component._f33b4_ != FTObject.ObjectType.Table && !component._f3235_)
+							if (hasPartsLists && (component._f33b4_ != FTObject.ObjectType._e151_ || component._f35d1_) && !component._f3797_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && component._f33b4_ != FTObject.ObjectType.Table && !component._f3235_)
 							{
-								component.shown_in_parts_list = partsLists;
+								component._f1183_ = partsLists;
 							}
 							if (hasShowID && component._f33b4_ != FTObject.ObjectType._e151_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && component._f33b4_ != FTObject.ObjectType.Table && !component._f3235_)
 							{
 								try
 								{
-									SydaRo idLabel = component._f317d_;
+									SydaRo idLabel = component._f3318_;
 									if (idLabel != null && this.circ._fe63_(idLabel.ID) != null)
 									{
 										this.circ._fe63_(idLabel.ID).GraphProps.visible = showID;
@@ -1578,7 +1578,7 @@ namespace EvviVan
 									transformedGroups.Add(root, true);
 									// A root with _f3602_ set keeps its rotation; its scale is
 									// still multiplied.
-									if (root._f3602_ == null)
+									if (root._f37b8_ == null)
 									{
 										root.GraphProps.rotation = root.GraphProps.rotation + deltaRotation;
 									}
@@ -1908,7 +1908,7 @@ namespace EvviVan
 								}
 							}
 						}
-						if (component._f3602_ == null && !component._f35d3_ && !component._f35e0_ && component.GraphProps.visible)
+						if (component._f37b8_ == null && !component._f35d3_ && !component._f3797_ && component.GraphProps.visible)
 						{
 							if (hasDesignatingSystem)
 							{
