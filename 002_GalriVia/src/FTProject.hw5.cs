@@ -56,5 +56,12 @@ namespace GalriVia
                 }
             return null;
         }
+
+        // marks the project changed through its changed page
+        public void SetChangedFlag(FTCircuit circ)
+        {
+            if (circ != null)
+                circ.SetChangedFlag();
+        }
     }
 }

@@ -738,7 +738,7 @@ namespace EvviVan
         {
             try
             {
-                if (highlightCircuit != null && !highlightCircuit.Changed && !highlightCircuit._f2c2c_)
+                if (highlightCircuit != null && !highlightCircuit.changed && !highlightCircuit._f2c2c_)
                 {
                     FTLine line = highlightCircuit._fe76_(highlightLineId);
                     if (highlightTicks-- <= 0)
