@@ -213,7 +213,7 @@ namespace EvviVan
 			bool hasFillColor = false;
 			bool sectorMode = false;
 			bool hasFillMode = false;
-			double thickness = GalriVia.SharedResources._f3057_;
+			double thickness = GalriVia.SharedResources._f31e3_;
 			bool hasThickness = false;
 			bool fillArea = false;
 			bool hasFillArea = false;
@@ -506,11 +506,11 @@ namespace EvviVan
 						}
 						if (!hasOption)
 						{
-							option = component.detailed_designation._f2f23_;
+							option = component.detailed_designation._f30a4_;
 							this.designationControl._f3f8_.Checked = option;
 							hasOption = true;
 						}
-						else if (option != component.detailed_designation._f2f23_)
+						else if (option != component.detailed_designation._f30a4_)
 						{
 							this.designationControl._f3f8_.CheckState = CheckState.Indeterminate;
 						}
@@ -1556,7 +1556,7 @@ namespace EvviVan
 									{
 										this.contactControl._f4800_ = connector.ID;
 										this.contactControl._f22a_ = component.ID;
-										this.contactControl._f4813_(connector.component, connector.component.detailed_designation._f2f23_, this.parentWindow._f1a7c_._f3e7_, this.parentWindow._f1a7c_._f3e8_);
+										this.contactControl._f4813_(connector.component, connector.component.detailed_designation._f30a4_, this.parentWindow._f1a7c_._f3e7_, this.parentWindow._f1a7c_._f3e8_);
 									}
 									catch
 									{
@@ -1930,7 +1930,7 @@ namespace EvviVan
 							}
 							if (hasOption)
 							{
-								component.detailed_designation._f2f23_ = option;
+								component.detailed_designation._f30a4_ = option;
 							}
 							if (hasAuto1)
 							{
@@ -2062,7 +2062,7 @@ namespace EvviVan
 			this.colorControl.color = Color.Transparent;
 			this.checkBoxColor.CheckState = CheckState.Unchecked;
 			this.lineStyleControl.style = LineStyle.STY_STDLINE;
-			this.lineWidthControl.thickness = GalriVia.SharedResources._f3057_;
+			this.lineWidthControl.thickness = GalriVia.SharedResources._f31e3_;
 			this.startCapControl.cap = LineEndCap.CAP_NONE;
 			this.endCapControl.cap = LineEndCap.CAP_NONE;
 		}
