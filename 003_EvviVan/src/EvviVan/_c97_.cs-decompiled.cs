@@ -578,7 +578,7 @@ namespace EvviVan
 						{
 							if (!hasZLocation)
 							{
-								zLocation = component.GraphProps._f329d_;
+								zLocation = component.GraphProps._f3448_;
 								if (zLocation == ComponentGraphics.ZLocation.Background)
 								{
 									this.radioButtonBackground.Checked = true;
@@ -589,7 +589,7 @@ namespace EvviVan
 								}
 								hasZLocation = true;
 							}
-							else if (component.GraphProps._f329d_ != zLocation)
+							else if (component.GraphProps._f3448_ != zLocation)
 							{
 								this.radioButtonBackground.Checked = (this.radioButtonForeground.Checked = false);
 							}
@@ -1679,11 +1679,11 @@ namespace EvviVan
 								// keeps its own.
 								if (this.radioButtonBackground.Checked)
 								{
-									component.GraphProps._f329d_ = ComponentGraphics.ZLocation.Background;
+									component.GraphProps._f3448_ = ComponentGraphics.ZLocation.Background;
 								}
 								if (this.radioButtonForeground.Checked)
 								{
-									component.GraphProps._f329d_ = ComponentGraphics.ZLocation.Foreground;
+									component.GraphProps._f3448_ = ComponentGraphics.ZLocation.Foreground;
 								}
 								if (component._f33b4_ == FTObject.ObjectType._e155_ || component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_ || component._f33b4_ == FTObject.ObjectType._e157_)
 								{

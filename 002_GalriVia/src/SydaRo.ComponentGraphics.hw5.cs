@@ -1,0 +1,20 @@
+namespace GalriVia
+{
+    public partial class SydaRo
+    {
+        public partial class ComponentGraphics
+        {
+            // where a drawing object stands against the symbols of the page: behind them, among
+            // them, or in front of them (object properties dialog 003 _c97_; the older circuit
+            // reader 003 _c22d_ sets it as _f35b8_)
+            public enum ZLocation
+            {
+                Background,
+                Symbols,
+                Foreground,
+            }
+
+            public ZLocation _f3448_ = ZLocation.Symbols;
+        }
+    }
+}
