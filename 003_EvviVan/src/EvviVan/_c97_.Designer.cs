@@ -4,7 +4,7 @@ namespace EvviVan
     {
         private void InitializeComponent()
         {
-            GalriVia._c20f_ hatchingSettings = new GalriVia._c20f_();
+            GalriVia._c21d_ hatchingSettings = new GalriVia._c21d_();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(_c97_));
             this.buttonReset = new System.Windows.Forms.Button();
             this.labelDegrees = new System.Windows.Forms.Label();
@@ -571,9 +571,9 @@ namespace EvviVan
             hatchingSettings.Angle = 45D;
             hatchingSettings.LineColor = System.Drawing.Color.Black;
             hatchingSettings.LineStyle = GalriVia.LineStyle.STY_STDLINE;
-            hatchingSettings._f3a9b_ = 0.6D;
+            hatchingSettings._f3c8a_ = 0.6D;
             hatchingSettings.Spacing = 5D;
-            hatchingSettings._f3a9f_ = "mm";
+            hatchingSettings._f3c8e_ = "mm";
             this.hatchingControl.HatchingSettings = hatchingSettings;
             this.hatchingControl.Location = new System.Drawing.Point(6, 21);
             this.hatchingControl.Name = "_f1163_";

@@ -449,7 +449,7 @@ namespace EvviVan
 							}
 							else if (!FTCompare._f3c38_(graphicsLayer.Hatching, hatching))
 							{
-								this.hatchingControl.HatchingSettings = new _c20f_();
+								this.hatchingControl.HatchingSettings = new _c21d_();
 								this.checkBoxHatching.CheckState = CheckState.Indeterminate;
 							}
 						}
@@ -1109,7 +1109,7 @@ namespace EvviVan
 			bool hasFillColor = false;
 			bool sectorMode = false;
 			bool hasFillMode = false;
-			_c20f_ hatching = new _c20f_();
+			_c21d_ hatching = new _c21d_();
 			bool hasHatching = false;
 			DesignatingSystem designatingSystem = DesignatingSystem.None;
 			bool hasDesignatingSystem = false;
@@ -1895,12 +1895,12 @@ namespace EvviVan
 									{
 										if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 										{
-											component.GraphProps.Layers[0]._f340e_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f114f_, component.GraphProps.Layers[0].Hatching._f1150_);
+											component.GraphProps.Layers[0]._f35bf_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f114f_, component.GraphProps.Layers[0].Hatching._f1150_);
 										}
 									}
 									else if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 									{
-										component.GraphProps.Layers[0]._f340e_(component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_);
+										component.GraphProps.Layers[0]._f35bf_(component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_);
 									}
 								}
 								catch

@@ -7,7 +7,7 @@ using GalriVia;
 namespace FTHatchingControl
 {
     /// <summary>
-    /// Editor of a hatching (GalriVia._c20f_): angle, spacing and line width in one row, the line
+    /// Editor of a hatching (GalriVia._c21d_): angle, spacing and line width in one row, the line
     /// colour on a button. HatchingSettings hands out a copy of the values shown.
     /// </summary>
     public class HatchingControl : UserControl
@@ -16,7 +16,7 @@ namespace FTHatchingControl
         private readonly NumericUpDown spacing = new NumericUpDown { Minimum = 0.1m, Maximum = 1000, DecimalPlaces = 2, Increment = 0.5m, Width = 55 };
         private readonly NumericUpDown width = new NumericUpDown { Minimum = 0, Maximum = 100, DecimalPlaces = 2, Increment = 0.05m, Width = 55 };
         private readonly Button color = new Button { Width = 24, FlatStyle = FlatStyle.Flat };
-        private _c20f_ settings = new _c20f_();
+        private _c21d_ settings = new _c21d_();
 
         public HatchingControl()
         {
@@ -32,25 +32,36 @@ namespace FTHatchingControl
             HatchingSettings = settings;
         }
 
-        public _c20f_ HatchingSettings
+        public _c21d_ HatchingSettings
         {
             get
             {
-                _c20f_ h = settings.Clone();
+                _c21d_ h = Copy(settings);
                 h.Angle = (double)angle.Value;
                 h.Spacing = (double)spacing.Value;
-                h._f3a9b_ = (double)width.Value;
+                h._f3c8a_ = (double)width.Value;
                 h.LineColor = color.BackColor;
                 return h;
             }
             set
             {
-                settings = value != null ? value.Clone() : new _c20f_();
+                settings = value != null ? Copy(value) : new _c21d_();
                 angle.Value = Clamp(angle, settings.Angle);
                 spacing.Value = Clamp(spacing, settings.Spacing);
-                width.Value = Clamp(width, settings._f3a9b_);
+                width.Value = Clamp(width, settings._f3c8a_);
                 color.BackColor = settings.LineColor;
             }
+        }
+
+        // the values not shown here (units, line style, cross hatching) are handed on unchanged
+        private static _c21d_ Copy(_c21d_ s)
+        {
+            return new _c21d_
+            {
+                Angle = s.Angle, Spacing = s.Spacing, _f3c8e_ = s._f3c8e_, LineStyle = s.LineStyle, _f3c8a_ = s._f3c8a_,
+                LineColor = s.LineColor, _f3c90_ = s._f3c90_, _f3c8c_ = s._f3c8c_, _f3c8d_ = s._f3c8d_, _f3c8f_ = s._f3c8f_,
+                _f3c89_ = s._f3c89_, _f3c8b_ = s._f3c8b_, _f3c88_ = s._f3c88_,
+            };
         }
 
         private static decimal Clamp(NumericUpDown box, double v)
