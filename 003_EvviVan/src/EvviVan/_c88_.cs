@@ -1070,20 +1070,20 @@ namespace EvviVan
                         // 8. Non-numeric numbers are ignored, this symbol is excluded, and with no
                         // numeric wires the start is 1.
                         int nextCableNumber = 0;
-                        foreach (SydaRo._c1ad_._c1ae_ wc in sID._e156_.cables)
+                        foreach (SydaRo.ComponentMcable.Cable_t wc in sID.Mcable.cables)
                         {
-                            if (wc._fc5b_ != componentId)
+                            if (wc.ref_id != componentId)
                             {
                                 FTCircuit cc2 = circ;
-                                SydaRo sID2 = circ._fe63_(wc._fc5b_);
+                                SydaRo sID2 = circ._fe63_(wc.ref_id);
                                 if (sID2 == null && baseProject != null)
-                                    sID2 = baseProject._fe63_(wc._fc5b_, out cc2);
+                                    sID2 = baseProject._fe63_(wc.ref_id, out cc2);
                                 if (sID2 != null && sID2.Cable != null && cc2 != null)
                                 {
                                     foreach (SydaRo._c1b6_._c1b7_ wwc in sID2.Cable.wires)
                                     {
                                         int t;
-                                        if (int.TryParse(wwc._f363c_, out t) && t > nextCableNumber) nextCableNumber = t;
+                                        if (int.TryParse(wwc.name, out t) && t > nextCableNumber) nextCableNumber = t;
                                     }
                                 }
                             }
@@ -1322,13 +1322,13 @@ namespace EvviVan
                             finished = false;
                             lock (cc)
                             {
-                                foreach (SydaRo._c1ad_._c1ae_ wc in sID._e156_.cables)
+                                foreach (SydaRo.ComponentMcable.Cable_t wc in sID.Mcable.cables)
                                 {
-                                    if (wc._fc5b_ == componentId)
+                                    if (wc.ref_id == componentId)
                                     {
-                                        cableTag = wc._fc69_;
+                                        cableTag = wc.name;
                                         SaveChangedAndUndo(changed, saved, undo_strings, cc, "~ActionEditComponentProperties");
-                                        sID._e156_.cables.Remove(wc);
+                                        sID.Mcable.cables.Remove(wc);
                                         break;
                                     }
                                 }
@@ -1345,10 +1345,10 @@ namespace EvviVan
                         {
                             lock (cc)
                             {
-                                SydaRo._c1ad_._c1ae_ wc = new SydaRo._c1ad_._c1ae_();
-                                wc._fc5b_ = componentId;
-                                wc._fc69_ = cableTag;
-                                sID._e156_.cables.Add(wc);
+                                SydaRo.ComponentMcable.Cable_t wc = new SydaRo.ComponentMcable.Cable_t();
+                                wc.ref_id = componentId;
+                                wc.name = cableTag;
+                                sID.Mcable.cables.Add(wc);
                                 FTCircuit._f2ed6_(component, sID);
                             }
                         }
