@@ -825,7 +825,7 @@ namespace EvviVan
 
         private void CableGrid_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
-            // Position and name columns are compared after _f3d44_, with null treated as an empty
+            // Position and name columns are compared after FTCompare.SortKey (numbers in numeric order), with null treated as an empty
             // string. String.Compare here is culture-sensitive. All other columns keep the grid's
             // default sort.
             if (e.Column.Index == 0 || e.Column.Index == 1)
@@ -834,8 +834,8 @@ namespace EvviVan
                 {
                     String s1 = e.CellValue1 == null ? "" : e.CellValue1.ToString();
                     String s2 = e.CellValue2 == null ? "" : e.CellValue2.ToString();
-                    s1 = FTConvert._f3d44_(s1);
-                    s2 = FTConvert._f3d44_(s2);
+                    s1 = FTCompare.SortKey(s1);
+                    s2 = FTCompare.SortKey(s2);
                     e.SortResult = String.Compare(s1, s2);
                     e.Handled = true;
                 }
@@ -1392,8 +1392,8 @@ namespace EvviVan
                     bool all0_flag = true;
                     foreach (FTCircuit._c15a_ cc in circ.FindCircuitAutoAttributeDisplay(baseProject))
                     {
-                        if (cc._f1b_ != FTConst._f3bbb_) continue;
-                        if (cc._f2acc_) continue;
+                        if (cc._f2f_ != FTConst._f3bbb_) continue;
+                        if (cc._f2c37_) continue;
                         if (cc.show && cc.pos != FTConst._f3b93_._e182_) all0_flag = false;
                     }
                     if (all0_flag)
