@@ -792,10 +792,10 @@ namespace EvviVan
 							}
 							if (!hasFrameText)
 							{
-								this.checkBoxFrameText.Checked = (frameText = component.GraphProps.text_box._f32f2_);
+								this.checkBoxFrameText.Checked = (frameText = (component.GraphProps.text_box._f2c36_ != ComponentGraphics.FTTextBox.TextFrameStyle.None));
 								hasFrameText = true;
 							}
-							else if (frameText != component.GraphProps.text_box._f32f2_)
+							else if (frameText != (component.GraphProps.text_box._f2c36_ != ComponentGraphics.FTTextBox.TextFrameStyle.None))
 							{
 								this.checkBoxFrameText.CheckState = CheckState.Indeterminate;
 							}
@@ -1876,7 +1876,7 @@ namespace EvviVan
 								{
 									if (component.GraphProps.text_box != null && hasFrameText)
 									{
-										component.GraphProps.text_box._f2c36_ = (frameText ? ComponentGraphics.FTTextBox.TextFrameStyle.RoundRectangle : ComponentGraphics.FTTextBox.TextFrameStyle.None);
+										component.GraphProps.text_box._f2c36_ = (frameText ? ComponentGraphics.FTTextBox.TextFrameStyle._e18a_ : ComponentGraphics.FTTextBox.TextFrameStyle.None);
 									}
 								}
 								catch
