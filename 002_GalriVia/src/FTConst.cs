@@ -69,15 +69,22 @@ namespace GalriVia
 
 namespace GalriVia
 {
-    // _f3b31_: attribute id of a component's own description, read first by the parts list (005 FlexList adapters).
-    // confLayerMapping: catalogue code of each part of the way-valve template (SharedResources._f3343_/_f3344_),
+    // Attribute id of a component's own description, read first by the parts list (005 FlexList adapters).
+    public static partial class FTConst
+    {
+        public const string _f3b31_ = "Description";
+    }
+}
+
+namespace GalriVia
+{
+    // Catalogue code of each part of the way-valve template (SharedResources._f3343_/_f3344_),
     // named after its layer: the bodies "B<ways>_<n>" as in the circuit reader's body tables
     // (_c22d_), the left actuations as the codes the reader turns into those layers (AL_MA1 ->
     // AMANL1, AL_ME3B -> AMECHL3b, AL_PE12 -> APNEUEML). Read by the valve configurator
     // (CompCtrls.ValveConfigCtrl), which looks a right part up under its left name.
     public static partial class FTConst
     {
-        public const string _f3b31_ = "Description";
         public static readonly System.Collections.Generic.Dictionary<string, string> confLayerMapping = _ValveLayerCodes();
 
         static System.Collections.Generic.Dictionary<string, string> _ValveLayerCodes()

@@ -242,7 +242,7 @@ namespace EvviVan
                 }
                 //---------------------------------------------------------------
 
-                cwnd._fd9c_._f2f4f_();
+                cwnd._fd9c_.BackupProperties();
                 cwnd._ff47_();
                 // Part numbers that the company database marks with _f492e_. For these the library
                 // lookup by symbol name is skipped, and the text placeholder is used if no ident
@@ -378,7 +378,7 @@ namespace EvviVan
                                                 if (attrib.id == FTConst._f3f3c_)
                                                 {
                                                     if ((symbols = _f14c0_.AssembleIdentCode(attrib.value, false,
-                                                        cwnd._fd9c_._feb8_, null, out erpMessage, true)) == null)
+                                                        cwnd._fd9c_._fdee_, null, out erpMessage, true)) == null)
                                                         break;
                                                     identAssembled = true;
                                                     found = true;
@@ -390,7 +390,7 @@ namespace EvviVan
                                         if (step == 0 && item.ident1 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
-                                                cwnd._fd9c_._feb8_, null, out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, null, out erpMessage, true)) != null)
                                             {
                                                 found = true;
                                                 // The second assignment overwrites the first, so a
@@ -405,7 +405,7 @@ namespace EvviVan
                                         if (step == 1 && item.ident2 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
-                                                cwnd._fd9c_._feb8_, null, out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, null, out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -415,7 +415,7 @@ namespace EvviVan
                                         if (step == 2 && item.ident1 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
-                                                cwnd._fd9c_._feb8_, "M", out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, "M", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -425,7 +425,7 @@ namespace EvviVan
                                         if (step == 3 && item.ident2 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
-                                                cwnd._fd9c_._feb8_, "M", out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, "M", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -435,7 +435,7 @@ namespace EvviVan
                                         if (step == 4 && item.ident1 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
-                                                cwnd._fd9c_._feb8_, "S", out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, "S", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -445,7 +445,7 @@ namespace EvviVan
                                         if (step == 5 && item.ident2 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
-                                                cwnd._fd9c_._feb8_, "S", out erpMessage, true)) != null)
+                                                cwnd._fd9c_._fdee_, "S", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -499,9 +499,9 @@ namespace EvviVan
                                             // ident2, and falling back to the part-number
                                             // attribute.
                                             SydaRo textComponent = new SydaRo(FTObject.ObjectType.Text,
-                                                _f1a9b_._fd9c_.FindComponent(_f1a9b_._fdc4_), true);
-                                            SydaRo.ComponentGraphics._f35ac_ halign = SydaRo.ComponentGraphics._f35ac_.Center;
-                                            SydaRo.ComponentGraphics._f35ad_ valign = SydaRo.ComponentGraphics._f35ad_.Top;
+                                                _f1a9b_._fd9c_._fe63_(_f1a9b_._fdc4_), true);
+                                            SydaRo.ComponentGraphics._f343c_ halign = SydaRo.ComponentGraphics._f343c_.Center;
+                                            SydaRo.ComponentGraphics._f343d_ valign = SydaRo.ComponentGraphics._f343d_.Top;
                                             textComponent.GraphProps.extent.Width = 150;
                                             textComponent.GraphProps.extent.Height = 10;                                        
                                             if (!string.IsNullOrEmpty(item.designation))
@@ -521,17 +521,17 @@ namespace EvviVan
                                                 texts[0] = textComponent.designation + "." + (textAttribId = FTConst._f3f3a_);
                                             }
                                             textComponent.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(
-                                                 texts, SydaRo.ComponentGraphics.FTTextBox._f3615_._e199_, 0,
+                                                 texts, SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_, 0,
                                                  Color.Black, halign, valign, SydaRo.ComponentGraphics.FTTextBox.TextType._e191_);
                                             // The text box shows the attribute value directly when
                                             // one was found. Otherwise it keeps only the reference
                                             // text.
                                             if (!string.IsNullOrEmpty(attribValue))
                                             {
-                                                textComponent.GraphProps.text_box._f2fd6_ = new string[] { attribValue };
+                                                textComponent.GraphProps.text_box._f2e86_ = new string[] { attribValue };
                                                 textComponent.GraphProps._f35ca_();
                                             }
-                                            symbols = new FTCircuit._c158_<SydaRo>(1, cwnd._fd9c_._feb8_);
+                                            symbols = new FTCircuit._c158_<SydaRo>(1, cwnd._fd9c_._fdee_);
                                             symbols.Add(textComponent);
                                         }
                                     }
@@ -570,10 +570,10 @@ namespace EvviVan
 
                                             comp.GraphProps.origin.Offset(insertX, insertY);
 
-                                            comp.GraphProps.state = SydaRo.ComponentGraphics._f35a5_.Selected;
+                                            comp.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
 
-                                            if (!cwnd._fd9c_.DrawingLayers._f2de8_) 
-                                                comp.GraphProps.layer = cwnd._fd9c_.DrawingLayers._f2de7_;
+                                            if (!cwnd._fd9c_.DrawingLayers._f2cac_) 
+                                                comp.GraphProps.layer = cwnd._fd9c_.DrawingLayers._f2cab_;
                                             // Only the first component of a group that has no
                                             // _f394a_ and no _f3928_ gets the article data. The
                                             // rest of the group stays unchanged.
@@ -582,7 +582,7 @@ namespace EvviVan
                                                 // When DKI is null the condition is true and the
                                                 // next line throws. The outer catch then aborts the
                                                 // whole insertion.
-                                                if (comp.DKI == null || comp.DKI.build != 2)
+                                                if (comp.DKI == null || comp.DKI.build != "2")
                                                 {
                                                     dkiAssigned = true;
                                                     comp.DKI.sym_name = symbolName;
@@ -633,7 +633,7 @@ namespace EvviVan
                                                     if (comp.GraphProps.text_box == null)
                                                     {
                                                         _f1ee2_(ref right, ref rowBottom, attribTexts, comp,
-                                                            cwnd._fd9c_.DrawingLayers._f2de8_ ? comp.GraphProps.layer : cwnd._fd9c_.DrawingLayers._f2de7_,
+                                                            cwnd._fd9c_.DrawingLayers._f2cac_ ? comp.GraphProps.layer : cwnd._fd9c_.DrawingLayers._f2cab_,
                                                             attribId, dbName, _f1a9b_._fd9c_.FindCircuitAutoAttributeDisplay(project));
                                                     }
 
@@ -670,12 +670,12 @@ namespace EvviVan
                                                         _f2165_(project, newComponents, comp);
                                                     else if (comp.DKI != null && !string.IsNullOrEmpty(comp.DKI.part_nr))
                                                     {
-                                                        if (comp._f3465_.designating_system == SydaRo.DesignatingSystem.NoInput)
-                                                            comp._f3465_.designating_system = SydaRo.DesignatingSystem.UserDefined;
-                                                        if (!comp._f3465_._f3952_)
+                                                        if (comp.detailed_designation.designating_system == SydaRo.DesignatingSystem.NoInput)
+                                                            comp.detailed_designation.designating_system = SydaRo.DesignatingSystem.UserDefined;
+                                                        if (!comp.detailed_designation._f37c0_)
                                                         {
-                                                            comp._f3465_._f394d_ = comp.designation;
-                                                            comp._f3465_._f3952_ = true;
+                                                            comp.detailed_designation._f37bb_ = comp.designation;
+                                                            comp.detailed_designation._f37c0_ = true;
                                                         }
                                                     }
                                                 }
@@ -720,7 +720,7 @@ namespace EvviVan
                             // The browser circuit gets _f2f4f_ only once, before its first change,
                             // so all browser inserts in this call share one undo step (see 693).
                             if (!browserCircuitOpened)
-                                browserCircuit._f2f4f_(false);
+                                browserCircuit.BackupProperties();
                             browserCircuitOpened = true;
                             browserCircuit._f2f5e_(new FTCircuit._c158_<SydaRo> { browserComponent }, true,
                                 _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, project, true, false);
@@ -749,16 +749,16 @@ namespace EvviVan
                             {
                                 if (other.GraphProps.text_box != null
                                     && other.GraphProps.text_box._f3616_
-                                    && other.GraphProps.text_box._f3609_ != null)
+                                    && other.GraphProps.text_box._f348d_ != null)
                                 {
-                                    for (int i = 0; i < other.GraphProps.text_box._f3609_.Length; i++)
+                                    for (int i = 0; i < other.GraphProps.text_box._f348d_.Length; i++)
                                     {
-                                        string text = other.GraphProps.text_box._f3609_[i];
+                                        string text = other.GraphProps.text_box._f348d_[i];
                                         // The prefix check includes the '.', so a designation that
                                         // only begins with the old one, such as "A1" against
                                         // "A10.x", is not rewritten.
                                         if (text.StartsWith(comp.designation + "."))
-                                            other.GraphProps.text_box._f3609_[i] =
+                                            other.GraphProps.text_box._f348d_[i] =
                                                 newDesignation + text.Substring(comp.designation.Length);
                                     }
                                 }
@@ -767,18 +767,18 @@ namespace EvviVan
                         catch
                         {
                         }
-                        if (comp._f3465_._f3952_)
-                            comp._f3465_._f394d_ = newDesignation;
+                        if (comp.detailed_designation._f37c0_)
+                            comp.detailed_designation._f37bb_ = newDesignation;
                         comp.designation = newDesignation;
                     }
                 }
                 cwnd._fd9c_.Components.AddRange(newComponents);
                 if (project != null)
                 {
-                    FTCircuit._c158_<SydaRo> allComponents = new FTCircuit._c158_<SydaRo>(newComponents);
+                    FTCircuit._c158_<SydaRo> allComponents = new FTCircuit._c158_<SydaRo>(newComponents, newComponents._fdee_);
                     allComponents.AddRange(groupComponents);
 
-                    project._f4306_(allComponents, new ValdeVan.EvviVan.FlexList.Adapter._c3ae_()._f5e1e_(project));
+                    project._f4306_(allComponents, new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(project));
 
                     // Beziehungen im Browser auflösen
                     foreach (SydaRo comp in newComponents)
@@ -809,16 +809,16 @@ namespace EvviVan
                 {
                     foreach (long id in selectedIds)
                     {
-                        SydaRo selected = cwnd._fd9c_.FindComponent(id);
+                        SydaRo selected = cwnd._fd9c_._fe63_(id);
                         if (selected != null)
                             selected.SelectObject();
                     }
                 }
 
-                cwnd._fd9c_._f2fa5_("~ActionInsertObjects", true, false, -1, false, false);
+                cwnd._fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
                 if (browserCircuitOpened)
                 {
-                    browserCircuit._f2fa5_("~ActionInsertObjects", true, false, _f1a9b_._fd9c_._f2fa1_, false, false);
+                    browserCircuit.RecordUndoStep("~ActionInsertObjects", true, false, _f1a9b_._fd9c_.UndoID, false);
                 }
                 cwnd._fd9c_.SetChangedFlag();
                 if (enter_mouse_move)

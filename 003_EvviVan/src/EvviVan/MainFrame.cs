@@ -156,7 +156,7 @@ namespace EvviVan
         /// </summary>
         private void InsertCodes(string lang, List<GalriVia.XMLInOut.DkiDbStruct> res_list, bool insertUsingDeviceDesignation)
         {
-            _f1a9b_._fd9c_._f2f4f_();
+            _f1a9b_._fd9c_.BackupProperties();
 
             _f1a9b_._ff47_();
             Point pos = System.Windows.Forms.Cursor.Position;
@@ -277,7 +277,7 @@ namespace EvviVan
                                         // decides which ident attribute name the label uses.
                                         foreach (GalriVia.SydaRo cmp in symbols.ToArray())
                                         {
-                                            if (cmp.DKI.build == 1)
+                                            if (cmp.DKI.build == "1")
                                             {
                                                 if (cmp.DKI._f13bd_ == 1)
                                                     txtstr = GalriVia.FTConst._f3f45_;
@@ -298,7 +298,7 @@ namespace EvviVan
                                 if (tryidx == -1 && String.IsNullOrEmpty(str.ident1) && String.IsNullOrEmpty(str.ident2) && !String.IsNullOrEmpty(str.type))
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode(str.type, false,
-                                       _f1a9b_._fd9c_._feb8_, null, out assembled_text, true)) != null)
+                                       _f1a9b_._fd9c_._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -309,7 +309,7 @@ namespace EvviVan
                                 if (tryidx == 0 && str.ident1 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident1, false, _f1a9b_._fd9c_._feb8_, null, out assembled_text, true)) != null)
+                                        (str.ident1, false, _f1a9b_._fd9c_._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         // The second assignment wins, so an ident1 match is
                                         // labelled like a part-number match, and got_sym is not
@@ -323,7 +323,7 @@ namespace EvviVan
                                 if (tryidx == 1 && str.ident2 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident2, false, _f1a9b_._fd9c_._feb8_, null, out assembled_text, true)) != null)
+                                        (str.ident2, false, _f1a9b_._fd9c_._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -333,7 +333,7 @@ namespace EvviVan
                                 if (tryidx == 2 && str.ident1 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident1, false, _f1a9b_._fd9c_._feb8_, "M", out assembled_text, true)) != null)
+                                        (str.ident1, false, _f1a9b_._fd9c_._fdee_, "M", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -343,7 +343,7 @@ namespace EvviVan
                                 if (tryidx == 3 && str.ident2 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident2, false, _f1a9b_._fd9c_._feb8_, "M", out assembled_text, true)) != null)
+                                        (str.ident2, false, _f1a9b_._fd9c_._fdee_, "M", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -353,7 +353,7 @@ namespace EvviVan
                                 if (tryidx == 4 && str.ident1 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident1, false, _f1a9b_._fd9c_._feb8_, "S", out assembled_text, true)) != null)
+                                        (str.ident1, false, _f1a9b_._fd9c_._fdee_, "S", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -363,7 +363,7 @@ namespace EvviVan
                                 if (tryidx == 5 && str.ident2 != null)
                                 {
                                     if ((symbols = _f14c0_.AssembleIdentCode
-                                        (str.ident2, false, _f1a9b_._fd9c_._feb8_, "S", out assembled_text, true)) != null)
+                                        (str.ident2, false, _f1a9b_._fd9c_._fdee_, "S", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -402,9 +402,9 @@ namespace EvviVan
                                 else
                                 {
                                     GalriVia.SydaRo text_component = new GalriVia.SydaRo(GalriVia.FTObject.ObjectType.Text,
-                                                                 _f1a9b_._fd9c_.FindComponent(_f1a9b_._fdc4_), true);
-                                    GalriVia.SydaRo.ComponentGraphics._f35ac_ ho = GalriVia.SydaRo.ComponentGraphics._f35ac_.Center;
-                                    GalriVia.SydaRo.ComponentGraphics._f35ad_ vo = GalriVia.SydaRo.ComponentGraphics._f35ad_.Top;
+                                                                 _f1a9b_._fd9c_._fe63_(_f1a9b_._fdc4_), true);
+                                    GalriVia.SydaRo.ComponentGraphics._f343c_ ho = GalriVia.SydaRo.ComponentGraphics._f343c_.Center;
+                                    GalriVia.SydaRo.ComponentGraphics._f343d_ vo = GalriVia.SydaRo.ComponentGraphics._f343d_.Top;
                                     text_component.GraphProps.extent.Width = 150;
                                     text_component.GraphProps.extent.Height = 10;
 
@@ -419,7 +419,7 @@ namespace EvviVan
                                               str.ident1.Replace(Environment.NewLine, "\n").Replace("\t", " ").
                                                                                Trim("\r\n".ToCharArray()).
                                                                                Split("\r\n".ToCharArray()),
-                                                                               GalriVia.SydaRo.ComponentGraphics.FTTextBox._f3615_._e199_,
+                                                                               GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_,
                                                                                0f, Color.Black, ho, vo,
                                                                                GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType.Normal);
                                         GalriVia.RectangleD text_rect = text_component.GraphProps.text_box._f3625_(text_component.GraphProps.origin);
@@ -435,10 +435,10 @@ namespace EvviVan
                                     {
                                         String[] text_lines = CreateCodeTextLines(str, text_component);
                                         text_component.GraphProps.text_box = new GalriVia.SydaRo.ComponentGraphics.FTTextBox(
-                                                 text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f3615_._e199_, 0f, Color.Black, ho, vo,
+                                                 text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_, 0f, Color.Black, ho, vo,
                                                 GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType._e191_);
                                     }
-                                    symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._feb8_);
+                                    symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._fdee_);
                                     symbols.Add(text_component);
                                 }
                             }
@@ -447,7 +447,7 @@ namespace EvviVan
                             {
                                 // _f2ea0_ is applied to the new symbols before they are offset, so
                                 // the bounding box is measured on its result.
-                                GalriVia.FTCircuit._f2ea0_(symbols, _f1a9b_._fd9c_._feb8_, false);
+                                GalriVia.FTCircuit._f2ea0_(symbols, _f1a9b_._fd9c_._fdee_, false);
                                 double need_space_x = 10;
                                 bool attributes_set = false;
                                 GalriVia.FTCircuit._c158_<GalriVia.SydaRo> text_boxes = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>();
@@ -475,12 +475,12 @@ namespace EvviVan
                                         // tied to the dummy figure from an earlier pass; failures
                                         // are ignored so placement goes on.
                                         if (dummy_figure != null &&
-                                            cmp._f351c_ == GalriVia.FTObject.ObjectType.Component
+                                            cmp._f33b4_ == GalriVia.FTObject.ObjectType.Component
                                             && cmp.DKI != null &&
-                                            cmp.DKI.build == 2 &&
-                                            cmp.DKI.domain == "EFS" && cmp._f3465_._f14bd_ < 1)
+                                            cmp.DKI.build == "2" &&
+                                            cmp.DKI.domain == "EFS" && cmp.detailed_designation._f13dc_ < 1)
                                         {
-                                            cmp._f3465_._f14bd_ = dummy_figure.ID;
+                                            cmp.detailed_designation._f13dc_ = dummy_figure.ID;
                                         }
                                     }
                                     catch
@@ -492,16 +492,16 @@ namespace EvviVan
                                     if (cmp.GraphProps.extent.Width > need_space_x) need_space_x = cmp.GraphProps.extent.Width;
                                     if (cmp.GraphProps.extent.Height > need_space_y)
                                         need_space_y = cmp.GraphProps.extent.Height;
-                                    cmp.GraphProps.state = GalriVia.SydaRo.ComponentGraphics._f35a5_.Selected;
-                                    if (!_f1a9b_._fd9c_.DrawingLayers._f2de8_)
-                                        cmp.GraphProps.layer = _f1a9b_._fd9c_.DrawingLayers._f2de7_;
+                                    cmp.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
+                                    if (!_f1a9b_._fd9c_.DrawingLayers._f2cac_)
+                                        cmp.GraphProps.layer = _f1a9b_._fd9c_.DrawingLayers._f2cab_;
 
                                     // Attributes and the text box go to the first component that
                                     // qualifies only, so a group of several components is labelled
                                     // once.
                                     if (cmp._f394a_ == null && !cmp._f3928_ && !attributes_set)
                                     {
-                                        if (cmp.DKI == null || cmp.DKI.build != 2)
+                                        if (cmp.DKI == null || cmp.DKI.build != "2")
                                         {
                                             attributes_set = true;
                                             // The test passes when DKI is null, so this line needs
@@ -532,8 +532,8 @@ namespace EvviVan
                                             {
                                                 // create a  graphical text 
                                                 InsertTextBox(ref need_space_x, ref need_space_y, text_boxes, cmp,
-                                                    _f1a9b_._fd9c_.DrawingLayers._f2de8_ ?
-                                                                cmp.GraphProps.layer : _f1a9b_._fd9c_.DrawingLayers._f2de7_, txtstr, lang,
+                                                    _f1a9b_._fd9c_.DrawingLayers._f2cac_ ?
+                                                                cmp.GraphProps.layer : _f1a9b_._fd9c_.DrawingLayers._f2cab_, txtstr, lang,
                                                     _f1a9b_._fd9c_.FindCircuitAutoAttributeDisplay(ftp));
                                             }
 
@@ -568,12 +568,12 @@ namespace EvviVan
                                             else if (cmp.DKI != null && !String.IsNullOrEmpty(cmp.DKI.part_nr))
                                             {
                                                 //preserve legacy behaviour
-                                                if (cmp._f3465_.designating_system == GalriVia.SydaRo.DesignatingSystem.NonSpecific)
-                                                    cmp._f3465_.designating_system = GalriVia.SydaRo.DesignatingSystem.UserDefined;
-                                                if (!cmp._f3465_._f3952_)
+                                                if (cmp.detailed_designation.designating_system == GalriVia.SydaRo.DesignatingSystem.NonSpecific)
+                                                    cmp.detailed_designation.designating_system = GalriVia.SydaRo.DesignatingSystem.UserDefined;
+                                                if (!cmp.detailed_designation._f37c0_)
                                                 {
-                                                    cmp._f3465_._f394d_ = cmp.designation;
-                                                    cmp._f3465_._f3952_ = true;
+                                                    cmp.detailed_designation._f37bb_ = cmp.designation;
+                                                    cmp.detailed_designation._f37c0_ = true;
                                                 }
                                             }
                                         }
@@ -615,7 +615,7 @@ namespace EvviVan
                 // first_diki flag then decides whether its action is recorded.
                 if (dummy_figure != null && diki != null)
                 {
-                    if (!first_diki) diki._f2f4f_(false);
+                    if (!first_diki) diki.BackupProperties();
                     first_diki = true;
                     diki._f2f5e_(new GalriVia.FTCircuit._c158_<GalriVia.SydaRo> { dummy_figure }, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, false);
                     diki.Components.Add(dummy_figure);
@@ -631,11 +631,11 @@ namespace EvviVan
             _f1a9b_._fd9c_.Components.AddRange(circuit);
             if (ftp != null)
             {
-                GalriVia.FTCircuit._c158_<GalriVia.SydaRo> components = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(circuit);
+                GalriVia.FTCircuit._c158_<GalriVia.SydaRo> components = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(circuit, circuit._fdee_);
 
                 components.AddRange(dummy_figures);
 
-                ftp._f4306_(components, new ValdeVan.EvviVan.FlexList.Adapter._c3ae_()._f5e1e_(ftp));
+                ftp._f4306_(components, new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(ftp));
                 // Components that point to a project component by _f9cd_ are matched by ID with
                 // the project list, dummy figures included.
                 foreach (GalriVia.SydaRo cmp in circuit)
@@ -659,11 +659,11 @@ namespace EvviVan
                 _f1a9b_._fd9c_._f2f75_(circuit, ftp, true, true, false, false, null, false);
             }
             GalriVia.FTCircuit.UpdateTextLinks(_f1a9b_._fd9c_, ftp, _f1311_);
-            _f1a9b_._fd9c_._f2fa5_("~ActionInsertObjects",
-                true, false, -1, false, false);
+            _f1a9b_._fd9c_.RecordUndoStep("~ActionInsertObjects",
+                true, false, -1, false);
             if (first_diki)
-                diki._f2fa5_("~ActionInsertObjects", true, false, _f1a9b_._fd9c_._f2fa1_,
-                    false, false);
+                diki.RecordUndoStep("~ActionInsertObjects", true, false, _f1a9b_._fd9c_.UndoID,
+                    false);
             _f1a9b_._fd9c_.SetChangedFlag();
             // Uses the point in view client coordinates worked out at the start, not the raw
             // cursor position.
