@@ -1690,13 +1690,13 @@ namespace EvviVan
 									ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
 									for (int j = 0; j < elements.Length; j++)
 									{
-										// Elements with _f332d_ set are skipped. NO_VALUE and a
+										// Generated hatch lines (_f34e6_) are skipped. NO_VALUE and a
 										// negative thickness mean mixed and are not applied.
-										if (!elements[j]._f332d_ && this.lineStyleControl.style != LineStyle.STY_NO_VALUE)
+										if (!elements[j]._f34e6_ && this.lineStyleControl.style != LineStyle.STY_NO_VALUE)
 										{
 											elements[j].style = this.lineStyleControl.style;
 										}
-										if (!elements[j]._f332d_ && this.lineWidthControl.thickness >= 0.0)
+										if (!elements[j]._f34e6_ && this.lineWidthControl.thickness >= 0.0)
 										{
 											elements[j].thickness = this.lineWidthControl.thickness;
 										}
