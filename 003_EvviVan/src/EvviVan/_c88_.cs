@@ -140,7 +140,7 @@ namespace EvviVan
                 {
                     tabControl.SelectedTab = tabPage2;
                 }
-                SydaRo component = circ._fe2b_(componentId);
+                SydaRo component = circ._fe63_(componentId);
                 if (component == null)
                 {
                     this.Close();
@@ -150,12 +150,12 @@ namespace EvviVan
                 // wiring flag left set is reset and its name cleared. The wire tab is removed, and
                 // the single-line reverse button moves to the cable combo's left edge. Otherwise
                 // that button is hidden.
-                if (component.Cable == null || component.Cable._f363d_ != null)
+                if (component.Cable == null || component.Cable._f37e3_ != null)
                 {
                     if (component.Cable != null && component.Cable._f363f_)
                     {
                         component.Cable._f363f_ = false;
-                        component.Cable._f3640_ = "";
+                        component.Cable._f37e7_ = "";
                     }
                     radioButtonWiring.Visible = false;
                     textBoxWiring.Visible = false;
@@ -244,7 +244,7 @@ namespace EvviVan
         /// </summary>
         private void PopulateLayerList()
         {
-            SydaRo component = circ._fe2b_(componentId);
+            SydaRo component = circ._fe63_(componentId);
             if (component == null)
             {
                 this.Close();
@@ -259,9 +259,9 @@ namespace EvviVan
             {
                 if (circ.DrawingLayers.Layers[index] == null)
                 {
-                    circ.DrawingLayers.Layers[index] = new FTCircuit._c153_();
+                    circ.DrawingLayers.Layers[index] = new FTCircuit._c161_();
                 }
-                string str = circ.DrawingLayers.Layers[index].description != null ? circ.DrawingLayers.Layers[index].description : "";
+                string str = circ.DrawingLayers.Layers[index].name != null ? circ.DrawingLayers.Layers[index].name : "";
                 comboBoxLayer.Items.Add((object)(index.ToString() + " " + str));
             }
             int layer = component.GraphProps.layer;
@@ -274,8 +274,8 @@ namespace EvviVan
 
         private void PopulateCableList()
         {
-            SydaRo component = circ._fe2b_(componentId);
-            FTProject baseProject = mainWindow._f12c5_(circ);
+            SydaRo component = circ._fe63_(componentId);
+            FTProject baseProject = mainWindow._f142d_(circ);
             if (component == null)
             {
                 this.Close();
@@ -284,8 +284,8 @@ namespace EvviVan
             comboBoxCable.SuspendLayout();
             comboBoxCable.Items.Clear();
             string item = "";
-            if (component.Cable._f3640_ != null)
-                item = component.Cable._f3640_;
+            if (component.Cable._f37e7_ != null)
+                item = component.Cable._f37e7_;
             List<string> designationsList = new List<string>();
             // The list position is computed from the stored name before the search below. A name
             // found by that search is shown only when this position is negative.
@@ -294,8 +294,8 @@ namespace EvviVan
             try
             {
                 // Search the base connection of cable wirings
-                if (component.Cable != null && component.Cable._f363d_ != null
-                    && 0 < component.Cable._f363d_._f17c6_)
+                if (component.Cable != null && component.Cable._f37e3_ != null
+                    && 0 < component.Cable._f37e3_._f1898_)
                 {
                     // In wiring mode, or when no name is stored, the name is taken from cables
                     // running on lines at the component that owns the linked pin. When several are
@@ -303,13 +303,13 @@ namespace EvviVan
                     if (component.Cable._f363f_ || String.IsNullOrEmpty(item))
                     {
                         FTCircuit baseCircuit = circ;
-                        long cableId = component.Cable._f363d_._f363a_;
-                        FTConnector pin = circ._fe42_(cableId);
+                        long cableId = component.Cable._f37e3_._f37e0_;
+                        FTConnector pin = circ._fe7a_(cableId);
                         // baseCircuit receives the circuit of the base project that holds the pin,
                         // so the cable search runs there.
                         if (pin == null && baseProject != null)
                             // The pin is found in the reference project
-                            pin = baseProject._fe42_(cableId, out baseCircuit);
+                            pin = baseProject._fe7a_(cableId, out baseCircuit);
                         // Check the favorite connection cable
                         if (pin != null)
                         {
@@ -321,7 +321,7 @@ namespace EvviVan
                                     wiringCables = baseCircuit._f2cb6_(line.ID);
                                     if (wiringCables != null
                                         && 0 < wiringCables.Length)
-                                        item = wiringCables[0].Cable._f3640_;
+                                        item = wiringCables[0].Cable._f37e7_;
                                 }
                         }
                     }
@@ -342,7 +342,7 @@ namespace EvviVan
         /// Rebuilds the wire grid from the cable data. Each row holds the position, name, start and
         /// end connectors, a display checkbox and a find button.
         /// </summary>
-        private void PopulateWireGrid(SydaRo._c1ab_ CD)
+        private void PopulateWireGrid(SydaRo._c1b6_ CD)
         {
             if (CD == null) return;
             radioButtonCable.Checked = !CD._f363f_;
@@ -366,12 +366,12 @@ namespace EvviVan
             bool autonompos = false;
             FTLine ln;
             FTConnector Pin;
-            FTProject baseProject = mainWindow._f12c5_(circ);
+            FTProject baseProject = mainWindow._f142d_(circ);
             FTCircuit._f2ef3_(circ.Components, circ, baseProject, null, ref autonompos, null);
             DataGridViewCellStyle cs_readonly = new DataGridViewCellStyle();
             cs_readonly.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
             int i = 0;
-            foreach (SydaRo._c1ab_._c1ac_ wire in CD.wires)
+            foreach (SydaRo._c1b6_._c1b7_ wire in CD.wires)
             {
                 try
                 {
@@ -381,7 +381,7 @@ namespace EvviVan
                     cell0.Tag = i;
                     DataGridViewTextBoxCell cell1 = new DataGridViewTextBoxCell();
                     FTCircuit CC = circ;
-                    ln = circ._fe3e_(wire._f17c6_);
+                    ln = circ._fe76_(wire._f1898_);
                     if (ln != null && ln.designation != null)
                     {
                         cell1.Value = ln.designation;
@@ -403,9 +403,9 @@ namespace EvviVan
                         }
                         foreach (long l2 in ln.Wire._f3189_._f3185_)
                         {
-                            Pin = CC._fe42_(l2);
+                            Pin = CC._fe7a_(l2);
                             if (Pin == null && baseProject != null)
-                                Pin = baseProject._fe42_(l2);
+                                Pin = baseProject._fe7a_(l2);
                             if (Pin != null)
                             {
                                 // Shown as "component : connector", or as the component alone when
@@ -436,9 +436,9 @@ namespace EvviVan
                         }
                         foreach (long l2 in ln.Wire._f3188_._f3185_)
                         {
-                            Pin = CC._fe42_(l2);
+                            Pin = CC._fe7a_(l2);
                             if (Pin == null && baseProject != null)
-                                Pin = baseProject._fe42_(l2);
+                                Pin = baseProject._fe7a_(l2);
                             if (Pin != null)
                             {
                                 string buf = Pin.designation == null ? Pin.component.designation : Pin.component.designation + " : " + Pin.designation;
@@ -478,7 +478,7 @@ namespace EvviVan
                         cell5.Tag = ln.ID;
                         // Row.Tag is set only when the line exists. The click and reverse handlers
                         // ignore rows without it.
-                        row.Tag = wire._f17c6_;
+                        row.Tag = wire._f1898_;
                     }
                     row.Cells.Add(cell0);
                     row.Cells.Add(cell1);
@@ -487,7 +487,7 @@ namespace EvviVan
                     row.Cells.Add(cell4);
                     row.Cells.Add(cell5);
                     _fc72_.Rows.Add(row);
-                    row.Selected = selID.Contains(wire._f17c6_);
+                    row.Selected = selID.Contains(wire._f1898_);
 
                     if (cell1.Tag == null)
                     {
@@ -529,15 +529,15 @@ namespace EvviVan
         /// <param name="cable_attribs">The cable's attributes</param>
         private void SetupUserAttributes(SydaRo.ComponentAttribute[] cable_attribs, List<SydaRo.ComponentAttribute> this_attribs)
         {
-            SydaRo component = circ._fe2b_(componentId);
+            SydaRo component = circ._fe63_(componentId);
             if (component == null)
             {
                 this.Close();
                 return;
             }
 
-            circ._f2c2b_();
-            FTProject baseProject = mainWindow._f12c5_(circ);
+            circ._f2da2_(false);
+            FTProject baseProject = mainWindow._f142d_(circ);
             DataGridViewCellStyle cs_readonly = new DataGridViewCellStyle();
             cs_readonly.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
             this.circ._f2beb_(baseProject);
@@ -553,15 +553,15 @@ namespace EvviVan
                     SydaRo.ComponentAttribute cable_attrib = cable_attribs[i];
                     // The attribute named _f3bc8_ and any attribute whose name starts with _f3b84_
                     // are not offered.
-                    if (cable_attrib.name == FTConst._f3bc8_ || cable_attrib.name.StartsWith(FTConst._f3b84_)) continue;
-                    SydaRo attrib_component = component._f31a3_(cable_attrib.name);
+                    if (cable_attrib.name == FTConst._f3dac_ || cable_attrib.name.StartsWith(FTConst._f3b84_)) continue;
+                    SydaRo attrib_component = component._f333f_(cable_attrib.name);
                     // An attribute starts checked only if its text component exists and is
                     // visible.
                     checkedListBoxAttributes.Items.Add(new _c8a_(cable_attrib), ((attrib_component != null && attrib_component.GraphProps.visible)));
                 }
                 catch { }
             }
-            circ._f2c2d_();
+            circ._f2da4_();
         }
 
         public void SetupDialog()
@@ -571,32 +571,32 @@ namespace EvviVan
                 // Keeps change handlers such as RadioButtonCable_CheckedChanged from applying
                 // while controls are filled.
                 isSettingUp = true;
-                SydaRo component = circ._fe2b_(componentId);
+                SydaRo component = circ._fe63_(componentId);
                 if (component == null)
                 {
                     this.Close();
                     return;
                 }
 
-                circ._f2c2b_();
-                FTProject baseProject = mainWindow._f12c5_(circ);
+                circ._f2da2_(false);
+                FTProject baseProject = mainWindow._f142d_(circ);
                 FTCircuit._f120d_(circ, baseProject, mainWindow._f1311_);
 
                 this.SuspendLayout();
                 PopulateLayerList();
                 PopulateCableList();
-                textBoxWiring.Text = component.Cable._f3640_;
+                textBoxWiring.Text = component.Cable._f37e7_;
                 // Set after PopulateCableList, because selecting a cable there sets the checkbox
                 // to true through ComboBoxCable_SelectedIndexChanged.
-                SydaRo component2 = component._f31a3_(FTConst._f3bc8_);
-                bool showDesignation = component2 != null && component2.GraphProps.visible && circ._fe2b_(component2.ID) != null;
+                SydaRo component2 = component._f333f_(FTConst._f3dac_);
+                bool showDesignation = component2 != null && component2.GraphProps.visible && circ._fe63_(component2.ID) != null;
                 checkBoxDisplayObjectID.Checked = showDesignation;
                 if (component.Cable != null)
                     PopulateWireGrid(component.Cable);
                 UpdateControls();
                 this.ResumeLayout(false);
                 this.PerformLayout();
-                circ._f2c2d_();
+                circ._f2da4_();
             }
             finally
             {
@@ -738,9 +738,9 @@ namespace EvviVan
         {
             try
             {
-                if (highlightCircuit != null && !highlightCircuit.Changed && !highlightCircuit._f2c2c_)
+                if (highlightCircuit != null && !highlightCircuit.changed && !highlightCircuit._f2c2c_)
                 {
-                    FTLine line = highlightCircuit._fe3e_(highlightLineId);
+                    FTLine line = highlightCircuit._fe76_(highlightLineId);
                     if (highlightTicks-- <= 0)
                     {
                         highlightTimer.Stop();
@@ -765,10 +765,10 @@ namespace EvviVan
                 {
                     long lineID = (long)row.Tag;
                     FTCircuit autonomCircuit = circ;
-                    FTLine line = circ._fe3e_(lineID);
+                    FTLine line = circ._fe76_(lineID);
                     if (line != null)
                     {
-                        autonomCircuit._f2c2b_();
+                        autonomCircuit._f2da2_(false);
 
                         foreach (SydaRo c in autonomCircuit.Components)
                         {
@@ -808,7 +808,7 @@ namespace EvviVan
                         this.highlightTimer.Start();
 
                         autonomCircuit.SetChangedFlag();
-                        autonomCircuit._f2c2d_();
+                        autonomCircuit._f2da4_();
                     }
                 }
             }
@@ -825,7 +825,7 @@ namespace EvviVan
 
         private void CableGrid_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
-            // Position and name columns are compared after _f3d44_, with null treated as an empty
+            // Position and name columns are compared after FTCompare.SortKey (numbers in numeric order), with null treated as an empty
             // string. String.Compare here is culture-sensitive. All other columns keep the grid's
             // default sort.
             if (e.Column.Index == 0 || e.Column.Index == 1)
@@ -834,8 +834,8 @@ namespace EvviVan
                 {
                     String s1 = e.CellValue1 == null ? "" : e.CellValue1.ToString();
                     String s2 = e.CellValue2 == null ? "" : e.CellValue2.ToString();
-                    s1 = FTConvert._f3d44_(s1);
-                    s2 = FTConvert._f3d44_(s2);
+                    s1 = FTCompare.SortKey(s1);
+                    s2 = FTCompare.SortKey(s2);
                     e.SortResult = String.Compare(s1, s2);
                     e.Handled = true;
                 }
@@ -847,7 +847,7 @@ namespace EvviVan
         {
             try
             {
-                SydaRo component = circ._fe2b_(componentId);
+                SydaRo component = circ._fe63_(componentId);
                 if (component == null)
                 {
                     this.Close();
@@ -858,18 +858,18 @@ namespace EvviVan
                     // Applies first so pending grid edits are stored, because SetupDialog rebuilds
                     // the grid from the model afterwards.
                     this.ButtonApply_Click(sender, e);
-                    circ._f2c2b_();
-                    circ._f2c95_();
-                    foreach (SydaRo._c1ab_._c1ac_ wire in component.Cable.wires)
+                    circ._f2da2_(false);
+                    circ.BackupProperties();
+                    foreach (SydaRo._c1b6_._c1b7_ wire in component.Cable.wires)
                     {
-                        FTLine line = circ._fe3e_(wire._f17c6_);
+                        FTLine line = circ._fe76_(wire._f1898_);
                         if (line != null)
                         {
                             line.Wire.Reverse();
                         }
                     }
-                    circ._f2cd7_("~ActionEditComponentProperties", true, false, -1L, false);
-                    circ._f2c2d_();
+                    circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
+                    circ._f2da4_();
                     SetupDialog();
                 }
             }
@@ -883,7 +883,7 @@ namespace EvviVan
             {
                 if (0 < _fc72_.SelectedRows.Count)
                 {
-                    SydaRo component = circ._fe2b_(componentId);
+                    SydaRo component = circ._fe63_(componentId);
                     if (component == null)
                     {
                         this.Close();
@@ -894,21 +894,21 @@ namespace EvviVan
                         // Applies first so pending grid edits are stored, because SetupDialog
                         // rebuilds the grid from the model afterwards.
                         this.ButtonApply_Click(sender, e);
-                        circ._f2c2b_();
+                        circ._f2da2_(false);
                         foreach (DataGridViewRow dsrow in _fc72_.SelectedRows)
                         {
                             // Only rows that have a wire ID can be reversed.
                             if (dsrow.Tag != null && !dsrow.IsNewRow)
                             {
                                 long autonomID = (long)dsrow.Tag;
-                                FTLine line = circ._fe3e_(autonomID);
+                                FTLine line = circ._fe76_(autonomID);
                                 if (line != null)
                                 {
                                     line.Wire.Reverse();
                                 }
                             }
                         }
-                        circ._f2c2d_();
+                        circ._f2da4_();
                         SetupDialog();
                     }
                 }
@@ -923,7 +923,7 @@ namespace EvviVan
         {
             try
             {
-                SydaRo component = circ._fe2b_(componentId);
+                SydaRo component = circ._fe63_(componentId);
                 if (component == null)
                 {
                     this.Close();
@@ -938,7 +938,7 @@ namespace EvviVan
                 {
                     this.SetupDialog();
                 }
-                circ._fe45_();
+                circ._fe7d_();
                 component.SelectObject();
                 mainWindow.InvalidateAllViews(circ, true);
             }
@@ -963,7 +963,7 @@ namespace EvviVan
             {
                 if (!changedCircuits.Contains(term_circ))
                 {
-                    term_circ._f2c2b_();
+                    term_circ._f2da2_(false);
                     term_circ.SetChangedFlag();
                     changedCircuits.Add(term_circ);
                 }
@@ -971,7 +971,7 @@ namespace EvviVan
                 {
                     savedCircuits.Add(term_circ);
                     if (!undoStrings.ContainsKey(term_circ)) undoStrings[term_circ] = undo_str;
-                    term_circ._f2c95_();
+                    term_circ.BackupProperties();
                 }
             }
         }
@@ -982,12 +982,12 @@ namespace EvviVan
         private void ButtonProperties_Click(object sender, EventArgs e)
         {
             this.ButtonApply_Click(sender, e);
-            if (circ._fe2b_(componentId) == null)
+            if (circ._fe63_(componentId) == null)
             {
                 this.Close();
                 return;
             }
-            circ._f2c2b_();
+            circ._f2da2_(false);
             try
             {
                 FTCircuit cc = circ;
@@ -1000,18 +1000,18 @@ namespace EvviVan
                 }
             }
             catch { }
-            circ._f2c2d_();
+            circ._f2da4_();
         }
 
         private void ButtonCreateNewCable_Click(object sender, EventArgs e)
         {
             this.ButtonApply_Click(sender, e);
-            if (circ._fe2b_(componentId) == null)
+            if (circ._fe63_(componentId) == null)
             {
                 this.Close();
                 return;
             }
-            circ._f2c2b_();
+            circ._f2da2_(false);
             SydaRo component = mainWindow._f1e21_(this, prj, circ, FTObject.ObjectType._e156_);
 
             if (!isSettingUp && component != null)
@@ -1020,7 +1020,7 @@ namespace EvviVan
                 SetupDialog();
                 comboBoxCable.Text = component.designation;
             }
-            circ._f2c2d_();
+            circ._f2da4_();
         }
 
         private void ComboBoxCable_SelectedIndexChanged(object sender, EventArgs e)
@@ -1039,7 +1039,7 @@ namespace EvviVan
 
         private void UpdateControls()
         {
-            SydaRo component = circ._fe2b_(componentId);
+            SydaRo component = circ._fe63_(componentId);
             if (component == null)
             {
                 this.Close();
@@ -1053,7 +1053,7 @@ namespace EvviVan
                 textBoxWiring.Enabled = false;
                 try
                 {
-                    FTProject baseProject = mainWindow._f12c5_(circ);
+                    FTProject baseProject = mainWindow._f142d_(circ);
                     FTCircuit cc = circ;
                     SydaRo sID = mainWindow._f1da5_(comboBoxCable.Text, ref cc);
                     // The cable is looked up through the main window first, then in the base
@@ -1070,20 +1070,20 @@ namespace EvviVan
                         // 8. Non-numeric numbers are ignored, this symbol is excluded, and with no
                         // numeric wires the start is 1.
                         int nextCableNumber = 0;
-                        foreach (SydaRo._c1ad_._c1ae_ wc in sID._e156_.cables)
+                        foreach (SydaRo.ComponentMcable.Cable_t wc in sID.Mcable.cables)
                         {
-                            if (wc._fc5b_ != componentId)
+                            if (wc.ref_id != componentId)
                             {
                                 FTCircuit cc2 = circ;
-                                SydaRo sID2 = circ._fe2b_(wc._fc5b_);
+                                SydaRo sID2 = circ._fe63_(wc.ref_id);
                                 if (sID2 == null && baseProject != null)
-                                    sID2 = baseProject._fe2b_(wc._fc5b_, out cc2);
+                                    sID2 = baseProject._fe63_(wc.ref_id, out cc2);
                                 if (sID2 != null && sID2.Cable != null && cc2 != null)
                                 {
-                                    foreach (SydaRo._c1ab_._c1ac_ wwc in sID2.Cable.wires)
+                                    foreach (SydaRo._c1b6_._c1b7_ wwc in sID2.Cable.wires)
                                     {
                                         int t;
-                                        if (int.TryParse(wwc._f363c_, out t) && t > nextCableNumber) nextCableNumber = t;
+                                        if (int.TryParse(wwc.name, out t) && t > nextCableNumber) nextCableNumber = t;
                                     }
                                 }
                             }
@@ -1141,26 +1141,26 @@ namespace EvviVan
         private void ButtonApply_Click(object sender, EventArgs e)
         {
             applySucceeded = true;
-            SydaRo component = circ._fe2b_(componentId);
+            SydaRo component = circ._fe63_(componentId);
             if (component == null)
             {
                 this.Close();
                 return;
             }
             // Paired with the _f2c2d_ call near the end of this method.
-            circ._f2c2b_();
+            circ._f2da2_(false);
             circ.SetChangedFlag();
-            circ._f2c95_();
+            circ.BackupProperties();
             component.changed = true;
             component._f30f1_ = SharedResources._f30ef_;
             // A symbol without cable data gets an empty one before its wires are stored.
-            if (component.Cable == null) component.Cable = new SydaRo._c1ab_();
-            FTProject baseProject = mainWindow._f12c5_(circ);
+            if (component.Cable == null) component.Cable = new SydaRo._c1b6_();
+            FTProject baseProject = mainWindow._f142d_(circ);
             List<FTCircuit> changed = new List<FTCircuit>();
             List<FTCircuit> saved = new List<FTCircuit>();
             Dictionary<FTCircuit, string> undo_strings = new Dictionary<FTCircuit, string>();
             // Capacity is the row count, since each non-new row adds exactly one wire.
-            component.Cable.wires = new List<SydaRo._c1ab_._c1ac_>(_fc72_.Rows.Count);
+            component.Cable.wires = new List<SydaRo._c1b6_._c1b7_>(_fc72_.Rows.Count);
             // Rebuilds the wire list from scratch in grid row order, so moving rows up or down
             // changes the stored wire order. Every non-new row adds a wire entry, even a row whose
             // Tag is null; such an entry keeps its default fields.
@@ -1169,13 +1169,13 @@ namespace EvviVan
                 if (!row.IsNewRow)
                 {
                     DataGridViewTextBoxCell cell1 = (DataGridViewTextBoxCell)row.Cells[1];
-                    SydaRo._c1ab_._c1ac_ wire = new SydaRo._c1ab_._c1ac_();
+                    SydaRo._c1b6_._c1b7_ wire = new SydaRo._c1b6_._c1b7_();
                     component.Cable.wires.Add(wire);
                     if (row.Tag != null)
                     {
-                        wire._f17c6_ = (long)row.Tag;
+                        wire._f1898_ = (long)row.Tag;
                         FTCircuit cc = circ;
-                        FTLine ln = circ._fe3e_(wire._f17c6_);
+                        FTLine ln = circ._fe76_(wire._f1898_);
                         if (ln != null)
                         {
                             // Only a changed name is written, and _f2ca6_ is cleared along with
@@ -1205,11 +1205,11 @@ namespace EvviVan
                                             ln.Wire._f3189_._ffd8_ = Item.id;
                                             ln.Wire._f3189_.target = Item.designation;
 
-                                            FTConnector pin = cc._fe42_(Item.id) ;
+                                            FTConnector pin = cc._fe7a_(Item.id) ;
                                             if (pin == null && baseProject != null)
                                             {
                                                 FTCircuit atcc = cc;
-                                                pin = baseProject._fe42_(Item.id, out atcc);
+                                                pin = baseProject._fe7a_(Item.id, out atcc);
                                                 ln.Wire._f3189_._f3184_ = FTCircuit._f2f0a_(baseProject, pin, atcc);
                                                 break;
                                             }
@@ -1219,7 +1219,7 @@ namespace EvviVan
                                             // "O", then the owning component's ID, a dot and the
                                             // connector's _f2b11_. Component 42 gives "O42."
                                             // followed by that value.
-                                            ln.Wire._f3189_._f3184_ = "O" + pin.component.ID.ToString() + "." + pin._f2b11_;
+                                            ln.Wire._f3189_._f3184_ = "O" + pin.component.ID.ToString() + "." + pin._f2c81_;
                                             break;
                                         }
                                         else        // Start the wiring is not selected
@@ -1249,16 +1249,16 @@ namespace EvviVan
                                                 ln.Wire._f3188_._ffd8_ = Item.id;
                                                 ln.Wire._f3188_.target = Item.designation;
 
-                                                FTConnector pin = cc._fe42_(Item.id);
+                                                FTConnector pin = cc._fe7a_(Item.id);
                                                 if (pin == null && baseProject != null)
                                                 {
                                                     FTCircuit atcc = cc;
-                                                    pin = baseProject._fe42_(Item.id, out atcc);
+                                                    pin = baseProject._fe7a_(Item.id, out atcc);
                                                     ln.Wire._f3188_._f3184_ = FTCircuit._f2f0a_(baseProject, pin, atcc);
                                                     break;
                                                 }
                                                 if (pin == null) break;
-                                                ln.Wire._f3188_._f3184_ = "O" + pin.component.ID.ToString() + "." + pin._f2b11_;
+                                                ln.Wire._f3188_._f3184_ = "O" + pin.component.ID.ToString() + "." + pin._f2c81_;
                                                 break;
                                             }
                                             else        // End of wiring is not selected
@@ -1294,13 +1294,13 @@ namespace EvviVan
                 string newTextValue = radioButtonCable.Checked ? comboBoxCable.Text : textBoxWiring.Text;
                 // The cable link is rebuilt only when the name or the cable/wiring choice differs
                 // from what is stored.
-                if (component.Cable._f3640_ == newTextValue && component.Cable._f363f_ == radioButtonWiring.Checked) ;
+                if (component.Cable._f37e7_ == newTextValue && component.Cable._f363f_ == radioButtonWiring.Checked) ;
                 else
                 {
-                    component.Cable._f363e_ = true;
+                    component.Cable._f37e4_ = true;
                     component.Cable._f363f_ = radioButtonWiring.Checked;
-                    component.Cable._f3640_ = newTextValue;
-                    component.SetAttribute(FTConst._f3bc8_, component.Cable._f3640_, "");
+                    component.Cable._f37e7_ = newTextValue;
+                    component.SetAttribute(FTConst._f3dac_, component.Cable._f37e7_, "");
                     bool finished = false;
                     string cableTag = null;
                     // Repeats until neither circ nor the base project returns a holder for this
@@ -1322,13 +1322,13 @@ namespace EvviVan
                             finished = false;
                             lock (cc)
                             {
-                                foreach (SydaRo._c1ad_._c1ae_ wc in sID._e156_.cables)
+                                foreach (SydaRo.ComponentMcable.Cable_t wc in sID.Mcable.cables)
                                 {
-                                    if (wc._fc5b_ == componentId)
+                                    if (wc.ref_id == componentId)
                                     {
-                                        cableTag = wc._fc69_;
+                                        cableTag = wc.name;
                                         SaveChangedAndUndo(changed, saved, undo_strings, cc, "~ActionEditComponentProperties");
-                                        sID._e156_.cables.Remove(wc);
+                                        sID.Mcable.cables.Remove(wc);
                                         break;
                                     }
                                 }
@@ -1345,10 +1345,10 @@ namespace EvviVan
                         {
                             lock (cc)
                             {
-                                SydaRo._c1ad_._c1ae_ wc = new SydaRo._c1ad_._c1ae_();
-                                wc._fc5b_ = componentId;
-                                wc._fc69_ = cableTag;
-                                sID._e156_.cables.Add(wc);
+                                SydaRo.ComponentMcable.Cable_t wc = new SydaRo.ComponentMcable.Cable_t();
+                                wc.ref_id = componentId;
+                                wc.name = cableTag;
+                                sID.Mcable.cables.Add(wc);
                                 FTCircuit._f2ed6_(component, sID);
                             }
                         }
@@ -1365,7 +1365,7 @@ namespace EvviVan
             int oldLayer = component.GraphProps.layer;
             component.GraphProps.layer = layer;
 
-            FTCircuit._c150_<SydaRo> pins = component._f31a6_(false);
+            FTCircuit._c158_<SydaRo> pins = component._f31a6_(false);
             if (pins != null && 0 < pins.Count)
             {
                 foreach (SydaRo pin in pins)
@@ -1378,22 +1378,22 @@ namespace EvviVan
 
             try
             {
-                component.SetAttribute(FTConst._f3bc8_, component.Cable._f3642_, "");
+                component.SetAttribute(FTConst._f3dac_, component.Cable._f3642_, "");
 
                 SydaRo fc;
-                fc = component._f31a3_(FTConst._f3bc8_);
-                if (fc != null && circ._fe2b_(fc.ID) != null)
-                    circ._fe2b_(fc.ID).GraphProps.visible = checkBoxDisplayObjectID.Checked;
+                fc = component._f333f_(FTConst._f3dac_);
+                if (fc != null && circ._fe63_(fc.ID) != null)
+                    circ._fe63_(fc.ID).GraphProps.visible = checkBoxDisplayObjectID.Checked;
                 else if (checkBoxDisplayObjectID.Checked)
                 {
                     // A new object ID text is created only when no auto-display entry for _f3bbb_
                     // is shown at a position other than _e182_. Entries with _f2acc_ set are not
                     // counted.
                     bool all0_flag = true;
-                    foreach (FTCircuit._c152_ cc in circ.FindCircuitAutoAttributeDisplay(baseProject))
+                    foreach (FTCircuit._c15a_ cc in circ.FindCircuitAutoAttributeDisplay(baseProject))
                     {
-                        if (cc._f1b_ != FTConst._f3bbb_) continue;
-                        if (cc._f2acc_) continue;
+                        if (cc._f2f_ != FTConst._f3bbb_) continue;
+                        if (cc._f2c37_) continue;
                         if (cc.show && cc.pos != FTConst._f3b93_._e182_) all0_flag = false;
                     }
                     if (all0_flag)
@@ -1416,13 +1416,13 @@ namespace EvviVan
                     // Attributes the symbol has no value for are skipped, even when checked.
                     if (component.GetAttributeValue(attrib_name) == null) continue;
                     bool is_checked = (bool)checkedListBoxAttributes.GetItemChecked(i);
-                    SydaRo fc = component._f31a3_(attrib_name);
-                    if (fc != null && circ._fe2b_(fc.ID) != null)
-                        circ._fe2b_(fc.ID).GraphProps.visible = is_checked;
+                    SydaRo fc = component._f333f_(attrib_name);
+                    if (fc != null && circ._fe63_(fc.ID) != null)
+                        circ._fe63_(fc.ID).GraphProps.visible = is_checked;
                     else if (is_checked)
                     {
-                        SydaRo.ComponentGraphics._f3291_ tp = SydaRo.ComponentGraphics._f3291_.Center;
-                        SydaRo.ComponentGraphics._f3292_ tq = SydaRo.ComponentGraphics._f3292_.Top;
+                        SydaRo.ComponentGraphics._f343c_ tp = SydaRo.ComponentGraphics._f343c_.Center;
+                        SydaRo.ComponentGraphics._f343d_ tq = SydaRo.ComponentGraphics._f343d_.Top;
 
                         SydaRo text = new SydaRo(FTObject.ObjectType.Text, component._f35bf_, false);
                         text.GraphProps.origin = component._f31c5_(0.1, 1.0, 0, 10.0, 0, 1);
@@ -1430,11 +1430,11 @@ namespace EvviVan
                         text.GraphProps.extent.Height = 10f;
                         // The text follows the symbol's layer when _f2b3a_ is set, and otherwise
                         // goes on layer _f2b39_.
-                        text.GraphProps.layer = circ.DrawingLayers._f2b3a_ ? component.GraphProps.layer : circ.DrawingLayers._f2b39_;
+                        text.GraphProps.layer = circ.DrawingLayers._f2cac_ ? component.GraphProps.layer : circ.DrawingLayers._f2cab_;
                         // Shows the symbol designation, a dot and the attribute name; symbol W1
                         // with attribute Colour gives "W1.Colour".
-                        text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { component.designation + "." + attrib_name }, SydaRo.ComponentGraphics.FTTextBox._f32e8_._e182_, 0.0, Color.Black, tp, tq, SydaRo.ComponentGraphics.FTTextBox.TextType._e17a_);
-                        text.GraphProps.text_box._f2f25_ = new long[] { component._f31a4_(attrib_name) };
+                        text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { component.designation + "." + attrib_name }, SydaRo.ComponentGraphics.FTTextBox._f349b_._e182_, 0.0, Color.Black, tp, tq, SydaRo.ComponentGraphics.FTTextBox.TextType._e17a_);
+                        text.GraphProps.text_box.attribute_ids = new long[] { component._f3340_(attrib_name) };
 
                         circ.Components.Add(text);
 
@@ -1459,13 +1459,13 @@ namespace EvviVan
                 autonomyAttributs = null;
             }
 
-            FTCircuit._c150_<SydaRo> comp = new FTCircuit._c150_<SydaRo>();
+            FTCircuit._c158_<SydaRo> comp = new FTCircuit._c158_<SydaRo>();
             comp.Add(component);
             circ._f2cb2_(comp, baseProject, true, true, false, false, autonomyAttributs);
-            circ._f2cd7_("~ActionEditComponentProperties", true, false, -1L, false);
+            circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
 
-            circ._f2c9c_();
-            circ._f2c2d_();
+            circ.UpdateLayout();
+            circ._f2da4_();
 
             // Each circuit collected by SaveChangedAndUndo gets its stored undo description here.
             // Its _f2c2b_ is then matched by _f2c2d_, after circ has been closed.
@@ -1473,18 +1473,18 @@ namespace EvviVan
             {
                 foreach (FTCircuit cc in saved)
                 {
-                    if (undo_strings.ContainsKey(cc)) cc._f2cd7_(undo_strings[cc], true, false, circ._f2cdf_, false);
+                    if (undo_strings.ContainsKey(cc)) cc.RecordUndoStep(undo_strings[cc], true, false, circ.UndoID, false);
                 }
                 foreach (FTCircuit cc in changed)
                 {
-                    cc._f2c2d_();
+                    cc._f2da4_();
                 }
             }
             catch
             {
             }
 
-            circ._f2b47_();
+            circ.Redraw();
 
             // After every apply the dialog is refilled from the model. During setup this is
             // skipped, since SetupDialog itself can lead back here.
@@ -1498,26 +1498,26 @@ namespace EvviVan
         {
             try
             {
-                SydaRo autonomComponent = circ._fe2b_(componentId);
+                SydaRo autonomComponent = circ._fe63_(componentId);
                 if (autonomComponent == null)
                 {
                     Close();
                     return;
                 }
-                if (autonomComponent.Cable != null && autonomComponent.Cable._f363d_ != null)
+                if (autonomComponent.Cable != null && autonomComponent.Cable._f37e3_ != null)
                 {
                     // Applies first so pending edits are stored before the single linked line is
                     // reversed and the dialog is reloaded.
                     this.ButtonApply_Click(sender, e);
-                    circ._f2c2b_();
-                    circ._f2c95_();
-                    FTLine line = circ._fe3e_(autonomComponent.Cable._f363d_._f17c6_);
+                    circ._f2da2_(false);
+                    circ.BackupProperties();
+                    FTLine line = circ._fe76_(autonomComponent.Cable._f37e3_._f1898_);
                     if (line != null)
                     {
                         line.Wire.Reverse();
                     }
-                    circ._f2cd7_("~ActionEditComponentProperties", true, false, -1L, false);
-                    circ._f2c2d_();
+                    circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
+                    circ._f2da4_();
                     SetupDialog();
                 }
             }

@@ -4,7 +4,7 @@ namespace EvviVan
     {
         private void InitializeComponent()
         {
-            GalriVia._c20f_ hatchingSettings = new GalriVia._c20f_();
+            GalriVia._c21d_ hatchingSettings = new GalriVia._c21d_();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(_c97_));
             this.buttonReset = new System.Windows.Forms.Button();
             this.labelDegrees = new System.Windows.Forms.Label();
@@ -47,7 +47,7 @@ namespace EvviVan
             this.endCapControl = new LineCtrls._c282_();
             this.lineStyleControl = new LineCtrls.LineStyleControl();
             this.colorControl = new LineCtrls.ColorControl();
-            this.lineWidthControl = new LineCtrls._c284_();
+            this.lineWidthControl = new LineCtrls.LineThicknessControlComboBox();
             this.startCapControl = new LineCtrls._c282_();
             this.groupBoxColor = new System.Windows.Forms.GroupBox();
             this.groupBoxFillColor = new System.Windows.Forms.GroupBox();
@@ -55,7 +55,7 @@ namespace EvviVan
             this.groupBoxHatching = new System.Windows.Forms.GroupBox();
             this.hatchingControl = new FTHatchingControl.HatchingControl();
             this.tabPageRepresentation = new System.Windows.Forms.TabPage();
-            this.representationControl = new CompCtrls._c52_();
+            this.representationControl = new CompCtrls.TriConStyleControl();
             this.tabPageContact = new System.Windows.Forms.TabPage();
             this.contactControl = new LabelCtrl._c281_();
             this.tabPageTerminal = new System.Windows.Forms.TabPage();
@@ -571,9 +571,9 @@ namespace EvviVan
             hatchingSettings.Angle = 45D;
             hatchingSettings.LineColor = System.Drawing.Color.Black;
             hatchingSettings.LineStyle = GalriVia.LineStyle.STY_STDLINE;
-            hatchingSettings._f3a9b_ = 0.6D;
+            hatchingSettings._f3c8a_ = 0.6D;
             hatchingSettings.Spacing = 5D;
-            hatchingSettings._f3a9f_ = "mm";
+            hatchingSettings._f3c8e_ = "mm";
             this.hatchingControl.HatchingSettings = hatchingSettings;
             this.hatchingControl.Location = new System.Drawing.Point(6, 21);
             this.hatchingControl.Name = "_f1163_";
@@ -859,7 +859,7 @@ namespace EvviVan
         private System.Windows.Forms.Button buttonReset;
         private System.Windows.Forms.Label labelDegrees;
         private LineCtrls.ColorControl colorControl;
-        private LineCtrls._c284_ lineWidthControl;
+        private LineCtrls.LineThicknessControlComboBox lineWidthControl;
         private System.Windows.Forms.Label labelLineWidth;
         private System.Windows.Forms.TextBox textBoxArcEnd;
         private LineCtrls._c282_ startCapControl;
@@ -896,7 +896,7 @@ namespace EvviVan
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage tabPageDrawing;
         private System.Windows.Forms.TabPage tabPageRepresentation;
-        private CompCtrls._c52_ representationControl;
+        private CompCtrls.TriConStyleControl representationControl;
         private System.Windows.Forms.TabPage tabPageContact;
         private LabelCtrl._c281_ contactControl;
         private System.Windows.Forms.TabPage tabPageTerminal;
