@@ -22,9 +22,11 @@ namespace Tests.Controls1b
             layer._f35d9_(new[] { new Layer._s2a_ { _f34df_ = Layer._s2a_._f34db_.Rectangle, x1 = 0, y1 = 0, x2 = 40, y2 = 20, color = Color.Black, thickness = 2 } });
             circ.Components.Add(comp);
             string key = @"Software\Tests\Export" + Guid.NewGuid().ToString("N");
-            // the preview worker reports back through the UI thread's context, as on the program's main thread
+            // Mono's WinForms context posts to the thread that first used it, which under the test
+            // runner need not be this one: the preview worker reports through a plain context instead.
             var previous = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
             try
             {
                 using (var dialog = new FormExportCircuit(key, 1169, 827, circ, -1, null, "Export", false))
@@ -58,6 +60,7 @@ namespace Tests.Controls1b
             }
             finally
             {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
                 Registry.CurrentUser.DeleteSubKeyTree(key, false);
             }
