@@ -61,12 +61,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                 }
 
                 if (propertyName.StartsWith(Properties.Page.Name, StringComparison.OrdinalIgnoreCase))
-                {
-                    if (ParentCircuit != null && ParentCircuit._f2c12_)
-                        return FlexListPropertyValue.Empty;
-                    string pagePropertyName = propertyName.Length == Properties.Page.Name.Length ? Properties.FullDescription.Name : propertyName.Substring(Properties.Page.Name.Length);
-                    return new FTCircuitToFlexListAdapter(ParentProject, ParentCircuit, _f5826_).GetPropertyValue(pagePropertyName, dkiLanguage);
-                }
+                    return GetPagePropertyValue(propertyName, dkiLanguage);
             }
             catch (Exception) { }
 

@@ -87,14 +87,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                 }
 
                 if (propertyName.StartsWith(Properties.Page.Name, StringComparison.OrdinalIgnoreCase))
-                {
-                    // as for components: blank on the page of the objects to be placed, "Page" alone is
-                    // the page's full description, "PageX" asks the page for X
-                    if (ParentCircuit != null && ParentCircuit._f2c12_)
-                        return FlexListPropertyValue.Empty;
-                    string pagePropertyName = propertyName.Length == Properties.Page.Name.Length ? Properties.FullDescription.Name : propertyName.Substring(Properties.Page.Name.Length);
-                    return new FTCircuitToFlexListAdapter(ParentProject, ParentCircuit, _f5826_).GetPropertyValue(pagePropertyName, dkiLanguage);
-                }
+                    return GetPagePropertyValue(propertyName, dkiLanguage);
 
                 if (propertyName.StartsWith(Properties.DrawingLayer.Name, StringComparison.OrdinalIgnoreCase) && Line.GraphProps != null)
                     return FlexListPropertyValue.Create(Line.GraphProps.layer, Line.ID);

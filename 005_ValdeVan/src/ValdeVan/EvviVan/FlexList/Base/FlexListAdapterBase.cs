@@ -68,6 +68,18 @@ namespace ValdeVan.EvviVan.FlexList.Base
 		}
 
 		/// <summary>
+		/// "Page..." of an object on a page: blank on the page of the objects to be placed, "Page"
+		/// alone is the page's full description, "PageX" asks the page for X.
+		/// </summary>
+		protected IPropertyValue GetPagePropertyValue(string propertyName, string dkiLanguage)
+		{
+			if (ParentCircuit != null && ParentCircuit._f2c12_)
+				return FlexListPropertyValue.Empty;
+			string pagePropertyName = propertyName.Length == Properties.Page.Name.Length ? Properties.FullDescription.Name : propertyName.Substring(Properties.Page.Name.Length);
+			return new ValdeVan.EvviVan.FlexList.Adapter.FTCircuitToFlexListAdapter(ParentProject, ParentCircuit, _f5826_).GetPropertyValue(pagePropertyName, dkiLanguage);
+		}
+
+		/// <summary>
 		/// Attributes the program keeps for itself are not offered as columns: unnamed ones and
 		/// those whose name (user attributes) or id (catalogue attributes) starts with '_'.
 		/// </summary>
