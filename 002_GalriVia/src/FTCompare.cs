@@ -52,6 +52,16 @@ namespace GalriVia
             return c.IsEmpty || c.A == 0;
         }
 
+        // same hatching (both none, or all settings equal)
+        public static bool _f3c38_(SydaRo.ComponentGraphics._c1a4_._c1a6_ a, SydaRo.ComponentGraphics._c1a4_._c1a6_ b)
+        {
+            if (a == null || b == null)
+                return a == b;
+            return _f39d2_(a.angle, b.angle) && _f39d2_(a.spacing, b.spacing) && a.style == b.style && _f39d2_(a.thickness, b.thickness) && _f3e3d_(a.col, b.col)
+                && a._f34d9_ == b._f34d9_ && _f39d2_(a._f34d5_, b._f34d5_) && _f39d2_(a._f34d4_, b._f34d4_) && a._f34d7_ == b._f34d7_ && _f39d2_(a._f34d8_, b._f34d8_) && _f3e3d_(a._f34d6_, b._f34d6_)
+                && a._f114f_ == b._f114f_ && a._f1150_ == b._f1150_;
+        }
+
         // distance between two points
         public static double _f3e49_(PointD a, PointD b)
         {

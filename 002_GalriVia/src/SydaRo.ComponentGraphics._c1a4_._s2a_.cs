@@ -29,10 +29,17 @@ namespace GalriVia
                         Polygon,
                         Text,
                         Marker,
+                        // a full circle: centre x1, y1 and radius r1
+                        Circle,
+                        // an open polyline through _f34e8_/_f34e9_ that carries end caps
+                        _e185_,
+                        // an elliptic arc: centre x1, y1, radii r1 and _f3310_, turned by _f3330_
+                        _e187_,
                     }
 
                     public _f34db_ _f34df_;
-                    // start and end point, or the box of a rectangle, ellipse, arc or text
+                    // start and end point, or the box of a rectangle or text; the centre of a
+                    // circle, ellipse or arc
                     public double x1;
                     public double y1;
                     public double x2;
@@ -58,6 +65,93 @@ namespace GalriVia
                     public bool _f34e0_;
                     // generated (hatch) line, left out of the extent
                     public bool _f34e6_;
+                    // radii of a circle, ellipse or arc (x and y), and the turn of an ellipse
+                    public double r1;
+                    public double _f3310_;
+                    public double _f3330_;
+                    // a filled arc is closed by its chord (segment) instead of a pie
+                    public bool _f3331_;
+                    // caps at the start and end of a line or open arc
+                    public LineEndCap _f31b0_;
+                    public LineEndCap _f31b1_;
+
+                    // centre-based kinds (x1, y1 is the centre)
+                    bool _Round
+                    {
+                        get { return _f34df_ == _f34db_.Circle || _f34df_ == _f34db_.Ellipse || _f34df_ == _f34db_.Arc || _f34df_ == _f34db_._e187_; }
+                    }
+
+                    bool _Open
+                    {
+                        get { return _f34df_ == _f34db_.Arc || _f34df_ == _f34db_._e187_; }
+                    }
+
+                    // the outline of a round kind, points every 5 degrees from the start angle
+                    // (open kinds) or over the full turn, turned by _f3330_ about the centre
+                    PointD[] _RoundPoints()
+                    {
+                        double rx = Math.Abs(r1), ry = _f34df_ == _f34db_.Circle || _f34df_ == _f34db_.Arc ? rx : Math.Abs(_f3310_);
+                        double start = _Open ? _f2df7_ : 0.0;
+                        double sweep = _Open ? end - _f2df7_ : 360.0;
+                        if (sweep <= 0)
+                            sweep += 360.0;
+                        int steps = Math.Max(2, (int)Math.Ceiling(sweep / 5.0));
+                        PointD[] pts = new PointD[steps + 1];
+                        for (int i = 0; i <= steps; i++)
+                        {
+                            double a = (start + sweep * i / steps) * Math.PI / 180.0;
+                            double px = rx * Math.Cos(a), py = -ry * Math.Sin(a);
+                            pts[i] = new PointD(x1 + FTObject._f33ba_(1, _f3330_, px, py), y1 + FTObject._f33ba_(0, _f3330_, px, py));
+                        }
+                        return pts;
+                    }
+
+                    void _SetRound(_f34db_ kind, PointD centre, double rx, double ry, double start, double end, double rotation, double thickness, Color color, Color fill, LineStyle style, LineEndCap start_cap, LineEndCap end_cap)
+                    {
+                        this = new _s2a_();
+                        _f34df_ = kind;
+                        x1 = x2 = centre.X;
+                        y1 = y2 = centre.Y;
+                        r1 = rx;
+                        _f3310_ = ry;
+                        _f2df7_ = start;
+                        this.end = end;
+                        _f3330_ = rotation;
+                        this.thickness = thickness;
+                        this.color = color;
+                        _f2cdf_ = fill;
+                        this.style = style;
+                        _f31b0_ = start_cap;
+                        _f31b1_ = end_cap;
+                    }
+
+                    // a circle; sector fills an arc made of it by its chord
+                    public void _f333d_(PointD centre, double radius, double thickness, Color color, Color fill, LineStyle style, bool sector)
+                    {
+                        _SetRound(_f34db_.Circle, centre, radius, radius, 0, 0, 0, thickness, color, fill, style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
+                        _f3331_ = sector;
+                    }
+
+                    // an ellipse with radii rx, ry turned by rotation degrees
+                    public void _f333e_(PointD centre, double rx, double ry, double rotation, double thickness, Color color, Color fill, LineStyle style, bool sector)
+                    {
+                        _SetRound(_f34db_.Ellipse, centre, rx, ry, 0, 0, rotation, thickness, color, fill, style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
+                        _f3331_ = sector;
+                    }
+
+                    // a circular arc from start to end degrees
+                    public void _f333f_(PointD centre, double radius, double start, double end, double thickness, Color color, Color fill, LineStyle style, LineEndCap start_cap, LineEndCap end_cap, bool sector)
+                    {
+                        _SetRound(_f34db_.Arc, centre, radius, radius, start, end, 0, thickness, color, fill, style, start_cap, end_cap);
+                        _f3331_ = sector;
+                    }
+
+                    // an elliptic arc from start to end degrees, the ellipse turned by rotation
+                    public void _f3340_(PointD centre, double rx, double ry, double start, double end, double rotation, double thickness, Color color, Color fill, LineStyle style, LineEndCap start_cap, LineEndCap end_cap, bool sector)
+                    {
+                        _SetRound(_f34db_._e187_, centre, rx, ry, start, end, rotation, thickness, color, fill, style, start_cap, end_cap);
+                        _f3331_ = sector;
+                    }
 
                     public _s2a_ Clone()
                     {
@@ -72,7 +166,9 @@ namespace GalriVia
                     // the points that define the primitive (box corners or polyline points)
                     PointD[] _Points()
                     {
-                        if ((_f34df_ == _f34db_._e191_ || _f34df_ == _f34db_.Polygon) && _f34e8_ != null && _f34e9_ != null)
+                        if (_Round)
+                            return _RoundPoints();
+                        if ((_f34df_ == _f34db_._e191_ || _f34df_ == _f34db_._e185_ || _f34df_ == _f34db_.Polygon) && _f34e8_ != null && _f34e9_ != null)
                         {
                             int n = Math.Min(_f34e8_.Length, _f34e9_.Length);
                             PointD[] pts = new PointD[n];
@@ -101,22 +197,14 @@ namespace GalriVia
                                 PointD[] pts = _Points();
                                 return pts.Length > 3 && FTCompare._f3e49_(pts[0], pts[pts.Length - 1]) < FTCompare.Epsilon ? pts : null;
                             case _f34db_.Ellipse:
+                            case _f34db_.Circle:
                             case _f34db_.Arc:
-                                if (_f34df_ == _f34db_.Arc && !pie)
-                                    return null;
-                                double cx = (x1 + x2) / 2, cy = (y1 + y2) / 2, rx = Math.Abs(x2 - x1) / 2, ry = Math.Abs(y2 - y1) / 2;
-                                double start = _f34df_ == _f34db_.Arc ? _f2df7_ : 0.0;
-                                double sweep = _f34df_ == _f34db_.Arc ? end - _f2df7_ : 360.0;
-                                if (sweep <= 0)
-                                    sweep += 360.0;
+                            case _f34db_._e187_:
+                                // an arc closes through its centre (pie) or along its chord
                                 List<PointD> outline = new List<PointD>();
-                                if (_f34df_ == _f34db_.Arc)
-                                    outline.Add(new PointD(cx, cy));
-                                for (int i = 0; i <= 36; i++)
-                                {
-                                    double a = (start + sweep * i / 36) * Math.PI / 180.0;
-                                    outline.Add(new PointD(cx + rx * Math.Cos(a), cy - ry * Math.Sin(a)));
-                                }
+                                if (_Open && pie)
+                                    outline.Add(new PointD(x1, y1));
+                                outline.AddRange(_RoundPoints());
                                 return outline.ToArray();
                             default:
                                 return null;
@@ -142,6 +230,8 @@ namespace GalriVia
                                 _f34e9_[i] *= sy;
                         if (_f34df_ == _f34db_.Text)
                             height *= Math.Abs(sy);
+                        r1 *= Math.Abs(sx);
+                        _f3310_ *= Math.Abs(sy);
                     }
 
                     // turns the primitive by rotation degrees about the layer's reference point
@@ -152,6 +242,21 @@ namespace GalriVia
                             double a = FTObject._f33ba_(1, rotation, x1, y1), b = FTObject._f33ba_(0, rotation, x1, y1);
                             double c = FTObject._f33ba_(1, rotation, x2, y2), d = FTObject._f33ba_(0, rotation, x2, y2);
                             x1 = a; y1 = b; x2 = c; y2 = d;
+                            return;
+                        }
+                        if (_Round)
+                        {
+                            // the centre turns; an ellipse turns its axes, an arc its angles
+                            double a = FTObject._f33ba_(1, rotation, x1, y1), b = FTObject._f33ba_(0, rotation, x1, y1);
+                            x1 = x2 = a;
+                            y1 = y2 = b;
+                            if (_f34df_ == _f34db_.Arc)
+                            {
+                                _f2df7_ += rotation;
+                                end += rotation;
+                            }
+                            else if (_f34df_ != _f34db_.Circle)
+                                _f3330_ += rotation;
                             return;
                         }
                         if (_f34e8_ != null && _f34e9_ != null)
@@ -263,29 +368,28 @@ namespace GalriVia
                                 DrawLines(g, pen, new PointF[] { _Map(x1, y1, ori_point, ref_point, layer_ref, sx_outer, sx_layer, sy_outer, sy_layer, rot_outer, rot_layer, zoom, offset), _Map(x2, y2, ori_point, ref_point, layer_ref, sx_outer, sx_layer, sy_outer, sy_layer, rot_outer, rot_layer, zoom, offset) });
                                 return true;
                             }
-                            if (_f34df_ == _f34db_.Ellipse || _f34df_ == _f34db_.Arc)
+                            if (_Round)
                             {
-                                // an ellipse or arc is drawn as a polyline of 5 degree steps so that
-                                // any rotation and scale maps it exactly
-                                double start = _f34df_ == _f34db_.Arc ? _f2df7_ : 0.0;
-                                double sweep = _f34df_ == _f34db_.Arc ? end - start : 360.0;
-                                if (sweep <= 0)
-                                    sweep += 360.0;
-                                int steps = Math.Max(2, (int)Math.Ceiling(sweep / 5.0));
-                                double cx = (x1 + x2) / 2, cy = (y1 + y2) / 2, rx = Math.Abs(x2 - x1) / 2, ry = Math.Abs(y2 - y1) / 2;
-                                PointF[] pts = new PointF[steps + 1];
-                                for (int i = 0; i <= steps; i++)
+                                // circles, ellipses and arcs are drawn as polylines of 5 degree
+                                // steps so that any rotation and scale maps them exactly; a filled
+                                // arc is closed as a pie or along its chord (_f3331_)
+                                if (fill)
                                 {
-                                    double a = (start + sweep * i / steps) * Math.PI / 180.0;
-                                    pts[i] = _Map(cx + rx * Math.Cos(a), cy - ry * Math.Sin(a), ori_point, ref_point, layer_ref, sx_outer, sx_layer, sy_outer, sy_layer, rot_outer, rot_layer, zoom, offset);
+                                    PointD[] area = _Outline(!_f3331_);
+                                    PointF[] dev_area = new PointF[area.Length];
+                                    for (int i = 0; i < area.Length; i++)
+                                        dev_area[i] = _Map(area[i].X, area[i].Y, ori_point, ref_point, layer_ref, sx_outer, sx_layer, sy_outer, sy_layer, rot_outer, rot_layer, zoom, offset);
+                                    FillPolygon(g, SharedResources._f329c_(_f2cdf_), dev_area);
                                 }
-                                if (fill && _f34df_ == _f34db_.Ellipse)
-                                    FillPolygon(g, SharedResources._f329c_(_f2cdf_), pts);
+                                PointD[] round = _RoundPoints();
+                                PointF[] pts = new PointF[round.Length];
+                                for (int i = 0; i < round.Length; i++)
+                                    pts[i] = _Map(round[i].X, round[i].Y, ori_point, ref_point, layer_ref, sx_outer, sx_layer, sy_outer, sy_layer, rot_outer, rot_layer, zoom, offset);
                                 DrawLines(g, pen, pts);
                                 return true;
                             }
                             PointD[] local = _Points();
-                            bool closed = _f34df_ != _f34db_._e191_;
+                            bool closed = _f34df_ != _f34db_._e191_ && _f34df_ != _f34db_._e185_;
                             PointF[] dev = new PointF[local.Length + (closed ? 1 : 0)];
                             for (int i = 0; i < local.Length; i++)
                                 dev[i] = _Map(local[i].X, local[i].Y, ori_point, ref_point, layer_ref, sx_outer, sx_layer, sy_outer, sy_layer, rot_outer, rot_layer, zoom, offset);

@@ -55,6 +55,29 @@ namespace GalriVia
                     {
                         return (_c1a6_)MemberwiseClone();
                     }
+
+                    /// <summary>
+                    /// The hatching as settings for the user (spacings in mm), the inverse of
+                    /// _f35bf_: spacings are scaled back by the page scale.
+                    /// </summary>
+                    public _c21d_ _f3327_(double scale)
+                    {
+                        _c21d_ h = new _c21d_();
+                        h.Angle = angle;
+                        h.Spacing = FTConvert.PixelToUnit(spacing * scale, FTUnitLength.Unit_mm);
+                        h._f3c8e_ = "mm";
+                        h.LineStyle = style;
+                        h._f3c8a_ = thickness;
+                        h.LineColor = col;
+                        h._f3c90_ = _f34d9_;
+                        h._f3c8c_ = _f34d5_;
+                        h._f3c8d_ = FTConvert.PixelToUnit(_f34d4_ * scale, FTUnitLength.Unit_mm);
+                        h._f3c8f_ = "mm";
+                        h._f3c89_ = _f34d7_;
+                        h._f3c8b_ = _f34d8_;
+                        h._f3c88_ = _f34d6_;
+                        return h;
+                    }
                 }
 
                 /// <summary>
@@ -188,6 +211,26 @@ namespace GalriVia
                             lines.Add(line);
                         }
                     }
+                }
+
+                // removes the first primitive equal to prim (same kind and place)
+                public bool _f3452_(_s2a_ prim)
+                {
+                    if (_f35b3_ == null)
+                        return false;
+                    for (int i = 0; i < _f35b3_.Length; i++)
+                    {
+                        _s2a_ p = _f35b3_[i];
+                        if (p._f34df_ == prim._f34df_ && FTCompare._f39d2_(p.x1, prim.x1) && FTCompare._f39d2_(p.y1, prim.y1) && FTCompare._f39d2_(p.x2, prim.x2) && FTCompare._f39d2_(p.y2, prim.y2) && FTCompare._f39d2_(p.r1, prim.r1) && FTCompare._f39d2_(p._f3310_, prim._f3310_))
+                        {
+                            List<_s2a_> kept = new List<_s2a_>(_f35b3_);
+                            kept.RemoveAt(i);
+                            _f35b3_ = kept.ToArray();
+                            _f3485_();
+                            return true;
+                        }
+                    }
+                    return false;
                 }
 
                 // drops the hatch lines generated for the layer's hatching

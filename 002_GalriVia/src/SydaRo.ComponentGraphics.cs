@@ -59,6 +59,8 @@ namespace GalriVia
             public _c1a4_[] Layers = new _c1a4_[0];
             public TriConStyle _f2184_ = TriConStyle.None;
             public _f3438_ _f343a_ = _f3438_.Normal;
+            // colour of the whole component, replacing its drawing colours (Transparent: none)
+            public Color color = Color.Transparent;
             // graphics of the members of a group and the group a member belongs to
             public ArrayList _f341e_;
             public ComponentGraphics _f341f_;
@@ -224,6 +226,8 @@ namespace GalriVia
                     return false;
                 if (options == null)
                     options = new _c1a4_._c1a7_(true, true, true, false, false, false, false);
+                if (FTCompare._f3e3e_(color))
+                    color = this.color;
                 bool drawn = false;
                 PointD c = center;
                 if (Layers != null)

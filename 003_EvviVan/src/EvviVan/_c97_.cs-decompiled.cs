@@ -442,7 +442,7 @@ namespace EvviVan
 								hatching = graphicsLayer.Hatching;
 								if (graphicsLayer.Hatching != null)
 								{
-									this.hatchingControl.HatchingSettings = graphicsLayer.Hatching._f3327_(this.circ._f2657_);
+									this.hatchingControl.HatchingSettings = graphicsLayer.Hatching._f3327_(this.circ._fdee_);
 									this.checkBoxHatching.Checked = true;
 								}
 								hasHatching = true;
@@ -1505,7 +1505,7 @@ namespace EvviVan
 							if (component._f33b4_ == FTObject.ObjectType._e14f_ && hasStyle)
 							{
 								component.GraphProps._f2184_ = style;
-								component.GraphProps.Layers[0]._f3427_();
+								component.GraphProps.Layers[0]._f3485_();
 							}
 							if (component._f33b4_ == FTObject.ObjectType._e150_)
 							{
@@ -1751,14 +1751,14 @@ namespace EvviVan
 												ComponentGraphics._c1a4_._s2a_ arc = default(ComponentGraphics._c1a4_._s2a_);
 												arc._f333f_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, start, end, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { arc }, 0);
+												component.GraphProps.Layers[0]._f35da_(new ComponentGraphics._c1a4_._s2a_[] { arc });
 											}
 											if (elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Ellipse)
 											{
 												ComponentGraphics._c1a4_._s2a_ arc = default(ComponentGraphics._c1a4_._s2a_);
 												arc._f3340_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0]._f3310_, start, end, elements[0]._f3330_, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { arc }, 0);
+												component.GraphProps.Layers[0]._f35da_(new ComponentGraphics._c1a4_._s2a_[] { arc });
 											}
 											elements[0]._f2df7_ = start;
 											elements[0].end = end;
@@ -1770,14 +1770,14 @@ namespace EvviVan
 												ComponentGraphics._c1a4_._s2a_ closed = default(ComponentGraphics._c1a4_._s2a_);
 												closed._f333d_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { closed }, 0);
+												component.GraphProps.Layers[0]._f35da_(new ComponentGraphics._c1a4_._s2a_[] { closed });
 											}
 											if (elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_._e187_)
 											{
 												ComponentGraphics._c1a4_._s2a_ closed = default(ComponentGraphics._c1a4_._s2a_);
 												closed._f333e_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0]._f3310_, elements[0]._f3330_, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { closed }, 0);
+												component.GraphProps.Layers[0]._f35da_(new ComponentGraphics._c1a4_._s2a_[] { closed });
 											}
 										}
 										// Replacing element 0 installs a new element array, so the
@@ -1801,7 +1801,7 @@ namespace EvviVan
 										component.GraphProps.extent = new _s20_(2.0 * elements[0].r1, 2.0 * elements[0]._f3310_);
 										elements[0].x1 = 0.0;
 										elements[0].y1 = 0.0;
-										component.GraphProps.Layers[0]._f32d4_();
+										component.GraphProps.Layers[0]._f3485_();
 										RectangleD realExtent = component.GraphProps.GetRealExtent();
 										double offsetX = component.GraphProps.origin.X + component.GraphProps.extent.Width / 2.0 - realExtent.Left - realExtent.Width / 2.0;
 										double offsetY = component.GraphProps.origin.Y + component.GraphProps.extent.Height / 2.0 - realExtent.Top - realExtent.Height / 2.0;
@@ -1895,12 +1895,12 @@ namespace EvviVan
 									{
 										if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 										{
-											component.GraphProps.Layers[0]._f35bf_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f114f_, component.GraphProps.Layers[0].Hatching._f1150_);
+											component.GraphProps.Layers[0]._f35bf_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._fdee_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f114f_, component.GraphProps.Layers[0].Hatching._f1150_);
 										}
 									}
 									else if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 									{
-										component.GraphProps.Layers[0]._f35bf_(component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_);
+										component.GraphProps.Layers[0]._f35bf_(component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._fdee_, !elements[0]._f3331_);
 									}
 								}
 								catch
