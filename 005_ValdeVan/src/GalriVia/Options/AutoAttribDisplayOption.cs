@@ -49,27 +49,4 @@ namespace GalriVia.Options
             else visitor.Visit((IOption)this);
         }
     }
-
-    /// <summary>
-    /// The program's settings readers and writers take the option through its text form.
-    /// </summary>
-    public partial class FTXmlSettingsReader : IAutoAttribDisplayOptionVisitor
-    {
-        public void Visit(AutoAttribDisplayOption option) { Visit((IOption)option); }
-    }
-
-    public partial class FTXmlSettingsWriter : IAutoAttribDisplayOptionVisitor
-    {
-        public void Visit(AutoAttribDisplayOption option) { Visit((IOption)option); }
-    }
-
-    public partial class FTRegistrySettingsReader : IAutoAttribDisplayOptionVisitor
-    {
-        public void Visit(AutoAttribDisplayOption option) { Visit((IOption)option); }
-    }
-
-    public partial class FTRegistrySettingsWriter : IAutoAttribDisplayOptionVisitor
-    {
-        public void Visit(AutoAttribDisplayOption option) { Visit((IOption)option); }
-    }
 }

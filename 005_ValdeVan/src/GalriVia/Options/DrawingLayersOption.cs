@@ -44,24 +44,4 @@ namespace GalriVia.Options
             else visitor.Visit((IOption)this);
         }
     }
-
-    public partial class FTXmlSettingsReader : IDrawingLayersOptionVisitor
-    {
-        public void Visit(DrawingLayersOption option) { Visit((IOption)option); }
-    }
-
-    public partial class FTXmlSettingsWriter : IDrawingLayersOptionVisitor
-    {
-        public void Visit(DrawingLayersOption option) { Visit((IOption)option); }
-    }
-
-    public partial class FTRegistrySettingsReader : IDrawingLayersOptionVisitor
-    {
-        public void Visit(DrawingLayersOption option) { Visit((IOption)option); }
-    }
-
-    public partial class FTRegistrySettingsWriter : IDrawingLayersOptionVisitor
-    {
-        public void Visit(DrawingLayersOption option) { Visit((IOption)option); }
-    }
 }

@@ -65,18 +65,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                     return FlexListPropertyValue.Create(circuit.description ?? "", circuit.ID, Properties.Description.Name);
 
                 if (propertyName.StartsWith(Properties.UserAttribute.Name, StringComparison.OrdinalIgnoreCase))
-                {
-                    string attributeName = GetAttributeName(propertyName);
-                    string value = null;
-                    if (circuit._f3831_ != null)
-                        foreach (SydaRo.ComponentAttribute attr in circuit._f3831_)
-                            if (attr.name == attributeName || attr.id == attributeName)
-                            {
-                                value = attr.value;
-                                break;
-                            }
-                    return FlexListPropertyValue.Create(value ?? "", circuit.ID, string.Format("{0}[{1}]", Properties.UserAttribute.Name, attributeName));
-                }
+                    return GetUserAttributeValue(propertyName, circuit.ID, name => FindAttributeValue(circuit._f3831_, name));
             }
             catch (Exception) { }
 
@@ -88,10 +77,9 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
             yield return Properties.Description;
             yield return Properties.FullDescription;
 
-            if (circuit != null && circuit._f3831_ != null)
-                foreach (SydaRo.ComponentAttribute attr in circuit._f3831_)
-                    if (!IsInternalAttribute(attr.name, false))
-                        yield return CreateDynamicProperty(Properties.UserAttribute, attr.id == null ? attr.name : attr.id);
+            if (circuit != null)
+                foreach (FlexListProperty property in GetUserAttributeProperties(circuit._f3831_))
+                    yield return property;
         }
 
         /// <summary>

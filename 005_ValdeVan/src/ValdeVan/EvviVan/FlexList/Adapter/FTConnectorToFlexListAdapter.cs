@@ -55,10 +55,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                     return FlexListPropertyValue.Create(Connector._f387b_ != null ? Connector._f387b_.description ?? "" : "", Connector.ID, Properties.Description.Name);
 
                 if (propertyName.StartsWith(Properties.UserAttribute.Name, StringComparison.OrdinalIgnoreCase))
-                {
-                    string attributeName = GetAttributeName(propertyName);
-                    return FlexListPropertyValue.Create(Connector.GetAttributeValue(attributeName) ?? "", Connector.ID, string.Format("{0}[{1}]", Properties.UserAttribute.Name, attributeName));
-                }
+                    return GetUserAttributeValue(propertyName, Connector.ID, Connector.GetAttributeValue);
 
                 if (propertyName.StartsWith(Properties.Page.Name, StringComparison.OrdinalIgnoreCase))
                     return GetPagePropertyValue(propertyName, dkiLanguage);
@@ -74,10 +71,9 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
             yield return Properties.Description;
             yield return Properties.Page;
 
-            if (Connector != null && Connector._f3831_ != null)
-                foreach (SydaRo.ComponentAttribute attr in Connector._f3831_)
-                    if (!IsInternalAttribute(attr.name, false))
-                        yield return CreateDynamicProperty(Properties.UserAttribute, attr.id == null ? attr.name : attr.id);
+            if (Connector != null)
+                foreach (FlexListProperty property in GetUserAttributeProperties(Connector._f3831_))
+                    yield return property;
         }
     }
 }

@@ -81,10 +81,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                 }
 
                 if (propertyName.StartsWith(Properties.UserAttribute.Name, StringComparison.OrdinalIgnoreCase))
-                {
-                    string attributeName = GetAttributeName(propertyName);
-                    return FlexListPropertyValue.Create(Line.GetAttributeValue(attributeName) ?? "", Line.ID, string.Format("{0}[{1}]", Properties.UserAttribute.Name, attributeName));
-                }
+                    return GetUserAttributeValue(propertyName, Line.ID, Line.GetAttributeValue);
 
                 if (propertyName.StartsWith(Properties.Page.Name, StringComparison.OrdinalIgnoreCase))
                     return GetPagePropertyValue(propertyName, dkiLanguage);
@@ -108,10 +105,9 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
             yield return Properties.DrawingLayer;
             yield return Properties.SymbolName;
 
-            if (Line != null && Line._f3831_ != null)
-                foreach (SydaRo.ComponentAttribute attr in Line._f3831_)
-                    if (!IsInternalAttribute(attr.name, false))
-                        yield return CreateDynamicProperty(Properties.UserAttribute, attr.id == null ? attr.name : attr.id);
+            if (Line != null)
+                foreach (FlexListProperty property in GetUserAttributeProperties(Line._f3831_))
+                    yield return property;
 
             if (Line != null && Line.DKI != null && Line.DKI._f37ef_ != null)
                 foreach (SydaRo.ComponentAttribute attr in Line.DKI._f37ef_)

@@ -43,18 +43,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                     return FlexListPropertyValue.Create(root.text ?? "", root.ID);
 
                 if (propertyName.StartsWith(Properties.UserAttribute.Name, StringComparison.OrdinalIgnoreCase))
-                {
-                    string attributeName = GetAttributeName(propertyName);
-                    string value = null;
-                    if (root._f3831_ != null)
-                        foreach (SydaRo.ComponentAttribute attr in root._f3831_)
-                            if (attr.name == attributeName || attr.id == attributeName)
-                            {
-                                value = attr.value;
-                                break;
-                            }
-                    return FlexListPropertyValue.Create(value ?? "", root.ID, string.Format("{0}[{1}]", Properties.UserAttribute.Name, attributeName));
-                }
+                    return GetUserAttributeValue(propertyName, root.ID, name => FindAttributeValue(root._f3831_, name));
             }
             catch (Exception) { }
 
@@ -66,10 +55,9 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
             yield return Properties.Description;
             yield return Properties.FullDescription;
 
-            if (ParentProject != null && ParentProject._f411e_ != null && ParentProject._f411e_._f3831_ != null)
-                foreach (SydaRo.ComponentAttribute attr in ParentProject._f411e_._f3831_)
-                    if (!IsInternalAttribute(attr.name, false))
-                        yield return CreateDynamicProperty(Properties.UserAttribute, attr.id == null ? attr.name : attr.id);
+            if (ParentProject != null && ParentProject._f411e_ != null)
+                foreach (FlexListProperty property in GetUserAttributeProperties(ParentProject._f411e_._f3831_))
+                    yield return property;
         }
 
         /// <summary>

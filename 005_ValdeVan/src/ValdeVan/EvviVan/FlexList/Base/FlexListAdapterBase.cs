@@ -95,6 +95,38 @@ namespace ValdeVan.EvviVan.FlexList.Base
 		}
 
 		/// <summary>
+		/// "UserAttribute[X]" of an object: the value lookup gives X's value (null: none).
+		/// </summary>
+		protected static IPropertyValue GetUserAttributeValue(string propertyName, long objectId, Func<string, string> lookup)
+		{
+			string attributeName = GetAttributeName(propertyName);
+			return FlexListPropertyValue.Create(lookup(attributeName) ?? "", objectId, string.Format("{0}[{1}]", Properties.UserAttribute.Name, attributeName));
+		}
+
+		/// <summary>
+		/// The value of the first attribute whose name or id is the given one; null when none.
+		/// </summary>
+		protected static string FindAttributeValue(List<SydaRo.ComponentAttribute> attributes, string nameOrId)
+		{
+			if (attributes != null)
+				foreach (SydaRo.ComponentAttribute attr in attributes)
+					if (attr.name == nameOrId || attr.id == nameOrId)
+						return attr.value;
+			return null;
+		}
+
+		/// <summary>
+		/// One UserAttribute column for each attribute the program does not keep for itself.
+		/// </summary>
+		protected static IEnumerable<FlexListProperty> GetUserAttributeProperties(List<SydaRo.ComponentAttribute> attributes)
+		{
+			if (attributes != null)
+				foreach (SydaRo.ComponentAttribute attr in attributes)
+					if (!IsInternalAttribute(attr.name, false))
+						yield return CreateDynamicProperty(Properties.UserAttribute, attr.id == null ? attr.name : attr.id);
+		}
+
+		/// <summary>
 		/// The property names the adapters understand.
 		/// </summary>
 		public static class Properties
