@@ -228,5 +228,46 @@ namespace GalriVia
         // --- read by the parts-list line adapters (005 FlexList) and the line dialogs of 003:
         // the line is listed in tube lists (fluid lines) or wiring lists (electrical lines) ---
         public bool display_in_tube_or_wiring_lists = true;
+
+        // the label showing the line's object ID (its designation), null when none is shown
+        public SydaRo _f317d_;
+
+        FTObject._c2e0_ _Medium
+        {
+            get { return connector != null ? connector._f274a_ : FTObject._c2e0_.NA; }
+        }
+
+        // a tube (pneumatic or hydraulic line), listed in tube lists
+        public bool _f318e_
+        {
+            get { return _Medium == FTObject._c2e0_.Pneumatic || _Medium == FTObject._c2e0_.Hydraulic; }
+        }
+
+        // a wire (electric line), listed in wiring lists
+        public bool _f318a_
+        {
+            get { return _Medium == FTObject._c2e0_.Electric || _Medium == FTObject._c2e0_.ElectricSinglePole; }
+        }
+
+        /// <summary>
+        /// Shows the object ID of the line: a text label with its designation (framed when framed
+        /// is set) at the middle of its first segment, added to the page.
+        /// </summary>
+        public SydaRo _f317f_(FTCircuit circ, bool framed, FTProject prj)
+        {
+            List<PointD> pts = _f3366_();
+            if (circ == null || pts.Count < 2 || string.IsNullOrEmpty(designation))
+                return null;
+            SydaRo label = new SydaRo(FTObject.ObjectType.Text, null, false);
+            label.GraphProps.extent.Width = 10.0;
+            label.GraphProps.extent.Height = 10.0;
+            label.GraphProps.origin = new PointD((pts[0].X + pts[1].X) / 2.0 - 5.0, (pts[0].Y + pts[1].Y) / 2.0 - 5.0);
+            label.GraphProps.layer = GraphProps.layer;
+            label.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { designation + FTConst._f3dad_ }, SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, SydaRo.ComponentGraphics._f343c_.Center, SydaRo.ComponentGraphics._f343d_.Center, SydaRo.ComponentGraphics.FTTextBox.TextType._e186_);
+            label.GraphProps.text_box._f2c36_ = framed ? SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle._e18a_ : SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.None;
+            circ.Components.Add(label);
+            _f317d_ = label;
+            return label;
+        }
     }
 }

@@ -44,6 +44,18 @@ namespace GalriVia
         public bool _f370b_;
         bool _f37d2_;
         int _f37f8_;
+        // the symbol's components can be electric contacts (their contact data is edited in the
+        // object properties); set from the symbol's _f3a19_
+        public bool _f35a8_;
+        // a junction drawn where lines cross: may be shown as an interruption, takes part in
+        // neither parts lists nor object IDs
+        public bool _f3235_;
+        // an object of kind _e151_ that is still listed in parts lists
+        public bool _f35d1_;
+        // the object takes no detailed designation
+        public bool _f35d3_;
+        // the object gets no object ID label
+        public bool _f362c_;
         // designation label of the component, and the component a label belongs to
         public SydaRo _f3318_;
         public SydaRo _f37b8_;
@@ -265,6 +277,107 @@ namespace GalriVia
         }
 
         /// <summary>
+        /// Scales (fx, fy) and turns (rot degrees) the members of the group this component heads
+        /// about the centre of its graphics, as the head itself was just scaled and turned; each
+        /// member also takes the scale and turn itself and carries its labels along.
+        /// comps are the objects of the page: members not on it are left alone.
+        /// </summary>
+        public void _f35e1_(double fx, double fy, double rot, FTCircuit._c158_<SydaRo> comps)
+        {
+            PointD pivot = GraphProps.center;
+            foreach (SydaRo member in _f3796_)
+            {
+                if (member == this || (comps != null && !comps.Contains(member)))
+                    continue;
+                _MoveAbout(member, fx, fy, rot, pivot);
+                if (member._f37b8_ == null)
+                    member.GraphProps.rotation = member.GraphProps.rotation + rot;
+                member.GraphProps._f248_ *= fx;
+                member.GraphProps._f249_ *= fy;
+                member._f35ed_(fx, fy, rot, pivot.X, pivot.Y, comps);
+            }
+        }
+
+        /// <summary>
+        /// Moves the labels of this component (its designation label and child labels) with a
+        /// scale (fx, fy) and turn (rot degrees) about (cx, cy); the labels keep their own size
+        /// and direction. comps are the objects of the page: labels not on it are left alone.
+        /// </summary>
+        public void _f35ed_(double fx, double fy, double rot, double cx, double cy, FTCircuit._c158_<SydaRo> comps)
+        {
+            List<SydaRo> labels = new List<SydaRo>();
+            if (_f3318_ != null)
+                labels.Add(_f3318_);
+            if (child_components != null)
+                labels.AddRange(child_components);
+            foreach (SydaRo label in labels)
+            {
+                if (label == this || (comps != null && !comps.Contains(label)))
+                    continue;
+                _MoveAbout(label, fx, fy, rot, new PointD(cx, cy));
+            }
+        }
+
+        // moves comp so its centre follows a scale and turn about pivot
+        static void _MoveAbout(SydaRo comp, double fx, double fy, double rot, PointD pivot)
+        {
+            PointD c = comp.GraphProps.center;
+            PointD n = new PointD(pivot.X + (c.X - pivot.X) * fx, pivot.Y + (c.Y - pivot.Y) * fy);
+            n.RotateAt(pivot, rot);
+            comp.GraphProps.origin = new PointD(comp.GraphProps.origin.X + n.X - c.X, comp.GraphProps.origin.Y + n.Y - c.Y);
+        }
+
+        /// <summary>
+        /// Fits the graphics box of a group head to the real extents of its members (after a
+        /// member changed its size).
+        /// </summary>
+        public void _f35ea_()
+        {
+            bool any = false;
+            RectangleD box = new RectangleD();
+            foreach (SydaRo member in _f3796_)
+            {
+                if (member == this)
+                    continue;
+                RectangleD r = member.GraphProps.GetRealExtent();
+                if (!any)
+                    box = r;
+                else
+                    box.Combine(r);
+                any = true;
+            }
+            if (!any)
+                return;
+            GraphProps.origin = new PointD(box.Left, box.Top);
+            GraphProps.extent = new _s20_(box.Width, box.Height);
+        }
+
+        /// <summary>
+        /// Shows the object ID: a text label with the designation (framed when framed is set)
+        /// placed beside the component as new designation labels are, added to the page and
+        /// linked to the component. kb: the page's knowledge base when null.
+        /// </summary>
+        public SydaRo _f317f_(FTKB kb, FTCircuit circ, bool framed, FTProject prj)
+        {
+            if (circ == null || string.IsNullOrEmpty(designation))
+                return null;
+            ComponentGraphics._f343c_ h_align = ComponentGraphics._f343c_.Right;
+            ComponentGraphics._f343d_ v_align = ComponentGraphics._f343d_.Center;
+            SydaRo label = new SydaRo(FTObject.ObjectType.Text, _f3773_, false);
+            label.GraphProps.extent.Width = 10.0;
+            label.GraphProps.extent.Height = 10.0;
+            string placeholder = "?";
+            label.GraphProps.origin = _f3361_(kb ?? circ._f1238_, null, out h_align, out v_align, ref placeholder, true, circ.Components._fdee_);
+            label.GraphProps.layer = GraphProps.layer;
+            label.GraphProps.text_box = new ComponentGraphics.FTTextBox(new string[] { designation + FTConst._f3dad_ }, ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, h_align, v_align, ComponentGraphics.FTTextBox.TextType._e186_);
+            label.GraphProps.text_box._f2c36_ = framed ? ComponentGraphics.FTTextBox.TextFrameStyle._e18a_ : ComponentGraphics.FTTextBox.TextFrameStyle.None;
+            circ.Components.Add(label);
+            _f3318_ = label;
+            label._f37b8_ = this;
+            return label;
+        }
+
+        /// <summary>
         /// The label (child or designation label) whose text shows the given attribute of this
         /// component, null when there is none.
         /// </summary>
@@ -327,6 +440,13 @@ namespace GalriVia
                 default:
                     return format.fluidic != null;
             }
+        }
+
+        // without detailed designations: the option for the component's system (fluidic or
+        // electric) says whether its designation is framed
+        public bool _f33ab_(bool fluidic, bool electric)
+        {
+            return _f3302_.designating_system == DesignatingSystem.Electric ? electric : fluidic;
         }
 
         // the components placed together with this one (its children)

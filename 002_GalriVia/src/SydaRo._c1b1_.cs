@@ -14,6 +14,8 @@ namespace GalriVia
             public string _ff95_;
             // the wire runs against the drawing direction
             public bool _f276c_;
+            // the direction is shown by an arrow
+            public bool _f1119_;
 
             public _c1b1_ Clone()
             {

@@ -345,8 +345,8 @@ namespace EvviVan
 						SydaRo idLabel = component._f3318_;
 						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ._fe63_(idLabel.ID) != null;
 						// Without a visible label object, the ID still counts as shown when the
-						// only text line is the designation plus _f3bbc_.
-						if (!idVisible && component._f37b8_ == null && component.GraphProps.text_box != null && component.GraphProps.text_box._f349c_ && component.GraphProps.text_box._f2e86_ != null && component.GraphProps.text_box._f2e86_.Length == 1 && component.GraphProps.text_box._f2e86_[0].Equals(component.designation + FTConst._f3bbc_))
+						// only text line is the designation plus _f3dad_.
+						if (!idVisible && component._f37b8_ == null && component.GraphProps.text_box != null && component.GraphProps.text_box._f349c_ && component.GraphProps.text_box._f2e86_ != null && component.GraphProps.text_box._f2e86_.Length == 1 && component.GraphProps.text_box._f2e86_[0].Equals(component.designation + FTConst._f3dad_))
 						{
 							idVisible = true;
 						}
@@ -1406,7 +1406,7 @@ namespace EvviVan
 			try
 			{
 				// Pairs with _f2c9c_ after all changes.
-				this.circ._f2c97_();
+				this.circ.BackupProperties();
 				Hashtable transformedGroups = new Hashtable(this.objs.Length);
 				DesignationFormat format = this.circ._f2d56_(this.prj);
 				foreach (FTObject ftobject in this.objs)
@@ -1420,9 +1420,9 @@ namespace EvviVan
 							// amounts. Rotation 90 over a current 30 gives a delta of 60, and
 							// scale 3 over a current 2 gives a factor of 1.5. An empty or
 							// unparsable box gives delta 0 and factor 1.
-							double deltaRotation = (hasRotation ? (rotation - component.GraphProps._f3287_) : 0.0);
-							double factorX = (hasScaleX ? (scaleX / component.GraphProps._f3284_) : 1.0);
-							double factorY = (hasScaleY ? (scaleY / component.GraphProps._f3285_) : 1.0);
+							double deltaRotation = (hasRotation ? (rotation - component.GraphProps.rotation) : 0.0);
+							double factorX = (hasScaleX ? (scaleX / component.GraphProps._f248_) : 1.0);
+							double factorY = (hasScaleY ? (scaleY / component.GraphProps._f249_) : 1.0);
 							if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 							{
 								try
@@ -1490,7 +1490,7 @@ namespace EvviVan
 										}
 										else
 										{
-											designated = component._f33ab_(this.parentWindow._f1a7c_._f3e7_, this.parentWindow._f1a7c_._f3e8_);
+											designated = component._f33ab_(this.parentWindow._f1a7c_._f404_, this.parentWindow._f1a7c_._f405_);
 										}
 										if (!this.circ._f2aac_)
 										{
@@ -1556,7 +1556,7 @@ namespace EvviVan
 									{
 										this.contactControl._f4800_ = connector.ID;
 										this.contactControl._f22a_ = component.ID;
-										this.contactControl._f4813_(connector.component, connector.component.detailed_designation._f30a4_, this.parentWindow._f1a7c_._f3e7_, this.parentWindow._f1a7c_._f3e8_);
+										this.contactControl._f4813_(connector.component, connector.component.detailed_designation._f30a4_, this.parentWindow._f1a7c_._f404_, this.parentWindow._f1a7c_._f405_);
 									}
 									catch
 									{
@@ -1636,7 +1636,7 @@ namespace EvviVan
 									}
 									else if (showID && !line.designation.StartsWith("?"))
 									{
-										line._f317f_(this.circ, this.parentWindow._f1a7c_._f20c1_, this.prj);
+										line._f317f_(this.circ, this.parentWindow._f1a7c_._f2313_, this.prj);
 									}
 								}
 								catch
