@@ -1,5 +1,12 @@
+using System.Collections.Generic;
+
 namespace GalriVia
 {
+    /// <summary>
+    /// Shows a text in the status bar of the main window.
+    /// </summary>
+    public delegate void SetStatusTextDelegate(string text);
+
     // The page's drawing-frame setting and the layer rule of selecting, used by the circuit view
     // (003 _c93_).
     public partial class FTCircuit
@@ -28,6 +35,41 @@ namespace GalriVia
             else
                 return true;
             return layer == current_layer;
+        }
+
+        /// <summary>
+        /// After comp (a group head with its members) was turned or scaled: every line at its
+        /// connectors whose corner points no longer meet both of its connectors is laid straight
+        /// between them again; status shows the designation of each line laid anew. worker (may
+        /// be null) can stop the pass. Returns the number of lines laid anew.
+        /// </summary>
+        public int _f2bdb_(System.ComponentModel.BackgroundWorker worker, SetStatusTextDelegate status, SydaRo comp)
+        {
+            int count = 0;
+            List<SydaRo> comps = new List<SydaRo> { comp };
+            comps.AddRange(comp._f3796_);
+            foreach (SydaRo c in comps)
+            {
+                foreach (FTConnector con in c.GetAllConnectors())
+                {
+                    if (worker != null && worker.CancellationPending)
+                        return count;
+                    FTLine line = con.line != null && con.line.connector == con ? con.line
+                        : con.connection != null && con.connection.line != null && con.connection.line.connector == con.connection ? con.connection.line : null;
+                    if (line == null || line.GraphProps._f334a_ || line.connector.connection == null)
+                        continue;
+                    List<PointD> pts = line._f3366_();
+                    if (pts.Count < 2)
+                        continue;
+                    if (FTCompare._f3e49_(pts[0], line.connector.Center) < FTCompare.Epsilon && FTCompare._f3e49_(pts[pts.Count - 1], line.connector.connection.Center) < FTCompare.Epsilon)
+                        continue;
+                    line.GraphProps._f334a_ = true;
+                    count++;
+                    if (status != null)
+                        status(line.designation);
+                }
+            }
+            return count;
         }
 
         /// <summary>

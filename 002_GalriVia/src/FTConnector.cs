@@ -65,6 +65,13 @@ namespace GalriVia
             public string description;
             public bool _f3861_;
 
+            // an electric contact: it takes the designation of its component and is no link
+            // target (a target's function ends in "-target")
+            public bool _f36ae_
+            {
+                get { return _f385c_ && (_f1480_ == null || !_f1480_.EndsWith("-target")); }
+            }
+
             public _c1bc_ Clone()
             {
                 return (_c1bc_)MemberwiseClone();

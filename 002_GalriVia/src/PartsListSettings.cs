@@ -18,6 +18,9 @@ namespace GalriVia
         // fixed column widths are used
         public static bool _f2d08_ = false;
         public static int[] _f2d05_ = null;
+        // font of parts-list tables: name, size and style
         public static string font_name = "Arial";
+        public static float _f22e_ = 10f;
+        public static FontStyle _f22f_ = FontStyle.Regular;
     }
 }

@@ -11,6 +11,16 @@ namespace LabelCtrl
     public delegate void OpenCompPropsDelegate(FTCircuit circ, SydaRo comp);
 
     /// <summary>
+    /// Shows a page in the circuit view.
+    /// </summary>
+    public delegate void SetCircuitViewCallBackDelegate(FTCircuit circ);
+
+    /// <summary>
+    /// Applies the changes of the dialog holding the control.
+    /// </summary>
+    public delegate void ButtonApply_ClickDelegate(object sender, EventArgs e);
+
+    /// <summary>
     /// Sets up an electric contact: its designation and the target it belongs to (the coil or
     /// interface connector of another component, e.g. a valve solenoid, whose function ends in
     /// "-target"). Picking a target gives the contact that component's designation.
@@ -26,6 +36,12 @@ namespace LabelCtrl
         public FTDomainTools._c2ed_ _f24cd_;
         // opens the properties of the chosen target's component
         public OpenCompPropsDelegate _f4805_;
+        // shows the chosen target's page before its properties open
+        public SetCircuitViewCallBackDelegate _f4806_;
+        // applies the holding dialog's changes before another component's properties open
+        public ButtonApply_ClickDelegate ButtonApply_Click;
+        // the holding dialog's changes were applied (through ButtonApply_Click)
+        public bool _f4802_;
 
         private Label labelDesignation;
         private TextBox textDesignation;
@@ -139,8 +155,53 @@ namespace LabelCtrl
         private void buttonTarget_Click(object sender, EventArgs e)
         {
             Target t = comboTarget.SelectedItem as Target;
-            if (t != null && _f4805_ != null)
+            if (t == null)
+                return;
+            if (ButtonApply_Click != null && !_f4802_)
+            {
+                ButtonApply_Click(this, EventArgs.Empty);
+                _f4802_ = true;
+            }
+            if (_f4806_ != null)
+                _f4806_(t.circ);
+            if (_f4805_ != null)
                 _f4805_(t.circ, t.con.component);
+        }
+
+        /// <summary>
+        /// Writes the entered designation and the chosen target to the contact being edited
+        /// (the connector _f4800_ of comp): the contact and its component take the designation
+        /// and the link leads to the target connector and its component (none: the link is
+        /// cleared). A designation label of comp is framed as the options (fluidic, electric)
+        /// say.
+        /// </summary>
+        public void _f4813_(SydaRo comp, bool show_connection_designation, bool fluidic, bool electric)
+        {
+            FTConnector con = null;
+            foreach (FTConnector c in comp.GetAllConnectors())
+                if (c.ID == _f4800_)
+                    con = c;
+            if (con == null || con._f387b_ == null)
+                return;
+            con.designation = comp.designation = _f4815_;
+            comp._f3302_._f30a4_ = show_connection_designation;
+            long target = TargetId;
+            if (target > 0)
+            {
+                con._f387b_._f3860_ = target;
+                FTConnector tagCon = circ != null ? circ._fe7a_(target) : null;
+                if (tagCon == null && prj != null)
+                    tagCon = prj._fe7a_(target);
+                con._f387b_._f385f_ = tagCon != null ? tagCon.component.ID : -1;
+            }
+            else
+            {
+                con._f387b_._f3860_ = -1;
+                con._f387b_._f385f_ = -1;
+            }
+            con._f387b_._f331f_ = null;
+            if (comp._f3318_ != null && comp._f3318_.GraphProps.text_box != null)
+                comp._f3318_.GraphProps.text_box._f2c36_ = comp._f33ab_(fluidic, electric) ? SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle._e18a_ : SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.None;
         }
     }
 }

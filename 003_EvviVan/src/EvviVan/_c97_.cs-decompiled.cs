@@ -1492,7 +1492,7 @@ namespace EvviVan
 										{
 											designated = component._f33ab_(this.parentWindow._f1a7c_._f404_, this.parentWindow._f1a7c_._f405_);
 										}
-										if (!this.circ._f2aac_)
+										if (!this.circ._f2c12_)
 										{
 											component._f317f_(null, this.circ, designated, this.prj);
 										}
@@ -1540,7 +1540,7 @@ namespace EvviVan
 										{
 											text = component._e15a_._ff95_;
 										}
-										this.circ._f2afe_(text, component, this.prj, false, "", this.checkBoxTargetDescription.Checked ? 1 : 0, this.checkBoxStripID.Checked ? 1 : 0, 0, null);
+										this.circ._f2afe_(text, component, this.prj, this.checkBoxTargetDescription.Checked ? 1 : 0, this.checkBoxStripID.Checked ? 1 : 0);
 									}
 								}
 								catch
@@ -1835,9 +1835,9 @@ namespace EvviVan
 										component.GraphProps.text_box._f243_ = this._f114f_.Font.Style;
 										if (component.GraphProps.text_box._f349d_)
 										{
-											component.GraphProps.text_box.PartsListSettings.font_name = this._f114f_.Font.Name;
-											component.GraphProps.text_box.PartsListSettings._f22e_ = this._f114f_.Font.Size;
-											component.GraphProps.text_box.PartsListSettings._f22f_ = this._f114f_.Font.Style;
+											GalriVia.PartsListSettings.font_name = this._f114f_.Font.Name;
+											GalriVia.PartsListSettings._f22e_ = this._f114f_.Font.Size;
+											GalriVia.PartsListSettings._f22f_ = this._f114f_.Font.Style;
 										}
 										// The text is measured again from its vertical anchor. A
 										// Bottom anchor measures from origin.Y plus the height;

@@ -183,6 +183,16 @@ namespace DsgnCtrl
             }
         }
 
+        /// <summary>
+        /// Edits the parts several objects share (object properties of a selection): the
+        /// counter text, which each object keeps, is emptied and not edited.
+        /// </summary>
+        public void _f930_()
+        {
+            _f923_.Text = "";
+            _f923_.Enabled = false;
+        }
+
         private void Part_Changed(object sender, EventArgs e)
         {
             if (!loading)
