@@ -85,6 +85,22 @@ namespace GalriVia
             }
         }
 
+        /// <summary>
+        /// Smallest and largest point size the size box offers; a font set outside the range is
+        /// shown at the nearest limit.
+        /// </summary>
+        public decimal MinFontSize
+        {
+            get { return sizeBox.Minimum; }
+            set { sizeBox.Minimum = value; }
+        }
+
+        public decimal MaxFontSize
+        {
+            get { return sizeBox.Maximum; }
+            set { sizeBox.Maximum = value; }
+        }
+
         public int StartCharacterCode
         {
             get { return startCharacterCode; }

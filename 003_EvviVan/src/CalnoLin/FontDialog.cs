@@ -170,6 +170,48 @@ namespace CalnoLin
 		}
 
 		/// <summary>
+		/// Smallest point size the user can pick; 0 means no limit (as in .NET's FontDialog).
+		/// </summary>
+		public int MinSize
+		{
+			get { return minSize; }
+			set
+			{
+				minSize = Math.Max(0, value);
+				if (maxSize > 0 && maxSize < minSize)
+					maxSize = minSize;
+				ApplySizeRange();
+			}
+		}
+
+		/// <summary>
+		/// Largest point size the user can pick; 0 means no limit.
+		/// </summary>
+		public int MaxSize
+		{
+			get { return maxSize; }
+			set
+			{
+				maxSize = Math.Max(0, value);
+				if (maxSize > 0 && minSize > maxSize)
+					minSize = maxSize;
+				ApplySizeRange();
+			}
+		}
+
+		private int minSize;
+		private int maxSize;
+
+		// Without a limit the editor keeps its own range of 1 to 500 points.
+		private void ApplySizeRange()
+		{
+			decimal min = minSize > 0 ? minSize : 1;
+			decimal max = maxSize > 0 ? maxSize : 500;
+			fontEditor.MinFontSize = min;
+			fontEditor.MaxFontSize = max;
+		}
+
+		/// <summary>
 		/// Start code of characters to be provided by the font
 		/// </summary>
 		public int StartCharacterCode = 1;
