@@ -30,7 +30,7 @@ namespace GrafcetDialogs
                 int max = 0;
                 // When this flag is set, the page selector is hidden here and SaveTo leaves the
                 // page parameter untouched.
-                if (c._f3236_)
+                if (c.IsLogoBox)
                 {
                     comboBoxPages.Visible = false;
                     label1.Visible = false;
@@ -40,22 +40,22 @@ namespace GrafcetDialogs
                 {
                     // The stored value goes into Text first so the page loop below can compare
                     // keys against it.
-                    comboBoxPages.Text = c._f3169_._f35a4_("related_grafcet_pages");
+                    comboBoxPages.Text = c._f32fc_._f3756_("related_grafcet_pages");
                     checkBoxOptionSwitchedOn.Visible = false;
                 }
 
                 comboBoxPages.Items.Clear();
-                if (prj != null)
+                if (prj != null && prj._f411e_ != null)
                 {
                     List<CircuitPageItem> l = new List<CircuitPageItem>();
-                    foreach (GalriVia.FTCircuit circ in prj._f3f2d_)
+                    foreach (GalriVia.FTCircuit circ in prj._f411e_)
                     {
                         CircuitPageItem item = new CircuitPageItem(circ);
                         comboBoxPages.Items.Add(item);
 
                         // Matching is on the page key, while the list shows the caption through
                         // ToString.
-                        if (circ._f2bc0_ == comboBoxPages.Text)
+                        if (circ._f2d38_ == comboBoxPages.Text)
                             l.Add(item);
                     }
 
@@ -72,9 +72,9 @@ namespace GrafcetDialogs
                     string inl = "LabelIn" + i.ToString();
                     // A row stays visible only when the block defines that parameter; otherwise
                     // its box and label are hidden.
-                    if(c._f3169_._f14a6_(inl) != null)
+                    if(c._f32fc_._f14a6_(inl) != null)
                     {
-                        string tx = c._f3169_._f35a4_(inl);
+                        string tx = c._f32fc_._f3756_(inl);
                         Inputs[i].Text = tx;
                         max = Inputs[i].Top;
                     }
@@ -91,9 +91,9 @@ namespace GrafcetDialogs
                 for (int i = 0; i < Outputs.Length; i++)
                 {
                     string inl = "LabelOut" + i.ToString();
-                    if (c._f3169_._f14a6_(inl) != null)
+                    if (c._f32fc_._f14a6_(inl) != null)
                     {
-                        string tx = c._f3169_._f35a4_(inl);
+                        string tx = c._f32fc_._f3756_(inl);
                         Outputs[i].Text = tx;
                         max = Inputs[i].Top;
                     }
@@ -116,7 +116,7 @@ namespace GrafcetDialogs
         {
             try
             {
-                if (!c._f3236_)
+                if (!c.IsLogoBox)
                 {
                     // Free text is saved as typed; a chosen list item saves its Key instead of its
                     // caption.
@@ -126,32 +126,32 @@ namespace GrafcetDialogs
                         CircuitPageItem item = (CircuitPageItem)comboBoxPages.SelectedItem;
                         res = item.Key;
                     }
-                    c._f3169_._f35a6_("related_grafcet_pages", res);
+                    c._f32fc_._f3758_("related_grafcet_pages", res);
                 }
 
                 for (int i = 0; i < Inputs.Length; i++)
                 {
                     string parName = "LabelIn" + i.ToString();
-                    if (c._f3169_._f14a6_(parName) != null)
+                    if (c._f32fc_._f14a6_(parName) != null)
                     {
-                        c._f3169_._f35a6_(parName, Inputs[i].Text);
+                        c._f32fc_._f3758_(parName, Inputs[i].Text);
 
-                        GalriVia.FTKB._c1d0_._c1fe_ co = c._f3169_._f14a6_("in" + i.ToString());
+                        GalriVia.FTKB._c1d0_._c1fe_ co = c._f32fc_._f14a6_("in" + i.ToString());
                         if (co != null)
-                            co._f14b8_ = Inputs[i].Text;
+                            co.display_name = Inputs[i].Text;
                     }
                 }
 
                 for (int i = 0; i < Outputs.Length; i++)
                 {
                     string parName = "LabelOut" + i.ToString();
-                    if (c._f3169_._f14a6_(parName) != null)
+                    if (c._f32fc_._f14a6_(parName) != null)
                     {
-                        c._f3169_._f35a6_(parName, Outputs[i].Text);
+                        c._f32fc_._f3758_(parName, Outputs[i].Text);
 
-                        GalriVia.FTKB._c1d0_._c1fe_ co = c._f3169_._f14a6_("out" + i.ToString());
+                        GalriVia.FTKB._c1d0_._c1fe_ co = c._f32fc_._f14a6_("out" + i.ToString());
                         if (co != null)
-                            co._f14b8_ = Outputs[i].Text;
+                            co.display_name = Outputs[i].Text;
                     }
                 }
             }
@@ -168,8 +168,8 @@ namespace GrafcetDialogs
             string Caption;
             public CircuitPageItem(GalriVia.FTCircuit circ)
             {
-                Key = circ._f2bc0_;
-                Caption = circ._f2bbf_;
+                Key = circ._f2d38_;
+                Caption = circ.description;
             }
 
             public override string ToString()
