@@ -249,6 +249,11 @@ namespace GalriVia
             /// not in All and so never licensed by LicensedFeatures.
             /// </summary>
             All = 0xFFFFFFFFFFF,
+            // Asked for by the options dialog (pages of drawing warnings, update checks and
+            // connections) but not in this licence table: above All, so never licensed.
+            _f3225_ = 0x100000000000,
+            _f17e8_ = 0x200000000000,
+            _f104a_ = 0x400000000000,
         }
         /// <summary>
         /// The licence mask is fixed at compile time as everything in All except the five listed

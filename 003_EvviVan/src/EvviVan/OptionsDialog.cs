@@ -655,7 +655,7 @@ namespace EvviVan
 				}
 				else
 				{
-					options._f22d6_ = SharedResources._f338b_;
+					options._f22d6_ = SharedResources.db_path;
 				}
 				// Both database settings take the same text box; only their defaults differ.
 				if( textBoxDatabaseFolder.Text.Length > 0 )
@@ -1032,7 +1032,7 @@ namespace EvviVan
             textBoxTemplatesFolder.Text = GalriVia.Options._c1cd_.FolderLocationProjectTemplates.Value;
             textBoxLibraryFolder.Text = GalriVia.Options._c1cd_.FolderLocationLibraries.Value;
 			textBoxFramesFolder.Text = GalriVia.Options._c1cd_.FolderLocationDrawingFrames.Value;
-			textBoxDatabaseFolder.Text = SharedResources._f338b_;
+			textBoxDatabaseFolder.Text = SharedResources.db_path;
 		}
 
         private void CheckBoxAutoTypeDisplay_CheckedChanged(object sender, EventArgs e)
