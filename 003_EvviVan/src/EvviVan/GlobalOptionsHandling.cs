@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
+using GalriVia;
 using GalriVia.Options;
 using ValdeVan.EvviVan.Config.Base.IO;
 using ValdeVan.EvviVan.Config.Base.Options;
+using ValdeVan.EvviVan.Config.Base.Templates;
+using ValdeVan.EvviVan.Config.Controls.Templates;
 
 namespace EvviVan
 {
@@ -70,6 +75,39 @@ namespace EvviVan
         public static void _f1840_(string app_name, string settings_folder)
         {
             GlobalOptionsHandling.Write(Templates, TemplateOptionsFile(settings_folder));
+        }
+
+        /// <summary>What the template browser was closed with: its dialog result, the choice
+        /// (picked, edit, create new) and the file.</summary>
+        public class _cca_
+        {
+            public DialogResult DialogResult;
+            public TemplateManagementDialog._f5bd3_ _f1841_;
+            public string FileName;
+        }
+
+        /// <summary>
+        /// Shows the template browser of templates over owner, the file selected_file picked, and
+        /// saves the template folders afterwards (_f1840_). The catalogues, project and page
+        /// (circuit_id) are those a template is chosen for; the browser lists files only and does
+        /// not read them. title replaces the browser's caption when given.
+        /// </summary>
+        public static _cca_ _f1844_(TemplateTreeOption templates, IWin32Window owner, Dictionary<string, List<XMLInOut.DkiDbStruct>> dki_databases,
+            FTProject prj, FTCircuit circ, long circuit_id, string app_name, string settings_folder, string title, string selected_file)
+        {
+            _cca_ result = new _cca_();
+            using (TemplateManagementDialog dialog = new TemplateManagementDialog(templates.Value, selected_file))
+            {
+                if (!string.IsNullOrEmpty(title)) dialog.Text = title;
+                result.DialogResult = dialog.ShowDialog(owner);
+                result._f1841_ = result.DialogResult == DialogResult.OK ? dialog._f1841_ : TemplateManagementDialog._f5bd3_.None;
+                result.FileName = dialog.FileName;
+            }
+            if (!string.IsNullOrEmpty(settings_folder))
+            {
+                _f1840_(app_name, settings_folder);
+            }
+            return result;
         }
 
         /// <summary>Reads the template folders saved by _f1840_.</summary>

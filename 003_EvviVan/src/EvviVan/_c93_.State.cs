@@ -113,8 +113,8 @@ namespace EvviVan
         private Cursor _fe1a_ = Cursors.SizeAll;
         /// <summary>Snap result of the last connection point (line splitting).</summary>
         private bool _fe2c_;
-        /// <summary>Template dialog, table and parts-list definition of the object placed next.</summary>
-        private TemplateManagementDialog _fdb8_;
+        /// <summary>Template browser result, table and parts-list definition of the object placed next.</summary>
+        private GlobalTemplateOptionsHandling._cca_ _fdb8_;
         private SydaRo _fdb9_;
         private FlexListDefinition _fdba_;
 
