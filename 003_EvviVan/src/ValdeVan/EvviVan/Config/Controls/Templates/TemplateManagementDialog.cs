@@ -60,7 +60,7 @@ namespace ValdeVan.EvviVan.Config.Controls.Templates
             Controls.Add(buttons);
             AcceptButton = buttonOK;
             CancelButton = buttonCancel;
-            Text = templates != null ? templates.DisplayName : string.Empty;
+            Text = templates != null && templates.DisplayName != null ? GalriVia.SharedResources.TransProg(templates.DisplayName) : string.Empty;
             ClientSize = new Size(420, 440);
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
@@ -92,7 +92,7 @@ namespace ValdeVan.EvviVan.Config.Controls.Templates
         // path in Tag); a folder that does not exist shows empty. The file given is picked when it is found.
         private TreeNode AddFolder(TreeNodeCollection nodes, TemplateNode folder, string selected_file)
         {
-            TreeNode node = nodes.Add(folder.DisplayName ?? folder.DirectoryPath ?? string.Empty);
+            TreeNode node = nodes.Add(folder.DisplayName != null ? GalriVia.SharedResources.TransProg(folder.DisplayName) : folder.DirectoryPath ?? string.Empty);
             foreach (TemplateNode child in folder.Children)
             {
                 TreeNode child_node = AddFolder(node.Nodes, child, selected_file);
