@@ -318,6 +318,132 @@ namespace EvviVan
             GlobalOptionsHandling.SaveFTGlobalOptionsToXml(AppName, _f1a04_);
             GlobalTemplateOptionsHandling._f1840_(AppName, _f1a04_);
         }
+        /// <summary>The options under the other naming run's name (library window, object browser).</summary>
+        public _cf7_ _f189d_ { get { return _f1a7c_; } }
+
+        /// <summary>The user's parts databases under the other naming run's name (its _f18a2_ = DataBases).</summary>
+        public ManageDataBase.DataBaseListState _f18a6_ { get { return _f1a86_; } }
+
+        /// <summary>The active circuit view under the other naming run's name.</summary>
+        public _c93_ _f18bb_ { get { return _f1a9b_; } }
+
+        /// <summary>
+        /// The circuit view whose selected objects are being dragged into the symbol library
+        /// window; the library window takes them on a drop (or refuses them) and clears it.
+        /// </summary>
+        public _c93_ _f1892_;
+
+        /// <summary>The open project whose page tree is root; null when none is.</summary>
+        public FTProject _f12c5_(FTTreeNode root)
+        {
+            foreach (FTProject project in Projects)
+            {
+                if (project != null && root != null && project._f411e_ == root) return project;
+            }
+            return null;
+        }
+
+        /// <summary>The entry of the library's own parts database (file beside the library,
+        /// extension .xmldb) for a symbol; null when there is none (_f1ec6_).</summary>
+        public XMLInOut.DkiDbStruct GetProjectByFileName(string lib_name, string sym_name)
+        {
+            return _f1ec6_(lib_name, sym_name);
+        }
+
+        /// <summary>
+        /// The library window's state changed (selection, folded folders, editing unlocked):
+        /// the main window's commands are enabled anew.
+        /// </summary>
+        public void _f18da_()
+        {
+            _f1abc_();
+        }
+
+        /// <summary>The library window was activated: the main window's commands are enabled anew.</summary>
+        public void SymbolWindowActivated(_c98_ library)
+        {
+            _f1abc_();
+        }
+
+        /// <summary>A press in the library window's panel: the library window becomes the active window.</summary>
+        public void _f1a99_()
+        {
+            if (_f14c0_ != null && _f14c0_.MdiParent == this && ActiveMdiChild != _f14c0_) _f14c0_.Activate();
+        }
+
+        /// <summary>
+        /// The mouse moves over the library window's panel: while the main window is the active
+        /// window the library window takes the focus, so the mouse wheel scrolls or zooms it.
+        /// </summary>
+        public void _f1a9a_()
+        {
+            if (_f14c0_ != null && ActiveForm == this && !_f14c0_.ContainsFocus) _f14c0_.Focus();
+        }
+
+        /// <summary>A press in a circuit view: a press in the library window's panel is no longer under way.</summary>
+        public void _f1c87_()
+        {
+            _f1894_ = false;
+        }
+
+        /// <summary>
+        /// The mouse wheel over the library window docked in the main window: zooms the library
+        /// with the zoom key held. Returns whether the wheel was used.
+        /// </summary>
+        public bool _f1a5d_(MouseEventArgs e)
+        {
+            return _f14c0_ != null && _f14c0_._fd63_(e);
+        }
+
+        /// <summary>The pages of prj are kept inside the project file from now on (properties dialog, archive).</summary>
+        public void _f1ee5_(FTProject prj)
+        {
+            if (prj == null || prj._f1d0e_) return;
+            prj._f1d0e_ = true;
+            prj._f2c30_ = true;
+            _f1b2a_(prj);
+        }
+
+        /// <summary>
+        /// The pages of prj are kept in their own files again: each page is written to its file.
+        /// silent: no message when a page cannot be written; save: the project is saved at once.
+        /// </summary>
+        public void _f1ee7_(FTProject prj, bool silent, bool save)
+        {
+            if (prj == null || !prj._f1d0e_) return;
+            prj._f1d0e_ = false;
+            if (prj._f411e_ != null)
+            {
+                XMLInOut io = new XMLInOut(_f1311_);
+                foreach (FTCircuit circ in prj._f411e_)
+                {
+                    if (string.IsNullOrEmpty(circ.file_name)) continue;
+                    bool written;
+                    try
+                    {
+                        written = io._f45cd_(circ.file_name, circ, null, true, false);
+                    }
+                    catch (Exception)
+                    {
+                        written = false;
+                    }
+                    if (!written && !silent)
+                    {
+                        MessageBox.Show(this, SharedResources.TransProg("~MessageErrorWritingFile") + Environment.NewLine + circ.file_name, AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+            prj._f2c30_ = true;
+            if (save) SaveProject(prj, true, silent);
+            _f1b2a_(prj);
+        }
+
+        /// <summary>What a saved file records about the program that wrote it (info): the system and the process width.</summary>
+        public string m_Platform
+        {
+            get { return Environment.OSVersion.VersionString + (Environment.Is64BitProcess ? " (64 bit)" : " (32 bit)"); }
+        }
+
         /// <summary>
         /// The number of parts (components) among the objects a symbol or an assembled ident code
         /// brought; texts, lines and other drawing objects do not count. More than one part makes

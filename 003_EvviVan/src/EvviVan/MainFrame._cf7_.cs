@@ -52,6 +52,8 @@ namespace EvviVan
             public string custom_designations = string.Empty;
             // languages and catalogues
             public string language_program = string.Empty;
+            /// <summary>The program language under the other naming run's name (library window).</summary>
+            public string _f1181_ { get { return language_program; } set { language_program = value; } }
             public string _f22b2_ = "ENUS";                        // parts-list language
             public string _f22b3_ = string.Empty;                  // catalogue language
             public string _f22b4_ = string.Empty, _f22b5_ = string.Empty; // second catalogue, translation file
@@ -89,6 +91,8 @@ namespace EvviVan
             public Size _f22dd_ = new Size(1024, 768);
             public bool _f22de_ = true, _f22df_;
             public int _f22fd_, _f22fe_, _f22ff_, _f2300_;
+            // symbol library window: size of a symbol's picture in pixels
+            public int _f20a6_ = 64;
             // drawing layers
             public FTCircuit._c15f_ _f2539_ = new FTCircuit._c15f_();
 
