@@ -588,22 +588,22 @@ namespace EvviVan
                 // The saved list of open library projects is rebuilt from scratch, one entry per
                 // project currently open in the library window.
                 _f1a81_._f1a7e_.Clear();
-                FTProject[] projects = _f14c0_._f1333_();
+                FTProject[] projects = _f14c0_._f11e3_();
                 if (projects != null)
                 {
                     if (projects.Length > 0)
                     {
                         foreach (FTProject project in projects)
                         {
+                            if (project == _f14c0_.StandardSymbolTree || string.IsNullOrEmpty(project.file_name)) continue;
                             _ce3_._ce4_ entry = new _ce3_._ce4_();
                             entry.file_name = project.file_name;
-                            entry._f12de_ = _f14c0_._f140c_(project);
-                            entry._f12df_ = _f14c0_._f140e_(project);
+                            entry._f12de_ = _f14c0_._f12ab_(project);
                             _f1a81_._f1a7e_.Add(entry);
                         }
                     }
                 }
-                _f1a81_.SaveOptions(RegKeyCompLib, _f14c0_._f133c_(), _f14c0_._f12be_);
+                _f1a81_.SaveOptions(RegKeyCompLib, _f14c0_._f12ab_(_f14c0_.StandardSymbolTree), _f14c0_._f11ec_() == null ? null : _f14c0_._f11ec_().file_name);
             }
             try
             {

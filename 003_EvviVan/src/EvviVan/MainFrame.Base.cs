@@ -111,6 +111,7 @@ namespace EvviVan
         private void MainFrame_Load(object sender, EventArgs e)
         {
             _f14c0_.Show();
+            OpenSavedLibraries();
             _f1a0c_();
             if (_f1a7c_._f22e0_ > 0)
             {

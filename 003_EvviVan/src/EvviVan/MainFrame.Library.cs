@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using GalriVia;
 
 namespace EvviVan
@@ -13,6 +15,127 @@ namespace EvviVan
     /// </summary>
     public partial class MainFrame : Form
     {
+        /// <summary>
+        /// The libraries open in the library window, kept under the registry key RegKeyCompLib
+        /// between sessions: each library's file (or folder) with its folded folders, the folded
+        /// folders of the standard library and the library whose tab was selected.
+        /// </summary>
+        public class _ce3_
+        {
+            /// <summary>An open library: its file or folder and the paths of its folded folders.</summary>
+            public class _ce4_
+            {
+                public string file_name;
+                public List<string> _f12de_ = new List<string>();
+            }
+
+            /// <summary>The open libraries in tab order.</summary>
+            public List<_ce4_> _f1a7e_ = new List<_ce4_>();
+            /// <summary>The folded folders of the standard library.</summary>
+            public List<string> standard_collapsed_list = new List<string>();
+            /// <summary>The library whose tab was selected (null: the standard library's).</summary>
+            public string selected_file;
+
+            public _ce3_()
+            {
+            }
+
+            /// <summary>Reads the libraries saved under reg_key.</summary>
+            public _ce3_(string reg_key)
+            {
+                try
+                {
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(reg_key))
+                    {
+                        if (key == null) return;
+                        standard_collapsed_list = ReadList(key, "StandardCollapsed");
+                        selected_file = key.GetValue("Selected") as string;
+                        int count;
+                        int.TryParse(Convert.ToString(key.GetValue("Count")), out count);
+                        for (int i = 0; i < count; i++)
+                        {
+                            string file_name = key.GetValue("Library" + i) as string;
+                            if (string.IsNullOrEmpty(file_name)) continue;
+                            _f1a7e_.Add(new _ce4_ { file_name = file_name, _f12de_ = ReadList(key, "Collapsed" + i) });
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    // damaged values: no libraries are reopened
+                }
+            }
+
+            static List<string> ReadList(RegistryKey key, string name)
+            {
+                string[] values = key.GetValue(name) as string[];
+                return values == null ? new List<string>() : new List<string>(values);
+            }
+
+            /// <summary>Writes the open libraries, the standard library's folded folders and the selected library under reg_key.</summary>
+            public void SaveOptions(string reg_key, List<string> standard_collapsed, string selected)
+            {
+                standard_collapsed_list = standard_collapsed ?? new List<string>();
+                selected_file = selected;
+                try
+                {
+                    Registry.CurrentUser.DeleteSubKeyTree(reg_key, false);
+                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey(reg_key))
+                    {
+                        key.SetValue("StandardCollapsed", standard_collapsed_list.ToArray(), RegistryValueKind.MultiString);
+                        if (!string.IsNullOrEmpty(selected_file)) key.SetValue("Selected", selected_file);
+                        key.SetValue("Count", _f1a7e_.Count);
+                        for (int i = 0; i < _f1a7e_.Count; i++)
+                        {
+                            key.SetValue("Library" + i, _f1a7e_[i].file_name ?? string.Empty);
+                            key.SetValue("Collapsed" + i, (_f1a7e_[i]._f12de_ ?? new List<string>()).ToArray(), RegistryValueKind.MultiString);
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    // the libraries are simply not reopened next time
+                }
+            }
+        }
+
+        /// <summary>The libraries saved at the last close (read at the start).</summary>
+        _ce3_ _f1a81_;
+
+        /// <summary>
+        /// The folded folders saved for a library when it was last open (file_name null: the
+        /// standard library); null when none were saved. The library window folds them again
+        /// when it opens the library.
+        /// </summary>
+        public List<string> _f12ab_(string file_name)
+        {
+            if (_f1a81_ == null) return null;
+            if (file_name == null) return _f1a81_.standard_collapsed_list;
+            foreach (_ce3_._ce4_ entry in _f1a81_._f1a7e_)
+            {
+                if (string.Equals(entry.file_name, file_name, StringComparison.OrdinalIgnoreCase)) return entry._f12de_;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Reopens in the library window the libraries that were open at the last close (those
+        /// whose file or folder still exists) and selects the tab that was selected.
+        /// </summary>
+        void OpenSavedLibraries()
+        {
+            _f1a81_ = new _ce3_(RegKeyCompLib);
+            if (_f14c0_ == null) return;
+            foreach (_ce3_._ce4_ entry in _f1a81_._f1a7e_)
+            {
+                if ((File.Exists(entry.file_name) || Directory.Exists(entry.file_name)) && _f14c0_._f11f5_(entry.file_name) == null)
+                {
+                    _f14c0_._f11e4_(entry.file_name);
+                }
+            }
+            if (!string.IsNullOrEmpty(_f1a81_.selected_file)) _f14c0_._f11ee_(_f1a81_.selected_file);
+        }
+
         /// <summary>The lock file of a library file.</summary>
         static string LibraryLockFile(string file_name)
         {
