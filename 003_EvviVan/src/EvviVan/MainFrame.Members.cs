@@ -333,6 +333,17 @@ namespace EvviVan
         /// </summary>
         public _c93_ _f1892_;
 
+        /// <summary>
+        /// Symbols dragged from the library window onto the page circ (before the circuit view
+        /// takes them over to place them): they get ids the page does not use yet, their labels
+        /// and, as the options say, designations and layers.
+        /// </summary>
+        public void _f1c51_(FTCircuit._c158_<SydaRo> list, FTCircuit circ)
+        {
+            if (list == null || circ == null) return;
+            circ._f2e1b_(list, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, _f142d_(circ), true, false);
+        }
+
         /// <summary>The open project whose page tree is root; null when none is.</summary>
         public FTProject _f12c5_(FTTreeNode root)
         {
