@@ -251,7 +251,7 @@ namespace EvviVan
                 if (templateDirectory != null && !String.Equals(Options._c1cd_.FolderLocationDrawingFrames.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
                 {
                     templateDirectory.Path = Options._c1cd_.FolderLocationDrawingFrames.Value;
-                    _f1e6e_();
+                    DropCachedTemplateFiles();
                     templatesChanged = true;
                 }
 
@@ -259,7 +259,7 @@ namespace EvviVan
                 if (templateDirectory != null && !String.Equals(Options._c1cd_.FolderLocationListsAndTables.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
                 {
                     templateDirectory.Path = Options._c1cd_.FolderLocationListsAndTables.Value;
-                    _f1e70_();
+                    DropCachedTemplateFiles();
                     templatesChanged = true;
                 }
 
@@ -267,7 +267,7 @@ namespace EvviVan
                 if (templateDirectory != null && !String.Equals(Options._c1cd_.FolderLocationProjectTemplates.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
                 {
                     templateDirectory.Path = Options._c1cd_.FolderLocationProjectTemplates.Value;
-                    _f1e72_();
+                    DropCachedTemplateFiles();
                     templatesChanged = true;
                 }
 
@@ -369,7 +369,7 @@ namespace EvviVan
                         // setting captured at the start differs from the new one.
                         if (_f1a7c_._f22d8_ != previousProjectSetting)
                         {
-                            project._f2ee6_ = true;
+                            project._f2c30_ = true;
                         }
                     }
                 }
@@ -383,8 +383,8 @@ namespace EvviVan
                     _f1b40_();
                     if (_f14c0_ != null)
                     {
-                        _f14c0_._f12f0_(_f1a7c_.language_program);
-                        _f14c0_._f13d4_();
+                        _f14c0_._f119f_(_f1a7c_.language_program);
+                        _f14c0_.RefreshSymbolView();
                     }
                 }
 
@@ -463,7 +463,7 @@ namespace EvviVan
                     {
                         foreach (_c93_ view in _f1a16_)
                         {
-                            view._fd9c_._f2f58_();
+                            view._fd9c_.Redraw();
                             InvalidateAllViews(view._fd9c_, false);
                         }
                     }
@@ -506,7 +506,7 @@ namespace EvviVan
             // called either.
             if (_f14c0_ != null)
             {
-                _f14c0_._f1321_();
+                _f14c0_.RefreshSymbolView();
                 _f2043_();
             }
         }
@@ -746,7 +746,7 @@ namespace EvviVan
                             List<XMLInOut.DkiDbStruct> entries = LoadCustomDb(xml_file_name, null);
                             foreach (XMLInOut.DkiDbStruct entry in entries)
                             {
-                                if (entry._f1e64_ == sym_name)
+                                if (entry.sym != null && entry.sym.ToUpper() == sym_name)
                                 {
                                     return entry;
                                 }

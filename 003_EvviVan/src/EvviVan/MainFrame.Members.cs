@@ -344,6 +344,61 @@ namespace EvviVan
             circ._f2e1b_(list, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, _f142d_(circ), true, false);
         }
 
+        /// <summary>
+        /// A template folder (drawing frames, lists and tables, project templates) was moved in
+        /// the options: the template files read so far are dropped, so they are read from the
+        /// new folder.
+        /// </summary>
+        void DropCachedTemplateFiles()
+        {
+            lock (SharedResources.TemplateFiles)
+            {
+                SharedResources.TemplateFiles.Clear();
+            }
+        }
+
+        /// <summary>The program language changed: the main window, its circuit views and the object browser are translated anew.</summary>
+        void _f1b40_()
+        {
+            SharedResources.TranslateControls(this);
+            foreach (Form child in MdiChildren)
+            {
+                if (child != _f14c0_) SharedResources.TranslateControls(child);
+            }
+            if (object_browser != null && !object_browser.IsDisposed) SharedResources.TranslateControls(object_browser);
+        }
+
+        /// <summary>
+        /// The products of a library's own parts database (file_name: the .xmldb beside the
+        /// library, table ~Products): symbol name, part number and type of each row. Empty when
+        /// the file holds no such table.
+        /// </summary>
+        List<XMLInOut.DkiDbStruct> LoadCustomDb(string file_name, _c238_.SetProgressBarValueDelegate set_progress_val)
+        {
+            List<XMLInOut.DkiDbStruct> list = new List<XMLInOut.DkiDbStruct>();
+            System.Data.DataSet dataSet = new System.Data.DataSet();
+            lock (SharedResources.dblocker)
+            {
+                dataSet.ReadXml(file_name, System.Data.XmlReadMode.Auto);
+            }
+            System.Data.DataTable table = dataSet.Tables["~Products"];
+            if (table == null) return list;
+            int sym = table.Columns.IndexOf("~DKISymbolName");
+            int partno = table.Columns.IndexOf("~DKIPartNumber");
+            int type = table.Columns.IndexOf("~DKIType");
+            int row_no = 0;
+            foreach (System.Data.DataRow row in table.Rows)
+            {
+                XMLInOut.DkiDbStruct entry = new XMLInOut.DkiDbStruct();
+                if (sym >= 0) entry.sym = row[sym].ToString();
+                if (partno >= 0) entry.partno = row[partno].ToString();
+                if (type >= 0) entry.type = row[type].ToString();
+                list.Add(entry);
+                if (set_progress_val != null) set_progress_val(++row_no * 100 / table.Rows.Count);
+            }
+            return list;
+        }
+
         /// <summary>The open project whose page tree is root; null when none is.</summary>
         public FTProject _f12c5_(FTTreeNode root)
         {
