@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace EvviVan
@@ -9,9 +10,39 @@ namespace EvviVan
         [STAThread]
         static void Main(string[] args)
         {
+            // Started again by the closing main window (MainFrame.2.cs, RequestRestart): the
+            // program that started it first finishes writing its options and files.
+            if (Array.IndexOf(args, "--restart") >= 0)
+            {
+                WaitForPreviousInstance();
+            }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainFrame());
+        }
+
+        /// <summary>Waits (at most 10 s each) until the other running copies of the program have ended.</summary>
+        static void WaitForPreviousInstance()
+        {
+            Process current = Process.GetCurrentProcess();
+            string module = current.MainModule == null ? null : current.MainModule.FileName;
+            foreach (Process other in Process.GetProcessesByName(current.ProcessName))
+            {
+                try
+                {
+                    if (other.Id == current.Id) continue;
+                    if (module != null && other.MainModule != null && !string.Equals(other.MainModule.FileName, module, StringComparison.OrdinalIgnoreCase)) continue;
+                    other.WaitForExit(10000);
+                }
+                catch (Exception)
+                {
+                    // a process that ended meanwhile or cannot be inspected is not waited for
+                }
+                finally
+                {
+                    other.Dispose();
+                }
+            }
         }
 
         /// <summary>

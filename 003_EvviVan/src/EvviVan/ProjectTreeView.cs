@@ -465,7 +465,7 @@ namespace EvviVan
     {
       try
       {
-        bool circs_invisible = circ.is_hidden;
+        bool circs_invisible = circ._f2b3f_._f2b3d_;
         List<GalriVia.FTConnector> temp_list_connectors = new List<GalriVia.FTConnector>();
         foreach (GalriVia.SydaRo comp in circ.Components)
         {
@@ -1400,7 +1400,7 @@ namespace EvviVan
     /// </summary>
     private static void AddPageNode(NodeInfo node, GalriVia.FTCircuit circ)
     {
-      if (!circ.is_hidden)
+      if (!circ._f2b3f_._f2b3d_)
       {
         new NodeInfo(node, circ.ID, GalriVia.SharedResources.TransProg("~TitlePage") + ": " + circ._f2d38_, circ.file_name, GalriVia.FTObject.ObjectType.NA);
       }
