@@ -109,6 +109,12 @@ namespace GalriVia
                 changed_flag = true;
         }
 
+        // an update begun with _f2da2_ is under way
+        public bool _f2da3_
+        {
+            get { return update_level > 0; }
+        }
+
         // ends an update begun with _f2da2_
         public void _f2da4_()
         {

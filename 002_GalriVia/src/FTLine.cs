@@ -250,8 +250,9 @@ namespace GalriVia
         }
 
         /// <summary>
-        /// Shows the object ID of the line: a text label with its designation (framed when framed
-        /// is set) at the middle of its first segment, added to the page.
+        /// Shows the object ID of the line: a text label with its designation, framed as the
+        /// page's display of designations says (framed: the default), at the middle of its first
+        /// segment, added to the page.
         /// </summary>
         public SydaRo _f317f_(FTCircuit circ, bool framed, FTProject prj)
         {
@@ -264,7 +265,7 @@ namespace GalriVia
             label.GraphProps.origin = new PointD((pts[0].X + pts[1].X) / 2.0 - 5.0, (pts[0].Y + pts[1].Y) / 2.0 - 5.0);
             label.GraphProps.layer = GraphProps.layer;
             label.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { designation + FTConst._f3dad_ }, SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, SydaRo.ComponentGraphics._f343c_.Center, SydaRo.ComponentGraphics._f343d_.Center, SydaRo.ComponentGraphics.FTTextBox.TextType._e186_);
-            label.GraphProps.text_box._f2c36_ = framed ? SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle._e18a_ : SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.None;
+            label.GraphProps.text_box._f2c36_ = circ._f3072_(framed, prj);
             circ.Components.Add(label);
             _f317d_ = label;
             return label;

@@ -353,9 +353,10 @@ namespace GalriVia
         }
 
         /// <summary>
-        /// Shows the object ID: a text label with the designation (framed when framed is set)
-        /// placed beside the component as new designation labels are, added to the page and
-        /// linked to the component. kb: the page's knowledge base when null.
+        /// Shows the object ID: a text label with the designation, framed as the page's display
+        /// of designations says (framed: the default), placed beside the component as new
+        /// designation labels are, added to the page and linked to the component. kb: the
+        /// page's knowledge base when null.
         /// </summary>
         public SydaRo _f317f_(FTKB kb, FTCircuit circ, bool framed, FTProject prj)
         {
@@ -370,7 +371,7 @@ namespace GalriVia
             label.GraphProps.origin = _f3361_(kb ?? circ._f1238_, null, out h_align, out v_align, ref placeholder, true, circ.Components._fdee_);
             label.GraphProps.layer = GraphProps.layer;
             label.GraphProps.text_box = new ComponentGraphics.FTTextBox(new string[] { designation + FTConst._f3dad_ }, ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, h_align, v_align, ComponentGraphics.FTTextBox.TextType._e186_);
-            label.GraphProps.text_box._f2c36_ = framed ? ComponentGraphics.FTTextBox.TextFrameStyle._e18a_ : ComponentGraphics.FTTextBox.TextFrameStyle.None;
+            label.GraphProps.text_box._f2c36_ = circ._f3072_(framed, prj);
             circ.Components.Add(label);
             _f3318_ = label;
             label._f37b8_ = this;

@@ -182,7 +182,7 @@ namespace EvviVan
             // Undoes the registration made in the constructor.
             mainWindow._f1897_.Remove(this);
 
-            circ._f2c12_();
+            circ._f2f51_();
             // Pages still in the tab control are disposed with the form. They are dropped from the
             // list so that only removed pages are disposed here, each exactly once.
             foreach (TabPage page in tabControl.TabPages)
@@ -738,7 +738,7 @@ namespace EvviVan
         {
             try
             {
-                if (highlightCircuit != null && !highlightCircuit.changed && !highlightCircuit._f2c2c_)
+                if (highlightCircuit != null && !highlightCircuit.changed && !highlightCircuit._f2da3_)
                 {
                     FTLine line = highlightCircuit._fe76_(highlightLineId);
                     if (highlightTicks-- <= 0)
@@ -747,7 +747,7 @@ namespace EvviVan
                         highlightCircuit = null;
                         highlightLineId = 0;
                     }
-                    if (line != null) line.GraphProps._f31b8_(FTLine._c190_._f31ab_.AnimatedHighlighted);
+                    if (line != null) line.GraphProps._f34bc_(SydaRo.ComponentGraphics._f34af_.AnimatedHighlighted);
                 }
             }
             catch { }
@@ -772,10 +772,10 @@ namespace EvviVan
 
                         foreach (SydaRo c in autonomCircuit.Components)
                         {
-                            c.GraphProps._f31bb_();
+                            c.GraphProps._f34bf_();
                             foreach (FTConnector pin in c)
                             {
-                                if (pin.line != null) pin.line.GraphProps._f31bb_();
+                                if (pin.line != null) pin.line.GraphProps._f34bf_();
                             }
                         }
 
@@ -799,7 +799,7 @@ namespace EvviVan
                             }                         
                         }
                         catch { }
-                        line.GraphProps._f31b8_(FTLine._c190_._f31ab_.AnimatedHighlighted);
+                        line.GraphProps._f34bc_(SydaRo.ComponentGraphics._f34af_.AnimatedHighlighted);
 
                         this.highlightCircuit = autonomCircuit;
                         this.highlightLineId = line.ID;
@@ -1064,7 +1064,7 @@ namespace EvviVan
                     if (sID != null && cc != null)
                     {
                         // Take the attributes of cable symbol, not the base and the structure
-                        SetupUserAttributes(sID._f31a5_, component._f3687_);
+                        SetupUserAttributes(sID._AllAttributes, component._f3831_);
                         // The start number is the highest numeric wire number among the other
                         // symbols linked to the same cable, plus one. Wires "3", "7" and "A" give
                         // 8. Non-numeric numbers are ignored, this symbol is excluded, and with no
@@ -1378,7 +1378,7 @@ namespace EvviVan
 
             try
             {
-                component.SetAttribute(FTConst._f3dac_, component.Cable._f3642_, "");
+                component.SetAttribute(FTConst._f3dac_, component.Cable._f37e7_, "");
 
                 SydaRo fc;
                 fc = component._f333f_(FTConst._f3dac_);
@@ -1386,20 +1386,19 @@ namespace EvviVan
                     circ._fe63_(fc.ID).GraphProps.visible = checkBoxDisplayObjectID.Checked;
                 else if (checkBoxDisplayObjectID.Checked)
                 {
-                    // A new object ID text is created only when no auto-display entry for _f3bbb_
-                    // is shown at a position other than _e182_. Entries with _f2acc_ set are not
-                    // counted.
+                    // A new object ID text is created only when no auto-display entry for the
+                    // designation is switched on (as new components get their labels). Entries
+                    // with _f2c37_ set are not counted.
                     bool all0_flag = true;
                     foreach (FTCircuit._c15a_ cc in circ.FindCircuitAutoAttributeDisplay(baseProject))
                     {
-                        if (cc._f2f_ != FTConst._f3bbb_) continue;
+                        if (cc._f2f_ != FTConst._f3dac_) continue;
                         if (cc._f2c37_) continue;
-                        if (cc.show && cc.pos != FTConst._f3b93_._e182_) all0_flag = false;
+                        all0_flag = false;
                     }
                     if (all0_flag)
                     {
-                        SydaRo fc2 = circ._f2ae1_(component, null);
-                        circ.Components.Add(fc2);
+                        component._f317f_(null, circ, component._f33ab_(circ._f2d56_(baseProject)), baseProject);
                     }
                 }
             }
@@ -1424,7 +1423,7 @@ namespace EvviVan
                         SydaRo.ComponentGraphics._f343c_ tp = SydaRo.ComponentGraphics._f343c_.Center;
                         SydaRo.ComponentGraphics._f343d_ tq = SydaRo.ComponentGraphics._f343d_.Top;
 
-                        SydaRo text = new SydaRo(FTObject.ObjectType.Text, component._f35bf_, false);
+                        SydaRo text = new SydaRo(FTObject.ObjectType.Text, component._f3773_, false);
                         text.GraphProps.origin = component._f31c5_(0.1, 1.0, 0, 10.0, 0, 1);
                         text.GraphProps.extent.Width = 10f;
                         text.GraphProps.extent.Height = 10f;
@@ -1433,7 +1432,7 @@ namespace EvviVan
                         text.GraphProps.layer = circ.DrawingLayers._f2cac_ ? component.GraphProps.layer : circ.DrawingLayers._f2cab_;
                         // Shows the symbol designation, a dot and the attribute name; symbol W1
                         // with attribute Colour gives "W1.Colour".
-                        text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { component.designation + "." + attrib_name }, SydaRo.ComponentGraphics.FTTextBox._f349b_._e182_, 0.0, Color.Black, tp, tq, SydaRo.ComponentGraphics.FTTextBox.TextType._e17a_);
+                        text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { component.designation + "." + attrib_name }, SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, tp, tq, SydaRo.ComponentGraphics.FTTextBox.TextType._e186_);
                         text.GraphProps.text_box.attribute_ids = new long[] { component._f3340_(attrib_name) };
 
                         circ.Components.Add(text);
@@ -1452,7 +1451,7 @@ namespace EvviVan
             if (!checkBoxDisplayObjectID.Checked)
             {
                 autonomyAttributs = new HashSet<string>();
-                autonomyAttributs.Add(FTConst._f3bbb_);
+                autonomyAttributs.Add(FTConst._f3dac_);
             }
             else
             {
@@ -1539,7 +1538,7 @@ namespace EvviVan
                 _f1b_ = attrib.name;
                 // The display name falls back to the attribute name when it is empty, and the
                 // current value is appended in brackets when one is set.
-                string str = attrib._f35af_;
+                string str = attrib.comment;
                 if (string.IsNullOrEmpty(str))
                     str = attrib.name;
                 text = str;
