@@ -40,6 +40,23 @@ namespace GalriVia
             return null;
         }
 
+        // the cable on any page of the tree that lists the cable symbol symbol_id, with its page
+        public SydaRo _f2cb5_(long symbol_id, out FTCircuit circuit)
+        {
+            circuit = null;
+            if (_f411e_ != null)
+                foreach (FTCircuit circ in _f411e_)
+                {
+                    SydaRo cable = circ._f2cb5_(symbol_id);
+                    if (cable != null)
+                    {
+                        circuit = circ;
+                        return cable;
+                    }
+                }
+            return null;
+        }
+
         // the cable with the given designation on any page of the tree, with its page
         public SydaRo _f1da5_(string designation, out FTCircuit circuit)
         {

@@ -403,6 +403,15 @@ namespace GalriVia
             return null;
         }
 
+        // makes label the label showing the attribute (found again by _f333f_)
+        public void _f317c_(string attribute, SydaRo label)
+        {
+            if (label.GraphProps.text_box != null)
+                label.GraphProps.text_box._f348d_ = new string[] { attribute };
+            label._f37b8_ = this;
+            AddChildComponent(label);
+        }
+
         // an attribute value: the component's own, else the catalogue's, else the model's
         public string _f3827_(string name)
         {

@@ -367,7 +367,7 @@ namespace EvviVan
             FTLine ln;
             FTConnector Pin;
             FTProject baseProject = mainWindow._f142d_(circ);
-            FTCircuit._f2ef3_(circ.Components, circ, baseProject, null, ref autonompos, null);
+            FTCircuit._f3080_(circ.Components, circ, baseProject, null, ref autonompos, null);
             DataGridViewCellStyle cs_readonly = new DataGridViewCellStyle();
             cs_readonly.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
             int i = 0;
@@ -580,7 +580,7 @@ namespace EvviVan
 
                 circ._f2da2_(false);
                 FTProject baseProject = mainWindow._f142d_(circ);
-                FTCircuit._f120d_(circ, baseProject, mainWindow._f1311_);
+                FTCircuit._f1282_(circ, baseProject, mainWindow._f1311_);
 
                 this.SuspendLayout();
                 PopulateLayerList();
@@ -1152,7 +1152,7 @@ namespace EvviVan
             circ.SetChangedFlag();
             circ.BackupProperties();
             component.changed = true;
-            component._f30f1_ = SharedResources._f30ef_;
+            component._f3281_++;
             // A symbol without cable data gets an empty one before its wires are stored.
             if (component.Cable == null) component.Cable = new SydaRo._c1b6_();
             FTProject baseProject = mainWindow._f142d_(circ);
@@ -1178,12 +1178,12 @@ namespace EvviVan
                         FTLine ln = circ._fe76_(wire._f1898_);
                         if (ln != null)
                         {
-                            // Only a changed name is written, and _f2ca6_ is cleared along with
-                            // it.
+                            // Only a changed name is written, and the line then keeps it
+                            // (_f2e24_).
                             if (cell1.Value != null && cell1.Value.ToString() != ln.designation) // Wiring named
                             {
                                 SaveChangedAndUndo(changed, saved, undo_strings, cc, "~ActionEditComponentProperties");
-                                ln._f2ca6_ = false;
+                                ln._f2e24_ = true;
                                 ln.designation = cell1.Value.ToString();
                             }
                             DataGridViewComboBoxCell cell2 = (DataGridViewComboBoxCell)row.Cells[2];
@@ -1348,6 +1348,7 @@ namespace EvviVan
                                 SydaRo.ComponentMcable.Cable_t wc = new SydaRo.ComponentMcable.Cable_t();
                                 wc.ref_id = componentId;
                                 wc.name = cableTag;
+                                if (sID.Mcable == null) sID.Mcable = new SydaRo.ComponentMcable();
                                 sID.Mcable.cables.Add(wc);
                                 FTCircuit._f2ed6_(component, sID);
                             }
@@ -1365,8 +1366,8 @@ namespace EvviVan
             int oldLayer = component.GraphProps.layer;
             component.GraphProps.layer = layer;
 
-            FTCircuit._c158_<SydaRo> pins = component._f31a6_(false);
-            if (pins != null && 0 < pins.Count)
+            SydaRo[] pins = component._f36f1_(false, circ._fdee_, null, circ);
+            if (pins != null && 0 < pins.Length)
             {
                 foreach (SydaRo pin in pins)
                 {
@@ -1424,7 +1425,7 @@ namespace EvviVan
                         SydaRo.ComponentGraphics._f343d_ tq = SydaRo.ComponentGraphics._f343d_.Top;
 
                         SydaRo text = new SydaRo(FTObject.ObjectType.Text, component._f3773_, false);
-                        text.GraphProps.origin = component._f31c5_(0.1, 1.0, 0, 10.0, 0, 1);
+                        text.GraphProps.origin = new PointD(component.GraphProps.origin.X + 0.1 * component.GraphProps.extent.Width, component.GraphProps.origin.Y + component.GraphProps.extent.Height);
                         text.GraphProps.extent.Width = 10f;
                         text.GraphProps.extent.Height = 10f;
                         // The text follows the symbol's layer when _f2b3a_ is set, and otherwise
@@ -1460,7 +1461,7 @@ namespace EvviVan
 
             FTCircuit._c158_<SydaRo> comp = new FTCircuit._c158_<SydaRo>();
             comp.Add(component);
-            circ._f2cb2_(comp, baseProject, true, true, false, false, autonomyAttributs);
+            circ._f2cb2_(comp, baseProject, autonomyAttributs);
             circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
 
             circ.UpdateLayout();
