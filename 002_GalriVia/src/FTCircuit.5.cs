@@ -36,6 +36,14 @@ namespace GalriVia
         public bool _f2c14_;
         // the page is protected
         public bool _f2c0c_;
+        // the page serves as a template for new pages
+        public bool m_bCircuitIsTemplate;
+        // the page is left out when the project is transferred into the structure
+        public bool m_bDontTransferIntoStructure;
+        // paths of the referenced project on Windows, Unix and other systems (null: the project's own)
+        public string ref_prj_loc;
+        public string ref_prj_unix;
+        public string ref_prj_other;
         // the page was created empty (not loaded)
         public bool _f2d2c_;
         // the page is redrawn when shown
@@ -147,6 +155,17 @@ namespace GalriVia
             if (prj == null || prj._f411e_ == null)
                 return null;
             return prj._f411e_._f40d9_(this);
+        }
+
+        // whether the page is left out of the structure: by its own setting or by a folder above it
+        public TransferToStructure DontTransferIntoStructure(FTProject prj)
+        {
+            if (m_bDontTransferIntoStructure)
+                return TransferToStructure.eDontTransfer;
+            FTTreeNode node = _Folder(prj);
+            if (node != null && node.DontTransferIntoStructure() != TransferToStructure.eNontTransfered)
+                return TransferToStructure.eDontTransferInherited;
+            return TransferToStructure.eNontTransfered;
         }
 
         delegate string NodeValue(FTTreeNode node);

@@ -137,6 +137,25 @@ namespace GalriVia
 				}
 				public string _f218f_ = null;
 				public string _f218e_ = null;
+				// the folder serves as a template; its pages are left out of the structure
+				public bool m_bCircuitIsTemplate;
+				public bool m_bDontTransferIntoStructure;
+				// paths of the referenced project on Windows, Unix and other systems (null: the project's own)
+				public string ref_prj_loc;
+				public string ref_prj_unix;
+				public string ref_prj_other;
+				/// <summary>
+				/// Whether the folder is left out of the structure: by its own setting or by a
+				/// folder above it.
+				/// </summary>
+				public TransferToStructure DontTransferIntoStructure()
+				{
+						if (m_bDontTransferIntoStructure)
+								return TransferToStructure.eDontTransfer;
+						if (Parent != null && Parent.DontTransferIntoStructure() != TransferToStructure.eNontTransfered)
+								return TransferToStructure.eDontTransferInherited;
+						return TransferToStructure.eNontTransfered;
+				}
 				public FTCircuit._c15f_ DrawingLayers = new FTCircuit._c15f_();
 				public bool _f2d44_=true;
 				public FTCircuit._f2d42_ _f2d43_;

@@ -105,7 +105,7 @@ namespace EvviVan
 
 					this._f298e_(_f2a1a_);
 
-					this.MyHierarchyControl.Setup(this.prj, this.circ._f2e99_(this.prj), SharedResources.GetDesignationFormatType(this.circ, this.prj));
+					this.SetupDesignationHierarchy(this.circ._f119a_, this.circ._f119c_, this.circ._f119b_);
 
 					this._f19_(this.circ._f2c3d_);
 					this._f2a59_.Checked = this.circ._f2c3d_;
@@ -375,7 +375,8 @@ namespace EvviVan
 
 					if (SharedResources.HasFeature(SharedResources.LicenseFeature.PageDivider))
 					{
-						this.bPageGrid = this.circ._f2e78_.mode == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData.DivisionMode.Page;
+						this._f29d1_ = this.circ._f2e78_._f3409_ == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f3408_._ecf_;
+						this._f29d2_ = this.circ._f2e78_._f3409_ == ValdeVan.EvviVan.DrawingFrame.Base.PageDivisionData._f3408_._ed0_;
 
 						// _f3405_ and _f3407_ must not be null. With labels
 						// {"1","2","3","4"}, ascending picks "4" and descending picks "1". An
@@ -467,7 +468,7 @@ namespace EvviVan
 					}
 					this._f298e_(_f2a32_);
 
-					this.MyHierarchyControl.Setup(this.prj, this.node._f40f3_(), SharedResources.GetDesignationFormatType(this.node, this.prj));
+					this.SetupDesignationHierarchy(this.node._f119a_, this.node._f119c_, this.node._f119b_);
 					this._f19_(node._f2c3d_);
 					this._f2a59_.Checked = node._f2c3d_;
 					this._f2a57_.Checked = node._f2e84_;
@@ -790,7 +791,7 @@ namespace EvviVan
 						}
 						else if (this.tab == SelectOptimalTab.TabCrossReferences)
 						{
-							this._f2a13_.SelectedTab = this.MyTabPageCrossRef;
+							this._f2a13_.SelectedTab = this._f24f4_;
 						}
 						else if (this.tab == SelectOptimalTab.TabRepresentation)
 						{
@@ -847,6 +848,21 @@ namespace EvviVan
 			catch
 			{
 			}
+		}
+
+		/// <summary>
+		/// The installation, location and circuit identifiers of the designation: a stored value
+		/// is shown for editing, none (null) checks the inherit box. The boxes' handlers fill in
+		/// the text; they are called here too, for a box whose state does not change.
+		/// </summary>
+		void SetupDesignationHierarchy(string installation, string location, string circuit)
+		{
+			this._f2a29_.Checked = installation == null;
+			this._f2a27_.Checked = location == null;
+			this._f2a28_.Checked = circuit == null;
+			this._f29c8_(this, EventArgs.Empty);
+			this._f29cb_(this, EventArgs.Empty);
+			this._f29ca_(this, EventArgs.Empty);
 		}
 
 		void _f24a7_(FTCircuit._c15f_ DrawingLayers)

@@ -470,6 +470,25 @@ namespace EvviVan
 			this._f2a1c_ = new GalriVia.DataGridViewDisableCheckBoxCell.DataGridViewDisableCheckBoxColumn();
 			this._f2a5f_ = new System.Windows.Forms.Button();
 			this._f17dd_ = new System.Windows.Forms.CheckBox();
+			this.TitleLabel = new System.Windows.Forms.Label();
+			this.groupBoxTextRotation = new System.Windows.Forms.GroupBox();
+			this.TextRotateAlways = new System.Windows.Forms.RadioButton();
+			this.RotateOpposite = new System.Windows.Forms.RadioButton();
+			this.groupBoxProjectWindows = new System.Windows.Forms.GroupBox();
+			this.RadioProjectWindows = new System.Windows.Forms.RadioButton();
+			this.EditProjectWindows = new System.Windows.Forms.TextBox();
+			this.groupBoxProjectUnix = new System.Windows.Forms.GroupBox();
+			this.RadioProjectUnix = new System.Windows.Forms.RadioButton();
+			this.EditProjectUnix = new System.Windows.Forms.TextBox();
+			this.groupBoxProjectOther = new System.Windows.Forms.GroupBox();
+			this.RadioProjectOther = new System.Windows.Forms.RadioButton();
+			this.EditProjectOther = new System.Windows.Forms.TextBox();
+			this.checkBoxCircuitIsTemplate = new System.Windows.Forms.CheckBox();
+			this.checkBoxDontTransferIntoStructure = new System.Windows.Forms.CheckBox();
+			this.ShowDescription = new System.Windows.Forms.CheckBox();
+			this.ShowDesignation = new System.Windows.Forms.CheckBox();
+			this.ShowPageFormat = new System.Windows.Forms.CheckBox();
+			this.ShowArchive = new System.Windows.Forms.CheckBox();
 			((System.ComponentModel.ISupportInitialize)(this._f2a0e_)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this._f27d6_)).BeginInit();
 			this._f2a0f_.SuspendLayout();
@@ -512,6 +531,10 @@ namespace EvviVan
 			this._f49e_.SuspendLayout();
 			this._f2a69_.SuspendLayout();
 			this._f2a6f_.SuspendLayout();
+			this.groupBoxTextRotation.SuspendLayout();
+			this.groupBoxProjectWindows.SuspendLayout();
+			this.groupBoxProjectUnix.SuspendLayout();
+			this.groupBoxProjectOther.SuspendLayout();
 			this.SuspendLayout();
 			// ButtonCancel
 			this.ButtonCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
@@ -807,6 +830,7 @@ namespace EvviVan
 			this._f2a16_.Controls.Add(this._f2a1d_);
 			this._f2a16_.Controls.Add(this._f26f_);
 			this._f2a16_.Controls.Add(this._f26c_);
+			this._f2a16_.Controls.Add(this.groupBoxTextRotation);
 			this._f2a16_.Location = new System.Drawing.Point(4, 94);
 			this._f2a16_.Name = "_f2a16_";
 			this._f2a16_.Padding = new System.Windows.Forms.Padding(3);
@@ -823,6 +847,31 @@ namespace EvviVan
 			this._f2a1d_.Text = "~OptionAdoptFromDrawingFrame";
 			this._f2a1d_.UseVisualStyleBackColor = true;
 			this._f2a1d_.CheckedChanged += new System.EventHandler(this._f29b3_);
+			// groupBoxTextRotation
+			this.groupBoxTextRotation.Controls.Add(this.TextRotateAlways);
+			this.groupBoxTextRotation.Controls.Add(this.RotateOpposite);
+			this.groupBoxTextRotation.Location = new System.Drawing.Point(6, 255);
+			this.groupBoxTextRotation.Name = "groupBoxTextRotation";
+			this.groupBoxTextRotation.Size = new System.Drawing.Size(398, 70);
+			this.groupBoxTextRotation.TabIndex = 4;
+			this.groupBoxTextRotation.TabStop = false;
+			this.groupBoxTextRotation.Text = "~LabelTextRotation";
+			// TextRotateAlways
+			this.TextRotateAlways.AutoSize = true;
+			this.TextRotateAlways.Location = new System.Drawing.Point(6, 19);
+			this.TextRotateAlways.Name = "TextRotateAlways";
+			this.TextRotateAlways.Size = new System.Drawing.Size(160, 17);
+			this.TextRotateAlways.TabIndex = 0;
+			this.TextRotateAlways.Text = "~OptionTextRotateAlways";
+			this.TextRotateAlways.UseVisualStyleBackColor = true;
+			// RotateOpposite
+			this.RotateOpposite.AutoSize = true;
+			this.RotateOpposite.Location = new System.Drawing.Point(6, 42);
+			this.RotateOpposite.Name = "RotateOpposite";
+			this.RotateOpposite.Size = new System.Drawing.Size(160, 17);
+			this.RotateOpposite.TabIndex = 1;
+			this.RotateOpposite.Text = "~OptionTextRotateOpposite";
+			this.RotateOpposite.UseVisualStyleBackColor = true;
 			// _f26f_
 			this._f26f_.Controls.Add(this._f2a19_);
 			this._f26f_.Controls.Add(this._f1874_);
@@ -1759,11 +1808,83 @@ namespace EvviVan
 			this._f24f4_.Controls.Add(this._f2a41_);
 			this._f24f4_.Controls.Add(this._f2a2f_);
 			this._f24f4_.Controls.Add(this._f2a2e_);
+			this._f24f4_.Controls.Add(this.groupBoxProjectWindows);
+			this._f24f4_.Controls.Add(this.groupBoxProjectUnix);
+			this._f24f4_.Controls.Add(this.groupBoxProjectOther);
 			this._f24f4_.Location = new System.Drawing.Point(4, 94);
 			this._f24f4_.Name = "_f24f4_";
 			this._f24f4_.Size = new System.Drawing.Size(612, 345);
 			this._f24f4_.TabIndex = 7;
 			this._f24f4_.Text = "~TabPageReferences";
+			// groupBoxProjectWindows
+			this.groupBoxProjectWindows.Controls.Add(this.RadioProjectWindows);
+			this.groupBoxProjectWindows.Controls.Add(this.EditProjectWindows);
+			this.groupBoxProjectWindows.Location = new System.Drawing.Point(340, 44);
+			this.groupBoxProjectWindows.Name = "groupBoxProjectWindows";
+			this.groupBoxProjectWindows.Size = new System.Drawing.Size(264, 70);
+			this.groupBoxProjectWindows.TabIndex = 4;
+			this.groupBoxProjectWindows.TabStop = false;
+			this.groupBoxProjectWindows.Text = "~LabelReferencedProjectWindows";
+			// RadioProjectWindows
+			this.RadioProjectWindows.AutoSize = true;
+			this.RadioProjectWindows.Location = new System.Drawing.Point(6, 19);
+			this.RadioProjectWindows.Name = "RadioProjectWindows";
+			this.RadioProjectWindows.Size = new System.Drawing.Size(160, 17);
+			this.RadioProjectWindows.TabIndex = 0;
+			this.RadioProjectWindows.Text = "~OptionInheritFromProject";
+			this.RadioProjectWindows.UseVisualStyleBackColor = true;
+			// EditProjectWindows
+			this.EditProjectWindows.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+			this.EditProjectWindows.Location = new System.Drawing.Point(6, 42);
+			this.EditProjectWindows.Name = "EditProjectWindows";
+			this.EditProjectWindows.Size = new System.Drawing.Size(252, 20);
+			this.EditProjectWindows.TabIndex = 1;
+			// groupBoxProjectUnix
+			this.groupBoxProjectUnix.Controls.Add(this.RadioProjectUnix);
+			this.groupBoxProjectUnix.Controls.Add(this.EditProjectUnix);
+			this.groupBoxProjectUnix.Location = new System.Drawing.Point(340, 120);
+			this.groupBoxProjectUnix.Name = "groupBoxProjectUnix";
+			this.groupBoxProjectUnix.Size = new System.Drawing.Size(264, 70);
+			this.groupBoxProjectUnix.TabIndex = 5;
+			this.groupBoxProjectUnix.TabStop = false;
+			this.groupBoxProjectUnix.Text = "~LabelReferencedProjectUnix";
+			// RadioProjectUnix
+			this.RadioProjectUnix.AutoSize = true;
+			this.RadioProjectUnix.Location = new System.Drawing.Point(6, 19);
+			this.RadioProjectUnix.Name = "RadioProjectUnix";
+			this.RadioProjectUnix.Size = new System.Drawing.Size(160, 17);
+			this.RadioProjectUnix.TabIndex = 0;
+			this.RadioProjectUnix.Text = "~OptionInheritFromProject";
+			this.RadioProjectUnix.UseVisualStyleBackColor = true;
+			// EditProjectUnix
+			this.EditProjectUnix.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+			this.EditProjectUnix.Location = new System.Drawing.Point(6, 42);
+			this.EditProjectUnix.Name = "EditProjectUnix";
+			this.EditProjectUnix.Size = new System.Drawing.Size(252, 20);
+			this.EditProjectUnix.TabIndex = 1;
+			// groupBoxProjectOther
+			this.groupBoxProjectOther.Controls.Add(this.RadioProjectOther);
+			this.groupBoxProjectOther.Controls.Add(this.EditProjectOther);
+			this.groupBoxProjectOther.Location = new System.Drawing.Point(340, 196);
+			this.groupBoxProjectOther.Name = "groupBoxProjectOther";
+			this.groupBoxProjectOther.Size = new System.Drawing.Size(264, 70);
+			this.groupBoxProjectOther.TabIndex = 6;
+			this.groupBoxProjectOther.TabStop = false;
+			this.groupBoxProjectOther.Text = "~LabelReferencedProjectOther";
+			// RadioProjectOther
+			this.RadioProjectOther.AutoSize = true;
+			this.RadioProjectOther.Location = new System.Drawing.Point(6, 19);
+			this.RadioProjectOther.Name = "RadioProjectOther";
+			this.RadioProjectOther.Size = new System.Drawing.Size(160, 17);
+			this.RadioProjectOther.TabIndex = 0;
+			this.RadioProjectOther.Text = "~OptionInheritFromProject";
+			this.RadioProjectOther.UseVisualStyleBackColor = true;
+			// EditProjectOther
+			this.EditProjectOther.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+			this.EditProjectOther.Location = new System.Drawing.Point(6, 42);
+			this.EditProjectOther.Name = "EditProjectOther";
+			this.EditProjectOther.Size = new System.Drawing.Size(252, 20);
+			this.EditProjectOther.TabIndex = 1;
 			this._f24f4_.UseVisualStyleBackColor = true;
 			// _f2a48_
 			this._f2a48_.Location = new System.Drawing.Point(578, 14);
@@ -2237,12 +2358,66 @@ namespace EvviVan
 			this._f2a53_.Controls.Add(this._f2a61_);
 			this._f2a53_.Controls.Add(this._f2a62_);
 			this._f2a53_.Controls.Add(this._f2a63_);
+			this._f2a53_.Controls.Add(this.checkBoxCircuitIsTemplate);
+			this._f2a53_.Controls.Add(this.checkBoxDontTransferIntoStructure);
+			this._f2a53_.Controls.Add(this.ShowDescription);
+			this._f2a53_.Controls.Add(this.ShowDesignation);
+			this._f2a53_.Controls.Add(this.ShowPageFormat);
+			this._f2a53_.Controls.Add(this.ShowArchive);
 			this._f2a53_.Location = new System.Drawing.Point(4, 94);
 			this._f2a53_.Name = "_f2a53_";
 			this._f2a53_.Size = new System.Drawing.Size(612, 345);
 			this._f2a53_.TabIndex = 15;
 			this._f2a53_.Text = "~TabPartsListAppearance";
 			this._f2a53_.UseVisualStyleBackColor = true;
+			// checkBoxCircuitIsTemplate
+			this.checkBoxCircuitIsTemplate.AutoSize = true;
+			this.checkBoxCircuitIsTemplate.Location = new System.Drawing.Point(8, 210);
+			this.checkBoxCircuitIsTemplate.Name = "checkBoxCircuitIsTemplate";
+			this.checkBoxCircuitIsTemplate.Size = new System.Drawing.Size(196, 17);
+			this.checkBoxCircuitIsTemplate.TabIndex = 20;
+			this.checkBoxCircuitIsTemplate.Text = "~OptionCircuitIsTemplate";
+			this.checkBoxCircuitIsTemplate.UseVisualStyleBackColor = true;
+			// checkBoxDontTransferIntoStructure
+			this.checkBoxDontTransferIntoStructure.AutoSize = true;
+			this.checkBoxDontTransferIntoStructure.Location = new System.Drawing.Point(8, 234);
+			this.checkBoxDontTransferIntoStructure.Name = "checkBoxDontTransferIntoStructure";
+			this.checkBoxDontTransferIntoStructure.Size = new System.Drawing.Size(196, 17);
+			this.checkBoxDontTransferIntoStructure.TabIndex = 21;
+			this.checkBoxDontTransferIntoStructure.Text = "~OptionDontTransferIntoStructure";
+			this.checkBoxDontTransferIntoStructure.UseVisualStyleBackColor = true;
+			// ShowDescription
+			this.ShowDescription.AutoSize = true;
+			this.ShowDescription.Location = new System.Drawing.Point(8, 258);
+			this.ShowDescription.Name = "ShowDescription";
+			this.ShowDescription.Size = new System.Drawing.Size(196, 17);
+			this.ShowDescription.TabIndex = 22;
+			this.ShowDescription.Text = "~OptionShowDescription";
+			this.ShowDescription.UseVisualStyleBackColor = true;
+			// ShowDesignation
+			this.ShowDesignation.AutoSize = true;
+			this.ShowDesignation.Location = new System.Drawing.Point(300, 210);
+			this.ShowDesignation.Name = "ShowDesignation";
+			this.ShowDesignation.Size = new System.Drawing.Size(196, 17);
+			this.ShowDesignation.TabIndex = 23;
+			this.ShowDesignation.Text = "~OptionShowDesignation";
+			this.ShowDesignation.UseVisualStyleBackColor = true;
+			// ShowPageFormat
+			this.ShowPageFormat.AutoSize = true;
+			this.ShowPageFormat.Location = new System.Drawing.Point(300, 234);
+			this.ShowPageFormat.Name = "ShowPageFormat";
+			this.ShowPageFormat.Size = new System.Drawing.Size(196, 17);
+			this.ShowPageFormat.TabIndex = 24;
+			this.ShowPageFormat.Text = "~OptionShowPageFormat";
+			this.ShowPageFormat.UseVisualStyleBackColor = true;
+			// ShowArchive
+			this.ShowArchive.AutoSize = true;
+			this.ShowArchive.Location = new System.Drawing.Point(300, 258);
+			this.ShowArchive.Name = "ShowArchive";
+			this.ShowArchive.Size = new System.Drawing.Size(196, 17);
+			this.ShowArchive.TabIndex = 25;
+			this.ShowArchive.Text = "~OptionShowArchive";
+			this.ShowArchive.UseVisualStyleBackColor = true;
 			// _f2a67_
 			this._f2a67_.Location = new System.Drawing.Point(227, 94);
 			this._f2a67_.Name = "_f2a67_";
@@ -2554,12 +2729,20 @@ namespace EvviVan
 			this._f17dd_.Text = "~OptionShowAllSettings";
 			this._f17dd_.UseVisualStyleBackColor = true;
 			this._f17dd_.CheckedChanged += new System.EventHandler(this._f17d2_);
+			// TitleLabel
+			this.TitleLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.TitleLabel.AutoEllipsis = true;
+			this.TitleLabel.Location = new System.Drawing.Point(276, 542);
+			this.TitleLabel.Name = "TitleLabel";
+			this.TitleLabel.Size = new System.Drawing.Size(113, 13);
+			this.TitleLabel.TabIndex = 37;
 			// _c138_
 			this.AcceptButton = this.ButtonOK;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.ButtonCancel;
 			this.ClientSize = new System.Drawing.Size(644, 572);
+			this.Controls.Add(this.TitleLabel);
 			this.Controls.Add(this._f17dd_);
 			this.Controls.Add(this._f2a5f_);
 			this.Controls.Add(this._f5c_);
@@ -2652,6 +2835,14 @@ namespace EvviVan
 			this._f2a69_.PerformLayout();
 			this._f2a6f_.ResumeLayout(false);
 			this._f2a6f_.PerformLayout();
+			this.groupBoxTextRotation.ResumeLayout(false);
+			this.groupBoxTextRotation.PerformLayout();
+			this.groupBoxProjectWindows.ResumeLayout(false);
+			this.groupBoxProjectWindows.PerformLayout();
+			this.groupBoxProjectUnix.ResumeLayout(false);
+			this.groupBoxProjectUnix.PerformLayout();
+			this.groupBoxProjectOther.ResumeLayout(false);
+			this.groupBoxProjectOther.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

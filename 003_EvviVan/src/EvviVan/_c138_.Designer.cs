@@ -686,5 +686,24 @@ namespace EvviVan
 		private GroupBox _f2a72_;
 		private CheckBox _f2a73_;
 		private CheckBox _f2a74_;
+		private Label TitleLabel;
+		private GroupBox groupBoxTextRotation;
+		private RadioButton TextRotateAlways;
+		private RadioButton RotateOpposite;
+		private GroupBox groupBoxProjectWindows;
+		private RadioButton RadioProjectWindows;
+		private TextBox EditProjectWindows;
+		private GroupBox groupBoxProjectUnix;
+		private RadioButton RadioProjectUnix;
+		private TextBox EditProjectUnix;
+		private GroupBox groupBoxProjectOther;
+		private RadioButton RadioProjectOther;
+		private TextBox EditProjectOther;
+		private CheckBox checkBoxCircuitIsTemplate;
+		private CheckBox checkBoxDontTransferIntoStructure;
+		private CheckBox ShowDescription;
+		private CheckBox ShowDesignation;
+		private CheckBox ShowPageFormat;
+		private CheckBox ShowArchive;
 	}
 }

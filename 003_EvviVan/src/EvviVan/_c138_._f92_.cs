@@ -822,6 +822,7 @@ namespace EvviVan
 						}
 						circ._f2666_._f3442_ = _f1874_.Checked;
 						circ._f2666_._f3443_ = _f2a1d_.Checked;
+						circ._f2666_.bRotateTextAlways = TextRotateAlways.Checked;
 
 						if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.BasicUnitLength))
 						{
