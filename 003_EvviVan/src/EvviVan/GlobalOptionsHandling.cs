@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
+using GalriVia;
+using ValdeVan.EvviVan.Config.Base.Templates;
+using ValdeVan.EvviVan.Config.Controls.Templates;
 using GalriVia.Options;
 using ValdeVan.EvviVan.Config.Base.IO;
 using ValdeVan.EvviVan.Config.Base.Options;
@@ -70,6 +75,22 @@ namespace EvviVan
         public static void _f1840_(string app_name, string settings_folder)
         {
             GlobalOptionsHandling.Write(Templates, TemplateOptionsFile(settings_folder));
+        }
+
+        /// <summary>
+        /// Shows the template browser of one template tree for the page circ (id circ_id) of prj.
+        /// A current file given relative is looked for beside the project. The browser is
+        /// returned after it closed: what was asked for (_f1841_), the file and DialogResult.
+        /// (settings_folder: the callers' settings folder; the browser changes no template folder,
+        /// so nothing is saved there.)
+        /// </summary>
+        public static TemplateManagementDialog _f1844_(TemplateTreeOption templates, IWin32Window owner, Dictionary<string, List<XMLInOut.DkiDbStruct>> dki_dbs, FTProject prj, FTCircuit circ, long circ_id, string caption, string settings_folder, TemplateNode start_folder, string current_file)
+        {
+            if (!string.IsNullOrEmpty(current_file) && !Path.IsPathRooted(current_file) && prj != null && !string.IsNullOrEmpty(prj.file_name))
+                current_file = Path.Combine(Path.GetDirectoryName(prj.file_name), current_file);
+            TemplateManagementDialog dialog = new TemplateManagementDialog(templates.Value, caption, current_file, start_folder, prj, circ, circ_id, dki_dbs);
+            dialog.ShowDialog(owner);
+            return dialog;
         }
 
         /// <summary>Reads the template folders saved by _f1840_.</summary>

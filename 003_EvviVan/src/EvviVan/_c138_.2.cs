@@ -402,7 +402,7 @@ namespace EvviVan
 			try
 			{
 				const int default_index = -1;
-				GlobalTemplateOptionsHandling._cca_ result;
+				ValdeVan.EvviVan.Config.Controls.Templates.TemplateManagementDialog result;
 
 				// The template dialog reopens after CreateNew and after Edit. The loop ends only
 				// once an existing file is chosen, or on any other result, including Cancel.
@@ -989,12 +989,12 @@ namespace EvviVan
 							edit_copy = true;
 						}
 
-						_cbd_ gqd = new _cbd_("FluidDraw Professional", text);
+						EditDrawingFrameChoiceDialog gqd = new EditDrawingFrameChoiceDialog("FluidDraw Professional", text);
 						if (gqd.ShowDialog() == DialogResult.OK)
 						{
-							// A true _f1776_ clears the external name so the embedded frame is
+							// A true EditEmbedded clears the external name so the embedded frame is
 							// edited instead; any other OK keeps the external file.
-							if (gqd._f1776_)
+							if (gqd.EditEmbedded)
 							{
 								// Continue
 								file_name = _f27d9_.Text = "";

@@ -571,15 +571,15 @@ namespace EvviVan
             try
             {
                 GalriVia.SharedResources.translation_struct translation_table = null;
-                GalriVia.SharedResources._c19c_ overwrite_table = null;
+                GalriVia.SharedResources.translation_ids_struct overwrite_table = null;
 
                 if (_f2a0e_.Tag is GalriVia.SharedResources.translation_struct)
                 {
                     translation_table = (GalriVia.SharedResources.translation_struct)_f2a0e_.Tag;
                 }
-                else if (_f2a0e_.Tag is GalriVia.SharedResources._c19c_)
+                else if (_f2a0e_.Tag is GalriVia.SharedResources.translation_ids_struct)
                 {
-                    overwrite_table = (GalriVia.SharedResources._c19c_)_f2a0e_.Tag;
+                    overwrite_table = (GalriVia.SharedResources.translation_ids_struct)_f2a0e_.Tag;
                 }
 
                 if (circ != null)
@@ -719,7 +719,7 @@ namespace EvviVan
                     //
                     // try to open overwrite table instead
                     //
-                    GalriVia.SharedResources._c19c_ overwrite_table = GalriVia.SharedResources._f33c4_(lang_sdb, db_item);
+                    GalriVia.SharedResources.translation_ids_struct overwrite_table = GalriVia.SharedResources.GetTranslationIds(lang_sdb, db_item);
                     if (overwrite_table != null)
                     {
                         _f2a0e_.Tag = overwrite_table;

@@ -88,6 +88,28 @@ namespace ValdeVan.EvviVan.Config.Base.Templates
 			get { return _rootData; }
 		}
 
+		private readonly List<KeyValuePair<string, string>> _recentlyAdded = new List<KeyValuePair<string, string>>();
+
+		/// <summary>
+		/// Template files added lately, newest first: file name and the name shown for it (null:
+		/// the file's own name).
+		/// </summary>
+		public IList<KeyValuePair<string, string>> RecentlyAddedItems
+		{
+			get { return _recentlyAdded; }
+		}
+
+		/// <summary>
+		/// Puts a template file at the top of the recently added ones; a file listed already
+		/// moves up.
+		/// </summary>
+		public void AddNewRecentlyAddedItem(string fileName, string displayName)
+		{
+			if (string.IsNullOrEmpty(fileName)) return;
+			_recentlyAdded.RemoveAll(item => string.Equals(item.Key, fileName, StringComparison.OrdinalIgnoreCase));
+			_recentlyAdded.Insert(0, new KeyValuePair<string, string>(fileName, displayName));
+		}
+
 		/// <summary>
 		/// The first user folder of the tree, searched depth first; null when there is none.
 		/// </summary>
