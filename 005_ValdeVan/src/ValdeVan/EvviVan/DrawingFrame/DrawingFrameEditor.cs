@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using GalriVia;
 using ValdeVan.EvviVan.DrawingFrame.Base;
 
 namespace ValdeVan.EvviVan.DrawingFrame.Controls
@@ -17,6 +19,8 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
         private readonly Button buttonCancel = new Button();
         private FTDrawingFrame drawingFrame;
         private TabPage shownPage;
+        // the page file of the frame (loaded or new); null when the frame is only edited in memory
+        private FTCircuit framePage;
 
         public DrawingFrameEditor()
         {
@@ -48,6 +52,8 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             buttonOK.Click += (sender, e) =>
             {
                 UpdateData(tabControl.SelectedTab);
+                if (framePage != null && !SaveDrawingFrame())
+                    return;
                 DialogResult = DialogResult.OK;
             };
             buttons.Controls.Add(buttonCancel);
@@ -93,6 +99,122 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
                 if (IsHandleCreated)
                     UpdateView(tabControl.SelectedTab);
             }
+        }
+
+        /// <summary>
+        /// Reads the frame from its page file: paper size and orientation, and the page division
+        /// (fields across as columns, down as rows). With save_to_same_file OK writes the frame
+        /// back into that file, else into a new file asked for. False when the file cannot be read.
+        /// </summary>
+        public bool LoadDrawingFrame(string file_name, bool save_to_same_file)
+        {
+            FTCircuit page = File.Exists(file_name) ? new XMLInOut(null)._f47a2_(file_name, null) : null;
+            if (page == null)
+                return false;
+            framePage = page;
+            FileName = save_to_same_file ? file_name : null;
+            FTDrawingFrame frame = new FTDrawingFrame { Name = Path.GetFileNameWithoutExtension(file_name) };
+            frame.DrawingSize.SetSize(page._f2666_._f1d4d_, page._f2666_._f3441_, page._f2666_.unit);
+            frame.DrawingSize.IsLandscape = page._f2666_._f3442_;
+            PageDivisionData division = page._f2e78_;
+            frame.ShowPageDivision = division._f3405_.Length > 0 || division._f3407_.Length > 0;
+            frame.SkipIOinPageDivision = division._f29d3_;
+            ReadDivision(frame.PageDivisionColumnObject, division._f3404_, division._f3405_, division._f340f_);
+            ReadDivision(frame.PageDivisionRowObject, division._f3406_, division._f3407_, division._f340e_);
+            DrawingFrame = frame;
+            return true;
+        }
+
+        /// <summary>
+        /// A new frame, written on OK into a new page file: DIN A4 upright, in unit.
+        /// </summary>
+        public void NewDrawingFrame(FTUnitLength unit)
+        {
+            framePage = new FTCircuit((FTKB)null);
+            FileName = null;
+            FTDrawingFrame frame = new FTDrawingFrame();
+            frame.DrawingSize.SetSize(210, 297, FTUnitLength.Unit_mm);
+            frame.DrawingSize.ConvertDimensionToNewUnit(unit, true, 2);
+            DrawingFrame = frame;
+        }
+
+        /// <summary>
+        /// Whether the frame editor can open the file: a page file that can be read.
+        /// </summary>
+        public static bool IsEditable(string file_name)
+        {
+            return File.Exists(file_name) && new XMLInOut(null)._f47a2_(file_name, null) != null;
+        }
+
+        // one edge of the division: the number of fields, their length (mm) and the labels
+        private static void ReadDivision(PageDivisionData edge, double[] borders, string[] labels, bool descending)
+        {
+            edge.FixedNumber = labels.Length;
+            edge.Dimension = borders.Length > 1 ? Math.Round(borders[1] - borders[0], 2) : 0;
+            edge.Unit = FTUnitLength.Unit_mm;
+            edge.NumberingScheme = PageDivisionData._f25bb_(labels);
+            edge.IsDescendingOrder = descending;
+            edge.FirstItem = labels.Length == 0 ? "" : (descending ? labels[labels.Length - 1] : labels[0]);
+        }
+
+        // the borders and labels of one edge of length (mm); a fixed number wins over the field length
+        private static void WriteDivision(PageDivisionData edge, double length, bool show, bool skip_i_o, out double[] borders, out string[] labels)
+        {
+            int count = 0;
+            if (show)
+            {
+                if (edge.FixedNumber > 0)
+                    count = edge.FixedNumber;
+                else if (edge.Dimension > 0)
+                    count = Math.Max(1, (int)Math.Round(length / FTConvert.Value2Value(edge.Dimension, edge.Unit, FTUnitLength.Unit_mm)));
+            }
+            borders = PageDivisionData._f3412_(count > 0 ? count + 1 : 0, length);
+            labels = PageDivisionData.MakeEnumStrings(count, string.IsNullOrEmpty(edge.FirstItem) ? null : edge.FirstItem, edge.NumberingScheme, edge.IsDescendingOrder, skip_i_o);
+        }
+
+        /// <summary>
+        /// Writes the frame into its page file (asking for a new file when there is none yet).
+        /// False when no file was chosen or it could not be written.
+        /// </summary>
+        private bool SaveDrawingFrame()
+        {
+            if (string.IsNullOrEmpty(FileName))
+            {
+                using (SaveFileDialog sfd = new SaveFileDialog())
+                {
+                    sfd.Filter = SharedResources.TransProg("~FileTypeDrawingFrames") + " (*.frm)|*.frm";
+                    sfd.DefaultExt = "frm";
+                    var user_dir = GalriVia.Options.TemplateOptions.DrawingFrames.Value == null ? null : GalriVia.Options.TemplateOptions.DrawingFrames.Value.GetUserTemplateDirectory();
+                    if (user_dir != null && Directory.Exists(user_dir.Path))
+                        sfd.InitialDirectory = user_dir.Path;
+                    if (sfd.ShowDialog(this) != DialogResult.OK)
+                        return false;
+                    FileName = sfd.FileName;
+                }
+            }
+            FTDrawingFrame frame = DrawingFrame;
+            if (frame != null)
+            {
+                FTDrawingFrame._DrawingSize size = frame.DrawingSize;
+                framePage._f2666_._f1d4d_ = size.Width;
+                framePage._f2666_._f3441_ = size.Height;
+                framePage._f2666_.unit = size.Unit;
+                framePage._f2666_._f3442_ = size.IsLandscape;
+                PageDivisionData division = framePage._f2e78_;
+                double across = size.IsLandscape ? framePage._f2666_._f185d_ : framePage._f2666_._f185e_;
+                double down = size.IsLandscape ? framePage._f2666_._f185e_ : framePage._f2666_._f185d_;
+                division._f29d3_ = frame.SkipIOinPageDivision;
+                division._f340f_ = frame.PageDivisionColumnObject.IsDescendingOrder;
+                division._f340e_ = frame.PageDivisionRowObject.IsDescendingOrder;
+                WriteDivision(frame.PageDivisionColumnObject, across, frame.ShowPageDivision, frame.SkipIOinPageDivision, out division._f3404_, out division._f3405_);
+                WriteDivision(frame.PageDivisionRowObject, down, frame.ShowPageDivision, frame.SkipIOinPageDivision, out division._f3406_, out division._f3407_);
+            }
+            if (!new XMLInOut(null)._f45cd_(FileName, framePage, null, true, false))
+            {
+                MessageBox.Show(this, SharedResources.TransProg("~MessageFailedToSaveFile"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            return true;
         }
 
         protected override void OnLoad(EventArgs e)
