@@ -24,6 +24,31 @@ namespace GalriVia
 				public static readonly object _f4124_ = new object();
 
 				/// <summary>
+				/// Reads the page of a drawing-frame file. The name may be "path|linked drawing" (only
+				/// the path counts) and relative to project_folder. Null when there is no such file or
+				/// it is no page file that can be read.
+				/// </summary>
+				public static FTCircuit _f4328_(string file_name, FTKB kb, string project_folder)
+				{
+						if (string.IsNullOrEmpty(file_name))
+								return null;
+						int bar = file_name.IndexOf('|');
+						string path = bar < 0 ? file_name : file_name.Substring(0, bar);
+						try
+						{
+								if (!System.IO.Path.IsPathRooted(path) && !string.IsNullOrEmpty(project_folder))
+										path = System.IO.Path.Combine(project_folder, path);
+								if (!System.IO.File.Exists(path))
+										return null;
+						}
+						catch (ArgumentException)
+						{
+								return null;
+						}
+						return new XMLInOut(kb)._f47a2_(path, null);
+				}
+
+				/// <summary>
 				/// Root folder of the page tree.
 				/// </summary>
 				public FTTreeNode _f411e_;
