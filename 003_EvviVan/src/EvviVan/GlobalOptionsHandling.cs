@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using GalriVia;
+using ValdeVan.EvviVan.Config.Base.Templates;
+using ValdeVan.EvviVan.Config.Controls.Templates;
 using GalriVia.Options;
 using ValdeVan.EvviVan.Config.Base.IO;
 using ValdeVan.EvviVan.Config.Base.Options;
-using ValdeVan.EvviVan.Config.Base.Templates;
-using ValdeVan.EvviVan.Config.Controls.Templates;
 
 namespace EvviVan
 {
@@ -77,37 +77,20 @@ namespace EvviVan
             GlobalOptionsHandling.Write(Templates, TemplateOptionsFile(settings_folder));
         }
 
-        /// <summary>What the template browser was closed with: its dialog result, the choice
-        /// (picked, edit, create new) and the file.</summary>
-        public class _cca_
-        {
-            public DialogResult DialogResult;
-            public TemplateManagementDialog._f5bd3_ _f1841_;
-            public string FileName;
-        }
-
         /// <summary>
-        /// Shows the template browser of templates over owner, the file selected_file picked, and
-        /// saves the template folders afterwards (_f1840_). The catalogues, project and page
-        /// (circuit_id) are those a template is chosen for; the browser lists files only and does
-        /// not read them. title replaces the browser's caption when given.
+        /// Shows the template browser of one template tree for the page circ (id circ_id) of prj.
+        /// A current file given relative is looked for beside the project. The browser is
+        /// returned after it closed: what was asked for (_f1841_), the file and DialogResult.
+        /// (settings_folder: the callers' settings folder; the browser changes no template folder,
+        /// so nothing is saved there.)
         /// </summary>
-        public static _cca_ _f1844_(TemplateTreeOption templates, IWin32Window owner, Dictionary<string, List<XMLInOut.DkiDbStruct>> dki_databases,
-            FTProject prj, FTCircuit circ, long circuit_id, string app_name, string settings_folder, string title, string selected_file)
+        public static TemplateManagementDialog _f1844_(TemplateTreeOption templates, IWin32Window owner, Dictionary<string, List<XMLInOut.DkiDbStruct>> dki_dbs, FTProject prj, FTCircuit circ, long circ_id, string caption, string settings_folder, TemplateNode start_folder, string current_file)
         {
-            _cca_ result = new _cca_();
-            using (TemplateManagementDialog dialog = new TemplateManagementDialog(templates.Value, selected_file))
-            {
-                if (!string.IsNullOrEmpty(title)) dialog.Text = title;
-                result.DialogResult = dialog.ShowDialog(owner);
-                result._f1841_ = result.DialogResult == DialogResult.OK ? dialog._f1841_ : TemplateManagementDialog._f5bd3_.None;
-                result.FileName = dialog.FileName;
-            }
-            if (!string.IsNullOrEmpty(settings_folder))
-            {
-                _f1840_(app_name, settings_folder);
-            }
-            return result;
+            if (!string.IsNullOrEmpty(current_file) && !Path.IsPathRooted(current_file) && prj != null && !string.IsNullOrEmpty(prj.file_name))
+                current_file = Path.Combine(Path.GetDirectoryName(prj.file_name), current_file);
+            TemplateManagementDialog dialog = new TemplateManagementDialog(templates.Value, caption, current_file, start_folder, prj, circ, circ_id, dki_dbs);
+            dialog.ShowDialog(owner);
+            return dialog;
         }
 
         /// <summary>Reads the template folders saved by _f1840_.</summary>

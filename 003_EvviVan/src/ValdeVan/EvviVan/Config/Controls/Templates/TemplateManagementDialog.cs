@@ -1,36 +1,56 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using GalriVia;
 using ValdeVan.EvviVan.Config.Base.Templates;
 
 namespace ValdeVan.EvviVan.Config.Controls.Templates
 {
     /// <summary>
-    /// The template browser (new: the page properties and the circuit view's parts-list tool
-    /// open it through GlobalTemplateOptionsHandling._f1844_): the folders of a template tree
-    /// with their files. The user picks a file (OK), asks to edit the picked file or to create a
-    /// new template; _f1841_ tells which, FileName the file.
+    /// The template browser: the template files of a template tree (built-in and user folders,
+    /// and the files added lately), from which one is chosen, opened for editing, or a new one
+    /// asked for. What was asked for is in _f1841_, the chosen file in FileName.
     /// </summary>
     public class TemplateManagementDialog : Form
     {
-        /// <summary>What the user chose in the dialog.</summary>
+        /// <summary>What the dialog was closed with.</summary>
         public enum _f5bd3_
         {
             None,
             Selected,
-            Edit,
-            CreateNew
+            CreateNew,
+            Edit
         }
 
+        private readonly TemplateTree tree;
         private readonly TreeView treeView = new TreeView();
-        private readonly Button buttonOK = new Button();
+        private readonly Button buttonSelect = new Button();
         private readonly Button buttonEdit = new Button();
         private readonly Button buttonNew = new Button();
+        private readonly Button buttonBrowse = new Button();
         private readonly Button buttonCancel = new Button();
 
-        public TemplateManagementDialog(TemplateTree templates, string selected_file)
+        public _f5bd3_ _f1841_ = _f5bd3_.None;
+
+        /// <summary>The chosen template file.</summary>
+        public string FileName { get; set; }
+
+        /// <summary>The project and page the template is chosen for, as the caller gave them.</summary>
+        public FTProject Project { get; private set; }
+        public FTCircuit Circuit { get; private set; }
+        public long CircuitID { get; private set; }
+        public Dictionary<string, List<XMLInOut.DkiDbStruct>> DkiDataBases { get; private set; }
+
+        public TemplateManagementDialog(TemplateTree tree, string caption, string current_file, TemplateNode start_folder, FTProject prj, FTCircuit circ, long circ_id, Dictionary<string, List<XMLInOut.DkiDbStruct>> dki_dbs)
         {
+            this.tree = tree;
+            Project = prj;
+            Circuit = circ;
+            CircuitID = circ_id;
+            DkiDataBases = dki_dbs;
+
             SuspendLayout();
             treeView.Dock = DockStyle.Fill;
             treeView.HideSelection = false;
@@ -38,112 +58,194 @@ namespace ValdeVan.EvviVan.Config.Controls.Templates
             treeView.NodeMouseDoubleClick += (sender, e) =>
             {
                 if (SelectedFile != null)
-                    Close(_f5bd3_.Selected);
+                    Close(_f5bd3_.Selected, SelectedFile);
             };
 
-            buttonOK.Text = "~ButtonOK";
-            buttonOK.Click += (sender, e) => Close(_f5bd3_.Selected);
-            buttonEdit.Text = "~ButtonEdit";
-            buttonEdit.Click += (sender, e) => Close(_f5bd3_.Edit);
-            buttonNew.Text = "~ButtonNew";
-            buttonNew.Click += (sender, e) => Close(_f5bd3_.CreateNew);
-            buttonCancel.Text = "~ButtonCancel";
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Right, FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(6) };
+            AddButton(buttons, buttonSelect, "~ButtonSelect", (sender, e) => Close(_f5bd3_.Selected, SelectedFile));
+            AddButton(buttons, buttonEdit, "~ButtonEdit", (sender, e) => Close(_f5bd3_.Edit, SelectedFile));
+            AddButton(buttons, buttonNew, "~ButtonNew", (sender, e) => Close(_f5bd3_.CreateNew, null));
+            AddButton(buttons, buttonBrowse, "~ButtonBrowse", (sender, e) => Browse());
+            AddButton(buttons, buttonCancel, "~ButtonCancel", null);
             buttonCancel.DialogResult = DialogResult.Cancel;
-
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
-            buttons.Controls.Add(buttonCancel);
-            buttons.Controls.Add(buttonOK);
-            buttons.Controls.Add(buttonEdit);
-            buttons.Controls.Add(buttonNew);
 
             Controls.Add(treeView);
             Controls.Add(buttons);
-            AcceptButton = buttonOK;
+            AcceptButton = buttonSelect;
             CancelButton = buttonCancel;
-            Text = templates != null && templates.DisplayName != null ? GalriVia.SharedResources.TransProg(templates.DisplayName) : string.Empty;
-            ClientSize = new Size(420, 440);
+            Text = caption;
+            ClientSize = new Size(520, 400);
             StartPosition = FormStartPosition.CenterParent;
-            ShowInTaskbar = false;
             MinimizeBox = false;
+            ShowInTaskbar = false;
             ResumeLayout(false);
 
-            if (templates != null)
-            {
-                TreeNode root = AddFolder(treeView.Nodes, templates, selected_file);
-                if (templates.RootData.Expanded) root.Expand();
-            }
+            FillTree(current_file, start_folder);
             UpdateButtons();
-            GalriVia.SharedResources.TranslateControls(this);
+            SharedResources.TranslateControls(this);
         }
 
-        /// <summary>What the dialog was closed with (None: cancelled).</summary>
-        public _f5bd3_ _f1841_ { get; private set; }
-
-        /// <summary>The template file picked (for Selected and Edit), else null.</summary>
-        public string FileName { get; private set; }
-
-        /// <summary>The file of the tree node picked, null for a folder or no pick.</summary>
-        private string SelectedFile
+        private void AddButton(FlowLayoutPanel panel, Button button, string text, EventHandler click)
         {
-            get { return treeView.SelectedNode != null ? treeView.SelectedNode.Tag as string : null; }
+            button.Text = text;
+            button.Size = new Size(110, 23);
+            if (click != null)
+                button.Click += click;
+            panel.Controls.Add(button);
         }
 
-        // A folder node (its TemplateNode in Tag) holds its sub-folders, then its files (the file
-        // path in Tag); a folder that does not exist shows empty. The file given is picked when it is found.
-        private TreeNode AddFolder(TreeNodeCollection nodes, TemplateNode folder, string selected_file)
+        /// <summary>
+        /// One node per folder of the tree with its files below it, and a node of the files added
+        /// lately. The current file, when listed, is selected, else the start folder when given.
+        /// </summary>
+        private void FillTree(string current_file, TemplateNode start_folder)
         {
-            TreeNode node = nodes.Add(folder.DisplayName != null ? GalriVia.SharedResources.TransProg(folder.DisplayName) : folder.DirectoryPath ?? string.Empty);
-            foreach (TemplateNode child in folder.Children)
+            treeView.BeginUpdate();
+            treeView.Nodes.Clear();
+            TreeNode selected = null;
+            TreeNode start = null;
+            if (tree != null)
             {
-                TreeNode child_node = AddFolder(node.Nodes, child, selected_file);
-                if (child.Expanded) child_node.Expand();
-            }
-            foreach (string file in folder.GetFiles())
-            {
-                TreeNode file_node = node.Nodes.Add(Path.GetFileNameWithoutExtension(file));
-                file_node.Tag = file;
-                file_node.ToolTipText = file;
-                if (!string.IsNullOrEmpty(selected_file) && string.Equals(Path.GetFullPath(file), SafeFullPath(selected_file), StringComparison.OrdinalIgnoreCase))
+                if (tree.RecentlyAddedItems.Count > 0)
                 {
-                    treeView.SelectedNode = file_node;
+                    TreeNode recent = treeView.Nodes.Add(SharedResources.TransProg("~LabelRecentlyAdded"));
+                    foreach (KeyValuePair<string, string> item in tree.RecentlyAddedItems)
+                    {
+                        TreeNode file = recent.Nodes.Add(string.IsNullOrEmpty(item.Value) ? Path.GetFileNameWithoutExtension(item.Key) : item.Value);
+                        file.Tag = item.Key;
+                        if (selected == null && IsSameFile(item.Key, current_file))
+                            selected = file;
+                    }
+                    recent.Expand();
+                }
+                foreach (TemplateNode folder in tree.Children)
+                {
+                    TreeNode found = AddFolder(treeView.Nodes, folder, current_file, start_folder, ref start);
+                    if (selected == null)
+                        selected = found;
                 }
             }
-            node.Tag = folder;
-            return node;
+            if (selected == null)
+                selected = start;
+            treeView.EndUpdate();
+            if (selected != null)
+                treeView.SelectedNode = selected;
         }
 
-        private static string SafeFullPath(string file)
+        private TreeNode AddFolder(TreeNodeCollection nodes, TemplateNode folder, string current_file, TemplateNode start_folder, ref TreeNode start)
         {
+            TreeNode selected = null;
+            TreeNode node = nodes.Add(SharedResources.TransProg(folder.DisplayName ?? folder.DirectoryPath ?? ""));
+            node.ToolTipText = folder.DirectoryPath;
+            if (folder == start_folder)
+                start = node;
+            foreach (string file_name in folder.GetFiles())
+            {
+                TreeNode file = node.Nodes.Add(Path.GetFileNameWithoutExtension(file_name));
+                file.Tag = file_name;
+                if (selected == null && IsSameFile(file_name, current_file))
+                    selected = file;
+            }
+            foreach (TemplateNode child in folder.Children)
+            {
+                TreeNode found = AddFolder(node.Nodes, child, current_file, start_folder, ref start);
+                if (selected == null)
+                    selected = found;
+            }
+            if (folder.Expanded || selected != null || folder == start_folder)
+                node.Expand();
+            return selected;
+        }
+
+        private static bool IsSameFile(string a, string b)
+        {
+            if (string.IsNullOrEmpty(a) || string.IsNullOrEmpty(b))
+                return false;
             try
             {
-                return Path.GetFullPath(file);
+                return string.Equals(Path.GetFullPath(a), Path.GetFullPath(b), StringComparison.OrdinalIgnoreCase);
             }
-            catch (Exception)
+            catch
             {
-                return file;
+                return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
             }
         }
 
-        // OK and Edit need a picked file; a template of a read-only (built-in) folder can be
-        // picked but not edited.
+        /// <summary>The file of the selected node; null for a folder node.</summary>
+        private string SelectedFile
+        {
+            get { return treeView.SelectedNode == null ? null : treeView.SelectedNode.Tag as string; }
+        }
+
+        /// <summary>The folder node above the selected file is read-only (built-in templates).</summary>
+        private bool SelectedIsReadOnly
+        {
+            get
+            {
+                string file = SelectedFile;
+                if (file == null || tree == null)
+                    return false;
+                return IsInReadOnlyFolder(tree, file);
+            }
+        }
+
+        private static bool IsInReadOnlyFolder(TemplateNode folder, string file)
+        {
+            foreach (TemplateNode child in folder.Children)
+            {
+                string dir = child.DirectoryPath;
+                if (child.ReadOnly && !string.IsNullOrEmpty(dir) && IsSameFile(Path.GetDirectoryName(file), dir))
+                    return true;
+                if (IsInReadOnlyFolder(child, file))
+                    return true;
+            }
+            return false;
+        }
+
         private void UpdateButtons()
         {
-            string file = SelectedFile;
-            buttonOK.Enabled = file != null;
-            buttonEdit.Enabled = file != null && !InReadOnlyFolder(treeView.SelectedNode);
+            buttonSelect.Enabled = SelectedFile != null;
+            buttonEdit.Enabled = SelectedFile != null && !SelectedIsReadOnly;
         }
 
-        private static bool InReadOnlyFolder(TreeNode node)
+        /// <summary>
+        /// A template file from anywhere: the tree's pattern and the further file types of its
+        /// root ("label|pattern" entries joined by '#').
+        /// </summary>
+        private void Browse()
         {
-            TemplateNode folder = node != null && node.Parent != null ? node.Parent.Tag as TemplateNode : null;
-            return folder != null && folder.ReadOnly;
+            using (OpenFileDialog ofd = new OpenFileDialog())
+            {
+                string filter = "";
+                if (tree != null && !string.IsNullOrEmpty(tree.FilePattern))
+                    filter = SharedResources.TransProg(tree.DisplayName ?? "") + " (" + tree.FilePattern + ")|" + tree.FilePattern;
+                if (tree != null && !string.IsNullOrEmpty(tree.RootData._f5559_))
+                {
+                    foreach (string entry in tree.RootData._f5559_.Split('#'))
+                    {
+                        string[] parts = entry.Split('|');
+                        if (parts.Length == 2)
+                            filter += (filter.Length > 0 ? "|" : "") + SharedResources.TransProg(parts[0]) + "|" + parts[1];
+                    }
+                }
+                filter += (filter.Length > 0 ? "|" : "") + SharedResources.TransProg("~FileTypeAllFiles") + " (*.*)|*.*";
+                ofd.Filter = filter;
+                ofd.CheckFileExists = true;
+                if (ofd.ShowDialog(this) == DialogResult.OK)
+                {
+                    if (tree != null)
+                        tree.AddNewRecentlyAddedItem(ofd.FileName, null);
+                    Close(_f5bd3_.Selected, ofd.FileName);
+                }
+            }
         }
 
-        private void Close(_f5bd3_ choice)
+        private void Close(_f5bd3_ action, string file_name)
         {
-            _f1841_ = choice;
-            FileName = choice == _f5bd3_.CreateNew ? null : SelectedFile;
+            _f1841_ = action;
+            FileName = file_name;
             DialogResult = DialogResult.OK;
+            Close();
         }
     }
 }
