@@ -329,10 +329,15 @@ namespace GalriVia
 
         /// <summary>
         /// Fits the graphics box of a group head to the real extents of its members (after a
-        /// member changed its size).
+        /// member changed its size). A head that draws primitives of its own keeps its box, as
+        /// they are laid out in it.
         /// </summary>
         public void _f35ea_()
         {
+            if (GraphProps.Layers != null)
+                foreach (ComponentGraphics._c1a4_ layer in GraphProps.Layers)
+                    if (layer != null && layer.get_prim_count > 0)
+                        return;
             bool any = false;
             RectangleD box = new RectangleD();
             foreach (SydaRo member in _f3796_)
