@@ -41,5 +41,45 @@ namespace GalriVia
             }
             return TranslateToLanguage(text, lang);
         }
+
+        /// <summary>
+        /// Names the placeholders of the page's texts that have none yet: a text whose lines each
+        /// refer to an attribute of an object of the page or project ("W1.Colour": designation,
+        /// ".", attribute) gets those lines as its placeholders, so the text is found as the
+        /// label of that attribute (SydaRo._f333f_).
+        /// </summary>
+        public static void _f30d7_(FTCircuit circ, FTProject prj)
+        {
+            if (circ == null)
+                return;
+            System.Collections.Generic.HashSet<string> designations = new System.Collections.Generic.HashSet<string>();
+            System.Collections.Generic.List<FTCircuit> pages = new System.Collections.Generic.List<FTCircuit> { circ };
+            if (prj != null && prj._f411e_ != null)
+                foreach (FTCircuit page in prj._f411e_)
+                    if (page != circ)
+                        pages.Add(page);
+            foreach (FTCircuit page in pages)
+                foreach (SydaRo comp in page.Components)
+                    if (!string.IsNullOrEmpty(comp.designation))
+                        designations.Add(comp.designation);
+            foreach (SydaRo comp in circ.Components)
+            {
+                SydaRo.ComponentGraphics.FTTextBox tb = comp.GraphProps.text_box;
+                if (tb == null || tb._f348d_ != null || tb._f2e86_ == null || tb._f2e86_.Length == 0)
+                    continue;
+                bool references = true;
+                foreach (string line in tb._f2e86_)
+                {
+                    int dot = line != null ? line.LastIndexOf('.') : -1;
+                    if (dot <= 0 || dot == line.Length - 1 || !designations.Contains(line.Substring(0, dot)))
+                    {
+                        references = false;
+                        break;
+                    }
+                }
+                if (references)
+                    tb._f348d_ = (string[])tb._f2e86_.Clone();
+            }
+        }
     }
 }

@@ -376,6 +376,7 @@ namespace GalriVia
             label.GraphProps.origin = _f3361_(kb ?? circ._f1238_, null, out h_align, out v_align, ref placeholder, true, circ.Components._fdee_);
             label.GraphProps.layer = GraphProps.layer;
             label.GraphProps.text_box = new ComponentGraphics.FTTextBox(new string[] { designation + FTConst._f3dad_ }, ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, h_align, v_align, ComponentGraphics.FTTextBox.TextType._e186_);
+            label.GraphProps.text_box._f348d_ = new string[] { designation + FTConst._f3dad_ };
             label.GraphProps.text_box._f2c36_ = circ._f3072_(framed, prj);
             circ.Components.Add(label);
             _f3318_ = label;
@@ -412,7 +413,7 @@ namespace GalriVia
         public void _f317c_(string attribute, SydaRo label)
         {
             if (label.GraphProps.text_box != null)
-                label.GraphProps.text_box._f348d_ = new string[] { attribute };
+                label.GraphProps.text_box._f348d_ = new string[] { designation + "." + attribute };
             label._f37b8_ = this;
             AddChildComponent(label);
         }
