@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
+using GalriVia;
 using GalriVia.Options;
+using ValdeVan.EvviVan.Config.Base.Templates;
+using ValdeVan.EvviVan.Config.Controls.Templates;
+using ValdeVan.EvviVan.FlexList.Base;
 using ValdeVan.EvviVan.Config.Base.IO;
 using ValdeVan.EvviVan.Config.Base.Options;
 
@@ -76,6 +82,37 @@ namespace EvviVan
         public static void LoadTemplateOptions(string settings_folder)
         {
             GlobalOptionsHandling.Read(Templates, TemplateOptionsFile(settings_folder));
+        }
+
+        /// <summary>What the template dialog was closed with, and the file chosen.</summary>
+        public class _cca_
+        {
+            public DialogResult DialogResult;
+            public TemplateManagementDialog._f5bd3_ _f1841_;
+            public string FileName;
+        }
+
+        /// <summary>
+        /// Shows the template dialog for the templates of the given tree, titled app_name.
+        /// file_pattern: the files listed, null for the tree's own; selected_file is selected at
+        /// the start. The project, page and catalogue are not used yet; settings_folder neither.
+        /// </summary>
+        public static _cca_ _f1844_(TemplateTreeOption templates, IWin32Window owner, Dictionary<string, List<XMLInOut.DkiDbStruct>> catalog, FTProject project, FTCircuit circuit, long circuit_id, string app_name, string settings_folder, string file_pattern, string selected_file)
+        {
+            using (TemplateManagementDialog dialog = new TemplateManagementDialog(templates.Value, app_name, file_pattern, selected_file))
+            {
+                _cca_ result = new _cca_();
+                result.DialogResult = dialog.ShowDialog(owner);
+                result._f1841_ = result.DialogResult == DialogResult.OK ? dialog._f1841_ : TemplateManagementDialog._f5bd3_.None;
+                result.FileName = dialog.FileName;
+                return result;
+            }
+        }
+
+        /// <summary>Writes a parts-list definition to its template file.</summary>
+        public static void SaveListDefinition(FlexListDefinition definition, string file_name)
+        {
+            definition.Save(file_name);
         }
     }
 }

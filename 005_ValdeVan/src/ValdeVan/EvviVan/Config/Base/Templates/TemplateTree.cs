@@ -88,6 +88,29 @@ namespace ValdeVan.EvviVan.Config.Base.Templates
 			get { return _rootData; }
 		}
 
+		private readonly List<string> _recentlyAddedItems = new List<string>();
+
+		/// <summary>
+		/// Templates made or added in this session, newest first, shown by the template dialog
+		/// above the folders: a file, or "file|linked drawing" when one is linked.
+		/// </summary>
+		public IList<string> RecentlyAddedItems
+		{
+			get { return _recentlyAddedItems; }
+		}
+
+		/// <summary>
+		/// Puts the file (with its linked drawing, null for none) first in RecentlyAddedItems;
+		/// an entry already there moves up.
+		/// </summary>
+		public void AddNewRecentlyAddedItem(string fileName, string linkedDrawing)
+		{
+			if (string.IsNullOrEmpty(fileName)) return;
+			string item = string.IsNullOrEmpty(linkedDrawing) ? fileName : fileName + "|" + linkedDrawing;
+			_recentlyAddedItems.RemoveAll(i => string.Equals(i, item, StringComparison.OrdinalIgnoreCase));
+			_recentlyAddedItems.Insert(0, item);
+		}
+
 		/// <summary>
 		/// The first user folder of the tree, searched depth first; null when there is none.
 		/// </summary>
