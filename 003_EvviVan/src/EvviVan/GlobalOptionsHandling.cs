@@ -95,12 +95,19 @@ namespace EvviVan
         /// <summary>
         /// Shows the template dialog for the templates of the given tree, titled app_name.
         /// file_pattern: the files listed, null for the tree's own; selected_file is selected at
-        /// the start. The project, page and catalogue are not used yet; settings_folder neither.
+        /// the start. For list templates of a project the dialog previews the list chosen,
+        /// evaluated on the page circuit_id (below 0: all pages) with the catalogue, in the page's
+        /// language. settings_folder is not used.
         /// </summary>
         public static _cca_ _f1844_(TemplateTreeOption templates, IWin32Window owner, Dictionary<string, List<XMLInOut.DkiDbStruct>> catalog, FTProject project, FTCircuit circuit, long circuit_id, string app_name, string settings_folder, string file_pattern, string selected_file)
         {
             using (TemplateManagementDialog dialog = new TemplateManagementDialog(templates.Value, app_name, file_pattern, selected_file))
             {
+                if (templates == TemplateOptions.ListTemplates && project != null)
+                {
+                    dialog.SetListPreview(new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(project, circuit, catalog),
+                        circuit_id < 0 ? null : new long[] { circuit_id }, circuit == null ? null : circuit._f2d5a_(project));
+                }
                 _cca_ result = new _cca_();
                 result.DialogResult = dialog.ShowDialog(owner);
                 result._f1841_ = result.DialogResult == DialogResult.OK ? dialog._f1841_ : TemplateManagementDialog._f5bd3_.None;

@@ -120,7 +120,6 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             this.tableViewTitleBlockTemplatePreview.AutoScroll = true;
             this.tableViewTitleBlockTemplatePreview.AutoScrollMinSize = new System.Drawing.Size(1000, 1000);
             this.tableViewTitleBlockTemplatePreview.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.tableViewTitleBlockTemplatePreview.Editable = false;
             this.tableViewTitleBlockTemplatePreview.Location = new System.Drawing.Point(409, 22);
             this.tableViewTitleBlockTemplatePreview.MinimumSize = new System.Drawing.Size(100, 100);
             this.tableViewTitleBlockTemplatePreview.Name = "tableViewTitleBlockTemplatePreview";

@@ -15,7 +15,6 @@ namespace ValdeVan.EvviVan.FlexList.Controls
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            ValdeVan.EvviVan.Table.Base.CommandManager commandManager1 = new ValdeVan.EvviVan.Table.Base.CommandManager();
             this.panelContent = new System.Windows.Forms.Panel();
             this.m_PreviewControl = new ValdeVan.EvviVan.Table.Controls.TableView();
             this.labelPreview = new System.Windows.Forms.Label();
@@ -67,8 +66,6 @@ namespace ValdeVan.EvviVan.FlexList.Controls
             this.m_PreviewControl.AutoScroll = true;
             this.m_PreviewControl.AutoScrollMinSize = new System.Drawing.Size(226, 266);
             this.m_PreviewControl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.m_PreviewControl.CommandManager = commandManager1;
-            this.m_PreviewControl.Editable = false;
             this.m_PreviewControl.GridColor = System.Drawing.Color.LightGray;
             this.m_PreviewControl.Location = new System.Drawing.Point(313, 19);
             this.m_PreviewControl.MinimumSize = new System.Drawing.Size(100, 100);

@@ -506,22 +506,22 @@ namespace ValdeVan.EvviVan.FlexList.Controls
 
                 if ((RootObject.WrappedObject is FTProject project))
                 {                    
-                    foreach (FTCircuit circuit in project.GetSortedCircuits())
+                    foreach (FTCircuit circuit in project._f411e_)
                     {
                         if (circuit.ID == CurrentCircuitID)
                         {
-                            var DkiLanguage = circuit.GetDkiLanguageOfNewSubCircuits(project);
+                            var DkiLanguage = circuit._f2d5a_(project);
                             return DkiLanguage;
                         }
                     }
-                    return SharedResources.DKILanguageOfDefaultCircuit;
+                    return SharedResources._f218b_;
                 }
                 else
                 {
                     if (RootObject.WrappedObject is FTCircuit circuit)
                     {
                         // A lone circuit has no project to pass.
-                        var DkiLanguage = circuit.GetDkiLanguageOfNewSubCircuits(null);
+                        var DkiLanguage = circuit._f2d5a_(null);
                         return DkiLanguage;
                     }
                 }

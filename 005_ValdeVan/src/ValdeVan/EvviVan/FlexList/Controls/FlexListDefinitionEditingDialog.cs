@@ -10,9 +10,10 @@ namespace ValdeVan.EvviVan.FlexList.Controls
 {
 	/// <summary>
 	/// Edits a parts-list definition: name, comment, the object class listed, the columns (the
-	/// properties the objects of that class offer, in the order checked) and the sort column.
-	/// The properties offered are those of the root object's first object of the class. On OK
-	/// the edits are written into ListDefinition.
+	/// properties the objects of that class offer, in the order checked) and the sort column;
+	/// beside them the quick view sets font, spaces and lines per page and previews the list
+	/// evaluated on the root. The properties offered are those of the root object's first object
+	/// of the class. Edits go into ListDefinition at once; the caller keeps it only on OK.
 	/// </summary>
 	public class FlexListDefinitionEditingDialog : Form
 	{
@@ -23,6 +24,7 @@ namespace ValdeVan.EvviVan.FlexList.Controls
 		private readonly CheckedListBox checkedListBoxColumns = new CheckedListBox();
 		private readonly ComboBox comboBoxSort = new ComboBox();
 		private readonly List<string> _checkedOrder = new List<string>();
+		private readonly QuickViewCustomizingControl quickView = new QuickViewCustomizingControl();
 
 		/// <summary>
 		/// location: top-left corner on the screen; int.MinValue in both coordinates centres the
@@ -36,8 +38,8 @@ namespace ValdeVan.EvviVan.FlexList.Controls
 			Text = "~TitlePartsList";
 			MinimizeBox = false;
 			ShowInTaskbar = false;
-			ClientSize = new Size(400, 420);
-			MinimumSize = new Size(300, 300);
+			ClientSize = new Size(960, 420);
+			MinimumSize = new Size(700, 300);
 			if (location.X == int.MinValue && location.Y == int.MinValue)
 			{
 				StartPosition = FormStartPosition.CenterParent;
@@ -60,21 +62,23 @@ namespace ValdeVan.EvviVan.FlexList.Controls
 			checkedListBoxColumns.SetBounds(10, 115, 380, 235);
 			comboBoxSort.SetBounds(120, 357, 270, 21);
 			textBoxName.Anchor = textBoxComment.Anchor = comboBoxObjectClass.Anchor = across;
-			checkedListBoxColumns.Anchor = across | AnchorStyles.Bottom;
-			comboBoxSort.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			checkedListBoxColumns.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+			comboBoxSort.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			quickView.SetBounds(400, 10, 550, 370);
+			quickView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			comboBoxObjectClass.DropDownStyle = comboBoxSort.DropDownStyle = ComboBoxStyle.DropDownList;
 			checkedListBoxColumns.CheckOnClick = true;
 
 			Button buttonOK = new Button { Text = "~ButtonOK" };
 			Button buttonCancel = new Button { Text = "~ButtonCancel", DialogResult = DialogResult.Cancel };
-			buttonOK.SetBounds(234, 388, 75, 23);
-			buttonCancel.SetBounds(315, 388, 75, 23);
+			buttonOK.SetBounds(794, 388, 75, 23);
+			buttonCancel.SetBounds(875, 388, 75, 23);
 			buttonOK.Anchor = buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			buttonOK.Click += (s, e) => { StoreData(); DialogResult = DialogResult.OK; };
+			buttonOK.DialogResult = DialogResult.OK;
 			AcceptButton = buttonOK;
 			CancelButton = buttonCancel;
 
-			Controls.AddRange(new Control[] { labelName, textBoxName, labelComment, textBoxComment, labelClass, comboBoxObjectClass, labelColumns, checkedListBoxColumns, labelSort, comboBoxSort, buttonOK, buttonCancel });
+			Controls.AddRange(new Control[] { labelName, textBoxName, labelComment, textBoxComment, labelClass, comboBoxObjectClass, labelColumns, checkedListBoxColumns, labelSort, comboBoxSort, quickView, buttonOK, buttonCancel });
 			SharedResources.TranslateControls(this);
 
 			textBoxName.Text = definition.Name;
@@ -92,15 +96,25 @@ namespace ValdeVan.EvviVan.FlexList.Controls
 			FillProperties();
 			comboBoxSort.SelectedItem = definition.SortProperty ?? "";
 
-			comboBoxObjectClass.SelectedIndexChanged += (s, e) => { _checkedOrder.Clear(); FillProperties(); };
+			quickView.ListDefinition = definition;
+			quickView.RootObject = root;
+
+			comboBoxObjectClass.SelectedIndexChanged += (s, e) => { _checkedOrder.Clear(); FillProperties(); StoreData(); };
 			checkedListBoxColumns.ItemCheck += CheckedListBoxColumns_ItemCheck;
+			comboBoxSort.SelectedIndexChanged += (s, e) => StoreData();
+			textBoxName.TextChanged += (s, e) => StoreData();
+			textBoxComment.TextChanged += (s, e) => StoreData();
 		}
 
-		/// <summary>The definition edited; changed only by OK.</summary>
+		/// <summary>The definition edited.</summary>
 		public FlexListDefinition ListDefinition { get; private set; }
 
-		/// <summary>ID of the page the dialog was opened from.</summary>
-		public long CurrentCircuitID { get; set; }
+		/// <summary>ID of the page the dialog was opened from: the preview's catalogue language is that page's.</summary>
+		public long CurrentCircuitID
+		{
+			get { return quickView.CurrentCircuitID; }
+			set { quickView.CurrentCircuitID = value; quickView.UpdateView(); }
+		}
 
 		/// <summary>
 		/// Lists the properties of the class chosen (the checked columns first, in their order),
@@ -144,11 +158,12 @@ namespace ValdeVan.EvviVan.FlexList.Controls
 				_checkedOrder.Add(property);
 			}
 			FillSortChoices();
+			StoreData();
 		}
 
 		/// <summary>
-		/// Writes the dialog into the definition; columns kept keep their header and width, new
-		/// ones are headed by their property name.
+		/// Writes the dialog into the definition and updates the preview; columns kept keep their
+		/// header and width, new ones are headed by their property name.
 		/// </summary>
 		private void StoreData()
 		{
@@ -165,6 +180,7 @@ namespace ValdeVan.EvviVan.FlexList.Controls
 			{
 				ListDefinition.View.Columns.Add(column);
 			}
+			quickView.UpdateView();
 		}
 	}
 }

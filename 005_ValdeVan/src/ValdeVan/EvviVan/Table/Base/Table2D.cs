@@ -127,11 +127,6 @@ namespace ValdeVan.EvviVan.Table.Base
 			return _rows[row].Cells[column].Text ?? "";
 		}
 
-		public void SetText(int row, int column, string text)
-		{
-			_rows[row].Cells[column].Text = text;
-		}
-
 		public double Width
 		{
 			get { return _columnWidths.Sum(); }

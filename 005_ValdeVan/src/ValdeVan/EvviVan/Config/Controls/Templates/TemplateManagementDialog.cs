@@ -4,6 +4,10 @@ using System.IO;
 using System.Windows.Forms;
 using GalriVia;
 using ValdeVan.EvviVan.Config.Base.Templates;
+using ValdeVan.EvviVan.FlexList.Base;
+using ValdeVan.EvviVan.FlexList.Controls;
+using ValdeVan.EvviVan.Table.Base;
+using ValdeVan.EvviVan.Table.Controls;
 
 namespace ValdeVan.EvviVan.Config.Controls.Templates
 {
@@ -29,6 +33,10 @@ namespace ValdeVan.EvviVan.Config.Controls.Templates
 		private readonly Button buttonNew = new Button();
 		private readonly Button buttonCancel = new Button();
 		private readonly string _filePattern;
+		private TableView tableViewPreview;
+		private IFlexListObject _previewRoot;
+		private long[] _previewCircuitIDs;
+		private string _previewLanguage;
 
 		/// <summary>
 		/// file_pattern: the files listed; null lists each folder's own pattern. selected_file is
@@ -96,6 +104,52 @@ namespace ValdeVan.EvviVan.Config.Controls.Templates
 				TreeNode node = treeViewTemplates.SelectedNode;
 				return node == null ? null : node.Tag as string;
 			}
+		}
+
+		/// <summary>
+		/// Shows beside the tree the parts list of the list template selected, evaluated on the
+		/// root (on the pages circuit_ids, null: all) with the catalogue language dki_language.
+		/// </summary>
+		public void SetListPreview(IFlexListObject root, long[] circuit_ids, string dki_language)
+		{
+			_previewRoot = root;
+			_previewCircuitIDs = circuit_ids;
+			_previewLanguage = dki_language;
+			tableViewPreview = new TableView
+			{
+				TableRenderer = new FlexListViewBitmapRenderer(),
+				Translator = CommonContentTranslator.Instance,
+				BorderStyle = BorderStyle.Fixed3D,
+				AutoScroll = true,
+			};
+			ClientSize = new Size(ClientSize.Width + 310, ClientSize.Height);
+			treeViewTemplates.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+			tableViewPreview.SetBounds(420, 10, 300, 305);
+			tableViewPreview.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			Controls.Add(tableViewPreview);
+			treeViewTemplates.AfterSelect += (s, e) => UpdateListPreview();
+			UpdateListPreview();
+		}
+
+		private void UpdateListPreview()
+		{
+			FlexListDefinition definition = new FlexListDefinition();
+			Table2D table = null;
+			if (FileName != null && definition.Load(FileName.Split('|')[0]))
+			{
+				table = FlexListEvaluator.Evaluate(new FlexListEvaluationParams
+				{
+					ListDefinition = definition,
+					RootObject = _previewRoot,
+					circuitIDs = _previewCircuitIDs,
+					Translator = CommonContentTranslator.Instance,
+					DkiLanguage = _previewLanguage,
+				}).Table;
+			}
+			tableViewPreview.FontSizeFactor = definition.ListView.FontSizeFactor;
+			tableViewPreview.AdditionalLineSpaceFactor = definition.ListView.AdditionalLineSpaceFactor;
+			tableViewPreview.AdditionalCellSpaceFactor = definition.ListView.AdditionalCellSpaceFactor;
+			tableViewPreview.SetTable(table, true);
 		}
 
 		private TreeNode CreateNode(TemplateNode folder, string selected_file)
