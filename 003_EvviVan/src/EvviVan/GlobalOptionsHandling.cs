@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using GalriVia;
-using GalriVia.Options;
 using ValdeVan.EvviVan.Config.Base.Templates;
 using ValdeVan.EvviVan.Config.Controls.Templates;
-using ValdeVan.EvviVan.FlexList.Base;
+using GalriVia.Options;
 using ValdeVan.EvviVan.Config.Base.IO;
 using ValdeVan.EvviVan.Config.Base.Options;
 
@@ -78,48 +77,32 @@ namespace EvviVan
             GlobalOptionsHandling.Write(Templates, TemplateOptionsFile(settings_folder));
         }
 
+        /// <summary>
+        /// Shows the template browser of one template tree for the page circ (id circ_id) of prj.
+        /// A current file given relative is looked for beside the project. The browser is
+        /// returned after it closed: what was asked for (_f1841_), the file and DialogResult.
+        /// (settings_folder: the callers' settings folder; the browser changes no template folder,
+        /// so nothing is saved there.)
+        /// </summary>
+        public static TemplateManagementDialog _f1844_(TemplateTreeOption templates, IWin32Window owner, Dictionary<string, List<XMLInOut.DkiDbStruct>> dki_dbs, FTProject prj, FTCircuit circ, long circ_id, string caption, string settings_folder, TemplateNode start_folder, string current_file)
+        {
+            if (!string.IsNullOrEmpty(current_file) && !Path.IsPathRooted(current_file) && prj != null && !string.IsNullOrEmpty(prj.file_name))
+                current_file = Path.Combine(Path.GetDirectoryName(prj.file_name), current_file);
+            TemplateManagementDialog dialog = new TemplateManagementDialog(templates.Value, caption, current_file, start_folder, prj, circ, circ_id, dki_dbs);
+            dialog.ShowDialog(owner);
+            return dialog;
+        }
+
+        /// <summary>Writes a parts-list definition to its template file.</summary>
+        public static void SaveListDefinition(ValdeVan.EvviVan.FlexList.Base.FlexListDefinition definition, string file_name)
+        {
+            definition.Save(file_name);
+        }
+
         /// <summary>Reads the template folders saved by _f1840_.</summary>
         public static void LoadTemplateOptions(string settings_folder)
         {
             GlobalOptionsHandling.Read(Templates, TemplateOptionsFile(settings_folder));
-        }
-
-        /// <summary>What the template dialog was closed with, and the file chosen.</summary>
-        public class _cca_
-        {
-            public DialogResult DialogResult;
-            public TemplateManagementDialog._f5bd3_ _f1841_;
-            public string FileName;
-        }
-
-        /// <summary>
-        /// Shows the template dialog for the templates of the given tree, titled app_name.
-        /// file_pattern: the files listed, null for the tree's own; selected_file is selected at
-        /// the start. For list templates of a project the dialog previews the list chosen,
-        /// evaluated on the page circuit_id (below 0: all pages) with the catalogue, in the page's
-        /// language. settings_folder is not used.
-        /// </summary>
-        public static _cca_ _f1844_(TemplateTreeOption templates, IWin32Window owner, Dictionary<string, List<XMLInOut.DkiDbStruct>> catalog, FTProject project, FTCircuit circuit, long circuit_id, string app_name, string settings_folder, string file_pattern, string selected_file)
-        {
-            using (TemplateManagementDialog dialog = new TemplateManagementDialog(templates.Value, app_name, file_pattern, selected_file))
-            {
-                if (templates == TemplateOptions.ListTemplates && project != null)
-                {
-                    dialog.SetListPreview(new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(project, circuit, catalog),
-                        circuit_id < 0 ? null : new long[] { circuit_id }, circuit == null ? null : circuit._f2d5a_(project));
-                }
-                _cca_ result = new _cca_();
-                result.DialogResult = dialog.ShowDialog(owner);
-                result._f1841_ = result.DialogResult == DialogResult.OK ? dialog._f1841_ : TemplateManagementDialog._f5bd3_.None;
-                result.FileName = dialog.FileName;
-                return result;
-            }
-        }
-
-        /// <summary>Writes a parts-list definition to its template file.</summary>
-        public static void SaveListDefinition(FlexListDefinition definition, string file_name)
-        {
-            definition.Save(file_name);
         }
     }
 }

@@ -251,7 +251,7 @@ namespace EvviVan
                 if (templateDirectory != null && !String.Equals(Options._c1cd_.FolderLocationDrawingFrames.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
                 {
                     templateDirectory.Path = Options._c1cd_.FolderLocationDrawingFrames.Value;
-                    _f1e6e_();
+                    DropCachedTemplateFiles();
                     templatesChanged = true;
                 }
 
@@ -259,7 +259,7 @@ namespace EvviVan
                 if (templateDirectory != null && !String.Equals(Options._c1cd_.FolderLocationListsAndTables.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
                 {
                     templateDirectory.Path = Options._c1cd_.FolderLocationListsAndTables.Value;
-                    _f1e70_();
+                    DropCachedTemplateFiles();
                     templatesChanged = true;
                 }
 
@@ -267,7 +267,7 @@ namespace EvviVan
                 if (templateDirectory != null && !String.Equals(Options._c1cd_.FolderLocationProjectTemplates.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
                 {
                     templateDirectory.Path = Options._c1cd_.FolderLocationProjectTemplates.Value;
-                    _f1e72_();
+                    DropCachedTemplateFiles();
                     templatesChanged = true;
                 }
 
@@ -369,7 +369,7 @@ namespace EvviVan
                         // setting captured at the start differs from the new one.
                         if (_f1a7c_._f22d8_ != previousProjectSetting)
                         {
-                            project._f2ee6_ = true;
+                            project._f2c30_ = true;
                         }
                     }
                 }
@@ -383,8 +383,8 @@ namespace EvviVan
                     _f1b40_();
                     if (_f14c0_ != null)
                     {
-                        _f14c0_._f12f0_(_f1a7c_.language_program);
-                        _f14c0_._f13d4_();
+                        _f14c0_._f119f_(_f1a7c_.language_program);
+                        _f14c0_.RefreshSymbolView();
                     }
                 }
 
@@ -463,7 +463,7 @@ namespace EvviVan
                     {
                         foreach (_c93_ view in _f1a16_)
                         {
-                            view._fd9c_._f2f58_();
+                            view._fd9c_.Redraw();
                             InvalidateAllViews(view._fd9c_, false);
                         }
                     }
@@ -506,7 +506,7 @@ namespace EvviVan
             // called either.
             if (_f14c0_ != null)
             {
-                _f14c0_._f1321_();
+                _f14c0_.RefreshSymbolView();
                 _f2043_();
             }
         }
@@ -588,22 +588,22 @@ namespace EvviVan
                 // The saved list of open library projects is rebuilt from scratch, one entry per
                 // project currently open in the library window.
                 _f1a81_._f1a7e_.Clear();
-                FTProject[] projects = _f14c0_._f1333_();
+                FTProject[] projects = _f14c0_._f11e3_();
                 if (projects != null)
                 {
                     if (projects.Length > 0)
                     {
                         foreach (FTProject project in projects)
                         {
+                            if (project == _f14c0_.StandardSymbolTree || string.IsNullOrEmpty(project.file_name)) continue;
                             _ce3_._ce4_ entry = new _ce3_._ce4_();
                             entry.file_name = project.file_name;
-                            entry._f12de_ = _f14c0_._f140c_(project);
-                            entry._f12df_ = _f14c0_._f140e_(project);
+                            entry._f12de_ = _f14c0_._f12ab_(project);
                             _f1a81_._f1a7e_.Add(entry);
                         }
                     }
                 }
-                _f1a81_.SaveOptions(RegKeyCompLib, _f14c0_._f133c_(), _f14c0_._f12be_);
+                _f1a81_.SaveOptions(RegKeyCompLib, _f14c0_._f12ab_(_f14c0_.StandardSymbolTree), _f14c0_._f11ec_() == null ? null : _f14c0_._f11ec_().file_name);
             }
             try
             {
@@ -746,7 +746,7 @@ namespace EvviVan
                             List<XMLInOut.DkiDbStruct> entries = LoadCustomDb(xml_file_name, null);
                             foreach (XMLInOut.DkiDbStruct entry in entries)
                             {
-                                if (entry._f1e64_ == sym_name)
+                                if (entry.sym != null && entry.sym.ToUpper() == sym_name)
                                 {
                                     return entry;
                                 }

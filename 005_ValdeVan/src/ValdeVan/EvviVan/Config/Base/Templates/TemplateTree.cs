@@ -88,27 +88,26 @@ namespace ValdeVan.EvviVan.Config.Base.Templates
 			get { return _rootData; }
 		}
 
-		private readonly List<string> _recentlyAddedItems = new List<string>();
+		private readonly List<KeyValuePair<string, string>> _recentlyAdded = new List<KeyValuePair<string, string>>();
 
 		/// <summary>
-		/// Templates made or added in this session, newest first, shown by the template dialog
-		/// above the folders: a file, or "file|linked drawing" when one is linked.
+		/// Template files added lately, newest first: file name and the name shown for it (null:
+		/// the file's own name).
 		/// </summary>
-		public IList<string> RecentlyAddedItems
+		public IList<KeyValuePair<string, string>> RecentlyAddedItems
 		{
-			get { return _recentlyAddedItems; }
+			get { return _recentlyAdded; }
 		}
 
 		/// <summary>
-		/// Puts the file (with its linked drawing, null for none) first in RecentlyAddedItems;
-		/// an entry already there moves up.
+		/// Puts a template file at the top of the recently added ones; a file listed already
+		/// moves up.
 		/// </summary>
-		public void AddNewRecentlyAddedItem(string fileName, string linkedDrawing)
+		public void AddNewRecentlyAddedItem(string fileName, string displayName)
 		{
 			if (string.IsNullOrEmpty(fileName)) return;
-			string item = string.IsNullOrEmpty(linkedDrawing) ? fileName : fileName + "|" + linkedDrawing;
-			_recentlyAddedItems.RemoveAll(i => string.Equals(i, item, StringComparison.OrdinalIgnoreCase));
-			_recentlyAddedItems.Insert(0, item);
+			_recentlyAdded.RemoveAll(item => string.Equals(item.Key, fileName, StringComparison.OrdinalIgnoreCase));
+			_recentlyAdded.Insert(0, new KeyValuePair<string, string>(fileName, displayName));
 		}
 
 		/// <summary>
