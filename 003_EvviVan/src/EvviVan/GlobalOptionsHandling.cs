@@ -93,6 +93,12 @@ namespace EvviVan
             return dialog;
         }
 
+        /// <summary>Writes a parts-list definition to its template file.</summary>
+        public static void SaveListDefinition(ValdeVan.EvviVan.FlexList.Base.FlexListDefinition definition, string file_name)
+        {
+            definition.Save(file_name);
+        }
+
         /// <summary>Reads the template folders saved by _f1840_.</summary>
         public static void LoadTemplateOptions(string settings_folder)
         {
