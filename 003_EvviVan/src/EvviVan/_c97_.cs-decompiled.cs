@@ -1405,7 +1405,7 @@ namespace EvviVan
 			ArrayList changedComponents = new ArrayList(this.objs.Length);
 			try
 			{
-				// Pairs with _f2c9c_ after all changes.
+				// Pairs with RecordUndoStep after all changes.
 				this.circ.BackupProperties();
 				Hashtable transformedGroups = new Hashtable(this.objs.Length);
 				DesignationFormat format = this.circ._f2d56_(this.prj);
@@ -2008,6 +2008,8 @@ namespace EvviVan
 			catch
 			{
 			}
+			// The state saved by BackupProperties before the changes becomes the undo step.
+			this.circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
 			this.circ._f2da4_();
 			this.circ.SetChangedFlag();
 			this.circ.Redraw();
