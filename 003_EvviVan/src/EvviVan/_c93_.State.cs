@@ -116,7 +116,7 @@ namespace EvviVan
         /// <summary>Template browser result, table and parts-list definition of the object placed next.</summary>
         private ValdeVan.EvviVan.Config.Controls.Templates.TemplateManagementDialog _fdb8_;
         private SydaRo _fdb9_;
-        private FlexListDefinition _fdba_;
+        private ValdeVan.EvviVan.FlexList.Base.FlexListDefinition _fdba_;
 
         /// <summary>Shows the cursor of the current mode: a cross while something is placed or
         /// drawn, the arrow otherwise.</summary>
