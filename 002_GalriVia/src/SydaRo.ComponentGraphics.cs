@@ -62,6 +62,10 @@ namespace GalriVia
             // graphics of the members of a group and the group a member belongs to
             public ArrayList _f341e_;
             public ComponentGraphics _f341f_;
+            // where the component stood before it was dragged out of the symbol library (set by
+            // the library window for the page it is dropped on), as _c1a4_.reference_y_before_move
+            public PointD origin_before_move;
+            public _s20_ extent_before_move;
 
             // rotation in degrees, kept in 0..360
             public double rotation

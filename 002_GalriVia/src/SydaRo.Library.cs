@@ -31,6 +31,18 @@ namespace GalriVia
         public _c1a1_ _f367c_;
         public DesignationProposal _f3616_ = new DesignationProposal();
 
+        /// <summary>The component carries a catalogue record (a part number).</summary>
+        public bool DKIComponent
+        {
+            get { return DKI != null && !string.IsNullOrEmpty(DKI.part_nr); }
+        }
+
+        /// <summary>The component's function is a valve (e.g. "directional-valve").</summary>
+        public bool _f35fc_
+        {
+            get { return _f367c_ != null && _f367c_._f50d_ != null && _f367c_._f50d_.EndsWith("-valve"); }
+        }
+
         /// <summary>The component's electric label connector, null when it has none.</summary>
         public FTConnector _f36a5_()
         {

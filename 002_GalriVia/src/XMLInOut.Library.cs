@@ -95,5 +95,172 @@ namespace GalriVia
 						}
 						return folder;
 				}
+
+				/// <summary>
+				/// Turns the XML page file of a symbol into a .sym page file: the page is read and
+				/// written again under the new name. Nothing is written when the XML file cannot be
+				/// read as a page.
+				/// </summary>
+				public static void _f45fd_(string xml_file, string sym_file)
+				{
+						XMLInOut io = new XMLInOut(null);
+						FTCircuit circ = io._f47a2_(xml_file, null);
+						if (circ != null)
+								io._f45cd_(sym_file, circ, null, true, false);
+				}
+
+				/// <summary>
+				/// Unpacks a symbol update package (.fdupd, a zip archive) into a folder of its own
+				/// below temp_path, named after the package; returns that folder, or null when the
+				/// package cannot be read. Entries that would land outside the folder are skipped.
+				/// </summary>
+				public string _f4538_(string package_file, string temp_path)
+				{
+						try
+						{
+								string dir = Path.GetFullPath(Path.Combine(temp_path, Path.GetFileNameWithoutExtension(package_file)));
+								if (Directory.Exists(dir))
+										Directory.Delete(dir, true);
+								Directory.CreateDirectory(dir);
+								using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(File.OpenRead(package_file), System.IO.Compression.ZipArchiveMode.Read))
+								{
+										foreach (System.IO.Compression.ZipArchiveEntry entry in zip.Entries)
+										{
+												string target = Path.GetFullPath(Path.Combine(dir, entry.FullName));
+												if (!target.StartsWith(dir + Path.DirectorySeparatorChar))
+														continue;
+												if (entry.FullName.EndsWith("/"))
+												{
+														Directory.CreateDirectory(target);
+														continue;
+												}
+												Directory.CreateDirectory(Path.GetDirectoryName(target));
+												using (Stream input = entry.Open())
+												using (Stream output = File.Create(target))
+														input.CopyTo(output);
+										}
+								}
+								return dir;
+						}
+						catch
+						{
+								return null;
+						}
+				}
+
+				/// <summary>
+				/// Reads a symbol update file:
+				/// &lt;symbol-updates&gt; with &lt;symbol name designation designation-classic
+				/// designation-iec designating-system function&gt; elements (each with
+				/// &lt;requirement connector symbol/&gt; children) giving symbol specifications,
+				/// &lt;update action="ADD|REPLACE|REMOVE" symbol path/&gt; elements giving the changes of
+				/// the symbol libraries (into sym_part_numbers as "ACTION:symbol" = folder path), and
+				/// &lt;string lang key text/&gt; elements giving new texts (into string_updates, by
+				/// language and key; may be null). Returns the specifications by symbol name (empty
+				/// when the file cannot be read).
+				/// </summary>
+				public Dictionary<string, _c20a_> XMLReadSymUpdates(string file_name, Dictionary<string, string> sym_part_numbers, Dictionary<string, Dictionary<string, string>> string_updates)
+				{
+						Dictionary<string, _c20a_> specs = new Dictionary<string, _c20a_>();
+						XmlDocument doc = new XmlDocument();
+						try
+						{
+								doc.Load(file_name);
+						}
+						catch
+						{
+								return specs;
+						}
+						if (doc.DocumentElement == null)
+								return specs;
+						foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+						{
+								XmlElement e = node as XmlElement;
+								if (e == null)
+										continue;
+								if (e.Name == "symbol" && e.HasAttribute("name"))
+								{
+										_c20a_ spec = new _c20a_();
+										spec.name = e.GetAttribute("name").ToUpper();
+										spec.designation = ReadOptional(e, "designation");
+										spec._f103f_ = ReadOptional(e, "designation-classic");
+										spec._f1552_ = ReadOptional(e, "designation-iec");
+										spec._f50d_ = ReadOptional(e, "function");
+										SydaRo.DesignatingSystem ds;
+										if (e.HasAttribute("designating-system") && System.Enum.TryParse(e.GetAttribute("designating-system"), out ds))
+												spec.designating_system = ds;
+										foreach (XmlElement r in e.GetElementsByTagName("requirement"))
+												spec.requirements.Add(new _c20a_._c20b_ { connector = r.GetAttribute("connector"), symbol = r.GetAttribute("symbol") });
+										specs[spec.name] = spec;
+								}
+								else if (e.Name == "update" && sym_part_numbers != null && e.HasAttribute("symbol"))
+								{
+										sym_part_numbers[e.GetAttribute("action").ToUpper() + ":" + e.GetAttribute("symbol")] = e.GetAttribute("path");
+								}
+								else if (e.Name == "string" && string_updates != null && e.HasAttribute("key"))
+								{
+										string lang = e.GetAttribute("lang");
+										if (!string_updates.ContainsKey(lang))
+												string_updates[lang] = new Dictionary<string, string>();
+										string_updates[lang][e.GetAttribute("key")] = e.GetAttribute("text");
+								}
+						}
+						return specs;
+				}
+
+				/// <summary>Clipboard format of components copied from a page (see LoadClipboard).</summary>
+				public const string ClipboardFormat = "GalriVia.Components";
+
+				/// <summary>True when the clipboard holds components (ClipboardFormat).</summary>
+				public bool CanLoadClipboard()
+				{
+						try
+						{
+								return System.Windows.Forms.Clipboard.ContainsData(ClipboardFormat);
+						}
+						catch
+						{
+								return false;
+						}
+				}
+
+				/// <summary>
+				/// The components on the clipboard: its ClipboardFormat text is a &lt;clipboard
+				/// basic-unit&gt; element with one &lt;graph&gt; per copied set of components (an object
+				/// graph, as in page files). Each set is scaled from the clipboard's basic unit to
+				/// basic_unit. Null when the clipboard holds none.
+				/// </summary>
+				public List<FTCircuit._c158_<SydaRo>> LoadClipboard(double basic_unit)
+				{
+						try
+						{
+								string text = System.Windows.Forms.Clipboard.GetData(ClipboardFormat) as string;
+								if (string.IsNullOrEmpty(text))
+										return null;
+								XmlDocument doc = new XmlDocument();
+								doc.LoadXml(text);
+								XmlElement root = doc.DocumentElement;
+								double unit = root.HasAttribute("basic-unit") ? double.Parse(root.GetAttribute("basic-unit"), System.Globalization.CultureInfo.InvariantCulture) : basic_unit;
+								List<FTCircuit._c158_<SydaRo>> list = new List<FTCircuit._c158_<SydaRo>>();
+								foreach (XmlElement graph in root.GetElementsByTagName("graph"))
+								{
+										FTCircuit._c158_<SydaRo> comps = new ObjectGraph(null, kb).Read(graph) as FTCircuit._c158_<SydaRo>;
+										if (comps == null)
+												continue;
+										if (unit != basic_unit)
+										{
+												FTCircuit circ = new FTCircuit(kb, comps);
+												circ._fdee_ = unit;
+												circ._f2d61_(basic_unit, false);
+										}
+										list.Add(comps);
+								}
+								return list;
+						}
+						catch
+						{
+								return null;
+						}
+				}
 		}
 }

@@ -185,7 +185,7 @@ namespace EvviVan
 				this.Cursor = null;
 				SelectedCircuits.Clear();
 				clipboard.Clear();
-				SetDeletionOfComponentsToMenu(false);
+				_fd54_(false);
 				OpMode = EditMode.NormalMode;
 
 				_f401_.Invalidate();
@@ -223,23 +223,27 @@ namespace EvviVan
 
 			// While the context menu is open, hover state is kept so the menu still refers to the
 			// hovered item.
-			if (!m_MenuPopupActive)
+			if (!_f1309_.Visible)
 			{
-				hoverOpen = null;
-				popHover = null;
-				TreeToolTip.Hide(_f401_);
+				_f1202_ = null;
+				_f1203_ = null;
+				if (_f1174_ != null) _f1174_._f2471_();
+#if LIBRARY_READABLE_COPIES // the readable version's hover button, which this window does not have
 				if (hoverbutton != null)
 				{
 					hoverbutton.ClosePopup();
 				}
+#endif
 				// (-1, -1) marks the mouse as outside the panel.
 				_f1182_ = new System.Drawing.Point(-1, -1);
+#if LIBRARY_READABLE_COPIES // the readable version's hover state, which this window does not have
 				lastChangedCircle = null;
+#endif
 				_f401_.Invalidate();
 			}
 		}
 
-		//Changes the hover level by one mouse wheel step while the zoom keys are held
+		//Changes the symbol size (small, medium, large) by one mouse wheel step while the zoom keys are held
 		public bool _fd63_(MouseEventArgs e)
 		{
 			try
@@ -262,18 +266,18 @@ namespace EvviVan
 					{
 						Value *= -1;
 					}
-					// A positive step goes ALL → SYMBOL → PIN and a negative one goes back; at
-					// either end the level stays. With InvertMouseWheel a Delta of 120 becomes
-					// -120 and steps toward ALL.
+					// A positive step goes small → medium → large and a negative one goes back; at
+					// either end the size stays. With InvertMouseWheel a Delta of 120 becomes
+					// -120 and steps toward small.
 					if (Value > 0)
 					{
-						if (m_HoverLevel == DOC_ON_HOVER_ALL) HoverLevel(DOC_ON_HOVER_SYMBOL);
-						else if (m_HoverLevel == DOC_ON_HOVER_SYMBOL) HoverLevel(DOC_ON_HOVER_PIN);
+						if (_f1184_ == SymbolSizeSmall) _f1280_(SymbolSizeMedium);
+						else if (_f1184_ == SymbolSizeMedium) _f1280_(SymbolSizeLarge);
 					}
 					else
 					{
-						if (m_HoverLevel == DOC_ON_HOVER_PIN) HoverLevel(DOC_ON_HOVER_SYMBOL);
-						else if (m_HoverLevel == DOC_ON_HOVER_SYMBOL) HoverLevel(DOC_ON_HOVER_ALL);
+						if (_f1184_ == SymbolSizeLarge) _f1280_(SymbolSizeMedium);
+						else if (_f1184_ == SymbolSizeMedium) _f1280_(SymbolSizeSmall);
 					}
 				}
 				else
@@ -459,7 +463,7 @@ namespace EvviVan
 					// Marked changed even when nothing was removed.
 					_f117c_._f2c30_ = true;
 					_fe45_(_f117c_._f411e_);
-					SetDeletionOfComponentsToMenu(false);
+					_fd54_(false);
 					_f401_.Invalidate();
 					ParentWnd.RefreshView();
 
@@ -559,12 +563,14 @@ namespace EvviVan
 
 		private void Popup_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			SetDeletionOfComponentsToMenu(true);
-			SharedResources.TranslateControls(popup.Items);
+			_fd54_(true);
+			SharedResources.TranslateControls(_f1309_.Items);
 			// Customize loses its trailing dots, while Reload always ends in exactly "...",
 			// whatever the translation supplied.
 			MenuItemCustomize.Text = MenuItemCustomize.Text.TrimEnd(new char[] { '.' });
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 			ReloadDataBaseLibFile.Text = ReloadDataBaseLibFile.Text.TrimEnd(new char[] { '.' }) + "...";
+#endif
 
 		}
 
@@ -659,7 +665,7 @@ namespace EvviVan
 			{
 			}
 		}
-		private void SetDeletionOfComponentsToMenu(bool update = false)
+		private void _fd54_(bool update = false)
 		{
 			// With the default false the call does nothing; Popup_Opening passes true to rebuild
 			// the menu just before it shows.
@@ -679,13 +685,17 @@ namespace EvviVan
 				_f131d_.Visible = false;
 				_f131e_.Visible = false;
 			}
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 			MenuItemShowDataBase.Visible = false;
 			MenuItemHideDataBase.Visible = false;
+#endif
 			MenuItemCustomize.Visible = false;
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 			ReloadDataBaseLibFile.Visible = false;
 			this.drawPopup.Visible = false;
 			this.statusPopup.Visible = false;
 			this.toolsPopup.Visible = false;
+#endif
 
 			try
 			{
@@ -702,13 +712,13 @@ namespace EvviVan
 
 			_f130d_.DropDownItems.Clear();
 
-			BehaviorMassiveModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_PIN;
-			BehaviorPushModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_SYMBOL;
-			BehaviorSecureModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_ALL;
+			_f1315_.Checked = _f1184_ == SymbolSizeLarge;
+			_f1316_.Checked = _f1184_ == SymbolSizeMedium;
+			_f1317_.Checked = _f1184_ == SymbolSizeSmall;
 
 			try
 			{
-				if (SelectionHasFocus())
+				if (SelectedCircuits.Count > 0)
 				{
 					foreach (TabPage tp in _f1308_.TabPages)
 					{
@@ -733,6 +743,7 @@ namespace EvviVan
 						MenuItemDelete.Enabled = false;
 					}
 
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 					// Generating a symbol needs exactly one selected symbol in a writable project
 					// with no dki_id_deprecated value.
 					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_._f0_ == false && String.IsNullOrEmpty(SelectedCircuits[0]._f2aa8_));
@@ -745,6 +756,7 @@ namespace EvviVan
 					{
 						DLLibRef1.Enabled = false;
 					}
+#endif
 
 					MenuItemAssignReferenceID.Enabled = (_f117c_ == StandardSymbolTree);
 				}
@@ -752,8 +764,10 @@ namespace EvviVan
 				{
 					MenuItemCopy.Enabled = false;
 					MenuItemDelete.Enabled = false;
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 					GenerateSymbol.Enabled = false;
 					DLLibRef1.Enabled = false;
+#endif
 					MenuItemAssignReferenceID.Enabled = false;
 				}
 				if (_f117c_ != null && _f117c_._f0_ == false)
@@ -788,14 +802,18 @@ namespace EvviVan
 				}
 				// Without another writable project the copy submenu stays disabled.
 				_f130d_.Enabled = _f130d_.DropDownItems.Count > 0;
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 				MenuItemExportAsGrafic.Enabled = CanSaveOnEditMode(true);
 				MenuItemExport.Enabled = CanExport(true);
 				SpeziellEXPORTToolStripMenuItem.Enabled = CanSaveAsProject(true);
+#endif
 				MenuItemEdit.Enabled = _f11f8_(true);
 				MenuItemUnlockFile.Enabled = _f11f9_(true);
-				MenuItemShowAllSymbols.Checked = ShowAllSymbols != null;
+				MenuItemShowAllSymbols.Checked = _f116e_;
 				MenuItemShowAllSymbols.Enabled = (_f117c_ == StandardSymbolTree);
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 				MenuItemRoundSelectedComponentEndings.Checked = ParentWnd.Options.RoundSelectedComponentEndings;
+#endif
 
 			}
 			catch
@@ -805,9 +823,11 @@ namespace EvviVan
 		}
 		private void DoFolderOperationUIChange(bool enable)
 		{
-			MenuItemSaveLibrarySymbols.Visible = enable;
+			_f1322_.Visible = enable;
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 			MenuItemSaveLibraryFolder.Visible = enable;
-			toolStripSeparatorLibrary.Visible = enable;
+#endif
+			_f1321_.Visible = enable;
 		}
 
 		private void tabForms_SelectedIndexChanged(object sender, EventArgs e)
@@ -831,7 +851,7 @@ namespace EvviVan
 				_fd4f_[_f117c_] = _f401_.AutoScrollPosition;
 
 				ParentWnd.RefreshView();
-				SetDeletionOfComponentsToMenu();
+				_fd54_();
 				SetsActiveFileNameInCommandLabel();
 			}
 		}

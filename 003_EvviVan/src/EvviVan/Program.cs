@@ -807,7 +807,7 @@ namespace EvviVan
                                                 if (ftconnector._f387d_ != null && ftconnector._f2c81_ != null && (spec.con_descr_pos == null || !spec.con_descr_pos.ContainsKey(ftconnector._f2c81_.ToUpper())))
                                                 {
                                                     SydaRo sydaro3 = ftconnector._f387d_;
-                                                    if (sydaro3._f32e9_)
+                                                    if (sydaro3.GraphProps.text_box != null)
                                                     {
                                                         _c209_ descr_pos = new _c209_();
                                                         PointD center = ftconnector.Center;
@@ -839,7 +839,7 @@ namespace EvviVan
                                                         {
                                                             // The dictionary takes the component's comparer
                                                             // _f368e_ for connector-name keys.
-                                                            spec.con_descr_pos = new Dictionary<string, _c209_>(sydaro2._f368e_);
+                                                            spec.con_descr_pos = new Dictionary<string, _c209_>(StringComparer.OrdinalIgnoreCase);
                                                         }
                                                         spec.con_descr_pos.Add(ftconnector._f2c81_.ToUpper(), descr_pos);
                                                     }
@@ -858,7 +858,9 @@ namespace EvviVan
                                         sydaro2._f367c_ = new SydaRo._c1a1_();
                                         sydaro2._f367c_._f50d_ = spec._f50d_;
                                     }
+#if LIBRARY_READABLE_COPIES // a value of the specification that no part defines and nothing reads
                                     sydaro2._f3684_ = spec._f3684_;
+#endif
                                     sydaro2._f35a8_ = spec._f3a19_;
                                     if (!string.IsNullOrEmpty(spec.designation))
                                     {
@@ -867,10 +869,12 @@ namespace EvviVan
                                     sydaro2._f3616_._f3607_ = sydaro2.designation;
                                     sydaro2._f3616_.designating_system = spec.designating_system;
                                     sydaro2._f3616_._f360c_ = true;
+#if LIBRARY_READABLE_COPIES // a flag of the component that no part defines and nothing reads
                                     if (sydaro2._f35a8_)
                                     {
                                         sydaro2._f110f_ = false;
                                     }
+#endif
                                     if (spec._f50d_.EndsWith("-contact") || spec._f50d_.EndsWith("-interface") || spec._f50d_.EndsWith("solenoid-coil") || spec._f50d_.EndsWith("2d-socket") || spec._f50d_.EndsWith("solenoid-valve-coil"))
                                     {
                                         if (spec._f50d_.EndsWith("-contact"))
@@ -950,7 +954,7 @@ namespace EvviVan
                                                                 ftconnector5._f2c81_ = "LE";
                                                             }
                                                             ftconnector5._f387b_.description = "~ElectricValveActuation";
-                                                            ftconnector5._f387b_._f36b3_ = true;
+                                                            ftconnector5._f387b_._f3861_ = true;
                                                         }
                                                         else
                                                         {
@@ -959,7 +963,7 @@ namespace EvviVan
                                                                 ftconnector5._f2c81_ = "RE";
                                                             }
                                                             ftconnector5._f387b_.description = "~ElectricValveActuation";
-                                                            ftconnector5._f387b_._f36b3_ = false;
+                                                            ftconnector5._f387b_._f3861_ = false;
                                                         }
                                                         try
                                                         {
@@ -972,7 +976,7 @@ namespace EvviVan
                                                                         // A matching actuation entry in the specification
                                                                         // overrides the side. A name starting with "L" means
                                                                         // left.
-                                                                        ftconnector5._f387b_._f36b3_ = actuation.symbol.StartsWith("L");
+                                                                        ftconnector5._f387b_._f3861_ = actuation.symbol.StartsWith("L");
                                                                     }
                                                                 }
                                                                 // The continue skips the motor and pneumatic checks
@@ -1011,8 +1015,8 @@ namespace EvviVan
                                                 {
                                                     // Pneumatic connectors are counted by side: left or
                                                     // right into num3, others into num2.
-                                                    FTConnector.Pos pos = ftconnector5._f36ed_();
-                                                    if (pos == FTConnector.Pos.Left || pos == FTConnector.Pos.Right)
+                                                    int pos = ftconnector5._f3890_();
+                                                    if (pos == 4 || pos == 6)
                                                     {
                                                         num3++;
                                                     }
@@ -1059,7 +1063,7 @@ namespace EvviVan
                                 if (spec2.con_descr_pos != null)
                                 {
                                     StringBuilder stringBuilder = new StringBuilder();
-                                    using (IEnumerator<FTConnector> enumerator8 = sydaro5._f36a0_(true, true).GetEnumerator())
+                                    using (IEnumerator<FTConnector> enumerator8 = ((IEnumerable<FTConnector>)sydaro5.GetAllConnectors()).GetEnumerator())
                                     {
                                         while (enumerator8.MoveNext())
                                         {

@@ -366,7 +366,7 @@ namespace EvviVan
                                 // Closing a subfolder tab clears _f1c57_ on the parent project.
                                 // Otherwise, with the warning option on, _f1ed6_ is called for the
                                 // file.
-                                if (close_prj._f411e_._f3edd_)
+                                if (close_prj._f411e_._f40ca_)
                                 {
                                     foreach (FTProject prj2 in _f1179_.Projects)
                                         if (close_prj._f411e_.Parent == prj2._f411e_)

@@ -336,8 +336,8 @@ namespace EvviVan {
 				_f401_.Update();				
 				return;
 			} else if (_fccc_ == EditMode._e13_ && _f117e_.Count > 0) {
-				_c8b_ viewer = ParentWnd._f18bc_(_f401_.PointToScreen(e.Location));
-				if (viewer != null && (int)viewer._fcb9_._f2ac6_ != 0) {
+				_c93_ viewer = ParentWnd._f18bc_(_f401_.PointToScreen(e.Location));
+				if (viewer != null && (int)viewer._fd9c_._f2e76_ != 0) {
 					return;
 				}
 				// Hand the drag and the mouse capture to the drawing under the cursor. The panel
@@ -345,7 +345,7 @@ namespace EvviVan {
 				if (viewer != null && !viewer._fd57_()) {
 					SetCapture(false);
 					FTCircuit._c158_<SydaRo> list = _f1208_();
-					ParentWnd._f1c51_(list, viewer._fcb9_);
+					ParentWnd._f1c51_(list, viewer._fd9c_);
 					if (SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase)) {
 						try {
 							if ((_f117c_._f0_ == false) && ParentWnd._f18a6_ != null && ParentWnd._f18a6_._f18a2_ != null) {
@@ -353,7 +353,7 @@ namespace EvviVan {
 									if (String.Compare(Path.ChangeExtension(libFile, ".lib"), _f117c_.file_name, true) == 0) {
 										string libName = Path.GetFileNameWithoutExtension(libFile).ToLowerInvariant();
 										foreach (SydaRo component in list) {
-											component.DKI._f1a5c_ = libName;
+											component.DKI.domain = libName;
 										}
 									}
 								}
@@ -419,7 +419,7 @@ namespace EvviVan {
 					FTConnector connector = null;
 					// The id and description come from the first component with connector data.
 					if ((connector = component._f36a5_()) != null && connector._f387b_ != null) {
-						circ._f2aa7_ = connector._f387b_._f36b2_;
+						circ._f2aa7_ = connector._f387b_._f3860_;
 						circ.description = connector.designation;
 						break;
 					}
@@ -447,7 +447,7 @@ namespace EvviVan {
 					if (circuit.Components != null) {
 						FTCircuit._c158_<SydaRo> newlist = circuit.Clone(true, true, true);
 						foreach (SydaRo component in newlist) {
-							if (component._f35bf_ == null) {
+							if (component.GroupParent == null) {
 								component.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
 								// Centre the clone's real extent in its tree cell. For example,
 								// with orig.X 10, width 20, cell X 100, cell width 40 and no
@@ -459,11 +459,11 @@ namespace EvviVan {
 							}
 							// Record the position before the move, so the drop target can offset
 							// the components from it.
-							component.GraphProps._f3276_ = component.GraphProps.origin;
-							component.GraphProps._f3277_ = component.GraphProps.extent;
+							component.GraphProps.origin_before_move = component.GraphProps.origin;
+							component.GraphProps.extent_before_move = component.GraphProps.extent;
 							FTConnector connector = null;
 							if (circuit._f2aa7_ > 0 && (connector = component._f36a5_()) != null && connector._f387b_ != null) {
-								connector._f387b_._f36b2_ = circuit._f2aa7_;
+								connector._f387b_._f3860_ = circuit._f2aa7_;
 							}
 							foreach (SydaRo.ComponentGraphics._c1a4_ layer in component.GraphProps.Layers) {
 								layer._f35b7_ = layer.reference_x;
@@ -570,13 +570,13 @@ namespace EvviVan {
 					}
 					if (_f117e_ != null && _f117e_.Count > 0 && _fccc_ != EditMode._e15_) {
 						if (_f117c_ != null && _f117c_._f0_ == false) {
-							if (ParentWnd._f1892_ != null && ParentWnd._f1892_._fcb9_ != null) {
+							if (ParentWnd._f1892_ != null && ParentWnd._f1892_._fd9c_ != null) {
 								// An external drop carries a single circuit. The source drag is
 								// cancelled before the circuit is inserted into this tree.
 								FTCircuit selCirc = _f117e_[0];
 								_f117e_.Clear();
 								SelectedCircuits.Clear();
-								ParentWnd._f1892_._fcb9_._f2ce1_();
+								ParentWnd._f1892_._fd9c_._f2ce1_();
 								FTCircuit tempCircuit = null;
 								if ((tempCircuit = _f1211_(e.Location, _f117c_._f411e_)) != null) {
 									FTTreeNode parent = _f117c_._f411e_._f40d9_(tempCircuit);
@@ -756,7 +756,7 @@ namespace EvviVan {
 							// cancelled.
 							_f117e_.Clear();
 							if (ParentWnd._f1892_ != null) {
-								ParentWnd._f1892_._fcb9_._f2ce1_();
+								ParentWnd._f1892_._fd9c_._f2ce1_();
 								ParentWnd._f1892_._ffab_();
 								ParentWnd._f1892_ = null;
 							}
@@ -781,9 +781,9 @@ namespace EvviVan {
 				foreach (FTCircuit circuit in tree.Circuits) {
 					// Each circuit gets its own empty project.
 					FTProject p = new FTProject("");
-					circuit._f2062_ = "";
-					circuit._f2063_ = "";
-					FTCircuit._f120d_(circuit, p, _f1180_);
+					circuit._f22b4_ = "";
+					circuit._f22b5_ = "";
+					FTCircuit._f1282_(circuit, p, _f1180_);
 				}
 				if (tree._f40c4_ != null) {
 					foreach (FTTreeNode node in tree._f40c4_) {

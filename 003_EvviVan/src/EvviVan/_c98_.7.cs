@@ -78,7 +78,7 @@ namespace EvviVan
                     }
                     // The root (Parent == null) and nodes flagged _f3edd_ get no header row, but
                     // their circuits and children are still laid out below.
-                    if (tree.text != null && tree.Parent != null && !tree._f3edd_)
+                    if (tree.text != null && tree.Parent != null && !tree._f40ca_)
                     {
                         tree.draw_rect = new Rectangle(offset.X, top + offset.Y, _f401_.ClientSize.Width - 1, (int)(21 * _f1183_));
                         // While this node is being dragged in MoveTreeNode mode its background
@@ -251,7 +251,7 @@ namespace EvviVan
                                                         {
                                                             try
                                                             {
-                                                                Bitmap bmp = _c1cb_._f38cb_(circuit._f2b3f_.bmp, Color.Black, Color.White);
+                                                                Bitmap bmp = FTBitmapLib.ChangeColorOfBW(circuit._f2b3f_.bmp, Color.Black, Color.White);
                                                                 if (bmp != null)
                                                                 {
                                                                     circuit._f2b3f_.bmp.Dispose();
@@ -553,7 +553,7 @@ namespace EvviVan
                                             Bitmap temp = circuit._f2b3f_.bmp;
                                             if (temp == null)
                                             {
-                                                temp = circuit.GetBitmap(e.Graphics, circuit._f2b3f_.draw_rect.Width, circuit._f2b3f_.draw_rect.Height, 0, true);
+                                                temp = circuit.GetBitmap(e.Graphics, circuit._f2b3f_.draw_rect.Width, circuit._f2b3f_.draw_rect.Height, 0, 0, false, 0, true, null);
                                                 temp.MakeTransparent();
                                             }
                                             e.Graphics.DrawImage(temp, circuit._f2b3f_.draw_rect);

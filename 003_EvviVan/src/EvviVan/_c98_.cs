@@ -271,7 +271,6 @@ namespace EvviVan
                                     MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button3) == DialogResult.Yes)
                                 {
                                     GalriVia.XMLInOut xmlio = new GalriVia.XMLInOut(_f1180_);
-                                    xmlio._f43f2_ = true;
                                     prj._f411e_ = xmlio.XMLReadProject(prj.file_name)._f411e_;
                                     prj._f411e_._f40c6_ = false;
                                     // The reloaded tree holds untranslated text, so it is
@@ -821,7 +820,6 @@ namespace EvviVan
             {
                 GalriVia.XMLInOut mortxml = new GalriVia.XMLInOut(_f1180_);
                 mortxml._f2893_ = token;
-                mortxml._f43f2_ = true;
                 // A progress window is created only when none is open and the caller gave no
                 // progress callback. Only the call that opened it closes it, so nested loads share
                 // one window.
