@@ -81,6 +81,12 @@ namespace GalriVia
                 }
             }
 
+            // moves the component by dx, dy on the page
+            public void Move(double dx, double dy)
+            {
+                origin = new PointD(origin.X + dx, origin.Y + dy);
+            }
+
             // the center of the extent box on the page
             public PointD center
             {

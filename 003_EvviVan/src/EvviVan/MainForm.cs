@@ -13,8 +13,8 @@ namespace EvviVan
 {
 	public partial class _c98_ : System.Windows.Forms.Form
 	{
-#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
-		private void DragDropComponent(FTCircuit circ)
+		// Edits the description and file name of a symbol (double click, rename menu item).
+		private void _f129f_(FTCircuit circ)
 		{
 			// A read-only project or a null symbol skips the dialog but still repaints.
 			if (_f117c_._f0_ == false && circ != null)
@@ -27,15 +27,15 @@ namespace EvviVan
 
 				_f401_.Invalidate();
 
-				LibraryFileNameDialog LibraryFileNameForm = new LibraryFileNameDialog();
-				LibraryFileNameForm.ComponentName.Text = circ.description;
+				_cca_ LibraryFileNameForm = new _cca_();
+				LibraryFileNameForm._f3f6_.Text = circ.description;
 				if (_f117c_ == StandardSymbolTree)
 				{
-					LibraryFileNameForm.checkBoxFileName.Visible = LibraryFileNameForm.FileName.Visible = false;
+					LibraryFileNameForm._f17c5_.Visible = LibraryFileNameForm._f17c4_.Visible = false;
 				}
 				else
 				{
-					LibraryFileNameForm.FileName.Text = circ.file_name;
+					LibraryFileNameForm._f17c4_.Text = circ.file_name;
 				}
 				// Declining a warning re-shows the dialog with the user's entries; accepting or
 				// cancelling leaves the loop.
@@ -43,7 +43,7 @@ namespace EvviVan
 				{
 					if (LibraryFileNameForm.ShowDialog() == DialogResult.OK)
 					{
-						circ.description = LibraryFileNameForm.ComponentName.Text;
+						circ.description = LibraryFileNameForm._f3f6_.Text;
 						_f117c_._f2c30_ = true;
 						if (_f117c_ == StandardSymbolTree)
 						{
@@ -51,30 +51,30 @@ namespace EvviVan
 							// name and DKI name stay as they are.
 							break;
 						}
-						if (_f117c_ != StandardSymbolTree && !String.IsNullOrEmpty(LibraryFileNameForm.FileName.Text))
+						if (_f117c_ != StandardSymbolTree && !String.IsNullOrEmpty(LibraryFileNameForm._f17c4_.Text))
 						{
 							// The database is checked only when the file name actually changes,
 							// and its references are renamed before the new name is assigned.
-							if (LibraryFileNameForm.FileName.Text != circ.file_name && ParentWnd.GetProjectByFileName(_f117c_.file_name, circ.file_name) != null)
+							if (LibraryFileNameForm._f17c4_.Text != circ.file_name && ParentWnd.GetProjectByFileName(_f117c_.file_name, circ.file_name) != null)
 							{
 								if (MessageBox.Show(SharedResources.TransProg("~QuestionChangeSymbolAlthoughDataBaseHasSymbolReference").Replace("#SymbolName#",	circ.file_name),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
 								{
 									continue;
 								}
-								ParentWnd.RenameCircuitReferences(_f117c_.file_name,	circ.file_name,	LibraryFileNameForm.FileName.Text);
+								ParentWnd._f1ec7_(_f117c_.file_name,	circ.file_name,	LibraryFileNameForm._f17c4_.Text);
 							}
 							// Another symbol in this library already uses the new name; Yes
 							// removes that symbol so the name stays unique.
-							if (_f117c_._f411e_._f2cd1_(LibraryFileNameForm.FileName.Text, false)	&& _f117c_._f411e_._f410a_(LibraryFileNameForm.FileName.Text) != circ)
+							if (_f117c_._f411e_._f2cd1_(LibraryFileNameForm._f17c4_.Text, false)	&& _f117c_._f411e_._f410a_(LibraryFileNameForm._f17c4_.Text) != circ)
 							{
-								if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#",	LibraryFileNameForm.FileName.Text),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+								if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#",	LibraryFileNameForm._f17c4_.Text),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
 								{
 									continue;
 								}
-								_f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(LibraryFileNameForm.FileName.Text));
+								_f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(LibraryFileNameForm._f17c4_.Text));
 							}
 						}
-						circ.file_name = LibraryFileNameForm.FileName.Text;
+						circ.file_name = LibraryFileNameForm._f17c4_.Text;
 						// Runs after file_name is assigned, because the DKI symbol name is copied
 						// from it.
 						_f12a0_(circ);
@@ -85,7 +85,6 @@ namespace EvviVan
 			_f401_.Invalidate();
 			ParentWnd.RefreshView();
 		}
-#endif
 		private static void _f12a0_(FTCircuit circ)
 		{
 			List<SydaRo> comps = new List<SydaRo>();
@@ -105,15 +104,15 @@ namespace EvviVan
 				comps[0].DKI.sym_name = circ.file_name;
 			}
 		}
-#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
-		private void ButtonDelete_Click(object sender, EventArgs e)
+		private void _f12a2_(object sender, EventArgs e)
 		{
 			// Works only on exactly one selected symbol.
 			if (SelectedCircuits.Count == 1)
 			{
-				DragDropComponent(SelectedCircuits[0]);
+				_f129f_(SelectedCircuits[0]);
 			}
 		}
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void butCat_Click(object sender, EventArgs e)
 		{
 			try
@@ -490,10 +489,10 @@ namespace EvviVan
 							//throws if the clipboard holds no component
 							SydaRo firstComp = newcomps[0];
 
-							RectangleD dummyRect = FTCircuit.GetRealExtent(newcomps);
+							RectangleD dummyRect = new FTCircuit(ParentWnd._f1311_, newcomps).GetRealExtent(new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true));
 							// Pasted symbols are placed with their top-left corner at (16, 16).
 							PointD dif = new PointD(16 - dummyRect.X, 16 - dummyRect.Y);
-							FTCircuit.MoveObjects(newcomps, dif);
+							foreach (SydaRo comp in newcomps) comp.GraphProps.Move(dif.X, dif.Y);
 
 							FTCircuit circ = new FTCircuit(ParentWnd._f1311_);
 							circ.Components = newcomps;
@@ -515,7 +514,7 @@ namespace EvviVan
 
 					}
 					// Runs even when the clipboard held nothing to paste.
-					SearchDeletedCircuits(_f117c_._f411e_);
+					_f129d_(_f117c_._f411e_, false);
 				}
 			}
 			catch
@@ -646,7 +645,7 @@ namespace EvviVan
 							}
 						}
 					}
-					SearchDeletedCircuits(project._f411e_);
+					_f129d_(project._f411e_, false);
 
 					//select the selected project
 					foreach (TabPage tp in _f1308_.TabPages)
@@ -852,7 +851,7 @@ namespace EvviVan
 
 				ParentWnd.RefreshView();
 				_fd54_();
-				SetsActiveFileNameInCommandLabel();
+				ParentWnd._f1a64_(_f117c_.file_name ?? "");
 			}
 		}
 		private void MenuItemCreateFolder_Click(object sender, EventArgs e)
@@ -881,7 +880,7 @@ namespace EvviVan
 								// Cancel leaves without a folder.
 								if (name.Length > 0)
 								{ 
-									if (!parentNode.NameAllreadyUsed(name, false)) 
+									if (parentNode._f40c4_ == null || !parentNode._f40c4_.Exists(n => string.Compare(n.text, name, true) == 0)) 
 									{
 										node.text = name;
 										if (parentNode._f40c4_ == null)
@@ -949,7 +948,7 @@ namespace EvviVan
 							// duplicate one shows it again.
 							if (newname != node.text)
 							{ 
-								if (newname.Length == 0 || (node.Parent != null && node.Parent.NameAllreadyUsed(newname, false)))
+								if (newname.Length == 0 || (node.Parent != null && node.Parent._f40c4_.Exists(n => n != node && string.Compare(n.text, newname, true) == 0)))
 								{
 									continue;
 								}
@@ -1020,7 +1019,9 @@ namespace EvviVan
 					waitformform.Show(this);
 					try
 					{
+#if LIBRARY_READABLE_COPIES // the view position is kept in no file of this format
 						prj.SaveActiveViewPointAndScrollPos = true;
+#endif
 						result = xmlio.Save(prj.file_name, prj, ParentWnd.Options.HandleCreatedComponentIDsForMacros, new GalriVia._c238_.SetProgressBarValueDelegate(waitformform.SetValue));
 						prj._f2c30_ = false;
 					}

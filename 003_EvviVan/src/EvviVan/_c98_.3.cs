@@ -637,7 +637,7 @@ namespace EvviVan
 
                     if (!just_check)
                     {
-                        _f12bb_(_f117c_._f411e_);
+                        RenameFolder(_f117c_._f411e_);
                         _f401_.Invalidate();
                     }
                 }

@@ -278,7 +278,7 @@ namespace EvviVan
                                                         double designationSize = r.Height / 8 * _f1183_;
                                                         System.Drawing.SolidBrush designationBrush = textBrush;
                                                         FontStyle fs = FontStyle.Regular;
-                                                        bool showDesignation = ParentWnd._f189d_._f2300_;
+                                                        bool showDesignation = _f1320_.Checked;
                                                         string s = "";
                                                         if (SharedResources.SymbolSpecification != null)
                                                         {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GalriVia;
@@ -263,6 +264,260 @@ namespace EvviVan
                     break;
                 }
             }
+        }
+
+        // ---- the other items of the symbol and library menus ----
+        /// <summary>Renames the library shown (its root folder and tab).</summary>
+        private void _f12d0_(object sender, EventArgs e)
+        {
+            _f11f6_(false);
+        }
+
+        /// <summary>Saves the library shown under a new file name (as a library file of its own).</summary>
+        private void _f12de_(object sender, EventArgs e)
+        {
+            if (_f117c_ == null || _f117c_._f411e_ == null)
+                return;
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "*.lib|*.lib";
+                dlg.FileName = _f117c_._f411e_.text;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                new XMLInOut(_f1180_).Save(dlg.FileName, _f117c_, false, null);
+            }
+        }
+
+        /// <summary>
+        /// The symbol menu closes: the hover state kept while it was open is given up when the
+        /// mouse is no longer over the panel (after the menu has gone).
+        /// </summary>
+        private void _f12ce_(object sender, ToolStripDropDownClosingEventArgs e)
+        {
+            if (!_f401_.ClientRectangle.Contains(_f401_.PointToClient(Control.MousePosition)))
+                BeginInvoke(new Action(() => drawPanel_MouseLeave(_f401_, EventArgs.Empty)));
+        }
+
+        /// <summary>The one top-level component of the selected symbol, null when there is not exactly one.</summary>
+        SydaRo _f1283_(out FTCircuit circ)
+        {
+            circ = SelectedCircuits.Count == 1 ? SelectedCircuits[0] : null;
+            SydaRo found = null;
+            if (circ != null)
+            {
+                foreach (SydaRo comp in circ.Components)
+                {
+                    if (comp.GroupParent != null || comp._Attached != null)
+                        continue;
+                    if (found != null)
+                        return null;
+                    found = comp;
+                }
+            }
+            return found;
+        }
+
+        /// <summary>Edits the catalogue description of the selected symbol's component.</summary>
+        private void _f12d6_(object sender, EventArgs e)
+        {
+            FTCircuit circ;
+            SydaRo comp = _f1283_(out circ);
+            if (comp == null || comp.DKI == null || _f117c_ == null || _f117c_._f0_)
+                return;
+            using (NewFolderDialog dlg = new NewFolderDialog(comp.DKI.description))
+            {
+                dlg.Text = SharedResources.TransProg("~MenuItemComponentDescription");
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                comp.DKI.description = comp.DKI._f2bc3_ = dlg.Value;
+            }
+            circ.SetChangedFlag();
+            _f117c_._f2c30_ = true;
+            _f401_.Invalidate();
+        }
+
+        /// <summary>
+        /// Opens the page of the project that holds the target the selected symbol stands for
+        /// (in the tab of the objects still to be placed: the connector with the symbol's id).
+        /// </summary>
+        private void _f12a3_(object sender, EventArgs e)
+        {
+            if (SelectedCircuits.Count != 1 || SelectedCircuits[0]._f2aa7_ <= 0 || _f117c_ == null)
+                return;
+            FTProject prj = ParentWnd._f12c5_(_f117c_._f411e_.Parent ?? _f117c_._f411e_);
+            FTCircuit page;
+            if (prj != null && prj._fe7a_(SelectedCircuits[0]._f2aa7_, out page) != null && page != null)
+                ParentWnd._f238_(page);
+        }
+
+        /// <summary>Shows or hides the designation proposed for each symbol above it.</summary>
+        private void _f12dc_(object sender, EventArgs e)
+        {
+            _f1320_.Checked = !_f1320_.Checked;
+            _f401_.Invalidate();
+        }
+
+        /// <summary>Sets the symbol database id of the selected symbol of the standard library.</summary>
+        private void _f12d8_(object sender, EventArgs e)
+        {
+            if (SelectedCircuits.Count != 1 || _f117c_ != StandardSymbolTree)
+                return;
+            FTCircuit circ = SelectedCircuits[0];
+            using (NewFolderDialog dlg = new NewFolderDialog(circ._f2aa7_ > 0 ? circ._f2aa7_.ToString() : string.Empty))
+            {
+                dlg.Text = SharedResources.TransProg("~MenuItemAssignReferenceID");
+                long id;
+                while (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    if (dlg.Value.Length == 0 || (long.TryParse(dlg.Value, out id) && id > 0))
+                    {
+                        circ._f2aa7_ = dlg.Value.Length == 0 ? 0 : long.Parse(dlg.Value);
+                        _f117c_._f2c30_ = true;
+                        break;
+                    }
+                }
+            }
+            _f401_.Invalidate();
+        }
+
+        /// <summary>
+        /// Adds symbol (page) files to the library shown: into the folder under point (client
+        /// coordinates of the panel), else into its root. A symbol of the same file name is
+        /// replaced.
+        /// </summary>
+        void _f1284_(string[] files, Point point)
+        {
+            if (files == null || _f117c_ == null || _f117c_._f0_)
+                return;
+            FTTreeNode node = FindOwnerNode(point, _f117c_._f411e_) ?? _f117c_._f411e_;
+            XMLInOut io = new XMLInOut(_f1180_);
+            _fe45_(_f117c_._f411e_);
+            foreach (string file in files)
+            {
+                FTCircuit circ = File.Exists(file) ? io._f47a2_(file, null) : null;
+                if (circ == null)
+                    continue;
+                circ.file_name = Path.GetFileNameWithoutExtension(file);
+                if (_f117c_._f411e_._f2cd1_(circ.file_name, false))
+                    _f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(circ.file_name));
+                _f12a0_(circ);
+                node._f4113_(circ);
+                node._f40c6_ = false;
+                circ._f2b3f_.state = Selected;
+                SelectedCircuits.Add(circ);
+                _f117c_._f2c30_ = true;
+            }
+            _f129d_(_f117c_._f411e_, false);
+            _f401_.Invalidate();
+        }
+
+        private void _f12c9_(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Multiselect = true;
+                dlg.Filter = "*.sym;*.circ|*.sym;*.circ|*.*|*.*";
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    _f1284_(dlg.FileNames, _f1182_);
+            }
+        }
+
+        /// <summary>Files dropped on the panel are added as symbols where they were dropped.</summary>
+        private void _f12c7_(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+                _f1284_((string[])e.Data.GetData(DataFormats.FileDrop), _f401_.PointToClient(new Point(e.X, e.Y)));
+        }
+
+        private void _f12c8_(object sender, DragEventArgs e)
+        {
+            drawPanel_DragEnter(sender, e);
+        }
+
+        /// <summary>Adds the folders and symbols of another library file to the library shown.</summary>
+        private void _f12e6_(object sender, EventArgs e)
+        {
+            if (_f117c_ == null || _f117c_._f0_)
+                return;
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "*.lib|*.lib";
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                FTProject lib = new XMLInOut(_f1180_).XMLReadProject(dlg.FileName);
+                if (lib == null || lib._f411e_ == null)
+                    return;
+                _f119f_(lib._f411e_, _f1181_, false);
+                if (lib._f411e_.Circuits != null)
+                    foreach (FTCircuit circ in lib._f411e_.Circuits)
+                        _f117c_._f411e_._f4113_(circ);
+                if (lib._f411e_._f40c4_ != null)
+                    foreach (FTTreeNode folder in lib._f411e_._f40c4_)
+                    {
+                        folder.Parent = _f117c_._f411e_;
+                        _f117c_._f411e_.AddFolder(folder);
+                    }
+                _f1223_(_f117c_._f411e_);
+                _f117c_._f2c30_ = true;
+                _f401_.Invalidate();
+            }
+        }
+
+        /// <summary>Writes the selected symbols as symbol files into a folder, each under its file name.</summary>
+        private void _f12e7_(object sender, EventArgs e)
+        {
+            if (SelectedCircuits.Count == 0)
+                return;
+            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                XMLInOut io = new XMLInOut(_f1180_);
+                foreach (FTCircuit circ in SelectedCircuits)
+                {
+                    string name = string.IsNullOrEmpty(circ.file_name) ? circ.description : Path.GetFileNameWithoutExtension(circ.file_name);
+                    if (!string.IsNullOrEmpty(name))
+                        io._f45cd_(Path.Combine(dlg.SelectedPath, name + ".sym"), circ, null, true, false);
+                }
+            }
+        }
+
+        /// <summary>Shows the properties of the selected symbol's component.</summary>
+        private void _f12e9_(object sender, EventArgs e)
+        {
+            FTCircuit circ;
+            SydaRo comp = _f1283_(out circ);
+            if (comp != null)
+                ParentWnd._f3e3_(circ, comp);
+        }
+
+        /// <summary>The mouse rests on the panel: the tooltip of the symbol or folder under it is shown again.</summary>
+        private void _f12a9_(object sender, EventArgs e)
+        {
+            if (_fccc_ != EditMode.NormalMode)
+                return;
+            Point p = _f401_.PointToClient(Control.MousePosition);
+            _f1202_ = null;
+            _f1203_ = null;
+            _f1204_(sender, new MouseEventArgs(MouseButtons.None, 0, p.X, p.Y, 0));
+        }
+
+        /// <summary>The close button of the docked window's title bar hides the window.</summary>
+        private void _f12fd_(object sender, EventArgs e)
+        {
+            Hide();
+        }
+
+        // the panel is laid out once when a resize by the user ends, not at every step
+        private void _f1279_(object sender, EventArgs e)
+        {
+            SuspendLayout();
+        }
+
+        private void _f127b_(object sender, EventArgs e)
+        {
+            ResumeLayout(true);
+            SymbolView_Redraw(sender, e);
         }
     }
 }
