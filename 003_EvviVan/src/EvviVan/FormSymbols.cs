@@ -142,9 +142,9 @@ namespace EvviVan
 								// Only the first selected, visible, top-level, non-table component
 								// of each symbol is written; the break stops after one symbol-info
 								// element per circuit.
-								if ((comp.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) && comp._Attached == null && comp._f33b4_ != FTObject.ObjectType.Table && comp.GroupParent == null && !comp.hidden)
+								if ((comp.GraphProps.state == SydaRo.ComponentGraphics.State.Selected) && comp._Attached == null && comp._f33b4_ != FTObject.ObjectType.Table && comp.GroupParent == null && comp.GraphProps.visible)
 								{
-									RectangleD rect = comp.GraphProps.GetBoundingRect();
+									RectangleD rect = comp.GraphProps.GetRealExtent();
 									str.AppendLine(string.Format("<symbol-info name=\"{0}\" width=\"{1}\" height=\"{2}\">", sym_name, rect.ToRectangle().Width, rect.ToRectangle().Height));
 									foreach (FTConnector conn in (IEnumerable)comp)
 									{
@@ -192,7 +192,7 @@ namespace EvviVan
 					if (tab_page.Tag != null)
 					{
 						FTProject tree = tab_page.Tag as FTProject;
-						if (tree != null && tree != StandardSymbolTree && tree != FullSymbolTree && !tree.IS_EXTERNAL_TREE_LOADED && tree._f411e_ != null)
+						if (tree != null && tree != StandardSymbolTree && tree != FullSymbolTree && !tree._f3f2c_ && tree._f411e_ != null)
 						{
 							WriteSymbolInfos(tree._f411e_, str);
 						}
@@ -753,7 +753,7 @@ namespace EvviVan
 			{
 				// The name is put in the data folder with its extension changed to "db", so
 				// "X_DOCK" reads X_DOCK.db; a missing file gives null.
-				string file_path = System.IO.Path.ChangeExtension(System.IO.Path.Combine(GalriVia.SharedResources.DATA_PATH, file), "db");
+				string file_path = System.IO.Path.ChangeExtension(System.IO.Path.Combine(GalriVia.SharedResources.db_path, file), "db");
 				if (File.Exists(file_path))
 				{
 					return new MemoryStream(GalriVia.XMLInOut.Read_File(file_path, null));
@@ -813,7 +813,7 @@ namespace EvviVan
 								string sym_name = comp.DKI.sym_name;
 								if (sym_name != null && SharedResources.SymbolSpecification != null && SharedResources.SymbolSpecification.ContainsKey(sym_name))
 								{
-									HashData hd = SharedResources.SymbolSpecification[sym_name];
+									_c20a_ hd = SharedResources.SymbolSpecification[sym_name];
 									SydaRo.DesignatingSystem ds = hd.designating_system;
 									comp.DKI.sym_name = sym_name;
 									if (ds != SydaRo.DesignatingSystem.NoSymbol)
