@@ -114,7 +114,7 @@ namespace EvviVan
         /// <summary>Snap result of the last connection point (line splitting).</summary>
         private bool _fe2c_;
         /// <summary>Template browser result, table and parts-list definition of the object placed next.</summary>
-        private GlobalTemplateOptionsHandling._cca_ _fdb8_;
+        private ValdeVan.EvviVan.Config.Controls.Templates.TemplateManagementDialog _fdb8_;
         private SydaRo _fdb9_;
         private FlexListDefinition _fdba_;
 
