@@ -676,6 +676,7 @@ namespace EvviVan
 			catch { }
 		}
 
+#if LIBRARY_READABLE_COPIES // nothing calls it
 		// Get The Component Used For Assembling.
 		static SydaRo GetMasterComp(SydaRo comp_g)
 		{
@@ -710,6 +711,7 @@ namespace EvviVan
 			}
 			return master;
 		}
+#endif
 
 		#region ident stuff
 

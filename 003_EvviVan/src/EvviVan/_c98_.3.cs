@@ -334,7 +334,7 @@ namespace EvviVan
                             FTProject close_prj = (FTProject)tab.Tag;
                             try
                             {
-                                foreach (string path in _f1179_._f18a6_._f18a2_)
+                                foreach (string path in _f1179_._f18a6_.DataBases)
                                 {
                                     // Entries are compared after their extension is changed to
                                     // ".lib", ignoring case.
@@ -344,7 +344,7 @@ namespace EvviVan
                                     {
                                         if (MessageBox.Show(SharedResources.TransProg("~QuestionCloseCustomDataBase").Replace("|", Environment.NewLine), "FluidDraw Professional", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning) == DialogResult.Yes)
                                         {
-                                            _f1179_._f18a6_._f18a2_.Remove(path);
+                                            _f1179_._f18a6_.DataBases.Remove(path);
                                             _f1179_._f1a1f_();
                                             break;
                                         }

@@ -348,8 +348,8 @@ namespace EvviVan {
 					ParentWnd._f1c51_(list, viewer._fd9c_);
 					if (SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase)) {
 						try {
-							if ((_f117c_._f0_ == false) && ParentWnd._f18a6_ != null && ParentWnd._f18a6_._f18a2_ != null) {
-								foreach (string libFile in ParentWnd._f18a6_._f18a2_) {
+							if ((_f117c_._f0_ == false) && ParentWnd._f18a6_ != null && ParentWnd._f18a6_.DataBases != null) {
+								foreach (string libFile in ParentWnd._f18a6_.DataBases) {
 									if (String.Compare(Path.ChangeExtension(libFile, ".lib"), _f117c_.file_name, true) == 0) {
 										string libName = Path.GetFileNameWithoutExtension(libFile).ToLowerInvariant();
 										foreach (SydaRo component in list) {
