@@ -273,7 +273,10 @@ namespace EvviVan
             _f11f6_(false);
         }
 
-        /// <summary>Saves the library shown under a new file name (as a library file of its own).</summary>
+        /// <summary>
+        /// Saves the library shown under a new file name (as a library file of its own); the tab
+        /// stays bound to the file it was read from.
+        /// </summary>
         private void _f12de_(object sender, EventArgs e)
         {
             if (_f117c_ == null || _f117c_._f411e_ == null)
@@ -284,7 +287,9 @@ namespace EvviVan
                 dlg.FileName = _f117c_._f411e_.text;
                 if (dlg.ShowDialog(this) != DialogResult.OK)
                     return;
+                string file_name = _f117c_.file_name;
                 new XMLInOut(_f1180_).Save(dlg.FileName, _f117c_, false, null);
+                _f117c_.file_name = file_name;
             }
         }
 
