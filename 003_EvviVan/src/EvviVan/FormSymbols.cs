@@ -1115,7 +1115,7 @@ namespace EvviVan
 						// up from the two codes.
 						if (string.IsNullOrWhiteSpace(part_nr))
 						{
-							part_nr = FTCircuit.GetPartNumber(ident_code1, ident_code2, out offline_message);
+							part_nr = _f1179_.IdentCode2PartNUmberWebServicesOline(ident_code1, ident_code2, out offline_message);
 						}
 						if (!string.IsNullOrEmpty(part_nr))
 						{
