@@ -388,7 +388,7 @@ namespace EvviVan
         /// <summary>
         /// Adds symbol (page) files to the library shown: into the folder under point (client
         /// coordinates of the panel), else into its root. A symbol of the same file name is
-        /// replaced.
+        /// replaced when the user agrees.
         /// </summary>
         void _f1284_(string[] files, Point point)
         {
@@ -404,7 +404,11 @@ namespace EvviVan
                     continue;
                 circ.file_name = Path.GetFileNameWithoutExtension(file);
                 if (_f117c_._f411e_._f2cd1_(circ.file_name, false))
+                {
+                    if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#", circ.file_name), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
+                        continue;
                     _f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(circ.file_name));
+                }
                 _f12a0_(circ);
                 node._f4113_(circ);
                 node._f40c6_ = false;
