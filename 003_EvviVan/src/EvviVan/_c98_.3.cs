@@ -334,7 +334,7 @@ namespace EvviVan
                             FTProject close_prj = (FTProject)tab.Tag;
                             try
                             {
-                                foreach (string path in _f1179_._f18a6_._f18a2_)
+                                foreach (string path in _f1179_._f18a6_.DataBases)
                                 {
                                     // Entries are compared after their extension is changed to
                                     // ".lib", ignoring case.
@@ -344,7 +344,7 @@ namespace EvviVan
                                     {
                                         if (MessageBox.Show(SharedResources.TransProg("~QuestionCloseCustomDataBase").Replace("|", Environment.NewLine), "FluidDraw Professional", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning) == DialogResult.Yes)
                                         {
-                                            _f1179_._f18a6_._f18a2_.Remove(path);
+                                            _f1179_._f18a6_.DataBases.Remove(path);
                                             _f1179_._f1a1f_();
                                             break;
                                         }
@@ -366,7 +366,7 @@ namespace EvviVan
                                 // Closing a subfolder tab clears _f1c57_ on the parent project.
                                 // Otherwise, with the warning option on, _f1ed6_ is called for the
                                 // file.
-                                if (close_prj._f411e_._f3edd_)
+                                if (close_prj._f411e_._f40ca_)
                                 {
                                     foreach (FTProject prj2 in _f1179_.Projects)
                                         if (close_prj._f411e_.Parent == prj2._f411e_)
@@ -637,7 +637,7 @@ namespace EvviVan
 
                     if (!just_check)
                     {
-                        _f12bb_(_f117c_._f411e_);
+                        RenameFolder(_f117c_._f411e_);
                         _f401_.Invalidate();
                     }
                 }
