@@ -213,7 +213,7 @@ namespace EvviVan
                         bool insertFlag = false;
                         SydaRo anchorComponent = null;
 
-                        cwnd._fd9c_._ff47_();
+                        cwnd._fd9c_._fe7d_();
                         // Inserts the symbols chosen in the dialog in one call at the mouse
                         // position. The loop below pushes insertY under the lowest of them, so the
                         // searched symbols that follow do not overlap them.
@@ -221,7 +221,7 @@ namespace EvviVan
                             dkiSymbols, -1, null, insertAssembled, insertFlag, anchorComponent);
 
                         //----------------------------- ItemSelection -------------------------------
-                        foreach (SydaRo component in cwnd._fd9c_._f32a8_())
+                        foreach (SydaRo component in cwnd._fd9c_.GetAllSelectedComponents())
                         {
                             // These IDs are selected again after everything has been inserted,
                             // because later steps may change the selection.
@@ -722,7 +722,7 @@ namespace EvviVan
                             if (!browserCircuitOpened)
                                 browserCircuit.BackupProperties();
                             browserCircuitOpened = true;
-                            browserCircuit._f2f5e_(new FTCircuit._c158_<SydaRo> { browserComponent }, true,
+                            browserCircuit._f2e1b_(new FTCircuit._c158_<SydaRo> { browserComponent }, true,
                                 _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, project, true, false);
                             browserCircuit.Components.Add(browserComponent);
                             browserCircuit.SetChangedFlag();
@@ -733,7 +733,7 @@ namespace EvviVan
                 }
 
                 // doch lieber schon vorher wegen der Ziffernzählung
-                cwnd._fd9c_._f2f5e_(newComponents, true,
+                cwnd._fd9c_._f2e1b_(newComponents, true,
                     _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, project, true, true);
                 // When numbering gave a component a new designation, text references of the form
                 // "old.attr" in the new texts are rewritten, and the stored user-defined
@@ -800,7 +800,7 @@ namespace EvviVan
                     cwnd._fd9c_._f2f75_(newComponents, project, true, true, false, false, null, false);
                 }
 
-                FTCircuit.UpdateTextLinks(cwnd._fd9c_, project, _f1311_);
+                FTCircuit._f1282_(cwnd._fd9c_, project, _f1311_);
 
 
                 _f1e54_(insertX, insertY, insertedGroups);

@@ -617,7 +617,7 @@ namespace EvviVan
                 {
                     if (!first_diki) diki.BackupProperties();
                     first_diki = true;
-                    diki._f2f5e_(new GalriVia.FTCircuit._c158_<GalriVia.SydaRo> { dummy_figure }, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, false);
+                    diki._f2e1b_(new GalriVia.FTCircuit._c158_<GalriVia.SydaRo> { dummy_figure }, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, false);
                     diki.Components.Add(dummy_figure);
                     diki.SetChangedFlag();
                     diki._f2ee6_ = true;
@@ -627,7 +627,7 @@ namespace EvviVan
 
 
             // All groups are added at once so the insert forms a single recorded action.
-            _f1a9b_._fd9c_._f2f5e_(circuit, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, true);
+            _f1a9b_._fd9c_._f2e1b_(circuit, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, true);
             _f1a9b_._fd9c_.Components.AddRange(circuit);
             if (ftp != null)
             {
@@ -658,7 +658,7 @@ namespace EvviVan
             {
                 _f1a9b_._fd9c_._f2f75_(circuit, ftp, true, true, false, false, null, false);
             }
-            GalriVia.FTCircuit.UpdateTextLinks(_f1a9b_._fd9c_, ftp, _f1311_);
+            GalriVia.FTCircuit._f1282_(_f1a9b_._fd9c_, ftp, _f1311_);
             _f1a9b_._fd9c_.RecordUndoStep("~ActionInsertObjects",
                 true, false, -1, false);
             if (first_diki)
