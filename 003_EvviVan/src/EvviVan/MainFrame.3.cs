@@ -290,7 +290,7 @@ namespace EvviVan
                         foreach (string name in symbolNames)
                         {
                             string symbolName = name;
-                            SharedResources._c198_ remap;
+                            SharedResources.PartNoSymbolMapping remap;
                             if (!string.IsNullOrEmpty(item.part_nr))
                             {
                                 // A remapping entry for the part number replaces every symbol name
@@ -529,7 +529,7 @@ namespace EvviVan
                                             if (!string.IsNullOrEmpty(attribValue))
                                             {
                                                 textComponent.GraphProps.text_box._f2e86_ = new string[] { attribValue };
-                                                textComponent.GraphProps._f35ca_();
+                                                textComponent.GraphProps._f345a_();
                                             }
                                             symbols = new FTCircuit._c158_<SydaRo>(1, cwnd._fd9c_._fdee_);
                                             symbols.Add(textComponent);
@@ -588,7 +588,7 @@ namespace EvviVan
                                                     comp.DKI.sym_name = symbolName;
                                                     comp.DKI.part_nr = partNo;
                                                     comp.DKI.description = item.description;
-                                                    comp.DKI._f1c49_ = item._f1c49_;
+                                                    comp.DKI._f2d31_ = item._f1c49_;
 
                                                     // Designations are recorded so that text references
                                                     // can be renamed in 619 if the later numbering
@@ -748,7 +748,7 @@ namespace EvviVan
                             foreach (SydaRo other in newComponents)
                             {
                                 if (other.GraphProps.text_box != null
-                                    && other.GraphProps.text_box._f3616_
+                                    && other.GraphProps.text_box._f349c_
                                     && other.GraphProps.text_box._f348d_ != null)
                                 {
                                     for (int i = 0; i < other.GraphProps.text_box._f348d_.Length; i++)

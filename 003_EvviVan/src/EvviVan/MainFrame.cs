@@ -422,7 +422,7 @@ namespace EvviVan
                                                                                GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_,
                                                                                0f, Color.Black, ho, vo,
                                                                                GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType.Normal);
-                                        GalriVia.RectangleD text_rect = text_component.GraphProps.text_box._f3625_(text_component.GraphProps.origin);
+                                        GalriVia.RectangleD text_rect = text_component.GraphProps.text_box._f34ab_(text_component.GraphProps.origin);
                                         text_component.GraphProps.origin.Y = text_rect.Y;
                                         text_component.GraphProps.extent.Height = text_rect.Height;
                                         text_component.GraphProps.extent.Width = text_rect.Width;
