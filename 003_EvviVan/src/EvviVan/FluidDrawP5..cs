@@ -1295,13 +1295,10 @@ namespace EvviVan
 						}
 						foreach (GalriVia.FTCircuit curr_obj_circ in remove_obj_circs)
 						{
-							// Each touched circuit's component list goes through _f2f87_, _f2f86_
-							// and _f2f85_ in this order, each result replacing the list, before
-							// _f2f90_ and _f2cd7_ run on it.
-							curr_obj_circ.Components = GalriVia.FTCircuit._f2f87_(curr_obj_circ.Components, null);
-							curr_obj_circ.Components = GalriVia.FTCircuit._f2f86_(curr_obj_circ.Components, curr_obj_circ._f1238_, null);
-							curr_obj_circ.Components = GalriVia.FTCircuit._f2f85_(curr_obj_circ.Components, null);
-							GalriVia.FTCircuit._f2f90_(curr_obj_circ.Components);
+							// Each touched circuit drops the line ends and connections left without
+							// their objects (the core's clean-up after a deletion) before the undo
+							// step is recorded.
+							curr_obj_circ.RemoveDanglingElements();
 							curr_obj_circ.RecordUndoStep("~ActionDeleteObjects", true, true, changed_id, false);
 							curr_obj_circ._f2da4_();
 						}

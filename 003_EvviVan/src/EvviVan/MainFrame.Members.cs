@@ -439,11 +439,14 @@ namespace EvviVan
 
         /// <summary>
         /// The mouse moves over the library window's panel: while the main window is the active
-        /// window the library window takes the focus, so the mouse wheel scrolls or zooms it.
+        /// window and the focus is in no text field (a circuit view or nothing has it) the
+        /// library window takes the focus, so the mouse wheel scrolls or zooms it.
         /// </summary>
         public void _f1a9a_()
         {
-            if (_f14c0_ != null && ActiveForm == this && !_f14c0_.ContainsFocus) _f14c0_.Focus();
+            if (_f14c0_ == null || ActiveForm != this || _f14c0_.ContainsFocus) return;
+            if (object_browser != null && !object_browser.IsDisposed && object_browser.ContainsFocus) return;
+            if (ActiveMdiChild == null || ActiveMdiChild is _c93_) _f14c0_.Focus();
         }
 
         /// <summary>A press in a circuit view: a press in the library window's panel is no longer under way.</summary>
