@@ -1084,9 +1084,9 @@ namespace EvviVan
 
 					if(obj_circ != null)
 					{
-						// Circuits with _f0_ set or the WBT_NOEDIT bit give null, so cut, copy and
-						// delete do nothing there.
-						if( obj_circ._f0_ || (obj_circ._f23ff_._f3150_ & GalriVia._f314b_.WBT_NOEDIT) != 0)
+						// Protected pages give null, so cut, copy and delete do nothing there (the
+						// core keeps no page-format no-edit flag).
+						if( obj_circ._f2c0c_ )
 							return null;
 
 						obj_circ._fe7d_();
