@@ -25,9 +25,9 @@ namespace EvviVan
 
             bool previousProjectSetting = _f1a7c_._f22d8_;
 
-            string oldFormatA = SharedResources._f22ad_;
-            string oldFormatB = SharedResources._f22ae_;
-            string oldFormatC = SharedResources._f22af_;
+            string oldFormatA = SharedResources._f2186_;
+            string oldFormatB = SharedResources._f2187_;
+            string oldFormatC = SharedResources._f2188_;
             bool oldFlagA = SharedResources._f404_;
             bool oldFlagB = SharedResources._f405_;
             bool oldFlagC = SharedResources._f2312_;
@@ -298,9 +298,9 @@ namespace EvviVan
                 // the settings and has components, and for every project that has a _f411e_ value.
                 if (oldFormatA != _f1a7c_._f22ad_ || oldFormatB != _f1a7c_._f22ae_ || oldFormatC != _f1a7c_._f22af_ || oldFlagA != _f1a7c_._f404_ || oldFlagB != _f1a7c_._f405_ || oldFlagC != _f1a7c_._f2312_ || oldTextSetting != _f1a7c_._f22b1_ || oldTextFlag != _f1a7c_._f253a_)
                 {
-                    SharedResources._f22ad_ = _f1a7c_._f22ad_;
-                    SharedResources._f22ae_ = _f1a7c_._f22ae_;
-                    SharedResources._f22af_ = _f1a7c_._f22af_;
+                    SharedResources._f2186_ = _f1a7c_._f22ad_;
+                    SharedResources._f2187_ = _f1a7c_._f22ae_;
+                    SharedResources._f2188_ = _f1a7c_._f22af_;
                     SharedResources._f404_ = _f1a7c_._f404_;
                     SharedResources._f405_ = _f1a7c_._f405_;
                     SharedResources._f2312_ = _f1a7c_._f2312_;

@@ -82,6 +82,10 @@ namespace EvviVan
             GlobalOptionsHandling.LoadFTGlobalOptionsFromXml(_f1a04_);
             GlobalTemplateOptionsHandling.LoadTemplateOptions(_f1a04_);
             _f1a7c_ = new _cf7_(null, RegKeyOptions, false);
+            // the saved designation formats become the program's (fluidic, electric, user-defined)
+            if (!string.IsNullOrEmpty(_f1a7c_._f22ad_)) SharedResources._f2186_ = _f1a7c_._f22ad_;
+            if (!string.IsNullOrEmpty(_f1a7c_._f22ae_)) SharedResources._f2187_ = _f1a7c_._f22ae_;
+            if (!string.IsNullOrEmpty(_f1a7c_._f22af_)) SharedResources._f2188_ = _f1a7c_._f22af_;
             _f1a86_ = new ManageDataBase.DataBaseListState(GalriVia.Options._c1cd_.TranslationTables.Value, GalriVia.Options._c1cd_.DataBases.Value);
             _f1b3c_ = _f1a7c_._f22fd_;
             _f1b3d_ = _f1a7c_._f22fe_;

@@ -44,7 +44,7 @@ namespace EvviVan
             public _c102_ _f2569_, _f256a_, _f256b_;               // saved line styles
             public ToolStripRenderMode _f22b7_ = ToolStripRenderMode.ManagerRenderMode;
             // designations and references
-            public string _f22ad_ = string.Empty, _f22ae_ = string.Empty, _f22af_ = string.Empty;
+            public string _f22ad_ = SharedResources._f2186_, _f22ae_ = SharedResources._f2187_, _f22af_ = SharedResources._f2188_; // fluidic, electric, user-defined designation format
             public bool _f404_, _f405_, _f2312_, _f2313_, _f2589_, _f1089_, _f22b0_;
             public string _f22b1_ = string.Empty;
             public bool _f253a_;
