@@ -29,6 +29,25 @@ namespace GalriVia
             }
         }
 
+        /// <summary>An interruption: a junction point drawn as the break of a line (junction
+        /// style INTL, INTR, INTT or INTB).</summary>
+        public bool is_interruption
+        {
+            get
+            {
+                switch (GraphProps == null ? ComponentGraphics.TriConStyle.Undefined : GraphProps._f2184_)
+                {
+                    case ComponentGraphics.TriConStyle.INTL:
+                    case ComponentGraphics.TriConStyle.INTR:
+                    case ComponentGraphics.TriConStyle.INTT:
+                    case ComponentGraphics.TriConStyle.INTB:
+                        return true;
+                    default:
+                        return false;
+                }
+            }
+        }
+
         /// <summary>A part owned by another component (owner_id).</summary>
         public bool is_sub_symbol
         {
