@@ -335,13 +335,14 @@ namespace EvviVan
 
         /// <summary>
         /// Symbols dragged from the library window onto the page circ (before the circuit view
-        /// takes them over to place them): they get ids the page does not use yet, their labels
-        /// and, as the options say, designations and layers.
+        /// takes them over to place them): those whose ids the page (or its project) already
+        /// uses get new ones, so the placed copies never share ids with the page's objects.
         /// </summary>
         public void _f1c51_(FTCircuit._c158_<SydaRo> list, FTCircuit circ)
         {
             if (list == null || circ == null) return;
-            circ._f2e1b_(list, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, _f142d_(circ), true, false);
+            bool changed;
+            circ._f2c8a_(list, circ, _f142d_(circ), out changed, null);
         }
 
         /// <summary>
