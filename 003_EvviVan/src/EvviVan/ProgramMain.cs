@@ -25,7 +25,15 @@ namespace EvviVan
         static void WaitForPreviousInstance()
         {
             Process current = Process.GetCurrentProcess();
-            string module = current.MainModule == null ? null : current.MainModule.FileName;
+            string module = null;
+            try
+            {
+                module = current.MainModule == null ? null : current.MainModule.FileName;
+            }
+            catch (Exception)
+            {
+                // the module cannot be read: every copy of the same process name is waited for
+            }
             foreach (Process other in Process.GetProcessesByName(current.ProcessName))
             {
                 try
