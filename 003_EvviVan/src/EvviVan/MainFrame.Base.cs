@@ -116,6 +116,7 @@ namespace EvviVan
         {
             _f14c0_.Show();
             OpenSavedLibraries();
+            if (_f220d_.Checked || _f2242_.Checked) ShowObjectBrowser(_f2242_.Checked);
             _f1a0c_();
             if (_f1a7c_._f22e0_ > 0)
             {

@@ -45,6 +45,25 @@ namespace EvviVan
                 object_browser._f21b9_(project);
         }
 
+        /// <summary>
+        /// View menu, object browser docked (_f220d_) or floating (_f2242_): checking one shows
+        /// the object browser that way and unchecks the other; unchecking hides it.
+        /// </summary>
+        void ObjectBrowserMenuClick(object sender, EventArgs e)
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            if (!item.Checked)
+            {
+                _f1e55_();
+                return;
+            }
+            bool floating = item == _f2242_;
+            (floating ? _f220d_ : _f2242_).Checked = false;
+            if (floating && object_browser != null && !object_browser.IsDisposed && object_browser.Parent is Panel)
+                _f1a60_(object_browser, (Panel)object_browser.Parent);
+            ShowObjectBrowser(floating);
+        }
+
         /// <summary>Refreshes the project's tree in the object browser when it shows the project.</summary>
         public void _f1b2a_(FTProject project)
         {

@@ -48,6 +48,8 @@ namespace EvviVan
             {
                 item.CheckOnClick = true;
             }
+            this._f220d_.Click += new EventHandler(ObjectBrowserMenuClick);
+            this._f2242_.Click += new EventHandler(ObjectBrowserMenuClick);
             this.menuItemView = MenuItem("~MenuItemView", null);
             this.menuItemView.DropDownItems.AddRange(new ToolStripItem[] { _f220e_, _f2241_, _f220d_, _f2242_ });
 
