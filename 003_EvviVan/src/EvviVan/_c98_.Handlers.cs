@@ -240,6 +240,7 @@ namespace EvviVan
         private void _f12d3_(object sender, System.ComponentModel.CancelEventArgs e)
         {
             _f1319_.Enabled = _f11ea_(true);
+            _f131a_.Enabled = _f11f6_(true);
             _f1333_.Enabled = _f11f7_(true);
             MenuItemEdit.Enabled = _f11f8_(true);
             MenuItemUnlockFile.Enabled = _f11f9_(true);
