@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace GalriVia
@@ -110,6 +111,113 @@ namespace GalriVia
                         con.line.GraphProps._f34bf_();
                 }
             }
+        }
+
+        // the DIN A size of the page's paper (PageSetup, either way round); Other: none of them
+        public enum _ec2_
+        {
+            Other,
+            DrawingA0,
+            DrawingA1,
+            DrawingA2,
+            DrawingA3,
+            DrawingA4,
+        }
+
+        public _ec2_ _f2d69_
+        {
+            get
+            {
+                if (PageSetup == null)
+                    return _ec2_.Other;
+                double w = FTConvert.Value2Value(PageSetup.width, PageSetup.unit, FTUnitLength.Unit_mm);
+                double h = FTConvert.Value2Value(PageSetup.height, PageSetup.unit, FTUnitLength.Unit_mm);
+                double s = Math.Min(w, h), l = Math.Max(w, h);
+                // short and long side of A0 .. A4 in mm
+                double[,] sizes = { { 841, 1189 }, { 594, 841 }, { 420, 594 }, { 297, 420 }, { 210, 297 } };
+                for (int i = 0; i < sizes.GetLength(0); i++)
+                {
+                    if (Math.Abs(s - sizes[i, 0]) <= 1.0 && Math.Abs(l - sizes[i, 1]) <= 1.0)
+                        return _ec2_.DrawingA0 + i;
+                }
+                return _ec2_.Other;
+            }
+        }
+
+        /// <summary>
+        /// Snaps a point of the circuit view, given in screen pixels at zoom (x, y): onto the
+        /// centre of the nearest visible connector within snap_radius pixels (snapped is then
+        /// set), else onto the grid (with snap_to_grid, grid in drawing units), and then each
+        /// axis onto a connector lying within snap_radius in line with it. dx, dy get how far
+        /// the snapped point lies from the point in drawing units; h_lines and v_lines the
+        /// horizontal and vertical guide lines from the connectors it was lined up with to the
+        /// snapped point, as the view draws them. Connectors of the component with the id
+        /// skip_id and the connector except are left out.
+        /// </summary>
+        public void _f2f3a_(double x, double y, float zoom, ref double dx, ref double dy, out _s1e_[] h_lines, out _s1e_[] v_lines,
+            double grid, bool snap_to_grid, out bool snapped, double snap_radius, long skip_id, FTConnector except)
+        {
+            double z = zoom > 0 ? zoom : 1.0;
+            PointD p = new PointD(x / z, y / z);
+            double r = snap_radius / z;
+            List<FTConnector> cons = new List<FTConnector>();
+            foreach (SydaRo comp in Components)
+            {
+                if ((skip_id != 0 && comp.ID == skip_id) || !comp.GraphProps.visible)
+                    continue;
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    if (con != except && con.GraphProps.visible)
+                        cons.Add(con);
+                }
+            }
+            PointD target = p;
+            snapped = false;
+            double best = r;
+            foreach (FTConnector con in cons)
+            {
+                double d = FTCompare._f3e49_(con.Center, p);
+                if (d <= best)
+                {
+                    best = d;
+                    target = con.Center;
+                    snapped = true;
+                }
+            }
+            List<_s1e_> h = new List<_s1e_>(), v = new List<_s1e_>();
+            if (!snapped)
+            {
+                if (snap_to_grid && grid > 0)
+                    target = new PointD(Math.Round(p.X / grid) * grid, Math.Round(p.Y / grid) * grid);
+                FTConnector on_x = null, on_y = null;
+                double best_x = r, best_y = r;
+                foreach (FTConnector con in cons)
+                {
+                    PointD c = con.Center;
+                    if (Math.Abs(c.X - p.X) <= best_x)
+                    {
+                        best_x = Math.Abs(c.X - p.X);
+                        on_x = con;
+                    }
+                    if (Math.Abs(c.Y - p.Y) <= best_y)
+                    {
+                        best_y = Math.Abs(c.Y - p.Y);
+                        on_y = con;
+                    }
+                }
+                if (on_x != null)
+                    target.X = on_x.Center.X;
+                if (on_y != null)
+                    target.Y = on_y.Center.Y;
+                if (on_x != null)
+                    v.Add(new _s1e_(on_x.Center, target));
+                if (on_y != null)
+                    h.Add(new _s1e_(on_y.Center, target));
+            }
+            dx = target.X - p.X;
+            dy = target.Y - p.Y;
+            h_lines = h.ToArray();
+            v_lines = v.ToArray();
         }
     }
 }

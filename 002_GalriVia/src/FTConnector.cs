@@ -136,6 +136,26 @@ namespace GalriVia
             get { return connection != null; }
         }
 
+        // can be dragged in the circuit view (a line drawn or moved from it): shown and not one
+        // of the symbol's hidden connectors (_f3880_)
+        public bool _f3a06_
+        {
+            get { return GraphProps.visible && !_f3880_; }
+        }
+
+        // the only connector of its component: the free end or point a wire was started from
+        // (FTCircuit._f32b8_)
+        public bool _f3a29_
+        {
+            get { return component != null && component.GetAllConnectors().Length == 1; }
+        }
+
+        // a visible connector of another component lies on its spot (see _f388c_)
+        public bool _f393c_(IEnumerable<SydaRo> comps)
+        {
+            return _f388c_(comps).Count > 0;
+        }
+
         /// <summary>
         /// The position of the connector box on the page: its layer position, turned and scaled
         /// with the layer and then with the component.

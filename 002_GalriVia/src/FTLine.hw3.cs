@@ -63,6 +63,47 @@ namespace GalriVia
             return junction;
         }
 
+        /// <summary>
+        /// The junction (ObjectType._e164_, not in a group) the segment ending at point index
+        /// (see _f3370_) runs into: the holding connector's component for the first segment,
+        /// else the joined connector's component for the last one. compsel gets the junction
+        /// (true: to be selected) and the components its other connectors are joined to (false:
+        /// its neighbours, kept as they are). Null when the segment ends at no junction.
+        /// </summary>
+        public SydaRo _f34c1_(int index, Dictionary<SydaRo, bool> compsel)
+        {
+            int count = _f3365_;
+            if (connector == null || index < 1 || index >= count)
+                return null;
+            SydaRo junction = null;
+            if (index == 1 && IsFreeJunction(connector.component))
+                junction = connector.component;
+            else if (index == count - 1 && connector.connection != null && IsFreeJunction(connector.connection.component))
+                junction = connector.connection.component;
+            if (junction == null)
+                return null;
+            compsel[junction] = true;
+            foreach (FTConnector con in junction.GetAllConnectors())
+            {
+                SydaRo other = con.connection != null ? con.connection.component : null;
+                if (other != null && other != junction && !compsel.ContainsKey(other))
+                    compsel[other] = false;
+            }
+            return junction;
+        }
+
+        private static bool IsFreeJunction(SydaRo comp)
+        {
+            return comp != null && comp._f33b4_ == ObjectType._e164_ && comp.GroupParent == null;
+        }
+
+        // the line's start symbol (line_start) follows the line's selection state
+        public void _f34c8_(SydaRo.ComponentGraphics.State state)
+        {
+            if (line_start != null)
+                line_start.GraphProps.state = state;
+        }
+
         public partial class LineGraphics
         {
             // the segment (point index, see _f3370_) hit by the last click on the line (set by

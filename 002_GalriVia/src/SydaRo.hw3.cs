@@ -79,6 +79,17 @@ namespace GalriVia
             }
         }
 
+        // a drawn shape (rectangle, ellipse, polyline, text, picture): resizing it in the circuit
+        // view changes its own extent, so the page is backed up for undo first
+        public bool _f351d_
+        {
+            get
+            {
+                ObjectType t = _f33b4_;
+                return t == ObjectType._e15c_ || t == ObjectType._e15e_ || t == ObjectType._e15d_ || t == ObjectType.Text || t == ObjectType.Bitmap;
+            }
+        }
+
         // the component this one is placed at (its location), null when none
         public SydaRo _f3904_;
 

@@ -22,6 +22,43 @@ namespace EvviVan
             _ffbe_(p.X, p.Y, panel, enter_next_table_edit_cell);
         }
 
+        /// <summary>
+        /// Opens the in-place editor over the text box at a point of the panel (pixels): it shows
+        /// the box's lines, and _f10b0_ writes them back when it is closed. With
+        /// enter_next_table_edit_cell the box hit is a table cell and the cell after it in its
+        /// table is edited.
+        /// </summary>
+        public void _ffbe_(int x, int y, Panel panel, bool enter_next_table_edit_cell)
+        {
+            if (_fd9c_ == null || panel == null) { return; }
+            SydaRo comp = _ff45_((x - _fe4a_.X) / zoom, (y - _fe4a_.Y) / zoom);
+            if (comp != null && enter_next_table_edit_cell && comp.table_owner != null && comp.table_owner.Table != null)
+            {
+                int i = comp.table_owner.Table.IndexOf(comp);
+                comp = i >= 0 && i + 1 < comp.table_owner.Table.Count ? comp.table_owner.Table[i + 1] : null;
+            }
+            if (comp == null || comp.GraphProps.text_box == null) { return; }
+            if (_f109e_ != null && _f109e_.Visible)
+            {
+                _f10b0_();
+                _f10a9_();
+            }
+            TextBox editor = _f109e_ as TextBox;
+            if (editor == null || editor.Parent != panel)
+            {
+                editor = new TextBox { Multiline = true, BorderStyle = BorderStyle.FixedSingle };
+                panel.Controls.Add(editor);
+                _f109e_ = editor;
+            }
+            RectangleD r = comp.GraphProps.GetRealExtent();
+            editor.Bounds = new Rectangle((int)(r.X * zoom) + _fe4a_.X, (int)(r.Y * zoom) + _fe4a_.Y, Math.Max(20, (int)(r.Width * zoom)), Math.Max(16, (int)(r.Height * zoom)));
+            editor.Lines = comp.GraphProps.text_box._f2e86_ ?? new string[0];
+            editor.Tag = comp;
+            editor.Visible = true;
+            editor.BringToFront();
+            editor.Focus();
+        }
+
         public void _ffe4_(Point _f72a_)
         {
 // The point arrives in screen pixels and is divided by zoom to get drawing units; at zoom 2.0 a

@@ -65,6 +65,17 @@ namespace EvviVan
             public double _f117a_ = 5;                             // grid width
             public FTUnitLength _f22b9_ = FTUnitLength.Unit_mm;
             public string _f2549_ = string.Empty;                  // mouse-wheel zoom key
+            public double _f22c1_ = 4;                             // catch radius of connectors in pixels
+            /// <summary>The grid width in drawing units on a page of the given scale.</summary>
+            public double _f22be_(double scale)
+            {
+                return FTConvert._f3e5f_(_f117a_, _f22b9_) * (scale > 0 ? scale : 1.0);
+            }
+            /// <summary>New points snap to the grid.</summary>
+            public bool _f22c0_()
+            {
+                return _f22c2_ && _f117a_ > 0;
+            }
             // dimensioning
             public FTUnitLength _f22cc_ = FTUnitLength.Unit_mm;
             public bool _f22cd_, _f22d0_;

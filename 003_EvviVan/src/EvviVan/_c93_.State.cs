@@ -304,6 +304,44 @@ namespace EvviVan
             return _ff48_(x, y, c => c.GraphProps.text_box != null);
         }
 
+        /// <summary>The object of the drawing frame (layer 0) at a point (drawing units), topmost first.</summary>
+        private SydaRo _ff46_(double x, double y)
+        {
+            return _ff48_(x, y, c => c.GraphProps.layer == 0);
+        }
+
+        /// <summary>Shows the page anew after the library window gave its pages file names and
+        /// saved the project: the caption (its description, else its file name) and the drawing.</summary>
+        public void _fe4e_()
+        {
+            if (_fd9c_ == null) { return; }
+            Text = !string.IsNullOrEmpty(_fd9c_.description) ? _fd9c_.description : System.IO.Path.GetFileNameWithoutExtension(_fd9c_.file_name ?? string.Empty);
+            _fdf5_.Invalidate();
+        }
+
+        /// <summary>Ends the drag of this view's objects into the library window (the window took
+        /// them or refused them): no gesture is left open, the pointer is released and the page
+        /// is shown anew.</summary>
+        public void _ffab_()
+        {
+            _fda7_ = false;
+            _fe3c_ = false;
+            _fdf5_.Capture = false;
+            _f10c5_();
+            ParentWnd.InvalidateAllViews(_fd9c_, false);
+        }
+
+        /// <summary>The drawing holds the pointer (a drag handed over by the library window is under way).</summary>
+        public bool _fd57_()
+        {
+            return _fdf5_.Capture;
+        }
+
+        public void SetCapture(bool capture)
+        {
+            _fdf5_.Capture = capture;
+        }
+
         /// <summary>Draws the page: its components, then its lines; selected objects are framed.</summary>
         private void Canvas_Paint(object sender, PaintEventArgs e)
         {

@@ -54,7 +54,7 @@ namespace EvviVan
                 // On this drawing type each component, connector and attached line has its
                 // per-click graphic state reset before hit testing, so that marks left from the
                 // previous click are cleared first.
-                if (_fd9c_ != null && _fd9c_._f2d69_ == _c2d5_._ec2_.DrawingA4 && _fd9c_.Components != null)
+                if (_fd9c_ != null && _fd9c_._f2d69_ == GalriVia.FTCircuit._ec2_.DrawingA4 && _fd9c_.Components != null)
                 {
                     foreach (GalriVia.SydaRo component_i in _fd9c_.Components)
                     {
@@ -159,7 +159,7 @@ namespace EvviVan
                         List<GalriVia.SydaRo> selcomp = _fd9c_.GetAllSelectedComponents(2);
                         if (selcomp != null && selcomp.Count == 1)
                         {
-                            if (selcomp[0]._f33b4_ == GalriVia.FTObject.ObjectType.Table && selcomp[0]._f38fe_ != null || selcomp[0]._f33b4_ == GalriVia.FTObject.ObjectType._ec8_)
+                            if (selcomp[0]._f33b4_ == GalriVia.FTObject.ObjectType.Table && selcomp[0].GraphProps.text_box != null && selcomp[0].GraphProps.text_box._f3494_ != null || selcomp[0]._f33b4_ == GalriVia.FTObject.ObjectType._ec8_)
                             {
                                 b_other_component = true;
                             }
@@ -274,7 +274,7 @@ namespace EvviVan
                                         // the raw cursor position.
                                         if ((Control.ModifierKeys & System.Windows.Forms.Keys.Control) != System.Windows.Forms.Keys.Control)
                                         {
-                                            GalriVia._s20_[] lines, lines2;
+                                            GalriVia._s1e_[] lines, lines2;
                                             // This call fills x2/y2 with a snap correction. The
                                             // correction is then added to the cursor position
                                             // below, so without snapping both values stay zero and
@@ -797,7 +797,7 @@ namespace EvviVan
                                     // with that option switched on, so a component behind it can
                                     // be picked.
                                     GalriVia.SydaRo component_ = FindComponent(xx / zoom, yy / zoom, zoom, out _fe0f_, out _fe10_, out _fe11_, false, false, true, false, (System.Windows.Forms.Panel)sender);
-                                    if (component_ != null && component_._f391b_ && !GalriVia.FTCircuit._f2d7c_(component_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
+                                    if (component_ != null && component_.GraphProps.layer == 0 && !GalriVia.FTCircuit._f2d7c_(component_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
                                     {
                                         component_ = FindComponent(xx / zoom, yy / zoom, zoom, out _fe0f_, out _fe10_, out _fe11_, true, false, true, false, (System.Windows.Forms.Panel)sender);
                                     }
@@ -1051,7 +1051,7 @@ namespace EvviVan
                                             // file name contains '|' only get the circuit frame
                                             // tab.
                                             GalriVia.SydaRo formula_comp = _ff46_(xx / zoom, yy / zoom);
-                                            if (formula_comp != null && !formula_comp._f3948_)
+                                            if (formula_comp != null && (formula_comp.GraphProps._f35b9_ & GalriVia.SydaRo.ComponentGraphics._f35ae_.Static) == 0)
                                             {
                                                 _fda7_ = false;
                                                 _fdaf_ = _c93_.EditMode.NormalMode;
