@@ -579,6 +579,15 @@ namespace GalriVia
                 return Path.Combine(inst_path, "db");
             }
         }
+        // the user's own databases: the folder in the program's application data (default of
+        // the second database folder of the options)
+        public static string _f338c_
+        {
+            get
+            {
+                return Path.Combine(AppDataDirectory, "db");
+            }
+        }
         public static string ppx_path
         {
             get

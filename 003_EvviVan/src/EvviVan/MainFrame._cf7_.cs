@@ -91,6 +91,7 @@ namespace EvviVan
             public bool _f22c8_, _f22c9_, _f22ca_, _f22cb_, _f254c_, _f254d_, _f254e_, _f254f_, _f2550_, _f2551_, _f2553_;
             // warnings, symbols, text fields, list sizes
             public bool _f22b8_ = true, _f2546_, _f230f_, _f2583_, _f1ee3_, _f255b_, _f255d_;
+            public FTCircuit.DrawingWarnings _f1733_ = new FTCircuit.DrawingWarnings();   // which drawing checks warn
             // the properties dialog shows its rarely used fields too
             public bool ShowUncommonFields;
             public int _f2311_ = 10;

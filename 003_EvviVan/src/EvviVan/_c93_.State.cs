@@ -337,6 +337,35 @@ namespace EvviVan
             return _fdf5_.Capture;
         }
 
+        /// <summary>
+        /// Takes over symbols dragged from the library window: list is laid out in the library's
+        /// units, p the point they were grabbed at. They join the page at the pointer, keeping
+        /// their places around the grabbed point (scaled by scale), and the view moves them with
+        /// the pointer until the button is let go (_ffe4_). Symbols of a project keep their
+        /// drawing layers; library symbols go on the page's current layer unless the layer choice
+        /// is locked (the standard library, standard, is placed like any other library).
+        /// </summary>
+        public void _fd58_(FTCircuit._c158_<SydaRo> list, Point p, double scale, bool from_project, bool standard)
+        {
+            if (_fd9c_ == null || list == null || list.Count == 0) { return; }
+            _ff47_();
+            _fd9c_.BackupProperties();
+            Point c = _fdf5_.PointToClient(Cursor.Position);
+            double x = (c.X - _fe4a_.X) / zoom, y = (c.Y - _fe4a_.Y) / zoom;
+            double f = scale > 0 ? scale : 1.0;
+            foreach (SydaRo comp in list)
+            {
+                PointD ctr = comp.GraphProps.center;
+                if (!FTCompare._f39d2_(f, 1.0)) { comp.GraphProps._f3462_(f, true, true); }
+                PointD now = comp.GraphProps.center;
+                comp.GraphProps.origin.Offset(x + (ctr.X - p.X) * f - now.X, y + (ctr.Y - p.Y) * f - now.Y);
+                if (!from_project && !_fd9c_.DrawingLayers._f2cac_) { comp.GraphProps.layer = _fd9c_.DrawingLayers._f2cab_; }
+                _fd9c_.Components.Add(comp);
+            }
+            _f1088_(list[0]);
+            _ffe4_(new Point(c.X - _fe4a_.X, c.Y - _fe4a_.Y));
+        }
+
         public void SetCapture(bool capture)
         {
             _fdf5_.Capture = capture;
