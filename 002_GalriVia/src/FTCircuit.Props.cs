@@ -27,6 +27,12 @@ namespace GalriVia
         public string _f22b4_;
         public string _f22b5_;
 
+        // the page has no documentation language of its own (as FTTreeNode._f2d46_ for a folder)
+        public bool _f2d46_
+        {
+            get { return string.IsNullOrEmpty(_f22b3_); }
+        }
+
         public string _f2e99_(FTProject prj)
         {
             return _f22b3_ ?? _f2d52_(prj);
@@ -62,8 +68,6 @@ namespace GalriVia
             FTTreeNode node = _Folder(prj);
             return node != null && node.GetCircuitAutoNumberFlag(false);
         }
-        // the page's drawing frame
-        public _c19e_ _f2e77_ = new _c19e_();
 
         // cross-reference texts: designation format (_f22b1_) and whether inherited parts are left
         // out (_f253a_), or both taken from the folder (_f2d6c_)
@@ -176,6 +180,36 @@ namespace GalriVia
             PARTS_LIST
         }
         public CircuitType _f2e76_ = CircuitType.MODEL_PAGE;
+
+        // the page's content was changed by the program (objects inserted from a catalogue, a
+        // dialog applied to the whole page); cleared again for a page whose file name must stay
+        public bool _f2ee6_;
+
+        // the page's own drawing frame (_f2d37_._f3418_) was edited in the drawing-frame editor
+        public bool _f2e7e_;
+
+        // every object of the page fitted anew to its graphics (SydaRo._f2df5_)
+        public void _f2df5_()
+        {
+            foreach (SydaRo comp in Components)
+                comp._f2df5_();
+        }
+
+        /// <summary>
+        /// Takes the objects of an edited drawing frame as the page's frame: the objects on
+        /// layer 0 (the frame layer) are replaced by comps, and frame is kept as the page's own
+        /// frame (_f2d37_._f3418_).
+        /// </summary>
+        public void SetDrawingFrameComponents(_c158_<SydaRo> comps, string frame)
+        {
+            _f2eea_(0);
+            foreach (SydaRo comp in comps)
+            {
+                comp.GraphProps.layer = 0;
+                Components.Add(comp);
+            }
+            _f2d37_._f3418_ = frame;
+        }
 
         // removes the objects on the given drawing layer (layer 0 holds the drawing frame)
         public void _f2eea_(int layer)

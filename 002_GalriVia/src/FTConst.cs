@@ -14,6 +14,12 @@ namespace GalriVia
         public const string _f3d80_ = "NUM";
         // reference suffixes appended to a designation
         public const string _f3dad_ = "." + _f3dac_;
+        // names of the program's own attributes (not offered to the user) start with this
+        public const string _f3b84_ = "~";
+        // attributes shown by the labels of a terminal: its terminal strip and its target
+        // description (003 _c97_ shows and hides them)
+        public const string _f3bc4_ = "TerminalStrip";
+        public const string _f3bc2_ = "TargetDescription";
         public const string _f3db0_ = ".Location";
         public const string _f3db2_ = ".FullLocation";
 

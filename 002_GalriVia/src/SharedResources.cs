@@ -321,6 +321,9 @@ namespace GalriVia
         public static string deob_supperkey { get { return super_key.Replace("4", "-").Replace("q", "4").Replace("t", "5").Replace("w", "b"); } }
         public static bool museum = false;
         public static bool page_column_license = false;
+        // projects are kept as single page files only: saving all pages in one (compressed)
+        // project file, archiving and encrypting projects are not offered
+        public static bool _f3358_ = false;
         public static FTProject pdf_project = null;
         public static FTPdfDoc pdf_doc = null;
         public static FTPdfGraphics graphics_pdf = null;

@@ -333,6 +333,13 @@ namespace GalriVia
 
 				#region page
 				/// <summary>
+				/// Drawing-frame files: a page's own drawing frame (_f2d37_._f3418_) holds the text of
+				/// its frame file. With this set, writing a page that has one writes that frame file
+				/// (for the frame editor), and a page read keeps the text of its file as its frame.
+				/// </summary>
+				public bool _f47f4_;
+
+				/// <summary>
 				/// Reads a page file. Returns null when the file is missing or is not a page file.
 				/// A protected page is read only when the password asked for matches.
 				/// </summary>
@@ -356,6 +363,8 @@ namespace GalriVia
 								FTCircuit circ = new ObjectGraph(null, kb).Read(root["graph"]) as FTCircuit;
 								if (circ != null)
 										circ.file_name = file_name;
+								if (circ != null && _f47f4_)
+										circ._f2d37_._f3418_ = File.ReadAllText(file_name);
 								return circ;
 						}
 						catch (Exception ex)
@@ -376,6 +385,11 @@ namespace GalriVia
 				{
 						try
 						{
+								if (_f47f4_ && !string.IsNullOrEmpty(circ._f2d37_._f3418_))
+								{
+										File.WriteAllText(file_name, circ._f2d37_._f3418_);
+										return true;
+								}
 								XmlWriterSettings settings = new XmlWriterSettings { Indent = true };
 								using (XmlWriter w = XmlWriter.Create(file_name, settings))
 								{

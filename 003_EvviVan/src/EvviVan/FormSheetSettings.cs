@@ -19,7 +19,7 @@ namespace EvviVan
 				_f2a0e_.Rows.Clear();
 
 				ArrayList _arr_user_attr = null;
-				_c19e_ _user_unit = null;
+				_c196_ _user_unit = null;
 
 				if (!SharedResources.HasFeature(SharedResources.LicenseFeature.CustomLanguages))
 				{
@@ -131,7 +131,7 @@ namespace EvviVan
 						_arr_user_attr = this._f2997_(this.node);
 					}
 
-					_user_unit = this.circ._f2e77_;
+					_user_unit = this.circ._f2d37_;
 
 					if (this._f11d4_ != null)
 					{
@@ -498,7 +498,7 @@ namespace EvviVan
 						_arr_user_attr = this._f2997_(this.node.Parent);
 					}
 
-					_user_unit = this.node._f2e77_;
+					_user_unit = this.node._f2d37_;
 					// The encryption tab is kept only for the root node.
 					if (this.node.Parent != null)
 					{
@@ -678,17 +678,17 @@ namespace EvviVan
 					}
 				}
 
-				// This writes false into the drawing-frame data (circ._f2e77_ or node._f2e77_) itself, so
+				// This writes false into the drawing-frame data (circ._f2d37_ or node._f2d37_) itself, so
 				// _user_unit must be non-null here.
 				if (!bIsSubSheet)
 				{
-					_user_unit._f3419_ = this._f2a11_.Checked = false;
+					_user_unit._f32b9_ = this._f2a11_.Checked = false;
 					this._f2a11_.Enabled = false;
 					this._f2a11_.Visible = this._f2a11_.Enabled;
 				}
 
 				// & on two bools gives the same result as && here; both sides are evaluated.
-				if (_user_unit._f3419_ & bIsSubSheet)
+				if (_user_unit._f32b9_ & bIsSubSheet)
 				{
 					this._f2a11_.Checked = true;
 				}
@@ -713,7 +713,7 @@ namespace EvviVan
 				{
 					// Only the text before the first '|' is tested as a path. Without a '|', the
 					// whole text is used. Split always returns at least one element.
-					this._f27e0_.Enabled = (!this._f2a11_.Checked) && (System.IO.File.Exists(this._f27d9_.Text.Split('|')[0]) || (this.circ != null && this.circ._f2e77_._f3418_ != null));
+					this._f27e0_.Enabled = (!this._f2a11_.Checked) && (System.IO.File.Exists(this._f27d9_.Text.Split('|')[0]) || (this.circ != null && this.circ._f2d37_._f3418_ != null));
 				}
 				catch
 				{

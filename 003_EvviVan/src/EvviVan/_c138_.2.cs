@@ -108,7 +108,7 @@ namespace EvviVan
 				{
 					// Edit also works without a file when the circuit carries embedded frame data
 					// and _f2981_ is not set.
-					_f27e0_.Enabled = System.IO.File.Exists(file_name) || (!_f2981_ && this.circ != null && this.circ._f2e77_._f3418_ != null);
+					_f27e0_.Enabled = System.IO.File.Exists(file_name) || (!_f2981_ && this.circ != null && this.circ._f2d37_._f3418_ != null);
 				}
 				catch
 				{
@@ -138,7 +138,7 @@ namespace EvviVan
 					oc.Components = this.circ.Clone(true, true, true);
 					// _f2eea_(0) runs on the cloned circuit for an existing external file, when
 					// _f2981_ is set, or when there is neither a name nor embedded data.
-					if (System.IO.File.Exists(file_name) || _f2981_ || (file_name.Length < 1 && String.IsNullOrEmpty(circ._f2e77_._f3418_)))
+					if (System.IO.File.Exists(file_name) || _f2981_ || (file_name.Length < 1 && String.IsNullOrEmpty(circ._f2d37_._f3418_)))
 					{
 						oc._f2eea_(0);
 					}
@@ -320,7 +320,7 @@ namespace EvviVan
 
 					// && binds tighter than ||, so embedded data on the circuit is enough by
 					// itself when the checkbox is off.
-					_f27e0_.Enabled = !_f2a11_.Checked && (System.IO.File.Exists(parts[0]) || this.circ != null && this.circ._f2e77_._f3418_ != null);
+					_f27e0_.Enabled = !_f2a11_.Checked && (System.IO.File.Exists(parts[0]) || this.circ != null && this.circ._f2d37_._f3418_ != null);
 				}
 				catch
 				{
@@ -333,9 +333,9 @@ namespace EvviVan
 					// With a circuit, the lookup starts at this.node; without one, it starts at
 					// the node's parent.
 					FTTreeNode node = _f2337_(this.circ != null ? this.node : this.node.Parent);
-					if (node != null && node._f2e77_.file_name != null)
+					if (node != null && node._f2d37_.file_name != null)
 					{
-						_f27d9_.Text = node._f2e77_.file_name;
+						_f27d9_.Text = node._f2d37_.file_name;
 					}
 				}
 			}
@@ -966,7 +966,7 @@ namespace EvviVan
 
                 string orig_file_name = file_name;
 				bool file_exists = System.IO.File.Exists(file_name);
-				bool embedded_edit_now = this.circ != null && !String.IsNullOrEmpty(circ._f2e77_._f3418_);
+				bool embedded_edit_now = this.circ != null && !String.IsNullOrEmpty(circ._f2d37_._f3418_);
 				bool edit_embedded_now = false;
 				string local_path = System.IO.Path.Combine(SharedResources.inst_path, "frm");
 				// Only a frame that exists inside the install folder's "frm" subfolder counts as a
@@ -1032,7 +1032,7 @@ namespace EvviVan
 							GalriVia.XMLInOut xioDrawingFrame = new GalriVia.XMLInOut(circ._f1238_);
 							string temp_file = SharedResources.GetTempFileName();
 							FTCircuit tempCircuit = new FTCircuit(circ._f1238_, circ.Clone(true, true, true));
-							tempCircuit._f2e77_._f3418_ = circ._f2e77_._f3418_;
+							tempCircuit._f2d37_._f3418_ = circ._f2d37_._f3418_;
 							xioDrawingFrame._f47f4_ = true;
 							xioDrawingFrame._f45cd_(temp_file, tempCircuit, null, true, false);
 							this._f29c0_();

@@ -1238,8 +1238,9 @@ namespace EvviVan
 
         /// <summary>
         /// Adds each attribute's id, or its name where the id is empty, to attribs, and the set
-        /// keeps each key once. Skipped are empty names, names equal to _f3f72_, _f3f76_ or
-        /// _f3f74_, names starting with _f3f2c_, and names for which TransProg returns text
+        /// keeps each key once. Skipped are empty names, the attributes shown by labels of their
+        /// own (designation _f3dac_, terminal strip _f3bc4_, target description _f3bc2_), the
+        /// program's own attributes (names starting with _f3b84_), and names for which TransProg returns text
         /// starting with "~". A null or empty list adds nothing.
         /// </summary>
         private void _f1215_(List<GalriVia.SydaRo.ComponentAttribute> obj_attribs, HashSet<string> attribs)
@@ -1250,7 +1251,7 @@ namespace EvviVan
                 {
                     foreach (GalriVia.SydaRo.ComponentAttribute attrib in obj_attribs)
                     {
-                        if (!string.IsNullOrEmpty(attrib.name) && attrib.name != GalriVia.FTConst._f3f72_ && !attrib.name.StartsWith(GalriVia.FTConst._f3f2c_) && attrib.name != GalriVia.FTConst._f3f76_ && attrib.name != GalriVia.FTConst._f3f74_ && !GalriVia.SharedResources.TransProg(attrib.name).StartsWith("~"))
+                        if (!string.IsNullOrEmpty(attrib.name) && attrib.name != GalriVia.FTConst._f3dac_ && !attrib.name.StartsWith(GalriVia.FTConst._f3b84_) && attrib.name != GalriVia.FTConst._f3bc4_ && attrib.name != GalriVia.FTConst._f3bc2_ && !GalriVia.SharedResources.TransProg(attrib.name).StartsWith("~"))
                         {
                             string nm = !string.IsNullOrEmpty(attrib.id) ? attrib.id : attrib.name;
                             attribs.Add(nm);

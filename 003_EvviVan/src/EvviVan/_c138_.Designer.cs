@@ -291,7 +291,7 @@ namespace EvviVan
 				if( node==null ){
 					return null;
 				}
-				if( !node._f2e77_._f3419_ ){
+				if( !node._f2d37_._f32b9_ ){
 					return node;
 				}
 				if( node.Parent!=null ){

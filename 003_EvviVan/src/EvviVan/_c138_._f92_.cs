@@ -35,7 +35,7 @@ namespace EvviVan
 				}
 
 				_f2a60_.UpdateSymbol();
-				GalriVia._c19e_ hash = null;
+				GalriVia._c196_ hash = null;
 				// This starts as true and is never reset, so whenever circ is set its changed flag
 				// is raised below, whatever was edited.
 				bool changed = true;
@@ -233,7 +233,7 @@ namespace EvviVan
 						circ._f2c91_ = _f2a30_.Text;
 
 						// hash is read after the file name has been updated.
-						hash = circ._f2e77_;
+						hash = circ._f2d37_;
 
 						// The attribute list is rebuilt from the grid. A copy of the old list is
 						// kept so that IDs, value changes and deleted entries can be resolved
@@ -479,7 +479,7 @@ namespace EvviVan
 						{
 							prj._f42e3_ = false;
 						}
-						hash = node._f2e77_;
+						hash = node._f2d37_;
 
 						List<SydaRo.ComponentAttribute> old_attrib = null;
 						if (node._f3831_ == null)
@@ -723,11 +723,11 @@ namespace EvviVan
 					hash.file_name = _f27d9_.Text;
 					if (_f2a11_.Checked)
 					{
-						hash._f3419_ = true;
+						hash._f32b9_ = true;
 					}
 					else
 					{
-						hash._f3419_ = false;
+						hash._f32b9_ = false;
 					}
 					if ((changed | attrib_changed) && circ != null)
 					{

@@ -126,6 +126,14 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
         }
 
         /// <summary>
+        /// Shows the page where the title block of the frame is placed.
+        /// </summary>
+        public void SelectTitleBlockCustomizingPage()
+        {
+            tabControl.SelectedTab = (TabPage)TitleBlockLocationPage.Parent;
+        }
+
+        /// <summary>
         /// A new frame, written on OK into a new page file: DIN A4 upright, in unit.
         /// </summary>
         public void NewDrawingFrame(FTUnitLength unit)
