@@ -59,9 +59,15 @@ namespace GalriVia
             public _c1a4_[] Layers = new _c1a4_[0];
             public TriConStyle _f2184_ = TriConStyle.None;
             public _f3438_ _f343a_ = _f3438_.Normal;
+            // colour of the whole component, replacing its drawing colours (Transparent: none)
+            public Color color = Color.Transparent;
             // graphics of the members of a group and the group a member belongs to
             public ArrayList _f341e_;
             public ComponentGraphics _f341f_;
+            // where the component stood before it was dragged out of the symbol library (set by
+            // the library window for the page it is dropped on), as _c1a4_.reference_y_before_move
+            public PointD origin_before_move;
+            public _s20_ extent_before_move;
 
             // rotation in degrees, kept in 0..360
             public double rotation
@@ -75,6 +81,12 @@ namespace GalriVia
                     while (rot > 360.0)
                         rot -= 360.0;
                 }
+            }
+
+            // moves the component by dx, dy on the page
+            public void Move(double dx, double dy)
+            {
+                origin = new PointD(origin.X + dx, origin.Y + dy);
             }
 
             // the center of the extent box on the page
@@ -224,6 +236,8 @@ namespace GalriVia
                     return false;
                 if (options == null)
                     options = new _c1a4_._c1a7_(true, true, true, false, false, false, false);
+                if (FTCompare._f3e3e_(color))
+                    color = this.color;
                 bool drawn = false;
                 PointD c = center;
                 if (Layers != null)

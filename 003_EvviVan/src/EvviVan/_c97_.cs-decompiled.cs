@@ -345,8 +345,8 @@ namespace EvviVan
 						SydaRo idLabel = component._f3318_;
 						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ._fe63_(idLabel.ID) != null;
 						// Without a visible label object, the ID still counts as shown when the
-						// only text line is the designation plus _f3bbc_.
-						if (!idVisible && component._f37b8_ == null && component.GraphProps.text_box != null && component.GraphProps.text_box._f349c_ && component.GraphProps.text_box._f2e86_ != null && component.GraphProps.text_box._f2e86_.Length == 1 && component.GraphProps.text_box._f2e86_[0].Equals(component.designation + FTConst._f3bbc_))
+						// only text line is the designation plus _f3dad_.
+						if (!idVisible && component._f37b8_ == null && component.GraphProps.text_box != null && component.GraphProps.text_box._f349c_ && component.GraphProps.text_box._f2e86_ != null && component.GraphProps.text_box._f2e86_.Length == 1 && component.GraphProps.text_box._f2e86_[0].Equals(component.designation + FTConst._f3dad_))
 						{
 							idVisible = true;
 						}
@@ -442,7 +442,7 @@ namespace EvviVan
 								hatching = graphicsLayer.Hatching;
 								if (graphicsLayer.Hatching != null)
 								{
-									this.hatchingControl.HatchingSettings = graphicsLayer.Hatching._f3327_(this.circ._f2657_);
+									this.hatchingControl.HatchingSettings = graphicsLayer.Hatching._f3327_(this.circ._fdee_);
 									this.checkBoxHatching.Checked = true;
 								}
 								hasHatching = true;
@@ -1405,8 +1405,8 @@ namespace EvviVan
 			ArrayList changedComponents = new ArrayList(this.objs.Length);
 			try
 			{
-				// Pairs with _f2c9c_ after all changes.
-				this.circ._f2c97_();
+				// Pairs with RecordUndoStep after all changes.
+				this.circ.BackupProperties();
 				Hashtable transformedGroups = new Hashtable(this.objs.Length);
 				DesignationFormat format = this.circ._f2d56_(this.prj);
 				foreach (FTObject ftobject in this.objs)
@@ -1420,9 +1420,9 @@ namespace EvviVan
 							// amounts. Rotation 90 over a current 30 gives a delta of 60, and
 							// scale 3 over a current 2 gives a factor of 1.5. An empty or
 							// unparsable box gives delta 0 and factor 1.
-							double deltaRotation = (hasRotation ? (rotation - component.GraphProps._f3287_) : 0.0);
-							double factorX = (hasScaleX ? (scaleX / component.GraphProps._f3284_) : 1.0);
-							double factorY = (hasScaleY ? (scaleY / component.GraphProps._f3285_) : 1.0);
+							double deltaRotation = (hasRotation ? (rotation - component.GraphProps.rotation) : 0.0);
+							double factorX = (hasScaleX ? (scaleX / component.GraphProps._f248_) : 1.0);
+							double factorY = (hasScaleY ? (scaleY / component.GraphProps._f249_) : 1.0);
 							if (component._f33b4_ == FTObject.ObjectType._e152_ || component._f33b4_ == FTObject.ObjectType._e154_ || component._f33b4_ == FTObject.ObjectType._e153_)
 							{
 								try
@@ -1490,9 +1490,9 @@ namespace EvviVan
 										}
 										else
 										{
-											designated = component._f33ab_(this.parentWindow._f1a7c_._f3e7_, this.parentWindow._f1a7c_._f3e8_);
+											designated = component._f33ab_(this.parentWindow._f1a7c_._f404_, this.parentWindow._f1a7c_._f405_);
 										}
-										if (!this.circ._f2aac_)
+										if (!this.circ._f2c12_)
 										{
 											component._f317f_(null, this.circ, designated, this.prj);
 										}
@@ -1505,7 +1505,7 @@ namespace EvviVan
 							if (component._f33b4_ == FTObject.ObjectType._e14f_ && hasStyle)
 							{
 								component.GraphProps._f2184_ = style;
-								component.GraphProps.Layers[0]._f3427_();
+								component.GraphProps.Layers[0]._f3485_();
 							}
 							if (component._f33b4_ == FTObject.ObjectType._e150_)
 							{
@@ -1540,7 +1540,7 @@ namespace EvviVan
 										{
 											text = component._e15a_._ff95_;
 										}
-										this.circ._f2afe_(text, component, this.prj, false, "", this.checkBoxTargetDescription.Checked ? 1 : 0, this.checkBoxStripID.Checked ? 1 : 0, 0, null);
+										this.circ._f2afe_(text, component, this.prj, this.checkBoxTargetDescription.Checked ? 1 : 0, this.checkBoxStripID.Checked ? 1 : 0);
 									}
 								}
 								catch
@@ -1556,7 +1556,7 @@ namespace EvviVan
 									{
 										this.contactControl._f4800_ = connector.ID;
 										this.contactControl._f22a_ = component.ID;
-										this.contactControl._f4813_(connector.component, connector.component.detailed_designation._f30a4_, this.parentWindow._f1a7c_._f3e7_, this.parentWindow._f1a7c_._f3e8_);
+										this.contactControl._f4813_(connector.component, connector.component.detailed_designation._f30a4_, this.parentWindow._f1a7c_._f404_, this.parentWindow._f1a7c_._f405_);
 									}
 									catch
 									{
@@ -1636,7 +1636,7 @@ namespace EvviVan
 									}
 									else if (showID && !line.designation.StartsWith("?"))
 									{
-										line._f317f_(this.circ, this.parentWindow._f1a7c_._f20c1_, this.prj);
+										line._f317f_(this.circ, this.parentWindow._f1a7c_._f2313_, this.prj);
 									}
 								}
 								catch
@@ -1751,14 +1751,14 @@ namespace EvviVan
 												ComponentGraphics._c1a4_._s2a_ arc = default(ComponentGraphics._c1a4_._s2a_);
 												arc._f333f_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, start, end, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { arc }, 0);
+												component.GraphProps.Layers[0]._f35da_(new ComponentGraphics._c1a4_._s2a_[] { arc });
 											}
 											if (elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_.Ellipse)
 											{
 												ComponentGraphics._c1a4_._s2a_ arc = default(ComponentGraphics._c1a4_._s2a_);
 												arc._f3340_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0]._f3310_, start, end, elements[0]._f3330_, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { arc }, 0);
+												component.GraphProps.Layers[0]._f35da_(new ComponentGraphics._c1a4_._s2a_[] { arc });
 											}
 											elements[0]._f2df7_ = start;
 											elements[0].end = end;
@@ -1770,14 +1770,14 @@ namespace EvviVan
 												ComponentGraphics._c1a4_._s2a_ closed = default(ComponentGraphics._c1a4_._s2a_);
 												closed._f333d_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { closed }, 0);
+												component.GraphProps.Layers[0]._f35da_(new ComponentGraphics._c1a4_._s2a_[] { closed });
 											}
 											if (elements[0]._f34df_ == ComponentGraphics._c1a4_._s2a_._f34db_._e187_)
 											{
 												ComponentGraphics._c1a4_._s2a_ closed = default(ComponentGraphics._c1a4_._s2a_);
 												closed._f333e_(new PointD(elements[0].x1, elements[0].y1), elements[0].r1, elements[0]._f3310_, elements[0]._f3330_, elements[0].thickness, elements[0].color, elements[0]._f2cdf_, elements[0].style, true);
 												component.GraphProps.Layers[0]._f3452_(elements[0]);
-												component.GraphProps._f3429_(new ComponentGraphics._c1a4_._s2a_[] { closed }, 0);
+												component.GraphProps.Layers[0]._f35da_(new ComponentGraphics._c1a4_._s2a_[] { closed });
 											}
 										}
 										// Replacing element 0 installs a new element array, so the
@@ -1801,7 +1801,7 @@ namespace EvviVan
 										component.GraphProps.extent = new _s20_(2.0 * elements[0].r1, 2.0 * elements[0]._f3310_);
 										elements[0].x1 = 0.0;
 										elements[0].y1 = 0.0;
-										component.GraphProps.Layers[0]._f32d4_();
+										component.GraphProps.Layers[0]._f3485_();
 										RectangleD realExtent = component.GraphProps.GetRealExtent();
 										double offsetX = component.GraphProps.origin.X + component.GraphProps.extent.Width / 2.0 - realExtent.Left - realExtent.Width / 2.0;
 										double offsetY = component.GraphProps.origin.Y + component.GraphProps.extent.Height / 2.0 - realExtent.Top - realExtent.Height / 2.0;
@@ -1835,9 +1835,9 @@ namespace EvviVan
 										component.GraphProps.text_box._f243_ = this._f114f_.Font.Style;
 										if (component.GraphProps.text_box._f349d_)
 										{
-											component.GraphProps.text_box.PartsListSettings.font_name = this._f114f_.Font.Name;
-											component.GraphProps.text_box.PartsListSettings._f22e_ = this._f114f_.Font.Size;
-											component.GraphProps.text_box.PartsListSettings._f22f_ = this._f114f_.Font.Style;
+											GalriVia.PartsListSettings.font_name = this._f114f_.Font.Name;
+											GalriVia.PartsListSettings._f22e_ = this._f114f_.Font.Size;
+											GalriVia.PartsListSettings._f22f_ = this._f114f_.Font.Style;
 										}
 										// The text is measured again from its vertical anchor. A
 										// Bottom anchor measures from origin.Y plus the height;
@@ -1895,12 +1895,12 @@ namespace EvviVan
 									{
 										if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 										{
-											component.GraphProps.Layers[0]._f35bf_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f114f_, component.GraphProps.Layers[0].Hatching._f1150_);
+											component.GraphProps.Layers[0]._f35bf_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._fdee_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f114f_, component.GraphProps.Layers[0].Hatching._f1150_);
 										}
 									}
 									else if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 									{
-										component.GraphProps.Layers[0]._f35bf_(component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._f2657_, !elements[0]._f3331_);
+										component.GraphProps.Layers[0]._f35bf_(component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._fdee_, !elements[0]._f3331_);
 									}
 								}
 								catch
@@ -2008,6 +2008,8 @@ namespace EvviVan
 			catch
 			{
 			}
+			// The state saved by BackupProperties before the changes becomes the undo step.
+			this.circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
 			this.circ._f2da4_();
 			this.circ.SetChangedFlag();
 			this.circ.Redraw();
