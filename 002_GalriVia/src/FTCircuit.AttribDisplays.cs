@@ -21,10 +21,16 @@ namespace GalriVia
             HashSet<string> left_alone = skipped == null ? new HashSet<string>() : new HashSet<string>(skipped);
             if (!with_designation)
                 left_alone.Add(FTConst._f3dac_);
+            // the labels among comps (texts shown for another object) get no displays of their own
+            _c158_<SydaRo> objects = new _c158_<SydaRo>();
+            objects._fdee_ = comps._fdee_;
+            foreach (SydaRo comp in comps)
+                if (comp._f37b8_ == null)
+                    objects.Add(comp);
             List<_c15a_> displays = FindCircuitAutoAttributeDisplay(prj);
             if (displays != null)
             {
-                foreach (SydaRo comp in new List<SydaRo>(comps))
+                foreach (SydaRo comp in objects)
                 {
                     foreach (_c15a_ display in displays)
                     {
@@ -54,7 +60,7 @@ namespace GalriVia
                 }
             }
             if (add_text)
-                _f2cb2_(comps, prj, left_alone);
+                _f2cb2_(objects, prj, left_alone);
         }
     }
 }
