@@ -8,7 +8,7 @@ namespace FTSearchListCtrl
 {
     /// <summary>
     /// The term picker of the page properties (003 _c138_): lists the terms of a translation
-    /// table (each with its text in the language shown) or of an overwrite table, narrowed to
+    /// table (each with its text in the language chosen) or of an overwrite table, narrowed to
     /// those containing the search text. OK gives the chosen term in str. A term typed that an
     /// overwrite table lacks can be added to the table's file; _f523a_ then tells the table
     /// changed.
@@ -31,9 +31,17 @@ namespace FTSearchListCtrl
         public _c2e6_(SharedResources.translation_struct table, string lang, ManageDataBase.ManageProductDataBase db)
             : this(db)
         {
+            // the texts are shown in lang (the language chosen in the page properties) when the
+            // table's file has that language, else in the table's own
             translations = table;
+            if (!string.IsNullOrEmpty(lang) && lang != table.lang)
+            {
+                SharedResources.translation_struct in_lang = SharedResources.GetTranslation(table.translation_file, lang, null);
+                if (in_lang != null)
+                    translations = in_lang;
+            }
             listView.Columns.Add(SharedResources.TransProg("~ColumnHeaderTerm"), 220);
-            listView.Columns.Add(string.IsNullOrEmpty(lang) ? (table.lang ?? "") : lang, 220);
+            listView.Columns.Add(translations.lang ?? "", 220);
             buttonAdd.Visible = false;
             SharedResources.TranslateControls(this);
             Fill();
