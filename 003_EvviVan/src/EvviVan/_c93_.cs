@@ -793,7 +793,8 @@ namespace EvviVan
                                 else
                                 {
                                     // The first search skips one kind of hit. If the component it
-                                    // finds is flagged and not editable, the search is repeated
+                                    // finds is part of the drawing frame (layer 0) and not
+                                    // editable, the search is repeated
                                     // with that option switched on, so a component behind it can
                                     // be picked.
                                     GalriVia.SydaRo component_ = FindComponent(xx / zoom, yy / zoom, zoom, out _fe0f_, out _fe10_, out _fe11_, false, false, true, false, (System.Windows.Forms.Panel)sender);
