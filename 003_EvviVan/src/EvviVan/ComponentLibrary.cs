@@ -266,7 +266,7 @@ namespace EvviVan
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.Add(global::EvviVan.Properties.Resources.@lock);
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "lock.gif");
             // 
@@ -326,7 +326,7 @@ namespace EvviVan
             // 
             // MenuItemCopy
             // 
-            this.MenuItemCopy.Image = ((System.Drawing.Image)(resources.GetObject("MenuItemCopy.Image")));
+            this.MenuItemCopy.Image = global::EvviVan.Properties.Resources.MenuItemCopy_Image;
             this.MenuItemCopy.Name = "MenuItemCopy";
             this.MenuItemCopy.Size = new System.Drawing.Size(276, 22);
             this.MenuItemCopy.Text = "~MenuItemCopy";
@@ -334,7 +334,7 @@ namespace EvviVan
             // 
             // MenuItemPaste
             // 
-            this.MenuItemPaste.Image = ((System.Drawing.Image)(resources.GetObject("MenuItemPaste.Image")));
+            this.MenuItemPaste.Image = global::EvviVan.Properties.Resources.MenuItemPaste_Image;
             this.MenuItemPaste.Name = "MenuItemPaste";
             this.MenuItemPaste.Size = new System.Drawing.Size(276, 22);
             this.MenuItemPaste.Text = "~MenuItemPaste";
