@@ -107,7 +107,12 @@ namespace EvviVan
 
             _f1311_ = new FTKB();
             _f14c0_ = new _c98_(this, new Dictionary<string, GalriVia._c20a_>());
+            // Under Mono a tool-window form whose window already exists (its translation made it)
+            // cannot become an MDI child; it is made one with a plain frame, then gets its own back.
+            FormBorderStyle library_style = _f14c0_.FormBorderStyle;
+            _f14c0_.FormBorderStyle = FormBorderStyle.None;
             _f14c0_.MdiParent = this;
+            _f14c0_.FormBorderStyle = library_style;
             FormClosed += new FormClosedEventHandler(_f1eb7_);
             Load += new EventHandler(MainFrame_Load);
         }

@@ -16,6 +16,11 @@ namespace EvviVan
             {
                 WaitForPreviousInstance();
             }
+            // The install folder holds bin/ (this program) beside the data folders (sym, db, ...).
+            if (GalriVia.SharedResources.inst_path == null)
+            {
+                GalriVia.SharedResources.inst_path = System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(typeof(Program).Assembly.Location));
+            }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainFrame());
