@@ -329,6 +329,14 @@ namespace GalriVia
             _f3a20_ = false;
         }
 
+        // the label is placed automatically (by _f3a18_ when _f911_ lays out the valve); set by
+        // the library window on the connectors of the way-valve templates, whose copies in a
+        // configured valve keep it
+        public void _f36d9_()
+        {
+            _f3a20_ = true;
+        }
+
         /// <summary>
         /// Places the connector's label beside it, on the side of the symbol the connector sits
         /// on, two screen units away at the view's zoom; select marks the label selected.

@@ -1022,7 +1022,7 @@ namespace EvviVan
 #if LIBRARY_READABLE_COPIES // the view position is kept in no file of this format
 						prj.SaveActiveViewPointAndScrollPos = true;
 #endif
-						result = xmlio.Save(prj.file_name, prj, ParentWnd.Options.HandleCreatedComponentIDsForMacros, new GalriVia._c238_.SetProgressBarValueDelegate(waitformform.SetValue));
+						result = xmlio.Save(prj.file_name, prj, ParentWnd._f1a7c_.HandleCreatedComponentIDsForMacros, new GalriVia._c238_.SetProgressBarValueDelegate(waitformform.SetValue));
 						prj._f2c30_ = false;
 					}
 					catch

@@ -76,6 +76,9 @@ namespace EvviVan
             public string _f2555_ = string.Empty;
             // saving
             public bool _f22d8_, _f22d9_ = true, _f22da_, _f22db_;
+            // on saving, the IDs of components created since the last save are handled for the
+            // macros that refer to them (the project's other savers always do it)
+            public bool HandleCreatedComponentIDsForMacros = true;
             // connection transfer
             public bool _f22c8_, _f22c9_, _f22ca_, _f22cb_, _f254c_, _f254d_, _f254e_, _f254f_, _f2550_, _f2551_, _f2553_;
             // warnings, symbols, text fields, list sizes
