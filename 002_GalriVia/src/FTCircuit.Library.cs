@@ -26,5 +26,54 @@ namespace GalriVia
                 return string.Compare(ta, tb, true);
             }
         }
+
+        // the gross rectangle of the page, as CalcBrutoCircuitRect worked it out last
+        public RectangleD bruto_rect;
+
+        /// <summary>
+        /// Works out the gross rectangle of the page: the box around all its objects (hidden ones
+        /// too, unless only_visible), times scale. It is kept in bruto_rect and returned.
+        /// </summary>
+        public RectangleD CalcBrutoCircuitRect(double scale, bool only_visible)
+        {
+            RectangleD r = new RectangleD();
+            bool any = false;
+            foreach (SydaRo comp in Components)
+            {
+                if (only_visible && !comp.GraphProps.visible)
+                    continue;
+                RectangleD e = comp.GraphProps.GetRealExtent();
+                if (!any)
+                    r = e;
+                else
+                    r.Combine(e);
+                any = true;
+            }
+            bruto_rect = new RectangleD(r.X * scale, r.Y * scale, r.Width * scale, r.Height * scale);
+            return bruto_rect;
+        }
+
+        /// <summary>
+        /// Adds to comps every object below the ones it holds that it lacks: the members of their
+        /// groups and their child components, at every depth.
+        /// </summary>
+        public static void GetAllChildren(_c158_<SydaRo> comps)
+        {
+            HashSet<SydaRo> known = new HashSet<SydaRo>(comps);
+            for (int i = 0; i < comps.Count; i++)
+            {
+                SydaRo comp = comps[i];
+                List<SydaRo> children = new List<SydaRo>();
+                if (comp.group_members != null)
+                    children.AddRange(comp.group_members);
+                if (comp.child_components != null)
+                    children.AddRange(comp.child_components);
+                foreach (SydaRo child in children)
+                {
+                    if (child != null && known.Add(child))
+                        comps.Add(child);
+                }
+            }
+        }
     }
 }

@@ -582,6 +582,46 @@ namespace GalriVia
                 return Path.Combine(inst_path, "db");
             }
         }
+        /// <summary>
+        /// The circuits of ident codes can be fetched (library window, ImportCircuit): the tables
+        /// they are built from are in the data folder (X_IMXPARTS.db lists the parts that have
+        /// such a circuit).
+        /// </summary>
+        public static bool IMX_ENABLED
+        {
+            get
+            {
+                try
+                {
+                    return inst_path != null && File.Exists(Path.Combine(db_path, "X_IMXPARTS.db"));
+                }
+                catch
+                {
+                    return false;
+                }
+            }
+        }
+        /// <summary>
+        /// The folder made the working directory while the circuit of an ident code is fetched
+        /// (code run then may change it and resolve relative paths against it): the program's folder.
+        /// </summary>
+        public static string SAFE_PATH
+        {
+            get { return inst_path; }
+        }
+        /// <summary>
+        /// The version of the product catalogue shipped with the program (its language-neutral
+        /// part xdki_xx.db in the data folder), null when the file has none.
+        /// </summary>
+        public static string factory_dkis_version
+        {
+            get { return new XMLInOut(null)._f484c_(Path.Combine(db_path, "xdki_xx.db")); }
+        }
+        /// <summary>
+        /// Counts the imports of symbols made from ident codes: buffers kept for the symbols
+        /// compare it to see that they are out of date.
+        /// </summary>
+        public static int _buffer_mod_version;
         public static string ppx_path
         {
             get

@@ -53,5 +53,44 @@ namespace GalriVia
             }
             return null;
         }
+
+        // the group was made around objects selected together (the parts of symbols imported
+        // into the library), not drawn as a group by the user
+        public bool group_selected;
+
+        /// <summary>
+        /// Makes this group component the head of its group_members: each member gets it as its
+        /// group, the group's graphics list the members' graphics, and the group's extent becomes
+        /// the box around the members' extents (origin at its top left corner, no turn or scale).
+        /// </summary>
+        public void GroupComponents()
+        {
+            GraphProps._f341e_ = new System.Collections.ArrayList();
+            if (group_members == null || group_members.Count == 0)
+                return;
+            RectangleD box = new RectangleD();
+            bool any = false;
+            foreach (SydaRo member in group_members)
+            {
+                if (member == null || member == this)
+                    continue;
+                member.GroupParent = this;
+                member.group_parent = this;
+                member.GraphProps._f341f_ = GraphProps;
+                GraphProps._f341e_.Add(member.GraphProps);
+                RectangleD r = member.GraphProps.GetRealExtent();
+                if (!any)
+                    box = r;
+                else
+                    box.Combine(r);
+                any = true;
+            }
+            if (!any)
+                return;
+            GraphProps.rotation = 0.0;
+            GraphProps._f248_ = GraphProps._f249_ = 1.0;
+            GraphProps.origin = new PointD(box.X, box.Y);
+            GraphProps.extent = new _s20_(box.Width, box.Height);
+        }
     }
 }

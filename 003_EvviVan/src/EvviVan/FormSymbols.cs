@@ -720,8 +720,9 @@ namespace EvviVan
 		{
 			try
 			{
-				string ident_code1 = _f1179_.PartsList.SelectedIdentCode;
-				if (!_f1179_.IsIdentCode(ident_code1)) { return null; }
+				// The catalogue of the catalogue language, once it has been read.
+				string ident_code1 = _f1179_._f1a7c_._f22b3_;
+				if (!_f1179_._f2265_.ContainsKey(ident_code1)) { return null; }
 				List<FTProject> GetSrc = new List<FTProject>();
 				if (FullSymbolTree != null)
 				{
@@ -740,7 +741,7 @@ namespace EvviVan
 				}
 				// Sources go in the order full tree, standard tree, then project tabs, as in
 				// FindSymCirc.
-				return new FTIdentCode(_f1180_, GetSrc, _f1179_.IdentCodes[ident_code1], GalriVia.Options.RouterOptions.InsertLegacyValveTerminalSymbols.Value);
+				return new FTIdentCode(_f1180_, GetSrc, _f1179_._f2265_[ident_code1], GalriVia.Options._c1cd_.InsertLegacyValveTerminalSymbols.Value);
 			}
 			catch
 			{
@@ -879,7 +880,12 @@ namespace EvviVan
 								grp.GroupComponents();
 								// Moving by minus the origin puts the new group's origin at 0,0,
 								// so the insert point is relative to the group.
-								grp.GraphProps.Move(-grp.GraphProps.origin.X, -grp.GraphProps.origin.Y);
+								// The members go with it (their places are not kept relative to it).
+								PointD grp_origin = grp.GraphProps.origin;
+								foreach (SydaRo comp in new_comps)
+								{
+									comp.GraphProps.Move(-grp_origin.X, -grp_origin.Y);
+								}
 							}
 						}
 						// Bumped once per import that produced components, so buffers keyed on
