@@ -31,7 +31,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                     // In case of wire the line connector is a connection.
                     // All the way back we should find the circuit that has the matching wire and
                     // linked to that wire the wire_piece_connection_id will be set.
-                    if ((Line.Wire != null) && (Line.Wire.selected_wire_piece_info != null) && (Line.Wire.selected_wire_piece_info.wire_piece_connection_id > 0))
+                    if ((Line.Wire != null) && (Line.Wire._f3189_ != null) && (Line.Wire._f3189_._ffd8_ > 0))
                     {
                         // The connector map is built lazily, so Initialize must run before
                         // GetAllConnectors is called.
@@ -40,10 +40,10 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                         if (allConnectors != null)
                         {
                             Tuple<FTConnector, FTCircuit> connectorAndCircuit;
-                            // Source uses selected_wire_piece_info, while target uses
-                            // drawn_wire_info. An id missing from the map leaves the connector
+                            // Source uses the wire's start (_f3189_), while target uses
+                            // its end (_f3188_). An id missing from the map leaves the connector
                             // unset but still marks it as searched.
-                            if (allConnectors.TryGetValue(Line.Wire.selected_wire_piece_info.wire_piece_connection_id, out connectorAndCircuit))
+                            if (allConnectors.TryGetValue(Line.Wire._f3189_._ffd8_, out connectorAndCircuit))
                             {
                                 m_SourceConnector = connectorAndCircuit.Item1;
                             }
@@ -52,7 +52,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                     else
                     {
                         // Normally Wire == null, but for some line types (e.g. hydraulic lines) may be false
-                        m_SourceConnector = (Line.Wire?.connector_is_to == true) ? Line.connector.connection : Line.connector;
+                        m_SourceConnector = (Line.Wire?._f276c_ == true) ? Line.connector.connection : Line.connector;
                     }
                     // This is set after either branch, including when allConnectors was null or
                     // the id had no entry.
@@ -63,7 +63,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
         }
 
         /// <summary>
-        /// This mirrors SourceConnector. With connector_is_to set, the line's own connector is the
+        /// This mirrors SourceConnector. With the wire's direction flag (_f276c_) set, the line's own connector is the
         /// target and its connection is the source; otherwise the roles are swapped.
         /// </summary>
         public override GalriVia.FTConnector TargetConnector
@@ -75,14 +75,14 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                     // In case of wire the line connector is a connection.
                     // All the way back we should find the circuit that has the matching wire and
                     // linked to that wire the wire_piece_connection_id will be set.
-                    if ((Line.Wire != null) && (Line.Wire.drawn_wire_info != null) && (Line.Wire.drawn_wire_info.wire_piece_connection_id > 0))
+                    if ((Line.Wire != null) && (Line.Wire._f3188_ != null) && (Line.Wire._f3188_._ffd8_ > 0))
                     {
                         if (_allConnectors == null) { Initialize(); }
                         Dictionary<long, Tuple<FTConnector, FTCircuit>> allConnectors = _allConnectors.GetAllConnectors(ParentProject, ParentCircuit);
                         if (allConnectors != null)
                         {
                             Tuple<FTConnector, FTCircuit> connectorAndCircuit;
-                            if (allConnectors.TryGetValue(Line.Wire.drawn_wire_info.wire_piece_connection_id, out connectorAndCircuit))
+                            if (allConnectors.TryGetValue(Line.Wire._f3188_._ffd8_, out connectorAndCircuit))
                             {
                                 m_TargetConnector = connectorAndCircuit.Item1;
                             }
@@ -91,7 +91,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                     else
                     {
                         // Normally Wire == null, but for some line types (e.g. hydraulic lines) may be false
-                        m_TargetConnector = (Line.Wire?.connector_is_to == true) ? Line.connector : Line.connector.connection;
+                        m_TargetConnector = (Line.Wire?._f276c_ == true) ? Line.connector : Line.connector.connection;
                     }
                     m_TargetConnectorSearched = true;
                 }
@@ -147,21 +147,21 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                             foreach (KeyValuePair<long, SydaRo> keyValuePair in allLocalCableBundlesAndCableSymbols)
                             {
                                 SydaRo cableBundle = keyValuePair.Value;
-                                if (cableBundle.CableBundle == null) { continue; }
-                                if (cableBundle.CableBundle.cables == null) { continue; }
-                                foreach (SydaRo.CableBundle.CableInfo componentCableInfo in cableBundle.CableBundle.cables)
+                                if (cableBundle.Mcable == null) { continue; }
+                                if (cableBundle.Mcable.cables == null) { continue; }
+                                foreach (SydaRo.ComponentMcable.Cable_t componentCableInfo in cableBundle.Mcable.cables)
                                 {
                                     // Bundles list their cables by component id. The cable is
                                     // looked up in the same dictionary, so it is only found if its
                                     // symbol was collected from a scanned circuit.
-                                    if (allLocalCableBundlesAndCableSymbols.TryGetValue(componentCableInfo.component_id, out SydaRo cable))
+                                    if (allLocalCableBundlesAndCableSymbols.TryGetValue(componentCableInfo.ref_id, out SydaRo cable))
                                     {
                                         if (cable.Cable == null) { continue; }
                                         if (cable.Cable.wires == null) { continue; }
-                                        foreach (SydaRo.Cable.CableWireInfo wireInfo in cable.Cable.wires)
+                                        foreach (SydaRo._c1b6_._c1b7_ wireInfo in cable.Cable.wires)
                                         {
                                             // The first bundle whose cable carries this line wins.
-                                            if (wireInfo.line_id == Line.ID)
+                                            if (wireInfo._f1898_ == Line.ID)
                                             {
                                                 // The prefix already matched, so equal length means
                                                 // the exact cable name, which returns the bundle
@@ -199,14 +199,14 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                                 SydaRo cable = keyValuePair.Value;
                                 // Only plain cables linked to symbols count here; bundles are
                                 // skipped.
-                                if (cable.CableBundle != null) { continue; }
+                                if (cable.Mcable != null) { continue; }
                                 if (cable.Cable == null) { continue; }
-                                if (!cable.Cable.is_cable_linked_to_symbols) { continue; }
-                                foreach (SydaRo.Cable.CableWireInfo wireInfo in cable.Cable.wires)
+                                if (!cable.Cable._f363f_) { continue; }
+                                foreach (SydaRo._c1b6_._c1b7_ wireInfo in cable.Cable.wires)
                                 {
-                                    if (wireInfo.line_id == Line.ID)
+                                    if (wireInfo._f1898_ == Line.ID)
                                     {
-                                        propertyValue = FlexListPropertyValue.Create(cable.Cable.linked_to_sym_with_ratio_and_description, cable.ID);
+                                        propertyValue = FlexListPropertyValue.Create(cable.Cable._f37e7_, cable.ID);
                                         goto GotPropertyValue;
                                     }
                                 }
@@ -262,7 +262,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                 }
                 _allConnectors.CableBundlesAndCableSymbols = new Dictionary<long, SydaRo>();
                 List<FTCircuit> circuits = new List<FTCircuit>();
-                if (ParentProject != null) { circuits.AddRange(ParentProject.GetSortedCircuits()); }
+                if (ParentProject != null && ParentProject._f411e_ != null) { foreach (FTCircuit page in ParentProject._f411e_) { circuits.Add(page); } }
                 else if (ParentCircuit != null) { circuits.Add(ParentCircuit); }
 
                 // NOTE: We must get all Circuit Cable bundle and Cable symbols because the
@@ -270,8 +270,9 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                 foreach (FTCircuit circuit in circuits)
                 {
                     // get all cable bundle and cable symbols
-                    foreach (SydaRo component in circuit.GetComponentsUsingFlags(GalriVia.SydaRo.type_swgr_lya))
+                    foreach (SydaRo component in circuit.Components)
                     {
+                        if (component.Mcable == null && component.Cable == null) { continue; }
                         // Add throws on a duplicate component id. The catch then returns the
                         // partly filled dictionary, and because it is already cached, later calls
                         // get the same partial set.

@@ -85,7 +85,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
         /// <summary>
         /// Components (auxiliary objects left out), the sub-components they head, and the lines
         /// held by their connectors; HydraulicLine gives the lines of hydraulic and pneumatic
-        /// connectors.
+        /// connectors, ElectricalLine the wires (lines of electric connectors).
         /// </summary>
         public override IEnumerable<IFlexListObject> GetAllSubObjectsOf(_c385_ selectParam)
         {
@@ -105,17 +105,21 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                         yield return new SubComponentToFlexListAdapter(ParentProject, circuit, sub, _f5826_);
                 }
                 else if (objectClass.Equals(ObjectClasses.Line.Name, StringComparison.OrdinalIgnoreCase)
-                    || objectClass.Equals(ObjectClasses.HydraulicLine.Name, StringComparison.OrdinalIgnoreCase))
+                    || objectClass.Equals(ObjectClasses.HydraulicLine.Name, StringComparison.OrdinalIgnoreCase)
+                    || objectClass.Equals(ObjectClasses.ElectricalLine.Name, StringComparison.OrdinalIgnoreCase))
                 {
                     bool hydraulic = objectClass.Equals(ObjectClasses.HydraulicLine.Name, StringComparison.OrdinalIgnoreCase);
+                    bool electrical = objectClass.Equals(ObjectClasses.ElectricalLine.Name, StringComparison.OrdinalIgnoreCase);
                     foreach (FTConnector connector in component)
                     {
                         if (connector.line == null || connector.line.connector != connector)
                             continue;
-                        if (!hydraulic)
+                        if (!hydraulic && !electrical)
                             yield return new FTLineToFlexListAdapter(ParentProject, circuit, connector.line, _f5826_);
-                        else if (connector._f274a_ == FTObject._c2e0_.Hydraulic || connector._f274a_ == FTObject._c2e0_.Pneumatic)
+                        else if (hydraulic && (connector._f274a_ == FTObject._c2e0_.Hydraulic || connector._f274a_ == FTObject._c2e0_.Pneumatic))
                             yield return new HydraulicLineToFlexListAdapter(ParentProject, circuit, connector.line, _f5826_);
+                        else if (electrical && connector.line._f318a_)
+                            yield return new ElectricalLineToFlexListAdapter(ParentProject, circuit, connector.line, _f5826_);
                     }
                 }
             }
@@ -127,6 +131,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
             yield return ObjectClasses.SubComponent;
             yield return ObjectClasses.Line;
             yield return ObjectClasses.HydraulicLine;
+            yield return ObjectClasses.ElectricalLine;
         }
     }
 }

@@ -25,6 +25,31 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
 
         public FTLine Line { get; private set; }
 
+        // the source and target connector, each resolved once (see SourceConnector, TargetConnector)
+        protected FTConnector m_SourceConnector;
+        protected bool m_SourceConnectorSearched;
+        protected FTConnector m_TargetConnector;
+        protected bool m_TargetConnectorSearched;
+
+        // the connectors and cable symbols shared by the adapters of one evaluation, set by Initialize
+        protected EvaluationCache _allConnectors;
+
+        /// <summary>
+        /// The connector the line starts at: the one holding it.
+        /// </summary>
+        public virtual FTConnector SourceConnector
+        {
+            get { return Line != null ? Line.connector : null; }
+        }
+
+        /// <summary>
+        /// The connector the line ends at: the one joined to the holding connector.
+        /// </summary>
+        public virtual FTConnector TargetConnector
+        {
+            get { return Line != null && Line.connector != null ? Line.connector.connection : null; }
+        }
+
         /// <summary>
         /// The page is looked up by the component holding the line when none was given.
         /// </summary>
@@ -48,6 +73,15 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
             ParentProject = parentProject;
             this.parentCircuit = parentCircuit;
             _f5826_ = cache;
+        }
+
+        /// <summary>
+        /// Takes the evaluation's cache as the shared connector map; an adapter made without a
+        /// cache gets one of its own.
+        /// </summary>
+        protected void Initialize()
+        {
+            _allConnectors = _f5826_ ?? new EvaluationCache(null);
         }
 
         /// <summary>

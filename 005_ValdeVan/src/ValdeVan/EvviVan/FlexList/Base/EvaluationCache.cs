@@ -7,7 +7,8 @@ namespace ValdeVan.EvviVan.FlexList.Base
 {
 	/// <summary>
 	/// What the adapters of one parts-list evaluation share: the catalogue (records by language
-	/// key) and the reference signal list that resolves the placeholders of text objects.
+	/// key), the reference signal list that resolves the placeholders of text objects, and the
+	/// connectors and cable symbols of the pages.
 	/// </summary>
 	public class EvaluationCache
 	{
@@ -23,6 +24,37 @@ namespace ValdeVan.EvviVan.FlexList.Base
 		}
 
 		public ReferenceSignalList ReferenceSignalList { get; set; }
+
+		/// <summary>
+		/// The cable bundles and cable symbols of the evaluated pages by ID, collected by the
+		/// electrical line adapter; null until then.
+		/// </summary>
+		public Dictionary<long, SydaRo> CableBundlesAndCableSymbols { get; set; }
+
+		private Dictionary<long, Tuple<FTConnector, FTCircuit>> _allConnectors;
+
+		/// <summary>
+		/// Every connector of the project's pages (of the page alone without a project) by ID,
+		/// with its page; collected on the first call and kept for the evaluation.
+		/// </summary>
+		public Dictionary<long, Tuple<FTConnector, FTCircuit>> GetAllConnectors(FTProject project, FTCircuit circuit)
+		{
+			if (_allConnectors != null)
+				return _allConnectors;
+			_allConnectors = new Dictionary<long, Tuple<FTConnector, FTCircuit>>();
+			List<FTCircuit> pages = new List<FTCircuit>();
+			if (project != null && project._f411e_ != null)
+				foreach (FTCircuit page in project._f411e_)
+					pages.Add(page);
+			else if (circuit != null)
+				pages.Add(circuit);
+			foreach (FTCircuit page in pages)
+				foreach (SydaRo comp in page.Components)
+					foreach (FTConnector con in comp.GetAllConnectors())
+						if (!_allConnectors.ContainsKey(con.ID))
+							_allConnectors.Add(con.ID, Tuple.Create(con, page));
+			return _allConnectors;
+		}
 
 		/// <summary>
 		/// The text of the catalogue's search key of the given type for the part number, read from
