@@ -580,7 +580,7 @@ namespace EvviVan
                 pot_comps[comp.ID] = comp;
                 // Interruptions are grouped by their GUID attribute so that matching ones can be
                 // linked.
-                string terminal_strip_id = comp.GetAttributeValue(GalriVia.FTConst.AttrInterruptionGuid);
+                string terminal_strip_id = comp.GetAttributeValue(GalriVia.FTConst._f3dbd_);
                 if (!string.IsNullOrEmpty(terminal_strip_id))
                 {
                   if (!guids.ContainsKey(terminal_strip_id))
@@ -907,8 +907,8 @@ namespace EvviVan
                 foreach (GalriVia.SydaRo interruption in pot_comps.Values)
                 {
                   GalriVia.FTCircuit page = pages[interruption.ID];
-                  string id = interruption.GetAttributeValue(GalriVia.FTConst.AttrInterruptionGuid);
-                  NodeInfo intr_node = new NodeInfo(null, interruption.ID, interruption.GetAttributeValue(GalriVia.FTConst.AttrInterruptionName), interruption.GetAttributeValue(GalriVia.FTConst.AttrInterruptionGuid), GalriVia.FTObject.ObjectType.NA);
+                  string id = interruption.GetAttributeValue(GalriVia.FTConst._f3dbd_);
+                  NodeInfo intr_node = new NodeInfo(null, interruption.ID, interruption.GetAttributeValue(GalriVia.FTConst._f3dbb_), interruption.GetAttributeValue(GalriVia.FTConst._f3dbd_), GalriVia.FTObject.ObjectType.NA);
                   // Interruptions sharing the same interruption GUID attribute are listed as
                   // targets of each other; the node itself is skipped.
                   if(!string.IsNullOrEmpty(id) && guids.ContainsKey(id))
@@ -918,7 +918,7 @@ namespace EvviVan
                       if (id2 != interruption.ID)
                       {
                         GalriVia.SydaRo comp = pot_comps[id2];
-                        NodeInfo ref_node = new NodeInfo(intr_node, comp.ID, GalriVia.SharedResources.TransProg("~LabelTarget")+": " + comp.GetAttributeValue(GalriVia.FTConst.AttrInterruptionName), comp.GetAttributeValue(GalriVia.FTConst.AttrInterruptionGuid), GalriVia.FTObject.ObjectType.TerminalStrip);
+                        NodeInfo ref_node = new NodeInfo(intr_node, comp.ID, GalriVia.SharedResources.TransProg("~LabelTarget")+": " + comp.GetAttributeValue(GalriVia.FTConst._f3dbb_), comp.GetAttributeValue(GalriVia.FTConst._f3dbd_), GalriVia.FTObject.ObjectType.TerminalStrip);
                         if (pages.ContainsKey(ref_node.ID))
                         {
                           AddPageNode(ref_node, pages[ref_node.ID]);
