@@ -982,14 +982,9 @@ namespace EvviVan
                   {
                     try
                     {
-                      if (cross_ref_attr_comp.GraphProps.text_box != null && cross_ref_attr_comp.GraphProps.text_box.reference != null)
-                      {
-                        found = GalriVia.FTCircuit.FindCrossReferenceTargets(cross_ref_attr_comp.GraphProps.text_box.reference, page, project);
-                      }
-                      else
-                      {
-                        found = GalriVia.FTCircuit.FindCrossReferenceTargets(Reference, page, project);
-                      }
+                      // (a text box keeps no reference target of its own in the core: the
+                      // reference worked out above is searched)
+                      found = GalriVia.FTCircuit.FindCrossReferenceTargets(Reference, page, project);
                     }
                     catch { }
                   }
