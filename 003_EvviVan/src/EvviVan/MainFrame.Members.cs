@@ -485,9 +485,12 @@ namespace EvviVan
             if (prj._f411e_ != null)
             {
                 XMLInOut io = new XMLInOut(_f1311_);
+                string folder = string.IsNullOrEmpty(prj.file_name) ? null : Path.GetDirectoryName(Path.GetFullPath(prj.file_name));
                 foreach (FTCircuit circ in prj._f411e_)
                 {
                     if (string.IsNullOrEmpty(circ.file_name)) continue;
+                    // a page named without a folder is written beside the project file
+                    if (!Path.IsPathRooted(circ.file_name) && folder != null) circ.file_name = Path.Combine(folder, circ.file_name);
                     bool written;
                     try
                     {
