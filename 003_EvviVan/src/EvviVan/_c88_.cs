@@ -182,7 +182,7 @@ namespace EvviVan
             // Undoes the registration made in the constructor.
             mainWindow._f1897_.Remove(this);
 
-            circ._f2c12_();
+            circ._f2f51_();
             // Pages still in the tab control are disposed with the form. They are dropped from the
             // list so that only removed pages are disposed here, each exactly once.
             foreach (TabPage page in tabControl.TabPages)
@@ -367,7 +367,7 @@ namespace EvviVan
             FTLine ln;
             FTConnector Pin;
             FTProject baseProject = mainWindow._f142d_(circ);
-            FTCircuit._f2ef3_(circ.Components, circ, baseProject, null, ref autonompos, null);
+            FTCircuit._f3080_(circ.Components, circ, baseProject, null, ref autonompos, null);
             DataGridViewCellStyle cs_readonly = new DataGridViewCellStyle();
             cs_readonly.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
             int i = 0;
@@ -580,7 +580,7 @@ namespace EvviVan
 
                 circ._f2da2_(false);
                 FTProject baseProject = mainWindow._f142d_(circ);
-                FTCircuit._f120d_(circ, baseProject, mainWindow._f1311_);
+                FTCircuit._f1282_(circ, baseProject, mainWindow._f1311_);
 
                 this.SuspendLayout();
                 PopulateLayerList();
@@ -738,7 +738,7 @@ namespace EvviVan
         {
             try
             {
-                if (highlightCircuit != null && !highlightCircuit.changed && !highlightCircuit._f2c2c_)
+                if (highlightCircuit != null && !highlightCircuit.changed && !highlightCircuit._f2da3_)
                 {
                     FTLine line = highlightCircuit._fe76_(highlightLineId);
                     if (highlightTicks-- <= 0)
@@ -747,7 +747,7 @@ namespace EvviVan
                         highlightCircuit = null;
                         highlightLineId = 0;
                     }
-                    if (line != null) line.GraphProps._f31b8_(FTLine._c190_._f31ab_.AnimatedHighlighted);
+                    if (line != null) line.GraphProps._f34bc_(SydaRo.ComponentGraphics._f34af_.AnimatedHighlighted);
                 }
             }
             catch { }
@@ -772,10 +772,10 @@ namespace EvviVan
 
                         foreach (SydaRo c in autonomCircuit.Components)
                         {
-                            c.GraphProps._f31bb_();
+                            c.GraphProps._f34bf_();
                             foreach (FTConnector pin in c)
                             {
-                                if (pin.line != null) pin.line.GraphProps._f31bb_();
+                                if (pin.line != null) pin.line.GraphProps._f34bf_();
                             }
                         }
 
@@ -799,7 +799,7 @@ namespace EvviVan
                             }                         
                         }
                         catch { }
-                        line.GraphProps._f31b8_(FTLine._c190_._f31ab_.AnimatedHighlighted);
+                        line.GraphProps._f34bc_(SydaRo.ComponentGraphics._f34af_.AnimatedHighlighted);
 
                         this.highlightCircuit = autonomCircuit;
                         this.highlightLineId = line.ID;
@@ -1064,7 +1064,7 @@ namespace EvviVan
                     if (sID != null && cc != null)
                     {
                         // Take the attributes of cable symbol, not the base and the structure
-                        SetupUserAttributes(sID._f31a5_, component._f3687_);
+                        SetupUserAttributes(sID._AllAttributes, component._f3831_);
                         // The start number is the highest numeric wire number among the other
                         // symbols linked to the same cable, plus one. Wires "3", "7" and "A" give
                         // 8. Non-numeric numbers are ignored, this symbol is excluded, and with no
@@ -1152,7 +1152,7 @@ namespace EvviVan
             circ.SetChangedFlag();
             circ.BackupProperties();
             component.changed = true;
-            component._f30f1_ = SharedResources._f30ef_;
+            component._f3281_++;
             // A symbol without cable data gets an empty one before its wires are stored.
             if (component.Cable == null) component.Cable = new SydaRo._c1b6_();
             FTProject baseProject = mainWindow._f142d_(circ);
@@ -1178,12 +1178,12 @@ namespace EvviVan
                         FTLine ln = circ._fe76_(wire._f1898_);
                         if (ln != null)
                         {
-                            // Only a changed name is written, and _f2ca6_ is cleared along with
-                            // it.
+                            // Only a changed name is written, and the line then keeps it
+                            // (_f2e24_).
                             if (cell1.Value != null && cell1.Value.ToString() != ln.designation) // Wiring named
                             {
                                 SaveChangedAndUndo(changed, saved, undo_strings, cc, "~ActionEditComponentProperties");
-                                ln._f2ca6_ = false;
+                                ln._f2e24_ = true;
                                 ln.designation = cell1.Value.ToString();
                             }
                             DataGridViewComboBoxCell cell2 = (DataGridViewComboBoxCell)row.Cells[2];
@@ -1348,6 +1348,7 @@ namespace EvviVan
                                 SydaRo.ComponentMcable.Cable_t wc = new SydaRo.ComponentMcable.Cable_t();
                                 wc.ref_id = componentId;
                                 wc.name = cableTag;
+                                if (sID.Mcable == null) sID.Mcable = new SydaRo.ComponentMcable();
                                 sID.Mcable.cables.Add(wc);
                                 FTCircuit._f2ed6_(component, sID);
                             }
@@ -1365,8 +1366,8 @@ namespace EvviVan
             int oldLayer = component.GraphProps.layer;
             component.GraphProps.layer = layer;
 
-            FTCircuit._c158_<SydaRo> pins = component._f31a6_(false);
-            if (pins != null && 0 < pins.Count)
+            SydaRo[] pins = component._f36f1_(false, circ._fdee_, null, circ);
+            if (pins != null && 0 < pins.Length)
             {
                 foreach (SydaRo pin in pins)
                 {
@@ -1378,7 +1379,7 @@ namespace EvviVan
 
             try
             {
-                component.SetAttribute(FTConst._f3dac_, component.Cable._f3642_, "");
+                component.SetAttribute(FTConst._f3dac_, component.Cable._f37e7_, "");
 
                 SydaRo fc;
                 fc = component._f333f_(FTConst._f3dac_);
@@ -1386,20 +1387,19 @@ namespace EvviVan
                     circ._fe63_(fc.ID).GraphProps.visible = checkBoxDisplayObjectID.Checked;
                 else if (checkBoxDisplayObjectID.Checked)
                 {
-                    // A new object ID text is created only when no auto-display entry for _f3bbb_
-                    // is shown at a position other than _e182_. Entries with _f2acc_ set are not
-                    // counted.
+                    // A new object ID text is created only when no auto-display entry for the
+                    // designation is switched on (as new components get their labels). Entries
+                    // with _f2c37_ set are not counted.
                     bool all0_flag = true;
                     foreach (FTCircuit._c15a_ cc in circ.FindCircuitAutoAttributeDisplay(baseProject))
                     {
-                        if (cc._f2f_ != FTConst._f3bbb_) continue;
+                        if (cc._f2f_ != FTConst._f3dac_) continue;
                         if (cc._f2c37_) continue;
-                        if (cc.show && cc.pos != FTConst._f3b93_._e182_) all0_flag = false;
+                        all0_flag = false;
                     }
                     if (all0_flag)
                     {
-                        SydaRo fc2 = circ._f2ae1_(component, null);
-                        circ.Components.Add(fc2);
+                        component._f317f_(null, circ, component._f33ab_(circ._f2d56_(baseProject)), baseProject);
                     }
                 }
             }
@@ -1424,8 +1424,8 @@ namespace EvviVan
                         SydaRo.ComponentGraphics._f343c_ tp = SydaRo.ComponentGraphics._f343c_.Center;
                         SydaRo.ComponentGraphics._f343d_ tq = SydaRo.ComponentGraphics._f343d_.Top;
 
-                        SydaRo text = new SydaRo(FTObject.ObjectType.Text, component._f35bf_, false);
-                        text.GraphProps.origin = component._f31c5_(0.1, 1.0, 0, 10.0, 0, 1);
+                        SydaRo text = new SydaRo(FTObject.ObjectType.Text, component._f3773_, false);
+                        text.GraphProps.origin = new PointD(component.GraphProps.origin.X + 0.1 * component.GraphProps.extent.Width, component.GraphProps.origin.Y + component.GraphProps.extent.Height);
                         text.GraphProps.extent.Width = 10f;
                         text.GraphProps.extent.Height = 10f;
                         // The text follows the symbol's layer when _f2b3a_ is set, and otherwise
@@ -1433,7 +1433,7 @@ namespace EvviVan
                         text.GraphProps.layer = circ.DrawingLayers._f2cac_ ? component.GraphProps.layer : circ.DrawingLayers._f2cab_;
                         // Shows the symbol designation, a dot and the attribute name; symbol W1
                         // with attribute Colour gives "W1.Colour".
-                        text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { component.designation + "." + attrib_name }, SydaRo.ComponentGraphics.FTTextBox._f349b_._e182_, 0.0, Color.Black, tp, tq, SydaRo.ComponentGraphics.FTTextBox.TextType._e17a_);
+                        text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { component.designation + "." + attrib_name }, SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, tp, tq, SydaRo.ComponentGraphics.FTTextBox.TextType._e186_);
                         text.GraphProps.text_box.attribute_ids = new long[] { component._f3340_(attrib_name) };
 
                         circ.Components.Add(text);
@@ -1452,7 +1452,7 @@ namespace EvviVan
             if (!checkBoxDisplayObjectID.Checked)
             {
                 autonomyAttributs = new HashSet<string>();
-                autonomyAttributs.Add(FTConst._f3bbb_);
+                autonomyAttributs.Add(FTConst._f3dac_);
             }
             else
             {
@@ -1461,7 +1461,7 @@ namespace EvviVan
 
             FTCircuit._c158_<SydaRo> comp = new FTCircuit._c158_<SydaRo>();
             comp.Add(component);
-            circ._f2cb2_(comp, baseProject, true, true, false, false, autonomyAttributs);
+            circ._f2cb2_(comp, baseProject, autonomyAttributs);
             circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
 
             circ.UpdateLayout();
@@ -1539,7 +1539,7 @@ namespace EvviVan
                 _f1b_ = attrib.name;
                 // The display name falls back to the attribute name when it is empty, and the
                 // current value is appended in brackets when one is set.
-                string str = attrib._f35af_;
+                string str = attrib.comment;
                 if (string.IsNullOrEmpty(str))
                     str = attrib.name;
                 text = str;
