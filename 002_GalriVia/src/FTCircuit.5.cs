@@ -744,6 +744,18 @@ namespace GalriVia
         }
 
         /// <summary>
+        /// The options are about to change (units, languages, designation formats): the page
+        /// drops its cached text renderings and its library thumbnail, so both are made anew
+        /// under the new options.
+        /// </summary>
+        public void _f2f97_()
+        {
+            UpdateLayout();
+            if (_f2b3f_ != null)
+                _f2b3f_.bmp = null;
+        }
+
+        /// <summary>
         /// Raised by Redraw: the views showing the page draw it anew.
         /// </summary>
         public event EventHandler RedrawRequested;

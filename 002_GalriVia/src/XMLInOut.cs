@@ -1003,6 +1003,53 @@ namespace GalriVia
 				}
 				#endregion
 
+				#region the main window's last session
+				private const string SessionElement = "session";
+
+				/// <summary>
+				/// Writes what the main window had open when it was closed: the files of the open
+				/// projects and of the pages shown in its views, with the application name and
+				/// information (_f329a_, _f1c6b_). With compress the file is packed (GZip), as
+				/// project files are with that option. Returns whether the file was written.
+				/// </summary>
+				public bool _f48f6_(string file_name, List<FTProject> projects, List<FTCircuit> pages, bool compress)
+				{
+						try
+						{
+								using (Stream file = File.Create(file_name))
+								using (Stream s = compress ? new System.IO.Compression.GZipStream(file, System.IO.Compression.CompressionMode.Compress) : file)
+								using (XmlWriter w = XmlWriter.Create(s, new XmlWriterSettings { Indent = true }))
+								{
+										w.WriteStartElement(SessionElement);
+										WriteOptional(w, "application", _f329a_);
+										WriteOptional(w, "info", _f1c6b_);
+										if (projects != null)
+												foreach (FTProject prj in projects)
+														WriteSessionFile(w, ProjectElement, prj == null ? null : prj.file_name);
+										if (pages != null)
+												foreach (FTCircuit circ in pages)
+														WriteSessionFile(w, PageElement, circ == null ? null : circ.file_name);
+										w.WriteEndElement();
+								}
+								return true;
+						}
+						catch
+						{
+								return false;
+						}
+				}
+
+				// an element naming a file (full path); files not yet saved are left out
+				private static void WriteSessionFile(XmlWriter w, string element, string file_name)
+				{
+						if (string.IsNullOrEmpty(file_name))
+								return;
+						w.WriteStartElement(element);
+						w.WriteAttributeString("file", Path.GetFullPath(file_name));
+						w.WriteEndElement();
+				}
+				#endregion
+
 				#region called by the file browser with preview (issue 9)
 				/// <summary>
 				/// Renders a preview of a file at most width x height pixels; a long render polls

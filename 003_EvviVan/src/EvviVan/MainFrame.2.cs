@@ -137,7 +137,14 @@ namespace EvviVan
             // Everything below depends on this result. On Cancel the method returns false, and the
             // only lasting effect is the options save done before the dialog was shown.
             using (OptionsDialog dlg = new OptionsDialog(_f1a7c_, new CheckForUpdateDelegate(_f1a4d_), _f1b4e_, _f11d4_, _f1a86_.TranslationTables.ToArray(), _fd23_))
+            {
+                // the tab shown last and the product subset lock (see optionsDialog above) go to
+                // the dialog shown; the tab it closes on is shown next time
+                dlg.LastTabIndex = _f1e6a_;
+                dlg.LockProductSubSet = _f1a75_;
                 result = dlg.ShowDialog(ParentDlg);
+                _f1e6a_ = dlg.LastTabIndex;
+            }
 
 
             if (result == System.Windows.Forms.DialogResult.OK)
@@ -609,7 +616,7 @@ namespace EvviVan
             {
                 if (_f1a8d_ != null)
                 {
-                    XMLInOut xmlInOut = new XMLInOut(_f1311_) { _f3340_ = AppName, _f1ce7_ = _f1a04_ };
+                    XMLInOut xmlInOut = new XMLInOut(_f1311_) { _f329a_ = AppName, _f1c6b_ = _f1a04_ };
                     xmlInOut._f48f6_(_f1a05_, _f1a8d_._f1a87_, _f1a8d_._f2268_, _f1a7c_._f22d8_);
                 }
             }

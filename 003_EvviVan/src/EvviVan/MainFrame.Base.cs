@@ -79,6 +79,8 @@ namespace EvviVan
             InitializeComponent();
             _f1a04_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zallevia", "FluidDrawP6");
             Directory.CreateDirectory(_f1a04_);
+            _f1a05_ = Path.Combine(_f1a04_, "Session.xml");
+            _f1a8d_ = new SessionState(this);
             GlobalOptionsHandling.LoadFTGlobalOptionsFromXml(_f1a04_);
             GlobalTemplateOptionsHandling.LoadTemplateOptions(_f1a04_);
             _f1a7c_ = new _cf7_(null, RegKeyOptions, false);

@@ -269,6 +269,115 @@ namespace EvviVan
         {
             menuItemSplitObjects.Enabled = _f1a9b_ != null && _f1a9b_._fd9c_ != null;
         }
+        /// <summary>
+        /// Unplaced objects are no longer made (option switched off): the objects-to-be-placed
+        /// folder of prj is dealt with. close_tab closes its tab in the library window;
+        /// drop_empty drops its pages that hold no objects and the folder itself when nothing is
+        /// left in it, the project then being marked changed and shown anew.
+        /// </summary>
+        void _f1c94_(FTProject prj, bool close_tab, bool drop_empty)
+        {
+            if (prj == null || prj._f411e_ == null) return;
+            FTTreeNode folder = prj._f411e_._f4116_();
+            if (folder == null) return;
+            if (close_tab && _f14c0_ != null && _f14c0_._f11f2_(folder) != null)
+            {
+                _f14c0_._f11ea_(false);
+            }
+            if (!drop_empty) return;
+            bool changed = folder._f410e_();
+            if ((folder.Circuits == null || folder.Circuits.Count == 0) && (folder._f40c4_ == null || folder._f40c4_.Count == 0))
+            {
+                changed = prj._f411e_._f4110_(folder) || changed;
+            }
+            if (changed)
+            {
+                prj._f2c30_ = true;
+                _f1b2a_(prj);
+            }
+        }
+
+        /// <summary>
+        /// After the options: the open pages are drawn anew in every view and the object
+        /// browser's trees are filled anew (designations, units and languages may have changed).
+        /// </summary>
+        void _f278b_()
+        {
+            foreach (FTProject project in Projects)
+            {
+                _f1b2a_(project);
+            }
+            foreach (_c93_ view in _f1a16_)
+            {
+                if (view._fd9c_ != null) InvalidateAllViews(view._fd9c_, false);
+            }
+        }
+
+        /// <summary>After the options: the tool strips, menu and status bar take the look the options set.</summary>
+        void _f1ab2_()
+        {
+            _f1eb6_();
+        }
+
+        /// <summary>
+        /// Shows the options dialog on the tab shown last; lock_product_subset keeps its product
+        /// subset from being changed. Returns whether the options were taken (OK).
+        /// </summary>
+        bool _f1e96_(Form ParentDlg, bool lock_product_subset)
+        {
+            bool locked = _f1a75_;
+            _f1a75_ = lock_product_subset;
+            try
+            {
+                return _f1ea5_(ParentDlg, OptionsDialog.OptionsTab.LastSelected, null);
+            }
+            finally
+            {
+                _f1a75_ = locked;
+            }
+        }
+
+        /// <summary>
+        /// What the main window has open, written to _f1a05_ when it closes: the open projects
+        /// (_f1a87_) and the pages shown in its circuit views, the active view's page last (_f2268_).
+        /// </summary>
+        public class SessionState
+        {
+            readonly MainFrame frame;
+
+            public SessionState(MainFrame frame)
+            {
+                this.frame = frame;
+            }
+
+            public List<FTProject> _f1a87_
+            {
+                get { return new List<FTProject>(frame.Projects); }
+            }
+
+            public List<FTCircuit> _f2268_
+            {
+                get
+                {
+                    List<FTCircuit> pages = new List<FTCircuit>();
+                    foreach (_c93_ view in frame._f1a16_)
+                    {
+                        if (view != frame._f1a9b_ && view._fd9c_ != null && !pages.Contains(view._fd9c_)) pages.Add(view._fd9c_);
+                    }
+                    if (frame._f1a9b_ != null && frame._f1a9b_._fd9c_ != null)
+                    {
+                        pages.Remove(frame._f1a9b_._fd9c_);
+                        pages.Add(frame._f1a9b_._fd9c_);
+                    }
+                    return pages;
+                }
+            }
+        }
+
+        /// <summary>The main window's session and the file in the settings folder it is written to on closing.</summary>
+        SessionState _f1a8d_;
+        string _f1a05_;
+
         /// <summary>prj was changed by a dialog (circ: the page it changed, may be null): marked as changed and shown anew.</summary>
         public void _f1c05_(FTProject prj, FTCircuit circ)
         {

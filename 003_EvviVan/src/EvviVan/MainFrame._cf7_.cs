@@ -101,12 +101,21 @@ namespace EvviVan
             }
 
             /// <summary>
-            /// Reads the options saved under reg_key. After a change of the folder options the
-            /// folders are taken from the global options instead.
+            /// Reads the options saved under reg_key; rebuilt after the options dialog (frame's
+            /// options set), it takes the values the dialog left in frame's options instead. After
+            /// a change of the folder options the folders are taken from the global options.
             /// </summary>
             public _cf7_(MainFrame frame, string reg_key, bool folders_changed)
             {
-                LoadOptions(reg_key);
+                if (frame != null && frame._f1a7c_ != null)
+                {
+                    foreach (FieldInfo f in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+                        f.SetValue(this, f.GetValue(frame._f1a7c_));
+                }
+                else
+                {
+                    LoadOptions(reg_key);
+                }
                 if (folders_changed || string.IsNullOrEmpty(_f22d2_))
                 {
                     _f22d2_ = GalriVia.Options._c1cd_.FolderLocationCircuits.Value;
