@@ -321,6 +321,9 @@ namespace GalriVia
         public static string deob_supperkey { get { return super_key.Replace("4", "-").Replace("q", "4").Replace("t", "5").Replace("w", "b"); } }
         public static bool museum = false;
         public static bool page_column_license = false;
+        // projects are kept as single page files only: saving all pages in one (compressed)
+        // project file, archiving and encrypting projects are not offered
+        public static bool _f3358_ = false;
         public static FTProject pdf_project = null;
         public static FTPdfDoc pdf_doc = null;
         public static FTPdfGraphics graphics_pdf = null;
@@ -577,6 +580,15 @@ namespace GalriVia
             get
             {
                 return Path.Combine(inst_path, "db");
+            }
+        }
+        // the user's own databases: the folder in the program's application data (default of
+        // the second database folder of the options)
+        public static string _f338c_
+        {
+            get
+            {
+                return Path.Combine(AppDataDirectory, "db");
             }
         }
         public static string ppx_path
