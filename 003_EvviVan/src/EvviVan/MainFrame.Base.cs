@@ -109,14 +109,13 @@ namespace EvviVan
 
             _f1311_ = new FTKB();
             _f14c0_ = new _c98_(this, new Dictionary<string, GalriVia._c20a_>());
-            _f14c0_.MdiParent = this;
             FormClosed += new FormClosedEventHandler(_f1eb7_);
             Load += new EventHandler(MainFrame_Load);
         }
 
         private void MainFrame_Load(object sender, EventArgs e)
         {
-            _f14c0_.Show();
+            ShowLibraryWindow();
             OpenSavedLibraries();
             if (_f220d_.Checked || _f2242_.Checked) ShowObjectBrowser(_f2242_.Checked);
             _f1a0c_();

@@ -48,6 +48,8 @@ namespace EvviVan
             {
                 item.CheckOnClick = true;
             }
+            this._f220e_.Click += new EventHandler(LibraryMenuClick);
+            this._f2241_.Click += new EventHandler(LibraryMenuClick);
             this._f220d_.Click += new EventHandler(ObjectBrowserMenuClick);
             this._f2242_.Click += new EventHandler(ObjectBrowserMenuClick);
             this.menuItemView = MenuItem("~MenuItemView", null);
@@ -65,7 +67,7 @@ namespace EvviVan
             this.menuStrip1.Dock = DockStyle.Top;
             this.menuStrip1.Items.AddRange(new ToolStripItem[] { menuItemFile, menuItemEdit, menuItemView, menuItemExtras });
 
-            this.toolButtonOptions = new ToolStripButton("~MenuItemOptions", null, new EventHandler(_f1ea6_));
+            this.toolButtonOptions = new ToolStripButton("~MenuItemOptions", null, new EventHandler(_f1450_));
             this.toolButtonImportProductList = new ToolStripButton("~MenuItemImportProductList", null, new EventHandler(_f1ebf_));
 
             this.toolStripContainer1 = new ToolStripContainer();

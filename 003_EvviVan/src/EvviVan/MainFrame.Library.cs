@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -134,6 +135,104 @@ namespace EvviVan
                 }
             }
             if (!string.IsNullOrEmpty(_f1a81_.selected_file)) _f14c0_._f11ee_(_f1a81_.selected_file);
+        }
+
+        /// <summary>The panel at the right edge the library window docks in, and its splitter.</summary>
+        Panel library_panel;
+        Splitter library_split;
+        /// <summary>The library window is being moved between panel and floating (its hiding is then no user close).</summary>
+        bool library_switching;
+
+        void CreateLibraryPanel()
+        {
+            if (library_panel != null)
+                return;
+            CreateDockPanels();
+            library_panel = new Panel { Dock = DockStyle.Right, Width = _f1b3c_ > 50 ? _f1b3c_ : 280, Visible = false };
+            library_split = new Splitter { Dock = DockStyle.Right, Visible = false };
+            // laid out before the object browser's panels: the library keeps the outer right edge
+            Controls.AddRange(new Control[] { library_split, library_panel });
+            statusStrip1.SendToBack();
+            toolStripContainer1.SendToBack();
+            menuStrip1.SendToBack();
+            library_panel.SizeChanged += (s, e) => { if (library_panel.Visible) _f1b3c_ = library_panel.Width; };
+            _f14c0_.VisibleChanged += new EventHandler(LibraryVisibleChanged);
+            _f14c0_.DockChanged += new EventHandler(LibraryDockChanged);
+        }
+
+        /// <summary>
+        /// Shows the library window as the View menu says: docked at the right edge (_f220e_),
+        /// floating over the main window (_f2241_), or not at all.
+        /// </summary>
+        void ShowLibraryWindow()
+        {
+            if (_f14c0_ == null || _f14c0_.IsDisposed)
+                return;
+            CreateLibraryPanel();
+            library_switching = true;
+            try
+            {
+                if (_f14c0_.Parent == library_panel)
+                {
+                    library_panel.Controls.Remove(_f14c0_);
+                    library_panel.Visible = library_split.Visible = false;
+                }
+                if (_f220e_.Checked)
+                {
+                    _f14c0_.TopLevel = false;
+                    _f14c0_.FormBorderStyle = FormBorderStyle.None;
+                    _f14c0_.Dock = DockStyle.Fill;
+                    library_panel.Controls.Add(_f14c0_);
+                    library_panel.Visible = library_split.Visible = true;
+                    _f14c0_.Show();
+                }
+                else if (_f2241_.Checked)
+                {
+                    _f1a5f_(_f14c0_);
+                    _f14c0_.FormBorderStyle = FormBorderStyle.SizableToolWindow;
+                    if (_f14c0_.Owner == null) _f14c0_.Owner = this;
+                    _f14c0_.Show();
+                }
+                else
+                {
+                    _f14c0_.Hide();
+                }
+            }
+            finally
+            {
+                library_switching = false;
+            }
+        }
+
+        /// <summary>View menu, library docked (_f220e_) or floating (_f2241_): as ObjectBrowserMenuClick for the library window.</summary>
+        void LibraryMenuClick(object sender, EventArgs e)
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            if (item.Checked)
+                (item == _f2241_ ? _f220e_ : _f2241_).Checked = false;
+            ShowLibraryWindow();
+        }
+
+        /// <summary>The library window's close button hid it: its panel goes too and the View menu items are unchecked.</summary>
+        void LibraryVisibleChanged(object sender, EventArgs e)
+        {
+            if (library_switching || _f14c0_.Visible)
+                return;
+            if (_f14c0_.Parent == library_panel)
+                library_panel.Visible = library_split.Visible = false;
+            _f220e_.Checked = _f2241_.Checked = false;
+        }
+
+        /// <summary>The docked library window undocked itself (dragging its title): it floats on at its place.</summary>
+        void LibraryDockChanged(object sender, EventArgs e)
+        {
+            if (library_switching || _f14c0_.Parent != library_panel || _f14c0_.Dock == DockStyle.Fill)
+                return;
+            Point screen = library_panel.PointToScreen(_f14c0_.Location);
+            _f220e_.Checked = false;
+            _f2241_.Checked = true;
+            ShowLibraryWindow();
+            _f14c0_.Location = screen;
         }
 
         /// <summary>The lock file of a library file.</summary>

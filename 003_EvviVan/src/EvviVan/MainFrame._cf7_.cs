@@ -102,7 +102,7 @@ namespace EvviVan
             public Point _f22dc_ = new Point(0, 0);
             public Size _f22dd_ = new Size(1024, 768);
             public bool _f22de_ = true, _f22df_;
-            public int _f22fd_, _f22fe_, _f22ff_, _f2300_;
+            public int _f22fd_, _f22fe_, _f22ff_ = 1, _f2300_;              // widths of library and object browser; library, object browser: 0 hidden, 1 docked, 2 floating
             // symbol library window: size of a symbol's picture in pixels
             public int _f20a6_ = 64;
             // drawing layers
