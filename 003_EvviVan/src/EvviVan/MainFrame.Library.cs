@@ -179,6 +179,7 @@ namespace EvviVan
                 }
                 if (_f220e_.Checked)
                 {
+                    _f14c0_.Owner = null;
                     _f14c0_.TopLevel = false;
                     _f14c0_.FormBorderStyle = FormBorderStyle.None;
                     _f14c0_.Dock = DockStyle.Fill;
