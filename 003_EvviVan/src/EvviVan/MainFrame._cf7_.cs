@@ -102,7 +102,7 @@ namespace EvviVan
             public Point _f22dc_ = new Point(0, 0);
             public Size _f22dd_ = new Size(1024, 768);
             public bool _f22de_ = true, _f22df_;
-            public int _f22fd_, _f22fe_, _f22ff_, _f2300_;
+            public int _f22fd_, _f22fe_, _f22ff_ = 1, _f2300_;              // widths of library and object browser; library, object browser: 0 hidden, 1 docked, 2 floating
             // symbol library window: size of a symbol's picture in pixels
             public int _f20a6_ = 64;
             // drawing layers
@@ -113,12 +113,21 @@ namespace EvviVan
             }
 
             /// <summary>
-            /// Reads the options saved under reg_key. After a change of the folder options the
-            /// folders are taken from the global options instead.
+            /// Reads the options saved under reg_key; rebuilt after the options dialog (frame's
+            /// options set), it takes the values the dialog left in frame's options instead. After
+            /// a change of the folder options the folders are taken from the global options.
             /// </summary>
             public _cf7_(MainFrame frame, string reg_key, bool folders_changed)
             {
-                LoadOptions(reg_key);
+                if (frame != null && frame._f1a7c_ != null)
+                {
+                    foreach (FieldInfo f in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+                        f.SetValue(this, f.GetValue(frame._f1a7c_));
+                }
+                else
+                {
+                    LoadOptions(reg_key);
+                }
                 if (folders_changed || string.IsNullOrEmpty(_f22d2_))
                 {
                     _f22d2_ = GalriVia.Options._c1cd_.FolderLocationCircuits.Value;
