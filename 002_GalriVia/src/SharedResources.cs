@@ -622,6 +622,15 @@ namespace GalriVia
         /// compare it to see that they are out of date.
         /// </summary>
         public static int _buffer_mod_version;
+        // the user's own databases: the folder in the program's application data (default of
+        // the second database folder of the options)
+        public static string _f338c_
+        {
+            get
+            {
+                return Path.Combine(AppDataDirectory, "db");
+            }
+        }
         public static string ppx_path
         {
             get
