@@ -153,6 +153,28 @@ namespace GalriVia
             Components._fdee_ = scale;
             return true;
         }
+
+        /// <summary>
+        /// Objects brought from elsewhere (a symbol, an assembled ident code) take the scale of
+        /// the page they go on; with rescale they are scaled about the origin by the ratio of
+        /// that scale to their own, as _f2d61_ does for a page.
+        /// </summary>
+        public static void _f2ea0_(_c158_<SydaRo> comps, double scale, bool rescale)
+        {
+            if (comps == null || scale <= 0 || FTCompare._f39d2_(scale, comps._fdee_))
+                return;
+            if (rescale && comps._fdee_ > 0)
+            {
+                double f = scale / comps._fdee_;
+                foreach (SydaRo comp in comps)
+                {
+                    PointD c = comp.GraphProps.center;
+                    comp.GraphProps._f3462_(f, true, true);
+                    comp.GraphProps.origin.Offset(c.X * f - c.X, c.Y * f - c.Y);
+                }
+            }
+            comps._fdee_ = scale;
+        }
         #endregion
 
         #region Settings inherited from the project folder

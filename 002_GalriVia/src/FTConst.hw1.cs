@@ -12,6 +12,11 @@ namespace GalriVia
         public const string _f3f3c_ = "TypeCode";
         public const string _f3f45_ = "IdentCode1";
         public const string _f3f46_ = "IdentCode2";
+        public const string _f3f47_ = "OrderCode";
+        // attribute of an article's link (document, picture); further links get "Link2", "Link3"...
+        public const string ArticleLink = "Link";
+        // description of the page of objects still to be placed: the program keeps its file name
+        public const string _f3f78_ = _ObjectsToBePlaced;
 
         /// <summary>
         /// Whether name is one of the attribute ids the program sets itself (designation, name,

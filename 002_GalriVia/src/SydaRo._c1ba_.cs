@@ -18,6 +18,8 @@ namespace GalriVia
             // manufacturer
             public string _f2d31_;
             public string build;
+            // the ident code (1 or 2) the part was assembled from; 0: not from an ident code
+            public int _f13bd_;
             // record number in the catalogue (0: not from a catalogue)
             public long _f37ee_;
             // catalogue attributes

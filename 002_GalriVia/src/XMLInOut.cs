@@ -72,6 +72,43 @@ namespace GalriVia
 						public System.Drawing.Color color;
 						public System.Drawing.Color _f2d85_;
 						public int _f4849_;
+
+						// --- called by the main window's article insertion (003 MainFrame: product list,
+						// codes inserted) ---
+						/// <summary>
+						/// The product is configured by its ident codes: it has no library symbol of its
+						/// own, so its symbol is never looked up by name.
+						/// </summary>
+						public bool _f492e_;
+						/// <summary>
+						/// Insert the product by its symbol names (sym, not the remapped _f4824_) before
+						/// the ident codes are assembled.
+						/// </summary>
+						public bool _f18c8_;
+						/// <summary>
+						/// Each copy of the product is inserted on its own (the count of an article).
+						/// </summary>
+						public bool _f1ebd_;
+						/// <summary>
+						/// Order code of the product (attribute FTConst._f3f47_).
+						/// </summary>
+						public string _f18f8_;
+						/// <summary>
+						/// Links (documents, pictures) of the product.
+						/// </summary>
+						public List<_c27f_> _f1713_;
+						/// <summary>
+						/// Further attributes of the product: name, value, comment.
+						/// </summary>
+						public List<string[]> _f1ec5_;
+
+						/// <summary>
+						/// A link of the product: its address (_f4907_).
+						/// </summary>
+						public class _c27f_
+						{
+								public string _f4907_;
+						}
 				}
 
 				/// <summary>

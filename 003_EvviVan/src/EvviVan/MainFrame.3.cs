@@ -521,8 +521,8 @@ namespace EvviVan
                                                 texts[0] = textComponent.designation + "." + (textAttribId = FTConst._f3f3a_);
                                             }
                                             textComponent.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(
-                                                 texts, SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_, 0,
-                                                 Color.Black, halign, valign, SydaRo.ComponentGraphics.FTTextBox.TextType._e191_);
+                                                 texts, SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_, 0,
+                                                 Color.Black, halign, valign, SydaRo.ComponentGraphics.FTTextBox.TextType._e186_);
                                             // The text box shows the attribute value directly when
                                             // one was found. Otherwise it keeps only the reference
                                             // text.
@@ -575,9 +575,9 @@ namespace EvviVan
                                             if (!cwnd._fd9c_.DrawingLayers._f2cac_) 
                                                 comp.GraphProps.layer = cwnd._fd9c_.DrawingLayers._f2cab_;
                                             // Only the first component of a group that has no
-                                            // _Attached and no _f3928_ gets the article data. The
+                                            // _Attached and no _f3797_ (auxiliary object) gets the article data. The
                                             // rest of the group stays unchanged.
-                                            if (comp._Attached == null && !comp._f3928_ && !dkiAssigned)
+                                            if (comp._Attached == null && !comp._f3797_ && !dkiAssigned)
                                             {
                                                 // When DKI is null the condition is true and the
                                                 // next line throws. The outer catch then aborts the

@@ -198,7 +198,7 @@ namespace EvviVan
                 string sym_names;
                 // The entry's symbol list is used when _f18c8_ is set or the alternative list is
                 // empty; entries are separated by ';' and empties dropped.
-                sym_names = str._f18c8_ || String.IsNullOrEmpty(str._f490e_) ? str.sym : str._f490e_;
+                sym_names = str._f18c8_ || String.IsNullOrEmpty(str._f4824_) ? str.sym : str._f4824_;
 
                 // When no names are split, the array keeps one null entry so the inner loop still
                 // runs once and falls back to SymName or a text label.
@@ -419,7 +419,7 @@ namespace EvviVan
                                               str.ident1.Replace(Environment.NewLine, "\n").Replace("\t", " ").
                                                                                Trim("\r\n".ToCharArray()).
                                                                                Split("\r\n".ToCharArray()),
-                                                                               GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_,
+                                                                               GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_,
                                                                                0f, Color.Black, ho, vo,
                                                                                GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType.Normal);
                                         GalriVia.RectangleD text_rect = text_component.GraphProps.text_box._f34ab_(text_component.GraphProps.origin);
@@ -435,8 +435,8 @@ namespace EvviVan
                                     {
                                         String[] text_lines = CreateCodeTextLines(str, text_component);
                                         text_component.GraphProps.text_box = new GalriVia.SydaRo.ComponentGraphics.FTTextBox(
-                                                 text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_, 0f, Color.Black, ho, vo,
-                                                GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType._e191_);
+                                                 text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_, 0f, Color.Black, ho, vo,
+                                                GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType._e186_);
                                     }
                                     symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._fdee_);
                                     symbols.Add(text_component);
@@ -499,7 +499,7 @@ namespace EvviVan
                                     // Attributes and the text box go to the first component that
                                     // qualifies only, so a group of several components is labelled
                                     // once.
-                                    if (cmp._Attached == null && !cmp._f3928_ && !attributes_set)
+                                    if (cmp._Attached == null && !cmp._f3797_ && !attributes_set)
                                     {
                                         if (cmp.DKI == null || cmp.DKI.build != "2")
                                         {
