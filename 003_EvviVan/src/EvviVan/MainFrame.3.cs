@@ -319,7 +319,7 @@ namespace EvviVan
                                     // replace the part number used in all later steps. A failed
                                     // check turns off the ERP query for the rest of the call, not
                                     // just for this item.
-                                    if (_f14c0_._f13cc_(item.ident1, item.ident2, ref partNo))
+                                    if (_f14c0_.OrderDetailsAvailable(item.ident1, item.ident2, ref partNo))
                                     {
                                         identSearch = true;
                                     }
@@ -352,7 +352,7 @@ namespace EvviVan
                                         if (step == -2 & queryErp)
                                         {
                                             // for the symbol from ERP itself
-                                            if ((symbols = _f14c0_._f13c4_(dbName, item.ident1, item.ident2, partNo,
+                                            if ((symbols = _f14c0_.ImportCircuit(dbName, item.ident1, item.ident2, partNo,
                                                 out keepIdentSearch, out cancelled)) != null && !cancelled)
                                             {
                                                 identAssembled = true;
@@ -469,7 +469,7 @@ namespace EvviVan
                                             // A symbol name is derived from ident1 only when no
                                             // name is given and the part number is not in the
                                             // company database.
-                                            symbolName = _f1e36_(item.ident1, skipIdentSearch);
+                                            symbolName = SymName(item.ident1, skipIdentSearch);
                                         }
                                         // If no name is found while the ident search was skipped,
                                         // the outer loop restarts with the ident search on instead
@@ -486,7 +486,7 @@ namespace EvviVan
                                         // placeholder text is used.
                                         if ((string.IsNullOrEmpty(item.ident1) && string.IsNullOrEmpty(item.ident2))
                                              || !knownPartNumbers.ContainsKey(partNo))
-                                            libCircuit = _f14c0_._f1370_(symbolName, null);
+                                            libCircuit = _f14c0_._f1221_(symbolName);
                                         if (libCircuit != null && libCircuit.Components.Count > 0)
                                         {
                                             symbols = libCircuit.Clone(true, true, true);
@@ -632,7 +632,7 @@ namespace EvviVan
                                                         }
                                                     if (comp.GraphProps.text_box == null)
                                                     {
-                                                        _f1ee2_(ref right, ref rowBottom, attribTexts, comp,
+                                                        InsertTextBox(ref right, ref rowBottom, attribTexts, comp,
                                                             cwnd._fd9c_.DrawingLayers._f2cac_ ? comp.GraphProps.layer : cwnd._fd9c_.DrawingLayers._f2cab_,
                                                             attribId, dbName, _f1a9b_._fd9c_.FindCircuitAutoAttributeDisplay(project));
                                                     }
@@ -641,7 +641,7 @@ namespace EvviVan
                                                     // A symbol made of several parts becomes an
                                                     // assembly, plus an entry in the object browser when
                                                     // that feature is licensed and a project exists. A
-                                                    // single part found by search is handled by _f2165_.
+                                                    // single part found by search is handled by AddRelatedComponents.
                                                     // A placeholder or library symbol with a part number
                                                     // keeps its designation as user-defined.
                                                     if (partCount > 1)
@@ -660,14 +660,14 @@ namespace EvviVan
                                                                             new SydaRo(FTObject.ObjectType.Component);
                                                                 }
                                                             }
-                                                            assemblyComponent = _f2167_(comp,
+                                                            assemblyComponent = AddDummyComponent(comp,
                                                                 _f1a9b_._fd9c_._f2d56_(project), browserComponent);
                                                             if (assemblyComponent != null)
                                                                 newComponents.Add(assemblyComponent);
                                                         }
                                                     }
                                                     else if (found)
-                                                        _f2165_(project, newComponents, comp);
+                                                        AddRelatedComponents(project, newComponents, comp);
                                                     else if (comp.DKI != null && !string.IsNullOrEmpty(comp.DKI.part_nr))
                                                     {
                                                         if (comp.detailed_designation.designating_system == SydaRo.DesignatingSystem.NoInput)
@@ -686,7 +686,7 @@ namespace EvviVan
                                         // but dropped.
                                         newComponents.AddRange(symbols);
                                         if (attribTexts.Count > 0 && browserComponent != null)
-                                            _f215e_(ref rowBottom, newComponents, ref browserComponent, assemblyComponent, attribId,
+                                            InsertDummyFigure(ref rowBottom, newComponents, ref browserComponent, assemblyComponent, attribId,
                                                 symbols, ref right, attribTexts);
                                         if (_f1a7c_._f230f_ || browserComponent != null)
                                             newComponents.AddRange(attribTexts);

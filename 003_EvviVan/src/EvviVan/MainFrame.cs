@@ -227,10 +227,10 @@ namespace EvviVan
                         try
                         {
                             string partno = str.partno;
-                            // If _f13cc_ returns false, placing by device designation is switched
+                            // If OrderDetailsAvailable returns false, placing by device designation is switched
                             // off for this entry and every later one, since the parameter itself
                             // is overwritten.
-                            if (_f14c0_._f13cc_(str.ident1, str.ident2, ref partno))
+                            if (_f14c0_.OrderDetailsAvailable(str.ident1, str.ident2, ref partno))
                             {
                                 if (!string.IsNullOrWhiteSpace(partno))
                                     str.partno = partno;
@@ -267,7 +267,7 @@ namespace EvviVan
                                 if (tryidx == -2 && insertUsingDeviceDesignation)
                                 {
                                     // try to set up symbol using partno
-                                    if ((symbols = _f14c0_._f13c4_(lang, str.ident1, str.ident2, str.partno,
+                                    if ((symbols = _f14c0_.ImportCircuit(lang, str.ident1, str.ident2, str.partno,
                                                                    out keep_searching, out cancelled)) != null && !cancelled)
                                     {
                                         got_sym = true;
@@ -394,7 +394,7 @@ namespace EvviVan
                                 }
 
                                 //if necessary try to create a GraphicalText
-                                GalriVia.FTCircuit sym_circuit = _f14c0_._f1370_(sym_name, null);
+                                GalriVia.FTCircuit sym_circuit = _f14c0_._f1221_(sym_name);
                                 if (sym_circuit != null && sym_circuit.Components.Count > 0)
                                 {
                                     symbols = sym_circuit.Clone(true, true, true);
