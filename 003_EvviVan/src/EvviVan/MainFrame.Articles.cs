@@ -292,5 +292,111 @@ namespace EvviVan
                 comps.AddRange(group);
             ArrangeInsertedComponents(comps, _f1a9b_._fd9c_);
         }
+
+        /// <summary>
+        /// Inserts the products with the symbols chosen for them (symbol selection _cd4_) on the
+        /// page circ at (x, y): each symbol from the library, side by side, selected, its first
+        /// part with the product's catalogue data (named in lang), the symbol name and the
+        /// description of the product when it has one. A symbol the library no longer has is
+        /// replaced by a text showing the part number (made from the component source_id, as the
+        /// search's placeholder texts are). The new objects go to the page's object list at
+        /// insert_index (-1: at the end) and are entered in the project prj (null: the page's).
+        /// With as_assembly a symbol of several parts gets an assembly that stands for the device,
+        /// with with_texts each first part a text of the attribute the options show for inserted
+        /// articles (_f2310_); related (may be null) is the component the new ones are another
+        /// representation of, linked both ways. One undo step.
+        /// </summary>
+        void _f1e50_(FTCircuit circ, long source_id, double x, double y, string lang, List<XMLInOut._c280_> articles,
+            int insert_index, FTProject prj, bool as_assembly, bool with_texts, SydaRo related)
+        {
+            if (circ == null || articles == null || articles.Count == 0)
+                return;
+            if (prj == null)
+                prj = _f142d_(circ);
+            circ.BackupProperties();
+            FTCircuit._c158_<SydaRo> new_comps = new FTCircuit._c158_<SydaRo>(0, circ._fdee_);
+            List<FTCircuit._c15a_> displays = circ.FindCircuitAutoAttributeDisplay(prj);
+            int layer = circ.DrawingLayers._f2cab_;
+            double offset_x = 0.0;
+            foreach (XMLInOut._c280_ article in articles)
+            {
+                XMLInOut.DkiDbStruct entry = article.Entry ?? new XMLInOut.DkiDbStruct();
+                foreach (XMLInOut._c280_._c281_ chosen in article.Symbols)
+                {
+                    FTCircuit symbol = _f14c0_ != null ? _f14c0_._f1221_(chosen.SymbolName) : null;
+                    FTCircuit._c158_<SydaRo> symbols;
+                    if (symbol != null && symbol.Components.Count > 0)
+                        symbols = symbol.Clone(true, true, true);
+                    else
+                    {
+                        SydaRo text = new SydaRo(FTObject.ObjectType.Text, circ._fe63_(source_id), true);
+                        text.GraphProps.extent.Width = 150;
+                        text.GraphProps.extent.Height = 10;
+                        text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { entry.partno ?? chosen.SymbolName },
+                            SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, SydaRo.ComponentGraphics._f343c_.Center,
+                            SydaRo.ComponentGraphics._f343d_.Top, SydaRo.ComponentGraphics.FTTextBox.TextType.Normal);
+                        symbols = new FTCircuit._c158_<SydaRo>(1, circ._fdee_);
+                        symbols.Add(text);
+                    }
+                    FTCircuit._f2ea0_(symbols, circ._fdee_, false);
+                    double min_x = double.MaxValue, min_y = double.MaxValue, width = 10.0;
+                    foreach (SydaRo comp in symbols)
+                    {
+                        min_x = Math.Min(min_x, comp.GraphProps.origin.X);
+                        min_y = Math.Min(min_y, comp.GraphProps.origin.Y);
+                    }
+                    double space_x = 0.0, space_y = 0.0;
+                    FTCircuit._c158_<SydaRo> texts = new FTCircuit._c158_<SydaRo>();
+                    SydaRo first = null;
+                    foreach (SydaRo comp in symbols)
+                    {
+                        comp.GraphProps.origin.Offset(x + offset_x - min_x, y - min_y);
+                        width = Math.Max(width, comp.GraphProps.origin.X + comp.GraphProps.extent.Width - (x + offset_x));
+                        comp.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
+                        if (!circ.DrawingLayers._f2cac_)
+                            comp.GraphProps.layer = layer;
+                        if (first != null || comp._Attached != null || comp._f3797_)
+                            continue;
+                        first = comp;
+                        comp._f34a2_(entry, lang, _f1a7c_._f22b6_);
+                        comp._f389a_(entry);
+                        comp.DKI.sym_name = chosen.SymbolName;
+                        comp.DKI.SetAttribute(FTConst._f3f39_, SharedResources._f33ce_(FTConst._f3f39_, lang, false), chosen.SymbolName, "");
+                        if (!string.IsNullOrEmpty(article.Description))
+                            comp.DKI.description = article.Description;
+                        comp._f389b_();
+                        if (related != null)
+                            comp._f9cd_ = related.ID;
+                        if (with_texts && comp.GraphProps.text_box == null)
+                            InsertTextBox(ref space_x, ref space_y, texts, comp, circ.DrawingLayers._f2cac_ ? comp.GraphProps.layer : layer,
+                                _f1a7c_._f2310_, lang, displays);
+                    }
+                    new_comps.AddRange(symbols);
+                    new_comps.AddRange(texts);
+                    if (as_assembly && first != null && CountSymbolComponents(symbols) > 1)
+                    {
+                        SydaRo assembly = AddDummyComponent(first, circ._f2d56_(prj), null);
+                        if (assembly != null)
+                            new_comps.Add(assembly);
+                    }
+                    offset_x += width + space_x + 30.0;
+                }
+            }
+            if (new_comps.Count == 0)
+                return;
+            circ._f2e1b_(new_comps, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, prj, true, true);
+            if (insert_index >= 0 && insert_index <= circ.Components.Count)
+                circ.Components.InsertRange(insert_index, new_comps);
+            else
+                circ.Components.AddRange(new_comps);
+            if (related != null)
+                foreach (SydaRo comp in new_comps)
+                    if (comp._f9cd_ == related.ID)
+                        comp._f3546_(related, true);
+            if (prj != null)
+                prj._f4306_(new_comps, new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(prj));
+            circ.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
+            circ.SetChangedFlag();
+        }
     }
 }

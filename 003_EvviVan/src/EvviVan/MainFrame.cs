@@ -196,7 +196,7 @@ namespace EvviVan
                 string[] sym_path_names = new string[1];
 
                 string sym_names;
-                // The entry's symbol list is used when _f18c8_ is set or the alternative list is
+                // The entry's symbol list is used when _f18c8_ is set or the remapped symbol (_f4824_) is
                 // empty; entries are separated by ';' and empties dropped.
                 sym_names = str._f18c8_ || String.IsNullOrEmpty(str._f4824_) ? str.sym : str._f4824_;
 
