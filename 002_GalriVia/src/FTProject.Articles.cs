@@ -35,7 +35,8 @@ namespace GalriVia
 						FTCircuit page = new FTCircuit(model._f1238_);
 						page.description = FTConst._f3f78_;
 						page._f2d61_(model._fdee_, false);
-						string dir = !string.IsNullOrEmpty(file_name) ? Path.GetDirectoryName(Path.GetFullPath(file_name)) : Path.GetDirectoryName(model.file_name ?? "");
+						string dir = !string.IsNullOrEmpty(file_name) ? Path.GetDirectoryName(Path.GetFullPath(file_name))
+								: !string.IsNullOrEmpty(model.file_name) ? Path.GetDirectoryName(Path.GetFullPath(model.file_name)) : null;
 						if (!string.IsNullOrEmpty(dir))
 						{
 								string name = Path.Combine(dir, FTConst._ObjectsToBePlaced + ".circ");

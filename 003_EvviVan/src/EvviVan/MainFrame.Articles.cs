@@ -140,20 +140,29 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// A single part found for an article: when the same article was inserted before in this
-        /// run with another symbol (another representation, e.g. its electric part), cmp becomes
-        /// a secondary symbol of that one (its designation belongs to it) and is linked to it
-        /// once inserted (_f9cd_). Otherwise, when the article waits in the project's object
-        /// browser as an object still to be placed, cmp is linked to that entry at once.
+        /// A single part found for an article: when the same article was inserted just before in
+        /// this run with another symbol (another representation, e.g. its electric part) that has
+        /// no representation with cmp's symbol yet, cmp becomes a secondary symbol of that one
+        /// (its designation belongs to it) and is linked to it once inserted (_f9cd_); copies of
+        /// an article (same symbol) stay devices of their own. Otherwise, when the article waits
+        /// in the project's object browser as an object still to be placed, cmp is linked to that
+        /// entry at once.
         /// </summary>
         void AddRelatedComponents(FTProject ftp, FTCircuit._c158_<SydaRo> circuit, SydaRo cmp)
         {
             if (cmp == null || cmp.DKI == null || string.IsNullOrEmpty(cmp.DKI.part_nr))
                 return;
-            foreach (SydaRo other in circuit)
+            for (int i = circuit.Count - 1; i >= 0; i--)
             {
-                if (other == cmp || other.DKI == null || other.DKI.part_nr != cmp.DKI.part_nr
+                SydaRo other = circuit[i];
+                if (other == cmp || other.DKI == null || other.DKI.part_nr != cmp.DKI.part_nr || other.DKI.sym_name == cmp.DKI.sym_name
                     || other._f33b4_ != FTObject.ObjectType.Component || !other.is_main_symbol)
+                    continue;
+                bool taken = false;
+                foreach (SydaRo rep in circuit)
+                    if (rep._f9cd_ == other.ID && rep.DKI != null && rep.DKI.sym_name == cmp.DKI.sym_name)
+                        taken = true;
+                if (taken)
                     continue;
                 cmp._f9cd_ = other.ID;
                 cmp.detailed_designation._f13dc_ = other.ID;
@@ -223,7 +232,8 @@ namespace EvviVan
 
         /// <summary>
         /// The inserted objects (comps, already on page) and their labels are moved down as one
-        /// block until they overlap none of the page's other visible objects.
+        /// block until they overlap none of the page's other visible objects (objects around the
+        /// whole block, such as frames, do not count).
         /// </summary>
         void ArrangeInsertedComponents(FTCircuit._c158_<SydaRo> comps, FTCircuit page)
         {
@@ -266,6 +276,9 @@ namespace EvviVan
                     if (inserted.Contains(other) || !other.GraphProps.visible)
                         continue;
                     RectangleD e = other.GraphProps.GetRealExtent();
+                    // an object around the whole block (a frame, a background area) is no obstacle
+                    if (e.X <= block.X && e.Right >= block.Right && e.Y <= block.Y + dy && e.Bottom >= block.Bottom + dy)
+                        continue;
                     if (e.Right > block.X && e.X < block.Right && e.Bottom > block.Y + dy && e.Y < block.Bottom + dy)
                         below = double.IsNaN(below) ? e.Bottom : Math.Max(below, e.Bottom);
                 }
