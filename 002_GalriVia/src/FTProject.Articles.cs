@@ -53,8 +53,9 @@ namespace GalriVia
 
 				/// <summary>
 				/// Enters objects inserted into the project's pages: the project is marked changed, and
-				/// every label among comps that names attributes ("designation.attribute") shows their
-				/// values: the attribute of the labelled component (its own, catalogue or model value),
+				/// every text among comps that names attributes ("designation.attribute": a label, or an
+				/// attribute text whose lines name them) shows their values: the attribute of the named
+				/// component among comps (its own, catalogue or model value),
 				/// else what the project's list evaluation (root: the project as a list object) gives
 				/// for the attribute of the object of that designation on any page.
 				/// </summary>
@@ -67,26 +68,40 @@ namespace GalriVia
 						foreach (SydaRo label in comps)
 						{
 								SydaRo.ComponentGraphics.FTTextBox tb = label.GraphProps.text_box;
-								if (tb == null || tb._f348d_ == null || tb._f348d_.Length == 0)
+								if (tb == null)
 										continue;
-								string[] values = new string[tb._f348d_.Length];
+								// an attribute text not yet named takes its lines as its placeholders
+								string[] placeholders = tb._f348d_ ?? (tb.text_type == SydaRo.ComponentGraphics.FTTextBox.TextType._e186_ ? tb._f2e86_ : null);
+								if (placeholders != null)
+										placeholders = (string[])placeholders.Clone();
+								if (placeholders == null || placeholders.Length == 0)
+										continue;
+								string[] values = new string[placeholders.Length];
 								bool any = false;
-								for (int i = 0; i < tb._f348d_.Length; i++)
+								for (int i = 0; i < placeholders.Length; i++)
 								{
-										string placeholder = tb._f348d_[i] ?? "";
+										string placeholder = placeholders[i] ?? "";
+										values[i] = placeholder;
 										int dot = placeholder.LastIndexOf('.');
 										if (dot <= 0 || dot == placeholder.Length - 1)
 												continue;
 										string designation = placeholder.Substring(0, dot);
 										string attribute = placeholder.Substring(dot + 1);
-										SydaRo owner = label._f37b8_ != null && label._f37b8_.designation == designation ? label._f37b8_ : null;
+										// a label belongs to its component, a text to the object of the
+										// designation, else to itself when it has the attribute (its
+										// designation may have been numbered since the text was made)
+										SydaRo owner = label._f37b8_;
 										if (owner == null)
 												foreach (SydaRo comp in comps)
-														if (comp != label && comp.designation == designation)
+														if (comp.designation == designation)
 														{
 																owner = comp;
 																break;
 														}
+										if (owner == null && label._f3827_(attribute) != null)
+												owner = label;
+										if (owner != null)
+												placeholders[i] = placeholder = owner.designation + "." + attribute;
 										string value = owner != null ? owner._f3827_(attribute) : null;
 										if (value == null && root != null)
 										{
@@ -113,6 +128,7 @@ namespace GalriVia
 								}
 								if (any)
 								{
+										tb._f348d_ = placeholders;
 										tb._f2e86_ = values;
 										tb._f349c_ = true;
 										label.changed = true;
