@@ -72,6 +72,43 @@ namespace GalriVia
 						public System.Drawing.Color color;
 						public System.Drawing.Color _f2d85_;
 						public int _f4849_;
+
+						// --- called by the main window's article insertion (003 MainFrame: product list,
+						// codes inserted) ---
+						/// <summary>
+						/// The product is configured by its ident codes: it has no library symbol of its
+						/// own, so its symbol is never looked up by name.
+						/// </summary>
+						public bool _f492e_;
+						/// <summary>
+						/// Insert the product by its symbol names (sym, not the remapped _f4824_) before
+						/// the ident codes are assembled.
+						/// </summary>
+						public bool _f18c8_;
+						/// <summary>
+						/// Each copy of the product is inserted on its own (the count of an article).
+						/// </summary>
+						public bool _f1ebd_;
+						/// <summary>
+						/// Order code of the product (attribute FTConst._f3f47_).
+						/// </summary>
+						public string _f18f8_;
+						/// <summary>
+						/// Links (documents, pictures) of the product.
+						/// </summary>
+						public List<_c27f_> _f1713_;
+						/// <summary>
+						/// Further attributes of the product: name, value, comment.
+						/// </summary>
+						public List<string[]> _f1ec5_;
+
+						/// <summary>
+						/// A link of the product: its address (_f4907_).
+						/// </summary>
+						public class _c27f_
+						{
+								public string _f4907_;
+						}
 				}
 
 				/// <summary>
@@ -1014,6 +1051,53 @@ namespace GalriVia
 						if (full.StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
 								return full.Substring(prefix.Length);
 						return full;
+				}
+				#endregion
+
+				#region the main window's last session
+				private const string SessionElement = "session";
+
+				/// <summary>
+				/// Writes what the main window had open when it was closed: the files of the open
+				/// projects and of the pages shown in its views, with the application name and
+				/// information (_f329a_, _f1c6b_). With compress the file is packed (GZip), as
+				/// project files are with that option. Returns whether the file was written.
+				/// </summary>
+				public bool _f48f6_(string file_name, List<FTProject> projects, List<FTCircuit> pages, bool compress)
+				{
+						try
+						{
+								using (Stream file = File.Create(file_name))
+								using (Stream s = compress ? new System.IO.Compression.GZipStream(file, System.IO.Compression.CompressionMode.Compress) : file)
+								using (XmlWriter w = XmlWriter.Create(s, new XmlWriterSettings { Indent = true }))
+								{
+										w.WriteStartElement(SessionElement);
+										WriteOptional(w, "application", _f329a_);
+										WriteOptional(w, "info", _f1c6b_);
+										if (projects != null)
+												foreach (FTProject prj in projects)
+														WriteSessionFile(w, ProjectElement, prj == null ? null : prj.file_name);
+										if (pages != null)
+												foreach (FTCircuit circ in pages)
+														WriteSessionFile(w, PageElement, circ == null ? null : circ.file_name);
+										w.WriteEndElement();
+								}
+								return true;
+						}
+						catch
+						{
+								return false;
+						}
+				}
+
+				// an element naming a file (full path); files not yet saved are left out
+				private static void WriteSessionFile(XmlWriter w, string element, string file_name)
+				{
+						if (string.IsNullOrEmpty(file_name))
+								return;
+						w.WriteStartElement(element);
+						w.WriteAttributeString("file", Path.GetFullPath(file_name));
+						w.WriteEndElement();
 				}
 				#endregion
 
