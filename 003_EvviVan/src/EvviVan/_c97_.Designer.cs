@@ -733,7 +733,7 @@ namespace EvviVan
             this.radioButtonIntExt.Appearance = System.Windows.Forms.Appearance.Button;
             this.radioButtonIntExt.AutoSize = true;
             this.radioButtonIntExt.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.radioButtonIntExt.Image = ((System.Drawing.Image)(resources.GetObject("radioButtonIntExt.Image")));
+            this.radioButtonIntExt.Image = global::EvviVan.Properties.Resources.radioButtonIntExt_Image;
             this.radioButtonIntExt.Location = new System.Drawing.Point(6, 19);
             this.radioButtonIntExt.Name = "radioButtonIntExt";
             this.radioButtonIntExt.Size = new System.Drawing.Size(54, 54);
@@ -746,7 +746,7 @@ namespace EvviVan
             this.radioButtonExtInt.Appearance = System.Windows.Forms.Appearance.Button;
             this.radioButtonExtInt.AutoSize = true;
             this.radioButtonExtInt.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.radioButtonExtInt.Image = ((System.Drawing.Image)(resources.GetObject("radioButtonExtInt.Image")));
+            this.radioButtonExtInt.Image = global::EvviVan.Properties.Resources.radioButtonExtInt_Image;
             this.radioButtonExtInt.Location = new System.Drawing.Point(66, 19);
             this.radioButtonExtInt.Name = "radioButtonExtInt";
             this.radioButtonExtInt.Size = new System.Drawing.Size(54, 54);
