@@ -150,7 +150,8 @@ namespace EvviVan
                 if (dlg.ShowDialog(this) == DialogResult.Abort)
                 {
                     _f1a78_ = true;
-                    Close();
+                    // closed once the start is through (a window closed while it loads is shown and fails under Mono)
+                    BeginInvoke(new MethodInvoker(Close));
                 }
             }
         }
