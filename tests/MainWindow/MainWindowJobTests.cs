@@ -1,0 +1,303 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EvviVan;
+using GalriVia;
+using Xunit;
+using static Tests.MainWindow.MainWindowRun;
+
+namespace Tests.MainWindow
+{
+    /// <summary>The main window's jobs, each run in the program started through Program.Main (issue 7).</summary>
+    [Collection("MainWindow")]
+    public class MainWindowJobTests
+    {
+        /// <summary>A page with a component (one pneumatic connector, extent 20 x 20) at x, y.</summary>
+        static SydaRo Component(FTCircuit circ, string designation, double x, double y)
+        {
+            SydaRo comp = new SydaRo(FTObject.ObjectType.Component) { designation = designation };
+            comp.GraphProps.origin = new PointD(x, y);
+            comp.GraphProps.extent = new _s20_(20, 20);
+            FTConnector con = new FTConnector(FTObject._c2e0_.Pneumatic) { component = comp };
+            comp.GraphProps._f345f_("default").AddConnector(con);
+            if (circ != null) circ.Components.Add(comp);
+            return comp;
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        static _c93_ OpenPage(MainFrame frame, FTCircuit circ)
+        {
+            _c93_ view = frame._f1b0e_(circ, 0, true);
+            Application.DoEvents();
+            Assert.Same(view, frame._f1a9b_);
+            Assert.True(view.Visible);
+            return view;
+        }
+
+        /// <summary>Sends a mouse press, move or release to the view's canvas at a drawing point.</summary>
+        static void Mouse(_c93_ view, string handler, double x, double y)
+        {
+            Panel canvas = Get<Panel>(view, "_fdf5_");
+            float zoom = view.zoom;
+            Point offset = Get<Point>(view, "_fe4a_");
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round(x * zoom) + offset.X, (int)Math.Round(y * zoom) + offset.Y, 0);
+            Call(view, handler, canvas, e);
+        }
+
+        [Fact]
+        public void CircuitPageOpensAndComponentsArePlacedMovedConnectedAndDeleted()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                _c93_ view = OpenPage(frame, circ);
+
+                // placed: a symbol dragged from the library joins the page at the pointer
+                SydaRo valve = Component(null, "-V1", 0, 0);
+                view._fd58_(new FTCircuit._c158_<SydaRo> { valve }, new Point(0, 0), 1.0, false, false);
+                Mouse(view, "_f1055_", 100, 100);
+                Assert.Contains(valve, circ.Components);
+
+                // moved: pressed and dragged by 40, 30
+                PointD at = valve.GraphProps.center;
+                Mouse(view, "_f1034_", at.X, at.Y);
+                Mouse(view, "Canvas_MouseMove", at.X + 40, at.Y + 30);
+                Mouse(view, "_f1055_", at.X + 40, at.Y + 30);
+                Assert.Equal(at.X + 40, valve.GraphProps.center.X, 0);
+                Assert.Equal(at.Y + 30, valve.GraphProps.center.Y, 0);
+
+                // connected: a line drawn from one connector to the other
+                SydaRo cylinder = Component(circ, "-A1", 300, 100);
+                FTConnector from = valve.GetAllConnectors()[0], to = cylinder.GetAllConnectors()[0];
+                Mouse(view, "_f1034_", from.Center.X, from.Center.Y);
+                Mouse(view, "Canvas_MouseMove", to.Center.X, to.Center.Y);
+                Mouse(view, "_f1055_", to.Center.X, to.Center.Y);
+                Assert.NotNull(from.line ?? to.line);
+                Assert.True(from.connection != null || to.connection != null);
+
+                // deleted: the selected cylinder goes with the Delete key
+                cylinder.SelectObject();
+                frame._f1915_(Keys.Delete);
+                Assert.DoesNotContain(cylinder, circ.Components);
+            });
+        }
+
+        [Fact]
+        public void SplitObjectsSplitsTheSelectedGroupIntoItsMembers()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                SydaRo a = Component(circ, "-A1", 0, 0), b = Component(circ, "-A2", 50, 0);
+                SydaRo group = new SydaRo(FTObject.ObjectType.group_comp);
+                group.group_members = new FTCircuit._c158_<SydaRo> { a, b };
+                a.GroupParent = group;
+                b.GroupParent = group;
+                circ.Components.Add(group);
+                OpenPage(frame, circ);
+                group.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
+
+                Get<ToolStripMenuItem>(frame, "menuItemSplitObjects").PerformClick();
+
+                Assert.DoesNotContain(group, circ.Components);
+                Assert.Null(a.GroupParent);
+                Assert.Null(b.GroupParent);
+                Assert.Equal(SydaRo.ComponentGraphics.State.Selected, a.GraphProps.state);
+                Assert.Contains(a, circ.Components);
+                Assert.Contains(b, circ.Components);
+            });
+        }
+
+        [Fact]
+        public void PagePropertiesDialogChangesThePage()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                OpenPage(frame, circ);
+                var shown = Drive<_c138_>(dlg =>
+                {
+                    TextBox description = All(dlg).OfType<TextBox>().First(t => t.Text == "page 1");
+                    description.Text = "pump station";
+                    dlg.AcceptButton.PerformClick();
+                });
+                DialogResult result = frame.OpenCircuitProps(circ, default(_c138_.SelectOptimalTab));
+                Assert.Single(shown);
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal("pump station", circ.description);
+            });
+        }
+
+        [Fact]
+        public void ObjectPropertiesAndCableSymbolDialogsChangeTheirObjects()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                SydaRo comp = Component(circ, "-V1", 10, 10);
+                OpenPage(frame, circ);
+                var props = Drive<_c97_>(dlg =>
+                {
+                    Get<TextBox>(dlg, "textBoxRotation").Text = "90";
+                    Get<Button>(dlg, "ButtonOK").PerformClick();
+                });
+                frame._f3e3_(circ, comp);
+                Assert.Single(props);
+                Assert.Equal(90, comp.GraphProps.rotation, 3);
+
+                // the cable symbol dialog adds a cable (-W1) to the page and registers itself while open
+                int open = -1;
+                var cable = Drive<_c88_>(dlg =>
+                {
+                    open = frame._f1897_.Count;
+                    frame._f1e21_(dlg, null, circ, FTObject.ObjectType.Cable);
+                    dlg.DialogResult = DialogResult.OK;
+                });
+                using (_c88_ dlg = new _c88_(null, circ, comp.ID, frame, default(_c9d_._f136b_)))
+                {
+                    dlg.ShowDialog(frame);
+                }
+                Assert.Single(cable);
+                Assert.Equal(1, open);
+                Assert.Empty(frame._f1897_);
+                Assert.NotNull(circ._f1da5_("-W1"));
+            });
+        }
+
+        [Theory]
+        [InlineData("csv")]
+        [InlineData("xml")]
+        public void ProductListIsImportedOntoThePage(string format)
+        {
+            string folder = TempFolder();
+            string file = Path.Combine(folder, "products." + format);
+            if (format == "csv")
+                File.WriteAllText(file, "Part number;Description;Designation;Qty\n8043703;valve terminal;-QM1;1\n1366967;cylinder;-MM1;1\n");
+            else
+                File.WriteAllText(file, "<products><product partnumber='8043703' description='valve terminal' designation='-QM1' qty='1'/>" +
+                    "<product partnumber='1366967' description='cylinder' designation='-MM1' qty='1'/></products>");
+            try
+            {
+                Run(frame =>
+                {
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                    OpenPage(frame, circ);
+                    var browse = Drive<Form>(dlg =>
+                    {
+                        ImageFileBrowser browser = OpenForms().SelectMany(f => f.Controls.OfType<ImageFileBrowser>()).First();
+                        FileDialog open = browser.OpenDialog;
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(open)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(open)).PerformClick();
+                    }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
+                    var choose = Drive<Form>(dlg => dlg.AcceptButton.PerformClick(), 60, f => f.Modal && f.AcceptButton != null && !f.GetType().FullName.EndsWith("DialogForm"));
+                    Get<ToolStripMenuItem>(frame, "menuItemImportProductList").PerformClick();
+                    Assert.Single(browse);
+                    List<string> parts = circ.Components.Where(c => c.DKI != null).Select(c => c.DKI.part_nr).ToList();
+                    Assert.Contains("8043703", parts);
+                    Assert.Contains("1366967", parts);
+                    Assert.Contains(circ.Components, c => c.designation == "-QM1");
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ArticlesFromTheCatalogueAreInsertedOntoThePage()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                OpenPage(frame, circ);
+                XMLInOut.DkiDbStruct article = new XMLInOut.DkiDbStruct { partno = "8043703", sym = "" };
+                Call(frame, "InsertCodes", "en", new List<XMLInOut.DkiDbStruct> { article }, false);
+                Assert.Contains(circ.Components, c => c.DKI != null && c.DKI.part_nr == "8043703");
+            });
+        }
+
+        [Fact]
+        public void IdentCodeBecomesAPartNumberThroughTheOnlineService()
+        {
+            const string data = "<ProductService>" +
+                "<Attribute name='MaterialInformationServiceProd'>{base}material|K-17</Attribute>" +
+                "<ApiKey>K-17</ApiKey>" +
+                "<Material ident1='VUVG-L10' ident2='M52' partNumber='8043703'/>" +
+                "</ProductService>";
+            using (new Tests.Controls2.ProductServiceServer(data))
+            {
+                Run(frame =>
+                {
+                    var ask = Drive<Form>(dlg =>
+                    {
+                        TextBox[] boxes = dlg.Controls.OfType<TextBox>().ToArray();
+                        boxes[boxes.Length - 1].Text = "VUVG-L10";
+                        boxes[0].Text = "M52";
+                        dlg.AcceptButton.PerformClick();
+                    }, 60, f => f.GetType() == typeof(Form) && f.Controls.OfType<TextBox>().Count() == 2);
+                    List<string> answer = AnswerMessageBox(DialogResult.OK, 90);
+                    Get<ToolStripMenuItem>(frame, "menuItemIdentCode").PerformClick();
+                    Assert.Single(ask);
+                    Assert.Equal(new[] { "8043703" }, answer);
+                });
+            }
+        }
+
+        [Fact]
+        public void SymbolLibraryIsLoadedShownSearchedAndResized()
+        {
+            string folder = TempFolder();
+            foreach (string name in new[] { "valve", "cylinder", "valve terminal" })
+            {
+                FTCircuit page = new FTCircuit((FTKB)null) { description = name };
+                Component(page, "-X", 0, 0);
+                Assert.True(new XMLInOut(null)._f45cd_(Path.Combine(folder, name.Replace(' ', '_') + ".circ"), page, null, false, false));
+            }
+            try
+            {
+                Run(frame =>
+                {
+                    _c98_ library = frame._f14c0_;
+                    FTProject lib = library._f11e4_(folder);
+                    Assert.NotNull(lib);
+                    TabControl tabs = Get<TabControl>(library, "_f1308_");
+                    Assert.Same(lib, tabs.SelectedTab.Tag);
+                    List<FTCircuit> symbols = lib._f411e_.Cast<FTCircuit>().ToList();
+                    Assert.Equal(3, symbols.Count);
+
+                    Control view = Get<Control>(library, "_f401_");
+                    view.Refresh();
+                    Application.DoEvents();
+                    Assert.All(symbols, s => Assert.NotNull(s._f2b3f_.bmp));
+
+                    Get<TextBox>(library, "_f1329_").Text = "valve";
+                    Assert.Equal(new[] { "cylinder" }, symbols.Where(s => s._f2b3f_._f2b3e_).Select(s => s.description));
+                    Get<TextBox>(library, "_f1329_").Text = "";
+                    Assert.DoesNotContain(symbols, s => s._f2b3f_._f2b3e_);
+
+                    library._f1191_(96);
+                    view.Refresh();
+                    Application.DoEvents();
+                    Assert.All(symbols, s => Assert.True(s._f2b3f_.bmp != null && s._f2b3f_.bmp.Width >= 96 * 0.9, "symbol drawn at the new size"));
+                    Assert.Equal(96, frame._f1a7c_._f20a6_);
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EvviVan;
+using Xunit;
+
+namespace Tests.MainWindow
+{
+    /// <summary>
+    /// Runs the program through its own start (EvviVan.Program.Main) on an STA thread: once the
+    /// main window is shown, the job runs on its UI thread, then the window is closed so that
+    /// Application.Run returns. Errors of the job and unhandled UI exceptions fail the test.
+    /// </summary>
+    internal static class MainWindowRun
+    {
+        internal const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        /// <summary>Runs the job in the started program; close: the helper closes the main window afterwards.</summary>
+        internal static void Run(Action<MainFrame> job, bool close = true, int seconds = 120, Action before = null)
+        {
+            Exception error = null;
+            bool ran = false;
+            MethodInfo main = typeof(MainFrame).Assembly.GetType("EvviVan.Program").GetMethod("Main", Any);
+            Thread ui = new Thread(() =>
+            {
+                EventHandler idle = null;
+                idle = (s, e) =>
+                {
+                    MainFrame frame = null;
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form is MainFrame && form.Visible) frame = (MainFrame)form;
+                    }
+                    if (frame == null) return;
+                    Application.Idle -= idle;
+                    frame.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        try { job(frame); ran = true; }
+                        catch (Exception ex) { error = error ?? ex; }
+                        finally { if (close && !frame.IsDisposed) frame.Close(); }
+                    }));
+                };
+                ThreadExceptionEventHandler thrown = (s, e) => { error = error ?? e.Exception; };
+                Application.ThreadException += thrown;
+                Application.Idle += idle;
+                try
+                {
+                    // Mono's WindowsFormsSynchronizationContext posts (BackgroundWorker completions)
+                    // through one control made on the first UI thread of the process: each run's UI
+                    // thread gets its own.
+                    FieldInfo invoke = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", Any);
+                    if (invoke != null)
+                    {
+                        Control poster = new Control();
+                        poster.CreateControl();
+                        invoke.SetValue(null, poster);
+                    }
+                    if (before != null) before();
+                    main.Invoke(null, new object[] { new string[0] });
+                }
+                catch (Exception ex) { error = error ?? ex; }
+                finally
+                {
+                    Application.Idle -= idle;
+                    Application.ThreadException -= thrown;
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            if (!ui.Join(seconds * 1000))
+            {
+                string open = string.Join(", ", OpenForms().ConvertAll(f => f.GetType().Name + " '" + f.Text + "'"));
+                foreach (Form form in OpenForms()) form.BeginInvoke(new MethodInvoker(form.Close));
+                ui.Join(10000);
+                throw new TimeoutException("the main window did not close; open: " + open, error);
+            }
+            if (error != null) throw new Exception("job failed", error);
+            Assert.True(ran || !close, "the job did not run");
+        }
+
+        internal static List<Form> OpenForms()
+        {
+            List<Form> forms = new List<Form>();
+            try { foreach (Form form in Application.OpenForms) forms.Add(form); } catch (InvalidOperationException) { }
+            return forms;
+        }
+
+        /// <summary>
+        /// Drives the next modal window of type T (shown by what runs after this call): a timer
+        /// on the UI thread finds it, drive sets it up and closes it. Returns the flag list the
+        /// caller checks (one entry once driven).
+        /// </summary>
+        internal static List<T> Drive<T>(Action<T> drive, int seconds = 60, Func<T, bool> which = null) where T : Form
+        {
+            List<T> driven = new List<T>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in OpenForms())
+                {
+                    T found = form as T;
+                    if (found == null || !found.Visible || driven.Contains(found) || (which != null && !which(found))) continue;
+                    timer.Stop();
+                    driven.Add(found);
+                    drive(found);
+                    timer.Dispose();
+                    return;
+                }
+                if (DateTime.Now > end)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                }
+            };
+            timer.Start();
+            return driven;
+        }
+
+        /// <summary>Drives the next message box: records its text and answers it with the given button.</summary>
+        internal static List<string> AnswerMessageBox(DialogResult answer, int seconds = 60)
+        {
+            List<string> texts = new List<string>();
+            Type box = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in OpenForms())
+                {
+                    if (form.GetType() != box || !form.Visible) continue;
+                    timer.Stop();
+                    timer.Dispose();
+                    texts.Add((string)box.GetField("msgbox_text", Any).GetValue(form));
+                    form.DialogResult = answer;
+                    form.Close();
+                    return;
+                }
+                if (DateTime.Now > end) { timer.Stop(); timer.Dispose(); }
+            };
+            timer.Start();
+            return texts;
+        }
+
+        /// <summary>A field of the main window (or of another object) by name.</summary>
+        internal static T Get<T>(object obj, string name)
+        {
+            for (Type t = obj.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any);
+                if (f != null) return (T)f.GetValue(obj);
+            }
+            throw new MissingFieldException(obj.GetType().Name, name);
+        }
+
+        internal static object Call(object obj, string name, params object[] args)
+        {
+            return obj.GetType().GetMethod(name, Any).Invoke(obj, args);
+        }
+
+        /// <summary>A new empty folder under the temp folder.</summary>
+        internal static string TempFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "h7-mw-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+    }
+}

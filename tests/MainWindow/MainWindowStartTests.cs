@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Drawing;
+using System.Windows.Forms;
+using EvviVan;
+using GalriVia;
+using Microsoft.Win32;
+using Xunit;
+using static Tests.MainWindow.MainWindowRun;
+
+namespace Tests.MainWindow
+{
+    /// <summary>The program's start, its options, the close and the subscription warning (issue 7).</summary>
+    [Collection("MainWindow")]
+    public class MainWindowStartTests
+    {
+        [Fact]
+        public void MainWindowOpensWithMenusToolStripsAndLibraryWindow()
+        {
+            Run(frame =>
+            {
+                MenuStrip menu = frame.MainMenuStrip;
+                Assert.True(menu.Visible);
+                Assert.Equal(4, menu.Items.Count);
+                foreach (ToolStripMenuItem item in menu.Items)
+                {
+                    Assert.NotEmpty(item.DropDownItems);
+                }
+                ToolStrip strip = Get<ToolStrip>(frame, "_f2188_");
+                Assert.True(strip.Visible);
+                foreach (ToolStripItem button in strip.Items)
+                {
+                    Assert.True(button.Visible && button.Bounds.Width > 0 && strip.ClientRectangle.Contains(button.Bounds), button.Text);
+                }
+                Rectangle client = frame.RectangleToScreen(frame.ClientRectangle);
+                Assert.True(client.Contains(strip.RectangleToScreen(strip.ClientRectangle)));
+                _c98_ library = frame._f14c0_;
+                Assert.True(library.Visible);
+                Rectangle shown = library.RectangleToScreen(library.ClientRectangle);
+                Assert.True(shown.Width > 100 && shown.Height > 100 && client.Contains(shown), shown.ToString());
+            });
+        }
+
+        [Fact]
+        public void OptionChangedInTheOptionsDialogIsSavedAndApplied()
+        {
+            bool before = false;
+            Run(frame =>
+            {
+                before = frame._f1a7c_._f254a_;
+                var dialogs = Drive<OptionsDialog>(dlg =>
+                {
+                    CheckBox reverse = Get<CheckBox>(dlg, "checkBoxReverseWheel");
+                    reverse.Checked = !before;
+                    // a folder option naming a missing folder is warned about once; the next OK takes it
+                    AnswerMessageBox(DialogResult.OK, 10);
+                    Button ok = Get<Button>(dlg, "ButtonOK");
+                    ok.PerformClick();
+                    if (dlg.DialogResult == DialogResult.None) ok.PerformClick();
+                });
+                ToolStripMenuItem item = Get<ToolStripMenuItem>(frame, "menuItemOptions");
+                Assert.Contains(item, Get<ToolStripMenuItem>(frame, "menuItemExtras").DropDownItems.Cast<ToolStripItem>());
+                item.PerformClick();
+                Assert.Single(dialogs);
+                Assert.Equal(!before, frame._f1a7c_._f254a_);
+            });
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(MainFrame.RegKeyOptions))
+            {
+                Assert.Equal((!before).ToString(), Convert.ToString(key.GetValue("_f254a_")), true);
+            }
+            // the next start reads it back
+            Run(frame => Assert.Equal(!before, frame._f1a7c_._f254a_));
+        }
+
+        [Fact]
+        public void ClosingSavesWindowStateAndStartsTheUpdateAskedFor()
+        {
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+            string folder = TempFolder();
+            File.WriteAllText(Path.Combine(folder, "update.txt"), "version=99.0.0\nfile=setup-99.0.0.msi\n");
+            File.WriteAllBytes(Path.Combine(folder, "setup-99.0.0.msi"), new byte[] { 1, 2, 3 });
+            // msiexec stand-in: records its arguments
+            string bin = Path.Combine(folder, "bin"), marker = Path.Combine(folder, "started.txt");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "msiexec.exe"), "#!/bin/sh\necho \"$@\" > '" + marker + "'\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(bin, "msiexec.exe") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            // the program asks the update server of this machine (MainFrame.DefaultUpdateServer)
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(root, "stubs/UpdateServer/bin/Debug/net48/UpdateServer.exe") + "\" 8765 \"" + folder + "\"")
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+            using (Process server = Process.Start(psi))
+            {
+                try
+                {
+                    Assert.Equal("listening", server.StandardOutput.ReadLine());
+                    Run(frame =>
+                    {
+                        frame.WindowState = FormWindowState.Normal;
+                        frame.Bounds = new Rectangle(40, 30, 900, 650);
+                        List<string> asked = AnswerMessageBox(DialogResult.Yes);
+                        frame.CheckForUpdates();
+                        Assert.Single(asked);
+                    });
+                    for (int i = 0; i < 100 && !File.Exists(marker); i++) System.Threading.Thread.Sleep(100);
+                    string args = File.ReadAllText(marker);
+                    Assert.StartsWith("/i ", args);
+                    Assert.Contains("setup-99.0.0.msi", args);
+                    MainFrame._cf7_ saved = new MainFrame._cf7_(null, MainFrame.RegKeyOptions, false);
+                    Assert.Equal(new Size(900, 650), saved._f22dd_);
+                    Assert.Equal(new Point(40, 30), saved._f22dc_);
+                    Assert.False(saved._f22de_);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                    server.StandardInput.Close();
+                    if (!server.WaitForExit(5000)) server.Kill();
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void SubscriptionEndingSoonIsWarnedAtTheStartAndAbortEndsTheProgramUnsaved()
+        {
+            DateTime? old = SharedResources.SubscriptionEnd;
+            SharedResources.SubscriptionEnd = DateTime.Today.AddDays(10);
+            try
+            {
+                List<License_swd> warned = null;
+                Run(frame => Assert.Single(warned), before: () => warned = Drive<License_swd>(dlg => { dlg.DialogResult = DialogResult.OK; }, 100));
+
+                // expired and not renewed: the program ends without writing its options
+                Registry.CurrentUser.DeleteSubKeyTree(MainFrame.RegKeyOptions, false);
+                SharedResources.SubscriptionEnd = DateTime.Today.AddDays(-1);
+                List<License_swd> aborted = null;
+                Run(frame => { }, close: false, before: () => aborted = Drive<License_swd>(dlg => { dlg.DialogResult = DialogResult.Abort; }, 100));
+                Assert.Single(aborted);
+                Assert.Null(Registry.CurrentUser.OpenSubKey(MainFrame.RegKeyOptions));
+            }
+            finally
+            {
+                SharedResources.SubscriptionEnd = old;
+            }
+        }
+    }
+}
