@@ -1726,7 +1726,7 @@ namespace EvviVan
             // 
             this.toolStripButton10.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton10.Enabled = false;
-            this.toolStripButton10.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton10.Image")));
+            this.toolStripButton10.Image = global::EvviVan.Properties.Resources.MenuItemCut_Image;
             this.toolStripButton10.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton10.Name = "toolStripButton10";
             this.toolStripButton10.Size = new System.Drawing.Size(23, 22);
@@ -1736,7 +1736,7 @@ namespace EvviVan
             // 
             this.toolStripButton11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton11.Enabled = false;
-            this.toolStripButton11.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton11.Image")));
+            this.toolStripButton11.Image = global::EvviVan.Properties.Resources.MenuItemCopy_Image;
             this.toolStripButton11.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton11.Name = "toolStripButton11";
             this.toolStripButton11.Size = new System.Drawing.Size(23, 22);
@@ -1746,7 +1746,7 @@ namespace EvviVan
             // 
             this.toolStripButton12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton12.Enabled = false;
-            this.toolStripButton12.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton12.Image")));
+            this.toolStripButton12.Image = global::EvviVan.Properties.Resources.MenuItemPaste_Image;
             this.toolStripButton12.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton12.Name = "toolStripButton12";
             this.toolStripButton12.Size = new System.Drawing.Size(23, 22);
@@ -1761,7 +1761,7 @@ namespace EvviVan
             // 
             this.toolStripButton13.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton13.Enabled = false;
-            this.toolStripButton13.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton13.Image")));
+            this.toolStripButton13.Image = global::EvviVan.Properties.Resources.delete;
             this.toolStripButton13.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton13.Name = "toolStripButton13";
             this.toolStripButton13.Size = new System.Drawing.Size(23, 22);
@@ -1775,7 +1775,7 @@ namespace EvviVan
             // toolStripButtonWiresRowsUp
             // 
             this.toolStripButtonWiresRowsUp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonWiresRowsUp.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonWiresRowsUp.Image")));
+            this.toolStripButtonWiresRowsUp.Image = global::EvviVan.Properties.Resources.ArrowUp_Image;
             this.toolStripButtonWiresRowsUp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonWiresRowsUp.Name = "toolStripButtonWiresRowsUp";
             this.toolStripButtonWiresRowsUp.Size = new System.Drawing.Size(23, 22);
@@ -1785,7 +1785,7 @@ namespace EvviVan
             // toolStripButtonWiresRowsDown
             // 
             this.toolStripButtonWiresRowsDown.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonWiresRowsDown.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonWiresRowsDown.Image")));
+            this.toolStripButtonWiresRowsDown.Image = global::EvviVan.Properties.Resources.ArrowDown_Image;
             this.toolStripButtonWiresRowsDown.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonWiresRowsDown.Name = "toolStripButtonWiresRowsDown";
             this.toolStripButtonWiresRowsDown.Size = new System.Drawing.Size(23, 22);
@@ -2094,7 +2094,7 @@ namespace EvviVan
             this.Controls.Add(this.ButtonCancel);
             this.Controls.Add(this.ButtonOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            // the icon is the program's (SharedResources.TranslateControls)
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "_c88_";
