@@ -128,9 +128,8 @@ namespace Tests.MainWindow
                 OpenPage(frame, circ);
                 var shown = Drive<_c138_>(dlg =>
                 {
-                    TextBox description = All(dlg).OfType<TextBox>().First(t => t.Text == "page 1");
-                    description.Text = "pump station";
-                    dlg.AcceptButton.PerformClick();
+                    Get<TextBox>(dlg, "_f413_").Text = "pump station";
+                    Get<Button>(dlg, "ButtonOK").PerformClick();
                 });
                 DialogResult result = frame.OpenCircuitProps(circ, default(_c138_.SelectOptimalTab));
                 Assert.Single(shown);

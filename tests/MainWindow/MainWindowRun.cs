@@ -16,6 +16,9 @@ namespace Tests.MainWindow
     /// </summary>
     internal static class MainWindowRun
     {
+        /// <summary>The driving timers, kept from the collector while they run.</summary>
+        static readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
+
         internal const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         /// <summary>Runs the job in the started program; close: the helper closes the main window afterwards.</summary>
@@ -103,7 +106,7 @@ namespace Tests.MainWindow
                 foreach (Form form in OpenForms())
                 {
                     T found = form as T;
-                    if (found == null || !found.Visible || driven.Contains(found) || (which != null && !which(found))) continue;
+                    if (found == null || !found.IsHandleCreated || driven.Contains(found) || (which != null && !which(found))) continue;
                     timer.Stop();
                     driven.Add(found);
                     drive(found);
@@ -116,6 +119,7 @@ namespace Tests.MainWindow
                     timer.Dispose();
                 }
             };
+            lock (timers) timers.Add(timer);
             timer.Start();
             return driven;
         }
@@ -141,6 +145,7 @@ namespace Tests.MainWindow
                 }
                 if (DateTime.Now > end) { timer.Stop(); timer.Dispose(); }
             };
+            lock (timers) timers.Add(timer);
             timer.Start();
             return texts;
         }
