@@ -15,12 +15,12 @@ namespace Tests.MainWindow
     [Collection("MainWindow")]
     public class MainWindowJobTests
     {
-        /// <summary>A page with a component (one pneumatic connector, extent 20 x 20) at x, y.</summary>
+        /// <summary>A page with a component (one pneumatic connector, extent 80 x 60) at x, y.</summary>
         static SydaRo Component(FTCircuit circ, string designation, double x, double y)
         {
             SydaRo comp = new SydaRo(FTObject.ObjectType.Component) { designation = designation };
             comp.GraphProps.origin = new PointD(x, y);
-            comp.GraphProps.extent = new _s20_(20, 20);
+            comp.GraphProps.extent = new _s20_(80, 60);
             FTConnector con = new FTConnector(FTObject._c2e0_.Pneumatic) { component = comp };
             comp.GraphProps._f345f_("default").AddConnector(con);
             if (circ != null) circ.Components.Add(comp);
