@@ -316,8 +316,15 @@ namespace EvviVan
             }
         }
 
-        /// <summary>The object properties of a component of circ.</summary>
-        public void _f3e3_(FTCircuit circ, SydaRo comp) { OpenObjectProps(circ, comp); }
+        /// <summary>The component properties of a component of circ.</summary>
+        public void _f3e3_(FTCircuit circ, SydaRo comp)
+        {
+            using (_ca7_ dlg = new _ca7_(this, circ, comp))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    InvalidateAllViews(circ, false);
+            }
+        }
 
         /// <summary>The object properties of a connector of circ.</summary>
         public void _ff3d_(FTCircuit circ, FTConnector connector) { OpenObjectProps(circ, connector); }

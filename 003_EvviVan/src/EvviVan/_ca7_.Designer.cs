@@ -14,7 +14,7 @@ namespace EvviVan
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(_ca7_));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-            GalriVia._c22c_ hatchingSettings1 = new GalriVia._c22c_();
+            GalriVia._c21d_ hatchingSettings1 = new GalriVia._c21d_();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -48,12 +48,12 @@ namespace EvviVan
             this._f16bb_ = new System.Windows.Forms.CheckBox();
             this._f1697_ = new System.Windows.Forms.TabPage();
             this._f169f_ = new System.Windows.Forms.Panel();
-            this._f169d_ = new LabelCtrl._c2a2_();
-            this._f169b_ = new LabelCtrl._c2a2_();
-            this._f169e_ = new LabelCtrl._c2a2_();
-            this._f169c_ = new LabelCtrl._c2a2_();
-            this._f1699_ = new LabelCtrl._c2a2_();
-            this._f169a_ = new LabelCtrl._c2a2_();
+            this._f169d_ = new LabelCtrl._c281_();
+            this._f169b_ = new LabelCtrl._c281_();
+            this._f169e_ = new LabelCtrl._c281_();
+            this._f169c_ = new LabelCtrl._c281_();
+            this._f1699_ = new LabelCtrl._c281_();
+            this._f169a_ = new LabelCtrl._c281_();
             this._f164e_ = new System.Windows.Forms.TabPage();
             this._f16b7_ = new System.Windows.Forms.GroupBox();
             this._f16b8_ = new System.Windows.Forms.CheckBox();
@@ -99,7 +99,7 @@ namespace EvviVan
             this._f270_ = new System.Windows.Forms.RadioButton();
             this._f271_ = new System.Windows.Forms.RadioButton();
             this._f1647_ = new System.Windows.Forms.TabPage();
-            this._f1676_ = new DpiAwareToolStrip._cc8_();
+            this._f1676_ = new System.Windows.Forms.ToolStrip();
             this.toolStripButtonDKICut = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonDKICopy = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonDKIPaste = new System.Windows.Forms.ToolStripButton();
@@ -112,7 +112,7 @@ namespace EvviVan
             this._f1674_ = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this._f1675_ = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this._f1649_ = new System.Windows.Forms.TabPage();
-            this._f1677_ = new DpiAwareToolStrip._cc8_();
+            this._f1677_ = new System.Windows.Forms.ToolStrip();
             this.toolStripButtonUserCut = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonUserCopy = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonUserPaste = new System.Windows.Forms.ToolStripButton();
@@ -175,9 +175,9 @@ namespace EvviVan
             this._f168e_ = new System.Windows.Forms.Label();
             this._f168f_ = new System.Windows.Forms.Label();
             this._f26a_ = new System.Windows.Forms.Button();
-            this._f1291_ = new LineCtrls._c2a3_();
-            this._f128e_ = new LineCtrls._c2a3_();
-            this._f3a8_ = new LineCtrls._c2a5_();
+            this._f1291_ = new LineCtrls._c282_();
+            this._f128e_ = new LineCtrls._c282_();
+            this._f3a8_ = new LineCtrls.LineThicknessControlComboBox();
             this._f3a7_ = new LineCtrls.LineStyleControl();
             this._f12ae_ = new System.Windows.Forms.GroupBox();
             this._f3a6_ = new LineCtrls.ColorControl();
@@ -292,7 +292,7 @@ namespace EvviVan
             this.Column2 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.Column1 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this._f16c1_ = new System.Windows.Forms.DataGridViewButtonColumn();
-            this.toolStrip3 = new DpiAwareToolStrip._cc8_();
+            this.toolStrip3 = new System.Windows.Forms.ToolStrip();
             this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
@@ -312,7 +312,7 @@ namespace EvviVan
             this._f274_ = new System.Windows.Forms.Label();
             this._f89d_ = new System.Windows.Forms.Label();
             this._f16a3_ = new System.Windows.Forms.TabPage();
-            this._f11da_ = new CompCtrls._c57_();
+            this._f11da_ = new CompCtrls.TriConStyleControl();
             this._f16c3_ = new System.Windows.Forms.TabPage();
             this._f16c4_ = new System.Windows.Forms.CheckBox();
             this._f16c5_ = new System.Windows.Forms.CheckBox();
@@ -1296,7 +1296,7 @@ namespace EvviVan
             // toolStripButtonDKICut
             // 
             this.toolStripButtonDKICut.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonDKICut.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonDKICut.Image")));
+            this.toolStripButtonDKICut.Image = global::EvviVan.Properties.Resources.MenuItemCut_Image;
             this.toolStripButtonDKICut.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonDKICut.Name = "toolStripButtonDKICut";
             this.toolStripButtonDKICut.Size = new System.Drawing.Size(23, 22);
@@ -1306,7 +1306,7 @@ namespace EvviVan
             // toolStripButtonDKICopy
             // 
             this.toolStripButtonDKICopy.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonDKICopy.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonDKICopy.Image")));
+            this.toolStripButtonDKICopy.Image = global::EvviVan.Properties.Resources.MenuItemCopy_Image;
             this.toolStripButtonDKICopy.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonDKICopy.Name = "toolStripButtonDKICopy";
             this.toolStripButtonDKICopy.Size = new System.Drawing.Size(23, 22);
@@ -1317,7 +1317,7 @@ namespace EvviVan
             // 
             this.toolStripButtonDKIPaste.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButtonDKIPaste.Enabled = false;
-            this.toolStripButtonDKIPaste.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonDKIPaste.Image")));
+            this.toolStripButtonDKIPaste.Image = global::EvviVan.Properties.Resources.MenuItemPaste_Image;
             this.toolStripButtonDKIPaste.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonDKIPaste.Name = "toolStripButtonDKIPaste";
             this.toolStripButtonDKIPaste.Size = new System.Drawing.Size(23, 22);
@@ -1331,7 +1331,7 @@ namespace EvviVan
             // toolStripButtonDKIDelete
             // 
             this.toolStripButtonDKIDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonDKIDelete.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonDKIDelete.Image")));
+            this.toolStripButtonDKIDelete.Image = global::EvviVan.Properties.Resources.delete;
             this.toolStripButtonDKIDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonDKIDelete.Name = "toolStripButtonDKIDelete";
             this.toolStripButtonDKIDelete.Size = new System.Drawing.Size(23, 22);
@@ -1438,7 +1438,7 @@ namespace EvviVan
             // toolStripButtonUserCut
             // 
             this.toolStripButtonUserCut.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonUserCut.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonUserCut.Image")));
+            this.toolStripButtonUserCut.Image = global::EvviVan.Properties.Resources.MenuItemCut_Image;
             this.toolStripButtonUserCut.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonUserCut.Name = "toolStripButtonUserCut";
             this.toolStripButtonUserCut.Size = new System.Drawing.Size(23, 22);
@@ -1448,7 +1448,7 @@ namespace EvviVan
             // toolStripButtonUserCopy
             // 
             this.toolStripButtonUserCopy.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonUserCopy.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonUserCopy.Image")));
+            this.toolStripButtonUserCopy.Image = global::EvviVan.Properties.Resources.MenuItemCopy_Image;
             this.toolStripButtonUserCopy.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonUserCopy.Name = "toolStripButtonUserCopy";
             this.toolStripButtonUserCopy.Size = new System.Drawing.Size(23, 22);
@@ -1458,7 +1458,7 @@ namespace EvviVan
             // toolStripButtonUserPaste
             // 
             this.toolStripButtonUserPaste.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonUserPaste.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonUserPaste.Image")));
+            this.toolStripButtonUserPaste.Image = global::EvviVan.Properties.Resources.MenuItemPaste_Image;
             this.toolStripButtonUserPaste.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonUserPaste.Name = "toolStripButtonUserPaste";
             this.toolStripButtonUserPaste.Size = new System.Drawing.Size(23, 22);
@@ -1473,7 +1473,7 @@ namespace EvviVan
             // toolStripButtonUserDelete
             // 
             this.toolStripButtonUserDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonUserDelete.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonUserDelete.Image")));
+            this.toolStripButtonUserDelete.Image = global::EvviVan.Properties.Resources.delete;
             this.toolStripButtonUserDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonUserDelete.Name = "toolStripButtonUserDelete";
             this.toolStripButtonUserDelete.Size = new System.Drawing.Size(23, 22);
@@ -1489,7 +1489,7 @@ namespace EvviVan
             // 
             this.toolStripDropDownButtonTextBuffer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripDropDownButtonTextBuffer.Enabled = false;
-            this.toolStripDropDownButtonTextBuffer.Image = ((System.Drawing.Image)(resources.GetObject("toolStripDropDownButtonTextBuffer.Image")));
+            this.toolStripDropDownButtonTextBuffer.Image = global::EvviVan.Properties.Resources.Table_Image;
             this.toolStripDropDownButtonTextBuffer.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripDropDownButtonTextBuffer.Name = "toolStripDropDownButtonTextBuffer";
             this.toolStripDropDownButtonTextBuffer.Size = new System.Drawing.Size(136, 22);
@@ -1504,7 +1504,7 @@ namespace EvviVan
             // 
             this.toolStripButtonShowTranslationTable.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButtonShowTranslationTable.Enabled = false;
-            this.toolStripButtonShowTranslationTable.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonShowTranslationTable.Image")));
+            this.toolStripButtonShowTranslationTable.Image = global::EvviVan.Properties.Resources.Table_Image;
             this.toolStripButtonShowTranslationTable.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonShowTranslationTable.Name = "toolStripButtonShowTranslationTable";
             this.toolStripButtonShowTranslationTable.Size = new System.Drawing.Size(168, 22);
@@ -1663,18 +1663,18 @@ namespace EvviVan
             this._f12b1_.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             hatchingSettings1.Angle = 45D;
-            hatchingSettings1._f3e44_ = -45D;
-            hatchingSettings1._f3e48_ = false;
+            hatchingSettings1._f3c8c_ = -45D;
+            hatchingSettings1._f3c90_ = false;
             hatchingSettings1.LineColor = System.Drawing.Color.Black;
-            hatchingSettings1._f3e40_ = System.Drawing.Color.Black;
+            hatchingSettings1._f3c88_ = System.Drawing.Color.Black;
             hatchingSettings1.LineStyle = GalriVia.LineStyle.STY_STDLINE;
-            hatchingSettings1._f3e41_ = GalriVia.LineStyle.STY_STDLINE;
-            hatchingSettings1._f3e42_ = 0.6D;
-            hatchingSettings1._f3e43_ = 0.6D;
+            hatchingSettings1._f3c89_ = GalriVia.LineStyle.STY_STDLINE;
+            hatchingSettings1._f3c8a_ = 0.6D;
+            hatchingSettings1._f3c8b_ = 0.6D;
             hatchingSettings1.Spacing = 5D;
-            hatchingSettings1._f3e45_ = 5D;
-            hatchingSettings1._f3e46_ = "mm";
-            hatchingSettings1._f3e47_ = "mm";
+            hatchingSettings1._f3c8d_ = 5D;
+            hatchingSettings1._f3c8e_ = "mm";
+            hatchingSettings1._f3c8f_ = "mm";
             this._f12b1_.HatchingSettings = hatchingSettings1;
             this._f12b1_.Location = new System.Drawing.Point(6, 45);
             this._f12b1_.Name = "_f12b1_";
@@ -3329,7 +3329,7 @@ namespace EvviVan
             // 
             this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton1.Enabled = false;
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
+            this.toolStripButton1.Image = global::EvviVan.Properties.Resources.MenuItemCut_Image;
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Size = new System.Drawing.Size(23, 22);
@@ -3339,7 +3339,7 @@ namespace EvviVan
             // 
             this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton2.Enabled = false;
-            this.toolStripButton2.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton2.Image")));
+            this.toolStripButton2.Image = global::EvviVan.Properties.Resources.MenuItemCopy_Image;
             this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Size = new System.Drawing.Size(23, 22);
@@ -3349,7 +3349,7 @@ namespace EvviVan
             // 
             this.toolStripButton3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton3.Enabled = false;
-            this.toolStripButton3.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton3.Image")));
+            this.toolStripButton3.Image = global::EvviVan.Properties.Resources.MenuItemPaste_Image;
             this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Size = new System.Drawing.Size(23, 22);
@@ -3363,7 +3363,7 @@ namespace EvviVan
             // toolStripButtonTerminalDelete
             // 
             this.toolStripButtonTerminalDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonTerminalDelete.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonTerminalDelete.Image")));
+            this.toolStripButtonTerminalDelete.Image = global::EvviVan.Properties.Resources.delete;
             this.toolStripButtonTerminalDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonTerminalDelete.Name = "toolStripButtonTerminalDelete";
             this.toolStripButtonTerminalDelete.Size = new System.Drawing.Size(23, 22);
@@ -3378,7 +3378,7 @@ namespace EvviVan
             // toolStripButtonTerminalRowsUp
             // 
             this.toolStripButtonTerminalRowsUp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonTerminalRowsUp.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonTerminalRowsUp.Image")));
+            this.toolStripButtonTerminalRowsUp.Image = global::EvviVan.Properties.Resources.ButtonUp_Image;
             this.toolStripButtonTerminalRowsUp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonTerminalRowsUp.Name = "toolStripButtonTerminalRowsUp";
             this.toolStripButtonTerminalRowsUp.Size = new System.Drawing.Size(23, 22);
@@ -3388,7 +3388,7 @@ namespace EvviVan
             // toolStripButtonTerminalRowsDown
             // 
             this.toolStripButtonTerminalRowsDown.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonTerminalRowsDown.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonTerminalRowsDown.Image")));
+            this.toolStripButtonTerminalRowsDown.Image = global::EvviVan.Properties.Resources.ButtonDown_Image;
             this.toolStripButtonTerminalRowsDown.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonTerminalRowsDown.Name = "toolStripButtonTerminalRowsDown";
             this.toolStripButtonTerminalRowsDown.Size = new System.Drawing.Size(23, 22);
@@ -3849,7 +3849,7 @@ namespace EvviVan
             // 
             this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton4.Enabled = false;
-            this.toolStripButton4.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton4.Image")));
+            this.toolStripButton4.Image = global::EvviVan.Properties.Resources.MenuItemCut_Image;
             this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new System.Drawing.Size(23, 22);
@@ -3859,7 +3859,7 @@ namespace EvviVan
             // 
             this.toolStripButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton5.Enabled = false;
-            this.toolStripButton5.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton5.Image")));
+            this.toolStripButton5.Image = global::EvviVan.Properties.Resources.MenuItemCopy_Image;
             this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new System.Drawing.Size(23, 22);
@@ -3869,7 +3869,7 @@ namespace EvviVan
             // 
             this.toolStripButton6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton6.Enabled = false;
-            this.toolStripButton6.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton6.Image")));
+            this.toolStripButton6.Image = global::EvviVan.Properties.Resources.MenuItemPaste_Image;
             this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Size = new System.Drawing.Size(23, 22);
@@ -3878,7 +3878,7 @@ namespace EvviVan
             // toolStripButton7
             // 
             this.toolStripButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton7.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton7.Image")));
+            this.toolStripButton7.Image = global::EvviVan.Properties.Resources.delete;
             this.toolStripButton7.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Size = new System.Drawing.Size(23, 22);
@@ -3887,7 +3887,7 @@ namespace EvviVan
             // toolStripButton8
             // 
             this.toolStripButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton8.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton8.Image")));
+            this.toolStripButton8.Image = global::EvviVan.Properties.Resources.ButtonUp_Image;
             this.toolStripButton8.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton8.Name = "toolStripButton8";
             this.toolStripButton8.Size = new System.Drawing.Size(23, 22);
@@ -3896,7 +3896,7 @@ namespace EvviVan
             // toolStripButton9
             // 
             this.toolStripButton9.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton9.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton9.Image")));
+            this.toolStripButton9.Image = global::EvviVan.Properties.Resources.ButtonDown_Image;
             this.toolStripButton9.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton9.Name = "toolStripButton9";
             this.toolStripButton9.Size = new System.Drawing.Size(23, 22);
@@ -3943,7 +3943,6 @@ namespace EvviVan
             this.Controls.Add(this.ButtonCancel);
             this.Controls.Add(this.ButtonOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "_ca7_";
