@@ -12,6 +12,13 @@ namespace GalriVia
         public static DateTime? SubscriptionEnd;
 
         /// <summary>
+        /// The licence runs in real-time mode, as the licence states it; false while no licence
+        /// says so. With a fixed licence (User_Preferences.LicenseNoneFloatStatus) the save
+        /// confirmation (_confirm_save) then offers no cancel.
+        /// </summary>
+        public static bool IsRealtimeEnabled;
+
+        /// <summary>
         /// The program-wide copies of the designation options the main window applies after the
         /// options dialog (MainFrame._cf7_ fields of the same names): the fluidic, electric and
         /// user-defined designation formats, their automatic frame designation flags, the text

@@ -109,6 +109,46 @@ namespace GalriVia
 						{
 								public string _f4907_;
 						}
+
+						// --- called by the catalogue item dialog (003 EditItemForm): the configurations
+						// (custom part numbers) of a product ---
+						/// <summary>
+						/// Configurations of the product (custom part numbers), each with its ident codes;
+						/// one without ident1 is the default. Null or empty: the product has none.
+						/// </summary>
+						public List<config_struct> config_data;
+						/// <summary>
+						/// The product is a valve terminal: with no earlier choice no configuration is
+						/// preselected.
+						/// </summary>
+						public bool is_valve_terminal;
+
+						/// <summary>
+						/// A configuration of a product: its id (the custom part number) and its ident
+						/// codes (ident1 carries the stroke in the place where it differs from the
+						/// product's type).
+						/// </summary>
+						public class config_struct
+						{
+								public string config_id;
+								public string ident1;
+								public string ident2;
+
+								public override string ToString()
+								{
+										return config_id ?? string.Empty;
+								}
+						}
+				}
+
+				/// <summary>
+				/// A product chosen for a product list with the number of copies chosen (the catalogue
+				/// item dialog, 003 EditItemForm, counts on from an earlier choice of the same product).
+				/// </summary>
+				public class ExchangeCollection
+				{
+						public DkiDbStruct DkiDbStruct;
+						public int count;
 				}
 
 				/// <summary>

@@ -79,7 +79,7 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Matches the "(file_name)" or "(wibu_license_code)" suffix added in Load, so both must
+        /// Matches the "(file_name)" suffix added in Load, so both must
         /// stay in step. The first match wins. Returns null when nothing matches.
         /// </summary>
         Object FindItem(string filename)
@@ -99,7 +99,7 @@ namespace EvviVan
                 {
                     FTProject p = (FTProject)o;
 
-                    if (filename.Contains("(" + p.wibu_license_code + ")"))
+                    if (filename.Contains("(" + p.file_name + ")"))
                     {
                         return p;
                     }
@@ -124,13 +124,13 @@ namespace EvviVan
                     {
                         FTProject prj = (FTProject)o;
 
-                        if (prj.general_settings != null && prj.general_settings.text != null)
+                        if (prj._f411e_ != null && prj._f411e_.text != null)
                         {
-                            checkedListBox1.Items.Add(prj.general_settings.text + " (" + prj.wibu_license_code + ")", true);
+                            checkedListBox1.Items.Add(prj._f411e_.text + " (" + prj.file_name + ")", true);
                         }
                         else
                         {
-                            checkedListBox1.Items.Add("(" + prj.wibu_license_code + ")", true);
+                            checkedListBox1.Items.Add("(" + prj.file_name + ")", true);
                         }
                     }
                 }

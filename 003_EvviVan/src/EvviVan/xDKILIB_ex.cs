@@ -594,7 +594,7 @@ namespace EvviVan
         public static string set_bin_directory()
         {
             last_directory = Directory.GetCurrentDirectory();
-            RegistryKey key = GalriVia.RegistryAccess.OpenSubKey("Software\\Zallevia\\xDKI\\App");
+            RegistryKey key = GalriVia._c231_.OpenSubKey("Software\\Zallevia\\xDKI\\App");
             if (key != null)
             {
                 string bin_dir = (string)key.GetValue("BinDirectory");
