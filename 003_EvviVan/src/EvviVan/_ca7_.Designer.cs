@@ -3236,7 +3236,6 @@ namespace EvviVan
             // _f1695_
             // 
             this._f1695_.AllowUserToResizeRows = false;
-            this._f1695_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this._f1695_.BackgroundColor = System.Drawing.SystemColors.Control;
             this._f1695_.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this._f1695_.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -3247,6 +3246,7 @@ namespace EvviVan
             this.Column2,
             this.Column1,
             this._f16c1_});
+            this._f1695_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this._f1695_.Dock = System.Windows.Forms.DockStyle.Bottom;
             this._f1695_.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this._f1695_.Location = new System.Drawing.Point(0, 57);

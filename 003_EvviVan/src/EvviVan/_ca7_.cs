@@ -151,8 +151,8 @@ namespace EvviVan
                 _f279_.Text = Format(comp.GraphProps.rotation);
                 _f275_.Text = Format(comp.GraphProps._f248_);
                 _f276_.Text = Format(comp.GraphProps._f249_);
-                _f1687_.Text = Format(comp.GraphProps.origin.Y);
-                _f1688_.Text = Format(comp.GraphProps.origin.X);
+                _f1687_.Text = Format(comp.GraphProps.origin.X);
+                _f1688_.Text = Format(comp.GraphProps.origin.Y);
                 _f3a9_.Checked = comp.GraphProps.color != Color.Transparent;
                 _f3a6_.color = _f3a9_.Checked ? comp.GraphProps.color : Color.Black;
                 _f3a6_.Enabled = _f3a9_.Checked;
@@ -186,7 +186,7 @@ namespace EvviVan
         {
             double rotation, sx, sy, top, left;
             if (!TryParse(_f279_.Text, out rotation) || !TryParse(_f275_.Text, out sx) || !TryParse(_f276_.Text, out sy)
-                || !TryParse(_f1687_.Text, out top) || !TryParse(_f1688_.Text, out left) || sx == 0.0 || sy == 0.0)
+                || !TryParse(_f1687_.Text, out left) || !TryParse(_f1688_.Text, out top) || sx == 0.0 || sy == 0.0)
             {
                 _f1645_.SelectedTab = _f1655_;
                 MessageBox.Show(this, GalriVia.SharedResources.TransProg("~ErrorInvalidInput"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -311,14 +311,14 @@ namespace EvviVan
             _f16a6_.Visible = false;
             _f16a7_.Visible = false;
             _f3a8_.Visible = _f3a7_.Visible = _f1291_.Visible = _f128e_.Visible = false;
-            _f1289_Visible(false);
+            ShowDrawingElementControls(false);
             LoadPages();
             if (lastTab >= 0 && lastTab < _f1645_.TabPages.Count) _f1645_.SelectedIndex = lastTab;
         }
 
         // the line, fill, hatching, size, arc and picture place controls of the drawing page edit the
         // drawing elements of graphic objects, which this dialog leaves to the object properties
-        private void _f1289_Visible(bool visible)
+        private void ShowDrawingElementControls(bool visible)
         {
             foreach (Control c in new Control[] { _f1292_, _f1293_, _f1689_, _f1298_, _f1297_, _f1290_, _f12b2_, _f12ad_, _f12b0_, _f167a_, _f1294_, _f16c2_ })
                 c.Visible = visible;
@@ -404,7 +404,7 @@ namespace EvviVan
 
         private void _f163d_(object sender, EventArgs e)
         {
-            _f1289_Visible(_f16bd_.Checked);
+            ShowDrawingElementControls(_f16bd_.Checked);
         }
 
         // identification
@@ -629,12 +629,13 @@ namespace EvviVan
             if (clipboardRows.Count > 0) SetChanged();
         }
 
-        // attribute names are unique: an edit that repeats another row's name is refused
+        // "shown" switches an attribute's existing label on the page; an attribute without a label has none to show
         private void _f1611_(object sender, DataGridViewCellCancelEventArgs e)
         {
-            e.Cancel = e.ColumnIndex == 0 && !_f164a_.Rows[e.RowIndex].IsNewRow && Convert.ToString(_f164a_.Rows[e.RowIndex].Cells[0].Value).StartsWith(FTConst._f3b84_);
+            e.Cancel = e.ColumnIndex == 2 && comp._f333f_(Convert.ToString(_f164a_.Rows[e.RowIndex].Cells[0].Value).Trim()) == null;
         }
 
+        // attribute names are unique: a name another row has is marked as an error
         private void _f1615_(object sender, DataGridViewCellEventArgs e)
         {
             if (e.ColumnIndex != 0) return;
@@ -708,7 +709,7 @@ namespace EvviVan
             SetChanged();
         }
 
-        // the page's object ID parameters grid (component parameters, page taken out until joined)
+        // component parameters grid (its page is taken out until joined): range and name columns stay read-only
         private void _f1627_(object sender, DataGridViewCellCancelEventArgs e) { e.Cancel = _f1644_.Columns[e.ColumnIndex].ReadOnly; }
         private void _f1626_(object sender, DataGridViewCellEventArgs e) { _f1644_.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = ""; }
         private void _f1623_(object sender, DataGridViewCellEventArgs e) { SetChanged(); }

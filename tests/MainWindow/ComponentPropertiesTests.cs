@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+using EvviVan;
+using GalriVia;
+using Xunit;
+
+namespace Tests.MainWindow
+{
+    public class ComponentPropertiesTests
+    {
+        [Fact]
+        public void EditedPropertiesAreWrittenBackOnOk()
+        {
+            FTCircuit circ = new FTCircuit((FTKB)null);
+            SydaRo comp = new SydaRo(FTObject.ObjectType.Component) { designation = "1V1" };
+            comp.SetAttribute("Pressure", "6 bar", "");
+            circ.Components.Add(comp);
+
+            using (_ca7_ dialog = new _ca7_(null, circ, comp))
+            {
+                dialog.Show();
+                ((TextBox)dialog.Controls.Find("_f9d0_", true)[0]).Text = "2V1";
+                DataGridView user = (DataGridView)dialog.Controls.Find("_f164a_", true)[0];
+                Assert.Equal("Pressure", user.Rows[0].Cells[0].Value);
+                user.Rows[0].Cells[1].Value = "8 bar";
+                user.Rows.Add("Medium", "Air", false, "");
+                ((TextBox)dialog.Controls.Find("_f279_", true)[0]).Text = "90";
+                ((Button)dialog.Controls.Find("ButtonOK", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+
+            Assert.Equal("2V1", comp.designation);
+            Assert.Equal("8 bar", comp.GetAttributeValue("Pressure"));
+            Assert.Equal("Air", comp.GetAttributeValue("Medium"));
+            Assert.Equal(90.0, comp.GraphProps.rotation);
+        }
+    }
+}
