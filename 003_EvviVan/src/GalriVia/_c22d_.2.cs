@@ -17,7 +17,7 @@ namespace GalriVia
 		///<param name="circ_props">retrieves the circuit properties read from the file stream after this method has been called</param>
 		///<param name="paper_format">returns the paper format read from the file stream</param>
 		///<param name="parts_list_options">the circuit's parts list settings</param>
-		public static FTCircuit._c15e_<SydaRo> _f3e7d_(Stream fs, FTKB Kb, FTCircuit._c161_[] layers, out _s42_ circ_props, out _s28_ paper_format, out FTCircuit._c172_ parts_list_options, Dictionary<string, SydaRo> object_map, PackedBinary packed_binary = null)
+		public static FTCircuit._c158_<SydaRo> _f3e7d_(Stream fs, FTKB Kb, FTCircuit._c161_[] layers, out _s42_ circ_props, out _s28_ paper_format, out FTCircuit._c172_ parts_list_options, Dictionary<string, SydaRo> object_map, PackedBinary packed_binary = null)
 		{
 			circ_props = default;
 			paper_format = default;
@@ -39,15 +39,15 @@ namespace GalriVia
 					bool no_item_num = false;
 					bool compressed = false;
 					Encoding encoding = FTConvert._f4014_(SharedResources.language_program, _f3e6a_);
-					double pen_width = SharedResources._f333b_;
+					double pen_width = SharedResources._f31e3_;
 
 					try {
 						if (fs == null)
 							return null;
 
-						SydaRo.ComponentGraphics._c1ae_._s2d_[] shapes = new SydaRo.ComponentGraphics._c1ae_._s2d_[20000];
+						SydaRo.ComponentGraphics._c1a4_._s2a_[] shapes = new SydaRo.ComponentGraphics._c1a4_._s2a_[20000];
 						_f3e64_ section = _f3e64_.Header;
-						FTCircuit._c15e_<SydaRo> circuit = new FTCircuit._c15e_<SydaRo>();
+						FTCircuit._c158_<SydaRo> circuit = new FTCircuit._c158_<SydaRo>();
 						SydaRo[] dxf_prims = new SydaRo[100];
 						SydaRo[][] dxf_prim_lists2 = new SydaRo[18][];
 						SydaRo[] dsd_prims = new SydaRo[100];
@@ -102,7 +102,7 @@ namespace GalriVia
 
 							while (file_reader.BReadFile(buffer, 100000, reader, true) > 0) {
 								if (shape_count >= shapes.Length - 100) {
-									SydaRo.ComponentGraphics._c1ae_._s2d_[] grown = new SydaRo.ComponentGraphics._c1ae_._s2d_[shape_count + 5000];
+									SydaRo.ComponentGraphics._c1a4_._s2a_[] grown = new SydaRo.ComponentGraphics._c1a4_._s2a_[shape_count + 5000];
 									shapes.CopyTo(grown, 0);
 									shapes = grown;
 								}
@@ -323,7 +323,7 @@ namespace GalriVia
 														}
 														else if (attr_key.StartsWith("TOPMOST") && parts[3].Equals("B")) {
 															if (parts[4].Equals("T"))
-																cur_comp.GraphProps._f35b8_ = SydaRo.ComponentGraphics.ZLocation._e18d_;
+																cur_comp.GraphProps._f3448_ = SydaRo.ComponentGraphics.ZLocation._e18d_;
 														}
 														else if (attr_key.StartsWith("HREF") && parts[3].Equals("S")) {
 															string href = line_str.Substring(" S HREF S ".Length);
@@ -337,9 +337,9 @@ namespace GalriVia
 															}
 														}
 
-														if (cur_comp._f351c_ == FTObject.ObjectType.Component || cur_comp._f351c_ == FTObject.ObjectType._e16d_ || cur_comp._f351c_ == FTObject.ObjectType._e166_) {
+														if (cur_comp._f33b4_ == FTObject.ObjectType.Component || cur_comp._f33b4_ == FTObject.ObjectType._e16d_ || cur_comp._f33b4_ == FTObject.ObjectType._e166_) {
 
-															if (cur_comp._f351c_ == FTObject.ObjectType._e166_)
+															if (cur_comp._f33b4_ == FTObject.ObjectType._e166_)
 																cur_comp._f3919_ = true;
 
 															if (parts[2] == "dxf_prim_list") {
@@ -385,7 +385,7 @@ namespace GalriVia
 																}
 
 																dsd_prims[prim_index] = cur_comp;
-																cur_comp._f351c_ = FTObject.ObjectType._e16d_;
+																cur_comp._f33b4_ = FTObject.ObjectType._e16d_;
 															}
 															else if (parts[2].Equals("sym_name")) {
 																string sym_name = parts[4];
@@ -413,17 +413,17 @@ namespace GalriVia
 															else if (parts[2].Equals("SWITCH_TYPE")) {
 																int switch_type;
 																if (Int32.TryParse(parts[4], out switch_type)) {
-																	cur_comp._f345f_._f38e8_("switch-type", switch_type);
+																	cur_comp._f32fc_._f38e8_("switch-type", switch_type);
 																}
 															}
 															else if (parts[2].Equals("label")) {
-																if (cur_comp._f351b_ != null) {
-																	if (cur_comp._f351b_ == "REF1" || cur_comp._f351b_ == "REF2") {
+																if (cur_comp._f33b3_ != null) {
+																	if (cur_comp._f33b3_ == "REF1" || cur_comp._f33b3_ == "REF2") {
 																		if (cur_comp.GroupParent != null) {
 																			cur_comp.GroupParent._f354a_ = parts[4];
 																			SydaRo label_text = cur_comp.GroupParent._f38fd_[2];
-																			if (label_text._f351c_ == FTObject.ObjectType.Text && label_text.GraphProps.text_box != null) {
-																				label_text.GraphProps.text_box._f2fd6_ = new string[] { parts[4] }; //FDCTRL-216
+																			if (label_text._f33b4_ == FTObject.ObjectType.Text && label_text.GraphProps.text_box != null) {
+																				label_text.GraphProps.text_box._f2e86_ = new string[] { parts[4] }; //FDCTRL-216
 																			}
 																		}
 																	}
@@ -433,32 +433,32 @@ namespace GalriVia
 																}
 															}
 															else if (parts[2].Equals("l1")) {
-																if (cur_comp._f351b_ != null && (cur_comp._f351b_ == "PropAmplifier1Ch" || cur_comp._f351b_ == "PropAmplifier2Ch")) {
+																if (cur_comp._f33b3_ != null && (cur_comp._f33b3_ == "PropAmplifier1Ch" || cur_comp._f33b3_ == "PropAmplifier2Ch")) {
 																	labels.Add(cur_comp, parts[4]);
 																}
 															}
 															else if (parts[2].Equals("l2")) {
-																if (cur_comp._f351b_ != null && cur_comp._f351b_ == "PropAmplifier2Ch") {
+																if (cur_comp._f33b3_ != null && cur_comp._f33b3_ == "PropAmplifier2Ch") {
 																	labels2.Add(cur_comp, parts[4]);
 																}
 															}
 															else if (parts[2].Equals("REF_TEXT")) {
-																if (cur_comp._f351b_ != null && (cur_comp._f351b_ == "REF1" || cur_comp._f351b_ == "REF2")) {
+																if (cur_comp._f33b3_ != null && (cur_comp._f33b3_ == "REF1" || cur_comp._f33b3_ == "REF2")) {
 																	if (cur_comp.GroupParent != null) {
 																		SydaRo ref_comp = cur_comp.GroupParent._f38fd_[1];
-																		if (ref_comp._f351c_ == FTObject.ObjectType.Text && ref_comp.GraphProps.text_box != null) {
+																		if (ref_comp._f33b4_ == FTObject.ObjectType.Text && ref_comp.GraphProps.text_box != null) {
 																			string ref_text = parts[4];
 																			for (int i = 5; i < parts.Length; ++i) {
 																				ref_text += " " + parts[i];
 																			}
-																			ref_comp.GraphProps.text_box._f2fd6_ = new string[] { ref_text }; //FDCTRL-216
+																			ref_comp.GraphProps.text_box._f2e86_ = new string[] { ref_text }; //FDCTRL-216
 																		}
 																	}
 																}
 															}
 															else if (parts[2].Equals("SHOW_BACK_REF") && parts[4] == "T") {
-																if (cur_comp._f351b_ != null) {
-																	if (cur_comp._f351b_ == "REF1" || cur_comp._f351b_ == "REF2") {
+																if (cur_comp._f33b3_ != null) {
+																	if (cur_comp._f33b3_ == "REF1" || cur_comp._f33b3_ == "REF2") {
 																		if (cur_comp.GroupParent != null) {
 																			cur_comp.GroupParent._f354b_ = true;
 																		}
@@ -469,7 +469,7 @@ namespace GalriVia
 															if (string.IsNullOrEmpty(attr_key))
 																continue;
 
-															FTKB._c1e8_._c218_ param = cur_comp._f345f_._f38e0_(attr_key);
+															FTKB._c1e8_._c218_ param = cur_comp._f32fc_._f38e0_(attr_key);
 
 															if (param != null) {
 																if (param is FTKB._c1e8_.FTParameterReal) {
@@ -490,10 +490,10 @@ namespace GalriVia
 																	else if (Int32.TryParse(parts[4], out int_val)) {
 																		if (attr_key == "mod_flag" && cur_comp._f355b_) {
 																			if ((int_val & 4096) == 4096) {
-																				cur_comp._f345f_._f38e8_("show-cond-descr", true);
+																				cur_comp._f32fc_._f38e8_("show-cond-descr", true);
 																			}
 																			if ((int_val & 8192) == 8192) {
-																				cur_comp._f345f_._f38e8_("show-alloc-descr", true);
+																				cur_comp._f32fc_._f38e8_("show-alloc-descr", true);
 																			}
 																			if ((int_val & 1) != 0) {
 																				int_val = 6;
@@ -586,10 +586,10 @@ namespace GalriVia
 																	param.SetValue(str_val);
 
 																	if (param.name == "F_var_ex") {
-																		cur_comp._f345f_._f38e8_("F_var_re", str_val);
+																		cur_comp._f32fc_._f38e8_("F_var_re", str_val);
 																	}
 																	else if (param.name == "profile_x") {
-																		cur_comp._f345f_._f38e8_("profile_y", param_as_str_mo);
+																		cur_comp._f32fc_._f38e8_("profile_y", param_as_str_mo);
 																	}
 																}
 															}
@@ -625,40 +625,40 @@ namespace GalriVia
 																string mo_name = parts[4];
 
 																if (mo_name == "Hyd.Actuator.CylinderSA_SR") {
-																	cur_comp._f345f_._f38e8_("connector_left", true);
-																	cur_comp._f345f_._f38e8_("connector_right", false);
+																	cur_comp._f32fc_._f38e8_("connector_left", true);
+																	cur_comp._f32fc_._f38e8_("connector_right", false);
 																	mo_name = "Hyd.Actuator.CYL_CONF";
 																}
 																else if (mo_name == "Hyd.Actuator.CylinderSA_SE") {
-																	cur_comp._f345f_._f38e8_("connector_left", false);
-																	cur_comp._f345f_._f38e8_("connector_right", true);
+																	cur_comp._f32fc_._f38e8_("connector_left", false);
+																	cur_comp._f32fc_._f38e8_("connector_right", true);
 																	mo_name = "Hyd.Actuator.CYL_CONF";
 																}
 																else if (mo_name == "Hyd.Actuator.CylinderDA") {
-																	cur_comp._f345f_._f38e8_("connector_left", true);
-																	cur_comp._f345f_._f38e8_("connector_right", true);
+																	cur_comp._f32fc_._f38e8_("connector_left", true);
+																	cur_comp._f32fc_._f38e8_("connector_right", true);
 																	mo_name = "Hyd.Actuator.CYL_CONF";
 																}
 																else if (mo_name.Replace("FS4", "Actuator") == "Pneu.Actuator.CylinderSA_SR") {
-																	cur_comp._f345f_._f38e8_("connector_left", true);
-																	cur_comp._f345f_._f38e8_("connector_right", false);
+																	cur_comp._f32fc_._f38e8_("connector_left", true);
+																	cur_comp._f32fc_._f38e8_("connector_right", false);
 																	mo_name = "Pneu.Actuator.CYL_CONF";
 																}
 																else if (mo_name.Replace("FS4", "Actuator") == "Pneu.Actuator.CylinderSA_SE") {
-																	cur_comp._f345f_._f38e8_("connector_left", false);
-																	cur_comp._f345f_._f38e8_("connector_right", true);
+																	cur_comp._f32fc_._f38e8_("connector_left", false);
+																	cur_comp._f32fc_._f38e8_("connector_right", true);
 																	mo_name = "Pneu.Actuator.CYL_CONF";
 																}
 																else if (mo_name.Replace("FS4", "Actuator") == "Pneu.Actuator.CylinderDA") {
-																	cur_comp._f345f_._f38e8_("connector_left", true);
-																	cur_comp._f345f_._f38e8_("connector_right", true);
+																	cur_comp._f32fc_._f38e8_("connector_left", true);
+																	cur_comp._f32fc_._f38e8_("connector_right", true);
 																	mo_name = "Pneu.Actuator.CYL_CONF";
 																}
 
 																if (Kb._f3d9f_(mo_name) == null)
 																	continue;
 
-																cur_comp._f345f_.MoName = mo_name;
+																cur_comp._f32fc_.MoName = mo_name;
 															}
 															else {
 																if (cur_comp.Slots == null)
@@ -677,20 +677,20 @@ namespace GalriVia
 
 																	if (graph_type == 3) {
 																		// closed(default)
-																		shapes[0] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+																		shapes[0] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 																		shapes[0].AddLine(
 																			new PointD(0, -cur_comp.GraphProps.extent.Height / 2),
 																			new PointD(0, +cur_comp.GraphProps.extent.Height / 2),
-																			SharedResources._f333b_,
+																			SharedResources._f31e3_,
 																			Color.Black,
 																			LineStyle.STY_STDLINE,
 																			LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 
-																		shapes[1] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+																		shapes[1] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 																		shapes[1].AddLine(
 																			new PointD(-cur_comp.GraphProps.extent.Width / 2, 0),
 																			new PointD(+cur_comp.GraphProps.extent.Width / 2, 0),
-																			SharedResources._f333b_,
+																			SharedResources._f31e3_,
 																			Color.Black,
 																			LineStyle.STY_STDLINE,
 																			LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
@@ -699,20 +699,20 @@ namespace GalriVia
 																	}
 																	else if (graph_type == 4) {
 																		// open(default1)
-																		shapes[0] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+																		shapes[0] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 																		shapes[0].AddLine(
 																			new PointD(-cur_comp.GraphProps.extent.Width / 2, cur_comp.GraphProps.extent.Height / 2),
 																			new PointD(cur_comp.GraphProps.extent.Width / 2, cur_comp.GraphProps.extent.Height / 2),
-																			SharedResources._f333b_,
+																			SharedResources._f31e3_,
 																			Color.Black,
 																			LineStyle.STY_STDLINE,
 																			LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 
-																		shapes[1] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+																		shapes[1] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 																		shapes[1].AddLine(
 																			new PointD(-cur_comp.GraphProps.extent.Width / 2, -cur_comp.GraphProps.extent.Height / 2),
 																			new PointD(cur_comp.GraphProps.extent.Width / 2, -cur_comp.GraphProps.extent.Height / 2),
-																			SharedResources._f333b_,
+																			SharedResources._f31e3_,
 																			Color.Black,
 																			LineStyle.STY_STDLINE,
 																			LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
@@ -720,57 +720,57 @@ namespace GalriVia
 																		cur_comp.GraphProps._f376b_(shapes, 0, 2);
 																	}
 																	else {
-																		shapes[0] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+																		shapes[0] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 																		shapes[0]._f3667_(
 																			new PointD(-cur_comp.GraphProps.extent.Width / 2, -cur_comp.GraphProps.extent.Height / 2),
 																			cur_comp.GraphProps.extent,
-																			SharedResources._f333b_,
+																			SharedResources._f31e3_,
 																			Color.Black,
 																			Color.Transparent,
 																			Color.Transparent,
 																			LineStyle.STY_STDLINE,
-																			SydaRo.ComponentGraphics._c1ae_._s2d_.GratientDirection.None);
+																			SydaRo.ComponentGraphics._c1a4_._s2a_.GratientDirection.None);
 
 																		cur_comp.GraphProps._f376b_(shapes, 0, 1);
 																	}
 
-																	cur_comp._f351b_ = cur_comp._f351b_ + "_" + graph_type;
+																	cur_comp._f33b3_ = cur_comp._f33b3_ + "_" + graph_type;
 
-																	cur_ctrl_data = Kb._f3dae_(cur_comp._f351b_);
+																	cur_ctrl_data = Kb._f3dae_(cur_comp._f33b3_);
 
 																	if (cur_ctrl_data == null)
 																		continue;
 
-																	cur_comp._f345f_.MoName = cur_ctrl_data._f1f54_;
+																	cur_comp._f32fc_.MoName = cur_ctrl_data._f1f54_;
 
 																	if (cur_ctrl_data != null)
-																		cur_comp._f345f_.Parameter = cur_ctrl_data.CopyParamList();
+																		cur_comp._f32fc_.Parameter = cur_ctrl_data.CopyParamList();
 																}
 															}
 														}
-														else if (cur_comp._f351c_ == FTObject.ObjectType.Text) {
+														else if (cur_comp._f33b4_ == FTObject.ObjectType.Text) {
 															try {
 																if (cur_comp.GraphProps.text_box == null) {
 																	cur_comp.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox();
-																	cur_comp.GraphProps.text_box._f2f93_ = SydaRo.ComponentGraphics._f35ad_.Center;
+																	cur_comp.GraphProps.text_box._f349a_ = SydaRo.ComponentGraphics._f343d_.Center;
 																}
 
 																cur_comp.GraphProps.text_box._f35ff_ = false;
 
 																if (parts[2].StartsWith("text") && parts[3].Equals("S")) {
-																	if (cur_comp._f351b_ == "RTF_TEXT") { // RTF text may contain line breaks
-																		cur_comp.GraphProps.text_box._f2fd6_ = new string[] { line_str.Substring(" S text S ".Length) };
+																	if (cur_comp._f33b3_ == "RTF_TEXT") { // RTF text may contain line breaks
+																		cur_comp.GraphProps.text_box._f2e86_ = new string[] { line_str.Substring(" S text S ".Length) };
 																	}
 																	else {
 																		try {
-																			cur_comp.GraphProps.text_box._f2fd6_ = line_str.Substring(" S text S ".Length).Split('|');
+																			cur_comp.GraphProps.text_box._f2e86_ = line_str.Substring(" S text S ".Length).Split('|');
 																		}
 																		catch {
-																			cur_comp.GraphProps.text_box._f2fd6_ = new string[] { "?" };
+																			cur_comp.GraphProps.text_box._f2e86_ = new string[] { "?" };
 																		}
 
 																		if (paper_format._f3444_ != _f343f_.WBT_NONE)
-																			cur_comp.GraphProps._f35b8_ = SydaRo.ComponentGraphics.ZLocation.Foreground;
+																			cur_comp.GraphProps._f3448_ = SydaRo.ComponentGraphics.ZLocation.Foreground;
 																	}
 																}
 																else if (parts[2].StartsWith("height") && parts[3].Equals("I")) {
@@ -810,20 +810,20 @@ namespace GalriVia
 																		int style_flags = Int32.Parse(parts[4]);
 
 																		if ((style_flags & 2) == 2)
-																			cur_comp.GraphProps.text_box._f242_ |= System.Drawing.FontStyle.Bold;
+																			cur_comp.GraphProps.text_box._f243_ |= System.Drawing.FontStyle.Bold;
 																		if ((style_flags & 4) == 4)
-																			cur_comp.GraphProps.text_box._f242_ |= System.Drawing.FontStyle.Italic;
+																			cur_comp.GraphProps.text_box._f243_ |= System.Drawing.FontStyle.Italic;
 																		if ((style_flags & 8) == 8)
-																			cur_comp.GraphProps.text_box._f242_ |= System.Drawing.FontStyle.Underline;
+																			cur_comp.GraphProps.text_box._f243_ |= System.Drawing.FontStyle.Underline;
 																		if ((style_flags & 16) == 16)
-																			cur_comp.GraphProps.text_box._f242_ |= System.Drawing.FontStyle.Strikeout;
+																			cur_comp.GraphProps.text_box._f243_ |= System.Drawing.FontStyle.Strikeout;
 																	}
 																	catch { }
 																}
 															}
 															catch { }
 														}
-														else if (cur_comp._f351c_ == FTObject.ObjectType.Bitmap) {
+														else if (cur_comp._f33b4_ == FTObject.ObjectType.Bitmap) {
 															if (attr_key.StartsWith("file_name") && parts[3].Equals("S")) {
 																string file_name = parts[4];
 
@@ -844,7 +844,7 @@ namespace GalriVia
 															}
 															else if (attr_key.StartsWith("BACKGROUND") && parts[3].Equals("B")) {
 																if (parts[4].Equals("T") && (paper_format._f3444_ == _f343f_.WBT_NONE || cur_comp.GraphProps.extent.Width > 30 || cur_comp.GraphProps.extent.Height > 30))
-																	cur_comp.GraphProps._f35b8_ = SydaRo.ComponentGraphics.ZLocation.Background;
+																	cur_comp.GraphProps._f3448_ = SydaRo.ComponentGraphics.ZLocation.Background;
 															}
 															else if (attr_key.StartsWith("EXT_LINK") && parts[3].Equals("B")) {
 																if (parts[4].Equals("T") && docs.Contains(cur_comp) && doc_files.ContainsKey(cur_comp)) {
@@ -866,94 +866,94 @@ namespace GalriVia
 																}
 															}
 														}
-														else if (cur_comp._f351c_ == FTObject.ObjectType._e167_) {
+														else if (cur_comp._f33b4_ == FTObject.ObjectType._e167_) {
 															if (parts[2].StartsWith("thickness") && parts[3].Equals("I")) {
 															}
 															else if (parts[2] == "COLOR" && parts[3] == "I") {
-																shapes[0] = cur_comp.GraphProps.Layers[0]._f3767_[0];
+																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0].color = _f3e66_(Int32.Parse(parts[4]));
-																cur_comp.GraphProps.Layers[0]._f3769_();
+																cur_comp.GraphProps.Layers[0]._f35d8_();
 																cur_comp.GraphProps._f376b_(shapes, 0, 1);
 															}
 															else if (parts[2] == "Style" && parts[3] == "I") {
-																shapes[0] = cur_comp.GraphProps.Layers[0]._f3767_[0];
+																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0].style = (LineStyle)Int32.Parse(parts[4]);
-																cur_comp.GraphProps.Layers[0]._f3769_();
+																cur_comp.GraphProps.Layers[0]._f35d8_();
 																cur_comp.GraphProps._f376b_(shapes, 0, 1);
 															}
 															else if (parts[2] == "filled" && parts[3] == "B" && parts[4] == "T") {
-																shapes[0] = cur_comp.GraphProps.Layers[0]._f3767_[0];
-																shapes[0]._f2e1f_ = shapes[0].color;
-																cur_comp.GraphProps.Layers[0]._f3769_();
+																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
+																shapes[0]._f2cdf_ = shapes[0].color;
+																cur_comp.GraphProps.Layers[0]._f35d8_();
 																cur_comp.GraphProps._f376b_(shapes, 0, 1);
 															}
 														}
-														else if (cur_comp._f351c_ == FTObject.ObjectType._e169_) {
+														else if (cur_comp._f33b4_ == FTObject.ObjectType._e169_) {
 															if (parts[2].StartsWith("thickness") && parts[3].Equals("I")) {
 															}
 															else if (parts[2] == "COLOR" && parts[3] == "I") {
-																shapes[0] = cur_comp.GraphProps.Layers[0]._f3767_[0];
+																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0].color = _f3e66_(Int32.Parse(parts[4]));
-																cur_comp.GraphProps.Layers[0]._f3769_();
+																cur_comp.GraphProps.Layers[0]._f35d8_();
 																cur_comp.GraphProps._f376b_(shapes, 0, 1);
 															}
 															else if (parts[2] == "Style" && parts[3] == "I") {
-																shapes[0] = cur_comp.GraphProps.Layers[0]._f3767_[0];
+																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0].style = (LineStyle)Int32.Parse(parts[4]);
-																cur_comp.GraphProps.Layers[0]._f3769_();
+																cur_comp.GraphProps.Layers[0]._f35d8_();
 																cur_comp.GraphProps._f376b_(shapes, 0, 1);
 															}
 															else if (parts[2] == "filled" && parts[3] == "B" && parts[4] == "T") {
-																shapes[0] = cur_comp.GraphProps.Layers[0]._f3767_[0];
-																shapes[0]._f2e1f_ = shapes[0].color;
-																cur_comp.GraphProps.Layers[0]._f3769_();
+																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
+																shapes[0]._f2cdf_ = shapes[0].color;
+																cur_comp.GraphProps.Layers[0]._f35d8_();
 																cur_comp.GraphProps._f376b_(shapes, 0, 1);
 															}
 															else if (parts[2] == "b_ang" && parts[3] == "F") {
-																shapes[0] = cur_comp.GraphProps.Layers[0]._f3767_[0];
-																shapes[0]._f2f39_ = Double.Parse(parts[4]) - 90; // y axis sign changed
-																if (shapes[0]._f2f39_ < 0)
-																	shapes[0]._f2f39_ += 360;
-																if (!FTCompare._f3ff3_(shapes[0]._f2f39_)) {
+																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
+																shapes[0]._f2df7_ = Double.Parse(parts[4]) - 90; // y axis sign changed
+																if (shapes[0]._f2df7_ < 0)
+																	shapes[0]._f2df7_ += 360;
+																if (!FTCompare._f3ff3_(shapes[0]._f2df7_)) {
 
-																	if (shapes[0]._f3657_ == SydaRo.ComponentGraphics._c1ae_._s2d_._f3653_.Circle)
-																		shapes[0]._f366a_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f2f39_, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2e1f_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+																	if (shapes[0]._f3657_ == SydaRo.ComponentGraphics._c1a4_._s2a_._f3653_.Circle)
+																		shapes[0]._f366a_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f2df7_, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 																	else
-																		shapes[0]._f366b_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f365a_, shapes[0]._f2f39_, 0, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2e1f_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+																		shapes[0]._f366b_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f365a_, shapes[0]._f2df7_, 0, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 
-																	cur_comp.GraphProps.Layers[0]._f3769_();
+																	cur_comp.GraphProps.Layers[0]._f35d8_();
 																	cur_comp.GraphProps._f376b_(shapes, 0, 1);
 																}
 															}
 															else if (parts[2] == "e_ang" && parts[3] == "F") {
-																shapes[0] = cur_comp.GraphProps.Layers[0]._f3767_[0];
+																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0].end = Double.Parse(parts[4]) - 90; // y axis sign changed
 																if (shapes[0].end < 0)
 																	shapes[0].end += 360;
-																if (!FTCompare._f3b74_(shapes[0]._f2f39_, shapes[0].end)) {
+																if (!FTCompare._f39d2_(shapes[0]._f2df7_, shapes[0].end)) {
 
-																	if (shapes[0]._f3657_ == SydaRo.ComponentGraphics._c1ae_._s2d_._f3653_.Arc)
-																		shapes[0]._f366a_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f2f39_, shapes[0].end, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2e1f_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+																	if (shapes[0]._f3657_ == SydaRo.ComponentGraphics._c1a4_._s2a_._f3653_.Arc)
+																		shapes[0]._f366a_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f2df7_, shapes[0].end, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 																	else
-																		shapes[0]._f366b_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f365a_, shapes[0]._f2f39_, shapes[0].end, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2e1f_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+																		shapes[0]._f366b_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f365a_, shapes[0]._f2df7_, shapes[0].end, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 
-																	cur_comp.GraphProps.Layers[0]._f3769_();
+																	cur_comp.GraphProps.Layers[0]._f35d8_();
 																	cur_comp.GraphProps._f376b_(shapes, 0, 1);
 																}
 																else {
-																	if (shapes[0]._f3657_ == SydaRo.ComponentGraphics._c1ae_._s2d_._f3653_.Arc)
-																		shapes[0]._f3668_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2e1f_, shapes[0].style, true);
+																	if (shapes[0]._f3657_ == SydaRo.ComponentGraphics._c1a4_._s2a_._f3653_.Arc)
+																		shapes[0]._f3668_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, true);
 																	else
-																		shapes[0]._f3669_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f365a_, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2e1f_, shapes[0].style, true);
+																		shapes[0]._f3669_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f365a_, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, true);
 
-																	cur_comp.GraphProps.Layers[0]._f3769_();
+																	cur_comp.GraphProps.Layers[0]._f35d8_();
 																	cur_comp.GraphProps._f376b_(shapes, 0, 1);
 																}
 															}
 														}
-														else if (cur_comp._f351c_ == FTObject.ObjectType._ec8_) {
+														else if (cur_comp._f33b4_ == FTObject.ObjectType._ec8_) {
 															if (cur_comp.GraphProps.text_box == null)
-																cur_comp.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { "Parts List" }, "Arial", 12, System.Drawing.FontStyle.Regular, 0, Color.Black, SydaRo.ComponentGraphics._f35ac_.Left, SydaRo.ComponentGraphics._f35ad_.Top, SydaRo.ComponentGraphics.FTTextBox.TextType._ec8_);
+																cur_comp.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { "Parts List" }, "Arial", 12, System.Drawing.FontStyle.Regular, 0, Color.Black, SydaRo.ComponentGraphics._f343c_.Left, SydaRo.ComponentGraphics._f343d_.Top, SydaRo.ComponentGraphics.FTTextBox.TextType._ec8_);
 
 															parts_list_options = cur_comp.GraphProps.text_box.PartsListSettings;
 
@@ -1001,21 +1001,21 @@ namespace GalriVia
 																	parts_list_options._f2e09_ = FTCircuit._c172_._f2e08_._ec3_;
 															}
 														}
-														else if (cur_comp._f351c_ == FTObject.ObjectType._e16e_) {
+														else if (cur_comp._f33b4_ == FTObject.ObjectType._e16e_) {
 															if (parts[2].StartsWith("COLOR") && parts[3].Equals("I")) {
 																try {
 																	cur_comp.GraphProps._e16e_.color = _f3e66_(Int32.Parse(parts[4]));
 
 																	if (!FTCompare._f3ff6_(cur_comp.GraphProps._e16e_._f2e1f_)) {
 																		cur_comp.GraphProps._e16e_._f2e1f_ = cur_comp.GraphProps._e16e_.color;
-																		cur_comp.GraphProps.Layers[0]._f3767_[0]._f2e1f_ = cur_comp.GraphProps._e16e_._f2e1f_;
+																		cur_comp.GraphProps.Layers[0]._f35d6_[0]._f2cdf_ = cur_comp.GraphProps._e16e_._f2e1f_;
 																	}
 																}
 																catch { }
 															}
 															else if (parts[2].StartsWith("filled") && parts[3].Equals("B")) {
 																cur_comp.GraphProps._e16e_._f2e1f_ = cur_comp.GraphProps._e16e_.color;
-																cur_comp.GraphProps.Layers[0]._f3767_[0]._f2e1f_ = cur_comp.GraphProps._e16e_._f2e1f_;
+																cur_comp.GraphProps.Layers[0]._f35d6_[0]._f2cdf_ = cur_comp.GraphProps._e16e_._f2e1f_;
 															}
 															else if (parts[2].StartsWith("THICKNESS") && parts[3].Equals("I")) {
 																try {
@@ -1102,11 +1102,11 @@ namespace GalriVia
 														}
 														else if (parts[2] == "label" && parts[3] == "S") {
 															string conn_label = parts[4] != "_" ? parts[4] : "";
-															switch (cur_conn._f2878_) {
-																case FTObject._c2f0_.DigitalLabel:
-																case FTObject._c2f0_.ElectricLabel:
-																case FTObject._c2f0_.PropElectricLabel:
-																case FTObject._c2f0_.MechanicalLabel:
+															switch (cur_conn._f274a_) {
+																case FTObject._c2e0_.DigitalLabel:
+																case FTObject._c2e0_.ElectricLabel:
+																case FTObject._c2e0_.PropElectricLabel:
+																case FTObject._c2e0_.MechanicalLabel:
 																	cur_conn.designation = conn_label;
 																	break;
 																default:
@@ -1132,7 +1132,7 @@ namespace GalriVia
 															continue;
 
 														if (cur_comp._f38fd_ == null)
-															cur_comp._f38fd_ = new FTCircuit._c15e_<SydaRo>();
+															cur_comp._f38fd_ = new FTCircuit._c158_<SydaRo>();
 
 														cur_comp._f38fd_.Add((SydaRo)dxf_objs[member_index]);
 													}
@@ -1145,7 +1145,7 @@ namespace GalriVia
 															continue;
 
 														cur_comp._f3904_ = (SydaRo)dxf_objs[dest_index];
-														cur_comp._f345f_._f38e8_("location", 1);
+														cur_comp._f32fc_._f38e8_("location", 1);
 
 														if (cur_comp._f3904_._f3901_ == null)
 															cur_comp._f3904_._f3901_ = new List<SydaRo>();
@@ -1155,7 +1155,7 @@ namespace GalriVia
 												}
 												else if (parts[1] == "A" && parts.Length >= 1) {
 													if (cur_comp != null) {
-														if (cur_comp._f351c_ != FTObject.ObjectType._ec8_) { //userattribs only if not partslist
+														if (cur_comp._f33b4_ != FTObject.ObjectType._ec8_) { //userattribs only if not partslist
 															if (cur_comp.UserAttributes == null)
 																cur_comp.UserAttributes = new List<SydaRo.ComponentAttribute>(8);
 
@@ -1215,7 +1215,7 @@ namespace GalriVia
 												}
 												else if (parts[1] == "C" && parts.Length >= 1) {
 													try {
-														if (cur_comp != null && cur_comp.GraphProps.text_box._f2fd6_.Length < 2) {
+														if (cur_comp != null && cur_comp.GraphProps.text_box._f2e86_.Length < 2) {
 															int target_index = Int32.Parse(parts[2]);
 
 															if (target_index >= 0 && target_index < obj_count) {
@@ -1231,7 +1231,7 @@ namespace GalriVia
 													catch { }
 												}
 												else if (parts[1] == "F") {
-													if (cur_comp != null && cur_comp._f351c_ != FTObject.ObjectType._e164_ && cur_ctrl_data != null && parts[2].StartsWith("con_descr") && parts[3].Substring(1) == "_offset" && parts[4] == "I") {
+													if (cur_comp != null && cur_comp._f33b4_ != FTObject.ObjectType._e164_ && cur_ctrl_data != null && parts[2].StartsWith("con_descr") && parts[3].Substring(1) == "_offset" && parts[4] == "I") {
 														int index = 0;
 
 														if (Int32.TryParse(parts[2].Substring("con_descr".Length), out index)) {
@@ -1245,7 +1245,7 @@ namespace GalriVia
 																	// FDCTRL-36: position selector valve can be changed from outside
 																	bool is_PV_x = false;
 
-																	if (index == 10 && cur_comp._f351b_ == "PVWPV_DXF") {
+																	if (index == 10 && cur_comp._f33b3_ == "PVWPV_DXF") {
 																		is_PV_x = true;
 
 																		index = 5;
@@ -1310,26 +1310,26 @@ namespace GalriVia
 												}
 
 												if (obj_type == FTObject.ObjectType.Connector) {
-													FTObject._c2f0_ conn_type = FTObject._c2f0_.NA;
+													FTObject._c2e0_ conn_type = FTObject._c2e0_.NA;
 
 													if (parts[0] == "PConnection")
-														conn_type = FTObject._c2f0_.Pneumatic;
+														conn_type = FTObject._c2e0_.Pneumatic;
 													if (parts[0] == "HConnection")
-														conn_type = FTObject._c2f0_.Hydraulic;
+														conn_type = FTObject._c2e0_.Hydraulic;
 													if (parts[0] == "EConnection")
-														conn_type = FTObject._c2f0_.Electric;
+														conn_type = FTObject._c2e0_.Electric;
 													if (parts[0] == "DConnection")
-														conn_type = FTObject._c2f0_.Digital;
+														conn_type = FTObject._c2e0_.Digital;
 													if (parts[0] == "GConnection")
-														conn_type = FTObject._c2f0_.Grafcet;
+														conn_type = FTObject._c2e0_.Grafcet;
 													if (parts[0] == "UEConnection")
-														conn_type = FTObject._c2f0_.ElectricLabel;
+														conn_type = FTObject._c2e0_.ElectricLabel;
 													if (parts[0] == "UMConnection")
-														conn_type = FTObject._c2f0_.MechanicalLabel;
+														conn_type = FTObject._c2e0_.MechanicalLabel;
 													if (parts[0] == "UPEConnection")
-														conn_type = FTObject._c2f0_.ElectricLabel;
+														conn_type = FTObject._c2e0_.ElectricLabel;
 													if (parts[0] == "UPAConnection")
-														conn_type = FTObject._c2f0_.ElectricLabel;
+														conn_type = FTObject._c2e0_.ElectricLabel;
 
 													FTConnector new_conn = new FTConnector(conn_type);
 													new_conn._f351b_ = parts[0];
@@ -1338,22 +1338,22 @@ namespace GalriVia
 													cur_ctrl_data = null;
 													cur_conn = new_conn;
 
-													new_conn.GraphProps._f3a0d_ = new PointD(Int64.Parse(parts[2]) / 1024f, Int64.Parse(parts[3]) / 1024f);
-													new_conn.GraphProps.extent = new _s22_(Int64.Parse(parts[4]) / 1024f, Int64.Parse(parts[5]) / 1024f) - new _s22_(new_conn.GraphProps._f3a0d_);
+													new_conn.GraphProps._f386d_ = new PointD(Int64.Parse(parts[2]) / 1024f, Int64.Parse(parts[3]) / 1024f);
+													new_conn.GraphProps.extent = new _s20_(Int64.Parse(parts[4]) / 1024f, Int64.Parse(parts[5]) / 1024f) - new _s20_(new_conn.GraphProps._f386d_);
 
 													dxf_objs[obj_count++] = new_conn;
 													continue;
 												}
 
 												var new_comp = new SydaRo(obj_type);
-												new_comp._f351b_ = parts[0];
-												cur_ctrl_data = Kb._f3dae_(new_comp._f351b_);
+												new_comp._f33b3_ = parts[0];
+												cur_ctrl_data = Kb._f3dae_(new_comp._f33b3_);
 												if (cur_ctrl_data != null) {
-													new_comp._f345f_.MoName = cur_ctrl_data._f1f54_;
-													new_comp._f345f_.Parameter = cur_ctrl_data.CopyParamList();
+													new_comp._f32fc_.MoName = cur_ctrl_data._f1f54_;
+													new_comp._f32fc_.Parameter = cur_ctrl_data.CopyParamList();
 													if (new_comp._f390d_ || new_comp._f390a_) {
 														//special element (figure or background)
-														new_comp._f345f_._f38e8_("use_F_const", false);
+														new_comp._f32fc_._f38e8_("use_F_const", false);
 													}
 													if (cur_ctrl_data.display_names.ContainsKey(SharedResources.language_program)) {
 														new_comp.DKI.description = cur_ctrl_data.display_names[SharedResources.language_program];
@@ -1378,7 +1378,7 @@ namespace GalriVia
 												new_comp.GraphProps.rotation = double.Parse(parts[6]);
 
 												new_comp.GraphProps.origin = new PointD(Int64.Parse(parts[2]) / 1024f, Int64.Parse(parts[3]) / 1024f);
-												new_comp.GraphProps.extent = new _s22_(Int64.Parse(parts[4]) / 1024f, Int64.Parse(parts[5]) / 1024f) - new _s22_(new_comp.GraphProps.origin);
+												new_comp.GraphProps.extent = new _s20_(Int64.Parse(parts[4]) / 1024f, Int64.Parse(parts[5]) / 1024f) - new _s20_(new_comp.GraphProps.origin);
 
 												// no zero-sized components
 												if (FTCompare._f3ff3_(new_comp.GraphProps.extent.Width))
@@ -1387,7 +1387,7 @@ namespace GalriVia
 												if (FTCompare._f3ff3_(new_comp.GraphProps.extent.Height))
 													new_comp.GraphProps.extent.Height = 0.5;
 
-												if (FTCompare._f3b74_(new_comp.GraphProps.rotation, 90) || FTCompare._f3b74_(new_comp.GraphProps.rotation, 270)) {
+												if (FTCompare._f39d2_(new_comp.GraphProps.rotation, 90) || FTCompare._f39d2_(new_comp.GraphProps.rotation, 270)) {
 													//FDCTRL-146: swap width and height
 													double center_x = new_comp.GraphProps.origin.X + new_comp.GraphProps.extent.Width / 2;
 													double center_y = new_comp.GraphProps.origin.Y + new_comp.GraphProps.extent.Height / 2;
@@ -1398,10 +1398,10 @@ namespace GalriVia
 													new_comp.GraphProps.origin.Y = center_y - new_comp.GraphProps.extent.Height / 2;
 												}
 
-												if (new_comp._f351b_ == "REF1" || new_comp._f351b_ == "REF2") {
+												if (new_comp._f33b3_ == "REF1" || new_comp._f33b3_ == "REF2") {
 													SydaRo group_comp = new SydaRo(FTObject.ObjectType._e166_);
 													group_comp._f3919_ = true;
-													group_comp._f38fd_ = new FTCircuit._c15e_<SydaRo>(3, 1.0);
+													group_comp._f38fd_ = new FTCircuit._c158_<SydaRo>(3, 1.0);
 													group_comp._f38fd_.Add(new_comp);
 													new_comp.GroupParent = group_comp;
 													group_comp.GraphProps.extent = new_comp.GraphProps.extent;
@@ -1410,10 +1410,10 @@ namespace GalriVia
 
 													SydaRo ft_l1 = new SydaRo(FTObject.ObjectType.Text);
 													ft_l1.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox();
-													ft_l1.GraphProps.text_box._f2fd6_ = new string[] { "" };
+													ft_l1.GraphProps.text_box._f2e86_ = new string[] { "" };
 													ft_l1.GraphProps.text_box._f3616_ = false;
-													ft_l1.GraphProps.text_box._f2f94_ = SydaRo.ComponentGraphics._f35ac_.Center;
-													ft_l1.GraphProps.text_box._f2f93_ = SydaRo.ComponentGraphics._f35ad_.Bottom;
+													ft_l1.GraphProps.text_box._f3499_ = SydaRo.ComponentGraphics._f343c_.Center;
+													ft_l1.GraphProps.text_box._f349a_ = SydaRo.ComponentGraphics._f343d_.Bottom;
 													ft_l1.GraphProps.text_box.height = 7;
 													group_comp._f38fd_.Add(ft_l1);
 													ft_l1.GroupParent = group_comp;
@@ -1426,10 +1426,10 @@ namespace GalriVia
 
 													SydaRo ft_l2 = new SydaRo(FTObject.ObjectType.Text);
 													ft_l2.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox();
-													ft_l2.GraphProps.text_box._f2fd6_ = new string[] { "" };
+													ft_l2.GraphProps.text_box._f2e86_ = new string[] { "" };
 													ft_l2.GraphProps.text_box._f3616_ = false;
-													ft_l2.GraphProps.text_box._f2f94_ = SydaRo.ComponentGraphics._f35ac_.Center;
-													ft_l2.GraphProps.text_box._f2f93_ = SydaRo.ComponentGraphics._f35ad_.Bottom;
+													ft_l2.GraphProps.text_box._f3499_ = SydaRo.ComponentGraphics._f343c_.Center;
+													ft_l2.GraphProps.text_box._f349a_ = SydaRo.ComponentGraphics._f343d_.Bottom;
 													ft_l2.GraphProps.text_box.height = 7;
 													ft_l2.GraphProps.text_box.color = Color.DarkGray;
 													group_comp._f38fd_.Add(ft_l2);
@@ -1449,7 +1449,7 @@ namespace GalriVia
 												if (obj_type == FTObject.ObjectType._e167_) {
 													double tl_real_x = -cur_comp.GraphProps.extent.Width / 2;
 													double tl_real_y = -cur_comp.GraphProps.extent.Height / 2;
-													shapes[0] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+													shapes[0] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 													shapes[0]._f3667_(
 														new PointD(
 															tl_real_x,
@@ -1459,15 +1459,15 @@ namespace GalriVia
 														Color.Black,
 														Color.Transparent, Color.Transparent,
 														LineStyle.STY_STDLINE,
-														SydaRo.ComponentGraphics._c1ae_._s2d_.GratientDirection.None);
+														SydaRo.ComponentGraphics._c1a4_._s2a_.GratientDirection.None);
 													cur_comp.GraphProps._f376b_(shapes, 0, 1);
 												}
 												else if (obj_type == FTObject.ObjectType._e169_) {
 													double x_radius = cur_comp.GraphProps.extent.Width / 2;
 													double y_radius = cur_comp.GraphProps.extent.Height / 2;
-													shapes[0] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+													shapes[0] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
-													if (FTCompare._f3b74_(x_radius, y_radius))
+													if (FTCompare._f39d2_(x_radius, y_radius))
 														shapes[0]._f3668_(
 															new PointD(0, 0),
 															x_radius,
@@ -1489,11 +1489,11 @@ namespace GalriVia
 												}
 
 												if (obj_type == FTObject.ObjectType.Bitmap) {
-													cur_comp.GraphProps._f35b8_ = SydaRo.ComponentGraphics.ZLocation.Foreground;
+													cur_comp.GraphProps._f3448_ = SydaRo.ComponentGraphics.ZLocation.Foreground;
 												}
 
 												if (obj_type == FTObject.ObjectType._e16e_) {
-													if (FTCompare._f3b74_(cur_comp.GraphProps.rotation, 90) || FTCompare._f3b74_(cur_comp.GraphProps.rotation, 270)) {
+													if (FTCompare._f39d2_(cur_comp.GraphProps.rotation, 90) || FTCompare._f39d2_(cur_comp.GraphProps.rotation, 270)) {
 														double tmp_width = cur_comp.GraphProps.extent.Width;
 														double tmp_height = cur_comp.GraphProps.extent.Height;
 
@@ -1504,10 +1504,10 @@ namespace GalriVia
 														cur_comp.GraphProps.origin = new PointD(tmp_origin_x, tmp_origin_y);
 													}
 													cur_comp.GraphProps.rotation = 0;
-													cur_comp.GraphProps._f248_ = cur_comp.GraphProps._f247_ = 1;
+													cur_comp.GraphProps._f249_ = cur_comp.GraphProps._f248_ = 1;
 													double diag_x = -cur_comp.GraphProps.extent.Width / 2;
 													double diag_y = -cur_comp.GraphProps.extent.Height / 2;
-													shapes[0] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+													shapes[0] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
 													shapes[0]._f3667_(
 														new PointD(
@@ -1519,7 +1519,7 @@ namespace GalriVia
 														Color.Transparent,
 														Color.Transparent,
 														LineStyle.STY_STDLINE,
-														SydaRo.ComponentGraphics._c1ae_._s2d_.GratientDirection.None);
+														SydaRo.ComponentGraphics._c1a4_._s2a_.GratientDirection.None);
 													cur_comp.GraphProps._f376b_(shapes, 0, 1);
 
 													cur_comp.GraphProps._e16e_ = new FTCircuit._c16c_();
@@ -1619,43 +1619,43 @@ namespace GalriVia
 													FTConnector gate_conn = (FTConnector)dxf_objs[Int32.Parse(parts[3])];
 
 													if (gate_comp.GraphProps.Layers.Length < 1)
-														gate_comp.GraphProps._f35cf_("default");
+														gate_comp.GraphProps._f345f_("default");
 
-													SydaRo.ComponentGraphics._c1ae_ gate_layer = gate_comp.GraphProps.Layers[0];
-													FTKB._c1e8_ gate_kb = Kb._f3dae_(gate_comp._f351b_);
+													SydaRo.ComponentGraphics._c1a4_ gate_layer = gate_comp.GraphProps.Layers[0];
+													FTKB._c1e8_ gate_kb = Kb._f3dae_(gate_comp._f33b3_);
 
 													if (gate_kb != null) {
 														string slot_str = "PLCtrl";
 
 														if (gate_kb.Slot != null && gate_kb.Slot.ContainsKey(slot_str) && gate_kb.Slot[slot_str]._f3d97_ == parts[0])
-															gate_layer = gate_comp.GraphProps._f35cf_(slot_str);
+															gate_layer = gate_comp.GraphProps._f345f_(slot_str);
 
 														slot_str = "PRCtrl";
 
 														if (gate_kb.Slot != null && gate_kb.Slot.ContainsKey(slot_str) && gate_kb.Slot[slot_str]._f3d97_ == parts[0])
-															gate_layer = gate_comp.GraphProps._f35cf_(slot_str);
+															gate_layer = gate_comp.GraphProps._f345f_(slot_str);
 													}
 
 													if (gate_layer.name == null)
 														gate_layer.name = "default";
 
-													gate_conn.GraphProps._f3a0d_.X -= (gate_comp.GraphProps.origin.X + gate_comp.GraphProps.extent.Width / 2) - gate_conn.GraphProps.extent.Width / 2;
-													gate_conn.GraphProps._f3a0d_.Y -= (gate_comp.GraphProps.origin.Y + gate_comp.GraphProps.extent.Height / 2) - gate_conn.GraphProps.extent.Height / 2;
+													gate_conn.GraphProps._f386d_.X -= (gate_comp.GraphProps.origin.X + gate_comp.GraphProps.extent.Width / 2) - gate_conn.GraphProps.extent.Width / 2;
+													gate_conn.GraphProps._f386d_.Y -= (gate_comp.GraphProps.origin.Y + gate_comp.GraphProps.extent.Height / 2) - gate_conn.GraphProps.extent.Height / 2;
 
 													gate_comp.AddConnector(gate_layer, gate_conn);
 
 													if (gate_kb != null) {
-														string ident = gate_kb._f2593_("ident", gate_comp._f39d4_ - 1);
+														string ident = gate_kb._f2593_("ident", gate_comp._f3838_ - 1);
 														if (ident != null) {
-															gate_conn._f2dbc_ = ident;
+															gate_conn._f2c81_ = ident;
 														}
 													}
 
-													if (!FTCompare._f3b74_(gate_comp.GraphProps.rotation, 0)) {
-														double conn_x = gate_conn.GraphProps._f3a0d_.X;
-														double conn_y = gate_conn.GraphProps._f3a0d_.Y;
-														gate_conn.GraphProps._f3a0d_.X = FTObject._f3522_(1, 360.0 - gate_comp.GraphProps.rotation, conn_x, conn_y);
-														gate_conn.GraphProps._f3a0d_.Y = FTObject._f3522_(0, 360.0 - gate_comp.GraphProps.rotation, conn_x, conn_y);
+													if (!FTCompare._f39d2_(gate_comp.GraphProps.rotation, 0)) {
+														double conn_x = gate_conn.GraphProps._f386d_.X;
+														double conn_y = gate_conn.GraphProps._f386d_.Y;
+														gate_conn.GraphProps._f386d_.X = FTObject._f33ba_(1, 360.0 - gate_comp.GraphProps.rotation, conn_x, conn_y);
+														gate_conn.GraphProps._f386d_.Y = FTObject._f33ba_(0, 360.0 - gate_comp.GraphProps.rotation, conn_x, conn_y);
 													}
 												}
 												catch {
@@ -1723,7 +1723,7 @@ namespace GalriVia
 													PointD start_pt = new PointD(Int64.Parse(parts[1]) / 1024f - half_w, Int64.Parse(parts[2]) / 1024f - half_h);
 													PointD end_pt = new PointD(Int64.Parse(parts[3]) / 1024f - half_w, Int64.Parse(parts[4]) / 1024f - half_h);
 
-													shapes[shape_count] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 													shapes[shape_count++].AddLine(
 														start_pt.Round(3),
 														end_pt.Round(3),
@@ -1752,7 +1752,7 @@ namespace GalriVia
 													if (style == LineStyle.STY_DASH && FTCompare._f4001_(start_pt, end_pt) < 18)
 														style = LineStyle.STY_DOT;
 
-													shapes[shape_count] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 													shapes[shape_count++].AddLine(start_pt, end_pt, thickness, _f3e66_(col), style,
 														LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 												}
@@ -1778,9 +1778,9 @@ namespace GalriVia
 													if (parts.Length >= 10)
 														col = _f3e66_(Int32.Parse(parts[9]));
 
-													shapes[shape_count] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
-													if (FTCompare._f3b74_(p3, p4))
+													if (FTCompare._f39d2_(p3, p4))
 														shapes[shape_count++]._f3666_(
 															new PointD[] { p1, p2, p3 },
 															pen_width,
@@ -1806,7 +1806,7 @@ namespace GalriVia
 													int color_val = Int32.Parse(parts[4]);
 													LineStyle line_style = (LineStyle)Int32.Parse(parts[5]);
 
-													shapes[shape_count] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
 													if (color_val != 0xc0c0c0)
 														shapes[shape_count++]._f3668_(center, radius, pen_width, _f3e66_(color_val), Color.Transparent, line_style, true);
@@ -1822,7 +1822,7 @@ namespace GalriVia
 													int color_val = Int32.Parse(parts[4]);
 													LineStyle line_style = (LineStyle)Int32.Parse(parts[5]);
 
-													shapes[shape_count] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 													shapes[shape_count++]._f3668_(center, radius, pen_width, _f3e66_(color_val), _f3e66_(color_val), line_style, true);
 												}
 												else if (sym_type == _f3e67_.DXF_ARC && parts.Length >= 9) {
@@ -1843,9 +1843,9 @@ namespace GalriVia
 													int color_val = Int32.Parse(parts[7]);
 													LineStyle line_style = (LineStyle)Int32.Parse(parts[8]);
 
-													shapes[shape_count] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
-													string flipped = cur_comp._f39c1_("FLIPPED");
+													string flipped = cur_comp._f3827_("FLIPPED");
 													if (flipped == "1" || flipped == "3") {
 														start_angle = 180 - start_angle;
 														end_angle = 180 - end_angle;
@@ -1908,9 +1908,9 @@ namespace GalriVia
 													String[] text_lines = new String[1];
 													text_lines[0] = text;
 
-													shapes[shape_count] = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
-													if (cur_comp._f345f_ != null && !string.IsNullOrEmpty(cur_comp._f345f_.MoName) && xAlign == ADJUSTMENTTYPE.ADJ_LEFT)
+													if (cur_comp._f32fc_ != null && !string.IsNullOrEmpty(cur_comp._f32fc_.MoName) && xAlign == ADJUSTMENTTYPE.ADJ_LEFT)
 														text_pos.Offset(-2, 0);
 
 													shapes[shape_count++].AddText(text_pos, "Arial", FontStyle.Regular, text_height, xAlign, yAlign, text_angle, _f3e66_(text_color), Color.Transparent, text_lines);
@@ -2024,7 +2024,7 @@ namespace GalriVia
 								}
 
 								// connectors are by default not on the parts list, all other components only if they have a designation or components
-								if (dxf_comp._f351c_ == FTObject.ObjectType._e164_ || (dxf_comp._f39cb_ + dxf_comp.DKI._f3986_ < 1 && string.IsNullOrEmpty(dxf_comp.DKI.description)))
+								if (dxf_comp._f33b4_ == FTObject.ObjectType._e164_ || (dxf_comp._f39cb_ + dxf_comp.DKI._f3986_ < 1 && string.IsNullOrEmpty(dxf_comp.DKI.description)))
 									dxf_comp._f125d_ = false;
 							}
 
@@ -2043,8 +2043,8 @@ namespace GalriVia
 
 							foreach (SydaRo ft_com in circuit) {
 								try {
-									if (ft_com._f345f_.MoName == null || ft_com._f345f_.MoName != "Pneu.Proportional.MPYE") {
-										foreach (SydaRo.ComponentGraphics._c1ae_ layer in ft_com.GraphProps.Layers) {
+									if (ft_com._f32fc_.MoName == null || ft_com._f32fc_.MoName != "Pneu.Proportional.MPYE") {
+										foreach (SydaRo.ComponentGraphics._c1a4_ layer in ft_com.GraphProps.Layers) {
 											if (layer.name != "default" && layer.name.StartsWith("default"))
 												if (layer._f3766_ < 1)
 													layer.visible = false;
@@ -2056,39 +2056,39 @@ namespace GalriVia
 
 							foreach (SydaRo ft_com in circuit) {
 								try {
-									if (!string.IsNullOrEmpty(ft_com._f345f_._f38e6_("picture"))) {
-										string str_val = ft_com._f39c1_("FLIPPED");
+									if (!string.IsNullOrEmpty(ft_com._f32fc_._f3756_("picture"))) {
+										string str_val = ft_com._f3827_("FLIPPED");
 
 										if (str_val == "1" || str_val == "3") {
 											foreach (FTConnector conn in ft_com.GetAllConnectors()) {
-												conn.GraphProps._f3a0d_.X = -conn.GraphProps._f3a0d_.X;
+												conn.GraphProps._f386d_.X = -conn.GraphProps._f386d_.X;
 											}
 
-											ft_com.GraphProps._f247_ = -ft_com.GraphProps._f247_;
+											ft_com.GraphProps._f248_ = -ft_com.GraphProps._f248_;
 										}
 
 										if (str_val == "2" || str_val == "3") {
 											foreach (FTConnector conn in ft_com.GetAllConnectors()) {
-												conn.GraphProps._f3a0d_.Y = -conn.GraphProps._f3a0d_.Y;
+												conn.GraphProps._f386d_.Y = -conn.GraphProps._f386d_.Y;
 											}
 
-											ft_com.GraphProps._f248_ = -ft_com.GraphProps._f248_;
+											ft_com.GraphProps._f249_ = -ft_com.GraphProps._f249_;
 										}
 									}
 									else {
-										string str_val = ft_com._f39c1_("FLIPPED");
+										string str_val = ft_com._f3827_("FLIPPED");
 
 										if (str_val == "1" || str_val == "3") {
-											ft_com.GraphProps._f247_ = -ft_com.GraphProps._f247_;
-										}
-
-										if (str_val == "2" || str_val == "3") {
 											ft_com.GraphProps._f248_ = -ft_com.GraphProps._f248_;
 										}
 
-										if (ft_com._f351c_ != FTObject.ObjectType.Bitmap && (!FTCompare._f3b74_(ft_com.GraphProps._f247_, 1) || !FTCompare._f3b74_(ft_com.GraphProps._f248_, 1))) {
-											foreach (SydaRo.ComponentGraphics._c1ae_ layer in ft_com.GraphProps.Layers) {
-												layer._f3773_(ft_com.GraphProps._f247_, ft_com.GraphProps._f248_, true, false);
+										if (str_val == "2" || str_val == "3") {
+											ft_com.GraphProps._f249_ = -ft_com.GraphProps._f249_;
+										}
+
+										if (ft_com._f33b4_ != FTObject.ObjectType.Bitmap && (!FTCompare._f39d2_(ft_com.GraphProps._f248_, 1) || !FTCompare._f39d2_(ft_com.GraphProps._f249_, 1))) {
+											foreach (SydaRo.ComponentGraphics._c1a4_ layer in ft_com.GraphProps.Layers) {
+												layer._f3773_(ft_com.GraphProps._f248_, ft_com.GraphProps._f249_, true, false);
 											}
 										}
 									}
@@ -2097,15 +2097,15 @@ namespace GalriVia
 							}
 
 							foreach (SydaRo ft_com in circuit) {
-								if (ft_com._f351c_ == FTObject.ObjectType._e164_ && ft_com._f39d4_ < 4) {
+								if (ft_com._f33b4_ == FTObject.ObjectType._e164_ && ft_com._f3838_ < 4) {
 									foreach (FTConnector conn in ft_com.GetAllConnectors()) {
 										if (conn != null) {
-											FTConnector extra_conn = new FTConnector(conn._f2878_);
+											FTConnector extra_conn = new FTConnector(conn._f274a_);
 
 											ft_com.AddConnector(ft_com.GraphProps.Layers[0], extra_conn);
 
-											extra_conn.GraphProps._f3a0d_ = new PointD(0, 0);
-											extra_conn.GraphProps.extent = new _s22_(10, 10);
+											extra_conn.GraphProps._f386d_ = new PointD(0, 0);
+											extra_conn.GraphProps.extent = new _s20_(10, 10);
 											break;
 										}
 									}
@@ -2114,16 +2114,16 @@ namespace GalriVia
 
 							foreach (SydaRo ft_com in circuit) {
 								if (ft_com._f355c_) {
-									if (ft_com._f39d4_ < 3) {
+									if (ft_com._f3838_ < 3) {
 										foreach (FTConnector conn in ft_com.GetAllConnectors()) {
 											if (conn != null) {
-												FTConnector extra_conn = new FTConnector(conn._f2878_);
+												FTConnector extra_conn = new FTConnector(conn._f274a_);
 
 												ft_com.AddConnector(ft_com.GraphProps.Layers[0], extra_conn);
 
-												extra_conn.GraphProps._f3a0d_ = new PointD(0, 0);
-												extra_conn.GraphProps.extent = new _s22_(10, 10);
-												extra_conn._f2dbc_ = "GC_T_A";
+												extra_conn.GraphProps._f386d_ = new PointD(0, 0);
+												extra_conn.GraphProps.extent = new _s20_(10, 10);
+												extra_conn._f2c81_ = "GC_T_A";
 												extra_conn.GraphProps.visible = false;
 												break;
 											}
@@ -2131,9 +2131,9 @@ namespace GalriVia
 									}
 								}
 								else if (ft_com._f355a_) {
-									string mod_flag = ft_com._f345f_._f38e6_("flags");
+									string mod_flag = ft_com._f32fc_._f3756_("flags");
 
-									List<SydaRo.ComponentGraphics._c1ae_> layer_list = new List<SydaRo.ComponentGraphics._c1ae_>();
+									List<SydaRo.ComponentGraphics._c1a4_> layer_list = new List<SydaRo.ComponentGraphics._c1a4_>();
 
 									ft_com.GraphProps.Layers[0].name = "StaticLayer";
 									layer_list.Add(ft_com.GraphProps.Layers[0]);
@@ -2143,8 +2143,8 @@ namespace GalriVia
 									double f_factor2 = 1;
 
 									try {
-										foreach (SydaRo.ComponentGraphics._c1ae_ layer in SharedResources._f3345_.GraphProps.Layers) {
-											if (layer.name.StartsWith("GSStatic") && layer._f3743_ != null) {
+										foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
+											if (layer.name.StartsWith("GSStatic") && layer._f35b5_ != null) {
 												f_factor = rd.Width / layer.GetRealExtent().Width;
 												f_factor2 = rd.Height / layer.GetRealExtent().Height;
 											}
@@ -2152,9 +2152,9 @@ namespace GalriVia
 									}
 									catch { }
 
-									foreach (SydaRo.ComponentGraphics._c1ae_ layer in SharedResources._f3345_.GraphProps.Layers) {
-										if (layer.name.StartsWith("GS") && layer._f3743_ == null) {
-											SydaRo.ComponentGraphics._c1ae_ new_layer = layer.Clone(true, true);
+									foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
+										if (layer.name.StartsWith("GS") && layer._f35b5_ == null) {
+											SydaRo.ComponentGraphics._c1a4_ new_layer = layer.Clone(true, true);
 
 											new_layer.name = new_layer.name.Substring(2);
 											new_layer._f372d_(-new_layer.reference_x, -new_layer.reference_y);
@@ -2170,9 +2170,9 @@ namespace GalriVia
 								else if (ft_com._f355b_) {
 									int action_type;
 
-									ft_com._f345f_._f38e5_("actionType", out action_type);
+									ft_com._f32fc_._f3755_("actionType", out action_type);
 
-									List<SydaRo.ComponentGraphics._c1ae_> layer_list = new List<SydaRo.ComponentGraphics._c1ae_>();
+									List<SydaRo.ComponentGraphics._c1a4_> layer_list = new List<SydaRo.ComponentGraphics._c1a4_>();
 
 									ft_com.GraphProps.Layers[0].name = "StaticLayer";
 									layer_list.Add(ft_com.GraphProps.Layers[0]);
@@ -2182,8 +2182,8 @@ namespace GalriVia
 									double f_factor2 = 1;
 
 									try {
-										foreach (SydaRo.ComponentGraphics._c1ae_ layer in SharedResources._f3345_.GraphProps.Layers) {
-											if (layer.name.StartsWith("GAStatic") && layer._f3743_ != null) {
+										foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
+											if (layer.name.StartsWith("GAStatic") && layer._f35b5_ != null) {
 												f_factor = rd.Width / layer.GetRealExtent().Width;
 												f_factor2 = rd.Height / layer.GetRealExtent().Height;
 											}
@@ -2191,9 +2191,9 @@ namespace GalriVia
 									}
 									catch { }
 
-									foreach (SydaRo.ComponentGraphics._c1ae_ layer in SharedResources._f3345_.GraphProps.Layers) {
-										if (layer.name.StartsWith("GA") && layer._f3743_ == null) {
-											SydaRo.ComponentGraphics._c1ae_ new_layer = layer.Clone(true, true);
+									foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
+										if (layer.name.StartsWith("GA") && layer._f35b5_ == null) {
+											SydaRo.ComponentGraphics._c1a4_ new_layer = layer.Clone(true, true);
 
 											new_layer.name = new_layer.name.Substring(2);
 											new_layer._f372d_(-new_layer.reference_x, -new_layer.reference_y);
@@ -2242,53 +2242,53 @@ namespace GalriVia
 									Dictionary<FTConnector, SydaRo> conn_comps = new Dictionary<FTConnector, SydaRo>();
 
 									if (comp.GraphProps.Layers != null && comp.GraphProps.Layers.Length > 0 && comp.GraphProps.Layers[0]._f3766_ > 0) {
-										foreach (FTConnector conn in comp.GraphProps.Layers[0]._f3743_) {
-											SydaRo comp2 = conn._f3a33_(circuit);
+										foreach (FTConnector conn in comp.GraphProps.Layers[0]._f35b5_) {
+											SydaRo comp2 = conn._f3891_(circuit);
 
 											if (comp2 != null)
 												conn_comps.Add(conn, comp2);
 										}
 									}
 
-									string mo_name = comp._f345f_.MoName;
+									string mo_name = comp._f32fc_.MoName;
 
 									try {
-										if (comp._f351b_ != null) {
-											if (comp._f3943_ && OldPneuCylinders.ContainsKey(comp._f351b_) || comp._f3942_ && OldHydCylinders.ContainsKey(comp._f351b_)) {
+										if (comp._f33b3_ != null) {
+											if (comp._f3943_ && OldPneuCylinders.ContainsKey(comp._f33b3_) || comp._f3942_ && OldHydCylinders.ContainsKey(comp._f33b3_)) {
 												if (comp._f3942_)
 													mo_name = "Hyd.Actuator.CYL_CONF";
 												else
 													mo_name = "Pneu.Actuator.CYL_CONF";
 
-												comp._f345f_.MoName = mo_name;
+												comp._f32fc_.MoName = mo_name;
 
-												if (comp._f345f_.Parameter == null) {
+												if (comp._f32fc_.Parameter == null) {
 													FTKB._c1e8_ ctrl_data2 = Kb._f3d9f_(mo_name);
 
 													if (ctrl_data2 != null)
-														comp._f345f_.Parameter = ctrl_data2.CopyParamList();
+														comp._f32fc_.Parameter = ctrl_data2.CopyParamList();
 												}
 
-												if (comp._f351b_ == "PAL1") {
-													comp._f345f_._f38e8_("connector_left", true);
-													comp._f345f_._f38e8_("connector_right", false);
-													comp._f345f_._f38e8_("spring_right", true);
+												if (comp._f33b3_ == "PAL1") {
+													comp._f32fc_._f38e8_("connector_left", true);
+													comp._f32fc_._f38e8_("connector_right", false);
+													comp._f32fc_._f38e8_("spring_right", true);
 												}
 
-												if (comp._f351b_ == "PAL2") {
-													comp._f345f_._f38e8_("damping_left", true);
-													comp._f345f_._f38e8_("damping_right", true);
-													comp._f39c2_("DAMPING_ADJ_L", "T");
+												if (comp._f33b3_ == "PAL2") {
+													comp._f32fc_._f38e8_("damping_left", true);
+													comp._f32fc_._f38e8_("damping_right", true);
+													comp._f3828_("DAMPING_ADJ_L", "T");
 												}
 
-												if (comp._f351b_ == "PAL3") {
-													comp._f345f_._f38e8_("damping_left", true);
-													comp._f345f_._f38e8_("damping_right", true);
-													comp._f345f_._f38e8_("rod_left", false);
-													comp._f345f_._f38e8_("rod_right", false);
-													comp._f345f_._f38e8_("cylNumber", 0);
-													comp._f39c2_("COUPLING", "T");
-													comp._f39c2_("SENSING", "T");
+												if (comp._f33b3_ == "PAL3") {
+													comp._f32fc_._f38e8_("damping_left", true);
+													comp._f32fc_._f38e8_("damping_right", true);
+													comp._f32fc_._f38e8_("rod_left", false);
+													comp._f32fc_._f38e8_("rod_right", false);
+													comp._f32fc_._f38e8_("cylNumber", 0);
+													comp._f3828_("COUPLING", "T");
+													comp._f3828_("SENSING", "T");
 												}
 											}
 										}
@@ -2296,20 +2296,20 @@ namespace GalriVia
 									catch { }
 
 									try {
-										if (mo_name == null && comp._f351b_ != null) {
-											if (comp._f3943_ && OldPneuValves.ContainsKey(comp._f351b_) || comp._f3942_ && OldHydValves.ContainsKey(comp._f351b_)) {
+										if (mo_name == null && comp._f33b3_ != null) {
+											if (comp._f3943_ && OldPneuValves.ContainsKey(comp._f33b3_) || comp._f3942_ && OldHydValves.ContainsKey(comp._f33b3_)) {
 												bool isHyd = comp._f3942_;
 												string[] ps = null;
 												string old_mo_name = "";
 
 												if (isHyd) {
 													mo_name = "Hyd.DirectionalValve";
-													ps = OldHydValves[comp._f351b_].Split(' ');
+													ps = OldHydValves[comp._f33b3_].Split(' ');
 													old_mo_name = "H";
 												}
 												else {
 													mo_name = "Pneu.DirectionalValve";
-													ps = OldPneuValves[comp._f351b_].Split(' ');
+													ps = OldPneuValves[comp._f33b3_].Split(' ');
 												}
 
 												string actuation_str = "";
@@ -2320,7 +2320,7 @@ namespace GalriVia
 													if (s.StartsWith("B2")) {
 														valve_bodies = v2bodies;
 														mo_name = mo_name + ".TwoPins";
-														comp._f351b_ = old_mo_name + "WV_2";
+														comp._f33b3_ = old_mo_name + "WV_2";
 														n_pins = 2;
 														break;
 													}
@@ -2328,7 +2328,7 @@ namespace GalriVia
 													if (s.StartsWith("B3")) {
 														valve_bodies = v3bodies;
 														mo_name = mo_name + ".ThreePins";
-														comp._f351b_ = old_mo_name + "WV_3";
+														comp._f33b3_ = old_mo_name + "WV_3";
 														n_pins = 3;
 														break;
 													}
@@ -2336,7 +2336,7 @@ namespace GalriVia
 													if (s.StartsWith("B4")) {
 														valve_bodies = v4bodies;
 														mo_name = mo_name + ".FourPins";
-														comp._f351b_ = old_mo_name + "WV_4";
+														comp._f33b3_ = old_mo_name + "WV_4";
 														n_pins = 4;
 														break;
 													}
@@ -2344,7 +2344,7 @@ namespace GalriVia
 													if (s.StartsWith("B5")) {
 														valve_bodies = v5bodies;
 														mo_name = mo_name + ".FivePins";
-														comp._f351b_ = old_mo_name + "WV_5";
+														comp._f33b3_ = old_mo_name + "WV_5";
 														n_pins = 5;
 														break;
 													}
@@ -2352,7 +2352,7 @@ namespace GalriVia
 													if (s.StartsWith("B6")) {
 														valve_bodies = v6bodies;
 														mo_name = mo_name + ".SixPins";
-														comp._f351b_ = old_mo_name + "WV_6";
+														comp._f33b3_ = old_mo_name + "WV_6";
 														n_pins = 6;
 														break;
 													}
@@ -2360,18 +2360,18 @@ namespace GalriVia
 													if (s.StartsWith("B8")) {
 														valve_bodies = v8bodies;
 														mo_name = mo_name + ".EightPins";
-														comp._f351b_ = old_mo_name + "WV_8";
+														comp._f33b3_ = old_mo_name + "WV_8";
 														n_pins = 8;
 														break;
 													}
 												}
 
-												comp._f345f_.MoName = mo_name;
+												comp._f32fc_.MoName = mo_name;
 
 												FTKB._c1e8_ ctrl_data2 = Kb._f3d9f_(mo_name);
 
 												if (ctrl_data2 != null)
-													comp._f345f_.Parameter = ctrl_data2.CopyParamList();
+													comp._f32fc_.Parameter = ctrl_data2.CopyParamList();
 
 												int pin_number = 1;
 
@@ -2436,10 +2436,10 @@ namespace GalriVia
 														comp.Slots.Add("PILOT_R", "T");
 
 													if (s.StartsWith("SPR"))
-														comp._f345f_._f38e8_("springR", true);
+														comp._f32fc_._f38e8_("springR", true);
 
 													if (s.StartsWith("SPL"))
-														comp._f345f_._f38e8_("springL", true);
+														comp._f32fc_._f38e8_("springL", true);
 												}
 
 												if (!comp.Slots.ContainsKey("POS_RESET")) {
@@ -2459,36 +2459,36 @@ namespace GalriVia
 												double most_negative_link_y2 = -1000;
 												double most_positive_link_x = -1000;
 
-												foreach (FTConnector conn in comp.GraphProps.Layers[0]._f3743_) {
-													if (conn._f2878_ == FTObject._c2f0_.Pneumatic && (int)Math.Abs(Math.Round(conn.GraphProps._f3a0d_.Y)) > 12) {
+												foreach (FTConnector conn in comp.GraphProps.Layers[0]._f35b5_) {
+													if (conn._f274a_ == FTObject._c2e0_.Pneumatic && (int)Math.Abs(Math.Round(conn.GraphProps._f386d_.Y)) > 12) {
 														n_connectors++;
 
-														if (conn.GraphProps._f3a0d_.Y < most_negative_link_y)
-															most_negative_link_y = conn.GraphProps._f3a0d_.Y;
+														if (conn.GraphProps._f386d_.Y < most_negative_link_y)
+															most_negative_link_y = conn.GraphProps._f386d_.Y;
 
-														if (conn.GraphProps._f3a0d_.Y > most_negative_link_y2)
-															most_negative_link_y2 = conn.GraphProps._f3a0d_.Y;
+														if (conn.GraphProps._f386d_.Y > most_negative_link_y2)
+															most_negative_link_y2 = conn.GraphProps._f386d_.Y;
 
-														if (conn.GraphProps._f3a0d_.X > most_positive_link_x)
-															most_positive_link_x = conn.GraphProps._f3a0d_.X;
+														if (conn.GraphProps._f386d_.X > most_positive_link_x)
+															most_positive_link_x = conn.GraphProps._f386d_.X;
 													}
 												}
 
 												if (n_pins == 3 && n_connectors < n_pins) {
-													FTConnector conn3 = new FTConnector(FTObject._c2f0_.Pneumatic);
+													FTConnector conn3 = new FTConnector(FTObject._c2e0_.Pneumatic);
 
-													conn3.GraphProps.extent = new _s22_(10, 10);
-													conn3.GraphProps._f3a0d_ = new PointD(most_positive_link_x + 12, most_negative_link_y2);
+													conn3.GraphProps.extent = new _s20_(10, 10);
+													conn3.GraphProps._f386d_ = new PointD(most_positive_link_x + 12, most_negative_link_y2);
 													comp.AddConnector(comp.GraphProps.Layers[0], conn3);
 													conn3._f3a1f_ = FTConnector._f3a1e_._e1ce_;
 													connectors_added = true;
 												}
 
 												if (n_pins == 5 && n_connectors < n_pins) {
-													FTConnector conn3 = new FTConnector(FTObject._c2f0_.Pneumatic);
+													FTConnector conn3 = new FTConnector(FTObject._c2e0_.Pneumatic);
 
-													conn3.GraphProps.extent = new _s22_(10, 10);
-													conn3.GraphProps._f3a0d_ = new PointD(most_positive_link_x - 12, most_negative_link_y2);
+													conn3.GraphProps.extent = new _s20_(10, 10);
+													conn3.GraphProps._f386d_ = new PointD(most_positive_link_x - 12, most_negative_link_y2);
 													comp.AddConnector(comp.GraphProps.Layers[0], conn3);
 													conn3._f3a1f_ = FTConnector._f3a1e_._e1ce_;
 
@@ -2497,10 +2497,10 @@ namespace GalriVia
 													comp.GraphProps.Layers[0]._f3742_[2] = conn3;
 													comp.GraphProps.Layers[0]._f3742_[comp.GraphProps.Layers[0]._f3766_ - 1] = conn_temp;
 
-													FTConnector conn4 = new FTConnector(FTObject._c2f0_.Pneumatic);
+													FTConnector conn4 = new FTConnector(FTObject._c2e0_.Pneumatic);
 
-													conn4.GraphProps.extent = new _s22_(10, 10);
-													conn4.GraphProps._f3a0d_ = new PointD(most_positive_link_x + 0, most_negative_link_y2);
+													conn4.GraphProps.extent = new _s20_(10, 10);
+													conn4.GraphProps._f386d_ = new PointD(most_positive_link_x + 0, most_negative_link_y2);
 													comp.AddConnector(comp.GraphProps.Layers[0], conn4);
 													conn4._f3a1f_ = FTConnector._f3a1e_._e1ce_;
 
@@ -2510,37 +2510,37 @@ namespace GalriVia
 												int pneu_conn_counter = 1;
 												double dist = 18 - most_negative_link_y2;
 
-												foreach (FTConnector conn in comp.GraphProps.Layers[0]._f3743_) {
-													conn.GraphProps._f3a0d_.Y += dist;
+												foreach (FTConnector conn in comp.GraphProps.Layers[0]._f35b5_) {
+													conn.GraphProps._f386d_.Y += dist;
 
-													if (conn._f2878_ == FTObject._c2f0_.Pneumatic || conn._f2878_ == FTObject._c2f0_.Hydraulic) {
-														if ((int)Math.Abs(Math.Round(conn.GraphProps._f3a0d_.Y)) > 12) {
-															conn._f2dbc_ = "C" + pneu_conn_counter;
+													if (conn._f274a_ == FTObject._c2e0_.Pneumatic || conn._f274a_ == FTObject._c2e0_.Hydraulic) {
+														if ((int)Math.Abs(Math.Round(conn.GraphProps._f386d_.Y)) > 12) {
+															conn._f2c81_ = "C" + pneu_conn_counter;
 															pneu_conn_counter++;
 														}
-														else if (conn.GraphProps._f3a0d_.X < 0) {
-															conn._f2dbc_ = "PL";
+														else if (conn.GraphProps._f386d_.X < 0) {
+															conn._f2c81_ = "PL";
 														}
 														else {
-															conn._f2dbc_ = "PR";
+															conn._f2c81_ = "PR";
 														}
 													}
 
-													if (conn._f2878_ == FTObject._c2f0_.MechanicalLabel) {
-														if (conn.GraphProps._f3a0d_.X < 0) {
-															conn._f2dbc_ = "ML";
+													if (conn._f274a_ == FTObject._c2e0_.MechanicalLabel) {
+														if (conn.GraphProps._f386d_.X < 0) {
+															conn._f2c81_ = "ML";
 														}
 														else {
-															conn._f2dbc_ = "MR";
+															conn._f2c81_ = "MR";
 														}
 													}
 
-													if (conn._f2878_ == FTObject._c2f0_.ElectricLabel) {
-														if (conn.GraphProps._f3a0d_.X < 0) {
-															conn._f2dbc_ = "EL";
+													if (conn._f274a_ == FTObject._c2e0_.ElectricLabel) {
+														if (conn.GraphProps._f386d_.X < 0) {
+															conn._f2c81_ = "EL";
 														}
 														else {
-															conn._f2dbc_ = "ER";
+															conn._f2c81_ = "ER";
 														}
 													}
 												}
@@ -2551,21 +2551,21 @@ namespace GalriVia
 										mo_name = null;
 									}
 
-									if (comp._f3910_ && comp._f345f_.MoName.Contains("FivePins")) {
-										FTConnector conn1 = comp._f39ef_("C1");
-										FTConnector conn2 = comp._f39ef_("C2");
-										FTConnector conn3 = comp._f39ef_("C3");
-										FTConnector conn4 = comp._f39ef_("C4");
-										FTConnector conn5 = comp._f39ef_("C5");
-										double x0 = conn1.GraphProps._f3a0d_.X;
-										double y0 = conn3.GraphProps._f3a0d_.Y;
+									if (comp._f3910_ && comp._f32fc_.MoName.Contains("FivePins")) {
+										FTConnector conn1 = comp._f3853_("C1");
+										FTConnector conn2 = comp._f3853_("C2");
+										FTConnector conn3 = comp._f3853_("C3");
+										FTConnector conn4 = comp._f3853_("C4");
+										FTConnector conn5 = comp._f3853_("C5");
+										double x0 = conn1.GraphProps._f386d_.X;
+										double y0 = conn3.GraphProps._f386d_.Y;
 
-										conn1.GraphProps._f3a0d_.Y = y0 - 36;
-										conn2.GraphProps._f3a0d_.Y = y0 - 36;
-										conn2.GraphProps._f3a0d_.X = x0 + 24;
-										conn3.GraphProps._f3a0d_.X = x0 + 0;
-										conn4.GraphProps._f3a0d_.X = x0 + 12;
-										conn5.GraphProps._f3a0d_.X = x0 + 24;
+										conn1.GraphProps._f386d_.Y = y0 - 36;
+										conn2.GraphProps._f386d_.Y = y0 - 36;
+										conn2.GraphProps._f386d_.X = x0 + 24;
+										conn3.GraphProps._f386d_.X = x0 + 0;
+										conn4.GraphProps._f386d_.X = x0 + 12;
+										conn5.GraphProps._f386d_.X = x0 + 24;
 									}
 
 									if (SharedResources._f3341_ != null && SharedResources._f3343_ != null
@@ -2577,21 +2577,21 @@ namespace GalriVia
 											int cyl_number;
 											double d_piston, d_rod;
 
-											if (comp._f345f_._f38e5_("cylNumber", out cyl_number) && cyl_number > 1 &&
-												comp._f345f_._f38e4_("d_piston", out d_piston) &&
-												comp._f345f_._f38e4_("d_rod", out d_rod)) {
+											if (comp._f32fc_._f3755_("cylNumber", out cyl_number) && cyl_number > 1 &&
+												comp._f32fc_._f3754_("d_piston", out d_piston) &&
+												comp._f32fc_._f3754_("d_rod", out d_rod)) {
 												d_piston /= Math.Sqrt(cyl_number);
 												d_rod /= Math.Sqrt(cyl_number);
 
-												comp._f345f_._f38e8_("d_piston", d_piston);
-												comp._f345f_._f38e8_("d_rod", d_rod);
+												comp._f32fc_._f38e8_("d_piston", d_piston);
+												comp._f32fc_._f38e8_("d_rod", d_rod);
 											}
 										}
 										else if (mo_name.StartsWith("Hyd.Actuator.CYL_CONF")) {
-											string force_profile = comp._f345f_._f38e6_("F_var_ex");
+											string force_profile = comp._f32fc_._f3756_("F_var_ex");
 
 											if (string.IsNullOrEmpty(force_profile) || force_profile == "{0, 0}") {
-												comp._f345f_._f38e8_("use_F_const", true);
+												comp._f32fc_._f38e8_("use_F_const", true);
 											}
 
 											_f3eb8_(comp, SharedResources._f3342_, circuit);
@@ -2599,14 +2599,14 @@ namespace GalriVia
 											int cyl_number;
 											double d_piston, d_rod;
 
-											if (comp._f345f_._f38e5_("cylNumber", out cyl_number) && cyl_number > 1 &&
-												comp._f345f_._f38e4_("d_piston", out d_piston) &&
-												comp._f345f_._f38e4_("d_rod", out d_rod)) {
+											if (comp._f32fc_._f3755_("cylNumber", out cyl_number) && cyl_number > 1 &&
+												comp._f32fc_._f3754_("d_piston", out d_piston) &&
+												comp._f32fc_._f3754_("d_rod", out d_rod)) {
 												d_piston /= Math.Sqrt(cyl_number);
 												d_rod /= Math.Sqrt(cyl_number);
 
-												comp._f345f_._f38e8_("d_piston", d_piston);
-												comp._f345f_._f38e8_("d_rod", d_rod);
+												comp._f32fc_._f38e8_("d_piston", d_piston);
+												comp._f32fc_._f38e8_("d_rod", d_rod);
 											}
 										}
 										else if (mo_name.StartsWith("Pneu.DirectionalValve")) {
@@ -2616,16 +2616,16 @@ namespace GalriVia
 											_f3ec8_(comp, SharedResources._f3344_, circuit);
 										}
 										else if (mo_name.StartsWith("Pneu.Proportional.MPYE")) {
-											if (comp._f39c0_ == null)
-												comp._f39c0_ = new SydaRo._c1b7_();
+											if (comp._f3826_ == null)
+												comp._f3826_ = new SydaRo._c1ac_();
 
-											comp._f39c0_._f52a_ = "proportional-valve";
+											comp._f3826_._f52a_ = "proportional-valve";
 
-											FTConnector prop_conn = comp._f39ef_("S");
+											FTConnector prop_conn = comp._f3853_("S");
 
-											if (prop_conn != null && (prop_conn._f2878_ == FTObject._c2f0_.PropElectricLabel || prop_conn._f2878_ == FTObject._c2f0_.ElectricLabel)) {
-												if (prop_conn._f3a1b_ == null)
-													prop_conn._f3a1b_ = new FTConnector._c1c7_();
+											if (prop_conn != null && (prop_conn._f274a_ == FTObject._c2e0_.PropElectricLabel || prop_conn._f274a_ == FTObject._c2e0_.ElectricLabel)) {
+												if (prop_conn._f387b_ == null)
+													prop_conn._f387b_ = new FTConnector._c1bc_();
 												_f3eb0_(comp, ctrl_data2, prop_conn);
 
 												if (comp.GraphProps.Layers.Length > 1) {
@@ -2633,27 +2633,27 @@ namespace GalriVia
 													comp.GraphProps.Layers[1].AddConnector(prop_conn);
 													comp.GraphProps.Layers[1].name = "Slide";
 													comp.GraphProps.Layers[1].visible = true;
-													comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1ae_._c1af_();
+													comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
 													comp.GraphProps.Layers[1].Animations._f364a_._f3649_ = "PIC_DV_x";
 													comp.GraphProps.Layers[1].Animations._f364a_.Multiplier = 36;
 												}
 											}
 										}
 										else if (mo_name.StartsWith("Hyd.Proportional.PressureReliefValve") || mo_name.StartsWith("Hyd.Proportional.PressureReducingValvePiloted") || mo_name.StartsWith("Hyd.Supply.PumpProportional")) {
-											if (comp._f39c0_ == null)
-												comp._f39c0_ = new SydaRo._c1b7_();
+											if (comp._f3826_ == null)
+												comp._f3826_ = new SydaRo._c1ac_();
 
-											comp._f39c0_._f52a_ = "proportional-valve";
+											comp._f3826_._f52a_ = "proportional-valve";
 
-											FTConnector prop_conn = comp._f39ef_("S");
+											FTConnector prop_conn = comp._f3853_("S");
 
-											if (prop_conn != null && (prop_conn._f2878_ == FTObject._c2f0_.PropElectricLabel || prop_conn._f2878_ == FTObject._c2f0_.ElectricLabel)) {
+											if (prop_conn != null && (prop_conn._f274a_ == FTObject._c2e0_.PropElectricLabel || prop_conn._f274a_ == FTObject._c2e0_.ElectricLabel)) {
 												_f3eb0_(comp, ctrl_data2, prop_conn);
 
-												if (prop_conn._f3a1b_ == null) {
-													prop_conn._f3a1b_ = new FTConnector._c1c7_();
-													prop_conn._f3a1b_._f1564_ = "prop-solenoid-valve-coil-target";
-													prop_conn._f3a1b_.description = "~ElectricPropValveActuation";
+												if (prop_conn._f387b_ == null) {
+													prop_conn._f387b_ = new FTConnector._c1bc_();
+													prop_conn._f387b_._f1480_ = "prop-solenoid-valve-coil-target";
+													prop_conn._f387b_.description = "~ElectricPropValveActuation";
 												}
 
 												if (comp.GraphProps.Layers.Length > 1) {
@@ -2663,20 +2663,20 @@ namespace GalriVia
 											}
 										}
 										else if (mo_name.StartsWith("Hyd.Proportional.ThrottleValve")) {
-											if (comp._f39c0_ == null)
-												comp._f39c0_ = new SydaRo._c1b7_();
+											if (comp._f3826_ == null)
+												comp._f3826_ = new SydaRo._c1ac_();
 
-											comp._f39c0_._f52a_ = "proportional-valve";
+											comp._f3826_._f52a_ = "proportional-valve";
 
-											FTConnector prop_conn = comp._f39ef_("S");
+											FTConnector prop_conn = comp._f3853_("S");
 
-											if (prop_conn != null && (prop_conn._f2878_ == FTObject._c2f0_.PropElectricLabel || prop_conn._f2878_ == FTObject._c2f0_.ElectricLabel)) {
+											if (prop_conn != null && (prop_conn._f274a_ == FTObject._c2e0_.PropElectricLabel || prop_conn._f274a_ == FTObject._c2e0_.ElectricLabel)) {
 												_f3eb0_(comp, ctrl_data2, prop_conn);
 
-												if (prop_conn._f3a1b_ == null) {
-													prop_conn._f3a1b_ = new FTConnector._c1c7_();
-													prop_conn._f3a1b_._f1564_ = "prop-solenoid-valve-coil-target";
-													prop_conn._f3a1b_.description = "~ElectricPropValveActuation";
+												if (prop_conn._f387b_ == null) {
+													prop_conn._f387b_ = new FTConnector._c1bc_();
+													prop_conn._f387b_._f1480_ = "prop-solenoid-valve-coil-target";
+													prop_conn._f387b_.description = "~ElectricPropValveActuation";
 												}
 
 												if (comp.GraphProps.Layers.Length > 1) {
@@ -2684,27 +2684,27 @@ namespace GalriVia
 													comp.GraphProps.Layers[1].AddConnector(prop_conn);
 													comp.GraphProps.Layers[1].name = "Slide";
 													comp.GraphProps.Layers[1].visible = true;
-													comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1ae_._c1af_();
+													comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
 													comp.GraphProps.Layers[1].Animations._f364a_._f3649_ = "PIC_x";
 													comp.GraphProps.Layers[1].Animations._f364a_.Multiplier = 24;
 												}
 											}
 										}
 										else if (mo_name.StartsWith("Hyd.Proportional.DirectionalValve43_02")) {
-											if (comp._f39c0_ == null)
-												comp._f39c0_ = new SydaRo._c1b7_();
+											if (comp._f3826_ == null)
+												comp._f3826_ = new SydaRo._c1ac_();
 
-											comp._f39c0_._f52a_ = "proportional-valve";
+											comp._f3826_._f52a_ = "proportional-valve";
 
-											FTConnector prop_conn = comp._f39ef_("S");
+											FTConnector prop_conn = comp._f3853_("S");
 
-											if (prop_conn != null && (prop_conn._f2878_ == FTObject._c2f0_.PropElectricLabel || prop_conn._f2878_ == FTObject._c2f0_.ElectricLabel)) {
+											if (prop_conn != null && (prop_conn._f274a_ == FTObject._c2e0_.PropElectricLabel || prop_conn._f274a_ == FTObject._c2e0_.ElectricLabel)) {
 												_f3eb0_(comp, ctrl_data2, prop_conn);
 
-												if (prop_conn._f3a1b_ == null) {
-													prop_conn._f3a1b_ = new FTConnector._c1c7_();
-													prop_conn._f3a1b_._f1564_ = "solenoid-coil-clpc-target";
-													prop_conn._f3a1b_.description = "~ProportionalValveSolenoidPositionControlled";
+												if (prop_conn._f387b_ == null) {
+													prop_conn._f387b_ = new FTConnector._c1bc_();
+													prop_conn._f387b_._f1480_ = "solenoid-coil-clpc-target";
+													prop_conn._f387b_.description = "~ProportionalValveSolenoidPositionControlled";
 												}
 
 												if (comp.GraphProps.Layers.Length > 1) {
@@ -2712,37 +2712,37 @@ namespace GalriVia
 													comp.GraphProps.Layers[1].AddConnector(prop_conn);
 													comp.GraphProps.Layers[1].name = "Slide";
 													comp.GraphProps.Layers[1].visible = true;
-													comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1ae_._c1af_();
+													comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
 													comp.GraphProps.Layers[1].Animations._f364a_._f3649_ = "PIC_x";
 													comp.GraphProps.Layers[1].Animations._f364a_.Multiplier = 24;
 												}
 											}
 										}
 										else if (mo_name.StartsWith("Hyd.Proportional.DirectionalValve43_01")) {
-											if (comp._f39c0_ == null)
-												comp._f39c0_ = new SydaRo._c1b7_();
+											if (comp._f3826_ == null)
+												comp._f3826_ = new SydaRo._c1ac_();
 
-											comp._f39c0_._f52a_ = "proportional-valve";
+											comp._f3826_._f52a_ = "proportional-valve";
 
-											FTConnector prop_conn = comp._f39ef_("Y1");
-											FTConnector prop_conn2 = comp._f39ef_("Y2");
+											FTConnector prop_conn = comp._f3853_("Y1");
+											FTConnector prop_conn2 = comp._f3853_("Y2");
 
 											if (prop_conn != null && prop_conn2 != null) {
-												if (prop_conn._f2878_ == FTObject._c2f0_.PropElectricLabel || prop_conn._f2878_ == FTObject._c2f0_.ElectricLabel) {
+												if (prop_conn._f274a_ == FTObject._c2e0_.PropElectricLabel || prop_conn._f274a_ == FTObject._c2e0_.ElectricLabel) {
 													_f3eb0_(comp, ctrl_data2, prop_conn);
 
-													if (prop_conn._f3a1b_ == null) {
-														prop_conn._f3a1b_ = new FTConnector._c1c7_();
-														prop_conn._f3a1b_._f1564_ = "prop-solenoid-valve-coil-target";
-														prop_conn._f3a1b_.description = "~ElectricPropValveActuation";
+													if (prop_conn._f387b_ == null) {
+														prop_conn._f387b_ = new FTConnector._c1bc_();
+														prop_conn._f387b_._f1480_ = "prop-solenoid-valve-coil-target";
+														prop_conn._f387b_.description = "~ElectricPropValveActuation";
 													}
 
 													_f3eb0_(comp, ctrl_data2, prop_conn2);
 
-													if (prop_conn2._f3a1b_ == null) {
-														prop_conn2._f3a1b_ = new FTConnector._c1c7_();
-														prop_conn2._f3a1b_._f1564_ = "prop-solenoid-valve-coil-target";
-														prop_conn2._f3a1b_.description = "~ElectricPropValveActuation";
+													if (prop_conn2._f387b_ == null) {
+														prop_conn2._f387b_ = new FTConnector._c1bc_();
+														prop_conn2._f387b_._f1480_ = "prop-solenoid-valve-coil-target";
+														prop_conn2._f387b_.description = "~ElectricPropValveActuation";
 													}
 
 													if (comp.GraphProps.Layers.Length > 1) {
@@ -2752,7 +2752,7 @@ namespace GalriVia
 														comp.GraphProps.Layers[1].AddConnector(prop_conn2);
 														comp.GraphProps.Layers[1].name = "Slide";
 														comp.GraphProps.Layers[1].visible = true;
-														comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1ae_._c1af_();
+														comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
 														comp.GraphProps.Layers[1].Animations._f364a_._f3649_ = "PIC_x";
 														comp.GraphProps.Layers[1].Animations._f364a_.Multiplier = 24;
 													}
@@ -2772,15 +2772,15 @@ namespace GalriVia
 
 							foreach (SydaRo comp in circuit) {
 								try {
-									if (comp._f351b_ != null && comp._f351b_ == "TimerOpenP") {
-										List<SydaRo.ComponentGraphics._c1ae_> layer_list = new List<SydaRo.ComponentGraphics._c1ae_>();
+									if (comp._f33b3_ != null && comp._f33b3_ == "TimerOpenP") {
+										List<SydaRo.ComponentGraphics._c1a4_> layer_list = new List<SydaRo.ComponentGraphics._c1a4_>();
 										layer_list.AddRange(comp.GraphProps.Layers);
 
-										FTConnector conn = comp.GraphProps.Layers[0]._f3743_[2];
+										FTConnector conn = comp.GraphProps.Layers[0]._f35b5_[2];
 
 										comp.GraphProps.Layers[0]._f1032_(conn);
 
-										SydaRo.ComponentGraphics._c1ae_ new_layer = new SydaRo.ComponentGraphics._c1ae_();
+										SydaRo.ComponentGraphics._c1a4_ new_layer = new SydaRo.ComponentGraphics._c1a4_();
 										layer_list.Add(new_layer);
 
 										new_layer.name = "con";
@@ -2795,7 +2795,7 @@ namespace GalriVia
 							// convert the position valves into the regular layout
 							foreach (SydaRo comp in circuit) {
 								try {
-									if (comp._f351b_ != null && comp._f351b_ == "PVWPV_DXF") {
+									if (comp._f33b3_ != null && comp._f33b3_ == "PVWPV_DXF") {
 										List<FTConnector> rem_conns = new List<FTConnector>();
 
 										foreach (FTConnector conn in comp.GetAllConnectors())
@@ -2805,41 +2805,41 @@ namespace GalriVia
 										foreach (FTConnector conn in rem_conns)
 											comp.GraphProps.Layers[0]._f1032_(conn);
 
-										List<SydaRo.ComponentGraphics._c1ae_> layer_list = new List<SydaRo.ComponentGraphics._c1ae_>();
+										List<SydaRo.ComponentGraphics._c1a4_> layer_list = new List<SydaRo.ComponentGraphics._c1a4_>();
 
-										SydaRo.ComponentGraphics._c1ae_ stat_layer = comp.GraphProps.Layers[1];
+										SydaRo.ComponentGraphics._c1a4_ stat_layer = comp.GraphProps.Layers[1];
 										stat_layer.name = "StaticLayer";
 
-										FTConnector conn1 = comp.GraphProps.Layers[0]._f3743_[0];
-										FTConnector conn2 = comp.GraphProps.Layers[0]._f3743_[1];
-										FTConnector conn3 = comp.GraphProps.Layers[0]._f3743_[2];
-										FTConnector conn4 = comp.GraphProps.Layers[0]._f3743_[3];
-										FTConnector conn5 = comp.GraphProps.Layers[0]._f3743_[4];
+										FTConnector conn1 = comp.GraphProps.Layers[0]._f35b5_[0];
+										FTConnector conn2 = comp.GraphProps.Layers[0]._f35b5_[1];
+										FTConnector conn3 = comp.GraphProps.Layers[0]._f35b5_[2];
+										FTConnector conn4 = comp.GraphProps.Layers[0]._f35b5_[3];
+										FTConnector conn5 = comp.GraphProps.Layers[0]._f35b5_[4];
 
 										comp.GraphProps.Layers[0]._f1032_(conn1);
 										comp.GraphProps.Layers[0]._f1032_(conn2);
 										comp.GraphProps.Layers[0]._f1032_(conn3);
 
-										SydaRo.ComponentGraphics._c1ae_._s2d_ s2d1 = stat_layer._f3767_[3];
-										SydaRo.ComponentGraphics._c1ae_._s2d_ s2d2 = stat_layer._f3767_[4];
+										SydaRo.ComponentGraphics._c1a4_._s2a_ s2d1 = stat_layer._f35d6_[3];
+										SydaRo.ComponentGraphics._c1a4_._s2a_ s2d2 = stat_layer._f35d6_[4];
 
 										stat_layer._f3794_(s2d1);
 										stat_layer._f3794_(s2d2);
-										List<SydaRo.ComponentGraphics._c1ae_._s2d_> list = new List<SydaRo.ComponentGraphics._c1ae_._s2d_>(comp.GraphProps.Layers[0]._f3767_);
+										List<SydaRo.ComponentGraphics._c1a4_._s2a_> list = new List<SydaRo.ComponentGraphics._c1a4_._s2a_>(comp.GraphProps.Layers[0]._f35d6_);
 										list.Add(s2d2);
-										comp.GraphProps.Layers[0]._f376a_(list.ToArray());
+										comp.GraphProps.Layers[0]._f35d9_(list.ToArray());
 
 										stat_layer.AddConnector(conn1);
 										stat_layer.AddConnector(conn2);
 										stat_layer.AddConnector(conn3);
-										conn1._f2dbc_ = "C1";
-										conn2._f2dbc_ = "C2";
-										conn3._f2dbc_ = "C3";
-										conn4._f2dbc_ = "PL";
-										conn5._f2dbc_ = "SEL";
+										conn1._f2c81_ = "C1";
+										conn2._f2c81_ = "C2";
+										conn3._f2c81_ = "C3";
+										conn4._f2c81_ = "PL";
+										conn5._f2c81_ = "SEL";
 
 										comp.GraphProps.Layers[0].name = "BODY";
-										comp.GraphProps.Layers[0].Animations = new SydaRo.ComponentGraphics._c1ae_._c1af_();
+										comp.GraphProps.Layers[0].Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
 										comp.GraphProps.Layers[0].Animations._f364a_._f3649_ = "PIC_x";
 										comp.GraphProps.Layers[0].Animations._f364a_.Multiplier = 24;
 
@@ -2851,15 +2851,15 @@ namespace GalriVia
 
 							// cylinder that is only used as a press by its piston rod
 							foreach (SydaRo comp in circuit) {
-								if (!string.IsNullOrEmpty(comp._f345f_.MoName) && comp._f351b_ != null && comp._f351b_.Contains("CylADVUP")) {
-									List<SydaRo.ComponentGraphics._c1ae_> layer_list = new List<SydaRo.ComponentGraphics._c1ae_>();
+								if (!string.IsNullOrEmpty(comp._f32fc_.MoName) && comp._f33b3_ != null && comp._f33b3_.Contains("CylADVUP")) {
+									List<SydaRo.ComponentGraphics._c1a4_> layer_list = new List<SydaRo.ComponentGraphics._c1a4_>();
 
 									comp.GraphProps.Layers[0].name = "StaticLayer";
 									layer_list.Add(comp.GraphProps.Layers[0]);
 
-									SydaRo.ComponentGraphics._c1ae_._s2d_[] defaultLayerProps = comp.GraphProps.Layers[1]._f3767_;
-									SydaRo.ComponentGraphics._c1ae_ rod1 = new SydaRo.ComponentGraphics._c1ae_();
-									SydaRo.ComponentGraphics._c1ae_._s2d_[] layerProps = new SydaRo.ComponentGraphics._c1ae_._s2d_[5];
+									SydaRo.ComponentGraphics._c1a4_._s2a_[] defaultLayerProps = comp.GraphProps.Layers[1]._f35d6_;
+									SydaRo.ComponentGraphics._c1a4_ rod1 = new SydaRo.ComponentGraphics._c1a4_();
+									SydaRo.ComponentGraphics._c1a4_._s2a_[] layerProps = new SydaRo.ComponentGraphics._c1a4_._s2a_[5];
 
 									layerProps[0] = defaultLayerProps[10];
 									layerProps[1] = defaultLayerProps[11];
@@ -2868,7 +2868,7 @@ namespace GalriVia
 									layerProps[4] = defaultLayerProps[14];
 
 									rod1.name = "PistonRod1";
-									rod1.Animations = new SydaRo.ComponentGraphics._c1ae_._c1af_();
+									rod1.Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
 									rod1.Animations._f364a_._f3649_ = "PIC_x1";
 									rod1.Animations._f364a_.Multiplier = 22.5;
 
@@ -2876,8 +2876,8 @@ namespace GalriVia
 									rod1._f376b_(layerProps);
 									layer_list.Add(rod1);
 
-									SydaRo.ComponentGraphics._c1ae_ rod2 = new SydaRo.ComponentGraphics._c1ae_();
-									SydaRo.ComponentGraphics._c1ae_._s2d_[] layerProps2 = new SydaRo.ComponentGraphics._c1ae_._s2d_[4];
+									SydaRo.ComponentGraphics._c1a4_ rod2 = new SydaRo.ComponentGraphics._c1a4_();
+									SydaRo.ComponentGraphics._c1a4_._s2a_[] layerProps2 = new SydaRo.ComponentGraphics._c1a4_._s2a_[4];
 
 									layerProps2[0] = defaultLayerProps[15];
 									layerProps2[1] = defaultLayerProps[16];
@@ -2885,14 +2885,14 @@ namespace GalriVia
 									layerProps2[3] = defaultLayerProps[18];
 
 									rod2.name = "PistonRod2";
-									rod2.Animations = new SydaRo.ComponentGraphics._c1ae_._c1af_();
+									rod2.Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
 									rod2.Animations._f364a_._f3649_ = "PIC_x";
 									rod2.Animations._f364a_.Multiplier = 45;
 									rod2.reference_x = -4;
 
 									double xmax, startx1, startx;
 
-									if (comp._f345f_._f38e4_("xMax", out xmax) && comp._f345f_._f38e4_("xStart1", out startx1) && comp._f345f_._f38e4_("xStart", out startx)) {
+									if (comp._f32fc_._f3754_("xMax", out xmax) && comp._f32fc_._f3754_("xStart1", out startx1) && comp._f32fc_._f3754_("xStart", out startx)) {
 										rod1._fdd7_ = rod2.Animations._f364a_.Multiplier * startx1 / xmax;
 										rod2._fdd7_ = rod2.Animations._f364a_.Multiplier * startx / xmax;
 									}
@@ -2907,14 +2907,14 @@ namespace GalriVia
 							List<SydaRo> components2 = new List<SydaRo>();
 
 							foreach (SydaRo comp in circuit) {
-								if (!string.IsNullOrEmpty(comp._f345f_.MoName)) {
+								if (!string.IsNullOrEmpty(comp._f32fc_.MoName)) {
 									double start_pos;
 									double max_pos;
 
-									if (comp._f345f_.MoName.Contains("Actuator.SemiRotaryMotor") && comp._f345f_._f38e4_("xStart", out start_pos) && start_pos > 0.9 && comp._f345f_._f38e4_("xMax", out max_pos)) {
-										comp._f345f_._f38e8_("xStart", max_pos);
-										comp._f345f_._f38e8_("x21", max_pos);
-										comp._f345f_._f38e8_("x22", max_pos);
+									if (comp._f32fc_.MoName.Contains("Actuator.SemiRotaryMotor") && comp._f32fc_._f3754_("xStart", out start_pos) && start_pos > 0.9 && comp._f32fc_._f3754_("xMax", out max_pos)) {
+										comp._f32fc_._f38e8_("xStart", max_pos);
+										comp._f32fc_._f38e8_("x21", max_pos);
+										comp._f32fc_._f38e8_("x22", max_pos);
 									}
 
 									if (comp._f3908_) {
@@ -2926,35 +2926,35 @@ namespace GalriVia
 										if (comp2 != null)
 											components2.Add(comp2);
 
-										List<SydaRo.ComponentGraphics._c1ae_> layer_list = new List<SydaRo.ComponentGraphics._c1ae_>();
+										List<SydaRo.ComponentGraphics._c1a4_> layer_list = new List<SydaRo.ComponentGraphics._c1a4_>();
 
 										layer_list.Add(comp.GraphProps.Layers[0]);
 
-										SydaRo.ComponentGraphics._c1ae_ layer = new SydaRo.ComponentGraphics._c1ae_();
+										SydaRo.ComponentGraphics._c1a4_ layer = new SydaRo.ComponentGraphics._c1a4_();
 
 										layer.name = "Indicator";
-										layer.Animations = new SydaRo.ComponentGraphics._c1ae_._c1af_();
+										layer.Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
 										layer.Animations.Rotation._f3649_ = "PIC_x";
 										layer.Animations.Rotation.Multiplier = (-180);
 										layer.visible = false;
 										layer.reference_x = -4;
 
-										SydaRo.ComponentGraphics._c1ae_._s2d_[] sfig = new SydaRo.ComponentGraphics._c1ae_._s2d_[1];
+										SydaRo.ComponentGraphics._c1a4_._s2a_[] sfig = new SydaRo.ComponentGraphics._c1a4_._s2a_[1];
 
 										sfig[0]._f3668_(
 											new PointD(0, -15), 3,
-											SharedResources._f333b_,
+											SharedResources._f31e3_,
 											Color.Black, Color.Black,
 											LineStyle.STY_STDLINE, true);
 
 										layer._f376b_(sfig);
 										layer_list.Add(layer);
 
-										if (comp._f345f_.MoName.Contains("Hyd.")) {
-											SydaRo.ComponentGraphics._c1ae_ stat_layer = new SydaRo.ComponentGraphics._c1ae_();
+										if (comp._f32fc_.MoName.Contains("Hyd.")) {
+											SydaRo.ComponentGraphics._c1a4_ stat_layer = new SydaRo.ComponentGraphics._c1a4_();
 
 											stat_layer.name = "StaticLayer";
-											sfig = new SydaRo.ComponentGraphics._c1ae_._s2d_[2];
+											sfig = new SydaRo.ComponentGraphics._c1a4_._s2a_[2];
 
 											PointD p1 = new PointD(-4.5, -14);
 											PointD p2 = new PointD(1.5, -9);
@@ -2965,7 +2965,7 @@ namespace GalriVia
 
 											sfig[0]._f3666_(
 												new PointD[] { p1, p2, p3 },
-												SharedResources._f333b_,
+												SharedResources._f31e3_,
 												fill, line,
 												LineStyle.STY_STDLINE,
 												LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
@@ -2976,7 +2976,7 @@ namespace GalriVia
 
 											sfig[1]._f3666_(
 												new PointD[] { p1, p2, p3 },
-												SharedResources._f333b_,
+												SharedResources._f31e3_,
 												fill, line,
 												LineStyle.STY_STDLINE,
 												LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
@@ -2993,38 +2993,38 @@ namespace GalriVia
 							circuit.AddRange(components2);
 
 							foreach (SydaRo comp in circuit) {
-								if (!string.IsNullOrEmpty(comp._f345f_.MoName)) {
-									if (comp._f345f_.MoName == "Digital.Logo.Switch") {
-										FTConnector outconn = comp._f39ef_("A");
+								if (!string.IsNullOrEmpty(comp._f32fc_.MoName)) {
+									if (comp._f32fc_.MoName == "Digital.Logo.Switch") {
+										FTConnector outconn = comp._f3853_("A");
 
-										comp.GraphProps._f35cf_("con_line");
+										comp.GraphProps._f345f_("con_line");
 
-										SydaRo.ComponentGraphics._c1ae_ line_layer = comp.GraphProps._f35d4_("con_line");
-										SydaRo.ComponentGraphics._c1ae_._s2d_[] segments = new SydaRo.ComponentGraphics._c1ae_._s2d_[1];
-										double out_x = outconn.GraphProps._f3a0d_.X;
-										double out_y = outconn.GraphProps._f3a0d_.Y;
+										SydaRo.ComponentGraphics._c1a4_ line_layer = comp.GraphProps._f35d4_("con_line");
+										SydaRo.ComponentGraphics._c1a4_._s2a_[] segments = new SydaRo.ComponentGraphics._c1a4_._s2a_[1];
+										double out_x = outconn.GraphProps._f386d_.X;
+										double out_y = outconn.GraphProps._f386d_.Y;
 
-										segments[0].AddLine(out_x, out_y, -12, out_y, SharedResources._f333b_, Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
+										segments[0].AddLine(out_x, out_y, -12, out_y, SharedResources._f31e3_, Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 
-										line_layer._f376a_(segments);
+										line_layer._f35d9_(segments);
 
 										if (!string.IsNullOrEmpty(outconn.label)) {
 											line_layer.visible = false;
 										}
 									}
 
-									if (comp._f345f_.MoName == "Digital.Logo.OutputQ") {
-										FTConnector outconn = comp._f39ef_("A");
+									if (comp._f32fc_.MoName == "Digital.Logo.OutputQ") {
+										FTConnector outconn = comp._f3853_("A");
 
-										comp.GraphProps._f35cf_("con_line");
+										comp.GraphProps._f345f_("con_line");
 
-										SydaRo.ComponentGraphics._c1ae_ line_layer = comp.GraphProps._f35d4_("con_line");
-										SydaRo.ComponentGraphics._c1ae_._s2d_[] segments = new SydaRo.ComponentGraphics._c1ae_._s2d_[1];
-										double out_x = outconn.GraphProps._f3a0d_.X;
-										double out_y = outconn.GraphProps._f3a0d_.Y;
+										SydaRo.ComponentGraphics._c1a4_ line_layer = comp.GraphProps._f35d4_("con_line");
+										SydaRo.ComponentGraphics._c1a4_._s2a_[] segments = new SydaRo.ComponentGraphics._c1a4_._s2a_[1];
+										double out_x = outconn.GraphProps._f386d_.X;
+										double out_y = outconn.GraphProps._f386d_.Y;
 
-										segments[0].AddLine(out_x, out_y, 12, out_y, SharedResources._f333b_, Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
-										line_layer._f376a_(segments);
+										segments[0].AddLine(out_x, out_y, 12, out_y, SharedResources._f31e3_, Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
+										line_layer._f35d9_(segments);
 
 										if (!string.IsNullOrEmpty(outconn.label)) {
 											line_layer.visible = false;
@@ -3034,11 +3034,11 @@ namespace GalriVia
 							}
 
 							foreach (SydaRo comp in circuit) {
-								if (!string.IsNullOrEmpty(comp._f345f_.MoName)) {
-									if (comp._f345f_.MoName == "ET.IO.DDEOut" ||
-											comp._f345f_.MoName == "ET.IO.DDEIn" ||
-											comp._f345f_.MoName == "ET.IO.FluidsimInAnalog" ||
-											comp._f345f_.MoName == "ET.IO.FluidsimOutAnalog") {
+								if (!string.IsNullOrEmpty(comp._f32fc_.MoName)) {
+									if (comp._f32fc_.MoName == "ET.IO.DDEOut" ||
+											comp._f32fc_.MoName == "ET.IO.DDEIn" ||
+											comp._f32fc_.MoName == "ET.IO.FluidsimInAnalog" ||
+											comp._f32fc_.MoName == "ET.IO.FluidsimOutAnalog") {
 										// inputs and outputs get new names instead of showing the value
 										_f3eb1_(comp);
 									}
@@ -3046,46 +3046,46 @@ namespace GalriVia
 							}
 
 							foreach (SydaRo comp in circuit) {
-								if (!string.IsNullOrEmpty(comp._f345f_.MoName)) {
-									if (comp._f345f_.MoName == "ET.Source.Pot24V_ladder") {
-										foreach (SydaRo.ComponentGraphics._c1ae_ layer in comp.GraphProps.Layers) {
+								if (!string.IsNullOrEmpty(comp._f32fc_.MoName)) {
+									if (comp._f32fc_.MoName == "ET.Source.Pot24V_ladder") {
+										foreach (SydaRo.ComponentGraphics._c1a4_ layer in comp.GraphProps.Layers) {
 											int s_cnt = 0;
 
-											List<SydaRo.ComponentGraphics._c1ae_._s2d_> list = new List<SydaRo.ComponentGraphics._c1ae_._s2d_>();
+											List<SydaRo.ComponentGraphics._c1a4_._s2a_> list = new List<SydaRo.ComponentGraphics._c1a4_._s2a_>();
 
-											foreach (SydaRo.ComponentGraphics._c1ae_._s2d_ s in layer._f3767_) {
+											foreach (SydaRo.ComponentGraphics._c1a4_._s2a_ s in layer._f35d6_) {
 												if (s_cnt == 0 || s_cnt == 3)
 													list.Add(s);
 
 												s_cnt++;
 											}
 
-											layer._f376a_(list);
+											layer._f35d9_(list);
 										}
 									}
 
-									if (comp._f345f_.MoName == "ET.Source.Pot0V_ladder") {
-										foreach (SydaRo.ComponentGraphics._c1ae_ layer in comp.GraphProps.Layers) {
+									if (comp._f32fc_.MoName == "ET.Source.Pot0V_ladder") {
+										foreach (SydaRo.ComponentGraphics._c1a4_ layer in comp.GraphProps.Layers) {
 											int s_cnt = 0;
 
-											List<SydaRo.ComponentGraphics._c1ae_._s2d_> list = new List<SydaRo.ComponentGraphics._c1ae_._s2d_>();
+											List<SydaRo.ComponentGraphics._c1a4_._s2a_> list = new List<SydaRo.ComponentGraphics._c1a4_._s2a_>();
 
-											foreach (SydaRo.ComponentGraphics._c1ae_._s2d_ s in layer._f3767_) {
+											foreach (SydaRo.ComponentGraphics._c1a4_._s2a_ s in layer._f35d6_) {
 												if (s_cnt == 0 || s_cnt == 1)
 													list.Add(s);
 
 												s_cnt++;
 											}
 
-											layer._f376a_(list);
+											layer._f35d9_(list);
 										}
 									}
 								}
 							}
 
 							foreach (SydaRo comp in circuit) {
-								if (!string.IsNullOrEmpty(comp._f345f_.MoName) && comp._f3914_) {
-									foreach (SydaRo.ComponentGraphics._c1ae_ layer in comp.GraphProps.Layers) {
+								if (!string.IsNullOrEmpty(comp._f32fc_.MoName) && comp._f3914_) {
+									foreach (SydaRo.ComponentGraphics._c1a4_ layer in comp.GraphProps.Layers) {
 										if (layer.name == "default")
 											layer.name = "AC_square";
 
@@ -3103,12 +3103,12 @@ namespace GalriVia
 									}
 
 									if (comp.GraphProps.Layers.Length < 4) {
-										List<SydaRo.ComponentGraphics._c1ae_> comp_layers = new List<SydaRo.ComponentGraphics._c1ae_>();
+										List<SydaRo.ComponentGraphics._c1a4_> comp_layers = new List<SydaRo.ComponentGraphics._c1a4_>();
 										comp_layers.AddRange(comp.GraphProps.Layers);
 
-										foreach (SydaRo.ComponentGraphics._c1ae_ layer in SharedResources._f3345_.GraphProps.Layers) {
+										foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
 											if (layer.name.StartsWith("DC") || layer.name.StartsWith("Profile")) {
-												SydaRo.ComponentGraphics._c1ae_ new_layer = layer.Clone(true, true);
+												SydaRo.ComponentGraphics._c1a4_ new_layer = layer.Clone(true, true);
 												new_layer._f372d_(-new_layer.reference_x, -new_layer.reference_y);
 												comp_layers.Add(new_layer);
 												new_layer.visible = false;
@@ -3120,8 +3120,8 @@ namespace GalriVia
 
 									int waveform;
 
-									if (comp._f345f_._f38e5_("waveForm", out waveform)) {
-										comp._f345f_._f38e8_("waveForm", waveform + 1);
+									if (comp._f32fc_._f3755_("waveForm", out waveform)) {
+										comp._f32fc_._f38e8_("waveForm", waveform + 1);
 									}
 								}
 							}
@@ -3137,14 +3137,14 @@ namespace GalriVia
 								catch { }
 							}
 
-							FTCircuit._c15e_<SydaRo> comps = new FTCircuit._c15e_<SydaRo>();
+							FTCircuit._c158_<SydaRo> comps = new FTCircuit._c158_<SydaRo>();
 
 							var comp_counter = new Dictionary<long, int>();
 
 							foreach (SydaRo comp in circuit) {
 								try {
-									if (comp._f345f_.MoName != null) {
-										FTKB._c1e8_ ctrl_data2 = Kb._f3d9f_(comp._f345f_.MoName);
+									if (comp._f32fc_.MoName != null) {
+										FTKB._c1e8_ ctrl_data2 = Kb._f3d9f_(comp._f32fc_.MoName);
 
 										if (ctrl_data2 != null) {
 											foreach (FTConnector conn in comp.GetAllConnectors()) {
@@ -3156,7 +3156,7 @@ namespace GalriVia
 															string[] pts = ((string)cm_gate._f3d94_[i]).Split(':');
 
 															if (pts.Length == 2) {
-																if (conn._f2dbc_ == pts[0]) {
+																if (conn._f2c81_ == pts[0]) {
 																	comp_counter.Add(conn.ID, int.Parse(pts[1]));
 																	break;
 																}
@@ -3167,136 +3167,136 @@ namespace GalriVia
 
 												if (conn.designation == null) {
 													if (ctrl_data2.name == "Hyd.DirectionalValve.TwoPins") {
-														if (conn._f2dbc_ == "C1") {
+														if (conn._f2c81_ == "C1") {
 															conn.designation = "A";
 														}
-														else if (conn._f2dbc_ == "C2") {
+														else if (conn._f2c81_ == "C2") {
 															conn.designation = "P";
 														}
 													}
 													else if (ctrl_data2.name == "Hyd.DirectionalValve.ThreePins") {
-														if (conn._f2dbc_ == "C1") {
+														if (conn._f2c81_ == "C1") {
 															conn.designation = "A";
 														}
-														else if (conn._f2dbc_ == "C2") {
+														else if (conn._f2c81_ == "C2") {
 															conn.designation = "P";
 														}
-														else if (conn._f2dbc_ == "C3") {
+														else if (conn._f2c81_ == "C3") {
 															conn.designation = "T";
 														}
 													}
 													else if (ctrl_data2.name == "Hyd.DirectionalValve.FourPins") {
-														if (conn._f2dbc_ == "C1") {
+														if (conn._f2c81_ == "C1") {
 															conn.designation = "A";
 														}
-														else if (conn._f2dbc_ == "C2") {
+														else if (conn._f2c81_ == "C2") {
 															conn.designation = "B";
 														}
-														else if (conn._f2dbc_ == "C3") {
+														else if (conn._f2c81_ == "C3") {
 															conn.designation = "P";
 														}
-														else if (conn._f2dbc_ == "C4") {
+														else if (conn._f2c81_ == "C4") {
 															conn.designation = "T";
 														}
 													}
 													else if (ctrl_data2.name == "Hyd.DirectionalValve.FivePins") {
-														if (conn._f2dbc_ == "C1") {
+														if (conn._f2c81_ == "C1") {
 															conn.designation = "B";
 														}
-														else if (conn._f2dbc_ == "C2") {
+														else if (conn._f2c81_ == "C2") {
 															conn.designation = "C";
 														}
-														else if (conn._f2dbc_ == "C3") {
+														else if (conn._f2c81_ == "C3") {
 															conn.designation = "D";
 														}
-														else if (conn._f2dbc_ == "C4") {
+														else if (conn._f2c81_ == "C4") {
 															conn.designation = "A";
 														}
-														else if (conn._f2dbc_ == "C5") {
+														else if (conn._f2c81_ == "C5") {
 															conn.designation = "E";
 														}
 													}
 													else if (ctrl_data2.name == "Hyd.DirectionalValve.SixPins") {
-														if (conn._f2dbc_ == "C1") {
+														if (conn._f2c81_ == "C1") {
 															conn.designation = "B";
 														}
-														else if (conn._f2dbc_ == "C2") {
+														else if (conn._f2c81_ == "C2") {
 															conn.designation = "C";
 														}
-														else if (conn._f2dbc_ == "C3") {
+														else if (conn._f2c81_ == "C3") {
 															conn.designation = "D";
 														}
-														else if (conn._f2dbc_ == "C4") {
+														else if (conn._f2c81_ == "C4") {
 															conn.designation = "E";
 														}
-														else if (conn._f2dbc_ == "C5") {
+														else if (conn._f2c81_ == "C5") {
 															conn.designation = "A";
 														}
-														else if (conn._f2dbc_ == "C6") {
+														else if (conn._f2c81_ == "C6") {
 															conn.designation = "F";
 														}
 													}
 													else if (ctrl_data2.name == "Hyd.DirectionalValve.EightPins") {
-														if (conn._f2dbc_ == "C1") {
+														if (conn._f2c81_ == "C1") {
 															conn.designation = "B";
 														}
-														else if (conn._f2dbc_ == "C2") {
+														else if (conn._f2c81_ == "C2") {
 															conn.designation = "C";
 														}
-														else if (conn._f2dbc_ == "C3") {
+														else if (conn._f2c81_ == "C3") {
 															conn.designation = "D";
 														}
-														else if (conn._f2dbc_ == "C4") {
+														else if (conn._f2c81_ == "C4") {
 															conn.designation = "E";
 														}
-														else if (conn._f2dbc_ == "C5") {
+														else if (conn._f2c81_ == "C5") {
 															conn.designation = "F";
 														}
-														else if (conn._f2dbc_ == "C6") {
+														else if (conn._f2c81_ == "C6") {
 															conn.designation = "A";
 														}
-														else if (conn._f2dbc_ == "C7") {
+														else if (conn._f2c81_ == "C7") {
 															conn.designation = "G";
 														}
-														else if (conn._f2dbc_ == "C8") {
+														else if (conn._f2c81_ == "C8") {
 															conn.designation = "H";
 														}
 													}
 													else if (ctrl_data2.name == "Hyd.PressureValve.PressureRegulator3Way") {
-														if (conn._f2dbc_ == "A") {
+														if (conn._f2c81_ == "A") {
 															conn.designation = "A";
 														}
-														else if (conn._f2dbc_ == "P") {
+														else if (conn._f2c81_ == "P") {
 															conn.designation = "P";
 														}
-														else if (conn._f2dbc_ == "T") {
+														else if (conn._f2c81_ == "T") {
 															conn.designation = "T";
 														}
 													}
 													else if (ctrl_data2.name == "Hyd.PressureValve.PressureSequenceValve02") {
-														if (conn._f2dbc_ == "P") {
+														if (conn._f2c81_ == "P") {
 															conn.designation = "P";
 														}
-														else if (conn._f2dbc_ == "X") {
+														else if (conn._f2c81_ == "X") {
 															conn.designation = "X";
 														}
-														else if (conn._f2dbc_ == "A") {
+														else if (conn._f2c81_ == "A") {
 															conn.designation = "A";
 														}
 													}
 													else if (ctrl_data2.name == "Hyd.PressureValve.PressureReliefValvePiloted01") {
-														if (conn._f2dbc_ == "A") {
+														if (conn._f2c81_ == "A") {
 															conn.designation = "A";
 														}
-														else if (conn._f2dbc_ == "B") {
+														else if (conn._f2c81_ == "B") {
 															conn.designation = "B";
 														}
 													}
 													else if (ctrl_data2.name == "Hyd.PressureValve.PressureReliefValve01") {
-														if (conn._f2dbc_ == "P") {
+														if (conn._f2c81_ == "P") {
 															conn.designation = "P";
 														}
-														else if (conn._f2dbc_ == "T") {
+														else if (conn._f2c81_ == "T") {
 															conn.designation = "T";
 														}
 													}
@@ -3309,7 +3309,7 @@ namespace GalriVia
 																	string[] pts = ((string)designation._f3d94_[i]).Split(':');
 
 																	if (pts.Length == 2) {
-																		if (conn._f2dbc_ == pts[0]) {
+																		if (conn._f2c81_ == pts[0]) {
 																			conn.designation = pts[1];
 																			break;
 																		}
@@ -3385,8 +3385,8 @@ namespace GalriVia
 
 								if (label_objs != null) {
 									foreach (SydaRo obj in label_objs) {
-										obj.GraphProps.text_box._f2f94_ = SydaRo.ComponentGraphics._f35ac_.Center;
-										obj.GraphProps.text_box._f2f93_ = SydaRo.ComponentGraphics._f35ad_.Center;
+										obj.GraphProps.text_box._f3499_ = SydaRo.ComponentGraphics._f343c_.Center;
+										obj.GraphProps.text_box._f349a_ = SydaRo.ComponentGraphics._f343d_.Center;
 
 										if (obj._f394a_ != null && obj._f394a_ is FTConnector) {
 											FTConnector conn = obj._f394a_ as FTConnector;
@@ -3409,26 +3409,26 @@ namespace GalriVia
 												if (conn_pos == FTConnector.Pos.Top || conn_pos == FTConnector.Pos.Bottom) {
 													y_offset += conn_pos == FTConnector.Pos.Top ? -6 : 6;
 
-													if (conn.GraphProps._f3a0d_.X <= 0 || conn.component._f39d4_ < 2) {
+													if (conn.GraphProps._f386d_.X <= 0 || conn.component._f3838_ < 2) {
 														x_offset += -(int)(obj.GraphProps.extent.Width / 2 + 2);
-														obj.GraphProps.text_box._f2f94_ = SydaRo.ComponentGraphics._f35ac_.Right;
+														obj.GraphProps.text_box._f3499_ = SydaRo.ComponentGraphics._f343c_.Right;
 													}
 													else {
 														x_offset += (int)(obj.GraphProps.extent.Width / 2 + 2);
-														obj.GraphProps.text_box._f2f94_ = SydaRo.ComponentGraphics._f35ac_.Left;
+														obj.GraphProps.text_box._f3499_ = SydaRo.ComponentGraphics._f343c_.Left;
 													}
 												}
 
 												if (conn_pos == FTConnector.Pos.NA) {
 													y_offset += -6;
 													x_offset += -(int)(obj.GraphProps.extent.Width / 2 + 2);
-													obj.GraphProps.text_box._f2f94_ = SydaRo.ComponentGraphics._f35ac_.Right;
+													obj.GraphProps.text_box._f3499_ = SydaRo.ComponentGraphics._f343c_.Right;
 												}
 
 												if (conn_pos == FTConnector.Pos.Right) {
 													y_offset += -6;
 													x_offset += (int)(obj.GraphProps.extent.Width / 2 + 2);
-													obj.GraphProps.text_box._f2f94_ = SydaRo.ComponentGraphics._f35ac_.Left;
+													obj.GraphProps.text_box._f3499_ = SydaRo.ComponentGraphics._f343c_.Left;
 												}
 											}
 
@@ -3438,18 +3438,18 @@ namespace GalriVia
 												x_offset = (int)(Math.Abs(x_offset) < 1024 ? x_offset : x_offset / 1024f);
 												y_offset = (int)(Math.Abs(y_offset) < 1024 ? y_offset : y_offset / 1024f);
 
-												if (comp.GraphProps._f247_ < 0)
+												if (comp.GraphProps._f248_ < 0)
 													x_offset = -x_offset;
 
-												if (comp.GraphProps._f248_ < 0)
+												if (comp.GraphProps._f249_ < 0)
 													y_offset = -y_offset;
 
-												double off_x = FTObject._f3522_(1, phi, x_offset, y_offset);
-												double off_y = FTObject._f3522_(0, phi, x_offset, y_offset);
+												double off_x = FTObject._f33ba_(1, phi, x_offset, y_offset);
+												double off_y = FTObject._f33ba_(0, phi, x_offset, y_offset);
 												obj.GraphProps.origin.Offset(off_x, off_y);
 											}
 
-											if (conn._f2878_ == FTObject._c2f0_.MechanicalLabel) {
+											if (conn._f274a_ == FTObject._c2e0_.MechanicalLabel) {
 												obj.GraphProps.text_box._f2d70_ = SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Rect;
 											}
 
@@ -3468,11 +3468,11 @@ namespace GalriVia
 							Dictionary<string, List<FTConnector>> nes_map = new Dictionary<string, List<FTConnector>>();
 
 							foreach (SydaRo comp in circuit) {
-								if (comp._f39c0_ != null) {
-									if (comp._f39c0_._f52a_ == "directional-valve" || comp._f39c0_._f52a_ == "proportional-valve") {
+								if (comp._f3826_ != null) {
+									if (comp._f3826_._f52a_ == "directional-valve" || comp._f3826_._f52a_ == "proportional-valve") {
 										foreach (FTConnector conn in comp.GetAllConnectors()) {
-											if (conn._f2878_ == FTObject._c2f0_.ElectricLabel || conn._f2878_ == FTObject._c2f0_.PropElectricLabel) {
-												if (conn._f3a1b_ != null && !conn._f3a1b_._f39fc_) {
+											if (conn._f274a_ == FTObject._c2e0_.ElectricLabel || conn._f274a_ == FTObject._c2e0_.PropElectricLabel) {
+												if (conn._f387b_ != null && !conn._f387b_._f39fc_) {
 													_f3eb2_(nes_map, conn);
 												}
 											}
@@ -3482,35 +3482,35 @@ namespace GalriVia
 							}
 
 							foreach (SydaRo comp in circuit) {
-								if (comp._f345f_ != null && comp._f345f_.MoName != null) {
+								if (comp._f32fc_ != null && comp._f32fc_.MoName != null) {
 									double ar;
 
-									if (comp._f345f_.MoName == "Hyd.PressureValve.CartridgeValveOpener01" &&
-										comp._f345f_._f38e4_("A_B", out ar) && ar < 0.00001) { //switch over to the new mode
-										comp._f345f_.MoName = "Hyd.PressureValve.CartridgeValveOpener02";
-										comp._f351b_ = "CartridgeValveOpenerH2";
+									if (comp._f32fc_.MoName == "Hyd.PressureValve.CartridgeValveOpener01" &&
+										comp._f32fc_._f3754_("A_B", out ar) && ar < 0.00001) { //switch over to the new mode
+										comp._f32fc_.MoName = "Hyd.PressureValve.CartridgeValveOpener02";
+										comp._f33b3_ = "CartridgeValveOpenerH2";
 										comp.GraphProps.Layers[0].visible = false;
 										comp.GraphProps.Layers[2].visible = true;
 
-										comp._f345f_.Parameter.Remove("A_B");
+										comp._f32fc_.Parameter.Remove("A_B");
 									}
 
-									if (comp._f345f_.MoName == "Hyd.Sensor.Flowmeter") { //FDCTRL-63
+									if (comp._f32fc_.MoName == "Hyd.Sensor.Flowmeter") { //FDCTRL-63
 										if (comp.GraphProps.Layers.Length > 1) {
 											comp.GraphProps._f35d5_(comp.GraphProps.Layers[1]);
 										}
 
 										if (comp.Slots.ContainsKey("MEASURE_VOL") && comp.Slots["MEASURE_VOL"] == "T") { //FDCTRL-235
-											comp._f345f_.MoName = "Hyd.Sensor.Flowmeter03";
-											comp._f351b_ = "FlowmeterH3";
+											comp._f32fc_.MoName = "Hyd.Sensor.Flowmeter03";
+											comp._f33b3_ = "FlowmeterH3";
 
-											List<SydaRo.ComponentGraphics._c1ae_._s2d_> shape_list = new List<SydaRo.ComponentGraphics._c1ae_._s2d_>();
+											List<SydaRo.ComponentGraphics._c1a4_._s2a_> shape_list = new List<SydaRo.ComponentGraphics._c1a4_._s2a_>();
 
-											foreach (SydaRo.ComponentGraphics._c1ae_._s2d_ shape in comp.GraphProps.Layers[0]._f3767_) {
+											foreach (SydaRo.ComponentGraphics._c1a4_._s2a_ shape in comp.GraphProps.Layers[0]._f35d6_) {
 												shape_list.Add(shape);
 											}
 
-											SydaRo.ComponentGraphics._c1ae_._s2d_ volume_mark = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+											SydaRo.ComponentGraphics._c1a4_._s2a_ volume_mark = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 											PointD[] mark_pts = new PointD[5];
 											mark_pts[0] = new PointD(-5, 4);
 											mark_pts[1] = new PointD(-5, -4);
@@ -3520,33 +3520,33 @@ namespace GalriVia
 
 											volume_mark._f3666_(
 												mark_pts,
-												SharedResources._f333b_,
+												SharedResources._f31e3_,
 												Color.Black, Color.Transparent,
 												LineStyle.STY_STDLINE,
 												LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 
 											shape_list.Add(volume_mark);
 
-											comp.GraphProps.Layers[0]._f376a_(shape_list);
+											comp.GraphProps.Layers[0]._f35d9_(shape_list);
 										}
 									}
 
-									if (comp._f345f_.MoName == "Pneu.Sensor.Flowmeter") { //FDCTRL-63
+									if (comp._f32fc_.MoName == "Pneu.Sensor.Flowmeter") { //FDCTRL-63
 										if (comp.GraphProps.Layers.Length > 1) {
 											comp.GraphProps._f35d5_(comp.GraphProps.Layers[1]);
 										}
 
 										if (comp.Slots.ContainsKey("MEASURE_VOL") && comp.Slots["MEASURE_VOL"] == "T") { //FDCTRL-235
-											comp._f345f_.MoName = "Pneu.Sensor.Flowmeter03";
-											comp._f351b_ = "FlowmeterP3";
+											comp._f32fc_.MoName = "Pneu.Sensor.Flowmeter03";
+											comp._f33b3_ = "FlowmeterP3";
 
-											List<SydaRo.ComponentGraphics._c1ae_._s2d_> shape_list = new List<SydaRo.ComponentGraphics._c1ae_._s2d_>();
+											List<SydaRo.ComponentGraphics._c1a4_._s2a_> shape_list = new List<SydaRo.ComponentGraphics._c1a4_._s2a_>();
 
-											foreach (SydaRo.ComponentGraphics._c1ae_._s2d_ shape in comp.GraphProps.Layers[0]._f3767_) {
+											foreach (SydaRo.ComponentGraphics._c1a4_._s2a_ shape in comp.GraphProps.Layers[0]._f35d6_) {
 												shape_list.Add(shape);
 											}
 
-											SydaRo.ComponentGraphics._c1ae_._s2d_ volume_mark = new SydaRo.ComponentGraphics._c1ae_._s2d_();
+											SydaRo.ComponentGraphics._c1a4_._s2a_ volume_mark = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 											PointD[] mark_pts = new PointD[5];
 											mark_pts[0] = new PointD(-5, 4);
 											mark_pts[1] = new PointD(-5, -4);
@@ -3556,14 +3556,14 @@ namespace GalriVia
 
 											volume_mark._f3666_(
 												mark_pts,
-												SharedResources._f333b_,
+												SharedResources._f31e3_,
 												Color.Black, Color.Transparent,
 												LineStyle.STY_STDLINE,
 												LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 
 											shape_list.Add(volume_mark);
 
-											comp.GraphProps.Layers[0]._f376a_(shape_list);
+											comp.GraphProps.Layers[0]._f35d9_(shape_list);
 										}
 									}
 								}
@@ -3579,12 +3579,12 @@ namespace GalriVia
 											string name1 = "x" + (i + 1) + "1";
 											string name2 = "x" + (i + 1) + "2";
 
-											comp._f345f_._f38e4_(name1, out x1);
-											comp._f345f_._f38e4_(name2, out x2);
+											comp._f32fc_._f3754_(name1, out x1);
+											comp._f32fc_._f3754_(name2, out x2);
 
 											if (dx < x1 || dx > x2) {
-												comp._f345f_._f38e8_(name1, dx);
-												comp._f345f_._f38e8_(name2, dx);
+												comp._f32fc_._f38e8_(name1, dx);
+												comp._f32fc_._f38e8_(name2, dx);
 											}
 										}
 									}
@@ -3592,34 +3592,34 @@ namespace GalriVia
 							}
 
 							foreach (SydaRo comp in circuit) {
-								if (!string.IsNullOrEmpty(comp._f345f_.MoName)) {
-									FTKB._c1e8_ ctrl_data2 = Kb._f3dae_(comp._f351b_);
+								if (!string.IsNullOrEmpty(comp._f32fc_.MoName)) {
+									FTKB._c1e8_ ctrl_data2 = Kb._f3dae_(comp._f33b3_);
 
 									if (ctrl_data2 != null && !string.IsNullOrEmpty(ctrl_data2._f52a_) && ctrl_data2._f39fc_) {
 										if (!labels.ContainsKey(comp))
 											labels.Add(comp, "");
 									}
-									else if (comp._f345f_.MoName.StartsWith("ET.Relay.Relay")) {
+									else if (comp._f32fc_.MoName.StartsWith("ET.Relay.Relay")) {
 										if (!labels.ContainsKey(comp))
 											labels.Add(comp, "");
 									}
-									else if (comp._f345f_.MoName.StartsWith("ET.Relay.ValveSolenoid")) {
+									else if (comp._f32fc_.MoName.StartsWith("ET.Relay.ValveSolenoid")) {
 										if (!labels.ContainsKey(comp))
 											labels.Add(comp, "");
 									}
-									else if (comp._f345f_.MoName.StartsWith("ET.Relay.ValveContSolenoid")) {
+									else if (comp._f32fc_.MoName.StartsWith("ET.Relay.ValveContSolenoid")) {
 										if (!labels.ContainsKey(comp))
 											labels.Add(comp, "");
 									}
-									else if (comp._f345f_.MoName.StartsWith("ET.Controller.PropAmplifier")) {
+									else if (comp._f32fc_.MoName.StartsWith("ET.Controller.PropAmplifier")) {
 										if (!labels.ContainsKey(comp))
 											labels.Add(comp, "");
 									}
-									else if (comp._f345f_.MoName.StartsWith("ET.Switch")) {
+									else if (comp._f32fc_.MoName.StartsWith("ET.Switch")) {
 										if (!labels.ContainsKey(comp))
 											labels.Add(comp, "");
 									}
-									else if (comp._f345f_.MoName.StartsWith("ET.Controller.ComparatorCard")) {
+									else if (comp._f32fc_.MoName.StartsWith("ET.Controller.ComparatorCard")) {
 										if (!labels.ContainsKey(comp))
 											labels.Add(comp, "");
 									}
@@ -3627,49 +3627,49 @@ namespace GalriVia
 							}
 
 							foreach (SydaRo comp in labels.Keys) {
-								if (comp._f345f_.MoName != null && comp._f345f_.MoName.StartsWith("ET.Controller.PropAmplifier1Ch")) {
-									FTConnector switch_conn = new FTConnector(FTObject._c2f0_.ElectricLabel);
+								if (comp._f32fc_.MoName != null && comp._f32fc_.MoName.StartsWith("ET.Controller.PropAmplifier1Ch")) {
+									FTConnector switch_conn = new FTConnector(FTObject._c2e0_.ElectricLabel);
 
 									switch_conn.designation = labels[comp];
-									switch_conn.GraphProps._f3a0d_ = new PointD(comp.GraphProps.extent.Width / 2, 0);
-									switch_conn._f3a1b_ = new FTConnector._c1c7_();
-									switch_conn._f3a1b_.description = "~ElectricPropValveActuation";
-									switch_conn._f3a1b_._f1564_ = "prop-solenoid-coil";
-									switch_conn._f2dbc_ = "A";
+									switch_conn.GraphProps._f386d_ = new PointD(comp.GraphProps.extent.Width / 2, 0);
+									switch_conn._f387b_ = new FTConnector._c1bc_();
+									switch_conn._f387b_.description = "~ElectricPropValveActuation";
+									switch_conn._f387b_._f1480_ = "prop-solenoid-coil";
+									switch_conn._f2c81_ = "A";
 									comp.AddConnector(comp.GraphProps.Layers[0], switch_conn);
 								}
-								else if (comp._f345f_.MoName != null && comp._f345f_.MoName.StartsWith("ET.Controller.PropAmplifier2Ch")) {
-									FTConnector switch_conn = new FTConnector(FTObject._c2f0_.ElectricLabel);
+								else if (comp._f32fc_.MoName != null && comp._f32fc_.MoName.StartsWith("ET.Controller.PropAmplifier2Ch")) {
+									FTConnector switch_conn = new FTConnector(FTObject._c2e0_.ElectricLabel);
 
 									if (labels.ContainsKey(comp))
 										switch_conn.designation = labels[comp];
 
-									switch_conn.GraphProps._f3a0d_ = new PointD(comp.GraphProps.extent.Width / 2, -16);
-									switch_conn._f3a1b_ = new FTConnector._c1c7_();
-									switch_conn._f3a1b_.description = "~ElectricPropValveActuation";
-									switch_conn._f3a1b_._f1564_ = "prop-solenoid-coil";
-									switch_conn._f2dbc_ = "A";
+									switch_conn.GraphProps._f386d_ = new PointD(comp.GraphProps.extent.Width / 2, -16);
+									switch_conn._f387b_ = new FTConnector._c1bc_();
+									switch_conn._f387b_.description = "~ElectricPropValveActuation";
+									switch_conn._f387b_._f1480_ = "prop-solenoid-coil";
+									switch_conn._f2c81_ = "A";
 									comp.AddConnector(comp.GraphProps.Layers[0], switch_conn);
 
-									FTConnector switch_conn2 = new FTConnector(FTObject._c2f0_.ElectricLabel);
+									FTConnector switch_conn2 = new FTConnector(FTObject._c2e0_.ElectricLabel);
 
 									if (labels2.ContainsKey(comp))
 										switch_conn2.designation = labels2[comp];
 
-									switch_conn2.GraphProps._f3a0d_ = new PointD(comp.GraphProps.extent.Width / 2, +16);
-									switch_conn2._f3a1b_ = new FTConnector._c1c7_();
-									switch_conn2._f3a1b_.description = "~ElectricPropValveActuation";
-									switch_conn2._f3a1b_._f1564_ = "prop-solenoid-coil";
-									switch_conn2._f2dbc_ = "B";
+									switch_conn2.GraphProps._f386d_ = new PointD(comp.GraphProps.extent.Width / 2, +16);
+									switch_conn2._f387b_ = new FTConnector._c1bc_();
+									switch_conn2._f387b_.description = "~ElectricPropValveActuation";
+									switch_conn2._f387b_._f1480_ = "prop-solenoid-coil";
+									switch_conn2._f2c81_ = "B";
 									comp.AddConnector(comp.GraphProps.Layers[0], switch_conn2);
 								}
-								else if (comp._f345f_.MoName != null && comp._f39f0_() == null) { //use first free switchable contact
-									FTObject._c2f0_ label_type = FTObject._c2f0_.ElectricLabel;
-									FTKB._c1e8_ ctrl_data = Kb._f3dae_(comp._f351b_);
+								else if (comp._f32fc_.MoName != null && comp._f3854_() == null) { //use first free switchable contact
+									FTObject._c2e0_ label_type = FTObject._c2e0_.ElectricLabel;
+									FTKB._c1e8_ ctrl_data = Kb._f3dae_(comp._f33b3_);
 									string ident = null;
 
 									if (ctrl_data != null) {
-										ident = ctrl_data._f2593_("ident", comp.GraphProps.Layers[0]._f3743_.Length);
+										ident = ctrl_data._f2593_("ident", comp.GraphProps.Layers[0]._f35b5_.Length);
 
 										if (!string.IsNullOrEmpty(ctrl_data._f52a_)) {
 											int i = 0;
@@ -3690,58 +3690,58 @@ namespace GalriVia
 
 									FTConnector switch_conn = new FTConnector(label_type);
 									comp.designation = switch_conn.designation = labels[comp];
-									switch_conn.GraphProps._f3a0d_ = new PointD(0, 0);
-									switch_conn._f3a1b_ = new FTConnector._c1c7_();
-									switch_conn._f3a1b_._f39fc_ = true;
-									switch_conn._f3a1b_.description = "~ElectricContact";
+									switch_conn.GraphProps._f386d_ = new PointD(0, 0);
+									switch_conn._f387b_ = new FTConnector._c1bc_();
+									switch_conn._f387b_._f39fc_ = true;
+									switch_conn._f387b_.description = "~ElectricContact";
 
 									comp.AddConnector(comp.GraphProps.Layers[0], switch_conn);
 
 									if (ident != null) {
-										switch_conn._f2dbc_ = ident;
+										switch_conn._f2c81_ = ident;
 									}
 
 									if (ctrl_data != null && !string.IsNullOrEmpty(ctrl_data._f52a_)) {
-										if (comp._f39c0_ == null)
-											comp._f39c0_ = new SydaRo._c1b7_();
+										if (comp._f3826_ == null)
+											comp._f3826_ = new SydaRo._c1ac_();
 
-										comp._f39c0_._f52a_ = ctrl_data._f52a_;
+										comp._f3826_._f52a_ = ctrl_data._f52a_;
 										comp._f38eb_ = ctrl_data._f38eb_;
 
 										if (comp._f38eb_)
 											_f3eb2_(nes_map, switch_conn);
 									}
-									else if (comp._f345f_.MoName == "ET.Relay.ValveSolenoid") {
-										if (comp._f39c0_ == null)
-											comp._f39c0_ = new SydaRo._c1b7_();
+									else if (comp._f32fc_.MoName == "ET.Relay.ValveSolenoid") {
+										if (comp._f3826_ == null)
+											comp._f3826_ = new SydaRo._c1ac_();
 
-										comp._f39c0_._f52a_ = "solenoid-valve-coil";
+										comp._f3826_._f52a_ = "solenoid-valve-coil";
 									}
-									else if (comp._f345f_.MoName.StartsWith("ET.Relay.Relay")) {
-										if (comp._f39c0_ == null)
-											comp._f39c0_ = new SydaRo._c1b7_();
+									else if (comp._f32fc_.MoName.StartsWith("ET.Relay.Relay")) {
+										if (comp._f3826_ == null)
+											comp._f3826_ = new SydaRo._c1ac_();
 
-										comp._f39c0_._f52a_ = "solenoid-coil";
+										comp._f3826_._f52a_ = "solenoid-coil";
 									}
-									else if (comp._f345f_.MoName == "ET.Switch.PressureSwitch") {
+									else if (comp._f32fc_.MoName == "ET.Switch.PressureSwitch") {
 										comp._f38eb_ = true;
 										_f3eb2_(nes_map, switch_conn);
 									}
-									else if (comp._f345f_.MoName == "ET.Sensor.PressureSensor") {
-										if (comp._f39c0_ == null)
-											comp._f39c0_ = new SydaRo._c1b7_();
+									else if (comp._f32fc_.MoName == "ET.Sensor.PressureSensor") {
+										if (comp._f3826_ == null)
+											comp._f3826_ = new SydaRo._c1ac_();
 
-										comp._f39c0_._f52a_ = "make-contact";
+										comp._f3826_._f52a_ = "make-contact";
 										comp._f38eb_ = true;
 										_f3eb2_(nes_map, switch_conn);
 									}
-									else if (comp._f345f_.MoName == "ET.Switch.MakeSwitch") {
+									else if (comp._f32fc_.MoName == "ET.Switch.MakeSwitch") {
 										_f3eb2_(nes_map, switch_conn);
 									}
-									else if (comp._f345f_.MoName == "ET.Switch.BreakSwitch") {
+									else if (comp._f32fc_.MoName == "ET.Switch.BreakSwitch") {
 										_f3eb2_(nes_map, switch_conn);
 									}
-									else if (comp._f345f_.MoName == "ET.Switch.ChangeoverSwitch") {
+									else if (comp._f32fc_.MoName == "ET.Switch.ChangeoverSwitch") {
 										_f3eb2_(nes_map, switch_conn);
 									}
 
@@ -3751,16 +3751,16 @@ namespace GalriVia
 
 							foreach (SydaRo comp in labels.Keys) {
 								if (!comp._f38eb_) {
-									FTConnector switch_conn = comp._f39f0_();
+									FTConnector switch_conn = comp._f3854_();
 
 									if (switch_conn != null && nes_map.ContainsKey(comp.designation)) {
 										foreach (FTConnector switch_conn2 in nes_map[comp.designation]) {
 											if (switch_conn2.ID != switch_conn.ID) {
-												if (switch_conn2._f3a1b_ == null)
-													switch_conn2._f3a1b_ = new FTConnector._c1c7_();
+												if (switch_conn2._f387b_ == null)
+													switch_conn2._f387b_ = new FTConnector._c1bc_();
 
-												switch_conn2._f3a1b_._f10f0_ = switch_conn.ID;
-												switch_conn2._f3a1b_._f39ff_ = switch_conn.component.ID;
+												switch_conn2._f387b_._f10f0_ = switch_conn.ID;
+												switch_conn2._f387b_._f39ff_ = switch_conn.component.ID;
 											}
 										}
 									}
@@ -3768,7 +3768,7 @@ namespace GalriVia
 							}
 
 							foreach (SydaRo comp in labels.Keys) {
-								FTConnector switch_conn = comp._f39f0_();
+								FTConnector switch_conn = comp._f3854_();
 
 								if (switch_conn != null) {
 									var label_comp = SydaRo._f3880_(new FTCircuit(Kb), switch_conn, switch_conn.designation,
@@ -3786,22 +3786,22 @@ namespace GalriVia
 										for (int i = 0; i < 8; i++) {
 											string label_name = "LabelIn" + i;
 
-											if (comp._f345f_._f1622_(label_name) != null) {
-												FTKB._c1e8_._c218_ gate_param = comp._f345f_._f1622_("in" + i);
+											if (comp._f32fc_._f153b_(label_name) != null) {
+												FTKB._c1e8_._c218_ gate_param = comp._f32fc_._f153b_("in" + i);
 
 												if (gate_param != null)
-													gate_param._f1634_ = comp._f345f_._f38e6_(label_name);
+													gate_param._f1634_ = comp._f32fc_._f3756_(label_name);
 											}
 										}
 
 										for (int i = 0; i < 8; i++) {
 											string label_name = "LabelOut" + i;
 
-											if (comp._f345f_._f1622_(label_name) != null) {
-												FTKB._c1e8_._c218_ gate_param = comp._f345f_._f1622_("out" + i);
+											if (comp._f32fc_._f153b_(label_name) != null) {
+												FTKB._c1e8_._c218_ gate_param = comp._f32fc_._f153b_("out" + i);
 
 												if (gate_param != null)
-													gate_param._f1634_ = comp._f345f_._f38e6_(label_name);
+													gate_param._f1634_ = comp._f32fc_._f3756_(label_name);
 											}
 										}
 									}
@@ -3811,11 +3811,11 @@ namespace GalriVia
 
 							foreach (SydaRo comp in circuit) {
 								try {
-									if (comp._f345f_ != null && comp._f345f_.MoName == "Digital.Logo.Hi") {
-										FTConnector out_conn = comp._f39ef_("A");
+									if (comp._f32fc_ != null && comp._f32fc_.MoName == "Digital.Logo.Hi") {
+										FTConnector out_conn = comp._f3853_("A");
 
 										if (out_conn != null) {
-											out_conn._f2dbc_ = "Q";
+											out_conn._f2c81_ = "Q";
 										}
 									}
 								}
@@ -3831,11 +3831,11 @@ namespace GalriVia
 											PointD old_center = velement_connections[conn.ID];
 											PointD old_other_center = velement_connections[other.ID];
 
-											if (!FTCompare._f3b74_(conn.Center, old_center)) {
-												conn._f3a59_(conn, conn.Center.X - old_center.X, conn.Center.Y - old_center.Y);
+											if (!FTCompare._f39d2_(conn.Center, old_center)) {
+												conn._f38b7_(conn, conn.Center.X - old_center.X, conn.Center.Y - old_center.Y);
 											}
 
-											if (!FTCompare._f3b74_(conn.Center, old_center) || !FTCompare._f3b74_(other.Center, old_other_center)) {
+											if (!FTCompare._f39d2_(conn.Center, old_center) || !FTCompare._f39d2_(other.Center, old_other_center)) {
 												conn.line._f34fb_();
 											}
 										}

@@ -10,7 +10,7 @@ namespace GalriVia
         /// Rebuilds an imported directional valve in place from the template valve. Any exception
         /// ends the rebuild silently at that point, and changes already made stay on the component.
         /// </summary>
-        private static void _f3ec8_(SydaRo comp, SydaRo templateWV, FTCircuit._c15e_<SydaRo> circ_comps)
+        private static void _f3ec8_(SydaRo comp, SydaRo templateWV, FTCircuit._c158_<SydaRo> circ_comps)
         {
             //set all the variables... this thing calls a whole lot more variables than is typical because of all the different things it supports
             try
@@ -18,7 +18,7 @@ namespace GalriVia
                 // Stays 0 when MoName has none of these suffixes. Only 2, 3, 4, 5, 6 and 8 have
                 // body tables in step 6, so other counts get no bodies.
                 int pinCount = 0;    //number of pneumatic connectors (2 to 10)
-                string compMoName = comp._f345f_.MoName;
+                string compMoName = comp._f32fc_.MoName;
                 if (compMoName.EndsWith("TwoPins"))
                     pinCount = 2;
                 else if (compMoName.EndsWith("ThreePins"))
@@ -44,11 +44,11 @@ namespace GalriVia
 
                 // PVWM_DXF valves always get two value classes. The split below turns this into
                 // the entries "1\tC3P-S" and "2\tC3C-S", so the count is 2.
-                if (comp._f351b_ != null && comp._f351b_ == "PVWM_DXF")
-                    comp._f39c2_("VALUECLASS", "(1\tC3P-S) (2\tC3C-S)");
+                if (comp._f33b3_ != null && comp._f33b3_ == "PVWM_DXF")
+                    comp._f3828_("VALUECLASS", "(1\tC3P-S) (2\tC3C-S)");
 
                 //2.0.3 valvetype
-                string valueClass = comp._f39c1_("VALUECLASS");
+                string valueClass = comp._f3827_("VALUECLASS");
                 if (valueClass != null)
                 {
                     // Splits on '(', ' ' and ')' only, so each entry keeps its tab. An entry whose
@@ -59,7 +59,7 @@ namespace GalriVia
                 }
 
                 //2.0.4 pos_reset
-                string posResetText = comp._f39c1_("POS_RESET");
+                string posResetText = comp._f3827_("POS_RESET");
                 // Reads the second character, so "(2..." gives 2 and a non-digit leaves 0. A value
                 // shorter than two characters throws and ends the whole rebuild.
                 if (posResetText != null)
@@ -72,16 +72,16 @@ namespace GalriVia
                 // stays 1000000 if no such layer exists, and only the first matching layer is
                 // scanned.
                 double templateMinX = 1000000;  //large enough to find smallest x-value in the template
-                foreach (SydaRo.ComponentGraphics._c1ae_ layer in templateWV.GraphProps.Layers)
+                foreach (SydaRo.ComponentGraphics._c1a4_ layer in templateWV.GraphProps.Layers)
                 {
-                    if (layer.name == "CON" + pinCount.ToString() && layer._f3743_ != null)
+                    if (layer.name == "CON" + pinCount.ToString() && layer._f35b5_ != null)
                     {
-                        foreach (var conn in layer._f3743_)
+                        foreach (var conn in layer._f35b5_)
                         {
-                            if (conn._f2878_ == FTObject._c2f0_.Pneumatic || conn._f2878_ == FTObject._c2f0_.Hydraulic)
+                            if (conn._f274a_ == FTObject._c2e0_.Pneumatic || conn._f274a_ == FTObject._c2e0_.Hydraulic)
                             {
-                                if (conn.GraphProps._f3a0d_.X < templateMinX)
-                                    templateMinX = conn.GraphProps._f3a0d_.X;
+                                if (conn.GraphProps._f386d_.X < templateMinX)
+                                    templateMinX = conn.GraphProps._f386d_.X;
                             }
                         }
                         break;
@@ -89,41 +89,41 @@ namespace GalriVia
                 }
                 // Both dictionaries filled here use Add. A second visible connector with the same
                 // name, on any layer, throws and ends the rebuild.
-                foreach (SydaRo.ComponentGraphics._c1ae_ layer in comp.GraphProps.Layers)
+                foreach (SydaRo.ComponentGraphics._c1a4_ layer in comp.GraphProps.Layers)
                 {
-                    if (layer._f3743_ != null)
+                    if (layer._f35b5_ != null)
                     {
                         List<FTConnector> keptConnectors = new List<FTConnector>();
                         double minX = 1000000;  //large enough to find smallest x-value per platform
                         double minY = 1000000;  //large enough to find smallest y-value per platform
-                        foreach (var conn in layer._f3743_)
+                        foreach (var conn in layer._f35b5_)
                         {
                             //connectors without a name don't matter to us
-                            if (!string.IsNullOrEmpty(conn._f2dbc_))
+                            if (!string.IsNullOrEmpty(conn._f2c81_))
                             {
                                 //visible connectors are indexed by name
                                 if (conn.GraphProps.visible)
-                                    connectorsByName.Add(conn._f2dbc_, conn);
+                                    connectorsByName.Add(conn._f2c81_, conn);
 
                                 //pneumatic connectors only kept for certain platform configurations
-                                if (conn._f2878_ == FTObject._c2f0_.Pneumatic || conn._f2878_ == FTObject._c2f0_.Hydraulic)
+                                if (conn._f274a_ == FTObject._c2e0_.Pneumatic || conn._f274a_ == FTObject._c2e0_.Hydraulic)
                                 {
                                     // Recorded before anything moves. Step 3's final loop compares
                                     // against it to move attached parts and lines.
                                     originalCenters.Add(conn, conn.Center);//we will need this later to move attached components and connections
 
                                     //keep and store pneumatic connectors for platform
-                                    if (conn._f2dbc_.StartsWith("C"))
+                                    if (conn._f2c81_.StartsWith("C"))
                                     {
                                         // A layer is renamed only if it holds at least one fluid
                                         // connector whose name starts with "C".
                                         layer.name = "CON" + pinCount.ToString();    //rename layer to fit platform
 
                                         keptConnectors.Add(conn);                        //keep each connector needed for platform
-                                        if (conn.GraphProps._f3a0d_.X < minX)
-                                            minX = conn.GraphProps._f3a0d_.X;
-                                        if (conn.GraphProps._f3a0d_.Y < minY)
-                                            minY = conn.GraphProps._f3a0d_.Y;
+                                        if (conn.GraphProps._f386d_.X < minX)
+                                            minX = conn.GraphProps._f386d_.X;
+                                        if (conn.GraphProps._f386d_.Y < minY)
+                                            minY = conn.GraphProps._f386d_.Y;
                                     }
                                 }
                             }
@@ -137,7 +137,7 @@ namespace GalriVia
                             Dictionary<FTConnector, SydaRo> attachedComponents = new Dictionary<FTConnector, SydaRo>();//components attached to the kept connectors
                             foreach (var keptConnector in keptConnectors)
                             {
-                                var attached = keptConnector._f3a33_(circ_comps);
+                                var attached = keptConnector._f3891_(circ_comps);
                                 if (attached != null)
                                     attachedComponents.Add(keptConnector, attached);
                             }
@@ -157,8 +157,8 @@ namespace GalriVia
                                 // leftmost one. For example, template 0 and minX -12 shift every
                                 // kept connector by +12. Y is stretched by 4/3, so -18 becomes
                                 // -24.
-                                movedConnector.GraphProps._f3a0d_.X += templateMinX - minX;
-                                movedConnector.GraphProps._f3a0d_.Y *= (float)(4f / 3f);
+                                movedConnector.GraphProps._f386d_.X += templateMinX - minX;
+                                movedConnector.GraphProps._f386d_.Y *= (float)(4f / 3f);
                             }
 
                             // Moves the origin by however far the first connector's centre moved
@@ -171,14 +171,14 @@ namespace GalriVia
                                 (-1 * keptConnectors[0].Center.Y) + firstY;
 
                             //correct the positions of the origin and connectors to bring the canvas back to center when rotated
-                            if (FTCompare._f3b74_(comp.GraphProps.rotation, 90f))//facing left
-                                comp.GraphProps.origin.X -= 6 * Math.Sign(comp.GraphProps._f248_);
-                            else if (FTCompare._f3b74_(comp.GraphProps.rotation, 180f))//facing up
-                                comp.GraphProps.origin.Y += 6 * Math.Sign(comp.GraphProps._f247_);
-                            else if (FTCompare._f3b74_(comp.GraphProps.rotation, 270f))//facing right
-                                comp.GraphProps.origin.X += 6 * Math.Sign(comp.GraphProps._f248_);
+                            if (FTCompare._f39d2_(comp.GraphProps.rotation, 90f))//facing left
+                                comp.GraphProps.origin.X -= 6 * Math.Sign(comp.GraphProps._f249_);
+                            else if (FTCompare._f39d2_(comp.GraphProps.rotation, 180f))//facing up
+                                comp.GraphProps.origin.Y += 6 * Math.Sign(comp.GraphProps._f248_);
+                            else if (FTCompare._f39d2_(comp.GraphProps.rotation, 270f))//facing right
+                                comp.GraphProps.origin.X += 6 * Math.Sign(comp.GraphProps._f249_);
                             else//rotation == 0, facing down
-                                comp.GraphProps.origin.Y -= 6 * Math.Sign(comp.GraphProps._f247_);
+                                comp.GraphProps.origin.Y -= 6 * Math.Sign(comp.GraphProps._f248_);
 
                             // Runs after the origin shift and the rotation correction, so the
                             // offsets cover every change made to the connector.
@@ -196,24 +196,24 @@ namespace GalriVia
 
                                 //move valve connections by the connector offsets
                                 if (keptConnector.connection != null && keptConnector.line != null)
-                                    keptConnector._f3a59_(keptConnector, -offsetX, -offsetY);
+                                    keptConnector._f38b7_(keptConnector, -offsetX, -offsetY);
                             }
                             // Drops every connector on this layer except the kept "C" fluid ports.
                             // The named connectors are still held in connectorsByName, which lets
                             // _f3ee1_ re-add them to actuation layers later.
-                            layer._f3743_ = keptConnectors.ToArray();
-                            SydaRo.ComponentGraphics._c1ae_._s2d_ frame = default(SydaRo.ComponentGraphics._c1ae_._s2d_);
+                            layer._f35b5_ = keptConnectors.ToArray();
+                            SydaRo.ComponentGraphics._c1a4_._s2a_ frame = default(SydaRo.ComponentGraphics._c1a4_._s2a_);
                             // With both values at 1 the frame is always (-12, -24, 36, 48), the
                             // same box as the extent set above.
                             posReset = valueClassCount = 1;
                             frame._f3667_(new RectangleD(-18f * posReset + 6f, -24d, 36f * valueClassCount, 48d),
                                 0d, Color.Black, Color.Transparent, LineStyle.STY_STDLINE);
-                            layer._f376a_(new SydaRo.ComponentGraphics._c1ae_._s2d_[] { frame });
+                            layer._f35d9_(new SydaRo.ComponentGraphics._c1a4_._s2a_[] { frame });
                         }
                         else
                         {
                             // Named connectors removed here survive only through connectorsByName.
-                            layer._f3743_ = null;//no connectors kept on this layer
+                            layer._f35b5_ = null;//no connectors kept on this layer
                         }
                     }
                 }
@@ -249,27 +249,27 @@ namespace GalriVia
                 SydaRo body4 = null;
                 // These are exact, case-sensitive matches, and a missing property counts as false.
                 // PILOT and EXT expect "T", while PNEU_SPRING expects "TRUE".
-                if (comp._f39c1_("PILOT_L") == "T")
+                if (comp._f3827_("PILOT_L") == "T")
                     pilotLeft = true;
-                if (comp._f39c1_("PILOT_R") == "T")
+                if (comp._f3827_("PILOT_R") == "T")
                     pilotRight = true;
-                if (comp._f39c1_("PNEU_SPRING_L") == "TRUE")
+                if (comp._f3827_("PNEU_SPRING_L") == "TRUE")
                     pneuSpringLeft = true;
-                if (comp._f39c1_("PNEU_SPRING_R") == "TRUE")
+                if (comp._f3827_("PNEU_SPRING_R") == "TRUE")
                     pneuSpringRight = true;
-                if (comp._f39c1_("EXT_L") == "T")
+                if (comp._f3827_("EXT_L") == "T")
                 {
                     detentedLeft = true;
-                    SydaRo.ComponentGraphics._c1ae_ detentedLeftLayer = comp.GraphProps._f35cf_("EXTSUPL");
+                    SydaRo.ComponentGraphics._c1a4_ detentedLeftLayer = comp.GraphProps._f345f_("EXTSUPL");
                     _f3ee1_("SEL", "EXTSUPL", connectorsByName, templateComps, detentedLeftLayer);
                 }
-                if (comp._f39c1_("EXT_R") == "T")
+                if (comp._f3827_("EXT_R") == "T")
                 {
                     detentedRight = true;
-                    SydaRo.ComponentGraphics._c1ae_ detentedRightLayer = comp.GraphProps._f35cf_("EXTSUPR");
+                    SydaRo.ComponentGraphics._c1a4_ detentedRightLayer = comp.GraphProps._f345f_("EXTSUPR");
                     _f3ee1_("SER", "EXTSUPR", connectorsByName, templateComps, detentedRightLayer);
                 }
-                string dominant = comp._f39c1_("DOMINANT");//might be nil
+                string dominant = comp._f3827_("DOMINANT");//might be nil
                 // "2" sets both dominantNotOne and dominantTwo, and "0.5" sets dominantNotOne and
                 // dominantHalf. A missing or empty value leaves all three false.
                 if (!string.IsNullOrEmpty(dominant))
@@ -281,9 +281,9 @@ namespace GalriVia
                     if (dominant == "0.5")
                         dominantHalf = true;
                 }
-                if (comp._f345f_._f38e3_("springL"))
+                if (comp._f32fc_._f3753_("springL"))
                     springLeft = true;
-                if (comp._f345f_._f38e3_("springR"))
+                if (comp._f32fc_._f3753_("springR"))
                     springRight = true;
 
                 //6. Work on main section
@@ -334,7 +334,7 @@ namespace GalriVia
                     }
                 }
                 //
-                string manualLeftValue = comp._f39c1_("ACTUATION_L_MA");
+                string manualLeftValue = comp._f3827_("ACTUATION_L_MA");
                 if (!string.IsNullOrEmpty(manualLeftValue))
                 {
                     // A value not listed below is used unchanged as the template name. If no
@@ -362,7 +362,7 @@ namespace GalriVia
                     if (manualLeftName != null && templateComps.ContainsKey(manualLeftName))
                         manualLeft = templateComps[manualLeftName];
                 }
-                string manualRightValue = comp._f39c1_("ACTUATION_R_MA");
+                string manualRightValue = comp._f3827_("ACTUATION_R_MA");
                 if (!string.IsNullOrEmpty(manualRightValue))
                 {
                     string manualRightName = manualRightValue;
@@ -386,7 +386,7 @@ namespace GalriVia
                     if (manualRightName != null && templateComps.ContainsKey(manualRightName))
                         manualRight = templateComps[manualRightName];
                 }
-                string mechanicalLeftValue = comp._f39c1_("ACTUATION_L_ME");
+                string mechanicalLeftValue = comp._f3827_("ACTUATION_L_ME");
                 if (!string.IsNullOrEmpty(mechanicalLeftValue))
                 {
                     // A value not listed below is used unchanged as the template name.
@@ -407,13 +407,13 @@ namespace GalriVia
                     if (mechanicalLeftName != null && templateComps.ContainsKey(mechanicalLeftName))
                     {
                         mechanicalLeft = templateComps[mechanicalLeftName];
-                        SydaRo.ComponentGraphics._c1ae_ mechanicalLeftLayer = comp.GraphProps._f35cf_(mechanicalLeftName);
+                        SydaRo.ComponentGraphics._c1a4_ mechanicalLeftLayer = comp.GraphProps._f345f_(mechanicalLeftName);
                         // Moves the "ML" connector onto the layer named after the chosen template
                         // and gives it that template's "ML" position.
                         _f3ee1_("ML", mechanicalLeftName, connectorsByName, templateComps, mechanicalLeftLayer);
                     }
                 }
-                string mechanicalRightValue = comp._f39c1_("ACTUATION_R_ME");
+                string mechanicalRightValue = comp._f3827_("ACTUATION_R_ME");
                 if (!string.IsNullOrEmpty(mechanicalRightValue))
                 {
                     string mechanicalRightName = mechanicalRightValue;
@@ -433,11 +433,11 @@ namespace GalriVia
                     if (mechanicalRightName != null && templateComps.ContainsKey(mechanicalRightName))
                     {
                         mechanicalRight = templateComps[mechanicalRightName];
-                        SydaRo.ComponentGraphics._c1ae_ mechanicalRightLayer = comp.GraphProps._f35cf_(mechanicalRightName);
+                        SydaRo.ComponentGraphics._c1a4_ mechanicalRightLayer = comp.GraphProps._f345f_(mechanicalRightName);
                         _f3ee1_("MR", mechanicalRightName, connectorsByName, templateComps, mechanicalRightLayer);
                     }
                 }
-                string elPnLeftValue = comp._f39c1_("ACTUATION_L_EL_PN");
+                string elPnLeftValue = comp._f3827_("ACTUATION_L_EL_PN");
                 if (!string.IsNullOrEmpty(elPnLeftValue))
                 {
                     // A value not listed below is used unchanged as the template name.
@@ -456,14 +456,14 @@ namespace GalriVia
                     if (elPnLeftName != null && templateComps.ContainsKey(elPnLeftName))
                     {
                         elPnLeft = templateComps[elPnLeftName];
-                        SydaRo.ComponentGraphics._c1ae_ elPnLeftLayer = comp.GraphProps._f35cf_(elPnLeftName);
+                        SydaRo.ComponentGraphics._c1a4_ elPnLeftLayer = comp.GraphProps._f345f_(elPnLeftName);
                         // The pilot port keeps its name "PL". The coil label "EL" takes the
                         // template's "Y1" position and is renamed "Y1".
                         _f3ee1_("PL", elPnLeftName, connectorsByName, templateComps, elPnLeftLayer);
                         _f3ee1_("EL", "Y1", elPnLeftName, connectorsByName, templateComps, elPnLeftLayer);
                     }
                 }
-                string elPnRightValue = comp._f39c1_("ACTUATION_R_EL_PN");
+                string elPnRightValue = comp._f3827_("ACTUATION_R_EL_PN");
                 if (!string.IsNullOrEmpty(elPnRightValue))
                 {
                     string elPnRightName = elPnRightValue;
@@ -481,7 +481,7 @@ namespace GalriVia
                     if (elPnRightName != null && templateComps.ContainsKey(elPnRightName))
                     {
                         elPnRight = templateComps[elPnRightName];
-                        SydaRo.ComponentGraphics._c1ae_ elPnRightLayer = comp.GraphProps._f35cf_(elPnRightName);
+                        SydaRo.ComponentGraphics._c1a4_ elPnRightLayer = comp.GraphProps._f345f_(elPnRightName);
                         // The right side uses "ER" and "Y2". Its coil target flag is false,
                         // because only "EL" sets it.
                         _f3ee1_("PR", elPnRightName, connectorsByName, templateComps, elPnRightLayer);
@@ -490,7 +490,7 @@ namespace GalriVia
                 }
 
                 //7. Add possible de-energized positions
-                string resetPosition = comp._f39c1_("POS_RESET");
+                string resetPosition = comp._f3827_("POS_RESET");
                 if (resetPosition != null)
                 {
                     // Only the first two characters are checked. "(1" and any other text set
@@ -510,9 +510,9 @@ namespace GalriVia
                 comp.DKI.sym_name = "CONFDV";
 
                 //9. Set respond-to-selection
-                if (comp._f39c0_ == null)
-                    comp._f39c0_ = new SydaRo._c1b7_();
-                comp._f39c0_._f52a_ = "directional-valve";
+                if (comp._f3826_ == null)
+                    comp._f3826_ = new SydaRo._c1ac_();
+                comp._f3826_._f52a_ = "directional-valve";
             }
             catch (Exception e)
             { }
@@ -529,7 +529,7 @@ namespace GalriVia
         /// and the call ends quietly.
         /// </summary>
         private static void _f3ee1_(string con_name, string new_con_name, string tpl_layer_name, Dictionary<string, FTConnector> connectors,
-            Dictionary<string, SydaRo> layer_components, SydaRo.ComponentGraphics._c1ae_ layer)
+            Dictionary<string, SydaRo> layer_components, SydaRo.ComponentGraphics._c1a4_ layer)
         {
             try
             {
@@ -542,22 +542,22 @@ namespace GalriVia
                     if (layer_components.ContainsKey(tpl_layer_name))
                     {
                         //update DXF location with new connector location
-                        FTConnector templateConnector = layer_components[tpl_layer_name]._f39ef_(new_con_name);
+                        FTConnector templateConnector = layer_components[tpl_layer_name]._f3853_(new_con_name);
                         if (templateConnector != null)
                         {
-                            connector.GraphProps._f3a0d_ = templateConnector.GraphProps._f3a0d_;
+                            connector.GraphProps._f386d_ = templateConnector.GraphProps._f386d_;
                         }
 
                         //update connector name as appropriate
-                        if (connector._f2878_ == FTObject._c2f0_.ElectricLabel)
+                        if (connector._f274a_ == FTObject._c2e0_.ElectricLabel)
                         {
-                            if (connector._f3a1b_ == null)
-                                connector._f3a1b_ = new FTConnector._c1c7_();
-                            connector._f3a1b_._f1564_ = "solenoid-valve-coil-target";
-                            connector._f3a1b_.description = "~ElectricValveActuation";
+                            if (connector._f387b_ == null)
+                                connector._f387b_ = new FTConnector._c1bc_();
+                            connector._f387b_._f1480_ = "solenoid-valve-coil-target";
+                            connector._f387b_.description = "~ElectricValveActuation";
                             // True only for the left coil label "EL".
-                            connector._f3a1b_._f3a01_ = con_name == "EL";
-                            connector._f2dbc_ = new_con_name;
+                            connector._f387b_._f3861_ = con_name == "EL";
+                            connector._f2c81_ = new_con_name;
                         }
                     }
                 }
@@ -570,7 +570,7 @@ namespace GalriVia
         /// for the rename.
         /// </summary>
         private static void _f3ee1_(string con_name, string tpl_layer_name, Dictionary<string, FTConnector> connectors,
-            Dictionary<string, SydaRo> layer_components, SydaRo.ComponentGraphics._c1ae_ layer)
+            Dictionary<string, SydaRo> layer_components, SydaRo.ComponentGraphics._c1a4_ layer)
         {
             _f3ee1_(con_name, con_name, tpl_layer_name, connectors, layer_components, layer);
         }

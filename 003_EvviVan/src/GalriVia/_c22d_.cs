@@ -615,7 +615,7 @@ namespace GalriVia
             {
                 if (link_file == null) link_file = image_file;
 
-                SydaRo.ComponentGraphics._c1ae_._s2d_[] poly = new SydaRo.ComponentGraphics._c1ae_._s2d_[1];
+                SydaRo.ComponentGraphics._c1a4_._s2a_[] poly = new SydaRo.ComponentGraphics._c1a4_._s2a_[1];
 
                 Size bitmap_size = comp.GraphProps.extent._f32c2_();
 
@@ -641,17 +641,17 @@ namespace GalriVia
                 // The scale factors and the origin shift use the old extent, so they must come
                 // before the extent is replaced. For example, extent 200×100 with a 100×50 image
                 // gives factors 2 and 2, and the origin moves by +50, +25.
-                comp.GraphProps._f247_ = comp.GraphProps.extent.Width / bitmap_size.Width;
-                comp.GraphProps._f248_ = comp.GraphProps.extent.Height / bitmap_size.Height;
+                comp.GraphProps._f248_ = comp.GraphProps.extent.Width / bitmap_size.Width;
+                comp.GraphProps._f249_ = comp.GraphProps.extent.Height / bitmap_size.Height;
 
                 comp.GraphProps.origin.X = comp.GraphProps.origin.X + comp.GraphProps.extent.Width / 2 - bitmap_size.Width / (float)2;
                 comp.GraphProps.origin.Y = comp.GraphProps.origin.Y + comp.GraphProps.extent.Height / 2 - bitmap_size.Height / (float)2;
 
-                _s22_ ext = new _s22_(bitmap_size);
+                _s20_ ext = new _s20_(bitmap_size);
                 // The image is placed centred on the origin. The flag is true only when no
                 // separate link file was given.
                 poly[0].AddImageLink(link_file, new PointD(-ext.Width / 2, -ext.Height / 2), ext, (image_file == link_file), null);
-                comp.GraphProps.extent = new _s22_(bitmap_size);
+                comp.GraphProps.extent = new _s20_(bitmap_size);
                 comp.GraphProps._f376b_(poly, 0, 1);
             }
             catch { }
@@ -668,16 +668,16 @@ namespace GalriVia
             {
                 if (ak > 0)
                 {
-                    c._f345f_._f38e8_("d_piston", Math.Round(Math.Sqrt(ak / Math.PI) * 2, 5));
+                    c._f32fc_._f38e8_("d_piston", Math.Round(Math.Sqrt(ak / Math.PI) * 2, 5));
                     if (ar > 0)
                     {
                         double kolben_ring = ak - ar;
-                        c._f345f_._f38e8_("d_rod", Math.Round(Math.Sqrt(kolben_ring / Math.PI) * 2, 5));
+                        c._f32fc_._f38e8_("d_rod", Math.Round(Math.Sqrt(kolben_ring / Math.PI) * 2, 5));
                     }
                 }
                 else if (ak_r > 0)
                 {
-                    c._f345f_._f38e8_("d_piston", Math.Round(Math.Sqrt(ak_r / Math.PI) * 2, 5));
+                    c._f32fc_._f38e8_("d_piston", Math.Round(Math.Sqrt(ak_r / Math.PI) * 2, 5));
                     if (ar_l > 0)
                     {
                         double kolben_ring = ak_r - ar_l;
@@ -686,7 +686,7 @@ namespace GalriVia
                         if (Math.Abs(kolben_ring) < 0.001)
                             kolben_ring = ak_r - 1.22993;  // Ringfläche wenn gleich Kolbenfläche
 
-                        c._f345f_._f38e8_("d_rod", Math.Round(Math.Sqrt(kolben_ring / Math.PI) * 2, 5));
+                        c._f32fc_._f38e8_("d_rod", Math.Round(Math.Sqrt(kolben_ring / Math.PI) * 2, 5));
                     }
                 }
             }
@@ -701,7 +701,7 @@ namespace GalriVia
         /// <summary>
         /// A missing file, or any failure, returns null with empty defaults in every out value.
         /// </summary>
-        public static FTCircuit._c15e_<SydaRo> _f3e7d_(string filename, FTKB Kb, FTCircuit._c161_[] layers, out _s42_ circ_props, out _s28_ _f2666_, out FTCircuit._c172_ parts_list_options
+        public static FTCircuit._c158_<SydaRo> _f3e7d_(string filename, FTKB Kb, FTCircuit._c161_[] layers, out _s42_ circ_props, out _s28_ _f2666_, out FTCircuit._c172_ parts_list_options
             , Dictionary<string, SydaRo> _f22a3_)
         {
             try
