@@ -13,8 +13,8 @@ namespace EvviVan
 {
 	public partial class _c98_ : System.Windows.Forms.Form
 	{
-#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
-		private void DragDropComponent(FTCircuit circ)
+		// Edits the description and file name of a symbol (double click, rename menu item).
+		private void _f129f_(FTCircuit circ)
 		{
 			// A read-only project or a null symbol skips the dialog but still repaints.
 			if (_f117c_._f0_ == false && circ != null)
@@ -27,15 +27,15 @@ namespace EvviVan
 
 				_f401_.Invalidate();
 
-				LibraryFileNameDialog LibraryFileNameForm = new LibraryFileNameDialog();
-				LibraryFileNameForm.ComponentName.Text = circ.description;
+				_cca_ LibraryFileNameForm = new _cca_();
+				LibraryFileNameForm._f3f6_.Text = circ.description;
 				if (_f117c_ == StandardSymbolTree)
 				{
-					LibraryFileNameForm.checkBoxFileName.Visible = LibraryFileNameForm.FileName.Visible = false;
+					LibraryFileNameForm._f17c5_.Visible = LibraryFileNameForm._f17c4_.Visible = false;
 				}
 				else
 				{
-					LibraryFileNameForm.FileName.Text = circ.file_name;
+					LibraryFileNameForm._f17c4_.Text = circ.file_name;
 				}
 				// Declining a warning re-shows the dialog with the user's entries; accepting or
 				// cancelling leaves the loop.
@@ -43,7 +43,7 @@ namespace EvviVan
 				{
 					if (LibraryFileNameForm.ShowDialog() == DialogResult.OK)
 					{
-						circ.description = LibraryFileNameForm.ComponentName.Text;
+						circ.description = LibraryFileNameForm._f3f6_.Text;
 						_f117c_._f2c30_ = true;
 						if (_f117c_ == StandardSymbolTree)
 						{
@@ -51,30 +51,30 @@ namespace EvviVan
 							// name and DKI name stay as they are.
 							break;
 						}
-						if (_f117c_ != StandardSymbolTree && !String.IsNullOrEmpty(LibraryFileNameForm.FileName.Text))
+						if (_f117c_ != StandardSymbolTree && !String.IsNullOrEmpty(LibraryFileNameForm._f17c4_.Text))
 						{
 							// The database is checked only when the file name actually changes,
 							// and its references are renamed before the new name is assigned.
-							if (LibraryFileNameForm.FileName.Text != circ.file_name && ParentWnd.GetProjectByFileName(_f117c_.file_name, circ.file_name) != null)
+							if (LibraryFileNameForm._f17c4_.Text != circ.file_name && ParentWnd.GetProjectByFileName(_f117c_.file_name, circ.file_name) != null)
 							{
 								if (MessageBox.Show(SharedResources.TransProg("~QuestionChangeSymbolAlthoughDataBaseHasSymbolReference").Replace("#SymbolName#",	circ.file_name),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
 								{
 									continue;
 								}
-								ParentWnd.RenameCircuitReferences(_f117c_.file_name,	circ.file_name,	LibraryFileNameForm.FileName.Text);
+								ParentWnd._f1ec7_(_f117c_.file_name,	circ.file_name,	LibraryFileNameForm._f17c4_.Text);
 							}
 							// Another symbol in this library already uses the new name; Yes
 							// removes that symbol so the name stays unique.
-							if (_f117c_._f411e_._f2cd1_(LibraryFileNameForm.FileName.Text, false)	&& _f117c_._f411e_._f410a_(LibraryFileNameForm.FileName.Text) != circ)
+							if (_f117c_._f411e_._f2cd1_(LibraryFileNameForm._f17c4_.Text, false)	&& _f117c_._f411e_._f410a_(LibraryFileNameForm._f17c4_.Text) != circ)
 							{
-								if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#",	LibraryFileNameForm.FileName.Text),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+								if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#",	LibraryFileNameForm._f17c4_.Text),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
 								{
 									continue;
 								}
-								_f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(LibraryFileNameForm.FileName.Text));
+								_f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(LibraryFileNameForm._f17c4_.Text));
 							}
 						}
-						circ.file_name = LibraryFileNameForm.FileName.Text;
+						circ.file_name = LibraryFileNameForm._f17c4_.Text;
 						// Runs after file_name is assigned, because the DKI symbol name is copied
 						// from it.
 						_f12a0_(circ);
@@ -85,7 +85,6 @@ namespace EvviVan
 			_f401_.Invalidate();
 			ParentWnd.RefreshView();
 		}
-#endif
 		private static void _f12a0_(FTCircuit circ)
 		{
 			List<SydaRo> comps = new List<SydaRo>();
@@ -105,15 +104,15 @@ namespace EvviVan
 				comps[0].DKI.sym_name = circ.file_name;
 			}
 		}
-#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
-		private void ButtonDelete_Click(object sender, EventArgs e)
+		private void _f12a2_(object sender, EventArgs e)
 		{
 			// Works only on exactly one selected symbol.
 			if (SelectedCircuits.Count == 1)
 			{
-				DragDropComponent(SelectedCircuits[0]);
+				_f129f_(SelectedCircuits[0]);
 			}
 		}
+#if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void butCat_Click(object sender, EventArgs e)
 		{
 			try
@@ -185,7 +184,7 @@ namespace EvviVan
 				this.Cursor = null;
 				SelectedCircuits.Clear();
 				clipboard.Clear();
-				SetDeletionOfComponentsToMenu(false);
+				_fd54_(false);
 				OpMode = EditMode.NormalMode;
 
 				_f401_.Invalidate();
@@ -223,23 +222,27 @@ namespace EvviVan
 
 			// While the context menu is open, hover state is kept so the menu still refers to the
 			// hovered item.
-			if (!m_MenuPopupActive)
+			if (!_f1309_.Visible)
 			{
-				hoverOpen = null;
-				popHover = null;
-				TreeToolTip.Hide(_f401_);
+				_f1202_ = null;
+				_f1203_ = null;
+				if (_f1174_ != null) _f1174_._f2471_();
+#if LIBRARY_READABLE_COPIES // the readable version's hover button, which this window does not have
 				if (hoverbutton != null)
 				{
 					hoverbutton.ClosePopup();
 				}
+#endif
 				// (-1, -1) marks the mouse as outside the panel.
 				_f1182_ = new System.Drawing.Point(-1, -1);
+#if LIBRARY_READABLE_COPIES // the readable version's hover state, which this window does not have
 				lastChangedCircle = null;
+#endif
 				_f401_.Invalidate();
 			}
 		}
 
-		//Changes the hover level by one mouse wheel step while the zoom keys are held
+		//Changes the symbol size (small, medium, large) by one mouse wheel step while the zoom keys are held
 		public bool _fd63_(MouseEventArgs e)
 		{
 			try
@@ -262,18 +265,18 @@ namespace EvviVan
 					{
 						Value *= -1;
 					}
-					// A positive step goes ALL → SYMBOL → PIN and a negative one goes back; at
-					// either end the level stays. With InvertMouseWheel a Delta of 120 becomes
-					// -120 and steps toward ALL.
+					// A positive step goes small → medium → large and a negative one goes back; at
+					// either end the size stays. With InvertMouseWheel a Delta of 120 becomes
+					// -120 and steps toward small.
 					if (Value > 0)
 					{
-						if (m_HoverLevel == DOC_ON_HOVER_ALL) HoverLevel(DOC_ON_HOVER_SYMBOL);
-						else if (m_HoverLevel == DOC_ON_HOVER_SYMBOL) HoverLevel(DOC_ON_HOVER_PIN);
+						if (_f1184_ == SymbolSizeSmall) _f1280_(SymbolSizeMedium);
+						else if (_f1184_ == SymbolSizeMedium) _f1280_(SymbolSizeLarge);
 					}
 					else
 					{
-						if (m_HoverLevel == DOC_ON_HOVER_PIN) HoverLevel(DOC_ON_HOVER_SYMBOL);
-						else if (m_HoverLevel == DOC_ON_HOVER_SYMBOL) HoverLevel(DOC_ON_HOVER_ALL);
+						if (_f1184_ == SymbolSizeLarge) _f1280_(SymbolSizeMedium);
+						else if (_f1184_ == SymbolSizeMedium) _f1280_(SymbolSizeSmall);
 					}
 				}
 				else
@@ -459,7 +462,7 @@ namespace EvviVan
 					// Marked changed even when nothing was removed.
 					_f117c_._f2c30_ = true;
 					_fe45_(_f117c_._f411e_);
-					SetDeletionOfComponentsToMenu(false);
+					_fd54_(false);
 					_f401_.Invalidate();
 					ParentWnd.RefreshView();
 
@@ -486,10 +489,10 @@ namespace EvviVan
 							//throws if the clipboard holds no component
 							SydaRo firstComp = newcomps[0];
 
-							RectangleD dummyRect = FTCircuit.GetRealExtent(newcomps);
+							RectangleD dummyRect = new FTCircuit(ParentWnd._f1311_, newcomps).GetRealExtent(new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true));
 							// Pasted symbols are placed with their top-left corner at (16, 16).
 							PointD dif = new PointD(16 - dummyRect.X, 16 - dummyRect.Y);
-							FTCircuit.MoveObjects(newcomps, dif);
+							foreach (SydaRo comp in newcomps) comp.GraphProps.Move(dif.X, dif.Y);
 
 							FTCircuit circ = new FTCircuit(ParentWnd._f1311_);
 							circ.Components = newcomps;
@@ -511,7 +514,7 @@ namespace EvviVan
 
 					}
 					// Runs even when the clipboard held nothing to paste.
-					SearchDeletedCircuits(_f117c_._f411e_);
+					_f129d_(_f117c_._f411e_, false);
 				}
 			}
 			catch
@@ -559,12 +562,14 @@ namespace EvviVan
 
 		private void Popup_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			SetDeletionOfComponentsToMenu(true);
-			SharedResources.TranslateControls(popup.Items);
+			_fd54_(true);
+			SharedResources.TranslateControls(_f1309_.Items);
 			// Customize loses its trailing dots, while Reload always ends in exactly "...",
 			// whatever the translation supplied.
 			MenuItemCustomize.Text = MenuItemCustomize.Text.TrimEnd(new char[] { '.' });
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 			ReloadDataBaseLibFile.Text = ReloadDataBaseLibFile.Text.TrimEnd(new char[] { '.' }) + "...";
+#endif
 
 		}
 
@@ -640,7 +645,7 @@ namespace EvviVan
 							}
 						}
 					}
-					SearchDeletedCircuits(project._f411e_);
+					_f129d_(project._f411e_, false);
 
 					//select the selected project
 					foreach (TabPage tp in _f1308_.TabPages)
@@ -659,7 +664,7 @@ namespace EvviVan
 			{
 			}
 		}
-		private void SetDeletionOfComponentsToMenu(bool update = false)
+		private void _fd54_(bool update = false)
 		{
 			// With the default false the call does nothing; Popup_Opening passes true to rebuild
 			// the menu just before it shows.
@@ -679,13 +684,17 @@ namespace EvviVan
 				_f131d_.Visible = false;
 				_f131e_.Visible = false;
 			}
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 			MenuItemShowDataBase.Visible = false;
 			MenuItemHideDataBase.Visible = false;
+#endif
 			MenuItemCustomize.Visible = false;
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 			ReloadDataBaseLibFile.Visible = false;
 			this.drawPopup.Visible = false;
 			this.statusPopup.Visible = false;
 			this.toolsPopup.Visible = false;
+#endif
 
 			try
 			{
@@ -702,13 +711,13 @@ namespace EvviVan
 
 			_f130d_.DropDownItems.Clear();
 
-			BehaviorMassiveModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_PIN;
-			BehaviorPushModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_SYMBOL;
-			BehaviorSecureModeToolStripMenuItem.Checked = m_HoverLevel == DOC_ON_HOVER_ALL;
+			_f1315_.Checked = _f1184_ == SymbolSizeLarge;
+			_f1316_.Checked = _f1184_ == SymbolSizeMedium;
+			_f1317_.Checked = _f1184_ == SymbolSizeSmall;
 
 			try
 			{
-				if (SelectionHasFocus())
+				if (SelectedCircuits.Count > 0)
 				{
 					foreach (TabPage tp in _f1308_.TabPages)
 					{
@@ -733,6 +742,7 @@ namespace EvviVan
 						MenuItemDelete.Enabled = false;
 					}
 
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 					// Generating a symbol needs exactly one selected symbol in a writable project
 					// with no dki_id_deprecated value.
 					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_._f0_ == false && String.IsNullOrEmpty(SelectedCircuits[0]._f2aa8_));
@@ -745,6 +755,7 @@ namespace EvviVan
 					{
 						DLLibRef1.Enabled = false;
 					}
+#endif
 
 					MenuItemAssignReferenceID.Enabled = (_f117c_ == StandardSymbolTree);
 				}
@@ -752,8 +763,10 @@ namespace EvviVan
 				{
 					MenuItemCopy.Enabled = false;
 					MenuItemDelete.Enabled = false;
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 					GenerateSymbol.Enabled = false;
 					DLLibRef1.Enabled = false;
+#endif
 					MenuItemAssignReferenceID.Enabled = false;
 				}
 				if (_f117c_ != null && _f117c_._f0_ == false)
@@ -788,14 +801,18 @@ namespace EvviVan
 				}
 				// Without another writable project the copy submenu stays disabled.
 				_f130d_.Enabled = _f130d_.DropDownItems.Count > 0;
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 				MenuItemExportAsGrafic.Enabled = CanSaveOnEditMode(true);
 				MenuItemExport.Enabled = CanExport(true);
 				SpeziellEXPORTToolStripMenuItem.Enabled = CanSaveAsProject(true);
+#endif
 				MenuItemEdit.Enabled = _f11f8_(true);
 				MenuItemUnlockFile.Enabled = _f11f9_(true);
-				MenuItemShowAllSymbols.Checked = ShowAllSymbols != null;
+				MenuItemShowAllSymbols.Checked = _f116e_;
 				MenuItemShowAllSymbols.Enabled = (_f117c_ == StandardSymbolTree);
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 				MenuItemRoundSelectedComponentEndings.Checked = ParentWnd.Options.RoundSelectedComponentEndings;
+#endif
 
 			}
 			catch
@@ -805,9 +822,11 @@ namespace EvviVan
 		}
 		private void DoFolderOperationUIChange(bool enable)
 		{
-			MenuItemSaveLibrarySymbols.Visible = enable;
+			_f1322_.Visible = enable;
+#if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 			MenuItemSaveLibraryFolder.Visible = enable;
-			toolStripSeparatorLibrary.Visible = enable;
+#endif
+			_f1321_.Visible = enable;
 		}
 
 		private void tabForms_SelectedIndexChanged(object sender, EventArgs e)
@@ -831,8 +850,8 @@ namespace EvviVan
 				_fd4f_[_f117c_] = _f401_.AutoScrollPosition;
 
 				ParentWnd.RefreshView();
-				SetDeletionOfComponentsToMenu();
-				SetsActiveFileNameInCommandLabel();
+				_fd54_();
+				ParentWnd._f1a64_(_f117c_.file_name ?? "");
 			}
 		}
 		private void MenuItemCreateFolder_Click(object sender, EventArgs e)
@@ -861,7 +880,7 @@ namespace EvviVan
 								// Cancel leaves without a folder.
 								if (name.Length > 0)
 								{ 
-									if (!parentNode.NameAllreadyUsed(name, false)) 
+									if (parentNode._f40c4_ == null || !parentNode._f40c4_.Exists(n => string.Compare(n.text, name, true) == 0)) 
 									{
 										node.text = name;
 										if (parentNode._f40c4_ == null)
@@ -929,7 +948,7 @@ namespace EvviVan
 							// duplicate one shows it again.
 							if (newname != node.text)
 							{ 
-								if (newname.Length == 0 || (node.Parent != null && node.Parent.NameAllreadyUsed(newname, false)))
+								if (newname.Length == 0 || (node.Parent != null && node.Parent._f40c4_.Exists(n => n != node && string.Compare(n.text, newname, true) == 0)))
 								{
 									continue;
 								}
@@ -1000,7 +1019,9 @@ namespace EvviVan
 					waitformform.Show(this);
 					try
 					{
+#if LIBRARY_READABLE_COPIES // the view position is kept in no file of this format
 						prj.SaveActiveViewPointAndScrollPos = true;
+#endif
 						result = xmlio.Save(prj.file_name, prj, ParentWnd.Options.HandleCreatedComponentIDsForMacros, new GalriVia._c238_.SetProgressBarValueDelegate(waitformform.SetValue));
 						prj._f2c30_ = false;
 					}

@@ -335,13 +335,14 @@ namespace EvviVan
 
         /// <summary>
         /// Symbols dragged from the library window onto the page circ (before the circuit view
-        /// takes them over to place them): they get ids the page does not use yet, their labels
-        /// and, as the options say, designations and layers.
+        /// takes them over to place them): those whose ids the page (or its project) already
+        /// uses get new ones, so the placed copies never share ids with the page's objects.
         /// </summary>
         public void _f1c51_(FTCircuit._c158_<SydaRo> list, FTCircuit circ)
         {
             if (list == null || circ == null) return;
-            circ._f2e1b_(list, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, _f142d_(circ), true, false);
+            bool changed;
+            circ._f2c8a_(list, circ, _f142d_(circ), out changed, null);
         }
 
         /// <summary>
@@ -439,11 +440,14 @@ namespace EvviVan
 
         /// <summary>
         /// The mouse moves over the library window's panel: while the main window is the active
-        /// window the library window takes the focus, so the mouse wheel scrolls or zooms it.
+        /// window and the focus is in no text field (a circuit view or nothing has it) the
+        /// library window takes the focus, so the mouse wheel scrolls or zooms it.
         /// </summary>
         public void _f1a9a_()
         {
-            if (_f14c0_ != null && ActiveForm == this && !_f14c0_.ContainsFocus) _f14c0_.Focus();
+            if (_f14c0_ == null || ActiveForm != this || _f14c0_.ContainsFocus) return;
+            if (object_browser != null && !object_browser.IsDisposed && object_browser.ContainsFocus) return;
+            if (ActiveMdiChild == null || ActiveMdiChild is _c93_) _f14c0_.Focus();
         }
 
         /// <summary>A press in a circuit view: a press in the library window's panel is no longer under way.</summary>
