@@ -31,6 +31,17 @@ namespace GalriVia
 				}
 
 				/// <summary>
+				/// The model of the knowledge base with the given model name, or null.
+				/// </summary>
+				public _c1d0_ _f3d9f_(string mo_name)
+				{
+						_c1d0_ model;
+						if (mo_name != null && Models != null && Models.TryGetValue(mo_name, out model))
+								return model;
+						return null;
+				}
+
+				/// <summary>
 				/// A component type of the knowledge base.
 				/// </summary>
 				public class _c1dd_

@@ -135,6 +135,7 @@ namespace GalriVia
         public SydaRo._c1ac_ _f3826_
         {
             get { return switching_info; }
+            set { switching_info = value; }
         }
 
         // the group the component belongs to
@@ -177,6 +178,13 @@ namespace GalriVia
                 }
             }
             return list.ToArray();
+        }
+
+        // adds the connector to one of the component's layers and makes this its component
+        public bool AddConnector(ComponentGraphics._c1a4_ layer, FTConnector con)
+        {
+            con.component = this;
+            return layer.AddConnector(con);
         }
 
         public FTConnector[] _f3843_(List<FTConnector> buffer)

@@ -153,6 +153,58 @@ namespace GalriVia
                         _f3331_ = sector;
                     }
 
+                    // a line from p1 to p2
+                    public void AddLine(PointD p1, PointD p2, double thickness, Color color, LineStyle style, LineEndCap start_cap, LineEndCap end_cap)
+                    {
+                        this = new _s2a_();
+                        _f34df_ = _f34db_.Line;
+                        x1 = p1.X;
+                        y1 = p1.Y;
+                        x2 = p2.X;
+                        y2 = p2.Y;
+                        this.thickness = thickness;
+                        this.color = color;
+                        _f2cdf_ = Color.Transparent;
+                        this.style = style;
+                        _f31b0_ = start_cap;
+                        _f31b1_ = end_cap;
+                    }
+
+                    // a rectangle (the box may have a negative width or height)
+                    public void _f34ee_(RectangleD box, double thickness, Color color, Color fill, LineStyle style)
+                    {
+                        this = new _s2a_();
+                        _f34df_ = _f34db_.Rectangle;
+                        x1 = Math.Min(box.X, box.X + box.Width);
+                        y1 = Math.Min(box.Y, box.Y + box.Height);
+                        x2 = Math.Max(box.X, box.X + box.Width);
+                        y2 = Math.Max(box.Y, box.Y + box.Height);
+                        this.thickness = thickness;
+                        this.color = color;
+                        _f2cdf_ = fill;
+                        this.style = style;
+                    }
+
+                    // a closed polygon through the points
+                    public void _f34ed_(PointD[] points, double thickness, Color color, Color fill, LineStyle style, LineEndCap start_cap, LineEndCap end_cap)
+                    {
+                        this = new _s2a_();
+                        _f34df_ = _f34db_.Polygon;
+                        _f34e8_ = new double[points.Length];
+                        _f34e9_ = new double[points.Length];
+                        for (int i = 0; i < points.Length; i++)
+                        {
+                            _f34e8_[i] = points[i].X;
+                            _f34e9_[i] = points[i].Y;
+                        }
+                        this.thickness = thickness;
+                        this.color = color;
+                        _f2cdf_ = fill;
+                        this.style = style;
+                        _f31b0_ = start_cap;
+                        _f31b1_ = end_cap;
+                    }
+
                     public _s2a_ Clone()
                     {
                         _s2a_ p = this;

@@ -125,6 +125,30 @@ namespace GalriVia
                 return l;
             }
 
+            // appends the first count primitives to the layer at layer_index (missing layers up to it
+            // are added, named "default<index>")
+            public bool _f35da_(_c1a4_._s2a_[] prims, int layer_index, int count)
+            {
+                while (Layers == null || Layers.Length <= layer_index)
+                    _f345f_("default" + (Layers == null ? 0 : Layers.Length));
+                return _AppendPrims(Layers[layer_index], prims, count);
+            }
+
+            // appends the first count primitives to the layer with the given name (added when missing)
+            public bool _f35da_(_c1a4_._s2a_[] prims, string layer_name, int count)
+            {
+                return _AppendPrims(_f345f_(layer_name), prims, count);
+            }
+
+            static bool _AppendPrims(_c1a4_ layer, _c1a4_._s2a_[] prims, int count)
+            {
+                if (prims == null || count <= 0)
+                    return false;
+                _c1a4_._s2a_[] part = new _c1a4_._s2a_[Math.Min(count, prims.Length)];
+                Array.Copy(prims, part, part.Length);
+                return layer._f35da_(part);
+            }
+
             /// <summary>
             /// The bounds of the visible layers on the page: turned and scaled with the component
             /// about its center. With no layer content the extent box is returned.

@@ -12,6 +12,18 @@ namespace GalriVia
     /// </summary>
     public partial class SydaRo
     {
+        // a pneumatic component: its model belongs to the pneumatic library ("Pneu.")
+        public bool _f3943_
+        {
+            get { return _f32fc_ != null && _f32fc_.MoName != null && _f32fc_.MoName.StartsWith("Pneu."); }
+        }
+
+        // a hydraulic component (as _f3911_)
+        public bool _f3942_
+        {
+            get { return _f3911_; }
+        }
+
         // a hydraulic component: its model belongs to the hydraulic library ("Hyd.")
         public bool _f3911_
         {

@@ -12,6 +12,9 @@ namespace GalriVia
         {
             // the switch passes current (a current-flow element)
             public bool _f375b_;
+            // function of the switching element (e.g. "directional-valve", "make-contact",
+            // "solenoid-coil")
+            public string _f526_;
 
             public _c1ac_ Clone()
             {

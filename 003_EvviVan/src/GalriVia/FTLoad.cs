@@ -9,7 +9,7 @@ using DevExpress.Utils;
 
 namespace GalriVia
 {
-    public partial class FTLoad
+    public partial class _c22d_
     {
         /// <summary>
         /// Moves the terminator component attached to con1 so that the first connector of its first
@@ -23,7 +23,7 @@ namespace GalriVia
                 if (terminators.ContainsKey(con1))
                 {
                     SydaRo comp = terminators[con1];
-                    var connectorComp = comp.GraphProps.Layers[0].Connectors[0];
+                    var connectorComp = comp.GraphProps.Layers[0]._f35b5_[0];
                     if (connectorComp != null)
                     {
                         // The offset runs from the component's connector to con1. For example,
@@ -31,9 +31,9 @@ namespace GalriVia
                         // moves 3 to the right.
                         var diff = new PointD(con1.Center.X - connectorComp.Center.X, con1.Center.Y - connectorComp.Center.Y);
                         comp.GraphProps.origin.X += diff.X;
-                        FTObject.Transfer_Point_On_Circle(1, 360 - comp.GraphProps.rotation, diff.X, diff.Y);
+                        FTObject._f33ba_(1, 360 - comp.GraphProps.rotation, diff.X, diff.Y);
                         comp.GraphProps.origin.Y += diff.Y;
-                        FTObject.Transfer_Point_On_Circle(0, 360 - comp.GraphProps.rotation, diff.X, diff.Y);
+                        FTObject._f33ba_(0, 360 - comp.GraphProps.rotation, diff.X, diff.Y);
                     }
                 }
             }
@@ -47,7 +47,7 @@ namespace GalriVia
         /// stores each value on label_con when the named connector is label_con. Does nothing when
         /// definition is null.
         /// </summary>
-        static void SetLabelLink(SydaRo comp, FTKB.ComponentDefinition definition, FTConnector label_con)
+        static void SetLabelLink(SydaRo comp, FTKB._c1d0_ definition, FTConnector label_con)
         {
             if (definition != null)
             {
@@ -60,7 +60,7 @@ namespace GalriVia
                     // Only entries with exactly one colon are used. "X1:Signal" gives connector
                     // "X1" and value "Signal", while "a:b:c" or a value with no colon is skipped.
                     string[] strArr = attrib.Split(new char[] { ':' });
-                    if (strArr.Length == 2 && comp.GetConnectorByName(strArr[0]) == label_con)
+                    if (strArr.Length == 2 && comp._f3853_(strArr[0]) == label_con)
                     {
                         // ExtraInfo is created only once and shared by both passes, so setting the
                         // description keeps the filterType set earlier.
@@ -80,7 +80,7 @@ namespace GalriVia
                 while ((attrib = definition.GetAttribute("link-descr", num++)) != null)
                 {
                     string[] strArr = attrib.Split(new char[] { ':' });
-                    if (strArr.Length == 2 && comp.GetConnectorByName(strArr[0]) == label_con)
+                    if (strArr.Length == 2 && comp._f3853_(strArr[0]) == label_con)
                     {
                         if (label_con.extra == null)
                         {
@@ -99,20 +99,20 @@ namespace GalriVia
         /// <param name="comp"></param>
         static void ClearGraphics(SydaRo comp)
         {
-            foreach (SydaRo.ComponentGraphics.Layer layer in comp.GraphProps.Layers)
+            foreach (SydaRo.ComponentGraphics._c1a4_ layer in comp.GraphProps.Layers)
             {
                 // Kept items go into a new list that is handed to SetGraph, so GDPList is not
                 // changed while foreach enumerates it. Every layer gets a new list, even when it
                 // had no text.
-                List<SydaRo.ComponentGraphics.Layer.Gdp> gdplist = new List<SydaRo.ComponentGraphics.Layer.Gdp>();
-                foreach (SydaRo.ComponentGraphics.Layer.Gdp gdp in layer.GDPList)
+                List<SydaRo.ComponentGraphics._c1a4_._s2a_> gdplist = new List<SydaRo.ComponentGraphics._c1a4_._s2a_>();
+                foreach (SydaRo.ComponentGraphics._c1a4_._s2a_ gdp in layer._f35d6_)
                 {
-                    if (gdp.gdpType != SydaRo.ComponentGraphics.Layer.Gdp.GdpType.Text)
+                    if (gdp._f34df_ != SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Text)
                     {
                         gdplist.Add(gdp);
                     }
                 }
-                layer.SetGraph(gdplist);
+                layer._f35d9_(gdplist);
             }
         }
 
@@ -145,12 +145,12 @@ namespace GalriVia
         /// </summary>
         /// <param name="path"></param>
         /// <returns></returns>
-        public static FTCircuit.ComponentList<SydaRo> LoadPicComponents(string path)
+        public static FTCircuit._c158_<SydaRo> LoadPicComponents(string path)
         {
-            FTCircuit.ComponentList<SydaRo> comp = new FTCircuit.ComponentList<SydaRo>();
+            FTCircuit._c158_<SydaRo> comp = new FTCircuit._c158_<SydaRo>();
             // One buffer serves every file. index restarts at 0 per file, and only the first index
             // entries are passed to SetGraph.
-            SydaRo.ComponentGraphics.Layer.Gdp[] gamFields = new SydaRo.ComponentGraphics.Layer.Gdp[100000];
+            SydaRo.ComponentGraphics._c1a4_._s2a_[] gamFields = new SydaRo.ComponentGraphics._c1a4_._s2a_[100000];
             // A fixed "." separator makes parsing independent of the Windows culture. Under a
             // culture that uses "." for grouping, "12.5" would otherwise parse as 125.
             NumberFormatInfo formatProvider = new CultureInfo("en-US", false).NumberFormat;
@@ -199,7 +199,7 @@ namespace GalriVia
                         double ey = (double.Parse(strArray[4], formatProvider) + num4) - y;
                         PointD svg_sp = new PointD(sx, sy);
                         PointD svg_ep = new PointD(ex, ey);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         gamFields[index++].AddLine(svg_sp, svg_ep, lineWidth, System.Drawing.Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
                     }
                     else if (strArray.Length >= 5 && strArray[0] == "DASHEDLINE")
@@ -210,7 +210,7 @@ namespace GalriVia
                         double ey = (double.Parse(strArray[4], formatProvider) + num4) - y;
                         var svg_sp = new PointD(sx, sy);
                         var svg_ep = new PointD(ex, ey);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         gamFields[index++].AddLine(svg_sp, svg_ep, lineWidth, System.Drawing.Color.Black, LineStyle.STY_DASH, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
                     }
                     else if (strArray.Length >= 5 && strArray[0] == "DOTTEDLINE")
@@ -221,7 +221,7 @@ namespace GalriVia
                         double ey = (double.Parse(strArray[4], formatProvider) + num4) - y;
                         PointD svg_sp = new PointD(sx, sy);
                         PointD svg_ep = new PointD(ex, ey);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         gamFields[index++].AddLine(svg_sp, svg_ep, lineWidth, System.Drawing.Color.Black, LineStyle.STY_DOT, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
                     }
                     else if (strArray.Length >= 5 && strArray[0] == "DASHDOTTEDLINE")
@@ -232,7 +232,7 @@ namespace GalriVia
                         double ey = (double.Parse(strArray[4], formatProvider) + num4) - y;
                         PointD svg_sp = new PointD(sx, sy);
                         PointD svg_ep = new PointD(ex, ey);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         gamFields[index++].AddLine(svg_sp, svg_ep, lineWidth, System.Drawing.Color.Black, LineStyle.STY_DASHDOT, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
                     }
                     else if (strArray.Length >= 4 && strArray[0] == "CIRCLE")
@@ -242,8 +242,8 @@ namespace GalriVia
                         // The radius is a length, so it gets no offset.
                         double radius = double.Parse(strArray[3], formatProvider);
                         PointD c = new PointD(cx, cy);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
-                        gamFields[index++].AddCircle(c, radius, lineWidth, System.Drawing.Color.Black, System.Drawing.Color.Transparent, LineStyle.STY_STDLINE, true);
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
+                        gamFields[index++]._f333d_(c, radius, lineWidth, System.Drawing.Color.Black, System.Drawing.Color.Transparent, LineStyle.STY_STDLINE, true);
                     }
                     else if (strArray.Length >= 5 && strArray[0] == "FILLEDCIRCLE")
                     {
@@ -254,8 +254,8 @@ namespace GalriVia
                         // The fifth field is a color index, used for both the outline and the
                         // fill.
                         var colorValue = ColorFromIndex(int.Parse(strArray[4]));
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
-                        gamFields[index++].AddCircle(c, radius, lineWidth, colorValue, colorValue, LineStyle.STY_STDLINE, true);
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
+                        gamFields[index++]._f333d_(c, radius, lineWidth, colorValue, colorValue, LineStyle.STY_STDLINE, true);
                     }
                     else if (strArray.Length >= 9 && strArray[0] == "POLYLINE")
                     {
@@ -274,7 +274,7 @@ namespace GalriVia
                         PointD pc = new PointD(cx, cy);
                         PointD pep = new PointD(ex, ey);
                         System.Drawing.Color cl = System.Drawing.Color.Black;
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         // When the second control point equals the end point, the end is dropped
                         // and a three-point curve is passed instead of four.
                         if (!FTCompare.AreEqual(pc, pep))
@@ -297,8 +297,8 @@ namespace GalriVia
                         double bArc = double.Parse(strArray[4], formatProvider);
                         double eArc = double.Parse(strArray[5], formatProvider);
                         PointD c = new PointD(cx, cy);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
-                        gamFields[index++].AddArc(c, radius, bArc, eArc, lineWidth, System.Drawing.Color.Black, System.Drawing.Color.Transparent, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
+                        gamFields[index++]._f333f_(c, radius, bArc, eArc, lineWidth, System.Drawing.Color.Black, System.Drawing.Color.Transparent, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 
                     }
                 }
@@ -311,8 +311,8 @@ namespace GalriVia
                 // The origin is the raw header offset, while the graphic points already include
                 // that offset minus half the extent.
                 newComp.GraphProps.origin = new PointD(num3, num4);
-                newComp.GraphProps.extent = new SizeD(num, num2);
-                newComp.GraphProps.SetGraph(gamFields, 0, index);
+                newComp.GraphProps.extent = new _s20_(num, num2);
+                newComp.GraphProps._f35da_(gamFields, 0, index);
                 comp.Add(newComp);
             }
             return comp;
@@ -497,17 +497,17 @@ namespace GalriVia
         static Dictionary<string, SydaRo> SetupTemplateComps(SydaRo lib_wnd_SymbolTemplateCyl)
         {
             Dictionary<string, SydaRo> dict = new Dictionary<string, SydaRo>();
-            foreach (SydaRo.ComponentGraphics.Layer layer in lib_wnd_SymbolTemplateCyl.GraphProps.Layers)
+            foreach (SydaRo.ComponentGraphics._c1a4_ layer in lib_wnd_SymbolTemplateCyl.GraphProps.Layers)
             {
                 SydaRo newTemplateComp = new SydaRo(FTObject.ObjectType.Component);
-                newTemplateComp.GraphProps.Layers = new SydaRo.ComponentGraphics.Layer[1];
-                SydaRo.ComponentGraphics.Layer layerCopy = layer.Clone(true, true);
+                newTemplateComp.GraphProps.Layers = new SydaRo.ComponentGraphics._c1a4_[1];
+                SydaRo.ComponentGraphics._c1a4_ layerCopy = layer.Clone(true, true);
                 // copy template
                 newTemplateComp.GraphProps.Layers[0] = layerCopy;
                 // The reference point is reset to zero before the extent is measured.
                 layerCopy.reference_x = layerCopy.reference_y = 0;
                 var extent = layerCopy.GetRealExtent();
-                newTemplateComp.GraphProps.extent = new SizeD(extent.Width, extent.Height);
+                newTemplateComp.GraphProps.extent = new _s20_(extent.Width, extent.Height);
                 // Keyed by layer name. Two layers with the same name make Dictionary.Add throw.
                 dict.Add(layer.name, newTemplateComp);
             }
@@ -519,14 +519,14 @@ namespace GalriVia
         /// its fluid connector stays in place, then writes derived values. Any exception stops the
         /// remaining steps silently, and changes already made are kept.
         /// </summary>
-        static void SetupCylinder(SydaRo comp, SydaRo lib_wnd_SymbolTemplateCyl, FTCircuit.ComponentList<SydaRo> circ_comps)
+        static void SetupCylinder(SydaRo comp, SydaRo lib_wnd_SymbolTemplateCyl, FTCircuit._c158_<SydaRo> circ_comps)
         {
             try
             {
                 string conName = null; // will determine wich connector location is important
                 PointD cyl_connPoint = new PointD();
                 // we need connection point
-                foreach (SydaRo.ComponentGraphics.Layer mo in comp.GraphProps.Layers)
+                foreach (SydaRo.ComponentGraphics._c1a4_ mo in comp.GraphProps.Layers)
                 {
                     bool doexit = false;
                     if (mo.Connectors != null)
@@ -562,12 +562,12 @@ namespace GalriVia
                 // && binds tighter than ||. A CylinderDA name, or both connector flags, gives both
                 // connectors. Otherwise a CylinderSA_SE name or the right flag gives right, and
                 // anything else gives left. Exactly one of the three flags is set.
-                if (comp.definition.MoName.EndsWith("CylinderDA") ||
-                    comp.definition.GetBool("connector_left") && comp.definition.GetBool("connector_right"))
+                if (comp._f32fc_.MoName.EndsWith("CylinderDA") ||
+                    comp._f32fc_._f3753_("connector_left") && comp._f32fc_._f3753_("connector_right"))
                 {
                     foundConnectorBoth = true;
                 }
-                else if (comp.definition.MoName.EndsWith("CylinderSA_SE") ||  comp.definition.GetBool("connector_right"))
+                else if (comp._f32fc_.MoName.EndsWith("CylinderSA_SE") ||  comp._f32fc_._f3753_("connector_right"))
                 {
                     foundConnectorRight = true;
                 }
@@ -578,13 +578,13 @@ namespace GalriVia
 
                 // Without cylNumber the method returns before assembly, and the symbol is
                 // unchanged apart from the "CON" layer name.
-                if (!comp.definition.TryGetInt("cylNumber", out int num))
+                if (!comp._f32fc_._f3755_("cylNumber", out int num))
                 {
                     return;
                 }
 
-                bool rod_left = comp.definition.GetBool("rod_left");
-                bool rod_right = comp.definition.GetBool("rod_right");
+                bool rod_left = comp._f32fc_._f3753_("rod_left");
+                bool rod_right = comp._f32fc_._f3753_("rod_right");
                 // cylNumber 0 uses CT_S_0 and no PRS_1. cylNumber 2 uses CT_T_2_2 with rods on
                 // both sides, otherwise CT_T_1. Any other value uses CT_S_2 or CT_S_1, depending
                 // on the rods.
@@ -594,7 +594,7 @@ namespace GalriVia
                     template3 = null;
                     
                     // Writing 1 back means the later mass calculation reads 1, not 0.
-                    comp.definition.SetValue("cylNumber", 1);
+                    comp._f32fc_._f38e8_("cylNumber", 1);
                 }
                 else if (num == 2)
                 {
@@ -642,14 +642,14 @@ namespace GalriVia
                 {
                     pedCylRod_template = dict["PS_1"];
                 }
-                foundSpringLeft = comp.definition.GetBool("spring_left");
-                foundSpringRight = comp.definition.GetBool("spring_right");
-                foundDampingLeft = comp.definition.GetBool("damping_left");
+                foundSpringLeft = comp._f32fc_._f3753_("spring_left");
+                foundSpringRight = comp._f32fc_._f3753_("spring_right");
+                foundDampingLeft = comp._f32fc_._f3753_("damping_left");
                 foundDampingLeftAdj = comp.GetAttributeValue("DAMPING_ADJ_L") == "T";
                 // Both parameters must exist and be FTParameterReal. Otherwise the cast or the
                 // call throws, and the outer catch skips assembly.
-                var parameterReal = (FTKB.ComponentDefinition.FTParameterReal)comp.definition.GetParameter("xStart");
-                var parameterReal2 = (FTKB.ComponentDefinition.FTParameterReal)comp.definition.GetParameter("xMax");
+                var parameterReal = (FTKB._c1d0_.FTParameterReal)comp._f32fc_.GetParameter("xStart");
+                var parameterReal2 = (FTKB._c1d0_.FTParameterReal)comp._f32fc_.GetParameter("xMax");
                 comp.AssembleCylinder(circ_comps, true,
                     parameterReal.GetMoUnitValue(), parameterReal2.GetMoUnitValue(),
                     foundConnectorLeft, foundConnectorRight, foundConnectorBoth,
@@ -663,7 +663,7 @@ namespace GalriVia
                 comp.Group.group_name = "cylinder";
                 if (conName != null)
                 {
-                    FTConnector conn = comp.GetConnectorByName(conName);
+                    FTConnector conn = comp._f3853_(conName);
                     if (conn != null)
                     {
                         // Shifts the origin by the connector's movement. A connector that was at
@@ -696,35 +696,35 @@ namespace GalriVia
                 if (comp.is_pneumatic)
                 {
                     // A missing d_piston leaves 0, and 0 is then passed to the force functions.
-                    comp.definition.TryGetDouble("d_piston", out double num2);
+                    comp._f32fc_._f3754_("d_piston", out double num2);
                     if (comp.has_papa)
                     {
-                        comp.definition.TryGetDouble("d_rod", out double num3);
-                        comp.definition.TryGetInt("cylNumber", out int num4);
-                        comp.definition.TryGetDouble("xMax", out double num5);
+                        comp._f32fc_._f3754_("d_rod", out double num3);
+                        comp._f32fc_._f3755_("cylNumber", out int num4);
+                        comp._f32fc_._f3754_("xMax", out double num5);
                         double value = FTConvert.GetCylinderMass(num2, num3, num4, rod_left, rod_right, num5);
-                        comp.definition.SetValue("m_cyl", value);
+                        comp._f32fc_._f38e8_("m_cyl", value);
                     }
                     // Forces are written for every pneumatic cylinder, mass only when has_papa is
                     // set.
-                    comp.definition.SetValue("F_B", FTConvert.GetForceB(num2));
-                    comp.definition.SetValue("F_M", FTConvert.GetForceM(num2));
-                    comp.definition.SetValue("F_V", FTConvert.GetForceV(num2));
+                    comp._f32fc_._f38e8_("F_B", FTConvert.GetForceB(num2));
+                    comp._f32fc_._f38e8_("F_M", FTConvert.GetForceM(num2));
+                    comp._f32fc_._f38e8_("F_V", FTConvert.GetForceV(num2));
                 }
                 // This runs after the pneumatic block, so when both flags are set, m_cyl ends up
                 // with the Pas mass.
                 if (comp.has_pas)
                 {
-                    comp.definition.TryGetDouble("d_piston", out double num2);
-                    comp.definition.TryGetDouble("d_rod", out double num3);
-                    comp.definition.TryGetInt("cylNumber", out int num4);
-                    comp.definition.TryGetDouble("xMax", out double num5);
+                    comp._f32fc_._f3754_("d_piston", out double num2);
+                    comp._f32fc_._f3754_("d_rod", out double num3);
+                    comp._f32fc_._f3755_("cylNumber", out int num4);
+                    comp._f32fc_._f3754_("xMax", out double num5);
                     double value = FTConvert.GetCylinderMassPas(num2, num3, num4, rod_left, rod_right, num5);
-                    comp.definition.SetValue("m_cyl", value);
-                    comp.definition.SetValue("dp_ref", FTConvert.GetDpRef(num2));
-                    comp.definition.SetValue("F_stat", FTConvert.GetForceStat(num2));
-                    comp.definition.SetValue("v_ref", FTConvert.GetVRef(num2));
-                    comp.definition.SetValue("F_ref", FTConvert.GetForceRef(num2));
+                    comp._f32fc_._f38e8_("m_cyl", value);
+                    comp._f32fc_._f38e8_("dp_ref", FTConvert.GetDpRef(num2));
+                    comp._f32fc_._f38e8_("F_stat", FTConvert.GetForceStat(num2));
+                    comp._f32fc_._f38e8_("v_ref", FTConvert.GetVRef(num2));
+                    comp._f32fc_._f38e8_("F_ref", FTConvert.GetForceRef(num2));
                 }
                 if (comp.has_papa || comp.has_pas)
                 {
@@ -733,12 +733,12 @@ namespace GalriVia
                         // Areas are written only when both diameters exist. For example, d_piston
                         // 20 and d_rod 8 give A_piston about 314.16, a rod area of about 50.27 and
                         // A_ring about 263.89, in the units stored.
-                        if (comp.definition.TryGetDouble("d_piston", out double num2) && comp.definition.TryGetDouble("d_rod", out double num3))
+                        if (comp._f32fc_._f3754_("d_piston", out double num2) && comp._f32fc_._f3754_("d_rod", out double num3))
                         {
                             double value = num2 * num2 / 4.0 * Math.PI;
                             double value2 = num3 * num3 / 4.0 * Math.PI;
-                            comp.definition.SetValue("A_piston", value);
-                            comp.definition.SetValue("A_ring", value - value2);
+                            comp._f32fc_._f38e8_("A_piston", value);
+                            comp._f32fc_._f38e8_("A_ring", value - value2);
                         }
                     }
                     catch

@@ -24,7 +24,7 @@ namespace GalriVia
 			parts_list_options = new FTCircuit._c172_();
 
 			try {
-				lock (_f3c93_) {
+				lock (LockObject) {
 					System.Globalization.NumberFormatInfo number_format = new System.Globalization.CultureInfo("en-US", false).NumberFormat;
 					number_format.NumberDecimalSeparator = ".";
 
@@ -38,7 +38,7 @@ namespace GalriVia
 
 					bool no_item_num = false;
 					bool compressed = false;
-					Encoding encoding = FTConvert._f4014_(SharedResources.language_program, _f3e6a_);
+					Encoding encoding = FTConvert._f4014_(SharedResources.language_program, cur_str);
 					double pen_width = SharedResources._f31e3_;
 
 					try {
@@ -46,7 +46,7 @@ namespace GalriVia
 							return null;
 
 						SydaRo.ComponentGraphics._c1a4_._s2a_[] shapes = new SydaRo.ComponentGraphics._c1a4_._s2a_[20000];
-						_f3e64_ section = _f3e64_.Header;
+						BLOCK section = BLOCK.Header;
 						FTCircuit._c158_<SydaRo> circuit = new FTCircuit._c158_<SydaRo>();
 						SydaRo[] dxf_prims = new SydaRo[100];
 						SydaRo[][] dxf_prim_lists2 = new SydaRo[18][];
@@ -90,7 +90,7 @@ namespace GalriVia
 
 							SydaRo cur_comp = null;
 							FTConnector cur_conn = null;
-							FTKB._c1e8_ cur_ctrl_data = null;
+							FTKB._c1d0_ cur_ctrl_data = null;
 							string attrib_name = null;
 							FTLine con_line = null;
 							int sym_layer = 0;
@@ -121,7 +121,7 @@ namespace GalriVia
 									}
 									else {
 										if (parts[0] == "PREVIEW") {
-											section = _f3e64_.Preview;
+											section = BLOCK.Preview;
 											int preview_size = Int32.Parse(parts[1]);
 
 											if (preview_size > 0) {
@@ -132,14 +132,14 @@ namespace GalriVia
 												line_len = 0;
 												for (; buffer[line_len] != 0; line_len++)
 													;
-												line_str = _f3e6a_.GetString(buffer, 0, line_len);
+												line_str = cur_str.GetString(buffer, 0, line_len);
 												if (line_str == "ENDPREVIEW")
-													section = _f3e64_.Objects;
+													section = BLOCK.Objects;
 												continue;
 											}
 										}
 										else if (parts[0] == "COPREVIEW") {
-											section = _f3e64_.Preview;
+											section = BLOCK.Preview;
 											int preview_size = Int32.Parse(parts[1]);
 
 											if (preview_size > 0) {
@@ -150,9 +150,9 @@ namespace GalriVia
 												line_len = 0;
 												for (; buffer[line_len] != 0; line_len++)
 													;
-												line_str = _f3e6a_.GetString(buffer, 0, line_len);
+												line_str = cur_str.GetString(buffer, 0, line_len);
 												if (line_str == "ENDCOPREVIEW")
-													section = _f3e64_.Objects;
+													section = BLOCK.Objects;
 												continue;
 											}
 										}
@@ -187,7 +187,7 @@ namespace GalriVia
 											}
 										}
 										else if (parts[0] == "EXT") {
-											section = _f3e64_.Objects;
+											section = BLOCK.Objects;
 											cur_comp = null;
 											cur_ctrl_data = null;
 											cur_conn = null;
@@ -201,7 +201,7 @@ namespace GalriVia
 														layer_desc += ' ' + parts[i];
 													}
 													layers[layer_index] = new FTCircuit._c161_();
-													layers[layer_index].description = layer_desc;
+													layers[layer_index].name = layer_desc;
 												}
 											}
 											catch { }
@@ -238,37 +238,37 @@ namespace GalriVia
 												compressed = true;
 											}
 
-											section = _f3e64_.Symbols;
+											section = BLOCK.Symbols;
 											cur_comp = null;
 											cur_ctrl_data = null;
 											cur_conn = null;
 										}
 										else if (parts[0] == "BEGINDSD") {
-											section = _f3e64_._e16d_;
+											section = BLOCK.Dimensions;
 											cur_comp = null;
 											cur_ctrl_data = null;
 											cur_conn = null;
 										}
 										else if (parts[0] == "BEGINBIN") {
-											section = _f3e64_.Binary;
+											section = BLOCK.Binary;
 											cur_comp = null;
 											cur_ctrl_data = null;
 											cur_conn = null;
 										}
 										else if (line_str.StartsWith("0 0 0 # 0 0")) {
-											section = _f3e64_._e1e8_;
+											section = BLOCK.Extras;
 											cur_comp = null;
 											cur_ctrl_data = null;
 											cur_conn = null;
 										}
-										else if (section != _f3e64_.Objects && line_str.StartsWith("DXF") && parts.Length > 8 && parts[1].StartsWith("O")) { //DXF O00 10240 10240 1786880 172032 0 0 0
-											section = _f3e64_.Objects;
+										else if (section != BLOCK.Objects && line_str.StartsWith("DXF") && parts.Length > 8 && parts[1].StartsWith("O")) { //DXF O00 10240 10240 1786880 172032 0 0 0
+											section = BLOCK.Objects;
 											cur_comp = null;
 											cur_ctrl_data = null;
 											cur_conn = null;
 										}
 
-										if (section == _f3e64_.Objects) {
+										if (section == BLOCK.Objects) {
 											if (line_str[0] == ' ') {
 												if (parts[1] == "S" && parts.Length >= 5) {
 													if (cur_comp != null) {
@@ -408,7 +408,7 @@ namespace GalriVia
 																}
 															}
 															else if (parts[2].Equals("not_in_partslist")) {
-																cur_comp._f125d_ = !(parts[4].Equals("T"));
+																cur_comp._f1183_ = !(parts[4].Equals("T"));
 															}
 															else if (parts[2].Equals("SWITCH_TYPE")) {
 																int switch_type;
@@ -421,7 +421,7 @@ namespace GalriVia
 																	if (cur_comp._f33b3_ == "REF1" || cur_comp._f33b3_ == "REF2") {
 																		if (cur_comp.GroupParent != null) {
 																			cur_comp.GroupParent._f354a_ = parts[4];
-																			SydaRo label_text = cur_comp.GroupParent._f38fd_[2];
+																			SydaRo label_text = cur_comp.GroupParent.group_members[2];
 																			if (label_text._f33b4_ == FTObject.ObjectType.Text && label_text.GraphProps.text_box != null) {
 																				label_text.GraphProps.text_box._f2e86_ = new string[] { parts[4] }; //FDCTRL-216
 																			}
@@ -445,7 +445,7 @@ namespace GalriVia
 															else if (parts[2].Equals("REF_TEXT")) {
 																if (cur_comp._f33b3_ != null && (cur_comp._f33b3_ == "REF1" || cur_comp._f33b3_ == "REF2")) {
 																	if (cur_comp.GroupParent != null) {
-																		SydaRo ref_comp = cur_comp.GroupParent._f38fd_[1];
+																		SydaRo ref_comp = cur_comp.GroupParent.group_members[1];
 																		if (ref_comp._f33b4_ == FTObject.ObjectType.Text && ref_comp.GraphProps.text_box != null) {
 																			string ref_text = parts[4];
 																			for (int i = 5; i < parts.Length; ++i) {
@@ -469,10 +469,10 @@ namespace GalriVia
 															if (string.IsNullOrEmpty(attr_key))
 																continue;
 
-															FTKB._c1e8_._c218_ param = cur_comp._f32fc_._f38e0_(attr_key);
+															FTKB._c1d0_._c1fe_ param = cur_comp._f32fc_._f14a6_(attr_key);
 
 															if (param != null) {
-																if (param is FTKB._c1e8_.FTParameterReal) {
+																if (param is FTKB._c1d0_.FTParameterReal) {
 																	double real_val;
 																	if (!double.TryParse(parts[4], System.Globalization.NumberStyles.Float, number_format, out real_val))
 																		continue;
@@ -482,7 +482,7 @@ namespace GalriVia
 
 																	param.SetValue(real_val, null);
 																}
-																else if (param is FTKB._c1e8_.FTParameterInt) {
+																else if (param is FTKB._c1d0_.FTParameterInt) {
 																	int int_val;
 																	if (param.mo_value_mapping != null && param.mo_value_mapping.ContainsKey(parts[4])) {
 																		param.SetValue(param.mo_value_mapping[parts[4]], null);
@@ -518,7 +518,7 @@ namespace GalriVia
 																		param.SetValue(int_val, null);
 																	}
 																}
-																else if (param is FTKB._c1e8_.FTParameterBool) {
+																else if (param is FTKB._c1d0_.FTParameterBool) {
 																	if (attr_key == "mod_flag") {
 																		int flag_val;
 																		if (cur_comp._f355c_ && Int32.TryParse(parts[4], out flag_val)) {
@@ -530,7 +530,7 @@ namespace GalriVia
 																	else
 																		param.SetValue(parts[4].ToUpper().StartsWith("T"));
 																}
-																else if (param is FTKB._c1e8_.FTParameterString) {
+																else if (param is FTKB._c1d0_.FTParameterString) {
 																	string param_as_str_mo = "";
 																	string str_val = parts[4];
 																	for (int i = 5; i < parts.Length; ++i) {
@@ -695,7 +695,7 @@ namespace GalriVia
 																			LineStyle.STY_STDLINE,
 																			LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 
-																		cur_comp.GraphProps._f376b_(shapes, 0, 2);
+																		cur_comp.GraphProps._f35da_(shapes, 0, 2);
 																	}
 																	else if (graph_type == 4) {
 																		// open(default1)
@@ -717,21 +717,18 @@ namespace GalriVia
 																			LineStyle.STY_STDLINE,
 																			LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 
-																		cur_comp.GraphProps._f376b_(shapes, 0, 2);
+																		cur_comp.GraphProps._f35da_(shapes, 0, 2);
 																	}
 																	else {
 																		shapes[0] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
-																		shapes[0]._f3667_(
-																			new PointD(-cur_comp.GraphProps.extent.Width / 2, -cur_comp.GraphProps.extent.Height / 2),
-																			cur_comp.GraphProps.extent,
+																		shapes[0]._f34ee_(
+																			new RectangleD(new PointD(-cur_comp.GraphProps.extent.Width / 2, -cur_comp.GraphProps.extent.Height / 2), cur_comp.GraphProps.extent.Width, cur_comp.GraphProps.extent.Height),
 																			SharedResources._f31e3_,
 																			Color.Black,
 																			Color.Transparent,
-																			Color.Transparent,
-																			LineStyle.STY_STDLINE,
-																			SydaRo.ComponentGraphics._c1a4_._s2a_.GratientDirection.None);
+																			LineStyle.STY_STDLINE);
 
-																		cur_comp.GraphProps._f376b_(shapes, 0, 1);
+																		cur_comp.GraphProps._f35da_(shapes, 0, 1);
 																	}
 
 																	cur_comp._f33b3_ = cur_comp._f33b3_ + "_" + graph_type;
@@ -794,10 +791,10 @@ namespace GalriVia
 																	catch { }
 																}
 																else if (parts[2].Equals("text_frame")) {
-																	cur_comp.GraphProps.text_box._f2d70_ = parts[4].Equals("T") ? SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Rect : SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.None;
+																	cur_comp.GraphProps.text_box._f2c36_ = parts[4].Equals("T") ? SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Rect : SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.None;
 																}
 																else if (parts[2].Equals("not_in_partslist")) {
-																	cur_comp._f125d_ = !(parts[4].Equals("T"));
+																	cur_comp._f1183_ = !(parts[4].Equals("T"));
 																}
 																else if (parts[2].Equals("font_name")) {
 																	try {
@@ -873,19 +870,19 @@ namespace GalriVia
 																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0].color = _f3e66_(Int32.Parse(parts[4]));
 																cur_comp.GraphProps.Layers[0]._f35d8_();
-																cur_comp.GraphProps._f376b_(shapes, 0, 1);
+																cur_comp.GraphProps._f35da_(shapes, 0, 1);
 															}
 															else if (parts[2] == "Style" && parts[3] == "I") {
 																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0].style = (LineStyle)Int32.Parse(parts[4]);
 																cur_comp.GraphProps.Layers[0]._f35d8_();
-																cur_comp.GraphProps._f376b_(shapes, 0, 1);
+																cur_comp.GraphProps._f35da_(shapes, 0, 1);
 															}
 															else if (parts[2] == "filled" && parts[3] == "B" && parts[4] == "T") {
 																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0]._f2cdf_ = shapes[0].color;
 																cur_comp.GraphProps.Layers[0]._f35d8_();
-																cur_comp.GraphProps._f376b_(shapes, 0, 1);
+																cur_comp.GraphProps._f35da_(shapes, 0, 1);
 															}
 														}
 														else if (cur_comp._f33b4_ == FTObject.ObjectType._e169_) {
@@ -895,19 +892,19 @@ namespace GalriVia
 																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0].color = _f3e66_(Int32.Parse(parts[4]));
 																cur_comp.GraphProps.Layers[0]._f35d8_();
-																cur_comp.GraphProps._f376b_(shapes, 0, 1);
+																cur_comp.GraphProps._f35da_(shapes, 0, 1);
 															}
 															else if (parts[2] == "Style" && parts[3] == "I") {
 																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0].style = (LineStyle)Int32.Parse(parts[4]);
 																cur_comp.GraphProps.Layers[0]._f35d8_();
-																cur_comp.GraphProps._f376b_(shapes, 0, 1);
+																cur_comp.GraphProps._f35da_(shapes, 0, 1);
 															}
 															else if (parts[2] == "filled" && parts[3] == "B" && parts[4] == "T") {
 																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
 																shapes[0]._f2cdf_ = shapes[0].color;
 																cur_comp.GraphProps.Layers[0]._f35d8_();
-																cur_comp.GraphProps._f376b_(shapes, 0, 1);
+																cur_comp.GraphProps._f35da_(shapes, 0, 1);
 															}
 															else if (parts[2] == "b_ang" && parts[3] == "F") {
 																shapes[0] = cur_comp.GraphProps.Layers[0]._f35d6_[0];
@@ -916,13 +913,13 @@ namespace GalriVia
 																	shapes[0]._f2df7_ += 360;
 																if (!FTCompare._f3ff3_(shapes[0]._f2df7_)) {
 
-																	if (shapes[0]._f3657_ == SydaRo.ComponentGraphics._c1a4_._s2a_._f3653_.Circle)
-																		shapes[0]._f366a_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f2df7_, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+																	if (shapes[0]._f34df_ == SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Circle)
+																		shapes[0]._f333f_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f2df7_, 0, shapes[0].thickness, shapes[0].color, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 																	else
-																		shapes[0]._f366b_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f365a_, shapes[0]._f2df7_, 0, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+																		shapes[0]._f3340_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f3310_, shapes[0]._f2df7_, 0, 0, shapes[0].thickness, shapes[0].color, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 
 																	cur_comp.GraphProps.Layers[0]._f35d8_();
-																	cur_comp.GraphProps._f376b_(shapes, 0, 1);
+																	cur_comp.GraphProps._f35da_(shapes, 0, 1);
 																}
 															}
 															else if (parts[2] == "e_ang" && parts[3] == "F") {
@@ -932,22 +929,22 @@ namespace GalriVia
 																	shapes[0].end += 360;
 																if (!FTCompare._f39d2_(shapes[0]._f2df7_, shapes[0].end)) {
 
-																	if (shapes[0]._f3657_ == SydaRo.ComponentGraphics._c1a4_._s2a_._f3653_.Arc)
-																		shapes[0]._f366a_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f2df7_, shapes[0].end, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+																	if (shapes[0]._f34df_ == SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Arc)
+																		shapes[0]._f333f_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f2df7_, shapes[0].end, shapes[0].thickness, shapes[0].color, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 																	else
-																		shapes[0]._f366b_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f365a_, shapes[0]._f2df7_, shapes[0].end, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+																		shapes[0]._f3340_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f3310_, shapes[0]._f2df7_, shapes[0].end, 0, shapes[0].thickness, shapes[0].color, shapes[0]._f2cdf_, shapes[0].style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 
 																	cur_comp.GraphProps.Layers[0]._f35d8_();
-																	cur_comp.GraphProps._f376b_(shapes, 0, 1);
+																	cur_comp.GraphProps._f35da_(shapes, 0, 1);
 																}
 																else {
-																	if (shapes[0]._f3657_ == SydaRo.ComponentGraphics._c1a4_._s2a_._f3653_.Arc)
-																		shapes[0]._f3668_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, true);
+																	if (shapes[0]._f34df_ == SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Arc)
+																		shapes[0]._f333d_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0].thickness, shapes[0].color, shapes[0]._f2cdf_, shapes[0].style, true);
 																	else
-																		shapes[0]._f3669_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f365a_, 0, shapes[0].thickness, shapes[0]._f32e6_, shapes[0]._f2cdf_, shapes[0].style, true);
+																		shapes[0]._f333e_(new PointD(shapes[0].x1, shapes[0].y1), shapes[0].r1, shapes[0]._f3310_, 0, shapes[0].thickness, shapes[0].color, shapes[0]._f2cdf_, shapes[0].style, true);
 
 																	cur_comp.GraphProps.Layers[0]._f35d8_();
-																	cur_comp.GraphProps._f376b_(shapes, 0, 1);
+																	cur_comp.GraphProps._f35da_(shapes, 0, 1);
 																}
 															}
 														}
@@ -1131,10 +1128,10 @@ namespace GalriVia
 														if (member_index < 0 || member_index >= obj_count)
 															continue;
 
-														if (cur_comp._f38fd_ == null)
-															cur_comp._f38fd_ = new FTCircuit._c158_<SydaRo>();
+														if (cur_comp.group_members == null)
+															cur_comp.group_members = new FTCircuit._c158_<SydaRo>();
 
-														cur_comp._f38fd_.Add((SydaRo)dxf_objs[member_index]);
+														cur_comp.group_members.Add((SydaRo)dxf_objs[member_index]);
 													}
 												}
 												else if (parts[1] == "D" && parts.Length >= 1) {
@@ -1196,7 +1193,7 @@ namespace GalriVia
 																				parts_list_options._f2e43_ = FTCircuit._c172_._f2e42_.ListSelectedAttribs;
 																			}
 
-																			string mapped_name = _f3eb4_(attrib_name);
+																			string mapped_name = GetParseName(attrib_name);
 
 																			if (mapped_name != null) attrib_name = mapped_name;
 
@@ -1401,8 +1398,8 @@ namespace GalriVia
 												if (new_comp._f33b3_ == "REF1" || new_comp._f33b3_ == "REF2") {
 													SydaRo group_comp = new SydaRo(FTObject.ObjectType._e166_);
 													group_comp._f3919_ = true;
-													group_comp._f38fd_ = new FTCircuit._c158_<SydaRo>(3, 1.0);
-													group_comp._f38fd_.Add(new_comp);
+													group_comp.group_members = new FTCircuit._c158_<SydaRo>(3, 1.0);
+													group_comp.group_members.Add(new_comp);
 													new_comp.GroupParent = group_comp;
 													group_comp.GraphProps.extent = new_comp.GraphProps.extent;
 													group_comp.GraphProps.origin = new_comp.GraphProps.origin;
@@ -1415,7 +1412,7 @@ namespace GalriVia
 													ft_l1.GraphProps.text_box._f3499_ = SydaRo.ComponentGraphics._f343c_.Center;
 													ft_l1.GraphProps.text_box._f349a_ = SydaRo.ComponentGraphics._f343d_.Bottom;
 													ft_l1.GraphProps.text_box.height = 7;
-													group_comp._f38fd_.Add(ft_l1);
+													group_comp.group_members.Add(ft_l1);
 													ft_l1.GroupParent = group_comp;
 													ft_l1.GraphProps.extent = new_comp.GraphProps.extent;
 													ft_l1.GraphProps.extent.Width += 0;
@@ -1432,7 +1429,7 @@ namespace GalriVia
 													ft_l2.GraphProps.text_box._f349a_ = SydaRo.ComponentGraphics._f343d_.Bottom;
 													ft_l2.GraphProps.text_box.height = 7;
 													ft_l2.GraphProps.text_box.color = Color.DarkGray;
-													group_comp._f38fd_.Add(ft_l2);
+													group_comp.group_members.Add(ft_l2);
 													ft_l2.GroupParent = group_comp;
 													ft_l2.GraphProps.extent = new_comp.GraphProps.extent;
 													ft_l2.GraphProps.extent.Width += 0;
@@ -1450,17 +1447,15 @@ namespace GalriVia
 													double tl_real_x = -cur_comp.GraphProps.extent.Width / 2;
 													double tl_real_y = -cur_comp.GraphProps.extent.Height / 2;
 													shapes[0] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
-													shapes[0]._f3667_(
-														new PointD(
+													shapes[0]._f34ee_(
+														new RectangleD(new PointD(
 															tl_real_x,
-															tl_real_y),
-														cur_comp.GraphProps.extent,
+															tl_real_y), cur_comp.GraphProps.extent.Width, cur_comp.GraphProps.extent.Height),
 														pen_width,
 														Color.Black,
-														Color.Transparent, Color.Transparent,
-														LineStyle.STY_STDLINE,
-														SydaRo.ComponentGraphics._c1a4_._s2a_.GratientDirection.None);
-													cur_comp.GraphProps._f376b_(shapes, 0, 1);
+														Color.Transparent,
+														LineStyle.STY_STDLINE);
+													cur_comp.GraphProps._f35da_(shapes, 0, 1);
 												}
 												else if (obj_type == FTObject.ObjectType._e169_) {
 													double x_radius = cur_comp.GraphProps.extent.Width / 2;
@@ -1468,7 +1463,7 @@ namespace GalriVia
 													shapes[0] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
 													if (FTCompare._f39d2_(x_radius, y_radius))
-														shapes[0]._f3668_(
+														shapes[0]._f333d_(
 															new PointD(0, 0),
 															x_radius,
 															pen_width,
@@ -1477,7 +1472,7 @@ namespace GalriVia
 															LineStyle.STY_STDLINE,
 															true);
 													else
-														shapes[0]._f3669_(
+														shapes[0]._f333e_(
 															new PointD(0, 0),
 															x_radius, y_radius, 0,
 															pen_width,
@@ -1485,7 +1480,7 @@ namespace GalriVia
 															Color.Transparent,
 															LineStyle.STY_STDLINE,
 															true);
-													cur_comp.GraphProps._f376b_(shapes, 0, 1);
+													cur_comp.GraphProps._f35da_(shapes, 0, 1);
 												}
 
 												if (obj_type == FTObject.ObjectType.Bitmap) {
@@ -1509,18 +1504,15 @@ namespace GalriVia
 													double diag_y = -cur_comp.GraphProps.extent.Height / 2;
 													shapes[0] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
-													shapes[0]._f3667_(
-														new PointD(
+													shapes[0]._f34ee_(
+														new RectangleD(new PointD(
 															diag_x,
-															diag_y),
-														cur_comp.GraphProps.extent,
+															diag_y), cur_comp.GraphProps.extent.Width, cur_comp.GraphProps.extent.Height),
 														pen_width,
 														Color.Black,
 														Color.Transparent,
-														Color.Transparent,
-														LineStyle.STY_STDLINE,
-														SydaRo.ComponentGraphics._c1a4_._s2a_.GratientDirection.None);
-													cur_comp.GraphProps._f376b_(shapes, 0, 1);
+														LineStyle.STY_STDLINE);
+													cur_comp.GraphProps._f35da_(shapes, 0, 1);
 
 													cur_comp.GraphProps._e16e_ = new FTCircuit._c16c_();
 												}
@@ -1612,7 +1604,7 @@ namespace GalriVia
 											}
 										}
 
-										if (section == _f3e64_._e1e8_) {
+										if (section == BLOCK.Extras) {
 											if (parts[0].StartsWith("gate") && parts.Length >= 4) {
 												try {
 													SydaRo gate_comp = (SydaRo)dxf_objs[Int32.Parse(parts[2])];
@@ -1622,7 +1614,7 @@ namespace GalriVia
 														gate_comp.GraphProps._f345f_("default");
 
 													SydaRo.ComponentGraphics._c1a4_ gate_layer = gate_comp.GraphProps.Layers[0];
-													FTKB._c1e8_ gate_kb = Kb._f3dae_(gate_comp._f33b3_);
+													FTKB._c1d0_ gate_kb = Kb._f3dae_(gate_comp._f33b3_);
 
 													if (gate_kb != null) {
 														string slot_str = "PLCtrl";
@@ -1684,13 +1676,13 @@ namespace GalriVia
 												}
 											}
 										}
-										else if (section == _f3e64_.Symbols) {
+										else if (section == BLOCK.Symbols) {
 											if (parts[0].Length > 0) {
-												_f3e67_ sym_type = (_f3e67_)(parts[0].IndexOfAny("0123456789".ToCharArray(), 0, 1) >= 0 ? Int32.Parse(parts[0]) : 0);
+												DXF sym_type = (DXF)(parts[0].IndexOfAny("0123456789".ToCharArray(), 0, 1) >= 0 ? Int32.Parse(parts[0]) : 0);
 
 												if (parts.Length == 2 && parts[0] == "SYM") {
 													if (cur_comp != null)
-														cur_comp.GraphProps._f376b_(shapes, "default" + sym_layer, shape_count);
+														cur_comp.GraphProps._f35da_(shapes, "default" + sym_layer, shape_count);
 
 													shape_count = 0;
 													sym_layer = 0;
@@ -1716,7 +1708,7 @@ namespace GalriVia
 													if (cur_comp == null)
 														MessageBox.Show("dxf_mapping");
 												}
-												else if (sym_type == _f3e67_.DXF_LINE && parts.Length >= 4) {
+												else if (sym_type == DXF.DXF_LINE && parts.Length >= 4) {
 													double half_w = cur_comp.GraphProps.extent.Width / 2;
 													double half_h = cur_comp.GraphProps.extent.Height / 2;
 
@@ -1732,7 +1724,7 @@ namespace GalriVia
 														LineStyle.STY_STDLINE,
 														LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 												}
-												else if (sym_type == _f3e67_.DXF_EXTLINE && parts.Length >= 8) {
+												else if (sym_type == DXF.DXF_EXTLINE && parts.Length >= 8) {
 													double half_w = cur_comp.GraphProps.extent.Width / 2;
 													double half_h = cur_comp.GraphProps.extent.Height / 2;
 
@@ -1756,7 +1748,7 @@ namespace GalriVia
 													shapes[shape_count++].AddLine(start_pt, end_pt, thickness, _f3e66_(col), style,
 														LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 												}
-												else if (sym_type == _f3e67_.DXF_SOLID && parts.Length >= 9) {
+												else if (sym_type == DXF.DXF_SOLID && parts.Length >= 9) {
 													double half_w = cur_comp.GraphProps.extent.Width / 2;
 													double half_h = cur_comp.GraphProps.extent.Height / 2;
 
@@ -1781,7 +1773,7 @@ namespace GalriVia
 													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
 													if (FTCompare._f39d2_(p3, p4))
-														shapes[shape_count++]._f3666_(
+														shapes[shape_count++]._f34ed_(
 															new PointD[] { p1, p2, p3 },
 															pen_width,
 															col,
@@ -1789,7 +1781,7 @@ namespace GalriVia
 															LineStyle.STY_STDLINE,
 															LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 													else
-														shapes[shape_count++]._f3666_(
+														shapes[shape_count++]._f34ed_(
 															new PointD[] { p1, p2, p3, p4 },
 															pen_width,
 															col,
@@ -1797,7 +1789,7 @@ namespace GalriVia
 															LineStyle.STY_STDLINE,
 															LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 												}
-												else if (sym_type == _f3e67_.DXF_CIRCLE && parts.Length >= 6) {
+												else if (sym_type == DXF.DXF_CIRCLE && parts.Length >= 6) {
 													// DXF_CIRCLE: center x, center y, radius, color, line type
 													double half_w = cur_comp.GraphProps.extent.Width / 2;
 													double half_h = cur_comp.GraphProps.extent.Height / 2;
@@ -1809,11 +1801,11 @@ namespace GalriVia
 													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
 													if (color_val != 0xc0c0c0)
-														shapes[shape_count++]._f3668_(center, radius, pen_width, _f3e66_(color_val), Color.Transparent, line_style, true);
+														shapes[shape_count++]._f333d_(center, radius, pen_width, _f3e66_(color_val), Color.Transparent, line_style, true);
 													else
-														shapes[shape_count++]._f3668_(center, radius, pen_width, Color.Black, Color.Black, line_style, true);
+														shapes[shape_count++]._f333d_(center, radius, pen_width, Color.Black, Color.Black, line_style, true);
 												}
-												else if (sym_type == _f3e67_.DXF_FCIRCLE && parts.Length >= 6) {
+												else if (sym_type == DXF.DXF_FCIRCLE && parts.Length >= 6) {
 													// DXF_FCIRCLE: center x, center y, radius, fill color, line type
 													double half_w = cur_comp.GraphProps.extent.Width / 2;
 													double half_h = cur_comp.GraphProps.extent.Height / 2;
@@ -1823,9 +1815,9 @@ namespace GalriVia
 													LineStyle line_style = (LineStyle)Int32.Parse(parts[5]);
 
 													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
-													shapes[shape_count++]._f3668_(center, radius, pen_width, _f3e66_(color_val), _f3e66_(color_val), line_style, true);
+													shapes[shape_count++]._f333d_(center, radius, pen_width, _f3e66_(color_val), _f3e66_(color_val), line_style, true);
 												}
-												else if (sym_type == _f3e67_.DXF_ARC && parts.Length >= 9) {
+												else if (sym_type == DXF.DXF_ARC && parts.Length >= 9) {
 													// DXF_ARC: center x, center y, radius, start angle, end angle, thickness, color, line type
 													double half_w = cur_comp.GraphProps.extent.Width / 2;
 													double half_h = cur_comp.GraphProps.extent.Height / 2;
@@ -1854,9 +1846,9 @@ namespace GalriVia
 														end_angle = temp;
 													}
 
-													shapes[shape_count++]._f366a_(center, radius, start_angle, end_angle, thickness, _f3e66_(color_val), Color.Transparent, line_style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+													shapes[shape_count++]._f333f_(center, radius, start_angle, end_angle, thickness, _f3e66_(color_val), Color.Transparent, line_style, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 												}
-												else if (sym_type == _f3e67_.DXF_TEXT && parts.Length >= 9) {
+												else if (sym_type == DXF.DXF_TEXT && parts.Length >= 9) {
 													double half_w = cur_comp.GraphProps.extent.Width / 2;
 													double half_h = cur_comp.GraphProps.extent.Height / 2;
 													PointD text_pos = new PointD(Int64.Parse(parts[1]) / 1024f - half_w, Int64.Parse(parts[2]) / 1024f - half_h);
@@ -1917,7 +1909,7 @@ namespace GalriVia
 												}
 												else if (parts.Length == 1 && parts[0] == "ENDSYM") {
 													if (cur_comp != null)
-														cur_comp.GraphProps._f376b_(shapes, "default" + sym_layer, shape_count);
+														cur_comp.GraphProps._f35da_(shapes, "default" + sym_layer, shape_count);
 
 													shape_count = 0;
 													cur_comp = null;
@@ -1925,7 +1917,7 @@ namespace GalriVia
 												}
 											}
 										}
-										else if (section == _f3e64_._e16d_) {
+										else if (section == BLOCK.Dimensions) {
 											if (parts[0].Length > 0) {
 												if (parts.Length == 2 && parts[0] == "DSD") {
 													cur_comp = dsd_prims[Int32.Parse(parts[1])];
@@ -1957,14 +1949,14 @@ namespace GalriVia
 												}
 											}
 										}
-										else if (section == _f3e64_.Binary && parts[0] == "BINFILE") {
+										else if (section == BLOCK.Binary && parts[0] == "BINFILE") {
 											int bin_size = int.Parse(parts[1]);
 											if (bin_size > 0) {
 												file_reader.BReadFile(buffer, 4000, reader, true);
 												line_len = 0;
 												for (; buffer[line_len] != 0; line_len++)
 													;
-												string bin_name = _f3e6a_.GetString(buffer, 0, line_len);
+												string bin_name = cur_str.GetString(buffer, 0, line_len);
 												byte[] bin = new byte[bin_size];
 												file_reader.BReadFile(bin, bin_size, reader, false);
 
@@ -2011,7 +2003,7 @@ namespace GalriVia
 									ArrayList attrib_update_list = new ArrayList();
 
 									foreach (SydaRo.ComponentAttribute attrib in dxf_comp.UserAttributes) {
-										string attrib_key = _f3eb4_(attrib.name);
+										string attrib_key = GetParseName(attrib.name);
 
 										if (attrib_key != null) {
 											attrib_update_list.Add(attrib);
@@ -2025,7 +2017,7 @@ namespace GalriVia
 
 								// connectors are by default not on the parts list, all other components only if they have a designation or components
 								if (dxf_comp._f33b4_ == FTObject.ObjectType._e164_ || (dxf_comp._f39cb_ + dxf_comp.DKI._f3986_ < 1 && string.IsNullOrEmpty(dxf_comp.DKI.description)))
-									dxf_comp._f125d_ = false;
+									dxf_comp._f1183_ = false;
 							}
 
 							parts_list_options = parts_list_options.Clone();
@@ -2263,7 +2255,7 @@ namespace GalriVia
 												comp._f32fc_.MoName = mo_name;
 
 												if (comp._f32fc_.Parameter == null) {
-													FTKB._c1e8_ ctrl_data2 = Kb._f3d9f_(mo_name);
+													FTKB._c1d0_ ctrl_data2 = Kb._f3d9f_(mo_name);
 
 													if (ctrl_data2 != null)
 														comp._f32fc_.Parameter = ctrl_data2.CopyParamList();
@@ -2368,7 +2360,7 @@ namespace GalriVia
 
 												comp._f32fc_.MoName = mo_name;
 
-												FTKB._c1e8_ ctrl_data2 = Kb._f3d9f_(mo_name);
+												FTKB._c1d0_ ctrl_data2 = Kb._f3d9f_(mo_name);
 
 												if (ctrl_data2 != null)
 													comp._f32fc_.Parameter = ctrl_data2.CopyParamList();
@@ -2570,10 +2562,10 @@ namespace GalriVia
 
 									if (SharedResources._f3341_ != null && SharedResources._f3343_ != null
 										&& SharedResources._f3344_ != null && mo_name != null) {
-										FTKB._c1e8_ ctrl_data2 = Kb._f3d9f_(mo_name);
+										FTKB._c1d0_ ctrl_data2 = Kb._f3d9f_(mo_name);
 
 										if (mo_name.StartsWith("Pneu.Actuator.CYL_CONF")) {
-											_f3eb8_(comp, SharedResources._f3341_, circuit);
+											SetupCylinder(comp, SharedResources._f3341_, circuit);
 											int cyl_number;
 											double d_piston, d_rod;
 
@@ -2594,7 +2586,7 @@ namespace GalriVia
 												comp._f32fc_._f38e8_("use_F_const", true);
 											}
 
-											_f3eb8_(comp, SharedResources._f3342_, circuit);
+											SetupCylinder(comp, SharedResources._f3342_, circuit);
 
 											int cyl_number;
 											double d_piston, d_rod;
@@ -2626,10 +2618,10 @@ namespace GalriVia
 											if (prop_conn != null && (prop_conn._f274a_ == FTObject._c2e0_.PropElectricLabel || prop_conn._f274a_ == FTObject._c2e0_.ElectricLabel)) {
 												if (prop_conn._f387b_ == null)
 													prop_conn._f387b_ = new FTConnector._c1bc_();
-												_f3eb0_(comp, ctrl_data2, prop_conn);
+												SetLabelLink(comp, ctrl_data2, prop_conn);
 
 												if (comp.GraphProps.Layers.Length > 1) {
-													comp.GraphProps.Layers[0]._f1032_(prop_conn);
+													comp.GraphProps.Layers[0]._ff67_(prop_conn);
 													comp.GraphProps.Layers[1].AddConnector(prop_conn);
 													comp.GraphProps.Layers[1].name = "Slide";
 													comp.GraphProps.Layers[1].visible = true;
@@ -2648,7 +2640,7 @@ namespace GalriVia
 											FTConnector prop_conn = comp._f3853_("S");
 
 											if (prop_conn != null && (prop_conn._f274a_ == FTObject._c2e0_.PropElectricLabel || prop_conn._f274a_ == FTObject._c2e0_.ElectricLabel)) {
-												_f3eb0_(comp, ctrl_data2, prop_conn);
+												SetLabelLink(comp, ctrl_data2, prop_conn);
 
 												if (prop_conn._f387b_ == null) {
 													prop_conn._f387b_ = new FTConnector._c1bc_();
@@ -2657,7 +2649,7 @@ namespace GalriVia
 												}
 
 												if (comp.GraphProps.Layers.Length > 1) {
-													comp.GraphProps.Layers[0]._f1032_(prop_conn);
+													comp.GraphProps.Layers[0]._ff67_(prop_conn);
 													comp.GraphProps.Layers[1].AddConnector(prop_conn);
 												}
 											}
@@ -2671,7 +2663,7 @@ namespace GalriVia
 											FTConnector prop_conn = comp._f3853_("S");
 
 											if (prop_conn != null && (prop_conn._f274a_ == FTObject._c2e0_.PropElectricLabel || prop_conn._f274a_ == FTObject._c2e0_.ElectricLabel)) {
-												_f3eb0_(comp, ctrl_data2, prop_conn);
+												SetLabelLink(comp, ctrl_data2, prop_conn);
 
 												if (prop_conn._f387b_ == null) {
 													prop_conn._f387b_ = new FTConnector._c1bc_();
@@ -2680,7 +2672,7 @@ namespace GalriVia
 												}
 
 												if (comp.GraphProps.Layers.Length > 1) {
-													comp.GraphProps.Layers[0]._f1032_(prop_conn);
+													comp.GraphProps.Layers[0]._ff67_(prop_conn);
 													comp.GraphProps.Layers[1].AddConnector(prop_conn);
 													comp.GraphProps.Layers[1].name = "Slide";
 													comp.GraphProps.Layers[1].visible = true;
@@ -2699,7 +2691,7 @@ namespace GalriVia
 											FTConnector prop_conn = comp._f3853_("S");
 
 											if (prop_conn != null && (prop_conn._f274a_ == FTObject._c2e0_.PropElectricLabel || prop_conn._f274a_ == FTObject._c2e0_.ElectricLabel)) {
-												_f3eb0_(comp, ctrl_data2, prop_conn);
+												SetLabelLink(comp, ctrl_data2, prop_conn);
 
 												if (prop_conn._f387b_ == null) {
 													prop_conn._f387b_ = new FTConnector._c1bc_();
@@ -2708,7 +2700,7 @@ namespace GalriVia
 												}
 
 												if (comp.GraphProps.Layers.Length > 1) {
-													comp.GraphProps.Layers[0]._f1032_(prop_conn);
+													comp.GraphProps.Layers[0]._ff67_(prop_conn);
 													comp.GraphProps.Layers[1].AddConnector(prop_conn);
 													comp.GraphProps.Layers[1].name = "Slide";
 													comp.GraphProps.Layers[1].visible = true;
@@ -2729,7 +2721,7 @@ namespace GalriVia
 
 											if (prop_conn != null && prop_conn2 != null) {
 												if (prop_conn._f274a_ == FTObject._c2e0_.PropElectricLabel || prop_conn._f274a_ == FTObject._c2e0_.ElectricLabel) {
-													_f3eb0_(comp, ctrl_data2, prop_conn);
+													SetLabelLink(comp, ctrl_data2, prop_conn);
 
 													if (prop_conn._f387b_ == null) {
 														prop_conn._f387b_ = new FTConnector._c1bc_();
@@ -2737,7 +2729,7 @@ namespace GalriVia
 														prop_conn._f387b_.description = "~ElectricPropValveActuation";
 													}
 
-													_f3eb0_(comp, ctrl_data2, prop_conn2);
+													SetLabelLink(comp, ctrl_data2, prop_conn2);
 
 													if (prop_conn2._f387b_ == null) {
 														prop_conn2._f387b_ = new FTConnector._c1bc_();
@@ -2746,8 +2738,8 @@ namespace GalriVia
 													}
 
 													if (comp.GraphProps.Layers.Length > 1) {
-														comp.GraphProps.Layers[0]._f1032_(prop_conn);
-														comp.GraphProps.Layers[0]._f1032_(prop_conn2);
+														comp.GraphProps.Layers[0]._ff67_(prop_conn);
+														comp.GraphProps.Layers[0]._ff67_(prop_conn2);
 														comp.GraphProps.Layers[1].AddConnector(prop_conn);
 														comp.GraphProps.Layers[1].AddConnector(prop_conn2);
 														comp.GraphProps.Layers[1].name = "Slide";
@@ -2761,7 +2753,7 @@ namespace GalriVia
 										}
 
 										foreach (FTConnector conn in comp.GetAllConnectors())
-											_f3eaf_(conn, conn_comps);
+											CheckZeroDistanceStops(conn, conn_comps);
 									}
 								}
 								catch { }
@@ -2778,7 +2770,7 @@ namespace GalriVia
 
 										FTConnector conn = comp.GraphProps.Layers[0]._f35b5_[2];
 
-										comp.GraphProps.Layers[0]._f1032_(conn);
+										comp.GraphProps.Layers[0]._ff67_(conn);
 
 										SydaRo.ComponentGraphics._c1a4_ new_layer = new SydaRo.ComponentGraphics._c1a4_();
 										layer_list.Add(new_layer);
@@ -2803,7 +2795,7 @@ namespace GalriVia
 												rem_conns.Add(conn);
 
 										foreach (FTConnector conn in rem_conns)
-											comp.GraphProps.Layers[0]._f1032_(conn);
+											comp.GraphProps.Layers[0]._ff67_(conn);
 
 										List<SydaRo.ComponentGraphics._c1a4_> layer_list = new List<SydaRo.ComponentGraphics._c1a4_>();
 
@@ -2816,9 +2808,9 @@ namespace GalriVia
 										FTConnector conn4 = comp.GraphProps.Layers[0]._f35b5_[3];
 										FTConnector conn5 = comp.GraphProps.Layers[0]._f35b5_[4];
 
-										comp.GraphProps.Layers[0]._f1032_(conn1);
-										comp.GraphProps.Layers[0]._f1032_(conn2);
-										comp.GraphProps.Layers[0]._f1032_(conn3);
+										comp.GraphProps.Layers[0]._ff67_(conn1);
+										comp.GraphProps.Layers[0]._ff67_(conn2);
+										comp.GraphProps.Layers[0]._ff67_(conn3);
 
 										SydaRo.ComponentGraphics._c1a4_._s2a_ s2d1 = stat_layer._f35d6_[3];
 										SydaRo.ComponentGraphics._c1a4_._s2a_ s2d2 = stat_layer._f35d6_[4];
@@ -2873,7 +2865,7 @@ namespace GalriVia
 									rod1.Animations._f364a_.Multiplier = 22.5;
 
 									rod1.reference_x = -1.5;
-									rod1._f376b_(layerProps);
+									rod1._f35da_(layerProps);
 									layer_list.Add(rod1);
 
 									SydaRo.ComponentGraphics._c1a4_ rod2 = new SydaRo.ComponentGraphics._c1a4_();
@@ -2897,7 +2889,7 @@ namespace GalriVia
 										rod2._fdd7_ = rod2.Animations._f364a_.Multiplier * startx / xmax;
 									}
 
-									rod2._f376b_(layerProps2);
+									rod2._f35da_(layerProps2);
 									layer_list.Add(rod2);
 
 									comp.GraphProps.Layers = layer_list.ToArray();
@@ -2941,13 +2933,13 @@ namespace GalriVia
 
 										SydaRo.ComponentGraphics._c1a4_._s2a_[] sfig = new SydaRo.ComponentGraphics._c1a4_._s2a_[1];
 
-										sfig[0]._f3668_(
+										sfig[0]._f333d_(
 											new PointD(0, -15), 3,
 											SharedResources._f31e3_,
 											Color.Black, Color.Black,
 											LineStyle.STY_STDLINE, true);
 
-										layer._f376b_(sfig);
+										layer._f35da_(sfig);
 										layer_list.Add(layer);
 
 										if (comp._f32fc_.MoName.Contains("Hyd.")) {
@@ -2963,7 +2955,7 @@ namespace GalriVia
 											Color fill = Color.Transparent;
 											Color line = Color.Black;
 
-											sfig[0]._f3666_(
+											sfig[0]._f34ed_(
 												new PointD[] { p1, p2, p3 },
 												SharedResources._f31e3_,
 												fill, line,
@@ -2974,14 +2966,14 @@ namespace GalriVia
 											p2.Offset(0, 18);
 											p3.Offset(0, 18);
 
-											sfig[1]._f3666_(
+											sfig[1]._f34ed_(
 												new PointD[] { p1, p2, p3 },
 												SharedResources._f31e3_,
 												fill, line,
 												LineStyle.STY_STDLINE,
 												LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 
-											stat_layer._f376b_(sfig);
+											stat_layer._f35da_(sfig);
 											layer_list.Add(stat_layer);
 										}
 
@@ -3040,7 +3032,7 @@ namespace GalriVia
 											comp._f32fc_.MoName == "ET.IO.FluidsimInAnalog" ||
 											comp._f32fc_.MoName == "ET.IO.FluidsimOutAnalog") {
 										// inputs and outputs get new names instead of showing the value
-										_f3eb1_(comp);
+										ClearGraphics(comp);
 									}
 								}
 							}
@@ -3131,7 +3123,7 @@ namespace GalriVia
 									comp._f3851_(Kb, 1, false);
 
 									if (comp._f3912_) {
-										comp._f125d_ = false;
+										comp._f1183_ = false;
 									}
 								}
 								catch { }
@@ -3144,11 +3136,11 @@ namespace GalriVia
 							foreach (SydaRo comp in circuit) {
 								try {
 									if (comp._f32fc_.MoName != null) {
-										FTKB._c1e8_ ctrl_data2 = Kb._f3d9f_(comp._f32fc_.MoName);
+										FTKB._c1d0_ ctrl_data2 = Kb._f3d9f_(comp._f32fc_.MoName);
 
 										if (ctrl_data2 != null) {
 											foreach (FTConnector conn in comp.GetAllConnectors()) {
-												FTKB._c1e8_._c21e_ cm_gate = ctrl_data2._f3d9a_("gate_num", false);
+												FTKB._c1d0_._c21e_ cm_gate = ctrl_data2._f3d9a_("gate_num", false);
 
 												if (cm_gate != null && cm_gate._f3d94_.Count > 0) {
 													for (int i = 0; i < cm_gate._f3d94_.Count; i++) {
@@ -3301,7 +3293,7 @@ namespace GalriVia
 														}
 													}
 													else {
-														FTKB._c1e8_._c21e_ designation = ctrl_data2._f3d9a_("default-id", false);
+														FTKB._c1d0_._c21e_ designation = ctrl_data2._f3d9a_("default-id", false);
 
 														if (designation != null && designation._f3d94_.Count > 0) {
 															for (int i = 0; i < designation._f3d94_.Count; i++) {
@@ -3320,7 +3312,7 @@ namespace GalriVia
 													}
 												}
 
-												FTKB._c1e8_._c21e_ cm = ctrl_data2._f3d9a_("offset-x", false);
+												FTKB._c1d0_._c21e_ cm = ctrl_data2._f3d9a_("offset-x", false);
 
 												if (cm != null && cm._f3d94_.Count > 0) {
 													for (int i = 0; i < cm._f3d94_.Count; i++) {
@@ -3348,7 +3340,7 @@ namespace GalriVia
 													}
 												}
 
-												FTKB._c1e8_._c21e_ cm2 = ctrl_data2._f3d9a_("offset-y", false);
+												FTKB._c1d0_._c21e_ cm2 = ctrl_data2._f3d9a_("offset-y", false);
 
 												if (cm2 != null && cm2._f3d94_.Count > 0) {
 													for (int i = 0; i < cm2._f3d94_.Count; i++) {
@@ -3450,7 +3442,7 @@ namespace GalriVia
 											}
 
 											if (conn._f274a_ == FTObject._c2e0_.MechanicalLabel) {
-												obj.GraphProps.text_box._f2d70_ = SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Rect;
+												obj.GraphProps.text_box._f2c36_ = SydaRo.ComponentGraphics.FTTextBox.TextFrameStyle.Rect;
 											}
 
 											if (conn._f3a28_) {
@@ -3473,7 +3465,7 @@ namespace GalriVia
 										foreach (FTConnector conn in comp.GetAllConnectors()) {
 											if (conn._f274a_ == FTObject._c2e0_.ElectricLabel || conn._f274a_ == FTObject._c2e0_.PropElectricLabel) {
 												if (conn._f387b_ != null && !conn._f387b_._f39fc_) {
-													_f3eb2_(nes_map, conn);
+													TryGetConnectorLabel(nes_map, conn);
 												}
 											}
 										}
@@ -3518,7 +3510,7 @@ namespace GalriVia
 											mark_pts[3] = new PointD(5, -4);
 											mark_pts[4] = new PointD(5, 4);
 
-											volume_mark._f3666_(
+											volume_mark._f34ed_(
 												mark_pts,
 												SharedResources._f31e3_,
 												Color.Black, Color.Transparent,
@@ -3554,7 +3546,7 @@ namespace GalriVia
 											mark_pts[3] = new PointD(5, -4);
 											mark_pts[4] = new PointD(5, 4);
 
-											volume_mark._f3666_(
+											volume_mark._f34ed_(
 												mark_pts,
 												SharedResources._f31e3_,
 												Color.Black, Color.Transparent,
@@ -3593,7 +3585,7 @@ namespace GalriVia
 
 							foreach (SydaRo comp in circuit) {
 								if (!string.IsNullOrEmpty(comp._f32fc_.MoName)) {
-									FTKB._c1e8_ ctrl_data2 = Kb._f3dae_(comp._f33b3_);
+									FTKB._c1d0_ ctrl_data2 = Kb._f3dae_(comp._f33b3_);
 
 									if (ctrl_data2 != null && !string.IsNullOrEmpty(ctrl_data2._f52a_) && ctrl_data2._f39fc_) {
 										if (!labels.ContainsKey(comp))
@@ -3665,7 +3657,7 @@ namespace GalriVia
 								}
 								else if (comp._f32fc_.MoName != null && comp._f3854_() == null) { //use first free switchable contact
 									FTObject._c2e0_ label_type = FTObject._c2e0_.ElectricLabel;
-									FTKB._c1e8_ ctrl_data = Kb._f3dae_(comp._f33b3_);
+									FTKB._c1d0_ ctrl_data = Kb._f3dae_(comp._f33b3_);
 									string ident = null;
 
 									if (ctrl_data != null) {
@@ -3709,7 +3701,7 @@ namespace GalriVia
 										comp._f38eb_ = ctrl_data._f38eb_;
 
 										if (comp._f38eb_)
-											_f3eb2_(nes_map, switch_conn);
+											TryGetConnectorLabel(nes_map, switch_conn);
 									}
 									else if (comp._f32fc_.MoName == "ET.Relay.ValveSolenoid") {
 										if (comp._f3826_ == null)
@@ -3725,7 +3717,7 @@ namespace GalriVia
 									}
 									else if (comp._f32fc_.MoName == "ET.Switch.PressureSwitch") {
 										comp._f38eb_ = true;
-										_f3eb2_(nes_map, switch_conn);
+										TryGetConnectorLabel(nes_map, switch_conn);
 									}
 									else if (comp._f32fc_.MoName == "ET.Sensor.PressureSensor") {
 										if (comp._f3826_ == null)
@@ -3733,16 +3725,16 @@ namespace GalriVia
 
 										comp._f3826_._f52a_ = "make-contact";
 										comp._f38eb_ = true;
-										_f3eb2_(nes_map, switch_conn);
+										TryGetConnectorLabel(nes_map, switch_conn);
 									}
 									else if (comp._f32fc_.MoName == "ET.Switch.MakeSwitch") {
-										_f3eb2_(nes_map, switch_conn);
+										TryGetConnectorLabel(nes_map, switch_conn);
 									}
 									else if (comp._f32fc_.MoName == "ET.Switch.BreakSwitch") {
-										_f3eb2_(nes_map, switch_conn);
+										TryGetConnectorLabel(nes_map, switch_conn);
 									}
 									else if (comp._f32fc_.MoName == "ET.Switch.ChangeoverSwitch") {
-										_f3eb2_(nes_map, switch_conn);
+										TryGetConnectorLabel(nes_map, switch_conn);
 									}
 
 									switch_conn.GraphProps.visible = false;
@@ -3786,22 +3778,22 @@ namespace GalriVia
 										for (int i = 0; i < 8; i++) {
 											string label_name = "LabelIn" + i;
 
-											if (comp._f32fc_._f153b_(label_name) != null) {
-												FTKB._c1e8_._c218_ gate_param = comp._f32fc_._f153b_("in" + i);
+											if (comp._f32fc_._f14a6_(label_name) != null) {
+												FTKB._c1d0_._c1fe_ gate_param = comp._f32fc_._f14a6_("in" + i);
 
 												if (gate_param != null)
-													gate_param._f1634_ = comp._f32fc_._f3756_(label_name);
+													gate_param.display_name = comp._f32fc_._f3756_(label_name);
 											}
 										}
 
 										for (int i = 0; i < 8; i++) {
 											string label_name = "LabelOut" + i;
 
-											if (comp._f32fc_._f153b_(label_name) != null) {
-												FTKB._c1e8_._c218_ gate_param = comp._f32fc_._f153b_("out" + i);
+											if (comp._f32fc_._f14a6_(label_name) != null) {
+												FTKB._c1d0_._c1fe_ gate_param = comp._f32fc_._f14a6_("out" + i);
 
 												if (gate_param != null)
-													gate_param._f1634_ = comp._f32fc_._f3756_(label_name);
+													gate_param.display_name = comp._f32fc_._f3756_(label_name);
 											}
 										}
 									}

@@ -12,6 +12,8 @@ namespace GalriVia
     public partial class _c22d_
     {
         static bool mapping_done = false;
+        // how _f3e5e_ decodes the lines of the file being read: 1 plain text, 2 permuted (set by _f3e6d_)
+        static int _f3e69_ = 1;
 
         /// <summary>
         /// Parses a line-style name back to its enum value. The match is exact and case-sensitive,
@@ -106,8 +108,8 @@ namespace GalriVia
             byte temp;
             long p, q, r, s;
 
-            // The tables are built once, on the first call, from the two digit tables _f3e62_ and
-            // _f3e63_, and are then shared by every later call.
+            // The tables are built once, on the first call, from the two digit tables key_blocks_a and
+            // key_blocks_b, and are then shared by every later call.
             if (map_str == null)
             {
                 map_str = new byte[8, 256];
@@ -128,8 +130,8 @@ namespace GalriVia
                     {
                         // Each entry is three ASCII digits read as a decimal number, which gives
                         // the pair of byte values to swap.
-                        p = (_f3e62_[i][3 * k] - 48) * 100 + (_f3e62_[i][3 * k + 1] - 48) * 10 + (_f3e62_[i][3 * k + 2] - 48);
-                        q = (_f3e63_[i][3 * k] - 48) * 100 + (_f3e63_[i][3 * k + 1] - 48) * 10 + (_f3e63_[i][3 * k + 2] - 48);
+                        p = (key_blocks_a[i][3 * k] - 48) * 100 + (key_blocks_a[i][3 * k + 1] - 48) * 10 + (key_blocks_a[i][3 * k + 2] - 48);
+                        q = (key_blocks_b[i][3 * k] - 48) * 100 + (key_blocks_b[i][3 * k + 1] - 48) * 10 + (key_blocks_b[i][3 * k + 2] - 48);
 
                         r = p & 0x7F;
                         s = q & 0x7F;
@@ -218,9 +220,9 @@ namespace GalriVia
             else
             {
                 if (_f3e69_ == 1 && (buf[0] & 0x80) != 0)
-                    return _f3e6a_.GetString(buf, 0, i);
+                    return cur_str.GetString(buf, 0, i);
                 else
-                    return _f3e6a_.GetString(buf, 0, i);
+                    return cur_str.GetString(buf, 0, i);
             }
         }
 
@@ -334,7 +336,7 @@ namespace GalriVia
                     {
                         if (fs != null)
                         {
-                            Encoding encoding = FTConvert._f4014_(SharedResources.language_program, _f3e6a_);
+                            Encoding encoding = FTConvert._f4014_(SharedResources.language_program, cur_str);
                             using (StreamReader sr = new StreamReader(fs, encoding))
                             {
                                 if (sr != null)
@@ -456,7 +458,7 @@ namespace GalriVia
         /// </summary>
         public static _s42_ _f3e72_(Stream fs, out Bitmap _fc7d_, bool get_preview)
         {
-            lock (_f3c93_)
+            lock (LockObject)
             {
                 _fc7d_ = null;
 
@@ -485,7 +487,7 @@ namespace GalriVia
                         }
                     }
 
-                    Encoding encoding = FTConvert._f4014_(SharedResources.language_program, _f3e6a_);
+                    Encoding encoding = FTConvert._f4014_(SharedResources.language_program, cur_str);
 
                     // Rewinds so the record reader also sees the header line.
                     fs.Seek(0, SeekOrigin.Begin);
@@ -537,7 +539,7 @@ namespace GalriVia
 
                                 l = 0;
                                 while (temp_m[l] != 0) l++;
-                                line = _f3e6a_.GetString(temp_m, 0, l);
+                                line = cur_str.GetString(temp_m, 0, l);
 
                                 // The preview is kept only if the next record is ENDCOPREVIEW.
                                 // Otherwise scanning continues without it.
@@ -652,7 +654,7 @@ namespace GalriVia
                 // separate link file was given.
                 poly[0].AddImageLink(link_file, new PointD(-ext.Width / 2, -ext.Height / 2), ext, (image_file == link_file), null);
                 comp.GraphProps.extent = new _s20_(bitmap_size);
-                comp.GraphProps._f376b_(poly, 0, 1);
+                comp.GraphProps._f35da_(poly, 0, 1);
             }
             catch { }
         }
