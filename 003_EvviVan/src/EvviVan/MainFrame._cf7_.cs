@@ -65,6 +65,17 @@ namespace EvviVan
             public double _f117a_ = 5;                             // grid width
             public FTUnitLength _f22b9_ = FTUnitLength.Unit_mm;
             public string _f2549_ = string.Empty;                  // mouse-wheel zoom key
+            public double _f22c1_ = 4;                             // catch radius of connectors in pixels
+            /// <summary>The grid width in drawing units on a page of the given scale.</summary>
+            public double _f22be_(double scale)
+            {
+                return FTConvert._f3e5f_(_f117a_, _f22b9_) * (scale > 0 ? scale : 1.0);
+            }
+            /// <summary>New points snap to the grid.</summary>
+            public bool _f22c0_()
+            {
+                return _f22c2_ && _f117a_ > 0;
+            }
             // dimensioning
             public FTUnitLength _f22cc_ = FTUnitLength.Unit_mm;
             public bool _f22cd_, _f22d0_;
@@ -80,6 +91,7 @@ namespace EvviVan
             public bool _f22c8_, _f22c9_, _f22ca_, _f22cb_, _f254c_, _f254d_, _f254e_, _f254f_, _f2550_, _f2551_, _f2553_;
             // warnings, symbols, text fields, list sizes
             public bool _f22b8_ = true, _f2546_, _f230f_, _f2583_, _f1ee3_, _f255b_, _f255d_;
+            public FTCircuit.DrawingWarnings _f1733_ = new FTCircuit.DrawingWarnings();   // which drawing checks warn
             // the properties dialog shows its rarely used fields too
             public bool ShowUncommonFields;
             public int _f2311_ = 10;
