@@ -437,6 +437,12 @@ namespace GalriVia
             return v;
         }
 
+        // sets the component's own attribute of that name (added when missing), as _f3827_ reads it first
+        public void _f3828_(string name, string value)
+        {
+            SetAttribute(name, value, null);
+        }
+
         /// <summary>
         /// Takes over the reference page and its description; true when either changed.
         /// </summary>

@@ -17,6 +17,24 @@ namespace GalriVia
             Height = height;
         }
 
+        public _s20_(System.Drawing.Size size)
+        {
+            Width = size.Width;
+            Height = size.Height;
+        }
+
+        // the size from the origin to a point
+        public _s20_(PointD p)
+        {
+            Width = p.X;
+            Height = p.Y;
+        }
+
+        public static _s20_ operator -(_s20_ a, _s20_ b)
+        {
+            return new _s20_(a.Width - b.Width, a.Height - b.Height);
+        }
+
         public static PointD operator +(PointD p, _s20_ s)
         {
             return new PointD(p.X + s.Width, p.Y + s.Height);

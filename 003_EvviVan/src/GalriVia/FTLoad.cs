@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Text;
-using DevExpress.Utils;
+
 
 namespace GalriVia
 {
@@ -180,7 +180,7 @@ namespace GalriVia
                 double x = num / 2;
                 double y = num2 / 2;
                 int index = 0;
-                double lineWidth = SharedResources.LINEWIDTHSYM;
+                double lineWidth = SharedResources._f31e3_;
                 while (In.HasMoreLines)
                 {
                     // Fields are split on single spaces. Two spaces in a row give an empty field,
@@ -253,7 +253,7 @@ namespace GalriVia
                         PointD c = new PointD(cx, cy);
                         // The fifth field is a color index, used for both the outline and the
                         // fill.
-                        var colorValue = ColorFromIndex(int.Parse(strArray[4]));
+                        var colorValue = _f3e66_(int.Parse(strArray[4]));
                         gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         gamFields[index++]._f333d_(c, radius, lineWidth, colorValue, colorValue, LineStyle.STY_STDLINE, true);
                     }
@@ -277,7 +277,7 @@ namespace GalriVia
                         gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         // When the second control point equals the end point, the end is dropped
                         // and a three-point curve is passed instead of four.
-                        if (!FTCompare.AreEqual(pc, pep))
+                        if (!FTCompare._f3e3c_(pc, pep, FTCompare.Epsilon))
                         {
                             PointD[] carray = { psp, pc1, pc, pep };
                             gamFields[index++].AddBezier(carray, lineWidth, cl, cl, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
@@ -324,7 +324,7 @@ namespace GalriVia
         /// <param name="Kb"></param>
         /// <param name="solutionRootDir"></param>
         /// <returns></returns>
-        public static FTProject LoadProject(string path, FTKB Kb, string solutionRootDir, FTProgress.SetProgressBarValueDelegate set_progress_val)
+        public static FTProject LoadProject(string path, FTKB Kb, string solutionRootDir, _c238_.SetProgressBarValueDelegate set_progress_val)
         {
             // Any exception returns null, just like a missing or empty file.
             try
@@ -529,12 +529,12 @@ namespace GalriVia
                 foreach (SydaRo.ComponentGraphics._c1a4_ mo in comp.GraphProps.Layers)
                 {
                     bool doexit = false;
-                    if (mo.Connectors != null)
+                    if (mo._f35b5_ != null)
                     {
-                        foreach (FTConnector con in mo.Connectors)
+                        foreach (FTConnector con in mo._f35b5_)
                         {
-                            if (con.connectorType == FTObject.ConnectorType.Pneumatic ||
-                                con.connectorType == FTObject.ConnectorType.Hydraulic)
+                            if (con._f274a_ == FTObject._c2e0_.Pneumatic ||
+                                con._f274a_ == FTObject._c2e0_.Hydraulic)
                             {
                                 conName = con.MoGateMapping;
                                 cyl_connPoint = con.Center;
@@ -648,8 +648,8 @@ namespace GalriVia
                 foundDampingLeftAdj = comp.GetAttributeValue("DAMPING_ADJ_L") == "T";
                 // Both parameters must exist and be FTParameterReal. Otherwise the cast or the
                 // call throws, and the outer catch skips assembly.
-                var parameterReal = (FTKB._c1d0_.FTParameterReal)comp._f32fc_.GetParameter("xStart");
-                var parameterReal2 = (FTKB._c1d0_.FTParameterReal)comp._f32fc_.GetParameter("xMax");
+                var parameterReal = comp._f32fc_._f14a6_("xStart");
+                var parameterReal2 = comp._f32fc_._f14a6_("xMax");
                 comp.AssembleCylinder(circ_comps, true,
                     parameterReal.GetMoUnitValue(), parameterReal2.GetMoUnitValue(),
                     foundConnectorLeft, foundConnectorRight, foundConnectorBoth,
@@ -693,7 +693,7 @@ namespace GalriVia
                 {
                     comp.GetCylinderCheckbox().Refresh();
                 }
-                if (comp.is_pneumatic)
+                if (comp._f3943_)
                 {
                     // A missing d_piston leaves 0, and 0 is then passed to the force functions.
                     comp._f32fc_._f3754_("d_piston", out double num2);

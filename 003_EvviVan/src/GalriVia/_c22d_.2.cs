@@ -17,7 +17,7 @@ namespace GalriVia
 		///<param name="circ_props">retrieves the circuit properties read from the file stream after this method has been called</param>
 		///<param name="paper_format">returns the paper format read from the file stream</param>
 		///<param name="parts_list_options">the circuit's parts list settings</param>
-		public static FTCircuit._c158_<SydaRo> _f3e7d_(Stream fs, FTKB Kb, FTCircuit._c161_[] layers, out _s42_ circ_props, out _s28_ paper_format, out FTCircuit._c172_ parts_list_options, Dictionary<string, SydaRo> object_map, PackedBinary packed_binary = null)
+		public static FTCircuit._c158_<SydaRo> _f3e7d_(Stream fs, FTKB Kb, FTCircuit._c161_[] layers, out DescrItem circ_props, out _s28_ paper_format, out FTCircuit._c172_ parts_list_options, Dictionary<string, SydaRo> object_map, PackedBinary packed_binary = null)
 		{
 			circ_props = default;
 			paper_format = default;
@@ -157,7 +157,7 @@ namespace GalriVia
 											}
 										}
 										else if (parts[0] == "DESCR1") {
-											circ_props._f3e70_ = line_str.Substring(7);
+											circ_props.descr1 = line_str.Substring(7);
 										}
 										else if (parts[0] == "DESCR2") {
 											circ_props.descr2 = line_str.Substring(7);
@@ -1003,7 +1003,7 @@ namespace GalriVia
 																try {
 																	cur_comp.GraphProps._e16e_.color = _f3e66_(Int32.Parse(parts[4]));
 
-																	if (!FTCompare._f3ff6_(cur_comp.GraphProps._e16e_._f2e1f_)) {
+																	if (!FTCompare._f3e3e_(cur_comp.GraphProps._e16e_._f2e1f_)) {
 																		cur_comp.GraphProps._e16e_._f2e1f_ = cur_comp.GraphProps._e16e_.color;
 																		cur_comp.GraphProps.Layers[0]._f35d6_[0]._f2cdf_ = cur_comp.GraphProps._e16e_._f2e1f_;
 																	}
@@ -1153,23 +1153,23 @@ namespace GalriVia
 												else if (parts[1] == "A" && parts.Length >= 1) {
 													if (cur_comp != null) {
 														if (cur_comp._f33b4_ != FTObject.ObjectType._ec8_) { //userattribs only if not partslist
-															if (cur_comp.UserAttributes == null)
-																cur_comp.UserAttributes = new List<SydaRo.ComponentAttribute>(8);
+															if (cur_comp._f3831_ == null)
+																cur_comp._f3831_ = new List<SydaRo.ComponentAttribute>(8);
 
 															SydaRo.ComponentAttribute last_attrib = null;
 
-															if (cur_comp.UserAttributes.Count > 0)
-																last_attrib = cur_comp.UserAttributes[cur_comp.UserAttributes.Count - 1];
+															if (cur_comp._f3831_.Count > 0)
+																last_attrib = cur_comp._f3831_[cur_comp._f3831_.Count - 1];
 
 															if (last_attrib != null && last_attrib.value.Length < 1) {
 																last_attrib.value = line_str.Substring(3);
 
 																if (last_attrib.value.Length < 1)
-																	cur_comp.UserAttributes.Remove(last_attrib);
+																	cur_comp._f3831_.Remove(last_attrib);
 															}
 															else {
 																SydaRo.ComponentAttribute new_attrib = new SydaRo.ComponentAttribute(line_str.Substring(3), "", "");
-																cur_comp.UserAttributes.Add(new_attrib);
+																cur_comp._f3831_.Add(new_attrib);
 															}
 														}
 														else { //partslist attribute
@@ -1741,7 +1741,7 @@ namespace GalriVia
 													int col = Int32.Parse(parts[6]);
 
 													LineStyle style = (LineStyle)Int32.Parse(parts[7]);
-													if (style == LineStyle.STY_DASH && FTCompare._f4001_(start_pt, end_pt) < 18)
+													if (style == LineStyle.STY_DASH && FTCompare._f3e3c_(start_pt, end_pt, FTCompare.Epsilon) < 18)
 														style = LineStyle.STY_DOT;
 
 													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
@@ -1772,7 +1772,7 @@ namespace GalriVia
 
 													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 
-													if (FTCompare._f39d2_(p3, p4))
+													if (FTCompare._f3e3c_(p3, p4, FTCompare.Epsilon))
 														shapes[shape_count++]._f34ed_(
 															new PointD[] { p1, p2, p3 },
 															pen_width,
@@ -1999,10 +1999,10 @@ namespace GalriVia
 							fs.Close();
 
 							foreach (SydaRo dxf_comp in circuit) {
-								if (dxf_comp.UserAttributes != null) {
+								if (dxf_comp._f3831_ != null) {
 									ArrayList attrib_update_list = new ArrayList();
 
-									foreach (SydaRo.ComponentAttribute attrib in dxf_comp.UserAttributes) {
+									foreach (SydaRo.ComponentAttribute attrib in dxf_comp._f3831_) {
 										string attrib_key = GetParseName(attrib.name);
 
 										if (attrib_key != null) {
@@ -2012,7 +2012,7 @@ namespace GalriVia
 									}
 
 									foreach (SydaRo.ComponentAttribute attrib in attrib_update_list)
-										dxf_comp.UserAttributes.Remove(attrib);
+										dxf_comp._f3831_.Remove(attrib);
 								}
 
 								// connectors are by default not on the parts list, all other components only if they have a designation or components
@@ -2038,7 +2038,7 @@ namespace GalriVia
 									if (ft_com._f32fc_.MoName == null || ft_com._f32fc_.MoName != "Pneu.Proportional.MPYE") {
 										foreach (SydaRo.ComponentGraphics._c1a4_ layer in ft_com.GraphProps.Layers) {
 											if (layer.name != "default" && layer.name.StartsWith("default"))
-												if (layer._f3766_ < 1)
+												if (layer._f35d5_ < 1)
 													layer.visible = false;
 										}
 									}
@@ -2080,7 +2080,7 @@ namespace GalriVia
 
 										if (ft_com._f33b4_ != FTObject.ObjectType.Bitmap && (!FTCompare._f39d2_(ft_com.GraphProps._f248_, 1) || !FTCompare._f39d2_(ft_com.GraphProps._f249_, 1))) {
 											foreach (SydaRo.ComponentGraphics._c1a4_ layer in ft_com.GraphProps.Layers) {
-												layer._f3773_(ft_com.GraphProps._f248_, ft_com.GraphProps._f249_, true, false);
+												layer._f35e2_(ft_com.GraphProps._f248_, ft_com.GraphProps._f249_, true, false);
 											}
 										}
 									}
@@ -2149,8 +2149,8 @@ namespace GalriVia
 											SydaRo.ComponentGraphics._c1a4_ new_layer = layer.Clone(true, true);
 
 											new_layer.name = new_layer.name.Substring(2);
-											new_layer._f372d_(-new_layer.reference_x, -new_layer.reference_y);
-											new_layer._f3773_(f_factor, f_factor2, true, false);
+											new_layer._f359e_(-new_layer.reference_x, -new_layer.reference_y);
+											new_layer._f35e2_(f_factor, f_factor2, true, false);
 											layer_list.Add(new_layer);
 
 											new_layer.visible = !new_layer.name.ToLower().Contains("initial") && mod_flag.Contains(new_layer.name.ToLower());
@@ -2188,8 +2188,8 @@ namespace GalriVia
 											SydaRo.ComponentGraphics._c1a4_ new_layer = layer.Clone(true, true);
 
 											new_layer.name = new_layer.name.Substring(2);
-											new_layer._f372d_(-new_layer.reference_x, -new_layer.reference_y);
-											new_layer._f3773_(f_factor, f_factor2, true, false);
+											new_layer._f359e_(-new_layer.reference_x, -new_layer.reference_y);
+											new_layer._f35e2_(f_factor, f_factor2, true, false);
 
 											if (new_layer.name == "OnActivation")
 												new_layer.visible = false;
@@ -2233,7 +2233,7 @@ namespace GalriVia
 								try {
 									Dictionary<FTConnector, SydaRo> conn_comps = new Dictionary<FTConnector, SydaRo>();
 
-									if (comp.GraphProps.Layers != null && comp.GraphProps.Layers.Length > 0 && comp.GraphProps.Layers[0]._f3766_ > 0) {
+									if (comp.GraphProps.Layers != null && comp.GraphProps.Layers.Length > 0 && comp.GraphProps.Layers[0]._f35d5_ > 0) {
 										foreach (FTConnector conn in comp.GraphProps.Layers[0]._f35b5_) {
 											SydaRo comp2 = conn._f3891_(circuit);
 
@@ -2484,10 +2484,10 @@ namespace GalriVia
 													comp.AddConnector(comp.GraphProps.Layers[0], conn3);
 													conn3._f3a1f_ = FTConnector._f3a1e_._e1ce_;
 
-													FTConnector conn_temp = comp.GraphProps.Layers[0]._f3742_[2];
+													FTConnector conn_temp = comp.GraphProps.Layers[0]._f35b4_[2];
 
-													comp.GraphProps.Layers[0]._f3742_[2] = conn3;
-													comp.GraphProps.Layers[0]._f3742_[comp.GraphProps.Layers[0]._f3766_ - 1] = conn_temp;
+													comp.GraphProps.Layers[0]._f35b4_[2] = conn3;
+													comp.GraphProps.Layers[0]._f35b4_[comp.GraphProps.Layers[0]._f35d5_ - 1] = conn_temp;
 
 													FTConnector conn4 = new FTConnector(FTObject._c2e0_.Pneumatic);
 
@@ -2611,7 +2611,7 @@ namespace GalriVia
 											if (comp._f3826_ == null)
 												comp._f3826_ = new SydaRo._c1ac_();
 
-											comp._f3826_._f52a_ = "proportional-valve";
+											comp._f3826_._f526_ = "proportional-valve";
 
 											FTConnector prop_conn = comp._f3853_("S");
 
@@ -2635,7 +2635,7 @@ namespace GalriVia
 											if (comp._f3826_ == null)
 												comp._f3826_ = new SydaRo._c1ac_();
 
-											comp._f3826_._f52a_ = "proportional-valve";
+											comp._f3826_._f526_ = "proportional-valve";
 
 											FTConnector prop_conn = comp._f3853_("S");
 
@@ -2658,7 +2658,7 @@ namespace GalriVia
 											if (comp._f3826_ == null)
 												comp._f3826_ = new SydaRo._c1ac_();
 
-											comp._f3826_._f52a_ = "proportional-valve";
+											comp._f3826_._f526_ = "proportional-valve";
 
 											FTConnector prop_conn = comp._f3853_("S");
 
@@ -2686,7 +2686,7 @@ namespace GalriVia
 											if (comp._f3826_ == null)
 												comp._f3826_ = new SydaRo._c1ac_();
 
-											comp._f3826_._f52a_ = "proportional-valve";
+											comp._f3826_._f526_ = "proportional-valve";
 
 											FTConnector prop_conn = comp._f3853_("S");
 
@@ -2714,7 +2714,7 @@ namespace GalriVia
 											if (comp._f3826_ == null)
 												comp._f3826_ = new SydaRo._c1ac_();
 
-											comp._f3826_._f52a_ = "proportional-valve";
+											comp._f3826_._f526_ = "proportional-valve";
 
 											FTConnector prop_conn = comp._f3853_("Y1");
 											FTConnector prop_conn2 = comp._f3853_("Y2");
@@ -2815,8 +2815,8 @@ namespace GalriVia
 										SydaRo.ComponentGraphics._c1a4_._s2a_ s2d1 = stat_layer._f35d6_[3];
 										SydaRo.ComponentGraphics._c1a4_._s2a_ s2d2 = stat_layer._f35d6_[4];
 
-										stat_layer._f3794_(s2d1);
-										stat_layer._f3794_(s2d2);
+										stat_layer._f35db_(s2d1);
+										stat_layer._f35db_(s2d2);
 										List<SydaRo.ComponentGraphics._c1a4_._s2a_> list = new List<SydaRo.ComponentGraphics._c1a4_._s2a_>(comp.GraphProps.Layers[0]._f35d6_);
 										list.Add(s2d2);
 										comp.GraphProps.Layers[0]._f35d9_(list.ToArray());
@@ -2991,12 +2991,12 @@ namespace GalriVia
 
 										comp.GraphProps._f345f_("con_line");
 
-										SydaRo.ComponentGraphics._c1a4_ line_layer = comp.GraphProps._f35d4_("con_line");
+										SydaRo.ComponentGraphics._c1a4_ line_layer = comp.GraphProps._f3464_("con_line");
 										SydaRo.ComponentGraphics._c1a4_._s2a_[] segments = new SydaRo.ComponentGraphics._c1a4_._s2a_[1];
 										double out_x = outconn.GraphProps._f386d_.X;
 										double out_y = outconn.GraphProps._f386d_.Y;
 
-										segments[0].AddLine(out_x, out_y, -12, out_y, SharedResources._f31e3_, Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
+										segments[0].AddLine(new PointD(out_x, out_y), new PointD(-12, out_y), SharedResources._f31e3_, Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 
 										line_layer._f35d9_(segments);
 
@@ -3010,12 +3010,12 @@ namespace GalriVia
 
 										comp.GraphProps._f345f_("con_line");
 
-										SydaRo.ComponentGraphics._c1a4_ line_layer = comp.GraphProps._f35d4_("con_line");
+										SydaRo.ComponentGraphics._c1a4_ line_layer = comp.GraphProps._f3464_("con_line");
 										SydaRo.ComponentGraphics._c1a4_._s2a_[] segments = new SydaRo.ComponentGraphics._c1a4_._s2a_[1];
 										double out_x = outconn.GraphProps._f386d_.X;
 										double out_y = outconn.GraphProps._f386d_.Y;
 
-										segments[0].AddLine(out_x, out_y, 12, out_y, SharedResources._f31e3_, Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
+										segments[0].AddLine(new PointD(out_x, out_y), new PointD(12, out_y), SharedResources._f31e3_, Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
 										line_layer._f35d9_(segments);
 
 										if (!string.IsNullOrEmpty(outconn.label)) {
@@ -3101,7 +3101,7 @@ namespace GalriVia
 										foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
 											if (layer.name.StartsWith("DC") || layer.name.StartsWith("Profile")) {
 												SydaRo.ComponentGraphics._c1a4_ new_layer = layer.Clone(true, true);
-												new_layer._f372d_(-new_layer.reference_x, -new_layer.reference_y);
+												new_layer._f359e_(-new_layer.reference_x, -new_layer.reference_y);
 												comp_layers.Add(new_layer);
 												new_layer.visible = false;
 											}
@@ -3461,7 +3461,7 @@ namespace GalriVia
 
 							foreach (SydaRo comp in circuit) {
 								if (comp._f3826_ != null) {
-									if (comp._f3826_._f52a_ == "directional-valve" || comp._f3826_._f52a_ == "proportional-valve") {
+									if (comp._f3826_._f526_ == "directional-valve" || comp._f3826_._f526_ == "proportional-valve") {
 										foreach (FTConnector conn in comp.GetAllConnectors()) {
 											if (conn._f274a_ == FTObject._c2e0_.ElectricLabel || conn._f274a_ == FTObject._c2e0_.PropElectricLabel) {
 												if (conn._f387b_ != null && !conn._f387b_._f39fc_) {
@@ -3697,7 +3697,7 @@ namespace GalriVia
 										if (comp._f3826_ == null)
 											comp._f3826_ = new SydaRo._c1ac_();
 
-										comp._f3826_._f52a_ = ctrl_data._f52a_;
+										comp._f3826_._f526_ = ctrl_data._f52a_;
 										comp._f38eb_ = ctrl_data._f38eb_;
 
 										if (comp._f38eb_)
@@ -3707,13 +3707,13 @@ namespace GalriVia
 										if (comp._f3826_ == null)
 											comp._f3826_ = new SydaRo._c1ac_();
 
-										comp._f3826_._f52a_ = "solenoid-valve-coil";
+										comp._f3826_._f526_ = "solenoid-valve-coil";
 									}
 									else if (comp._f32fc_.MoName.StartsWith("ET.Relay.Relay")) {
 										if (comp._f3826_ == null)
 											comp._f3826_ = new SydaRo._c1ac_();
 
-										comp._f3826_._f52a_ = "solenoid-coil";
+										comp._f3826_._f526_ = "solenoid-coil";
 									}
 									else if (comp._f32fc_.MoName == "ET.Switch.PressureSwitch") {
 										comp._f38eb_ = true;
@@ -3723,7 +3723,7 @@ namespace GalriVia
 										if (comp._f3826_ == null)
 											comp._f3826_ = new SydaRo._c1ac_();
 
-										comp._f3826_._f52a_ = "make-contact";
+										comp._f3826_._f526_ = "make-contact";
 										comp._f38eb_ = true;
 										TryGetConnectorLabel(nes_map, switch_conn);
 									}
@@ -3823,11 +3823,11 @@ namespace GalriVia
 											PointD old_center = velement_connections[conn.ID];
 											PointD old_other_center = velement_connections[other.ID];
 
-											if (!FTCompare._f39d2_(conn.Center, old_center)) {
+											if (!FTCompare._f3e3c_(conn.Center, old_center, FTCompare.Epsilon)) {
 												conn._f38b7_(conn, conn.Center.X - old_center.X, conn.Center.Y - old_center.Y);
 											}
 
-											if (!FTCompare._f39d2_(conn.Center, old_center) || !FTCompare._f39d2_(other.Center, old_other_center)) {
+											if (!FTCompare._f3e3c_(conn.Center, old_center, FTCompare.Epsilon) || !FTCompare._f3e3c_(other.Center, old_other_center, FTCompare.Epsilon)) {
 												conn.line._f34fb_();
 											}
 										}

@@ -206,7 +206,7 @@ namespace GalriVia
                             // With both values at 1 the frame is always (-12, -24, 36, 48), the
                             // same box as the extent set above.
                             posReset = valueClassCount = 1;
-                            frame._f3667_(new RectangleD(-18f * posReset + 6f, -24d, 36f * valueClassCount, 48d),
+                            frame._f34ee_(new RectangleD(-18f * posReset + 6f, -24d, 36f * valueClassCount, 48d),
                                 0d, Color.Black, Color.Transparent, LineStyle.STY_STDLINE);
                             layer._f35d9_(new SydaRo.ComponentGraphics._c1a4_._s2a_[] { frame });
                         }
@@ -512,7 +512,7 @@ namespace GalriVia
                 //9. Set respond-to-selection
                 if (comp._f3826_ == null)
                     comp._f3826_ = new SydaRo._c1ac_();
-                comp._f3826_._f52a_ = "directional-valve";
+                comp._f3826_._f526_ = "directional-valve";
             }
             catch (Exception e)
             { }

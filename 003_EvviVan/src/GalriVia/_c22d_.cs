@@ -270,13 +270,13 @@ namespace GalriVia
             return false;
         }
 
-        public static _s42_ _f3e72_(string filename)
+        public static DescrItem _f3e72_(string filename)
         {
             Bitmap preview_bitmap;
             return _f3e72_(filename, out preview_bitmap, false);
         }
 
-        public static _s42_ _f3e72_(Stream _fef4_)
+        public static DescrItem _f3e72_(Stream _fef4_)
         {
             Bitmap preview_bitmap;
             return _f3e72_(_fef4_, out preview_bitmap, false);
@@ -285,7 +285,7 @@ namespace GalriVia
         /// <summary>
         /// Null or unreadable data gives an empty property set rather than an exception.
         /// </summary>
-        public static _s42_ _f3e72_(byte[] bin_data)
+        public static DescrItem _f3e72_(byte[] bin_data)
         {
             try
             {
@@ -299,15 +299,15 @@ namespace GalriVia
                 }
             }
             catch { }
-            return new _s42_();
+            return new DescrItem();
         }
 
-        public static _s42_ _f3e72_(string filename, out Bitmap _fc7d_)
+        public static DescrItem _f3e72_(string filename, out Bitmap _fc7d_)
         {
             return _f3e72_(filename, out _fc7d_, true);
         }
 
-        public static _s42_ _f3e72_(string filename, out Bitmap _fc7d_, bool get_preview)
+        public static DescrItem _f3e72_(string filename, out Bitmap _fc7d_, bool get_preview)
         {
             using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
             {
@@ -456,13 +456,13 @@ namespace GalriVia
         /// use of the shared static decode mode and tables. The stream is always closed. A failure
         /// keeps the fields read so far and returns a null preview.
         /// </summary>
-        public static _s42_ _f3e72_(Stream fs, out Bitmap _fc7d_, bool get_preview)
+        public static DescrItem _f3e72_(Stream fs, out Bitmap _fc7d_, bool get_preview)
         {
             lock (LockObject)
             {
                 _fc7d_ = null;
 
-                _s42_ circ_props = new _s42_();
+                DescrItem circ_props = new DescrItem();
 
                 string line;
 
@@ -568,7 +568,7 @@ namespace GalriVia
                             {
                                 // Substring(7) skips the "DESCRn " prefix. A shorter line throws,
                                 // which ends the read.
-                                circ_props._f3e70_ = line.Substring(7);
+                                circ_props.descr1 = line.Substring(7);
                             }
                             else if (adr_token[0] == "DESCR2")
                             {
@@ -619,7 +619,7 @@ namespace GalriVia
 
                 SydaRo.ComponentGraphics._c1a4_._s2a_[] poly = new SydaRo.ComponentGraphics._c1a4_._s2a_[1];
 
-                Size bitmap_size = comp.GraphProps.extent._f32c2_();
+                Size bitmap_size = comp.GraphProps.extent._f316a_();
 
                 try
                 {
@@ -637,7 +637,7 @@ namespace GalriVia
                 }
                 catch
                 {
-                    bitmap_size = comp.GraphProps.extent._f32c2_();
+                    bitmap_size = comp.GraphProps.extent._f316a_();
                 }
 
                 // The scale factors and the origin shift use the old extent, so they must come
@@ -703,7 +703,7 @@ namespace GalriVia
         /// <summary>
         /// A missing file, or any failure, returns null with empty defaults in every out value.
         /// </summary>
-        public static FTCircuit._c158_<SydaRo> _f3e7d_(string filename, FTKB Kb, FTCircuit._c161_[] layers, out _s42_ circ_props, out _s28_ _f2666_, out FTCircuit._c172_ parts_list_options
+        public static FTCircuit._c158_<SydaRo> _f3e7d_(string filename, FTKB Kb, FTCircuit._c161_[] layers, out DescrItem circ_props, out _s28_ _f2666_, out FTCircuit._c172_ parts_list_options
             , Dictionary<string, SydaRo> _f22a3_)
         {
             try
@@ -719,7 +719,7 @@ namespace GalriVia
             }
             catch { }
 
-            circ_props = new _s42_();
+            circ_props = new DescrItem();
             _f2666_ = new _s28_();
             parts_list_options = new FTCircuit._c172_();
             return null;
