@@ -113,6 +113,26 @@ namespace GalriVia
         // a connector hidden in the symbol that is not drawn or joined by the user
         public bool _f3880_;
 
+        // how an open fluid port is closed off (old circuit files: "closed", "ex_type" EX1..EX4)
+        public enum _f3a1e_
+        {
+            None = 0,
+            BlindPlug,
+            _e1ce_,
+            _e1cf_,
+            Silencer,
+        }
+
+        public _f3a1e_ _f3a1f_ = _f3a1e_.None;
+        // the measured values shown at the connector: pressure, flow, voltage, current, distance
+        public bool show_p;
+        public bool show_q;
+        public bool _f3a0a_;
+        public bool _f3a0b_;
+        public bool _f3a0c_;
+        // label text of a fluid connector (label connectors keep theirs in designation)
+        public string label;
+
         public FTConnector()
         {
             _f33b4_ = ObjectType.Connector;

@@ -536,7 +536,7 @@ namespace GalriVia
                             if (con._f274a_ == FTObject._c2e0_.Pneumatic ||
                                 con._f274a_ == FTObject._c2e0_.Hydraulic)
                             {
-                                conName = con.MoGateMapping;
+                                conName = con._f2c81_;
                                 cyl_connPoint = con.Center;
                                 mo.name = "CON";
                                 doexit = true;

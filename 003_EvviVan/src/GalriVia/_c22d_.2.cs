@@ -536,7 +536,7 @@ namespace GalriVia
 																	for (int i = 5; i < parts.Length; ++i) {
 																		str_val += " " + parts[i];
 																	}
-																	if (param.name == "F_var_ex") {
+																	if (param.Name == "F_var_ex") {
 																		parts = str_val.Split(';');
 																		str_val = "{";
 																		for (int i = 0; i < parts.Length; ++i) {
@@ -548,7 +548,7 @@ namespace GalriVia
 																		}
 																		str_val = str_val.TrimEnd(',') + "}";
 																	}
-																	else if (param.name == "profile_x") {
+																	else if (param.Name == "profile_x") {
 																		parts = str_val.Split(';');
 																		str_val = "{";
 																		param_as_str_mo = "{";
@@ -585,10 +585,10 @@ namespace GalriVia
 
 																	param.SetValue(str_val);
 
-																	if (param.name == "F_var_ex") {
+																	if (param.Name == "F_var_ex") {
 																		cur_comp._f32fc_._f38e8_("F_var_re", str_val);
 																	}
-																	else if (param.name == "profile_x") {
+																	else if (param.Name == "profile_x") {
 																		cur_comp._f32fc_._f38e8_("profile_y", param_as_str_mo);
 																	}
 																}
@@ -2626,8 +2626,8 @@ namespace GalriVia
 													comp.GraphProps.Layers[1].name = "Slide";
 													comp.GraphProps.Layers[1].visible = true;
 													comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
-													comp.GraphProps.Layers[1].Animations._f364a_._f3649_ = "PIC_DV_x";
-													comp.GraphProps.Layers[1].Animations._f364a_.Multiplier = 36;
+													comp.GraphProps.Layers[1].Animations.attribute = "PIC_DV_x";
+													comp.GraphProps.Layers[1].Animations.dx = 36;
 												}
 											}
 										}
@@ -2677,8 +2677,8 @@ namespace GalriVia
 													comp.GraphProps.Layers[1].name = "Slide";
 													comp.GraphProps.Layers[1].visible = true;
 													comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
-													comp.GraphProps.Layers[1].Animations._f364a_._f3649_ = "PIC_x";
-													comp.GraphProps.Layers[1].Animations._f364a_.Multiplier = 24;
+													comp.GraphProps.Layers[1].Animations.attribute = "PIC_x";
+													comp.GraphProps.Layers[1].Animations.dx = 24;
 												}
 											}
 										}
@@ -2705,8 +2705,8 @@ namespace GalriVia
 													comp.GraphProps.Layers[1].name = "Slide";
 													comp.GraphProps.Layers[1].visible = true;
 													comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
-													comp.GraphProps.Layers[1].Animations._f364a_._f3649_ = "PIC_x";
-													comp.GraphProps.Layers[1].Animations._f364a_.Multiplier = 24;
+													comp.GraphProps.Layers[1].Animations.attribute = "PIC_x";
+													comp.GraphProps.Layers[1].Animations.dx = 24;
 												}
 											}
 										}
@@ -2745,8 +2745,8 @@ namespace GalriVia
 														comp.GraphProps.Layers[1].name = "Slide";
 														comp.GraphProps.Layers[1].visible = true;
 														comp.GraphProps.Layers[1].Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
-														comp.GraphProps.Layers[1].Animations._f364a_._f3649_ = "PIC_x";
-														comp.GraphProps.Layers[1].Animations._f364a_.Multiplier = 24;
+														comp.GraphProps.Layers[1].Animations.attribute = "PIC_x";
+														comp.GraphProps.Layers[1].Animations.dx = 24;
 													}
 												}
 											}
@@ -2832,8 +2832,8 @@ namespace GalriVia
 
 										comp.GraphProps.Layers[0].name = "BODY";
 										comp.GraphProps.Layers[0].Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
-										comp.GraphProps.Layers[0].Animations._f364a_._f3649_ = "PIC_x";
-										comp.GraphProps.Layers[0].Animations._f364a_.Multiplier = 24;
+										comp.GraphProps.Layers[0].Animations.attribute = "PIC_x";
+										comp.GraphProps.Layers[0].Animations.dx = 24;
 
 										layer_list.AddRange(comp.GraphProps.Layers);
 									}
@@ -2861,8 +2861,8 @@ namespace GalriVia
 
 									rod1.name = "PistonRod1";
 									rod1.Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
-									rod1.Animations._f364a_._f3649_ = "PIC_x1";
-									rod1.Animations._f364a_.Multiplier = 22.5;
+									rod1.Animations.attribute = "PIC_x1";
+									rod1.Animations.dx = 22.5;
 
 									rod1.reference_x = -1.5;
 									rod1._f35da_(layerProps);
@@ -2878,15 +2878,15 @@ namespace GalriVia
 
 									rod2.name = "PistonRod2";
 									rod2.Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
-									rod2.Animations._f364a_._f3649_ = "PIC_x";
-									rod2.Animations._f364a_.Multiplier = 45;
+									rod2.Animations.attribute = "PIC_x";
+									rod2.Animations.dx = 45;
 									rod2.reference_x = -4;
 
 									double xmax, startx1, startx;
 
 									if (comp._f32fc_._f3754_("xMax", out xmax) && comp._f32fc_._f3754_("xStart1", out startx1) && comp._f32fc_._f3754_("xStart", out startx)) {
-										rod1._fdd7_ = rod2.Animations._f364a_.Multiplier * startx1 / xmax;
-										rod2._fdd7_ = rod2.Animations._f364a_.Multiplier * startx / xmax;
+										rod1._fd13_ = rod2.Animations.dx * startx1 / xmax;
+										rod2._fd13_ = rod2.Animations.dx * startx / xmax;
 									}
 
 									rod2._f35da_(layerProps2);
@@ -2926,8 +2926,8 @@ namespace GalriVia
 
 										layer.name = "Indicator";
 										layer.Animations = new SydaRo.ComponentGraphics._c1a4_._c1a5_();
-										layer.Animations.Rotation._f3649_ = "PIC_x";
-										layer.Animations.Rotation.Multiplier = (-180);
+										layer.Animations.attribute = "PIC_x";
+										layer.Animations.rotation = (-180);
 										layer.visible = false;
 										layer.reference_x = -4;
 
@@ -3320,8 +3320,8 @@ namespace GalriVia
 															string[] pts = ((string)cm._f3d94_[i]).Split(':');
 
 															if (pts.Length == 2) {
-																if (conn.MoGateMapping == pts[0]) {
-																	string s = comp.ID.ToString() + '.' + conn.MoGateMapping;
+																if (conn._f2c81_ == pts[0]) {
+																	string s = comp.ID.ToString() + '.' + conn._f2c81_;
 																	int offset = Int32.Parse(pts[1]);
 
 																	if (offsets_x.ContainsKey(s)) {
@@ -3348,8 +3348,8 @@ namespace GalriVia
 															string[] pts = ((string)cm2._f3d94_[i]).Split(':');
 
 															if (pts.Length == 2) {
-																if (conn.MoGateMapping == pts[0]) {
-																	string s = comp.ID.ToString() + '.' + conn.MoGateMapping;
+																if (conn._f2c81_ == pts[0]) {
+																	string s = comp.ID.ToString() + '.' + conn._f2c81_;
 																	int offset = Int32.Parse(pts[1]);
 
 																	if (offsets_y.ContainsKey(s)) {
@@ -3382,7 +3382,7 @@ namespace GalriVia
 
 										if (obj._f394a_ != null && obj._f394a_ is FTConnector) {
 											FTConnector conn = obj._f394a_ as FTConnector;
-											string s = conn.component.ID.ToString() + '.' + conn.MoGateMapping.ToString();
+											string s = conn.component.ID.ToString() + '.' + conn._f2c81_.ToString();
 
 											int x_offset = 0;
 											int y_offset = 0;
