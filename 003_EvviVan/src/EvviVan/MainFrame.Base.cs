@@ -79,6 +79,8 @@ namespace EvviVan
             InitializeComponent();
             _f1a04_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Zallevia", "FluidDrawP6");
             Directory.CreateDirectory(_f1a04_);
+            _f1a05_ = Path.Combine(_f1a04_, "Session.xml");
+            _f1a8d_ = new SessionState(this);
             GlobalOptionsHandling.LoadFTGlobalOptionsFromXml(_f1a04_);
             GlobalTemplateOptionsHandling.LoadTemplateOptions(_f1a04_);
             _f1a7c_ = new _cf7_(null, RegKeyOptions, false);
@@ -107,14 +109,13 @@ namespace EvviVan
 
             _f1311_ = new FTKB();
             _f14c0_ = new _c98_(this, new Dictionary<string, GalriVia._c20a_>());
-            _f14c0_.MdiParent = this;
             FormClosed += new FormClosedEventHandler(_f1eb7_);
             Load += new EventHandler(MainFrame_Load);
         }
 
         private void MainFrame_Load(object sender, EventArgs e)
         {
-            _f14c0_.Show();
+            ShowLibraryWindow();
             OpenSavedLibraries();
             if (_f220d_.Checked || _f2242_.Checked) ShowObjectBrowser(_f2242_.Checked);
             _f1a0c_();

@@ -196,9 +196,9 @@ namespace EvviVan
                 string[] sym_path_names = new string[1];
 
                 string sym_names;
-                // The entry's symbol list is used when _f18c8_ is set or the alternative list is
+                // The entry's symbol list is used when _f18c8_ is set or the remapped symbol (_f4824_) is
                 // empty; entries are separated by ';' and empties dropped.
-                sym_names = str._f18c8_ || String.IsNullOrEmpty(str._f490e_) ? str.sym : str._f490e_;
+                sym_names = str._f18c8_ || String.IsNullOrEmpty(str._f4824_) ? str.sym : str._f4824_;
 
                 // When no names are split, the array keeps one null entry so the inner loop still
                 // runs once and falls back to SymName or a text label.
@@ -227,10 +227,10 @@ namespace EvviVan
                         try
                         {
                             string partno = str.partno;
-                            // If _f13cc_ returns false, placing by device designation is switched
+                            // If OrderDetailsAvailable returns false, placing by device designation is switched
                             // off for this entry and every later one, since the parameter itself
                             // is overwritten.
-                            if (_f14c0_._f13cc_(str.ident1, str.ident2, ref partno))
+                            if (_f14c0_.OrderDetailsAvailable(str.ident1, str.ident2, ref partno))
                             {
                                 if (!string.IsNullOrWhiteSpace(partno))
                                     str.partno = partno;
@@ -267,7 +267,7 @@ namespace EvviVan
                                 if (tryidx == -2 && insertUsingDeviceDesignation)
                                 {
                                     // try to set up symbol using partno
-                                    if ((symbols = _f14c0_._f13c4_(lang, str.ident1, str.ident2, str.partno,
+                                    if ((symbols = _f14c0_.ImportCircuit(lang, str.ident1, str.ident2, str.partno,
                                                                    out keep_searching, out cancelled)) != null && !cancelled)
                                     {
                                         got_sym = true;
@@ -394,7 +394,7 @@ namespace EvviVan
                                 }
 
                                 //if necessary try to create a GraphicalText
-                                GalriVia.FTCircuit sym_circuit = _f14c0_._f1370_(sym_name, null);
+                                GalriVia.FTCircuit sym_circuit = _f14c0_._f1221_(sym_name);
                                 if (sym_circuit != null && sym_circuit.Components.Count > 0)
                                 {
                                     symbols = sym_circuit.Clone(true, true, true);
@@ -419,7 +419,7 @@ namespace EvviVan
                                               str.ident1.Replace(Environment.NewLine, "\n").Replace("\t", " ").
                                                                                Trim("\r\n".ToCharArray()).
                                                                                Split("\r\n".ToCharArray()),
-                                                                               GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_,
+                                                                               GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_,
                                                                                0f, Color.Black, ho, vo,
                                                                                GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType.Normal);
                                         GalriVia.RectangleD text_rect = text_component.GraphProps.text_box._f34ab_(text_component.GraphProps.origin);
@@ -435,8 +435,8 @@ namespace EvviVan
                                     {
                                         String[] text_lines = CreateCodeTextLines(str, text_component);
                                         text_component.GraphProps.text_box = new GalriVia.SydaRo.ComponentGraphics.FTTextBox(
-                                                 text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._e199_, 0f, Color.Black, ho, vo,
-                                                GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType._e191_);
+                                                 text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_, 0f, Color.Black, ho, vo,
+                                                GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType._e186_);
                                     }
                                     symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, _f1a9b_._fd9c_._fdee_);
                                     symbols.Add(text_component);
@@ -499,7 +499,7 @@ namespace EvviVan
                                     // Attributes and the text box go to the first component that
                                     // qualifies only, so a group of several components is labelled
                                     // once.
-                                    if (cmp._Attached == null && !cmp._f3928_ && !attributes_set)
+                                    if (cmp._Attached == null && !cmp._f3797_ && !attributes_set)
                                     {
                                         if (cmp.DKI == null || cmp.DKI.build != "2")
                                         {
