@@ -33,6 +33,27 @@ namespace GalriVia
             }
         }
 
+        /// <summary>
+        /// The ANSI text encoding of a program language (two-letter code such as "DE" or "RU"),
+        /// as older files stored their texts; fallback when the language or its code page is
+        /// unknown.
+        /// </summary>
+        public static System.Text.Encoding _f4014_(string language, System.Text.Encoding fallback)
+        {
+            try
+            {
+                if (!string.IsNullOrEmpty(language))
+                    return System.Text.Encoding.GetEncoding(CultureInfo.GetCultureInfo(language.ToLowerInvariant()).TextInfo.ANSICodePage);
+            }
+            catch (ArgumentException)
+            {
+            }
+            catch (NotSupportedException)
+            {
+            }
+            return fallback;
+        }
+
         // value in the given unit -> internal units
         public static double _f3e5f_(double value, FTUnitLength unit)
         {

@@ -2135,7 +2135,7 @@ namespace GalriVia
 									double f_factor2 = 1;
 
 									try {
-										foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
+										foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3062_.GraphProps.Layers) {
 											if (layer.name.StartsWith("GSStatic") && layer._f35b5_ != null) {
 												f_factor = rd.Width / layer.GetRealExtent().Width;
 												f_factor2 = rd.Height / layer.GetRealExtent().Height;
@@ -2144,7 +2144,7 @@ namespace GalriVia
 									}
 									catch { }
 
-									foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
+									foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3062_.GraphProps.Layers) {
 										if (layer.name.StartsWith("GS") && layer._f35b5_ == null) {
 											SydaRo.ComponentGraphics._c1a4_ new_layer = layer.Clone(true, true);
 
@@ -2174,7 +2174,7 @@ namespace GalriVia
 									double f_factor2 = 1;
 
 									try {
-										foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
+										foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3062_.GraphProps.Layers) {
 											if (layer.name.StartsWith("GAStatic") && layer._f35b5_ != null) {
 												f_factor = rd.Width / layer.GetRealExtent().Width;
 												f_factor2 = rd.Height / layer.GetRealExtent().Height;
@@ -2183,7 +2183,7 @@ namespace GalriVia
 									}
 									catch { }
 
-									foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
+									foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3062_.GraphProps.Layers) {
 										if (layer.name.StartsWith("GA") && layer._f35b5_ == null) {
 											SydaRo.ComponentGraphics._c1a4_ new_layer = layer.Clone(true, true);
 
@@ -2560,12 +2560,12 @@ namespace GalriVia
 										conn5.GraphProps._f386d_.X = x0 + 24;
 									}
 
-									if (SharedResources._f3341_ != null && SharedResources._f3343_ != null
+									if (SharedResources._f305e_ != null && SharedResources._f3343_ != null
 										&& SharedResources._f3344_ != null && mo_name != null) {
 										FTKB._c1d0_ ctrl_data2 = Kb._f3d9f_(mo_name);
 
 										if (mo_name.StartsWith("Pneu.Actuator.CYL_CONF")) {
-											SetupCylinder(comp, SharedResources._f3341_, circuit);
+											SetupCylinder(comp, SharedResources._f305e_, circuit);
 											int cyl_number;
 											double d_piston, d_rod;
 
@@ -2586,7 +2586,7 @@ namespace GalriVia
 												comp._f32fc_._f38e8_("use_F_const", true);
 											}
 
-											SetupCylinder(comp, SharedResources._f3342_, circuit);
+											SetupCylinder(comp, SharedResources._f305f_, circuit);
 
 											int cyl_number;
 											double d_piston, d_rod;
@@ -3098,7 +3098,7 @@ namespace GalriVia
 										List<SydaRo.ComponentGraphics._c1a4_> comp_layers = new List<SydaRo.ComponentGraphics._c1a4_>();
 										comp_layers.AddRange(comp.GraphProps.Layers);
 
-										foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3345_.GraphProps.Layers) {
+										foreach (SydaRo.ComponentGraphics._c1a4_ layer in SharedResources._f3062_.GraphProps.Layers) {
 											if (layer.name.StartsWith("DC") || layer.name.StartsWith("Profile")) {
 												SydaRo.ComponentGraphics._c1a4_ new_layer = layer.Clone(true, true);
 												new_layer._f359e_(-new_layer.reference_x, -new_layer.reference_y);
@@ -3837,8 +3837,8 @@ namespace GalriVia
 
 							if ((int)paper_format._f3444_ != 0) {
 								RectangleD extent = FTCircuit.GetRealExtent(circuit);
-								paper_format._f1d4d_ = FTConvert._f401b_(extent.Width + extent.Left, FTUnitLength.Unit_mm) * 2;
-								paper_format._f3441_ = FTConvert._f401b_(extent.Height + extent.Top, FTUnitLength.Unit_mm) * 2;
+								paper_format._f1d4d_ = FTConvert.PixelToUnit(extent.Width + extent.Left, FTUnitLength.Unit_mm) * 2;
+								paper_format._f3441_ = FTConvert.PixelToUnit(extent.Height + extent.Top, FTUnitLength.Unit_mm) * 2;
 								paper_format.unit = FTUnitLength.Unit_mm;
 							}
 
