@@ -26,5 +26,26 @@ namespace GalriVia
             }
             return result;
         }
+
+        /// <summary>
+        /// A bitmap of the given size and pixel format made from raw pixel rows (top row first,
+        /// each row width * bytes-per-pixel long, no padding).
+        /// </summary>
+        public static Bitmap GetBitmap(byte[] data, int width, int height, System.Drawing.Imaging.PixelFormat format)
+        {
+            Bitmap bmp = new Bitmap(width, height, format);
+            int row = width * (Image.GetPixelFormatSize(format) / 8);
+            System.Drawing.Imaging.BitmapData bd = bmp.LockBits(new Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.WriteOnly, format);
+            try
+            {
+                for (int y = 0; y < height; y++)
+                    System.Runtime.InteropServices.Marshal.Copy(data, y * row, new System.IntPtr(bd.Scan0.ToInt64() + (long)y * bd.Stride), row);
+            }
+            finally
+            {
+                bmp.UnlockBits(bd);
+            }
+            return bmp;
+        }
     }
 }

@@ -17,6 +17,8 @@ namespace GalriVia
             public Color color = Color.Black;
             // objects of the layer can be changed in the circuit view
             public bool editable = true;
+            // line width of the layer's objects (older circuit files give one pen per layer)
+            public double _fee0_;
 
             public _c161_ Clone()
             {

@@ -97,7 +97,7 @@ namespace GalriVia
 							int shape_count = 0;
 							double a_r = -1, a_k = -1, a_k_right = -1, a_r_left = -1;
 
-							_c22e_ file_reader = new _c22e_();
+							DWF3Z file_reader = new DWF3Z();
 							byte[] buffer = new byte[reader.BaseStream.Length * 5];
 
 							while (file_reader.BReadFile(buffer, 100000, reader, true) > 0) {
@@ -3464,7 +3464,7 @@ namespace GalriVia
 									if (comp._f3826_._f526_ == "directional-valve" || comp._f3826_._f526_ == "proportional-valve") {
 										foreach (FTConnector conn in comp.GetAllConnectors()) {
 											if (conn._f274a_ == FTObject._c2e0_.ElectricLabel || conn._f274a_ == FTObject._c2e0_.PropElectricLabel) {
-												if (conn._f387b_ != null && !conn._f387b_._f39fc_) {
+												if (conn._f387b_ != null && !conn._f387b_._f385c_) {
 													TryGetConnectorLabel(nes_map, conn);
 												}
 											}
@@ -3684,7 +3684,7 @@ namespace GalriVia
 									comp.designation = switch_conn.designation = labels[comp];
 									switch_conn.GraphProps._f386d_ = new PointD(0, 0);
 									switch_conn._f387b_ = new FTConnector._c1bc_();
-									switch_conn._f387b_._f39fc_ = true;
+									switch_conn._f387b_._f385c_ = true;
 									switch_conn._f387b_.description = "~ElectricContact";
 
 									comp.AddConnector(comp.GraphProps.Layers[0], switch_conn);
@@ -3751,8 +3751,8 @@ namespace GalriVia
 												if (switch_conn2._f387b_ == null)
 													switch_conn2._f387b_ = new FTConnector._c1bc_();
 
-												switch_conn2._f387b_._f10f0_ = switch_conn.ID;
-												switch_conn2._f387b_._f39ff_ = switch_conn.component.ID;
+												switch_conn2._f387b_._f3860_ = switch_conn.ID;
+												switch_conn2._f387b_._f385f_ = switch_conn.component.ID;
 											}
 										}
 									}

@@ -492,7 +492,7 @@ namespace GalriVia
                     // Rewinds so the record reader also sees the header line.
                     fs.Seek(0, SeekOrigin.Begin);
 
-                    _c22e_ file_reader = new _c22e_();
+                    DWF3Z file_reader = new DWF3Z();
 
 
                     byte[] temp_m = new byte[bf.BaseStream.Length * 5];  // sollte reichen
@@ -559,7 +559,7 @@ namespace GalriVia
                                         Buffer.BlockCopy(preview, h * width * 3, preview_inv, (height - 1 - h) * width * 3, width * 3);
                                     }
 
-                                    _fc7d_ = _c1e3_.GetBitmap(preview_inv, width, height, PixelFormat.Format24bppRgb);
+                                    _fc7d_ = FTBitmapLib.GetBitmap(preview_inv, width, height, PixelFormat.Format24bppRgb);
 
                                     break;
                                 }
