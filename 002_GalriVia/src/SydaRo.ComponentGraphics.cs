@@ -64,6 +64,8 @@ namespace GalriVia
             // graphics of the members of a group and the group a member belongs to
             public ArrayList _f341e_;
             public ComponentGraphics _f341f_;
+            // the settings of a state diagram object, null for other components
+            public FTCircuit._c16c_ _e16e_;
             // where the component stood before it was dragged out of the symbol library (set by
             // the library window for the page it is dropped on), as _c1a4_.reference_y_before_move
             public PointD origin_before_move;
@@ -244,6 +246,8 @@ namespace GalriVia
                 }
                 if (text_box != null)
                     g.text_box = text_box.Clone();
+                if (_e16e_ != null)
+                    g._e16e_ = _e16e_.Clone();
                 g._f341e_ = null;
                 g._f341f_ = null;
                 return g;
