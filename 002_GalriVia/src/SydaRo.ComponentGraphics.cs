@@ -66,6 +66,9 @@ namespace GalriVia
             public ComponentGraphics _f341f_;
             // the settings of a state diagram object, null for other components
             public FTCircuit._c16c_ _e16e_;
+            // the lines of an old-format drawing embedded in the component (a DSD block, with the
+            // file header lines put before it so it reads as a circuit file of its own)
+            public List<string> _f359a_;
             // where the component stood before it was dragged out of the symbol library (set by
             // the library window for the page it is dropped on), as _c1a4_.reference_y_before_move
             public PointD origin_before_move;
@@ -248,6 +251,8 @@ namespace GalriVia
                     g.text_box = text_box.Clone();
                 if (_e16e_ != null)
                     g._e16e_ = _e16e_.Clone();
+                if (_f359a_ != null)
+                    g._f359a_ = new List<string>(_f359a_);
                 g._f341e_ = null;
                 g._f341f_ = null;
                 return g;
