@@ -92,6 +92,8 @@ namespace GalriVia
 
         // the component this one is placed at (its location), null when none
         public SydaRo _f3904_;
+        // the components placed at this one (whose _f3904_ it is), null when none
+        public List<SydaRo> _f3901_;
 
         // diagnosis data of a diagnosis object (ObjectType._e16f_), null for other components
         public _c1c6_ _e16f_;

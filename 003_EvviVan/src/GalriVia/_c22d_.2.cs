@@ -488,7 +488,7 @@ namespace GalriVia
 																		param.SetValue(param.mo_value_mapping[parts[4]], null);
 																	}
 																	else if (Int32.TryParse(parts[4], out int_val)) {
-																		if (attr_key == "mod_flag" && cur_comp._f355b_) {
+																		if (attr_key == "mod_flag" && cur_comp.IsGrafcetAction) {
 																			if ((int_val & 4096) == 4096) {
 																				cur_comp._f32fc_._f38e8_("show-cond-descr", true);
 																			}
@@ -521,7 +521,7 @@ namespace GalriVia
 																else if (param is FTKB._c1d0_.FTParameterBool) {
 																	if (attr_key == "mod_flag") {
 																		int flag_val;
-																		if (cur_comp._f355c_ && Int32.TryParse(parts[4], out flag_val)) {
+																		if (cur_comp.IsGrafcetTransition && Int32.TryParse(parts[4], out flag_val)) {
 																			param.SetValue((flag_val & 4096) == 4096);
 																		}
 																	}
@@ -563,7 +563,7 @@ namespace GalriVia
 																		str_val = str_val.TrimEnd(',') + "}";
 																		param_as_str_mo = param_as_str_mo.TrimEnd(',') + "}";
 																	}
-																	else if (attr_key == "mod_flag" && cur_comp._f355a_) {
+																	else if (attr_key == "mod_flag" && cur_comp.IsGrafcetStep) {
 																		int flags;
 																		if (Int32.TryParse(str_val, out flags)) {
 																			str_val = "";
@@ -1219,9 +1219,9 @@ namespace GalriVia
 																SydaRo target = (SydaRo)dxf_objs[target_index];
 																cur_comp._f394a_ = target;
 																target._f347d_ = cur_comp;
-																cur_comp.GraphProps.text_box._f3616_ = true;
-																cur_comp.GraphProps.text_box._f3609_ = new string[1];
-																cur_comp.GraphProps.text_box._f3609_[0] = target.designation + "." + FTConst._f3f65_;
+																cur_comp.GraphProps.text_box._f349c_ = true;
+																cur_comp.GraphProps.text_box._f348d_ = new string[1];
+																cur_comp.GraphProps.text_box._f348d_[0] = target.designation + "." + FTConst._f3f65_;
 															}
 														}
 													}
@@ -1408,7 +1408,7 @@ namespace GalriVia
 													SydaRo ft_l1 = new SydaRo(FTObject.ObjectType.Text);
 													ft_l1.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox();
 													ft_l1.GraphProps.text_box._f2e86_ = new string[] { "" };
-													ft_l1.GraphProps.text_box._f3616_ = false;
+													ft_l1.GraphProps.text_box._f349c_ = false;
 													ft_l1.GraphProps.text_box._f3499_ = SydaRo.ComponentGraphics._f343c_.Center;
 													ft_l1.GraphProps.text_box._f349a_ = SydaRo.ComponentGraphics._f343d_.Bottom;
 													ft_l1.GraphProps.text_box.height = 7;
@@ -1424,7 +1424,7 @@ namespace GalriVia
 													SydaRo ft_l2 = new SydaRo(FTObject.ObjectType.Text);
 													ft_l2.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox();
 													ft_l2.GraphProps.text_box._f2e86_ = new string[] { "" };
-													ft_l2.GraphProps.text_box._f3616_ = false;
+													ft_l2.GraphProps.text_box._f349c_ = false;
 													ft_l2.GraphProps.text_box._f3499_ = SydaRo.ComponentGraphics._f343c_.Center;
 													ft_l2.GraphProps.text_box._f349a_ = SydaRo.ComponentGraphics._f343d_.Bottom;
 													ft_l2.GraphProps.text_box.height = 7;
@@ -2105,7 +2105,7 @@ namespace GalriVia
 							}
 
 							foreach (SydaRo ft_com in circuit) {
-								if (ft_com._f355c_) {
+								if (ft_com.IsGrafcetTransition) {
 									if (ft_com._f3838_ < 3) {
 										foreach (FTConnector conn in ft_com.GetAllConnectors()) {
 											if (conn != null) {
@@ -2122,7 +2122,7 @@ namespace GalriVia
 										}
 									}
 								}
-								else if (ft_com._f355a_) {
+								else if (ft_com.IsGrafcetStep) {
 									string mod_flag = ft_com._f32fc_._f3756_("flags");
 
 									List<SydaRo.ComponentGraphics._c1a4_> layer_list = new List<SydaRo.ComponentGraphics._c1a4_>();
@@ -2159,7 +2159,7 @@ namespace GalriVia
 
 									ft_com.GraphProps.Layers = layer_list.ToArray();
 								}
-								else if (ft_com._f355b_) {
+								else if (ft_com.IsGrafcetAction) {
 									int action_type;
 
 									ft_com._f32fc_._f3755_("actionType", out action_type);
@@ -3774,7 +3774,7 @@ namespace GalriVia
 
 							foreach (SydaRo comp in circuit) {
 								try {
-									if (comp._f354d_) {
+									if (comp.IsLogoBox) {
 										for (int i = 0; i < 8; i++) {
 											string label_name = "LabelIn" + i;
 
