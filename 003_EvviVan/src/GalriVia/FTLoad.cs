@@ -11,6 +11,48 @@ namespace GalriVia
 {
     public partial class _c22d_
     {
+        // the parts of an older project file, in the order they follow each other
+        enum ProjectSection
+        {
+            None,
+            Description,
+            User,
+            Client,
+            Circuits,
+        }
+
+        /// <summary>
+        /// Line reader of the picture (.pic) files: the whole file is read on Open and handed out
+        /// line by line.
+        /// </summary>
+        static class In
+        {
+            static string[] lines;
+            static int pos;
+
+            public static void Open(string path)
+            {
+                lines = File.ReadAllLines(path, Encoding.Default);
+                pos = 0;
+            }
+
+            public static string ReadLine()
+            {
+                return lines != null && pos < lines.Length ? lines[pos++] : null;
+            }
+
+            public static bool HasMoreLines
+            {
+                get { return lines != null && pos < lines.Length; }
+            }
+
+            public static void Close()
+            {
+                lines = null;
+                pos = 0;
+            }
+        }
+
         /// <summary>
         /// Moves the terminator component attached to con1 so that the first connector of its first
         /// layer lands on con1's center. Nothing happens when con1 has no entry in terminators.
@@ -441,16 +483,16 @@ namespace GalriVia
                         }
                         {
                             var projectTree = new FTTreeNode(null);
-                            projectTree.UserAttributes = new List<SydaRo.ComponentAttribute>(3);
+                            projectTree._f3831_ = new List<SydaRo.ComponentAttribute>(3);
 
                             // Empty user or client values add no attribute.
                             if (user != null && user.Length > 0)
                             {
-                                projectTree.UserAttributes.Add(new SydaRo.ComponentAttribute("User", user, ""));
+                                projectTree._f3831_.Add(new SydaRo.ComponentAttribute("User", user, ""));
                             }
                             if (client != null && client.Length > 0)
                             {
-                                projectTree.UserAttributes.Add(new SydaRo.ComponentAttribute("Client", client, ""));
+                                projectTree._f3831_.Add(new SydaRo.ComponentAttribute("Client", client, ""));
                             }
                             var circuits = new List<FTCircuit>(terminators.Count);
                             foreach (string circfile in terminators)
