@@ -64,6 +64,11 @@ namespace GalriVia
             // graphics of the members of a group and the group a member belongs to
             public ArrayList _f341e_;
             public ComponentGraphics _f341f_;
+            // the settings of a state diagram object, null for other components
+            public FTCircuit._c16c_ _e16e_;
+            // the lines of an old-format drawing embedded in the component (a DSD block, with the
+            // file header lines put before it so it reads as a circuit file of its own)
+            public List<string> _f359a_;
             // where the component stood before it was dragged out of the symbol library (set by
             // the library window for the page it is dropped on), as _c1a4_.reference_y_before_move
             public PointD origin_before_move;
@@ -123,6 +128,30 @@ namespace GalriVia
                 layers[layers.Length - 1] = l;
                 Layers = layers;
                 return l;
+            }
+
+            // appends the first count primitives to the layer at layer_index (missing layers up to it
+            // are added, named "default<index>")
+            public bool _f35da_(_c1a4_._s2a_[] prims, int layer_index, int count)
+            {
+                while (Layers == null || Layers.Length <= layer_index)
+                    _f345f_("default" + (Layers == null ? 0 : Layers.Length));
+                return _AppendPrims(Layers[layer_index], prims, count);
+            }
+
+            // appends the first count primitives to the layer with the given name (added when missing)
+            public bool _f35da_(_c1a4_._s2a_[] prims, string layer_name, int count)
+            {
+                return _AppendPrims(_f345f_(layer_name), prims, count);
+            }
+
+            static bool _AppendPrims(_c1a4_ layer, _c1a4_._s2a_[] prims, int count)
+            {
+                if (prims == null || count <= 0)
+                    return false;
+                _c1a4_._s2a_[] part = new _c1a4_._s2a_[Math.Min(count, prims.Length)];
+                Array.Copy(prims, part, part.Length);
+                return layer._f35da_(part);
             }
 
             /// <summary>
@@ -220,6 +249,10 @@ namespace GalriVia
                 }
                 if (text_box != null)
                     g.text_box = text_box.Clone();
+                if (_e16e_ != null)
+                    g._e16e_ = _e16e_.Clone();
+                if (_f359a_ != null)
+                    g._f359a_ = new List<string>(_f359a_);
                 g._f341e_ = null;
                 g._f341f_ = null;
                 return g;

@@ -12,6 +12,8 @@ namespace GalriVia
     public partial class _c22d_
     {
         static bool mapping_done = false;
+        // how _f3e5e_ decodes the lines of the file being read: 1 plain text, 2 permuted (set by _f3e6d_)
+        static int _f3e69_ = 1;
 
         /// <summary>
         /// Parses a line-style name back to its enum value. The match is exact and case-sensitive,
@@ -106,8 +108,8 @@ namespace GalriVia
             byte temp;
             long p, q, r, s;
 
-            // The tables are built once, on the first call, from the two digit tables _f3e62_ and
-            // _f3e63_, and are then shared by every later call.
+            // The tables are built once, on the first call, from the two digit tables key_blocks_a and
+            // key_blocks_b, and are then shared by every later call.
             if (map_str == null)
             {
                 map_str = new byte[8, 256];
@@ -128,8 +130,8 @@ namespace GalriVia
                     {
                         // Each entry is three ASCII digits read as a decimal number, which gives
                         // the pair of byte values to swap.
-                        p = (_f3e62_[i][3 * k] - 48) * 100 + (_f3e62_[i][3 * k + 1] - 48) * 10 + (_f3e62_[i][3 * k + 2] - 48);
-                        q = (_f3e63_[i][3 * k] - 48) * 100 + (_f3e63_[i][3 * k + 1] - 48) * 10 + (_f3e63_[i][3 * k + 2] - 48);
+                        p = (key_blocks_a[i][3 * k] - 48) * 100 + (key_blocks_a[i][3 * k + 1] - 48) * 10 + (key_blocks_a[i][3 * k + 2] - 48);
+                        q = (key_blocks_b[i][3 * k] - 48) * 100 + (key_blocks_b[i][3 * k + 1] - 48) * 10 + (key_blocks_b[i][3 * k + 2] - 48);
 
                         r = p & 0x7F;
                         s = q & 0x7F;
@@ -218,9 +220,9 @@ namespace GalriVia
             else
             {
                 if (_f3e69_ == 1 && (buf[0] & 0x80) != 0)
-                    return _f3e6a_.GetString(buf, 0, i);
+                    return cur_str.GetString(buf, 0, i);
                 else
-                    return _f3e6a_.GetString(buf, 0, i);
+                    return cur_str.GetString(buf, 0, i);
             }
         }
 
@@ -268,13 +270,13 @@ namespace GalriVia
             return false;
         }
 
-        public static _s42_ _f3e72_(string filename)
+        public static DescrItem _f3e72_(string filename)
         {
             Bitmap preview_bitmap;
             return _f3e72_(filename, out preview_bitmap, false);
         }
 
-        public static _s42_ _f3e72_(Stream _fef4_)
+        public static DescrItem _f3e72_(Stream _fef4_)
         {
             Bitmap preview_bitmap;
             return _f3e72_(_fef4_, out preview_bitmap, false);
@@ -283,7 +285,7 @@ namespace GalriVia
         /// <summary>
         /// Null or unreadable data gives an empty property set rather than an exception.
         /// </summary>
-        public static _s42_ _f3e72_(byte[] bin_data)
+        public static DescrItem _f3e72_(byte[] bin_data)
         {
             try
             {
@@ -297,15 +299,15 @@ namespace GalriVia
                 }
             }
             catch { }
-            return new _s42_();
+            return new DescrItem();
         }
 
-        public static _s42_ _f3e72_(string filename, out Bitmap _fc7d_)
+        public static DescrItem _f3e72_(string filename, out Bitmap _fc7d_)
         {
             return _f3e72_(filename, out _fc7d_, true);
         }
 
-        public static _s42_ _f3e72_(string filename, out Bitmap _fc7d_, bool get_preview)
+        public static DescrItem _f3e72_(string filename, out Bitmap _fc7d_, bool get_preview)
         {
             using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
             {
@@ -334,7 +336,7 @@ namespace GalriVia
                     {
                         if (fs != null)
                         {
-                            Encoding encoding = FTConvert._f4014_(SharedResources.language_program, _f3e6a_);
+                            Encoding encoding = FTConvert._f4014_(SharedResources.language_program, cur_str);
                             using (StreamReader sr = new StreamReader(fs, encoding))
                             {
                                 if (sr != null)
@@ -454,13 +456,13 @@ namespace GalriVia
         /// use of the shared static decode mode and tables. The stream is always closed. A failure
         /// keeps the fields read so far and returns a null preview.
         /// </summary>
-        public static _s42_ _f3e72_(Stream fs, out Bitmap _fc7d_, bool get_preview)
+        public static DescrItem _f3e72_(Stream fs, out Bitmap _fc7d_, bool get_preview)
         {
-            lock (_f3c93_)
+            lock (LockObject)
             {
                 _fc7d_ = null;
 
-                _s42_ circ_props = new _s42_();
+                DescrItem circ_props = new DescrItem();
 
                 string line;
 
@@ -485,12 +487,12 @@ namespace GalriVia
                         }
                     }
 
-                    Encoding encoding = FTConvert._f4014_(SharedResources.language_program, _f3e6a_);
+                    Encoding encoding = FTConvert._f4014_(SharedResources.language_program, cur_str);
 
                     // Rewinds so the record reader also sees the header line.
                     fs.Seek(0, SeekOrigin.Begin);
 
-                    _c22e_ file_reader = new _c22e_();
+                    DWF3Z file_reader = new DWF3Z();
 
 
                     byte[] temp_m = new byte[bf.BaseStream.Length * 5];  // sollte reichen
@@ -537,7 +539,7 @@ namespace GalriVia
 
                                 l = 0;
                                 while (temp_m[l] != 0) l++;
-                                line = _f3e6a_.GetString(temp_m, 0, l);
+                                line = cur_str.GetString(temp_m, 0, l);
 
                                 // The preview is kept only if the next record is ENDCOPREVIEW.
                                 // Otherwise scanning continues without it.
@@ -557,7 +559,7 @@ namespace GalriVia
                                         Buffer.BlockCopy(preview, h * width * 3, preview_inv, (height - 1 - h) * width * 3, width * 3);
                                     }
 
-                                    _fc7d_ = _c1e3_.GetBitmap(preview_inv, width, height, PixelFormat.Format24bppRgb);
+                                    _fc7d_ = FTBitmapLib.GetBitmap(preview_inv, width, height, PixelFormat.Format24bppRgb);
 
                                     break;
                                 }
@@ -566,7 +568,7 @@ namespace GalriVia
                             {
                                 // Substring(7) skips the "DESCRn " prefix. A shorter line throws,
                                 // which ends the read.
-                                circ_props._f3e70_ = line.Substring(7);
+                                circ_props.descr1 = line.Substring(7);
                             }
                             else if (adr_token[0] == "DESCR2")
                             {
@@ -615,9 +617,9 @@ namespace GalriVia
             {
                 if (link_file == null) link_file = image_file;
 
-                SydaRo.ComponentGraphics._c1ae_._s2d_[] poly = new SydaRo.ComponentGraphics._c1ae_._s2d_[1];
+                SydaRo.ComponentGraphics._c1a4_._s2a_[] poly = new SydaRo.ComponentGraphics._c1a4_._s2a_[1];
 
-                Size bitmap_size = comp.GraphProps.extent._f32c2_();
+                Size bitmap_size = comp.GraphProps.extent._f316a_();
 
                 try
                 {
@@ -635,24 +637,24 @@ namespace GalriVia
                 }
                 catch
                 {
-                    bitmap_size = comp.GraphProps.extent._f32c2_();
+                    bitmap_size = comp.GraphProps.extent._f316a_();
                 }
 
                 // The scale factors and the origin shift use the old extent, so they must come
                 // before the extent is replaced. For example, extent 200×100 with a 100×50 image
                 // gives factors 2 and 2, and the origin moves by +50, +25.
-                comp.GraphProps._f247_ = comp.GraphProps.extent.Width / bitmap_size.Width;
-                comp.GraphProps._f248_ = comp.GraphProps.extent.Height / bitmap_size.Height;
+                comp.GraphProps._f248_ = comp.GraphProps.extent.Width / bitmap_size.Width;
+                comp.GraphProps._f249_ = comp.GraphProps.extent.Height / bitmap_size.Height;
 
                 comp.GraphProps.origin.X = comp.GraphProps.origin.X + comp.GraphProps.extent.Width / 2 - bitmap_size.Width / (float)2;
                 comp.GraphProps.origin.Y = comp.GraphProps.origin.Y + comp.GraphProps.extent.Height / 2 - bitmap_size.Height / (float)2;
 
-                _s22_ ext = new _s22_(bitmap_size);
+                _s20_ ext = new _s20_(bitmap_size);
                 // The image is placed centred on the origin. The flag is true only when no
                 // separate link file was given.
                 poly[0].AddImageLink(link_file, new PointD(-ext.Width / 2, -ext.Height / 2), ext, (image_file == link_file), null);
-                comp.GraphProps.extent = new _s22_(bitmap_size);
-                comp.GraphProps._f376b_(poly, 0, 1);
+                comp.GraphProps.extent = new _s20_(bitmap_size);
+                comp.GraphProps._f35da_(poly, 0, 1);
             }
             catch { }
         }
@@ -668,16 +670,16 @@ namespace GalriVia
             {
                 if (ak > 0)
                 {
-                    c._f345f_._f38e8_("d_piston", Math.Round(Math.Sqrt(ak / Math.PI) * 2, 5));
+                    c._f32fc_._f38e8_("d_piston", Math.Round(Math.Sqrt(ak / Math.PI) * 2, 5));
                     if (ar > 0)
                     {
                         double kolben_ring = ak - ar;
-                        c._f345f_._f38e8_("d_rod", Math.Round(Math.Sqrt(kolben_ring / Math.PI) * 2, 5));
+                        c._f32fc_._f38e8_("d_rod", Math.Round(Math.Sqrt(kolben_ring / Math.PI) * 2, 5));
                     }
                 }
                 else if (ak_r > 0)
                 {
-                    c._f345f_._f38e8_("d_piston", Math.Round(Math.Sqrt(ak_r / Math.PI) * 2, 5));
+                    c._f32fc_._f38e8_("d_piston", Math.Round(Math.Sqrt(ak_r / Math.PI) * 2, 5));
                     if (ar_l > 0)
                     {
                         double kolben_ring = ak_r - ar_l;
@@ -686,7 +688,7 @@ namespace GalriVia
                         if (Math.Abs(kolben_ring) < 0.001)
                             kolben_ring = ak_r - 1.22993;  // Ringfläche wenn gleich Kolbenfläche
 
-                        c._f345f_._f38e8_("d_rod", Math.Round(Math.Sqrt(kolben_ring / Math.PI) * 2, 5));
+                        c._f32fc_._f38e8_("d_rod", Math.Round(Math.Sqrt(kolben_ring / Math.PI) * 2, 5));
                     }
                 }
             }
@@ -701,7 +703,7 @@ namespace GalriVia
         /// <summary>
         /// A missing file, or any failure, returns null with empty defaults in every out value.
         /// </summary>
-        public static FTCircuit._c15e_<SydaRo> _f3e7d_(string filename, FTKB Kb, FTCircuit._c161_[] layers, out _s42_ circ_props, out _s28_ _f2666_, out FTCircuit._c172_ parts_list_options
+        public static FTCircuit._c158_<SydaRo> _f3e7d_(string filename, FTKB Kb, FTCircuit._c161_[] layers, out DescrItem circ_props, out _s28_ _f2666_, out FTCircuit._c172_ parts_list_options
             , Dictionary<string, SydaRo> _f22a3_)
         {
             try
@@ -717,7 +719,7 @@ namespace GalriVia
             }
             catch { }
 
-            circ_props = new _s42_();
+            circ_props = new DescrItem();
             _f2666_ = new _s28_();
             parts_list_options = new FTCircuit._c172_();
             return null;
