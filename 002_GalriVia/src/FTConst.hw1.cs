@@ -13,6 +13,12 @@ namespace GalriVia
         public const string _f3f45_ = "IdentCode1";
         public const string _f3f46_ = "IdentCode2";
         public const string _f3f47_ = "OrderCode";
+        // the columns a parts list of an old circuit file starts with: item number, designation,
+        // quantity, description (the file names only the columns added to them)
+        public const string _f3f5e_ = "ItemNumber";
+        public const string _f3f65_ = "Designation";
+        public const string _f3f57_ = "Quantity";
+        public const string _f3f3f_ = "Description";
         // attribute of an article's link (document, picture); further links get "Link2", "Link3"...
         public const string ArticleLink = "Link";
         // description of the page of objects still to be placed: the program keeps its file name

@@ -42,6 +42,23 @@ namespace GalriVia
 				}
 
 				/// <summary>
+				/// Component definitions by symbol name (the symbol code of the old circuit files); case
+				/// is ignored.
+				/// </summary>
+				public Dictionary<string, _c1d0_> _f3dad_ = new Dictionary<string, _c1d0_>(StringComparer.OrdinalIgnoreCase);
+
+				/// <summary>
+				/// The component definition of the symbol name, or null.
+				/// </summary>
+				public _c1d0_ _f3dae_(string sym_name)
+				{
+						_c1d0_ definition;
+						if (sym_name != null && _f3dad_.TryGetValue(sym_name, out definition))
+								return definition;
+						return null;
+				}
+
+				/// <summary>
 				/// A component type of the knowledge base.
 				/// </summary>
 				public class _c1dd_
@@ -75,6 +92,170 @@ namespace GalriVia
 						/// Parameters by key; null when the model has none.
 						/// </summary>
 						public Dictionary<string, _c1fe_> Parameter;
+
+						#region component definition (read by the old-format circuit reader)
+						public string name;
+						/// <summary>
+						/// The simulation model name (MoName) of the components of this definition.
+						/// </summary>
+						public string _f1f54_;
+						/// <summary>
+						/// Title, translated when shown; used when display_names has no entry.
+						/// </summary>
+						public string _f3c96_;
+						/// <summary>
+						/// Shown names by language (and "title").
+						/// </summary>
+						public Dictionary<string, string> display_names = new Dictionary<string, string>();
+						/// <summary>
+						/// Slots (layers the component's parts go to, e.g. "PLCtrl") by name; null when none.
+						/// </summary>
+						public Dictionary<string, _c21f_> Slot;
+						/// <summary>
+						/// Attributes by name, each a list of values; null when none.
+						/// </summary>
+						public Dictionary<string, _c21e_> Attributes;
+						/// <summary>
+						/// Switching kind given to components of this definition (SydaRo._c1ac_._f526_); null
+						/// when they do not switch.
+						/// </summary>
+						public string _f52a_;
+						/// <summary>
+						/// Components of this definition get a label.
+						/// </summary>
+						public bool _f39fc_;
+						/// <summary>
+						/// Components of this definition take their contact label (SydaRo._f38eb_).
+						/// </summary>
+						public bool _f38eb_;
+
+						/// <summary>
+						/// The attribute of the name, null when missing unless create is set.
+						/// </summary>
+						public _c21e_ _f3d9a_(string attr_name, bool create)
+						{
+								_c21e_ attr;
+								if (attr_name != null && Attributes != null && Attributes.TryGetValue(attr_name, out attr))
+										return attr;
+								if (!create || attr_name == null)
+										return null;
+								if (Attributes == null)
+										Attributes = new Dictionary<string, _c21e_>();
+								attr = new _c21e_(attr_name);
+								Attributes[attr_name] = attr;
+								return attr;
+						}
+
+						/// <summary>
+						/// The index-th value of the attribute as text, null when there is none.
+						/// </summary>
+						public string _f2593_(string attr_name, int index)
+						{
+								_c21e_ attr = _f3d9a_(attr_name, false);
+								if (attr == null || index < 0 || index >= attr._f3d94_.Count || attr._f3d94_[index] == null)
+										return null;
+								return Convert.ToString(attr._f3d94_[index], System.Globalization.CultureInfo.InvariantCulture);
+						}
+
+						public string GetAttribute(string attr_name, int index)
+						{
+								return _f2593_(attr_name, index);
+						}
+
+						/// <summary>
+						/// A copy of the parameters for a component of this definition; null when there are none.
+						/// </summary>
+						public Dictionary<string, _c1fe_> CopyParamList()
+						{
+								if (Parameter == null)
+										return null;
+								Dictionary<string, _c1fe_> list = new Dictionary<string, _c1fe_>();
+								foreach (KeyValuePair<string, _c1fe_> p in Parameter)
+										list[p.Key] = p.Value.Clone();
+								return list;
+						}
+
+						/// <summary>
+						/// An attribute of a definition: its name and values.
+						/// </summary>
+						public class _c21e_
+						{
+								public string name;
+								public List<object> _f3d94_ = new List<object>();
+
+								public _c21e_(string name)
+								{
+										this.name = name;
+								}
+						}
+
+						/// <summary>
+						/// A slot of a definition: the layer of that name takes the connector named.
+						/// </summary>
+						public class _c21f_
+						{
+								public string name;
+								public string _f3d97_;
+
+								public _c21f_(string name, string connector)
+								{
+										this.name = name;
+										_f3d97_ = connector;
+								}
+						}
+
+						/// <summary>
+						/// A parameter holding a number.
+						/// </summary>
+						public class FTParameterReal : _c1fe_
+						{
+								public FTParameterReal(string name, string display_name, string unit, double value, double min, double max)
+										: base(name, display_name, unit, value, min, max)
+								{
+								}
+						}
+
+						/// <summary>
+						/// A parameter holding a whole number; mo_value_mapping may name its values.
+						/// </summary>
+						public class FTParameterInt : _c1fe_
+						{
+								public FTParameterInt(string name, string display_name, int value, int min, int max)
+										: base(name, display_name, null, value, min, max)
+								{
+								}
+						}
+
+						/// <summary>
+						/// A parameter holding a truth value (value 1 or 0).
+						/// </summary>
+						public class FTParameterBool : _c1fe_
+						{
+								public FTParameterBool(string name, string display_name, bool value)
+										: base(name, display_name, null, value ? 1 : 0, 0, 1)
+								{
+								}
+						}
+
+						/// <summary>
+						/// A parameter holding text.
+						/// </summary>
+						public class FTParameterString : _c1fe_
+						{
+								public string text;
+
+								public FTParameterString(string name, string display_name, string text)
+										: base(name, display_name, null, 0, double.MinValue, double.MaxValue)
+								{
+										this.text = text;
+								}
+
+								public override void SetValue(string text)
+								{
+										this.text = text;
+								}
+						}
+						#endregion
 
 						/// <summary>
 						/// The parameter of the key, or null.
@@ -117,6 +298,14 @@ namespace GalriVia
 								/// The parameter's OPC link, null when it has none.
 								/// </summary>
 								public _c1ff_ Properties;
+								/// <summary>
+								/// Factor from a value of the old circuit files to this parameter's value.
+								/// </summary>
+								public double _f3d19_ = 1;
+								/// <summary>
+								/// Values by name (names the old circuit files use for them); null when none.
+								/// </summary>
+								public Dictionary<string, int> mo_value_mapping;
 
 								public _c1fe_(string name, string display_name, string unit, double value, double min, double max)
 								{
@@ -196,6 +385,38 @@ namespace GalriVia
 												u = unit;
 										value = u.ToBase(v);
 										return true;
+								}
+
+								/// <summary>
+								/// Sets the value given in the unit named (the shown unit when the name is unknown).
+								/// </summary>
+								public void SetValue(double v, string unit_name)
+								{
+										_c200_ u = unit.Clone();
+										if (!u.SetUnit(unit_name))
+												u = unit;
+										value = u.ToBase(v);
+								}
+
+								public void SetValue(bool on)
+								{
+										value = on ? 1 : 0;
+								}
+
+								/// <summary>
+								/// Sets the value from text in the shown unit (text parameters keep the text).
+								/// </summary>
+								public virtual void SetValue(string text)
+								{
+										SetValue(text, null);
+								}
+
+								/// <summary>
+								/// The value in the model's unit (the base unit the value is kept in).
+								/// </summary>
+								public double GetMoUnitValue()
+								{
+										return value;
 								}
 
 								/// <summary>

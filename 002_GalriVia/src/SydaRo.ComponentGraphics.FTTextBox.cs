@@ -110,6 +110,37 @@ namespace GalriVia
                 {
                 }
 
+                FTCircuit._c172_ parts_list;
+
+                /// <summary>
+                /// The options of the parts list this text box shows.
+                /// </summary>
+                public FTCircuit._c172_ PartsList
+                {
+                    get
+                    {
+                        if (parts_list == null)
+                            parts_list = new FTCircuit._c172_();
+                        return parts_list;
+                    }
+                }
+
+                /// <summary>
+                /// Takes an alignment of the old circuit files: left, centre, right across, top and
+                /// bottom down; none keeps the alignment.
+                /// </summary>
+                public void _f3624_(ADJUSTMENTTYPE align)
+                {
+                    switch (align)
+                    {
+                        case ADJUSTMENTTYPE.ADJ_LEFT: _f3499_ = _f343c_.Left; break;
+                        case ADJUSTMENTTYPE.ADJ_CENTER: _f3499_ = _f343c_.Center; break;
+                        case ADJUSTMENTTYPE.ADJ_RIGHT: _f3499_ = _f343c_.Right; break;
+                        case ADJUSTMENTTYPE.ADJ_TOP: _f349a_ = _f343d_.Top; break;
+                        case ADJUSTMENTTYPE.ADJ_BOTTOM: _f349a_ = _f343d_.Bottom; break;
+                    }
+                }
+
                 public FTTextBox(string[] lines, _f349b_ kind, double rotation, Color color, _f343c_ h_align, _f343d_ v_align, TextType type)
                 {
                     _f2e86_ = lines;

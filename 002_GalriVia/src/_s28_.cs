@@ -3,6 +3,15 @@ using System;
 namespace GalriVia
 {
     /// <summary>
+    /// The drawing frame of a page as the old circuit files number it (WBT record); 0 is none,
+    /// any other number one of the frames of the old program.
+    /// </summary>
+    public enum _f343f_
+    {
+        WBT_NONE = 0,
+    }
+
+    /// <summary>
     /// The paper of a page as the page properties dialog edits it and a page file stores it
     /// (PAPER_SIZE): the two side lengths as entered (_f1d4d_ across, _f3441_ down, in unit),
     /// the orientation and how texts are turned with the page.
@@ -17,6 +26,8 @@ namespace GalriVia
         public bool _f3443_;
         // texts keep their reading direction when the page is turned (else they turn opposite)
         public bool bRotateTextAlways;
+        // the drawing frame of the page (old circuit files: WBT record); WBT_NONE: none
+        public _f343f_ _f3444_;
 
         /// <summary>
         /// Back to the default paper: DIN A4 in mm, upright.

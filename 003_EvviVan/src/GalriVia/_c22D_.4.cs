@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Text;
 using System.Collections.Generic;
@@ -228,6 +229,178 @@ namespace GalriVia {
             STATE_READY,
             STATE_FULL,
             STATE_EMPTY,
+        }
+
+        // STATE_IDLE: plain bytes straight from the file; after the COMPRESS record the rest of the
+        // file is blocks (4-byte length, then that many bytes XORed with byteXor holding 11-bit
+        // codes, low bits first) that are decoded into out_buf and read from there.
+        private DECODINGSTATE state = DECODINGSTATE.STATE_IDLE;
+        private short[] prefix;
+
+        /// <summary>
+        /// Reads from the file. With line set: one record up to a CR, LF or 0 (the line breaks
+        /// after it are swallowed) into buf, 0-terminated, at most max - 1 bytes kept; otherwise
+        /// max raw bytes into buf. buf null and max 0 switches to the compressed blocks that follow.
+        /// Returns the number of bytes taken from the (decoded) stream, 0 at its end.
+        /// </summary>
+        public int BReadFile(byte[] buf, int max, BinaryReader reader, bool line)
+        {
+            if (buf == null && max == 0)
+            {
+                state = DECODINGSTATE.STATE_READY;
+                out_buf = new byte[0];
+                out_pos = 0;
+                return 0;
+            }
+            int n = 0, kept = 0, c;
+            if (!line)
+            {
+                while (n < max && (c = NextByte(reader)) >= 0)
+                    buf[n++] = (byte)c;
+                return n;
+            }
+            while ((c = NextByte(reader)) >= 0)
+            {
+                n++;
+                if (c == '\n' || c == '\r' || c == 0)
+                    break;
+                if (kept < max - 1 && kept < buf.Length - 1)
+                    buf[kept++] = (byte)c;
+            }
+            buf[kept] = 0;
+            while ((c = PeekByte(reader)) == '\n' || c == '\r')
+            {
+                NextByte(reader);
+                n++;
+            }
+            return n;
+        }
+
+        private int PeekByte(BinaryReader reader)
+        {
+            if (state == DECODINGSTATE.STATE_IDLE)
+            {
+                return PeekRaw(reader.BaseStream);
+            }
+            if (out_pos >= out_buf.Length && !FillBlock(reader))
+                return -1;
+            return out_buf[out_pos];
+        }
+
+        private static int PeekRaw(Stream s)
+        {
+            long at = s.Position;
+            int c = s.ReadByte();
+            s.Position = at;
+            return c;
+        }
+
+        private int NextByte(BinaryReader reader)
+        {
+            if (state == DECODINGSTATE.STATE_IDLE)
+            {
+                int c = reader.BaseStream.ReadByte();
+                if (c >= 0)
+                    input_bytes++;
+                return c;
+            }
+            if (out_pos >= out_buf.Length && !FillBlock(reader))
+                return -1;
+            output_bytes++;
+            return out_buf[out_pos++];
+        }
+
+        // reads and decodes the next block; false at the end of the file
+        private unsafe bool FillBlock(BinaryReader reader)
+        {
+            while (true)
+            {
+                header = reader.ReadBytes(4);
+                if (header.Length < 4)
+                {
+                    state = DECODINGSTATE.STATE_EMPTY;
+                    return false;
+                }
+                bytes = BitConverter.ToInt32(header, 0);
+                if (bytes < 0)
+                {
+                    state = DECODINGSTATE.STATE_EMPTY;
+                    return false;
+                }
+                read_buf = reader.ReadBytes(bytes);
+                buff_bytes = read_buf.Length;
+                input_bytes += 4 + buff_bytes;
+                if (gbXOR && buff_bytes > 0)
+                    fixed (byte* p = read_buf)
+                        encrypt_compress_buff(p, buff_bytes);
+                out_buf = Decode(read_buf, buff_bytes);
+                out_pos = 0;
+                state = DECODINGSTATE.STATE_FULL;
+                if (out_buf.Length > 0)
+                    return true;
+            }
+        }
+
+        // 11-bit codes: below 256 a byte, above an entry of the table (a known entry plus one
+        // byte); each code after the first adds an entry, and the table starts over when full
+        private byte[] Decode(byte[] data, int count)
+        {
+            if (table == null)
+            {
+                table = new byte[bitsMask];
+                prefix = new short[bitsMask];
+            }
+            MemoryStream output = new MemoryStream(decoderLength);
+            byte[] stack = new byte[largeLength];
+            int next = 256, bit_buf = 0, bit_count = 0;
+            in_pos = 0;
+            last_code = -1;
+            while (true)
+            {
+                while (bit_count < closeMask && in_pos < count)
+                {
+                    bit_buf |= data[in_pos++] << bit_count;
+                    bit_count += 8;
+                }
+                if (bit_count < closeMask)
+                    break;
+                int code = bit_buf & (bitsMask - 1);
+                bit_buf >>= closeMask;
+                bit_count -= closeMask;
+
+                int top = 0, cur = code;
+                if (code >= next)
+                {
+                    if (code != next || last_code < 0)
+                        break;
+                    cur = last_code;
+                }
+                while (cur >= 256)
+                {
+                    stack[top++] = table[cur];
+                    cur = prefix[cur];
+                }
+                byte first = (byte)cur;
+                stack[top++] = first;
+                while (top > 0)
+                    output.WriteByte(stack[--top]);
+                if (code == next)
+                    output.WriteByte(first);
+
+                if (last_code >= 0)
+                {
+                    prefix[next] = last_code;
+                    table[next] = first;
+                    next++;
+                }
+                last_code = (short)code;
+                if (next >= bitsMask)
+                {
+                    next = 256;
+                    last_code = -1;
+                }
+            }
+            return output.ToArray();
         }
     }
 }

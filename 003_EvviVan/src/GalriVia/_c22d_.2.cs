@@ -752,7 +752,7 @@ namespace GalriVia
 																	cur_comp.GraphProps.text_box._f349a_ = SydaRo.ComponentGraphics._f343d_.Center;
 																}
 
-																cur_comp.GraphProps.text_box._f35ff_ = false;
+																cur_comp.GraphProps.text_box._f3484_ = false;
 
 																if (parts[2].StartsWith("text") && parts[3].Equals("S")) {
 																	if (cur_comp._f33b3_ == "RTF_TEXT") { // RTF text may contain line breaks
@@ -952,7 +952,7 @@ namespace GalriVia
 															if (cur_comp.GraphProps.text_box == null)
 																cur_comp.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { "Parts List" }, "Arial", 12, System.Drawing.FontStyle.Regular, 0, Color.Black, SydaRo.ComponentGraphics._f343c_.Left, SydaRo.ComponentGraphics._f343d_.Top, SydaRo.ComponentGraphics.FTTextBox.TextType._ec8_);
 
-															parts_list_options = cur_comp.GraphProps.text_box.PartsListSettings;
+															parts_list_options = cur_comp.GraphProps.text_box.PartsList;
 
 															if (parts[2].StartsWith("no_item_num") && parts[3].Equals("B")) {
 																if (parts[4].Equals("T")) {
