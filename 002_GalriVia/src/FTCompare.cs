@@ -70,6 +70,21 @@ namespace GalriVia
             return Math.Sqrt(dx * dx + dy * dy);
         }
 
+        // the same bytes (both null counts as the same)
+        public static bool _f3fed_(byte[] a, byte[] b)
+        {
+            if (a == null || b == null)
+                return a == b;
+            if (a.Length != b.Length)
+                return false;
+            for (int i = 0; i < a.Length; i++)
+            {
+                if (a[i] != b[i])
+                    return false;
+            }
+            return true;
+        }
+
         // two points closer than the tolerance
         public static bool _f3e3c_(PointD a, PointD b, double tolerance)
         {

@@ -124,6 +124,46 @@ namespace GalriVia
         }
 
         public _f3a1e_ _f3a1f_ = _f3a1e_.None;
+        // record name of the connector in an old circuit file (PConnection, EConnection ...)
+        public string _f351b_;
+
+        // the side of its component a connector sits on (NA: no component)
+        public enum Pos
+        {
+            NA = 0,
+            Top,
+            Bottom,
+            Left,
+            Right,
+        }
+
+        public Pos _f3a3f_()
+        {
+            if (component == null)
+                return Pos.NA;
+            switch (_f3890_())
+            {
+                case 4: return Pos.Left;
+                case 6: return Pos.Right;
+                case 8: return Pos.Top;
+                default: return Pos.Bottom;
+            }
+        }
+
+        // a label connector (its designation names a signal rather than a port)
+        public bool _f3a28_
+        {
+            get { return _f274a_ == _c2e0_.ElectricLabel || _f274a_ == _c2e0_.PropElectricLabel || _f274a_ == _c2e0_.MechanicalLabel || _f274a_ == _c2e0_.RotationalLabel || _f274a_ == _c2e0_.DigitalLabel; }
+        }
+
+        // what a label connector links to: the kind of signal it takes and its description; null: none
+        public class ExtraInfo
+        {
+            public string filterType;
+            public string description;
+        }
+
+        public ExtraInfo extra;
         // the measured values shown at the connector: pressure, flow, voltage, current, distance
         public bool show_p;
         public bool show_q;

@@ -61,6 +61,9 @@ namespace GalriVia
             {
                 None = 0,
                 Static = 1,
+                // kept at the same size and place on the screen when the view zooms or scrolls
+                NoZoom = 2,
+                NoScroll = 4,
             }
 
             public _f34af_ marks = _f34af_.None;

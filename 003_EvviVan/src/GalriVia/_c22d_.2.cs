@@ -323,16 +323,16 @@ namespace GalriVia
 														}
 														else if (attr_key.StartsWith("TOPMOST") && parts[3].Equals("B")) {
 															if (parts[4].Equals("T"))
-																cur_comp.GraphProps._f3448_ = SydaRo.ComponentGraphics.ZLocation._e18d_;
+																cur_comp.GraphProps._f3448_ = SydaRo.ComponentGraphics.ZLocation.Foreground;
 														}
 														else if (attr_key.StartsWith("HREF") && parts[3].Equals("S")) {
 															string href = line_str.Substring(" S HREF S ".Length);
 
 															if (href.StartsWith("goto")) {
 																if (cur_comp.event_handlers == null)
-																	cur_comp.event_handlers = new List<SydaRo._c1b8_>();
+																	cur_comp.event_handlers = new List<SydaRo._c1ad_>();
 
-																SydaRo._c1b8_ handler = new SydaRo._c1b8_(SydaRo._c1b8_._f38ef_._e19f_, href, SydaRo._c1b8_._f38f0_._e1a5_);
+																SydaRo._c1ad_ handler = new SydaRo._c1ad_ { name = "click", action = href };
 																cur_comp.event_handlers.Add(handler);
 															}
 														}
@@ -1218,7 +1218,7 @@ namespace GalriVia
 															if (target_index >= 0 && target_index < obj_count) {
 																SydaRo target = (SydaRo)dxf_objs[target_index];
 																cur_comp._f394a_ = target;
-																target._f347d_ = cur_comp;
+																target._f3318_ = cur_comp;
 																cur_comp.GraphProps.text_box._f349c_ = true;
 																cur_comp.GraphProps.text_box._f348d_ = new string[1];
 																cur_comp.GraphProps.text_box._f348d_[0] = target.designation + "." + FTConst._f3f65_;
@@ -1521,7 +1521,7 @@ namespace GalriVia
 											else if (parts[0] == "L" && cur_conn != null) {
 
 												if (cur_conn.line == null) {
-													cur_conn.line = new FTLine(false, false);
+													cur_conn.line = new FTLine();
 													cur_conn.line.GraphProps.thickness = pen_width;
 													cur_conn.line.connector = cur_conn;
 												}
@@ -1543,8 +1543,8 @@ namespace GalriVia
 														bool remove_last = false;
 
 														int point_count = cur_conn.line.GraphProps.point.Count;
-														PointD p1 = cur_conn.line.Point(point_count - 1);
-														PointD p2 = cur_conn.line.Point(point_count - 2);
+														PointD p1 = cur_conn.line.GraphProps.point[point_count - 1];
+														PointD p2 = cur_conn.line.GraphProps.point[point_count - 2];
 
 														if (p2.X == end_x && p1.X == end_x && p2.Y < p1.Y && p1.Y < end_y)
 															remove_last = true;
@@ -1717,8 +1717,8 @@ namespace GalriVia
 
 													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
 													shapes[shape_count++].AddLine(
-														start_pt.Round(3),
-														end_pt.Round(3),
+														new PointD(Math.Round(start_pt.X, 3), Math.Round(start_pt.Y, 3)),
+														new PointD(Math.Round(end_pt.X, 3), Math.Round(end_pt.Y, 3)),
 														pen_width,
 														Color.Black,
 														LineStyle.STY_STDLINE,
@@ -1741,7 +1741,7 @@ namespace GalriVia
 													int col = Int32.Parse(parts[6]);
 
 													LineStyle style = (LineStyle)Int32.Parse(parts[7]);
-													if (style == LineStyle.STY_DASH && FTCompare._f3e3c_(start_pt, end_pt, FTCompare.Epsilon) < 18)
+													if (style == LineStyle.STY_DASH && FTCompare._f3e49_(start_pt, end_pt) < 18)
 														style = LineStyle.STY_DOT;
 
 													shapes[shape_count] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
@@ -2016,7 +2016,7 @@ namespace GalriVia
 								}
 
 								// connectors are by default not on the parts list, all other components only if they have a designation or components
-								if (dxf_comp._f33b4_ == FTObject.ObjectType._e164_ || (dxf_comp._f39cb_ + dxf_comp.DKI._f3986_ < 1 && string.IsNullOrEmpty(dxf_comp.DKI.description)))
+								if (dxf_comp._f33b4_ == FTObject.ObjectType._e164_ || (string.IsNullOrEmpty(dxf_comp.designation) && string.IsNullOrEmpty(dxf_comp.DKI.part_nr) && string.IsNullOrEmpty(dxf_comp.DKI.description)))
 									dxf_comp._f1183_ = false;
 							}
 
@@ -2220,7 +2220,7 @@ namespace GalriVia
 							foreach (SydaRo dxf_comp in circuit) {
 								foreach (FTConnector dxf_conn in dxf_comp.GetAllConnectors()) {
 									if (dxf_conn.line != null)
-										dxf_conn.line._f3512_();
+										dxf_conn.line._f3393_();
 
 									if (dxf_conn.connection != null)
 										velement_connections.Add(dxf_conn.ID, dxf_conn.Center);
@@ -3120,7 +3120,7 @@ namespace GalriVia
 
 							foreach (SydaRo comp in circuit) {
 								try {
-									comp._f3851_(Kb, 1, false);
+									comp._f36bf_(Kb, 1, false);
 
 									if (comp._f3912_) {
 										comp._f1183_ = false;
@@ -3373,7 +3373,7 @@ namespace GalriVia
 								}
 								catch { }
 
-								SydaRo[] label_objs = comp._f3882_(true, 1, Kb, null);
+								SydaRo[] label_objs = comp._f36f1_(true, 1, Kb, null);
 
 								if (label_objs != null) {
 									foreach (SydaRo obj in label_objs) {
@@ -3828,7 +3828,7 @@ namespace GalriVia
 											}
 
 											if (!FTCompare._f3e3c_(conn.Center, old_center, FTCompare.Epsilon) || !FTCompare._f3e3c_(other.Center, old_other_center, FTCompare.Epsilon)) {
-												conn.line._f34fb_();
+												conn.line._f3393_();
 											}
 										}
 									}

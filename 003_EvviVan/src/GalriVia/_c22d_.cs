@@ -332,7 +332,7 @@ namespace GalriVia
                     lang_map = new Dictionary<int, Dictionary<string, string>>();
 
                     List<string> lines = new List<string>();
-                    using (Stream fs = SharedResources._f183e_(Path.Combine(SharedResources._f33a7_, "lang_map.txt")))
+                    using (Stream fs = SharedResources.OpenResourceStream(Path.Combine(SharedResources.inst_path, "lang_map.txt")))
                     {
                         if (fs != null)
                         {

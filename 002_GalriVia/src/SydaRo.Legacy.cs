@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace GalriVia
+{
+    // What the reader of the old circuit files (_c22d_) keeps on a component.
+    public partial class SydaRo
+    {
+        public partial class ComponentGraphics
+        {
+            // snap distances of the old files (SNAP_LEFT .. SNAP_BOTTOM); -1: none
+            public int snap_left = -1;
+            public int snap_top = -1;
+            public int snap_right = -1;
+            public int snap_bottom = -1;
+
+            // drops the render caches of the layers (after the component was moved)
+            public void _f3597_()
+            {
+                if (Layers == null)
+                    return;
+                foreach (_c1a4_ layer in Layers)
+                {
+                    if (layer != null)
+                        layer._f3485_();
+                }
+            }
+
+            // removes the layer from the component's layers
+            public void _f35d5_(_c1a4_ layer)
+            {
+                if (Layers == null || layer == null)
+                    return;
+                List<_c1a4_> layers = new List<_c1a4_>(Layers);
+                if (layers.Remove(layer))
+                    Layers = layers.ToArray();
+            }
+        }
+
+        // the object (component or connector) whose designation this text shows, null when none
+        public FTObject _f394a_;
+        // label text of a reference group (REF1, REF2) and whether it shows the back reference
+        public string _f354a_;
+        public bool _f354b_;
+        // the component takes the label of its switching contact (from its definition, _c1d0_._f38eb_)
+        public bool _f38eb_;
+        // kinds the old files mark and the reader treats apart: a component with an indicator and
+        // two labels (label1, label2), one with switch positions (pos0 .. pos5), a signal source
+        // (layers AC_square .. Profile), and a component others can be placed at (location)
+        public bool _f3908_;
+        public bool _f3912_;
+        public bool _f3914_;
+        public bool _fed1_;
+
+        // a background element of the old files (drawn behind the symbols)
+        public bool _f390a_
+        {
+            get { return GraphProps._f3448_ == ComponentGraphics.ZLocation.Background; }
+        }
+
+        // a figure of the old files (drawn rectangle or ellipse)
+        public bool _f390d_
+        {
+            get { return _f33b4_ == ObjectType._e167_ || _f33b4_ == ObjectType._e169_; }
+        }
+
+        // a directional valve (its model is one of the directional valves)
+        public bool _f3910_
+        {
+            get { return _f32fc_ != null && _f32fc_.MoName != null && _f32fc_.MoName.Contains("DirectionalValve"); }
+        }
+
+        // the turn of a label of a component turned by rotation: the same, but never upside down
+        public double _f3897_(double rotation)
+        {
+            double r = rotation % 360.0;
+            if (r < 0)
+                r += 360.0;
+            if (r > 90.0 && r <= 270.0)
+                r -= 180.0;
+            return r;
+        }
+
+        /// <summary>
+        /// A label text showing text beside the connector, added to circ: attached to the
+        /// connector (and placed beside it) when attach is set, shown when visible is set,
+        /// selected when select is set. Null without a connector.
+        /// </summary>
+        public static SydaRo _f3880_(FTCircuit circ, FTConnector conn, string text, ComponentGraphics.FTTextBox.TextFrameStyle frame, bool attach, bool visible, bool select, double height)
+        {
+            if (conn == null)
+                return null;
+            SydaRo label = new SydaRo(ObjectType.Text);
+            label.GraphProps.text_box = new ComponentGraphics.FTTextBox(new string[] { text ?? "" }, "Arial", height, FontStyle.Regular, 0, Color.Black, ComponentGraphics._f343c_.Left, ComponentGraphics._f343d_.Top, ComponentGraphics.FTTextBox.TextType._e186_);
+            label.GraphProps.text_box._f2c36_ = frame;
+            label.GraphProps._f345a_();
+            label.GraphProps.visible = visible;
+            if (conn.component != null)
+                label.GraphProps.layer = conn.component.GraphProps.layer;
+            label._f394a_ = conn;
+            if (attach)
+            {
+                conn.attached_component = label;
+                conn._f3a18_(1.0, select);
+            }
+            else if (select)
+                label.GraphProps.state = ComponentGraphics.State.Selected;
+            if (circ != null)
+                circ.Components.Add(label);
+            return label;
+        }
+    }
+}
