@@ -648,6 +648,23 @@ namespace GalriVia
         }
         #endregion
 
+        // the bounds of the components (visible or not)
+        public static RectangleD GetRealExtent(_c158_<SydaRo> comps)
+        {
+            RectangleD r = new RectangleD();
+            bool any = false;
+            foreach (SydaRo comp in comps)
+            {
+                RectangleD e = comp.GraphProps.GetRealExtent();
+                if (!any)
+                    r = e;
+                else
+                    r.Combine(e);
+                any = true;
+            }
+            return r;
+        }
+
         // the bounds of the page's visible objects
         public RectangleD GetRealExtent(SydaRo.ComponentGraphics._c1a4_._c1a7_ options)
         {

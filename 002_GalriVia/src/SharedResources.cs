@@ -2920,6 +2920,28 @@ namespace GalriVia
         {
             return Path.GetTempFileName();
         }
+
+        /// <summary>
+        /// A temporary file the program wrote for data of a file it read (e.g. a document packed
+        /// in an old circuit file), with its bytes; files lists those written so far.
+        /// </summary>
+        public class _c19d_
+        {
+            public string file_name;
+            public byte[] data;
+            public static List<_c19d_> files = new List<_c19d_>();
+        }
+
+        // the temporary file already written for these bytes, null when there is none
+        public static _c19d_ _f3400_(byte[] data)
+        {
+            foreach (_c19d_ f in _c19d_.files)
+            {
+                if (FTCompare._f3fed_(f.data, data) && File.Exists(f.file_name))
+                    return f;
+            }
+            return null;
+        }
         #endregion
 
         #region called by 005 (database list, template options)

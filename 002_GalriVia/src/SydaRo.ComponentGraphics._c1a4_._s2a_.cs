@@ -35,6 +35,8 @@ namespace GalriVia
                         _e185_,
                         // an elliptic arc: centre x1, y1, radii r1 and _f3310_, turned by _f3330_
                         _e187_,
+                        // a picture (image_file) in the box x1, y1 .. x2, y2
+                        Image,
                     }
 
                     public _f34db_ _f34df_;
@@ -74,6 +76,11 @@ namespace GalriVia
                     // caps at the start and end of a line or open arc
                     public LineEndCap _f31b0_;
                     public LineEndCap _f31b1_;
+                    // the file of a picture, whether it is the picture itself (not a stand-in
+                    // linked to it), and the picture once loaded
+                    public string image_file;
+                    public bool image_own;
+                    public Image image;
 
                     // centre-based kinds (x1, y1 is the centre)
                     bool _Round
@@ -203,6 +210,83 @@ namespace GalriVia
                         this.style = style;
                         _f31b0_ = start_cap;
                         _f31b1_ = end_cap;
+                    }
+
+                    /// <summary>
+                    /// A text (lines joined by line breaks) at pos, aligned to it as asked (none:
+                    /// left, top), turned by angle degrees.
+                    /// </summary>
+                    public void AddText(PointD pos, string font, FontStyle font_style, double height, ADJUSTMENTTYPE x_align, ADJUSTMENTTYPE y_align, double angle, Color color, Color fill, string[] lines)
+                    {
+                        this = new _s2a_();
+                        _f34df_ = _f34db_.Text;
+                        text = lines == null ? "" : string.Join("\n", lines);
+                        font_name = font;
+                        this.height = height;
+                        this.color = color;
+                        _f2cdf_ = fill;
+                        _f3330_ = angle;
+                        SizeF size;
+                        using (Bitmap bmp = new Bitmap(1, 1))
+                        using (Graphics g = Graphics.FromImage(bmp))
+                        using (Font f = new Font(font, (float)Math.Max(height, 1.0), font_style, GraphicsUnit.Pixel))
+                            size = g.MeasureString(text, f, PointF.Empty, StringFormat.GenericTypographic);
+                        double x = pos.X, y = pos.Y;
+                        if (x_align == ADJUSTMENTTYPE.ADJ_CENTER)
+                            x -= size.Width / 2;
+                        else if (x_align == ADJUSTMENTTYPE.ADJ_RIGHT)
+                            x -= size.Width;
+                        if (y_align == ADJUSTMENTTYPE.ADJ_CENTER)
+                            y -= size.Height / 2;
+                        else if (y_align == ADJUSTMENTTYPE.ADJ_BOTTOM)
+                            y -= size.Height;
+                        x1 = x;
+                        y1 = y;
+                        x2 = x + size.Width;
+                        y2 = y + size.Height;
+                    }
+
+                    /// <summary>
+                    /// A Bezier curve through its control points (three: quadratic, four: cubic; other
+                    /// counts are joined straight), kept as an open polyline of 16 steps.
+                    /// </summary>
+                    public void AddBezier(PointD[] points, double thickness, Color color, Color fill, LineStyle style, LineEndCap start_cap, LineEndCap end_cap)
+                    {
+                        List<PointD> pts = new List<PointD>();
+                        if (points.Length == 3 || points.Length == 4)
+                        {
+                            for (int i = 0; i <= 16; i++)
+                            {
+                                double t = i / 16.0, u = 1 - t;
+                                if (points.Length == 3)
+                                    pts.Add(new PointD(u * u * points[0].X + 2 * u * t * points[1].X + t * t * points[2].X, u * u * points[0].Y + 2 * u * t * points[1].Y + t * t * points[2].Y));
+                                else
+                                    pts.Add(new PointD(u * u * u * points[0].X + 3 * u * u * t * points[1].X + 3 * u * t * t * points[2].X + t * t * t * points[3].X, u * u * u * points[0].Y + 3 * u * u * t * points[1].Y + 3 * u * t * t * points[2].Y + t * t * t * points[3].Y));
+                            }
+                        }
+                        else
+                            pts.AddRange(points);
+                        _f34ed_(pts.ToArray(), thickness, color, fill, style, start_cap, end_cap);
+                        _f34df_ = _f34db_._e185_;
+                    }
+
+                    /// <summary>
+                    /// A picture from file at pos with the size given; own tells the file is the picture
+                    /// itself, picture the loaded picture (null: loaded from the file when drawn).
+                    /// </summary>
+                    public void AddImageLink(string file, PointD pos, _s20_ size, bool own, Image picture)
+                    {
+                        this = new _s2a_();
+                        _f34df_ = _f34db_.Image;
+                        image_file = file;
+                        image_own = own;
+                        image = picture;
+                        x1 = pos.X;
+                        y1 = pos.Y;
+                        x2 = pos.X + size.Width;
+                        y2 = pos.Y + size.Height;
+                        color = Color.Black;
+                        _f2cdf_ = Color.Transparent;
                     }
 
                     public _s2a_ Clone()
@@ -413,6 +497,28 @@ namespace GalriVia
                                     SharedResources._f31c4_.AddText(text, font, sb, p.X, p.Y, StringFormat.GenericTypographic, null, false);
                                 else
                                     g.DrawString(text, font, sb, p);
+                                return true;
+                            }
+                            if (_f34df_ == _f34db_.Image)
+                            {
+                                if (image == null && image_file != null && System.IO.File.Exists(image_file))
+                                {
+                                    try
+                                    {
+                                        using (Image src = Image.FromFile(image_file))
+                                            image = new Bitmap(src);
+                                    }
+                                    catch
+                                    {
+                                    }
+                                }
+                                PointF a = _Map(x1, y1, ori_point, ref_point, layer_ref, sx_outer, sx_layer, sy_outer, sy_layer, rot_outer, rot_layer, zoom, offset);
+                                PointF b = _Map(x2, y2, ori_point, ref_point, layer_ref, sx_outer, sx_layer, sy_outer, sy_layer, rot_outer, rot_layer, zoom, offset);
+                                RectangleF box = RectangleF.FromLTRB(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Max(a.X, b.X), Math.Max(a.Y, b.Y));
+                                if (image != null)
+                                    g.DrawImage(image, box);
+                                else
+                                    g.DrawRectangle(pen, box.X, box.Y, box.Width, box.Height);
                                 return true;
                             }
                             if (_f34df_ == _f34db_.Line)

@@ -9,6 +9,8 @@ namespace GalriVia
     {
         public partial class ComponentGraphics
         {
+            // the picture is a Flash movie (SWF), which is not drawn
+            public bool _f35a3_;
             // snap distances of the old files (SNAP_LEFT .. SNAP_BOTTOM); -1: none
             public int snap_left = -1;
             public int snap_top = -1;

@@ -24,6 +24,18 @@ namespace GalriVia
 				public static readonly string[] stat_str = new string[0];
 
 				/// <summary>
+				/// The connector type of the name (as the type is called, case ignored); NA when
+				/// the name is no connector type.
+				/// </summary>
+				public static FTObject._c2e0_ _f39ea_(string name)
+				{
+						FTObject._c2e0_ type;
+						if (name != null && Enum.TryParse(name.Trim(), true, out type) && Enum.IsDefined(typeof(FTObject._c2e0_), type))
+								return type;
+						return FTObject._c2e0_.NA;
+				}
+
+				/// <summary>
 				/// A record of the product catalogue: part number, symbol, identifiers, type and
 				/// reservation of one product, its colours and the search keys added to it.
 				/// </summary>

@@ -1984,6 +1984,7 @@ namespace GalriVia
 															temp_file = SharedResources.GetTempFileName();
 															File.WriteAllBytes(temp_file, bin);
 															temp_files.Add(bin, temp_file);
+															SharedResources._c19d_.files.Add(new SharedResources._c19d_ { file_name = temp_file, data = bin });
 														}
 													}
 													_f3e79_(bin_name, doc, temp_file);
