@@ -150,6 +150,23 @@ namespace GalriVia
             return result;
         }
 
+        /// <summary>
+        /// Brings the end of the line back to the joined connector after a connector moved: the
+        /// points are relative to the holding connector, so the last point goes to where the
+        /// joined connector now is and its neighbour follows (see FTConnector._f38b7_).
+        /// </summary>
+        public void UpdateBreakPoints()
+        {
+            if (connector == null || connector.connection == null || GraphProps.point == null || GraphProps.point.Count == 0)
+                return;
+            PointD o = connector.Origin;
+            PointD end = connector.connection.Center;
+            PointD last = GraphProps.point[GraphProps.point.Count - 1];
+            double dx = end.X - o.X - last.X, dy = end.Y - o.Y - last.Y;
+            if (dx != 0 || dy != 0)
+                connector._f38b7_(connector.connection, dx, dy);
+        }
+
         // number of points of the line on the page
         public int _f3365_
         {

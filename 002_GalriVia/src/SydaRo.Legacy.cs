@@ -73,6 +73,24 @@ namespace GalriVia
             get { return _f32fc_ != null && _f32fc_.MoName != null && _f32fc_.MoName.Contains("DirectionalValve"); }
         }
 
+        // the cylinder's model takes its mass (m_cyl), and the values of the cylinder models with
+        // reference pressure drop (dp_ref, F_stat, v_ref, F_ref); the cylinder set-up of the old
+        // reader fills in what the model takes
+        public bool has_papa
+        {
+            get { return _HasModelValue("m_cyl"); }
+        }
+
+        public bool has_pas
+        {
+            get { return _HasModelValue("dp_ref"); }
+        }
+
+        bool _HasModelValue(string key)
+        {
+            return _f32fc_ != null && (_f32fc_._f14a6_(key) != null || _f32fc_._f3756_(key) != null);
+        }
+
         // the turn of a label of a component turned by rotation: the same, but never upside down
         public double _f3897_(double rotation)
         {

@@ -517,7 +517,7 @@ namespace GalriVia
                             // An empty description leaves the project's default text.
                             if (description != null && description.Length > 0)
                             {
-                                project.description.text = description;
+                                project._f411e_.text = description;
                             }
                             return project;
                         }
@@ -698,11 +698,11 @@ namespace GalriVia
                     foundSpringLeft, foundSpringRight, foundDampingLeft, foundDampingLeftAdj, foundDampingRight,
                     pedCylMech_template, pedCylRod_template, template3);
                 comp.DKI.sym_name = "CONFCYL";
-                if (comp.Group == null)
+                if (comp._f367c_ == null)
                 {
-                    comp.Group = new SydaRo.ComponentGroup();
+                    comp._f367c_ = new SydaRo._c1a1_();
                 }
-                comp.Group.group_name = "cylinder";
+                comp._f367c_._f50d_ = "cylinder";
                 if (conName != null)
                 {
                     FTConnector conn = comp._f3853_(conName);
@@ -711,7 +711,7 @@ namespace GalriVia
                         // Shifts the origin by the connector's movement. A connector that was at
                         // (100,50) and is now at (96,50) moves the origin by (4,0).
                         comp.GraphProps.origin.Offset(cyl_connPoint.X - conn.Center.X, cyl_connPoint.Y - conn.Center.Y);
-                        comp.GraphProps.SetPosition();
+                        comp.GraphProps._f3597_();
                     }
                 }
                 foreach (FTConnector connector in comp.GetAllConnectors())
