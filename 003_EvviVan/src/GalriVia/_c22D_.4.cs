@@ -342,7 +342,8 @@ namespace GalriVia {
         }
 
         // 11-bit codes: below 256 a byte, above an entry of the table (a known entry plus one
-        // byte); each code after the first adds an entry, and the table starts over when full
+        // byte); each code after the first of a block adds an entry (the code before it plus the
+        // first byte of this one), and once the last entry is added the table starts over at 256
         private byte[] Decode(byte[] data, int count)
         {
             if (table == null)
@@ -395,10 +396,7 @@ namespace GalriVia {
                 }
                 last_code = (short)code;
                 if (next >= bitsMask)
-                {
                     next = 256;
-                    last_code = -1;
-                }
             }
             return output.ToArray();
         }
