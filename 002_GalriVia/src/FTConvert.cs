@@ -175,5 +175,99 @@ namespace GalriVia
                     return false;
             }
         }
+
+        #region cylinder values (old circuit reader: _c22d_ SetupCylinder)
+        // Diameters are in mm (as the cylinder models hold them), the stroke in m; results in SI
+        // units (kg, N, Pa, m/s). The friction of a pneumatic cylinder comes from its seals and
+        // grows with their length (the piston circumference); the values below are the friction
+        // per metre of seal of lubricated lip seals.
+        const double _MmToM = 1e-3;
+        // steel (pistons and rods), kg/m³
+        const double _SteelDensity = 7850.0;
+        // friction per metre of seal: at rest (breakaway), the least while moving, and the
+        // viscous part at the reference speed, N/m
+        const double _SealBreakaway = 100.0;
+        const double _SealMinimum = 60.0;
+        const double _SealViscous = 40.0;
+        // speed the friction values are given at, m/s
+        const double _ReferenceSpeed = 0.1;
+
+        // piston area, m²
+        static double _PistonArea(double d_piston)
+        {
+            double d = d_piston * _MmToM;
+            return d * d / 4.0 * Math.PI;
+        }
+
+        // length of the piston seal, m
+        static double _SealLength(double d_piston)
+        {
+            return d_piston * _MmToM * Math.PI;
+        }
+
+        /// <summary>
+        /// Mass of the moving parts of a cylinder, kg: cyl_number pistons (steel discs a quarter
+        /// of their diameter thick) and one rod per rod side, as long as the stroke x_max plus
+        /// the piston.
+        /// </summary>
+        public static double GetCylinderMass(double d_piston, double d_rod, int cyl_number, bool rod_left, bool rod_right, double x_max)
+        {
+            int pistons = Math.Max(cyl_number, 1);
+            int rods = (rod_left ? 1 : 0) + (rod_right ? 1 : 0);
+            double piston_width = d_piston * _MmToM / 4.0;
+            double piston = _PistonArea(d_piston) * piston_width * _SteelDensity;
+            double rod = _PistonArea(d_rod) * (Math.Max(x_max, 0) + piston_width * pistons) * _SteelDensity;
+            return pistons * piston + rods * rod;
+        }
+
+        // the models with reference pressure drop take the same moving mass
+        public static double GetCylinderMassPas(double d_piston, double d_rod, int cyl_number, bool rod_left, bool rod_right, double x_max)
+        {
+            return GetCylinderMass(d_piston, d_rod, cyl_number, rod_left, rod_right, x_max);
+        }
+
+        // breakaway force (friction at rest), N
+        public static double GetForceB(double d_piston)
+        {
+            return _SealBreakaway * _SealLength(d_piston);
+        }
+
+        // the least friction force while moving, N
+        public static double GetForceM(double d_piston)
+        {
+            return _SealMinimum * _SealLength(d_piston);
+        }
+
+        // viscous friction force at the reference speed, N
+        public static double GetForceV(double d_piston)
+        {
+            return _SealViscous * _SealLength(d_piston);
+        }
+
+        // static friction force, N (as the breakaway force)
+        public static double GetForceStat(double d_piston)
+        {
+            return GetForceB(d_piston);
+        }
+
+        // friction force at the reference speed, N: the sliding part and the viscous part
+        public static double GetForceRef(double d_piston)
+        {
+            return GetForceM(d_piston) + GetForceV(d_piston);
+        }
+
+        // speed the reference friction is given at, m/s
+        public static double GetVRef(double d_piston)
+        {
+            return d_piston > 0 ? _ReferenceSpeed : 0.0;
+        }
+
+        // pressure drop over the piston that overcomes the friction at the reference speed, Pa
+        public static double GetDpRef(double d_piston)
+        {
+            double area = _PistonArea(d_piston);
+            return area > 0 ? GetForceRef(d_piston) / area : 0.0;
+        }
+        #endregion
     }
 }

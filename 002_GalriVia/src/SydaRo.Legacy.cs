@@ -73,6 +73,131 @@ namespace GalriVia
             get { return _f32fc_ != null && _f32fc_.MoName != null && _f32fc_.MoName.Contains("DirectionalValve"); }
         }
 
+        /// <summary>
+        /// Rebuilds this cylinder's drawing from parts of the cylinder template the library window
+        /// loads (SharedResources._f305e_ pneumatic, _f305f_ hydraulic, cut into one component per
+        /// layer): the barrel (mech), the piston part (ring, null: none) and the piston with its rod
+        /// (rod), which stands at x_start of the stroke x_max along the barrel. The layers that hold
+        /// connectors are kept with their connectors, so joins and lines stay; with
+        /// remove_lost_connector_objects the fluid connectors on a side that gets no connector
+        /// (connector_left, connector_right, connector_both) lose their joins and are dropped.
+        /// The chosen connectors, springs and dampings are written to the model. The symbol is
+        /// built unturned and unscaled, re-centred on its layers, and takes its turn and scale back.
+        /// </summary>
+        public void AssembleCylinder(FTCircuit._c158_<SydaRo> circ_comps, bool remove_lost_connector_objects, double x_start, double x_max,
+            bool connector_left, bool connector_right, bool connector_both, bool spring_left, bool spring_right,
+            bool damping_left, bool damping_left_adj, bool damping_right, SydaRo mech, SydaRo rod, SydaRo ring)
+        {
+            double old_rotation = GraphProps.rotation;
+            double old_scale_x = GraphProps._f248_;
+            double old_scale_y = GraphProps._f249_;
+            GraphProps.rotation = 0.0;
+            GraphProps._f248_ = GraphProps._f249_ = 1.0;
+            try
+            {
+                bool left = connector_both || connector_left;
+                bool right = connector_both || connector_right;
+                List<ComponentGraphics._c1a4_> layers = new List<ComponentGraphics._c1a4_>();
+                double barrel = 0.0;
+                if (mech != null && mech.GraphProps.Layers.Length > 0)
+                {
+                    layers.Add(mech.GraphProps.Layers[0].Clone(true, true));
+                    barrel = mech.GraphProps.extent.Width;
+                }
+                double piston = 0.0;
+                if (ring != null && ring.GraphProps.Layers.Length > 0)
+                {
+                    layers.Add(ring.GraphProps.Layers[0].Clone(true, true));
+                    piston = ring.GraphProps.extent.Width;
+                }
+                if (rod != null && rod.GraphProps.Layers.Length > 0)
+                {
+                    ComponentGraphics._c1a4_ rod_layer = rod.GraphProps.Layers[0].Clone(true, true);
+                    double share = x_max > 0 ? Math.Max(0.0, Math.Min(1.0, x_start / x_max)) : 0.0;
+                    rod_layer.reference_x += share * Math.Max(0.0, barrel - piston);
+                    layers.Add(rod_layer);
+                }
+                if (layers.Count == 0)
+                    return;
+                foreach (ComponentGraphics._c1a4_ layer in GraphProps.Layers)
+                {
+                    if (layer == null || layer._f35b5_ == null || layer._f35b5_.Length == 0)
+                        continue;
+                    if (remove_lost_connector_objects)
+                    {
+                        foreach (FTConnector con in (FTConnector[])layer._f35b5_.Clone())
+                        {
+                            if (con._f274a_ != _c2e0_.Pneumatic && con._f274a_ != _c2e0_.Hydraulic)
+                                continue;
+                            int side = con._f3890_();
+                            if ((side == 4 && !left) || (side == 6 && !right))
+                            {
+                                if (con.connection != null && con.connection.line != null)
+                                    con.connection.line = null;
+                                con.line = null;
+                                con.ClearConnections();
+                                layer._ff67_(con);
+                            }
+                        }
+                    }
+                    layers.Add(layer);
+                }
+                PointD center = GraphProps.center;
+                GraphProps.Layers = layers.ToArray();
+                RectangleD box = new RectangleD();
+                bool any = false;
+                foreach (ComponentGraphics._c1a4_ layer in layers)
+                {
+                    RectangleD r = layer.GetRealExtent();
+                    if (!any)
+                        box = r;
+                    else
+                        box.Combine(r);
+                    any = true;
+                }
+                double cx = box.X + box.Width / 2.0;
+                double cy = box.Y + box.Height / 2.0;
+                foreach (ComponentGraphics._c1a4_ layer in layers)
+                {
+                    layer.reference_x -= cx;
+                    layer.reference_y -= cy;
+                }
+                GraphProps.extent = new _s20_(box.Width, box.Height);
+                GraphProps.origin = new PointD(center.X - box.Width / 2.0, center.Y - box.Height / 2.0);
+                _f32fc_._f38e8_("connector_left", left);
+                _f32fc_._f38e8_("connector_right", right);
+                _f32fc_._f38e8_("spring_left", spring_left);
+                _f32fc_._f38e8_("spring_right", spring_right);
+                _f32fc_._f38e8_("damping_left", damping_left);
+                _f32fc_._f38e8_("damping_right", damping_right);
+                _f3828_("DAMPING_ADJ_L", damping_left_adj ? "T" : "F");
+                GraphProps._f3597_();
+            }
+            catch
+            {
+            }
+            finally
+            {
+                GraphProps.rotation = old_rotation;
+                GraphProps._f248_ = old_scale_x;
+                GraphProps._f249_ = old_scale_y;
+            }
+        }
+
+        // the box of the group the cylinder is in (the group's head), refitted with Refresh after
+        // the cylinder was rebuilt
+        public SydaRo GetCylinderCheckbox()
+        {
+            return GetGroupHead();
+        }
+
+        // a group fitted around its members again (GroupComponents); nothing for other components
+        public void Refresh()
+        {
+            if (group_members != null && group_members.Count > 0)
+                GroupComponents();
+        }
+
         // the cylinder's model takes its mass (m_cyl), and the values of the cylinder models with
         // reference pressure drop (dp_ref, F_stat, v_ref, F_ref); the cylinder set-up of the old
         // reader fills in what the model takes

@@ -14,6 +14,9 @@ namespace GalriVia
         static bool mapping_done = false;
         // how _f3e5e_ decodes the lines of the file being read: 1 plain text, 2 permuted (set by _f3e6d_)
         static int _f3e69_ = 1;
+        // the page is read without bringing its cross references up to date (FTCircuit._f135e_): set
+        // by a caller that reads the pages of a project and updates their references with the project
+        public static bool _f3e71_ = false;
 
         /// <summary>
         /// Parses a line-style name back to its enum value. The match is exact and case-sensitive,
