@@ -78,12 +78,30 @@ namespace GalriVia
             _f1238_ = kb;
         }
 
-        // a page for the circuit file file_name; its objects are read by the reader of the file's
-        // format (the legacy circuit reader, 003's _c22d_, is not joined yet: the page stays empty)
+        // a page for the circuit file file_name of the older format, read by the reader of those
+        // files (_c22d_): its objects, paper, drawing layers (1..8) and description (first
+        // description line, else the file name); a file it cannot read leaves the page empty
         public FTCircuit(string file_name, FTKB kb)
             : this(kb)
         {
             this.file_name = file_name;
+            _c161_[] layers = new _c161_[9];
+            _c22d_.DescrItem props;
+            _s28_ paper;
+            _c172_ parts_list;
+            _c158_<SydaRo> comps = _c22d_._f3e7d_(file_name, kb, layers, out props, out paper, out parts_list, null);
+            if (comps == null)
+                return;
+            Components = comps;
+            _f2666_ = paper;
+            for (int i = 1; i < layers.Length; i++)
+            {
+                if (layers[i] == null)
+                    continue;
+                DrawingLayers.Layers[i] = layers[i];
+                DrawingLayers._f2cad_ = false;
+            }
+            description = !string.IsNullOrEmpty(props.descr1) ? props.descr1 : System.IO.Path.GetFileNameWithoutExtension(file_name);
         }
 
         public FTCircuit(FTKB kb, _c158_<SydaRo> components)
