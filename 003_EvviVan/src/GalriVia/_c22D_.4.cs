@@ -12,6 +12,19 @@ namespace GalriVia {
 
         private static string[] key_blocks_a = new string[] { "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER" };
         private static string[] key_blocks_b = new string[] { "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER", "KEY_BLOCK_PLACEHOLDER" };
+        // the key tables hold 256 three-digit entries each; without them (the sources hold
+        // placeholders) no byte is swapped, and no header is taken as permuted (_f3e6d_)
+        static bool _KeyBlocksKnown
+        {
+            get
+            {
+                foreach (string[] blocks in new[] { key_blocks_a, key_blocks_b })
+                    foreach (string block in blocks)
+                        if (block == null || block.Length < 3 * 256)
+                            return false;
+                return true;
+            }
+        }
         public static long Revision = 2L;
 
         #region hardcode

@@ -129,7 +129,7 @@ namespace GalriVia
                     }
 
 
-                    for (int k = 0; k <= 255; k++)
+                    for (int k = 0; k <= 255 && _KeyBlocksKnown; k++)
                     {
                         // Each entry is three ASCII digits read as a decimal number, which gives
                         // the pair of byte values to swap.
@@ -249,7 +249,7 @@ namespace GalriVia
                     // The permuted form must give exactly 8 tokens. Otherwise the stream is
                     // rewound and the header is reread as plain text, which needs at least 8
                     // tokens.
-                    if (p[1] != kind || p.Length != 8)
+                    if (p[1] != kind || p.Length != 8 || !_KeyBlocksKnown)
                     {
                         _f3e69_ = 1;
 
