@@ -75,28 +75,37 @@ namespace GalriVia
         }
 
         /// <summary>
-        /// Group components fitted around their members (SydaRo.GroupComponents), inner groups
-        /// first, so each group's box holds its members as they are now.
+        /// Group components made the heads of their members and fitted around them
+        /// (SydaRo.GroupComponents), inner groups first, so each group's box holds its members as
+        /// they are now (the old files list a group's members without linking them to it).
         /// </summary>
         public static void _f3266_(_c158_<SydaRo> comps)
         {
             List<SydaRo> groups = new List<SydaRo>();
+            Dictionary<SydaRo, SydaRo> group_of = new Dictionary<SydaRo, SydaRo>();
             foreach (SydaRo comp in comps)
             {
-                if (comp.group_members != null && comp.group_members.Count > 0)
-                    groups.Add(comp);
+                if (comp.group_members == null || comp.group_members.Count == 0)
+                    continue;
+                groups.Add(comp);
+                foreach (SydaRo member in comp.group_members)
+                {
+                    if (member != null && member != comp)
+                        group_of[member] = comp;
+                }
             }
-            groups.Sort((a, b) => _GroupDepth(b).CompareTo(_GroupDepth(a)));
+            Dictionary<SydaRo, int> depth = new Dictionary<SydaRo, int>();
+            foreach (SydaRo group in groups)
+            {
+                int d = 0;
+                SydaRo p = group;
+                while (d < comps.Count && group_of.TryGetValue(p, out p))
+                    d++;
+                depth[group] = d;
+            }
+            groups.Sort((a, b) => depth[b].CompareTo(depth[a]));
             foreach (SydaRo group in groups)
                 group.GroupComponents();
-        }
-
-        static int _GroupDepth(SydaRo comp)
-        {
-            int depth = 0;
-            for (SydaRo p = comp.GroupParent; p != null && depth < 100; p = p.GroupParent)
-                depth++;
-            return depth;
         }
 
         /// <summary>

@@ -77,8 +77,10 @@ namespace GalriVia
         /// Rebuilds this cylinder's drawing from parts of the cylinder template the library window
         /// loads (SharedResources._f305e_ pneumatic, _f305f_ hydraulic, cut into one component per
         /// layer): the barrel (mech), the piston part (ring, null: none) and the piston with its rod
-        /// (rod), which stands at x_start of the stroke x_max along the barrel. The layers that hold
-        /// connectors are kept with their connectors, so joins and lines stay; with
+        /// (rod), which stands at x_start of the stroke x_max along the barrel. The connectors are
+        /// kept, so joins and lines stay: a part's layer of the same name as theirs takes them at
+        /// the places of its connectors of the same name, else their layer stays without its old
+        /// drawing; with
         /// remove_lost_connector_objects the fluid connectors on a side that gets no connector
         /// (connector_left, connector_right, connector_both) lose their joins and are dropped.
         /// The chosen connectors, springs and dampings are written to the model. The symbol is
@@ -139,8 +141,36 @@ namespace GalriVia
                                 layer._ff67_(con);
                             }
                         }
+                        if (layer._f35b5_ == null || layer._f35b5_.Length == 0)
+                            continue;
                     }
-                    layers.Add(layer);
+                    // a template part with a layer of this name takes the connectors, at the places
+                    // of its own connectors of the same name; else the layer stays with its
+                    // connectors only (its old drawing gives way to the template's)
+                    ComponentGraphics._c1a4_ part = layers.Find(l => l.name != null && l.name == layer.name);
+                    if (part != null)
+                    {
+                        foreach (FTConnector con in layer._f35b5_)
+                        {
+                            FTConnector place = part._f35b5_ == null ? null : Array.Find(part._f35b5_, c => c._f2c81_ != null && c._f2c81_ == con._f2c81_);
+                            if (place != null)
+                                con.GraphProps._f386d_ = place.GraphProps._f386d_;
+                            con.layer = part;
+                        }
+                        part._f35b5_ = layer._f35b5_;
+                    }
+                    else
+                    {
+                        layer._f35d8_();
+                        layers.Add(layer);
+                    }
+                }
+                foreach (ComponentGraphics._c1a4_ layer in layers)
+                {
+                    if (layer._f35b5_ == null)
+                        continue;
+                    foreach (FTConnector con in layer._f35b5_)
+                        con.component = this;
                 }
                 PointD center = GraphProps.center;
                 GraphProps.Layers = layers.ToArray();
