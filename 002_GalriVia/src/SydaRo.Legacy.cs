@@ -80,9 +80,9 @@ namespace GalriVia
         /// (rod), which stands at x_start of the stroke x_max along the barrel. The connectors are
         /// kept, so joins and lines stay: a part's layer of the same name as theirs takes them at
         /// the places of its connectors of the same name, else their layer stays without its old
-        /// drawing; with
-        /// remove_lost_connector_objects the fluid connectors on a side that gets no connector
-        /// (connector_left, connector_right, connector_both) lose their joins and are dropped.
+        /// drawing; with remove_lost_connector_objects the fluid connectors on a side that gets no
+        /// connector (connector_left, connector_right, connector_both) lose their joins and are
+        /// dropped, and their labels and the components placed on them leave circ_comps.
         /// The chosen connectors, springs and dampings are written to the model. The symbol is
         /// built unturned and unscaled, re-centred on its layers, and takes its turn and scale back.
         /// </summary>
@@ -93,8 +93,6 @@ namespace GalriVia
             double old_rotation = GraphProps.rotation;
             double old_scale_x = GraphProps._f248_;
             double old_scale_y = GraphProps._f249_;
-            GraphProps.rotation = 0.0;
-            GraphProps._f248_ = GraphProps._f249_ = 1.0;
             try
             {
                 bool left = connector_both || connector_left;
@@ -134,6 +132,12 @@ namespace GalriVia
                             int side = con._f3890_();
                             if ((side == 4 && !left) || (side == 6 && !right))
                             {
+                                // the label of the connector and a component placed on it go too
+                                SydaRo placed = circ_comps != null ? con._f3891_(circ_comps) : null;
+                                if (placed != null)
+                                    FTCircuit._f2eec_(circ_comps, placed);
+                                if (con.attached_component != null && circ_comps != null)
+                                    FTCircuit._f2eec_(circ_comps, con.attached_component);
                                 if (con.connection != null && con.connection.line != null)
                                     con.connection.line = null;
                                 con.line = null;
@@ -172,6 +176,10 @@ namespace GalriVia
                     foreach (FTConnector con in layer._f35b5_)
                         con.component = this;
                 }
+                // the components on the connectors were found where they are on the page; the
+                // symbol itself is laid out unturned and unscaled
+                GraphProps.rotation = 0.0;
+                GraphProps._f248_ = GraphProps._f249_ = 1.0;
                 PointD center = GraphProps.center;
                 GraphProps.Layers = layers.ToArray();
                 RectangleD box = new RectangleD();
