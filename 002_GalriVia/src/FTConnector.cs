@@ -113,6 +113,66 @@ namespace GalriVia
         // a connector hidden in the symbol that is not drawn or joined by the user
         public bool _f3880_;
 
+        // how an open fluid port is closed off (old circuit files: "closed", "ex_type" EX1..EX4)
+        public enum _f3a1e_
+        {
+            None = 0,
+            BlindPlug,
+            _e1ce_,
+            _e1cf_,
+            Silencer,
+        }
+
+        public _f3a1e_ _f3a1f_ = _f3a1e_.None;
+        // record name of the connector in an old circuit file (PConnection, EConnection ...)
+        public string _f351b_;
+
+        // the side of its component a connector sits on (NA: no component)
+        public enum Pos
+        {
+            NA = 0,
+            Top,
+            Bottom,
+            Left,
+            Right,
+        }
+
+        public Pos _f3a3f_()
+        {
+            if (component == null)
+                return Pos.NA;
+            switch (_f3890_())
+            {
+                case 4: return Pos.Left;
+                case 6: return Pos.Right;
+                case 8: return Pos.Top;
+                default: return Pos.Bottom;
+            }
+        }
+
+        // a label connector (its designation names a signal rather than a port)
+        public bool _f3a28_
+        {
+            get { return _f274a_ == _c2e0_.ElectricLabel || _f274a_ == _c2e0_.PropElectricLabel || _f274a_ == _c2e0_.MechanicalLabel || _f274a_ == _c2e0_.RotationalLabel || _f274a_ == _c2e0_.DigitalLabel; }
+        }
+
+        // what a label connector links to: the kind of signal it takes and its description; null: none
+        public class ExtraInfo
+        {
+            public string filterType;
+            public string description;
+        }
+
+        public ExtraInfo extra;
+        // the measured values shown at the connector: pressure, flow, voltage, current, distance
+        public bool show_p;
+        public bool show_q;
+        public bool _f3a0a_;
+        public bool _f3a0b_;
+        public bool _f3a0c_;
+        // label text of a fluid connector (label connectors keep theirs in designation)
+        public string label;
+
         public FTConnector()
         {
             _f33b4_ = ObjectType.Connector;

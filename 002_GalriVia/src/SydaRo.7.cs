@@ -135,6 +135,7 @@ namespace GalriVia
         public SydaRo._c1ac_ _f3826_
         {
             get { return switching_info; }
+            set { switching_info = value; }
         }
 
         // the group the component belongs to
@@ -177,6 +178,13 @@ namespace GalriVia
                 }
             }
             return list.ToArray();
+        }
+
+        // adds the connector to one of the component's layers and makes this its component
+        public bool AddConnector(ComponentGraphics._c1a4_ layer, FTConnector con)
+        {
+            con.component = this;
+            return layer.AddConnector(con);
         }
 
         public FTConnector[] _f3843_(List<FTConnector> buffer)
@@ -427,6 +435,12 @@ namespace GalriVia
             if (v == null && model_info != null)
                 v = model_info._f3756_(name);
             return v;
+        }
+
+        // sets the component's own attribute of that name (added when missing), as _f3827_ reads it first
+        public void _f3828_(string name, string value)
+        {
+            SetAttribute(name, value, null);
         }
 
         /// <summary>

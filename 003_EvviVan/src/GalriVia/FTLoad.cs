@@ -5,12 +5,54 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Text;
-using DevExpress.Utils;
+
 
 namespace GalriVia
 {
-    public partial class FTLoad
+    public partial class _c22d_
     {
+        // the parts of an older project file, in the order they follow each other
+        enum ProjectSection
+        {
+            None,
+            Description,
+            User,
+            Client,
+            Circuits,
+        }
+
+        /// <summary>
+        /// Line reader of the picture (.pic) files: the whole file is read on Open and handed out
+        /// line by line.
+        /// </summary>
+        static class In
+        {
+            static string[] lines;
+            static int pos;
+
+            public static void Open(string path)
+            {
+                lines = File.ReadAllLines(path, Encoding.Default);
+                pos = 0;
+            }
+
+            public static string ReadLine()
+            {
+                return lines != null && pos < lines.Length ? lines[pos++] : null;
+            }
+
+            public static bool HasMoreLines
+            {
+                get { return lines != null && pos < lines.Length; }
+            }
+
+            public static void Close()
+            {
+                lines = null;
+                pos = 0;
+            }
+        }
+
         /// <summary>
         /// Moves the terminator component attached to con1 so that the first connector of its first
         /// layer lands on con1's center. Nothing happens when con1 has no entry in terminators.
@@ -23,7 +65,7 @@ namespace GalriVia
                 if (terminators.ContainsKey(con1))
                 {
                     SydaRo comp = terminators[con1];
-                    var connectorComp = comp.GraphProps.Layers[0].Connectors[0];
+                    var connectorComp = comp.GraphProps.Layers[0]._f35b5_[0];
                     if (connectorComp != null)
                     {
                         // The offset runs from the component's connector to con1. For example,
@@ -31,9 +73,9 @@ namespace GalriVia
                         // moves 3 to the right.
                         var diff = new PointD(con1.Center.X - connectorComp.Center.X, con1.Center.Y - connectorComp.Center.Y);
                         comp.GraphProps.origin.X += diff.X;
-                        FTObject.Transfer_Point_On_Circle(1, 360 - comp.GraphProps.rotation, diff.X, diff.Y);
+                        FTObject._f33ba_(1, 360 - comp.GraphProps.rotation, diff.X, diff.Y);
                         comp.GraphProps.origin.Y += diff.Y;
-                        FTObject.Transfer_Point_On_Circle(0, 360 - comp.GraphProps.rotation, diff.X, diff.Y);
+                        FTObject._f33ba_(0, 360 - comp.GraphProps.rotation, diff.X, diff.Y);
                     }
                 }
             }
@@ -47,7 +89,7 @@ namespace GalriVia
         /// stores each value on label_con when the named connector is label_con. Does nothing when
         /// definition is null.
         /// </summary>
-        static void SetLabelLink(SydaRo comp, FTKB.ComponentDefinition definition, FTConnector label_con)
+        static void SetLabelLink(SydaRo comp, FTKB._c1d0_ definition, FTConnector label_con)
         {
             if (definition != null)
             {
@@ -60,7 +102,7 @@ namespace GalriVia
                     // Only entries with exactly one colon are used. "X1:Signal" gives connector
                     // "X1" and value "Signal", while "a:b:c" or a value with no colon is skipped.
                     string[] strArr = attrib.Split(new char[] { ':' });
-                    if (strArr.Length == 2 && comp.GetConnectorByName(strArr[0]) == label_con)
+                    if (strArr.Length == 2 && comp._f3853_(strArr[0]) == label_con)
                     {
                         // ExtraInfo is created only once and shared by both passes, so setting the
                         // description keeps the filterType set earlier.
@@ -80,7 +122,7 @@ namespace GalriVia
                 while ((attrib = definition.GetAttribute("link-descr", num++)) != null)
                 {
                     string[] strArr = attrib.Split(new char[] { ':' });
-                    if (strArr.Length == 2 && comp.GetConnectorByName(strArr[0]) == label_con)
+                    if (strArr.Length == 2 && comp._f3853_(strArr[0]) == label_con)
                     {
                         if (label_con.extra == null)
                         {
@@ -99,20 +141,20 @@ namespace GalriVia
         /// <param name="comp"></param>
         static void ClearGraphics(SydaRo comp)
         {
-            foreach (SydaRo.ComponentGraphics.Layer layer in comp.GraphProps.Layers)
+            foreach (SydaRo.ComponentGraphics._c1a4_ layer in comp.GraphProps.Layers)
             {
                 // Kept items go into a new list that is handed to SetGraph, so GDPList is not
                 // changed while foreach enumerates it. Every layer gets a new list, even when it
                 // had no text.
-                List<SydaRo.ComponentGraphics.Layer.Gdp> gdplist = new List<SydaRo.ComponentGraphics.Layer.Gdp>();
-                foreach (SydaRo.ComponentGraphics.Layer.Gdp gdp in layer.GDPList)
+                List<SydaRo.ComponentGraphics._c1a4_._s2a_> gdplist = new List<SydaRo.ComponentGraphics._c1a4_._s2a_>();
+                foreach (SydaRo.ComponentGraphics._c1a4_._s2a_ gdp in layer._f35d6_)
                 {
-                    if (gdp.gdpType != SydaRo.ComponentGraphics.Layer.Gdp.GdpType.Text)
+                    if (gdp._f34df_ != SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Text)
                     {
                         gdplist.Add(gdp);
                     }
                 }
-                layer.SetGraph(gdplist);
+                layer._f35d9_(gdplist);
             }
         }
 
@@ -145,12 +187,12 @@ namespace GalriVia
         /// </summary>
         /// <param name="path"></param>
         /// <returns></returns>
-        public static FTCircuit.ComponentList<SydaRo> LoadPicComponents(string path)
+        public static FTCircuit._c158_<SydaRo> LoadPicComponents(string path)
         {
-            FTCircuit.ComponentList<SydaRo> comp = new FTCircuit.ComponentList<SydaRo>();
+            FTCircuit._c158_<SydaRo> comp = new FTCircuit._c158_<SydaRo>();
             // One buffer serves every file. index restarts at 0 per file, and only the first index
             // entries are passed to SetGraph.
-            SydaRo.ComponentGraphics.Layer.Gdp[] gamFields = new SydaRo.ComponentGraphics.Layer.Gdp[100000];
+            SydaRo.ComponentGraphics._c1a4_._s2a_[] gamFields = new SydaRo.ComponentGraphics._c1a4_._s2a_[100000];
             // A fixed "." separator makes parsing independent of the Windows culture. Under a
             // culture that uses "." for grouping, "12.5" would otherwise parse as 125.
             NumberFormatInfo formatProvider = new CultureInfo("en-US", false).NumberFormat;
@@ -180,7 +222,7 @@ namespace GalriVia
                 double x = num / 2;
                 double y = num2 / 2;
                 int index = 0;
-                double lineWidth = SharedResources.LINEWIDTHSYM;
+                double lineWidth = SharedResources._f31e3_;
                 while (In.HasMoreLines)
                 {
                     // Fields are split on single spaces. Two spaces in a row give an empty field,
@@ -199,7 +241,7 @@ namespace GalriVia
                         double ey = (double.Parse(strArray[4], formatProvider) + num4) - y;
                         PointD svg_sp = new PointD(sx, sy);
                         PointD svg_ep = new PointD(ex, ey);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         gamFields[index++].AddLine(svg_sp, svg_ep, lineWidth, System.Drawing.Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
                     }
                     else if (strArray.Length >= 5 && strArray[0] == "DASHEDLINE")
@@ -210,7 +252,7 @@ namespace GalriVia
                         double ey = (double.Parse(strArray[4], formatProvider) + num4) - y;
                         var svg_sp = new PointD(sx, sy);
                         var svg_ep = new PointD(ex, ey);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         gamFields[index++].AddLine(svg_sp, svg_ep, lineWidth, System.Drawing.Color.Black, LineStyle.STY_DASH, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
                     }
                     else if (strArray.Length >= 5 && strArray[0] == "DOTTEDLINE")
@@ -221,7 +263,7 @@ namespace GalriVia
                         double ey = (double.Parse(strArray[4], formatProvider) + num4) - y;
                         PointD svg_sp = new PointD(sx, sy);
                         PointD svg_ep = new PointD(ex, ey);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         gamFields[index++].AddLine(svg_sp, svg_ep, lineWidth, System.Drawing.Color.Black, LineStyle.STY_DOT, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
                     }
                     else if (strArray.Length >= 5 && strArray[0] == "DASHDOTTEDLINE")
@@ -232,7 +274,7 @@ namespace GalriVia
                         double ey = (double.Parse(strArray[4], formatProvider) + num4) - y;
                         PointD svg_sp = new PointD(sx, sy);
                         PointD svg_ep = new PointD(ex, ey);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         gamFields[index++].AddLine(svg_sp, svg_ep, lineWidth, System.Drawing.Color.Black, LineStyle.STY_DASHDOT, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
                     }
                     else if (strArray.Length >= 4 && strArray[0] == "CIRCLE")
@@ -242,8 +284,8 @@ namespace GalriVia
                         // The radius is a length, so it gets no offset.
                         double radius = double.Parse(strArray[3], formatProvider);
                         PointD c = new PointD(cx, cy);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
-                        gamFields[index++].AddCircle(c, radius, lineWidth, System.Drawing.Color.Black, System.Drawing.Color.Transparent, LineStyle.STY_STDLINE, true);
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
+                        gamFields[index++]._f333d_(c, radius, lineWidth, System.Drawing.Color.Black, System.Drawing.Color.Transparent, LineStyle.STY_STDLINE, true);
                     }
                     else if (strArray.Length >= 5 && strArray[0] == "FILLEDCIRCLE")
                     {
@@ -253,9 +295,9 @@ namespace GalriVia
                         PointD c = new PointD(cx, cy);
                         // The fifth field is a color index, used for both the outline and the
                         // fill.
-                        var colorValue = ColorFromIndex(int.Parse(strArray[4]));
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
-                        gamFields[index++].AddCircle(c, radius, lineWidth, colorValue, colorValue, LineStyle.STY_STDLINE, true);
+                        var colorValue = _f3e66_(int.Parse(strArray[4]));
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
+                        gamFields[index++]._f333d_(c, radius, lineWidth, colorValue, colorValue, LineStyle.STY_STDLINE, true);
                     }
                     else if (strArray.Length >= 9 && strArray[0] == "POLYLINE")
                     {
@@ -274,10 +316,10 @@ namespace GalriVia
                         PointD pc = new PointD(cx, cy);
                         PointD pep = new PointD(ex, ey);
                         System.Drawing.Color cl = System.Drawing.Color.Black;
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
                         // When the second control point equals the end point, the end is dropped
                         // and a three-point curve is passed instead of four.
-                        if (!FTCompare.AreEqual(pc, pep))
+                        if (!FTCompare._f3e3c_(pc, pep, FTCompare.Epsilon))
                         {
                             PointD[] carray = { psp, pc1, pc, pep };
                             gamFields[index++].AddBezier(carray, lineWidth, cl, cl, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
@@ -297,8 +339,8 @@ namespace GalriVia
                         double bArc = double.Parse(strArray[4], formatProvider);
                         double eArc = double.Parse(strArray[5], formatProvider);
                         PointD c = new PointD(cx, cy);
-                        gamFields[index] = new SydaRo.ComponentGraphics.Layer.Gdp();
-                        gamFields[index++].AddArc(c, radius, bArc, eArc, lineWidth, System.Drawing.Color.Black, System.Drawing.Color.Transparent, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
+                        gamFields[index] = new SydaRo.ComponentGraphics._c1a4_._s2a_();
+                        gamFields[index++]._f333f_(c, radius, bArc, eArc, lineWidth, System.Drawing.Color.Black, System.Drawing.Color.Transparent, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE, true);
 
                     }
                 }
@@ -311,8 +353,8 @@ namespace GalriVia
                 // The origin is the raw header offset, while the graphic points already include
                 // that offset minus half the extent.
                 newComp.GraphProps.origin = new PointD(num3, num4);
-                newComp.GraphProps.extent = new SizeD(num, num2);
-                newComp.GraphProps.SetGraph(gamFields, 0, index);
+                newComp.GraphProps.extent = new _s20_(num, num2);
+                newComp.GraphProps._f35da_(gamFields, 0, index);
                 comp.Add(newComp);
             }
             return comp;
@@ -324,7 +366,7 @@ namespace GalriVia
         /// <param name="Kb"></param>
         /// <param name="solutionRootDir"></param>
         /// <returns></returns>
-        public static FTProject LoadProject(string path, FTKB Kb, string solutionRootDir, FTProgress.SetProgressBarValueDelegate set_progress_val)
+        public static FTProject LoadProject(string path, FTKB Kb, string solutionRootDir, _c238_.SetProgressBarValueDelegate set_progress_val)
         {
             // Any exception returns null, just like a missing or empty file.
             try
@@ -441,16 +483,16 @@ namespace GalriVia
                         }
                         {
                             var projectTree = new FTTreeNode(null);
-                            projectTree.UserAttributes = new List<SydaRo.ComponentAttribute>(3);
+                            projectTree._f3831_ = new List<SydaRo.ComponentAttribute>(3);
 
                             // Empty user or client values add no attribute.
                             if (user != null && user.Length > 0)
                             {
-                                projectTree.UserAttributes.Add(new SydaRo.ComponentAttribute("User", user, ""));
+                                projectTree._f3831_.Add(new SydaRo.ComponentAttribute("User", user, ""));
                             }
                             if (client != null && client.Length > 0)
                             {
-                                projectTree.UserAttributes.Add(new SydaRo.ComponentAttribute("Client", client, ""));
+                                projectTree._f3831_.Add(new SydaRo.ComponentAttribute("Client", client, ""));
                             }
                             var circuits = new List<FTCircuit>(terminators.Count);
                             foreach (string circfile in terminators)
@@ -475,7 +517,7 @@ namespace GalriVia
                             // An empty description leaves the project's default text.
                             if (description != null && description.Length > 0)
                             {
-                                project.description.text = description;
+                                project._f411e_.text = description;
                             }
                             return project;
                         }
@@ -497,17 +539,17 @@ namespace GalriVia
         static Dictionary<string, SydaRo> SetupTemplateComps(SydaRo lib_wnd_SymbolTemplateCyl)
         {
             Dictionary<string, SydaRo> dict = new Dictionary<string, SydaRo>();
-            foreach (SydaRo.ComponentGraphics.Layer layer in lib_wnd_SymbolTemplateCyl.GraphProps.Layers)
+            foreach (SydaRo.ComponentGraphics._c1a4_ layer in lib_wnd_SymbolTemplateCyl.GraphProps.Layers)
             {
                 SydaRo newTemplateComp = new SydaRo(FTObject.ObjectType.Component);
-                newTemplateComp.GraphProps.Layers = new SydaRo.ComponentGraphics.Layer[1];
-                SydaRo.ComponentGraphics.Layer layerCopy = layer.Clone(true, true);
+                newTemplateComp.GraphProps.Layers = new SydaRo.ComponentGraphics._c1a4_[1];
+                SydaRo.ComponentGraphics._c1a4_ layerCopy = layer.Clone(true, true);
                 // copy template
                 newTemplateComp.GraphProps.Layers[0] = layerCopy;
                 // The reference point is reset to zero before the extent is measured.
                 layerCopy.reference_x = layerCopy.reference_y = 0;
                 var extent = layerCopy.GetRealExtent();
-                newTemplateComp.GraphProps.extent = new SizeD(extent.Width, extent.Height);
+                newTemplateComp.GraphProps.extent = new _s20_(extent.Width, extent.Height);
                 // Keyed by layer name. Two layers with the same name make Dictionary.Add throw.
                 dict.Add(layer.name, newTemplateComp);
             }
@@ -519,24 +561,24 @@ namespace GalriVia
         /// its fluid connector stays in place, then writes derived values. Any exception stops the
         /// remaining steps silently, and changes already made are kept.
         /// </summary>
-        static void SetupCylinder(SydaRo comp, SydaRo lib_wnd_SymbolTemplateCyl, FTCircuit.ComponentList<SydaRo> circ_comps)
+        static void SetupCylinder(SydaRo comp, SydaRo lib_wnd_SymbolTemplateCyl, FTCircuit._c158_<SydaRo> circ_comps)
         {
             try
             {
                 string conName = null; // will determine wich connector location is important
                 PointD cyl_connPoint = new PointD();
                 // we need connection point
-                foreach (SydaRo.ComponentGraphics.Layer mo in comp.GraphProps.Layers)
+                foreach (SydaRo.ComponentGraphics._c1a4_ mo in comp.GraphProps.Layers)
                 {
                     bool doexit = false;
-                    if (mo.Connectors != null)
+                    if (mo._f35b5_ != null)
                     {
-                        foreach (FTConnector con in mo.Connectors)
+                        foreach (FTConnector con in mo._f35b5_)
                         {
-                            if (con.connectorType == FTObject.ConnectorType.Pneumatic ||
-                                con.connectorType == FTObject.ConnectorType.Hydraulic)
+                            if (con._f274a_ == FTObject._c2e0_.Pneumatic ||
+                                con._f274a_ == FTObject._c2e0_.Hydraulic)
                             {
-                                conName = con.MoGateMapping;
+                                conName = con._f2c81_;
                                 cyl_connPoint = con.Center;
                                 mo.name = "CON";
                                 doexit = true;
@@ -562,12 +604,12 @@ namespace GalriVia
                 // && binds tighter than ||. A CylinderDA name, or both connector flags, gives both
                 // connectors. Otherwise a CylinderSA_SE name or the right flag gives right, and
                 // anything else gives left. Exactly one of the three flags is set.
-                if (comp.definition.MoName.EndsWith("CylinderDA") ||
-                    comp.definition.GetBool("connector_left") && comp.definition.GetBool("connector_right"))
+                if (comp._f32fc_.MoName.EndsWith("CylinderDA") ||
+                    comp._f32fc_._f3753_("connector_left") && comp._f32fc_._f3753_("connector_right"))
                 {
                     foundConnectorBoth = true;
                 }
-                else if (comp.definition.MoName.EndsWith("CylinderSA_SE") ||  comp.definition.GetBool("connector_right"))
+                else if (comp._f32fc_.MoName.EndsWith("CylinderSA_SE") ||  comp._f32fc_._f3753_("connector_right"))
                 {
                     foundConnectorRight = true;
                 }
@@ -578,13 +620,13 @@ namespace GalriVia
 
                 // Without cylNumber the method returns before assembly, and the symbol is
                 // unchanged apart from the "CON" layer name.
-                if (!comp.definition.TryGetInt("cylNumber", out int num))
+                if (!comp._f32fc_._f3755_("cylNumber", out int num))
                 {
                     return;
                 }
 
-                bool rod_left = comp.definition.GetBool("rod_left");
-                bool rod_right = comp.definition.GetBool("rod_right");
+                bool rod_left = comp._f32fc_._f3753_("rod_left");
+                bool rod_right = comp._f32fc_._f3753_("rod_right");
                 // cylNumber 0 uses CT_S_0 and no PRS_1. cylNumber 2 uses CT_T_2_2 with rods on
                 // both sides, otherwise CT_T_1. Any other value uses CT_S_2 or CT_S_1, depending
                 // on the rods.
@@ -594,7 +636,7 @@ namespace GalriVia
                     template3 = null;
                     
                     // Writing 1 back means the later mass calculation reads 1, not 0.
-                    comp.definition.SetValue("cylNumber", 1);
+                    comp._f32fc_._f38e8_("cylNumber", 1);
                 }
                 else if (num == 2)
                 {
@@ -642,34 +684,34 @@ namespace GalriVia
                 {
                     pedCylRod_template = dict["PS_1"];
                 }
-                foundSpringLeft = comp.definition.GetBool("spring_left");
-                foundSpringRight = comp.definition.GetBool("spring_right");
-                foundDampingLeft = comp.definition.GetBool("damping_left");
+                foundSpringLeft = comp._f32fc_._f3753_("spring_left");
+                foundSpringRight = comp._f32fc_._f3753_("spring_right");
+                foundDampingLeft = comp._f32fc_._f3753_("damping_left");
                 foundDampingLeftAdj = comp.GetAttributeValue("DAMPING_ADJ_L") == "T";
                 // Both parameters must exist and be FTParameterReal. Otherwise the cast or the
                 // call throws, and the outer catch skips assembly.
-                var parameterReal = (FTKB.ComponentDefinition.FTParameterReal)comp.definition.GetParameter("xStart");
-                var parameterReal2 = (FTKB.ComponentDefinition.FTParameterReal)comp.definition.GetParameter("xMax");
+                var parameterReal = comp._f32fc_._f14a6_("xStart");
+                var parameterReal2 = comp._f32fc_._f14a6_("xMax");
                 comp.AssembleCylinder(circ_comps, true,
                     parameterReal.GetMoUnitValue(), parameterReal2.GetMoUnitValue(),
                     foundConnectorLeft, foundConnectorRight, foundConnectorBoth,
                     foundSpringLeft, foundSpringRight, foundDampingLeft, foundDampingLeftAdj, foundDampingRight,
                     pedCylMech_template, pedCylRod_template, template3);
                 comp.DKI.sym_name = "CONFCYL";
-                if (comp.Group == null)
+                if (comp._f367c_ == null)
                 {
-                    comp.Group = new SydaRo.ComponentGroup();
+                    comp._f367c_ = new SydaRo._c1a1_();
                 }
-                comp.Group.group_name = "cylinder";
+                comp._f367c_._f50d_ = "cylinder";
                 if (conName != null)
                 {
-                    FTConnector conn = comp.GetConnectorByName(conName);
+                    FTConnector conn = comp._f3853_(conName);
                     if (conn != null)
                     {
                         // Shifts the origin by the connector's movement. A connector that was at
                         // (100,50) and is now at (96,50) moves the origin by (4,0).
                         comp.GraphProps.origin.Offset(cyl_connPoint.X - conn.Center.X, cyl_connPoint.Y - conn.Center.Y);
-                        comp.GraphProps.SetPosition();
+                        comp.GraphProps._f3597_();
                     }
                 }
                 foreach (FTConnector connector in comp.GetAllConnectors())
@@ -693,38 +735,38 @@ namespace GalriVia
                 {
                     comp.GetCylinderCheckbox().Refresh();
                 }
-                if (comp.is_pneumatic)
+                if (comp._f3943_)
                 {
                     // A missing d_piston leaves 0, and 0 is then passed to the force functions.
-                    comp.definition.TryGetDouble("d_piston", out double num2);
+                    comp._f32fc_._f3754_("d_piston", out double num2);
                     if (comp.has_papa)
                     {
-                        comp.definition.TryGetDouble("d_rod", out double num3);
-                        comp.definition.TryGetInt("cylNumber", out int num4);
-                        comp.definition.TryGetDouble("xMax", out double num5);
+                        comp._f32fc_._f3754_("d_rod", out double num3);
+                        comp._f32fc_._f3755_("cylNumber", out int num4);
+                        comp._f32fc_._f3754_("xMax", out double num5);
                         double value = FTConvert.GetCylinderMass(num2, num3, num4, rod_left, rod_right, num5);
-                        comp.definition.SetValue("m_cyl", value);
+                        comp._f32fc_._f38e8_("m_cyl", value);
                     }
                     // Forces are written for every pneumatic cylinder, mass only when has_papa is
                     // set.
-                    comp.definition.SetValue("F_B", FTConvert.GetForceB(num2));
-                    comp.definition.SetValue("F_M", FTConvert.GetForceM(num2));
-                    comp.definition.SetValue("F_V", FTConvert.GetForceV(num2));
+                    comp._f32fc_._f38e8_("F_B", FTConvert.GetForceB(num2));
+                    comp._f32fc_._f38e8_("F_M", FTConvert.GetForceM(num2));
+                    comp._f32fc_._f38e8_("F_V", FTConvert.GetForceV(num2));
                 }
                 // This runs after the pneumatic block, so when both flags are set, m_cyl ends up
                 // with the Pas mass.
                 if (comp.has_pas)
                 {
-                    comp.definition.TryGetDouble("d_piston", out double num2);
-                    comp.definition.TryGetDouble("d_rod", out double num3);
-                    comp.definition.TryGetInt("cylNumber", out int num4);
-                    comp.definition.TryGetDouble("xMax", out double num5);
+                    comp._f32fc_._f3754_("d_piston", out double num2);
+                    comp._f32fc_._f3754_("d_rod", out double num3);
+                    comp._f32fc_._f3755_("cylNumber", out int num4);
+                    comp._f32fc_._f3754_("xMax", out double num5);
                     double value = FTConvert.GetCylinderMassPas(num2, num3, num4, rod_left, rod_right, num5);
-                    comp.definition.SetValue("m_cyl", value);
-                    comp.definition.SetValue("dp_ref", FTConvert.GetDpRef(num2));
-                    comp.definition.SetValue("F_stat", FTConvert.GetForceStat(num2));
-                    comp.definition.SetValue("v_ref", FTConvert.GetVRef(num2));
-                    comp.definition.SetValue("F_ref", FTConvert.GetForceRef(num2));
+                    comp._f32fc_._f38e8_("m_cyl", value);
+                    comp._f32fc_._f38e8_("dp_ref", FTConvert.GetDpRef(num2));
+                    comp._f32fc_._f38e8_("F_stat", FTConvert.GetForceStat(num2));
+                    comp._f32fc_._f38e8_("v_ref", FTConvert.GetVRef(num2));
+                    comp._f32fc_._f38e8_("F_ref", FTConvert.GetForceRef(num2));
                 }
                 if (comp.has_papa || comp.has_pas)
                 {
@@ -733,12 +775,12 @@ namespace GalriVia
                         // Areas are written only when both diameters exist. For example, d_piston
                         // 20 and d_rod 8 give A_piston about 314.16, a rod area of about 50.27 and
                         // A_ring about 263.89, in the units stored.
-                        if (comp.definition.TryGetDouble("d_piston", out double num2) && comp.definition.TryGetDouble("d_rod", out double num3))
+                        if (comp._f32fc_._f3754_("d_piston", out double num2) && comp._f32fc_._f3754_("d_rod", out double num3))
                         {
                             double value = num2 * num2 / 4.0 * Math.PI;
                             double value2 = num3 * num3 / 4.0 * Math.PI;
-                            comp.definition.SetValue("A_piston", value);
-                            comp.definition.SetValue("A_ring", value - value2);
+                            comp._f32fc_._f38e8_("A_piston", value);
+                            comp._f32fc_._f38e8_("A_ring", value - value2);
                         }
                     }
                     catch
