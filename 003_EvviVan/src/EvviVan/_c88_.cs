@@ -1775,7 +1775,7 @@ namespace EvviVan
             // toolStripButtonWiresRowsUp
             // 
             this.toolStripButtonWiresRowsUp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonWiresRowsUp.Image = global::EvviVan.Properties.Resources.ArrowUp_Image;
+            this.toolStripButtonWiresRowsUp.Image = global::EvviVan.Properties.Resources.ButtonUp_Image;
             this.toolStripButtonWiresRowsUp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonWiresRowsUp.Name = "toolStripButtonWiresRowsUp";
             this.toolStripButtonWiresRowsUp.Size = new System.Drawing.Size(23, 22);
@@ -1785,7 +1785,7 @@ namespace EvviVan
             // toolStripButtonWiresRowsDown
             // 
             this.toolStripButtonWiresRowsDown.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonWiresRowsDown.Image = global::EvviVan.Properties.Resources.ArrowDown_Image;
+            this.toolStripButtonWiresRowsDown.Image = global::EvviVan.Properties.Resources.ButtonDown_Image;
             this.toolStripButtonWiresRowsDown.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonWiresRowsDown.Name = "toolStripButtonWiresRowsDown";
             this.toolStripButtonWiresRowsDown.Size = new System.Drawing.Size(23, 22);
