@@ -125,7 +125,8 @@ namespace GalriVia
                 }
                 if (sub != null && !string.IsNullOrEmpty(sub._f37bb_))
                     result = result + "." + sub._f37bb_;
-                return (pre_text ?? "") + result + (post_text ?? "");
+                // "\0" (as null) stands for a part not shown (the format editor's sample)
+                return (pre_text ?? "").Replace("\0", "") + result + (post_text ?? "").Replace("\0", "");
             }
         }
     }

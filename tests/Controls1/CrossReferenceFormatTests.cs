@@ -1,9 +1,12 @@
 using System.Linq;
 using System.Windows.Forms;
+using EvviVan;
 using Xunit;
+using static Tests.MainWindow.MainWindowRun;
 
 namespace Tests.Controls1
 {
+    [Collection("MainWindow")]
     public class CrossReferenceFormatTests
     {
         private static T Find<T>(Control parent, string name) where T : Control
@@ -11,26 +14,46 @@ namespace Tests.Controls1
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        /// <summary>From the program's start: Extras, Options, the cross-reference page.</summary>
         [Fact]
         public void CrossReferenceFormatIsEditedWithItsPreview()
         {
-            using (var form = new Form())
+            Run(frame =>
             {
-                var editor = new RefCtrl._c294_();
-                form.Controls.Add(editor);
-                form.Show();
-                editor._f8d9_("K1", "3", "4", "B");
-                editor._f8db_("[-%PG%][.%CL%]", false);
-                var preview = Find<TextBox>(editor, "exampleTextBox");
-                Assert.Equal("-3.4", preview.Text);
+                string format = frame._f1a7c_._f22b1_;
+                bool suppress = frame._f1a7c_._f253a_;
+                frame._f1a7c_._f22b1_ = "[-%PG%][.%CL%]";
+                frame._f1a7c_._f253a_ = false;
+                try
+                {
+                    var shown = Drive<OptionsDialog>(dlg =>
+                    {
+                        Get<TabControl>(dlg, "tabControl").SelectedTab = Get<TabPage>(dlg, "tabPageReferences");
+                        var editor = Get<RefCtrl._c294_>(dlg, "referenceFormatControl");
+                        var preview = Find<TextBox>(editor, "exampleTextBox");
+                        Assert.Equal("-P1.3", preview.Text);
 
-                var third = Find<ComboBox>(editor, "formatComboBox3");
-                third.SelectedItem = third.Items.Cast<object>().Single(i => i.ToString() == "~TitlePageRow");
-                Find<TextBox>(editor, "prefixTextBox3").Text = "/";
-                Assert.Equal("[-%PG%][.%CL%][/%RW%]", editor._f8e6_());
-                Assert.Equal("-3.4/B", preview.Text);
-                Assert.False(editor._f4923_());
-            }
+                        var third = Find<ComboBox>(editor, "formatComboBox3");
+                        third.SelectedItem = third.Items.Cast<object>().Single(i => i.ToString() == "~TitlePageRow");
+                        Find<TextBox>(editor, "prefixTextBox3").Text = "/";
+                        Assert.Equal("-P1.3/C", preview.Text);
+
+                        AnswerMessageBox(DialogResult.OK, 10);
+                        Button ok = Get<Button>(dlg, "ButtonOK");
+                        ok.PerformClick();
+                        if (dlg.DialogResult == DialogResult.None) ok.PerformClick();
+                    });
+                    Get<ToolStripMenuItem>(frame, "menuItemOptions").PerformClick();
+                    Assert.Single(shown);
+                    Assert.Equal("[-%PG%][.%CL%][/%RW%]", frame._f1a7c_._f22b1_);
+                    Assert.False(frame._f1a7c_._f253a_);
+                }
+                finally
+                {
+                    frame._f1a7c_._f22b1_ = format;
+                    frame._f1a7c_._f253a_ = suppress;
+                }
+            });
         }
     }
 }

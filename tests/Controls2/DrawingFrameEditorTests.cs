@@ -1,13 +1,18 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using EvviVan;
 using GalriVia;
 using ValdeVan.EvviVan.DrawingFrame.Base;
 using ValdeVan.EvviVan.DrawingFrame.Controls;
 using Xunit;
+using static Tests.MainWindow.MainWindowRun;
 
 namespace Tests.Controls2
 {
+    [Collection("MainWindow")]
     public class DrawingFrameEditorTests
     {
         private static T Field<T>(object o, string name)
@@ -16,52 +21,84 @@ namespace Tests.Controls2
         }
 
         /// <summary>
-        /// A frame edited page by page: paper size and orientation, outer margin and border,
-        /// rows of the page division and the title block corner; each page writes back when it
-        /// is left, the last one on OK.
+        /// From the program's start: the page's properties, its drawing frame file, Edit. The frame
+        /// is edited page by page: paper size and orientation, outer margin and border, rows of the
+        /// page division and the title block corner; each page writes back when it is left, the
+        /// last one on OK, which writes the frame file.
         /// </summary>
         [Fact]
         public void DrawingFrameEditedThroughItsTabPages()
         {
-            var frame = new FTDrawingFrame { Name = "Frame A3" };
-            frame.DrawingSize.SetSize(420, 297, FTUnitLength.Unit_mm);
-            frame.DrawingSize.IsLandscape = true;
-            frame.ShowFoldingMarks = true;
-            using (var editor = new DrawingFrameEditor { DrawingFrame = frame })
+            string folder = TempFolder();
+            string file = Path.Combine(folder, "Frame A3.frm");
+            FTCircuit framePage = new FTCircuit((FTKB)null);
+            framePage._f2666_._f1d4d_ = 420;
+            framePage._f2666_._f3441_ = 297;
+            framePage._f2666_._f3442_ = true;
+            Assert.True(new XMLInOut(null)._f45cd_(file, framePage, null, true, false));
+            try
             {
-                editor.Show();
-                TabControl tabs = TransitionListTests.Find<TabControl>(editor);
+                Run(frame =>
+                {
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                    frame._f1b0e_(circ, 0, true);
+                    var edited = Drive<DrawingFrameEditor>(editor =>
+                    {
+                        FTDrawingFrame drawing = editor.DrawingFrame;
+                        Assert.Equal(420, drawing.DrawingSize.Width);
+                        TabControl tabs = TransitionListTests.Find<TabControl>(editor);
 
-                tabs.SelectedIndex = 1;
-                Field<RadioButton>(editor.DrawingSizePage, "radioButtonUserDefined").Checked = true;
-                Field<RadioButton>(editor.DrawingSizePage, "radioButtonOrientationPortrait").Checked = true;
-                Field<TextBox>(editor.DrawingSizePage, "textBoxPaperWidth").Text = "210";
-                Field<TextBox>(editor.DrawingSizePage, "textBoxPaperHeight").Text = "297";
+                        tabs.SelectedIndex = 1;
+                        Field<RadioButton>(editor.DrawingSizePage, "radioButtonUserDefined").Checked = true;
+                        Field<RadioButton>(editor.DrawingSizePage, "radioButtonOrientationPortrait").Checked = true;
+                        Field<TextBox>(editor.DrawingSizePage, "textBoxPaperWidth").Text = "210";
+                        Field<TextBox>(editor.DrawingSizePage, "textBoxPaperHeight").Text = "297";
 
-                tabs.SelectedIndex = 2;
-                Assert.Equal(210, frame.DrawingSize.Width);
-                Assert.False(frame.DrawingSize.IsLandscape);
-                // A4 has no folding marks, so leaving the size page switched them off.
-                Assert.False(frame.ShowFoldingMarks);
-                Field<CheckBox>(editor.BordersPage, "checkBoxOuterBorder").Checked = true;
-                Field<NumericUpDown>(editor.BordersPage, "numericOuterMarginLeft").Value = 20;
-                Field<LineCtrls.ColorControl>(editor.BordersPage, "borderColorOuterControl").color = Color.Blue;
+                        tabs.SelectedIndex = 2;
+                        Assert.Equal(210, drawing.DrawingSize.Width);
+                        Assert.False(drawing.DrawingSize.IsLandscape);
+                        // A4 has no folding marks, so leaving the size page switched them off.
+                        Assert.False(drawing.ShowFoldingMarks);
+                        Field<CheckBox>(editor.BordersPage, "checkBoxOuterBorder").Checked = true;
+                        Field<NumericUpDown>(editor.BordersPage, "numericOuterMarginLeft").Value = 20;
+                        Field<LineCtrls.ColorControl>(editor.BordersPage, "borderColorOuterControl").color = Color.Blue;
 
-                tabs.SelectedIndex = 3;
-                Assert.True(frame.BorderOuter.IsVisible);
-                Assert.Equal(20, frame.AreaOuter.Left);
-                Assert.Equal(Color.Blue, frame.BorderOuter.Color);
-                Field<NumericUpDown>(editor.PageDividerPage, "numericUpDownNofRows").Value = 4;
-                Field<RadioButton>(editor.PageDividerPage, "radioButtonNofRows").Checked = true;
+                        tabs.SelectedIndex = 3;
+                        Assert.True(drawing.BorderOuter.IsVisible);
+                        Assert.Equal(20, drawing.AreaOuter.Left);
+                        Assert.Equal(Color.Blue, drawing.BorderOuter.Color);
+                        Field<NumericUpDown>(editor.PageDividerPage, "numericUpDownNofRows").Value = 4;
+                        Field<RadioButton>(editor.PageDividerPage, "radioButtonNofRows").Checked = true;
 
-                tabs.SelectedIndex = 4;
-                Assert.Equal(4, frame.PageDivisionRowObject.FixedNumber);
-                Field<RadioButton>(editor.TitleBlockLocationPage, "radioButtonTopLeft").Checked = true;
-                ((Button)editor.AcceptButton).PerformClick();
+                        tabs.SelectedIndex = 4;
+                        Assert.Equal(4, drawing.PageDivisionRowObject.FixedNumber);
+                        Field<RadioButton>(editor.TitleBlockLocationPage, "radioButtonTopLeft").Checked = true;
+                        ((Button)editor.AcceptButton).PerformClick();
 
-                Assert.Equal(DialogResult.OK, editor.DialogResult);
-                Assert.Equal(HAlign.Left, frame.TitleBlockPosition.HAlign);
-                Assert.Equal(VAlign.Top, frame.TitleBlockPosition.VAlign);
+                        Assert.Equal(DialogResult.OK, editor.DialogResult);
+                        Assert.Equal(HAlign.Left, drawing.TitleBlockPosition.HAlign);
+                        Assert.Equal(VAlign.Top, drawing.TitleBlockPosition.VAlign);
+                    });
+                    List<string> asked = null;
+                    var props = Drive<_c138_>(dlg =>
+                    {
+                        Get<TextBox>(dlg, "_f27d9_").Text = file;
+                        asked = AnswerMessageBox(DialogResult.Yes, 10);
+                        Get<Button>(dlg, "_f27e0_").PerformClick();
+                        dlg.DialogResult = DialogResult.Cancel;
+                    });
+                    frame.OpenCircuitProps(circ, _c138_.SelectOptimalTab.TabDrawingFrame);
+                    Assert.Single(props);
+                    Assert.Single(asked);
+                    Assert.Single(edited);
+                });
+                FTCircuit saved = new XMLInOut(null)._f47a2_(file, null);
+                Assert.Equal(210, saved._f2666_._f1d4d_);
+                Assert.False(saved._f2666_._f3442_);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
             }
         }
     }
