@@ -820,7 +820,7 @@ namespace EvviVan
 			// toolStripButtonShowTranslationTable
 			this.toolStripButtonShowTranslationTable.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
 			this.toolStripButtonShowTranslationTable.Enabled = false;
-			this.toolStripButtonShowTranslationTable.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonShowTranslationTable.Image")));
+			this.toolStripButtonShowTranslationTable.Image = global::EvviVan.Properties.Resources.Table_Image;
 			this.toolStripButtonShowTranslationTable.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButtonShowTranslationTable.Name = "toolStripButtonShowTranslationTable";
 			this.toolStripButtonShowTranslationTable.Size = new System.Drawing.Size(168, 22);
