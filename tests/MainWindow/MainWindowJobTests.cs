@@ -146,13 +146,15 @@ namespace Tests.MainWindow
                 FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                 SydaRo comp = Component(circ, "-V1", 10, 10);
                 OpenPage(frame, circ);
-                var props = Drive<_c97_>(dlg =>
+                var props = Drive<_ca7_>(dlg =>
                 {
-                    Get<TextBox>(dlg, "textBoxRotation").Text = "90";
+                    ((TextBox)dlg.Controls.Find("_f9d0_", true)[0]).Text = "-V2";
+                    ((TextBox)dlg.Controls.Find("_f279_", true)[0]).Text = "90";
                     Get<Button>(dlg, "ButtonOK").PerformClick();
                 });
                 frame._f3e3_(circ, comp);
                 Assert.Single(props);
+                Assert.Equal("-V2", comp.designation);
                 Assert.Equal(90, comp.GraphProps.rotation, 3);
 
                 // the cable symbol dialog adds a cable (-W1) to the page and registers itself while open
