@@ -180,7 +180,7 @@ namespace EvviVan {
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddRange(global::EvviVan.Properties.Resources.Icons("TreeViewFolder1.bmp", "TreeViewFolder2.bmp", "TreeViewCircuit1.bmp", "TreeViewPartsList3.bmp", "lock.gif", "warn.gif", "TreeViewBox.bmp", "flash.gif", "TreeViewConnector.gif", "TreeViewLine.gif", "TreeViewTerminal.gif"));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "TreeViewFolder1.bmp");
             this.imageList1.Images.SetKeyName(1, "TreeViewFolder2.bmp");
@@ -221,7 +221,7 @@ namespace EvviVan {
             // 
             // imageList2
             // 
-            this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
+            this.imageList2.Images.AddRange(global::EvviVan.Properties.Resources.Icons("play.gif", "pause.gif"));
             this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList2.Images.SetKeyName(0, "play.gif");
             this.imageList2.Images.SetKeyName(1, "pause.gif");
