@@ -45,6 +45,19 @@ namespace Tests.MainWindow
         }
 
         [Fact]
+        public void ObjectBrowserOpensFromTheViewMenu()
+        {
+            Run(frame =>
+            {
+                Get<ToolStripMenuItem>(frame, "_f220d_").PerformClick();
+                // made at the first show (its pictures included); it appears with the first open project
+                Form browser = Get<Form>(frame, "object_browser");
+                Assert.True(browser != null && !browser.IsDisposed);
+                Assert.True(Get<ToolStripMenuItem>(frame, "_f220d_").Checked);
+            });
+        }
+
+        [Fact]
         public void OptionChangedInTheOptionsDialogIsSavedAndApplied()
         {
             bool before = false;
