@@ -49,11 +49,13 @@ namespace Tests.MainWindow
         {
             Run(frame =>
             {
-                Get<ToolStripMenuItem>(frame, "_f220d_").PerformClick();
+                ToolStripMenuItem item = Get<ToolStripMenuItem>(frame, "_f220d_");
+                if (item.Checked) item.PerformClick();   // shown again from the last session: hidden first
+                item.PerformClick();
                 // made at the first show (its pictures included); it appears with the first open project
                 Form browser = Get<Form>(frame, "object_browser");
                 Assert.True(browser != null && !browser.IsDisposed);
-                Assert.True(Get<ToolStripMenuItem>(frame, "_f220d_").Checked);
+                Assert.True(item.Checked);
             });
         }
 
