@@ -15,14 +15,19 @@ namespace Tests.MainWindow
     [Collection("MainWindow")]
     public class MainWindowJobTests
     {
-        /// <summary>A page with a component (one pneumatic connector, extent 80 x 60) at x, y.</summary>
+        /// <summary>A component (one pneumatic connector, a body line) at x, y, on the page when given.</summary>
         static SydaRo Component(FTCircuit circ, string designation, double x, double y)
         {
             SydaRo comp = new SydaRo(FTObject.ObjectType.Component) { designation = designation };
             comp.GraphProps.origin = new PointD(x, y);
             comp.GraphProps.extent = new _s20_(80, 60);
             FTConnector con = new FTConnector(FTObject._c2e0_.Pneumatic) { component = comp };
-            comp.GraphProps._f345f_("default").AddConnector(con);
+            SydaRo.ComponentGraphics._c1a4_ layer = comp.GraphProps._f345f_("default");
+            layer.AddConnector(con);
+            // its body: a line from the connector 80 right, 60 down
+            SydaRo.ComponentGraphics._c1a4_._s2a_ body = new SydaRo.ComponentGraphics._c1a4_._s2a_();
+            body.AddLine(new PointD(0, 0), new PointD(80, 60), 0.5, Color.Black, LineStyle.STY_STDLINE, LineEndCap.CAP_NONE, LineEndCap.CAP_NONE);
+            layer._f35d9_(new[] { body });
             if (circ != null) circ.Components.Add(comp);
             return comp;
         }
@@ -69,11 +74,13 @@ namespace Tests.MainWindow
                 Mouse(view, "_f1055_", 100, 100);
                 Assert.Contains(valve, circ.Components);
 
-                // moved: pressed and dragged by 40, 30
+                // moved: pressed on its body (away from the connector) and dragged by 40, 30
                 PointD at = valve.GraphProps.center;
-                Mouse(view, "_f1034_", at.X, at.Y);
-                Mouse(view, "Canvas_MouseMove", at.X + 40, at.Y + 30);
-                Mouse(view, "_f1055_", at.X + 40, at.Y + 30);
+                FTConnector grip = valve.GetAllConnectors()[0];
+                double x = grip.Center.X + 60, y = grip.Center.Y + 45;
+                Mouse(view, "_f1034_", x, y);
+                Mouse(view, "Canvas_MouseMove", x + 40, y + 30);
+                Mouse(view, "_f1055_", x + 40, y + 30);
                 Assert.Equal(at.X + 40, valve.GraphProps.center.X, 0);
                 Assert.Equal(at.Y + 30, valve.GraphProps.center.Y, 0);
 
