@@ -45,6 +45,21 @@ namespace Tests.MainWindow
         }
 
         [Fact]
+        public void ObjectBrowserOpensFromTheViewMenu()
+        {
+            Run(frame =>
+            {
+                ToolStripMenuItem item = Get<ToolStripMenuItem>(frame, "_f220d_");
+                if (item.Checked) item.PerformClick();   // shown again from the last session: hidden first
+                item.PerformClick();
+                // made at the first show (its pictures included); it appears with the first open project
+                Form browser = Get<Form>(frame, "object_browser");
+                Assert.True(browser != null && !browser.IsDisposed);
+                Assert.True(item.Checked);
+            });
+        }
+
+        [Fact]
         public void OptionChangedInTheOptionsDialogIsSavedAndApplied()
         {
             bool before = false;
