@@ -1,49 +1,76 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using EvviVan;
 using GalriVia;
-using ValdeVan.EvviVan.FlexList.Adapter;
+using ValdeVan.EvviVan.Config.Base.Templates;
+using ValdeVan.EvviVan.Config.Controls.Templates;
 using ValdeVan.EvviVan.FlexList.Base;
 using ValdeVan.EvviVan.FlexList.Controls;
 using ValdeVan.EvviVan.Table.Controls;
 using Xunit;
+using static Tests.MainWindow.MainWindowRun;
 
 namespace Tests.Controls2
 {
+    [Collection("MainWindow")]
     public class QuickViewTemplateTests
     {
+        /// <summary>
+        /// From the program's start: the page's list-template mode, the template chosen and Edit;
+        /// the definition editor lists the page's parts sorted, and its font settings are kept in
+        /// the template file on OK.
+        /// </summary>
         [Fact]
         public void NewQuickViewTemplateListsThePagesPartsSortedAndKeepsItsFontSettingsInItsFile()
         {
-            FTProject prj = new FTProject();
-            FTCircuit page = new FTCircuit((FTKB)null) { description = "Clamping" };
-            Assert.True(prj._f411e_._f4113_(page));
-            page.Components.Add(new SydaRo(FTObject.ObjectType.Component) { designation = "1V1" });
-            page.Components.Add(new SydaRo(FTObject.ObjectType.Component) { designation = "1A1" });
-            string file = Path.Combine(Path.GetTempPath(), "quickview-" + Path.GetRandomFileName() + ".lst");
+            string folder = TempFolder();
+            string file = Path.Combine(folder, "Parts.lst");
+            new FlexListDefinition { Name = "Parts", Comment = "All parts" }.Save(file);
+            TemplateTree templates = GalriVia.Options.TemplateOptions.ListTemplates.Value;
+            templates.AddNewRecentlyAddedItem(file, null);
             try
             {
-                using (var dialog = new QuickViewSaveNewTemplateDialog("Parts", "All parts"))
+                Run(frame =>
                 {
-                    dialog.Show();
-                    Assert.Equal("Parts", dialog.TemplateName);
-                    Assert.Equal("All parts", dialog.TemplateComment);
-                    var control = (QuickViewCustomizingControl)dialog.Controls.Find("quickViewCustomizingControl1", true).Single();
-                    FlexListDefinition definition = control.ListDefinition;
-                    definition.View.Columns.Add(new FlexListColumn("Designation", "Designation"));
-                    definition.View.Columns.Add(new FlexListColumn("Page", "Page"));
-                    definition.SortProperty = "Designation";
-                    control.RootObject = new FlexListObjectFactory().CreateForProject(prj);
+                    FTProject prj = new FTProject();
+                    FTCircuit page = new FTCircuit(frame._f1311_) { description = "Clamping" };
+                    Assert.True(prj._f411e_._f4113_(page));
+                    page.Components.Add(new SydaRo(FTObject.ObjectType.Component) { designation = "1V1" });
+                    page.Components.Add(new SydaRo(FTObject.ObjectType.Component) { designation = "1A1" });
+                    frame.Projects.Add(prj);
+                    _c93_ view = frame._f1b0e_(page, 0, true);
 
-                    ((NumericUpDown)dialog.Controls.Find("numericUpDownFontSizeFactor", true).Single()).Value = 150;
-                    Assert.Equal(1.5, definition.ListView.FontSizeFactor, 3);
+                    var chosen = Drive<TemplateManagementDialog>(dlg =>
+                    {
+                        TreeView tree = Get<TreeView>(dlg, "treeView");
+                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => (string)n.Tag == file);
+                        Get<Button>(dlg, "buttonEdit").PerformClick();
+                    });
+                    var edited = Drive<FlexListDefinitionEditingDialog>(dlg =>
+                    {
+                        Assert.Equal("Parts", Get<TextBox>(dlg, "textBoxName").Text);
+                        Assert.Equal("All parts", Get<TextBox>(dlg, "textBoxComment").Text);
+                        CheckedListBox columns = Get<CheckedListBox>(dlg, "checkedListBoxColumns");
+                        columns.SetItemChecked(columns.Items.IndexOf("Designation"), true);
+                        columns.SetItemChecked(columns.Items.IndexOf("Page"), true);
+                        Get<ComboBox>(dlg, "comboBoxSort").SelectedItem = "Designation";
 
-                    var preview = (TableView)dialog.Controls.Find("m_PreviewControl", true).Single();
-                    Assert.Equal(1.5, preview.FontSizeFactor, 3);
-                    Assert.Equal(new[] { "Designation|Page", "1A1|Clamping", "1V1|Clamping" },
-                        preview.Table.Rows.Select(r => string.Join("|", r.Cells.Select(c => c.Text))));
-                    definition.Save(file);
-                }
+                        ((NumericUpDown)dlg.Controls.Find("numericUpDownFontSizeFactor", true).Single()).Value = 150;
+                        Assert.Equal(1.5, dlg.ListDefinition.ListView.FontSizeFactor, 3);
+                        var preview = (TableView)dlg.Controls.Find("m_PreviewControl", true).Single();
+                        Assert.Equal(1.5, preview.FontSizeFactor, 3);
+                        Assert.Equal(new[] { "Designation|Page", "1A1|Clamping", "1V1|Clamping" },
+                            preview.Table.Rows.Select(r => string.Join("|", r.Cells.Select(c => c.Text))));
+                        dlg.AcceptButton.PerformClick();
+                    });
+                    // after editing the template browser is shown again: closed
+                    var closed = Drive<TemplateManagementDialog>(dlg => dlg.CancelButton.PerformClick(), 60, dlg => edited.Count == 1);
+                    view._f1000_();
+                    Assert.Single(chosen);
+                    Assert.Single(edited);
+                    Assert.Single(closed);
+                });
 
                 var loaded = new FlexListDefinition();
                 Assert.True(loaded.Load(file));
@@ -54,7 +81,8 @@ namespace Tests.Controls2
             }
             finally
             {
-                File.Delete(file);
+                templates.RecentlyAddedItems.Remove(templates.RecentlyAddedItems.First(i => i.Key == file));
+                Directory.Delete(folder, true);
             }
         }
     }
