@@ -215,12 +215,15 @@ namespace EvviVan
             return keys != Keys.None && ShortcutItem(menuStrip1.Items, keys) != null;
         }
 
-        /// <summary>Runs the main menu command whose shortcut is keys.</summary>
+        /// <summary>Runs the main menu command whose shortcut is keys; a key no command has goes
+        /// to the active circuit window (Delete deletes its selection).</summary>
         public void _f1915_(Keys keys)
         {
             ToolStripMenuItem mi = ShortcutItem(menuStrip1.Items, keys);
             if (mi != null)
                 mi.PerformClick();
+            else if (_f1a9b_ != null && !_f1a9b_.IsDisposed)
+                _f1a9b_._fe4f_(keys);
         }
 
         /// <summary>The first window showing circ, null when it is not open.</summary>
@@ -351,7 +354,18 @@ namespace EvviVan
             circ._f2da2_(false);
             circ.BackupProperties();
             foreach (SydaRo comp in selected)
+            {
+                // its lines and joins go with it; a line may be held by either end of a join
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    if (con.connection != null && con.connection.connection == con)
+                        con.connection.line = null;
+                    con.line = null;
+                    con.ClearConnections();
+                }
                 circ.Components.Remove(comp);
+            }
+            circ.RemoveDanglingElements();
             circ.RecordUndoStep("~ActionDeleteObjects", true, true, -1, false);
             FTProject project = _f142d_(circ);
             if (project != null)

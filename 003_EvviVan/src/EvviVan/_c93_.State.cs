@@ -90,6 +90,17 @@ namespace EvviVan
             _fdf5_.MouseUp += new MouseEventHandler(_f1055_);
             _fdf5_.Paint += new PaintEventHandler(Canvas_Paint);
             Controls.Add(_fdf5_);
+            KeyPreview = true;
+            KeyDown += (s, e) => e.Handled = _fe4f_(e.KeyData);
+        }
+
+        /// <summary>A key pressed in the view (or passed on by the main window, _f1915_): Delete
+        /// removes the selected objects of the page. True when the key was used.</summary>
+        public bool _fe4f_(Keys keys)
+        {
+            if (keys != Keys.Delete || _fd9c_ == null || _fdaf_ != EditMode.NormalMode || (_f109e_ != null && _f109e_.Visible)) { return false; }
+            ParentWnd._f1ada_(_fd9c_);
+            return true;
         }
 
         /// <summary>The zoom (drawing units to pixels).</summary>
@@ -419,12 +430,22 @@ namespace EvviVan
                     e.Graphics.DrawRectangle(pen, band.X * zoom + offset.X, band.Y * zoom + offset.Y, band.Width * zoom, band.Height * zoom);
                 }
             }
+            if (_fda7_ && _fdaf_ == EditMode._e10_ && _fdf6_ != null && (_fdaa_.Width != 0 || _fdaa_.Height != 0))
+            {
+                // the line being drawn from the pressed connector to the pointer
+                PointD from = _fdf6_.Center;
+                using (Pen pen = new Pen(Color.Gray) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
+                {
+                    e.Graphics.DrawLine(pen, (float)(from.X * zoom) + offset.X, (float)(from.Y * zoom) + offset.Y, _fdaa_.Right * zoom + offset.X, _fdaa_.Bottom * zoom + offset.Y);
+                }
+            }
         }
 
         /// <summary>Moves the selected objects with the pointer (move mode: while the button is
         /// held, or after objects were inserted until the next click, see _ffe4_), or widens the
-        /// rubber band while the button is held on empty space. _fdaa_ keeps the start point and,
-        /// in its size, how far the pointer has gone.</summary>
+        /// rubber band while the button is held on empty space, or the rubber-band line of a
+        /// connector drag (_e10_). _fdaa_ keeps the start point and, in its size, how far the
+        /// pointer has gone.</summary>
         private void Canvas_MouseMove(object sender, MouseEventArgs e)
         {
             if (_fd9c_ == null || !_fda7_ || (_fdaf_ != EditMode._e12_ && e.Button != MouseButtons.Left)) { return; }
@@ -444,7 +465,7 @@ namespace EvviVan
                 }
                 _fe3c_ = true;
             }
-            else if (_fdaf_ != EditMode._e15_)
+            else if (_fdaf_ != EditMode._e15_ && _fdaf_ != EditMode._e10_)
             {
                 return;
             }
@@ -488,6 +509,10 @@ namespace EvviVan
                     }
                 }
             }
+            else if (_fdaf_ == EditMode._e10_ && _fda7_ && _fdf6_ != null)
+            {
+                _f1056_(e);
+            }
             if (_fdaf_ == EditMode._e10_ || _fdaf_ == EditMode._e11_ || _fdaf_ == EditMode._e14_ || _fdaf_ == EditMode._e15_ || _fdaf_ == EditMode._e17_ || _fdaf_ == EditMode._e18_ || _fdaf_ == EditMode._e19_)
             {
                 _fdaf_ = EditMode.NormalMode;
@@ -495,6 +520,21 @@ namespace EvviVan
             _fda7_ = false;
             _fd9c_._f2da4_();
             ParentWnd.InvalidateAllViews(_fd9c_, false);
+        }
+
+        /// <summary>End of a connector drag: released over another free connector of the same
+        /// medium, a line is drawn between the two, held by the pressed connector and joined to
+        /// the other one, as one undo step (the press saved the page).</summary>
+        private void _f1056_(MouseEventArgs e)
+        {
+            FTConnector to = _ff44_((e.X - _fe4a_.X) / zoom, (e.Y - _fe4a_.Y) / zoom, true, true, _fdf6_._f274a_);
+            if (to == null || to == _fdf6_ || _fdf6_.connection != null || _fdf6_.line != null) { return; }
+            _fdf6_.line = new FTLine { connector = _fdf6_ };
+            _fdf6_.connection = to;
+            to.connection = _fdf6_;
+            _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
+            FTProject prj = ParentWnd._f142d_(_fd9c_);
+            if (prj != null) { prj.SetChangedFlag(_fd9c_); }
         }
 
         /// <summary>Objects of the layer can be changed (a layer without settings can).</summary>
