@@ -371,8 +371,11 @@ namespace EvviVan
                 PointD now = comp.GraphProps.center;
                 comp.GraphProps.origin.Offset(x + (ctr.X - p.X) * f - now.X, y + (ctr.Y - p.Y) * f - now.Y);
                 if (!from_project && !_fd9c_.DrawingLayers._f2cac_) { comp.GraphProps.layer = _fd9c_.DrawingLayers._f2cab_; }
+                // selected, so the move mode (_ffe4_) carries them with the pointer
+                comp.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
                 _fd9c_.Components.Add(comp);
             }
+            _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
             _f1088_(list[0]);
             _ffe4_(new Point(c.X - _fe4a_.X, c.Y - _fe4a_.Y));
         }
