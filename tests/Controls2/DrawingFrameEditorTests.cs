@@ -22,9 +22,9 @@ namespace Tests.Controls2
 
         /// <summary>
         /// From the program's start: the page's properties, its drawing frame file, Edit. The frame
-        /// is edited page by page: paper size and orientation, outer margin and border, rows of the
-        /// page division and the title block corner; each page writes back when it is left, the
-        /// last one on OK, which writes the frame file.
+        /// (A3 with folding marks) is edited page by page: paper size and orientation, outer margin
+        /// and border, rows of the page division and the title block corner; each page writes back
+        /// when it is left, the last one on OK, which writes the frame file.
         /// </summary>
         [Fact]
         public void DrawingFrameEditedThroughItsTabPages()
@@ -47,8 +47,11 @@ namespace Tests.Controls2
                         FTDrawingFrame drawing = editor.DrawingFrame;
                         Assert.Equal(420, drawing.DrawingSize.Width);
                         TabControl tabs = TransitionListTests.Find<TabControl>(editor);
+                        tabs.SelectedIndex = 2;
+                        Field<CheckBox>(editor.BordersPage, "checkBoxShowFoldingMarks").Checked = true;
 
                         tabs.SelectedIndex = 1;
+                        Assert.True(drawing.ShowFoldingMarks);
                         Field<RadioButton>(editor.DrawingSizePage, "radioButtonUserDefined").Checked = true;
                         Field<RadioButton>(editor.DrawingSizePage, "radioButtonOrientationPortrait").Checked = true;
                         Field<TextBox>(editor.DrawingSizePage, "textBoxPaperWidth").Text = "210";
