@@ -6,13 +6,22 @@ dotnet build All.slnx -c Debug -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
 mkdir -p tests/out
-run=(mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none -xml tests/out/results.xml "$@")
-[ -n "$DISPLAY" ] || run=(xvfb-run -a "${run[@]}")
+args=("$@")
+# The tests that start the program through its Program.Main run in a process of their own, as the
+# program does: it keeps its settings (units, designation formats ...) in static state.
 status=0
-"${run[@]}" || status=$?
+for part in "-notrait Run=ProgramStart results" "-trait Run=ProgramStart results-start"; do
+  read -r flag filter out <<< "$part"
+  run=(mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$flag" "$filter" -xml "tests/out/$out.xml" "${args[@]}")
+  [ -n "$DISPLAY" ] || run=(xvfb-run -a "${run[@]}")
+  "${run[@]}" || status=$?
+done
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
-a = ET.parse("tests/out/results.xml").getroot().find("assembly")
-print(f"{a.get('passed')} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed, {a.get('skipped')} skipped")
+p = f = s = 0
+for name in ("results", "results-start"):
+    a = ET.parse(f"tests/out/{name}.xml").getroot().find("assembly")
+    p += int(a.get('passed')); f += int(a.get('failed')) + int(a.get('errors', 0)); s += int(a.get('skipped'))
+print(f"{p} passed, {f} failed, {s} skipped")
 PY
 exit $status

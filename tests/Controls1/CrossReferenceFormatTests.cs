@@ -7,6 +7,7 @@ using static Tests.MainWindow.MainWindowRun;
 namespace Tests.Controls1
 {
     [Collection("MainWindow")]
+    [Trait("Run", "ProgramStart")]
     public class CrossReferenceFormatTests
     {
         private static T Find<T>(Control parent, string name) where T : Control

@@ -13,6 +13,7 @@ using static Tests.MainWindow.MainWindowRun;
 namespace Tests.Controls2
 {
     [Collection("MainWindow")]
+    [Trait("Run", "ProgramStart")]
     public class DrawingFrameEditorTests
     {
         private static T Field<T>(object o, string name)

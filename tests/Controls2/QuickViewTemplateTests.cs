@@ -14,6 +14,7 @@ using static Tests.MainWindow.MainWindowRun;
 namespace Tests.Controls2
 {
     [Collection("MainWindow")]
+    [Trait("Run", "ProgramStart")]
     public class QuickViewTemplateTests
     {
         /// <summary>

@@ -15,6 +15,7 @@ namespace Tests.MainWindow
 {
     /// <summary>The program's start, its options, the close and the subscription warning (issue 7).</summary>
     [Collection("MainWindow")]
+    [Trait("Run", "ProgramStart")]
     public class MainWindowStartTests
     {
         [Fact]

@@ -7,6 +7,7 @@ using static Tests.MainWindow.MainWindowRun;
 namespace Tests.Part005
 {
     [Collection("MainWindow")]
+    [Trait("Run", "ProgramStart")]
     public class DesignationFormatTests
     {
         /// <summary>From the program's start: Extras, Options, the designation page.</summary>
