@@ -346,11 +346,24 @@ namespace GalriVia
                 foreach (ComponentGraphics._c1a4_ layer in GraphProps.Layers)
                     if (layer != null && layer.get_prim_count > 0)
                         return;
+            RectangleD box;
+            if (!MembersExtent(_f3796_, out box))
+                return;
+            GraphProps.origin = new PointD(box.Left, box.Top);
+            GraphProps.extent = new _s20_(box.Width, box.Height);
+        }
+
+        /// <summary>
+        /// The box around the real extents of the members other than this one; false when there
+        /// is none.
+        /// </summary>
+        bool MembersExtent(IEnumerable<SydaRo> members, out RectangleD box)
+        {
             bool any = false;
-            RectangleD box = new RectangleD();
-            foreach (SydaRo member in _f3796_)
+            box = new RectangleD();
+            foreach (SydaRo member in members)
             {
-                if (member == this)
+                if (member == null || member == this)
                     continue;
                 RectangleD r = member.GraphProps.GetRealExtent();
                 if (!any)
@@ -359,10 +372,7 @@ namespace GalriVia
                     box.Combine(r);
                 any = true;
             }
-            if (!any)
-                return;
-            GraphProps.origin = new PointD(box.Left, box.Top);
-            GraphProps.extent = new _s20_(box.Width, box.Height);
+            return any;
         }
 
         /// <summary>

@@ -68,8 +68,6 @@ namespace GalriVia
             GraphProps._f341e_ = new System.Collections.ArrayList();
             if (group_members == null || group_members.Count == 0)
                 return;
-            RectangleD box = new RectangleD();
-            bool any = false;
             foreach (SydaRo member in group_members)
             {
                 if (member == null || member == this)
@@ -78,14 +76,9 @@ namespace GalriVia
                 member.group_parent = this;
                 member.GraphProps._f341f_ = GraphProps;
                 GraphProps._f341e_.Add(member.GraphProps);
-                RectangleD r = member.GraphProps.GetRealExtent();
-                if (!any)
-                    box = r;
-                else
-                    box.Combine(r);
-                any = true;
             }
-            if (!any)
+            RectangleD box;
+            if (!MembersExtent(group_members, out box))
                 return;
             GraphProps.rotation = 0.0;
             GraphProps._f248_ = GraphProps._f249_ = 1.0;
