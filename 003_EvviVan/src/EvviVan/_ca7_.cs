@@ -285,6 +285,8 @@ namespace EvviVan
                 tb._f3499_ = _f271_.Checked ? SydaRo.ComponentGraphics._f343c_.Left : _f270_.Checked ? SydaRo.ComponentGraphics._f343c_.Right : SydaRo.ComponentGraphics._f343c_.Center;
             }
 
+            if (_f1645_.TabPages.Contains(_f16a3_) && _f11da_.style != SydaRo.ComponentGraphics.TriConStyle.Undefined) comp.GraphProps._f2184_ = _f11da_.style;
+
             if (prj != null) prj.SetChangedFlag(circ);
             circ.RecordUndoStep("~ActionEditComponentProperties", true, false, -1L, false);
             circ.UpdateLayout();
@@ -303,9 +305,24 @@ namespace EvviVan
                 return;
             }
             // not yet joined to the component data: component parameters, connection labels, image, event
-            // handlers, valve and cylinder configuration, terminals, cable wires, representation, error model
-            foreach (TabPage page in new TabPage[] { _f1646_, _f1697_, _f1679_, _f1658_, _f1668_, _f1669_, _f1694_, _f16ab_, _f16a3_, _f16c3_ })
+            // handlers, valve and cylinder configuration, terminals, cable wires, error model
+            foreach (TabPage page in new TabPage[] { _f1646_, _f1697_, _f1679_, _f1658_, _f1668_, _f1669_, _f1694_, _f16ab_, _f16c3_ })
                 RemoveTabPage(page);
+            // the representation page: the line style of a junction (bridge and junction styles only when electric)
+            if (comp._f33b4_ != FTObject.ObjectType._e14f_) RemoveTabPage(_f16a3_);
+            else
+            {
+                _f11da_.style = comp.GraphProps._f2184_;
+                _f11da_.showInterruption = comp._f3235_;
+                foreach (FTConnector connector in comp)
+                {
+                    if (connector._f274a_ != FTObject._c2e0_.Electric && connector._f274a_ != FTObject._c2e0_.ElectricSinglePole)
+                        _f11da_.showBridge = _f11da_.showJunction = false;
+                    break;
+                }
+                _f11da_.Setup();
+                _f11da_.callback = s => SetChanged();
+            }
             if (!IsText) RemoveTabPage(_f164e_);
             if (comp.DKI == null || comp.DKI._f37ef_ == null || comp.DKI._f37ef_.Count == 0) RemoveTabPage(_f1647_);
             _f16a6_.Visible = false;
