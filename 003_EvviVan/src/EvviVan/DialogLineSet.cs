@@ -6,7 +6,7 @@ namespace EvviVan
 	using System.Windows.Forms;
 	using System.Globalization;
     using GalriVia;
-    using GalriVia.SydaRo;
+    using static GalriVia.SydaRo;
 
 	/// <summary>
 	/// Zusammenfassung für DialogLineSet.
