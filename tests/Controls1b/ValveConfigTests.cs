@@ -1,12 +1,17 @@
 using System.Linq;
 using System.Windows.Forms;
 using CompCtrls;
+using EvviVan;
 using GalriVia;
 using Xunit;
+using static Tests.MainWindow.MainWindowRun;
 using Layer = GalriVia.SydaRo.ComponentGraphics._c1a4_;
 
 namespace Tests.Controls1b
 {
+    /// <summary>A way valve configured on the valve page of the component properties (_ca7_), in the started program.</summary>
+    [Collection("MainWindow")]
+    [Trait("Run", "ProgramStart")]
     public class ValveConfigTests
     {
         // a template layer drawn as a box, optionally with pneumatic ports along its bottom
@@ -22,28 +27,59 @@ namespace Tests.Controls1b
         [Fact]
         public void WayValveConfiguredInThePanelIsRebuilt()
         {
-            var template = new SydaRo(FTObject.ObjectType.Component);
-            template.GraphProps.Layers = new[] { Box("CON4", 0, 24, 4), Box("B4_6", 0, 24), Box("B4_8", 0, 24), Box("SPRB", 0, 12), Box("AMANL1", -12, 12) };
-            SharedResources._f3343_ = template;
-            var valve = new SydaRo(FTObject.ObjectType.Component);
-            valve._f32fc_.MoName = "Pneu.DirectionalValve.FourPins";
-            valve.GraphProps.Layers = new[] { template.GraphProps._f3464_("CON4").Clone(true, false), template.GraphProps._f3464_("B4_6").Clone(true, false) };
-            valve.GraphProps.extent = new _s20_(24, 24);
-
-            using (var panel = new ValveConfigCtrl(valve))
+            Run(frame =>
             {
-                var body1 = (SymCtrl._c2b7_)panel.Controls.Find("symBody1", true)[0];
-                // the valve's body is read back into the first position, named by its catalogue code
-                Assert.Equal("C4P", body1._f106e_.DKI.description);
-                int changes = 0;
-                panel.ConfigChanged += delegate { changes++; };
+                var template = new SydaRo(FTObject.ObjectType.Component);
+                template.GraphProps.Layers = new[] { Box("CON4", 0, 24, 4), Box("B4_6", 0, 24), Box("B4_8", 0, 24), Box("SPRB", 0, 12), Box("AMANL1", -12, 12) };
+                SydaRo oldTemplate = SharedResources._f3343_;
+                SharedResources._f3343_ = template;
+                try
+                {
+                    // a four-port way valve on a page
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                    var valve = new SydaRo(FTObject.ObjectType.Component) { designation = "" };
+                    valve._f32fc_.MoName = "Pneu.DirectionalValve.FourPins";
+                    valve.GraphProps.Layers = new[] { template.GraphProps._f3464_("CON4").Clone(true, false), template.GraphProps._f3464_("B4_6").Clone(true, false) };
+                    valve.GraphProps.origin = new PointD(20, 20);
+                    valve.GraphProps.extent = new _s20_(24, 24);
+                    circ.Components.Add(valve);
+                    frame._f1b0e_(circ, 0, true);
+                    Application.DoEvents();
 
-                ((CheckBox)panel.Controls.Find("chkRightSpringReturned", true)[0]).Checked = true;
+                    string body = null;
+                    int changes = 0;
+                    bool applyAfterChange = false;
+                    string[] layersBeforeOK = null;
+                    var props = Drive<_ca7_>(dlg =>
+                    {
+                        TabControl pages = (TabControl)dlg.Controls.Find("_f1645_", true)[0];
+                        TabPage page = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "_f1668_");
+                        pages.SelectedTab = page;
+                        ValveConfigCtrl panel = page.Controls.OfType<ValveConfigCtrl>().Single();
+                        // the valve's body is read back into the first position, named by its catalogue code
+                        body = ((SymCtrl._c2b7_)panel.Controls.Find("symBody1", true)[0])._f106e_.DKI.description;
+                        panel.ConfigChanged += delegate { changes++; };
 
-                Assert.Equal(1, changes);
-                Assert.Equal(new[] { "CON4", "B4_6", "SPRB" }, valve.GraphProps.Layers.Select(l => l.name));
-                Assert.True(valve._f32fc_._f3753_("springR"));
-            }
+                        ((CheckBox)panel.Controls.Find("chkRightSpringReturned", true)[0]).Checked = true;
+                        applyAfterChange = ((Button)dlg.Controls.Find("ButtonApply", true)[0]).Enabled;
+                        // the component itself is rebuilt only on OK/Apply
+                        layersBeforeOK = valve.GraphProps.Layers.Select(l => l.name).ToArray();
+                        ((Button)dlg.Controls.Find("ButtonOK", true)[0]).PerformClick();
+                    });
+                    frame._f3e3_(circ, valve);
+                    Assert.Single(props);
+                    Assert.Equal("C4P", body);
+                    Assert.Equal(1, changes);
+                    Assert.True(applyAfterChange, "Apply enabled by the change");
+                    Assert.Equal(new[] { "CON4", "B4_6" }, layersBeforeOK);
+                    Assert.Equal(new[] { "CON4", "B4_6", "SPRB" }, valve.GraphProps.Layers.Select(l => l.name));
+                    Assert.True(valve._f32fc_._f3753_("springR"));
+                }
+                finally
+                {
+                    SharedResources._f3343_ = oldTemplate;
+                }
+            });
         }
     }
 }

@@ -22,6 +22,8 @@ namespace CompCtrls
 		/// </summary>
 		private int pinCount = 0;
 		private SydaRo comp;
+		/// <summary>True when the last SetupWayValve found a directional valve it can configure.</summary>
+		public bool IsWayValve { get { return pinCount > 0; } }
 
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.GroupBox groupRightActuation;

@@ -30,6 +30,9 @@ namespace EvviVan
         // rows cut or copied from the attribute grids: name, value, shown, comment
         private static List<string[]> clipboardRows = new List<string[]>();
         private static int lastTab;
+        // the valve page: a way valve's options edited on a copy, rebuilt into the component on Apply
+        private CompCtrls.ValveConfigCtrl valveConfig;
+        private bool valveChanged;
 
         public _ca7_(MainFrame parent_wnd, FTCircuit ref_circ, SydaRo component)
         {
@@ -285,6 +288,8 @@ namespace EvviVan
                 tb._f3499_ = _f271_.Checked ? SydaRo.ComponentGraphics._f343c_.Left : _f270_.Checked ? SydaRo.ComponentGraphics._f343c_.Right : SydaRo.ComponentGraphics._f343c_.Center;
             }
 
+            if (valveChanged) valveConfig._f911_(comp, circ);
+            valveChanged = false;
             if (_f1645_.TabPages.Contains(_f16a3_) && _f11da_.style != SydaRo.ComponentGraphics.TriConStyle.Undefined) comp.GraphProps._f2184_ = _f11da_.style;
 
             if (prj != null) prj.SetChangedFlag(circ);
@@ -305,9 +310,15 @@ namespace EvviVan
                 return;
             }
             // not yet joined to the component data: component parameters, connection labels, image, event
-            // handlers, valve and cylinder configuration, terminals, cable wires, error model
-            foreach (TabPage page in new TabPage[] { _f1646_, _f1697_, _f1679_, _f1658_, _f1668_, _f1669_, _f1694_, _f16ab_, _f16c3_ })
+            // handlers, cylinder configuration, terminals, cable wires, error model
+            foreach (TabPage page in new TabPage[] { _f1646_, _f1697_, _f1679_, _f1658_, _f1669_, _f1694_, _f16ab_, _f16c3_ })
                 RemoveTabPage(page);
+            // the valve page: the way-valve configurator in place of the designer's copy of its controls
+            foreach (Control c in _f1668_.Controls) c.Visible = false;
+            valveConfig = new CompCtrls.ValveConfigCtrl(comp.Clone(true, false, false));
+            _f1668_.Controls.Add(valveConfig);
+            if (!valveConfig.IsWayValve) RemoveTabPage(_f1668_);
+            valveConfig.ConfigChanged += (s, a) => { valveChanged = true; SetChanged(); };
             // the representation page: the line style of a junction (bridge and junction styles only when electric)
             if (comp._f33b4_ != FTObject.ObjectType._e14f_) RemoveTabPage(_f16a3_);
             else
