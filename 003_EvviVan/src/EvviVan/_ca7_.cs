@@ -195,6 +195,14 @@ namespace EvviVan
                 MessageBox.Show(this, GalriVia.SharedResources.TransProg("~ErrorInvalidInput"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
+            foreach (DataGridViewRow row in _f1644_.Rows)
+            {
+                FTKB._c1d0_._c1fe_ p = (FTKB._c1d0_._c1fe_)row.Tag;
+                if (p.SetValue(row.Cells[Value.Index].Value as string, null) && p.value >= p.min && p.value <= p.max) continue;
+                row.Cells[Value.Index].ErrorText = GalriVia.SharedResources.TransProg("~ErrorInvalidInput");
+                _f1645_.SelectedTab = _f1646_;
+                return false;
+            }
             circ._f2da2_(false);
             circ.SetChangedFlag();
             circ.BackupProperties();
@@ -288,6 +296,12 @@ namespace EvviVan
                 tb._f3499_ = _f271_.Checked ? SydaRo.ComponentGraphics._f343c_.Left : _f270_.Checked ? SydaRo.ComponentGraphics._f343c_.Right : SydaRo.ComponentGraphics._f343c_.Center;
             }
 
+            foreach (DataGridViewRow row in _f1644_.Rows)
+            {
+                FTKB._c1d0_._c1fe_ p = (FTKB._c1d0_._c1fe_)row.Tag;
+                comp._f32fc_.Add(p.Clone());
+                comp._f32fc_._f3758_(p.Name, p.value.ToString("R", CultureInfo.InvariantCulture));
+            }
             if (valveChanged) valveConfig._f911_(comp, circ);
             valveChanged = false;
             if (_f1645_.TabPages.Contains(_f16a3_) && _f11da_.style != SydaRo.ComponentGraphics.TriConStyle.Undefined) comp.GraphProps._f2184_ = _f11da_.style;
@@ -309,9 +323,9 @@ namespace EvviVan
                 Close();
                 return;
             }
-            // not yet joined to the component data: component parameters, connection labels, image, event
+            // not yet joined to the component data: connection labels, image, event
             // handlers, cylinder configuration, terminals, cable wires, error model
-            foreach (TabPage page in new TabPage[] { _f1646_, _f1697_, _f1679_, _f1658_, _f1669_, _f1694_, _f16ab_, _f16c3_ })
+            foreach (TabPage page in new TabPage[] { _f1697_, _f1679_, _f1658_, _f1669_, _f1694_, _f16ab_, _f16c3_ })
                 RemoveTabPage(page);
             // the valve page: the way-valve configurator in place of the designer's copy of its controls
             foreach (Control c in _f1668_.Controls) c.Visible = false;
@@ -334,6 +348,22 @@ namespace EvviVan
                 _f11da_.Setup();
                 _f11da_.callback = s => SetChanged();
             }
+            // the component parameters page: the model's number parameters edited on copies in their units (as
+            // MLoadDlgPar1 does); the display and controller label columns and options have no data here
+            loading = true;
+            Display.Visible = ColumnControllerLabel.Visible = _f16bb_.Visible = _f16bc_.Visible = _f16ba_.Visible = false;
+            if (comp._f32fc_ != null && comp._f32fc_.Parameter != null)
+                foreach (FTKB._c1d0_._c1fe_ par in comp._f32fc_.Parameter.Values)
+                {
+                    if (par is FTKB._c1d0_.FTParameterString) continue; // text parameters: set by their own dialogs
+                    FTKB._c1d0_._c1fe_ p = par.Clone();
+                    DataGridViewRow row = _f1644_.Rows[_f1644_.Rows.Add(GalriVia.SharedResources.TransProg(p.display_name), p._f39ed_(5), p.GetMinMaxString(p.unit.GetUnitString(), 3))];
+                    ((DataGridViewComboBoxCell)row.Cells[Unit.Index]).Items.AddRange(p.unit.GetUnitStrings(false) ?? new string[] { "" });
+                    row.Cells[Unit.Index].Value = p.unit.GetUnitString();
+                    row.Tag = p;
+                }
+            loading = false;
+            if (_f1644_.Rows.Count == 0) RemoveTabPage(_f1646_);
             if (!IsText) RemoveTabPage(_f164e_);
             if (comp.DKI == null || comp.DKI._f37ef_ == null || comp.DKI._f37ef_.Count == 0) RemoveTabPage(_f1647_);
             _f16a6_.Visible = false;
@@ -737,10 +767,21 @@ namespace EvviVan
             SetChanged();
         }
 
-        // component parameters grid (its page is taken out until joined): range and name columns stay read-only
+        // component parameters grid: range and name columns stay read-only
         private void _f1627_(object sender, DataGridViewCellCancelEventArgs e) { e.Cancel = _f1644_.Columns[e.ColumnIndex].ReadOnly; }
         private void _f1626_(object sender, DataGridViewCellEventArgs e) { _f1644_.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = ""; }
-        private void _f1623_(object sender, DataGridViewCellEventArgs e) { SetChanged(); }
+        private void _f1623_(object sender, DataGridViewCellEventArgs e)
+        {
+            SetChanged();
+            FTKB._c1d0_._c1fe_ p = e.RowIndex >= 0 ? _f1644_.Rows[e.RowIndex].Tag as FTKB._c1d0_._c1fe_ : null;
+            if (p == null || e.ColumnIndex != Unit.Index) return;
+            // another unit: the value shown is converted into it, not relabelled
+            DataGridViewRow row = _f1644_.Rows[e.RowIndex];
+            p.SetValue(row.Cells[Value.Index].Value as string, null);
+            p.unit.SetUnit(row.Cells[Unit.Index].Value as string);
+            row.Cells[Value.Index].Value = p._f39ed_(5);
+            row.Cells[Range.Index].Value = p.GetMinMaxString(p.unit.GetUnitString(), 3);
+        }
 
         private void _f1625_(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
