@@ -1,11 +1,15 @@
 using System.Linq;
 using System.Windows.Forms;
-using CompCtrls;
+using EvviVan;
 using GalriVia;
 using Xunit;
+using static Tests.MainWindow.MainWindowRun;
 
 namespace Tests.Controls1b
 {
+    /// <summary>An electric contact set up on the connection labels page of the component properties (_ca7_), in the started program.</summary>
+    [Collection("MainWindow")]
+    [Trait("Run", "ProgramStart")]
     public class ElectricContactTests
     {
         // a component with one electric label connector of the given function
@@ -22,25 +26,35 @@ namespace Tests.Controls1b
         [Fact]
         public void ContactLinkedToAValveCoilTakesItsDesignation()
         {
-            FTCircuit circ = new FTCircuit((FTKB)null);
-            FTConnector coil = Label(circ, "1M1", "solenoid-valve-coil-target");
-            Label(circ, "2M1", "electric-plug");
-            FTConnector contact = Label(circ, "K?", null);
-
-            using (var dialog = new ElectricContactDialog(circ, null, contact, null, null))
+            Run(frame =>
             {
-                dialog.Show();
-                var combo = dialog.Controls.Find("labelCtrl", true)[0].Controls.OfType<ComboBox>().Single();
-                // "none" and the one coil target; the plug is no target
-                Assert.Equal(2, combo.Items.Count);
-                combo.SelectedIndex = 1;
-                dialog.ButtonOK.PerformClick();
-            }
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                FTConnector coil = Label(circ, "1M1", "solenoid-valve-coil-target");
+                Label(circ, "2M1", "electric-plug");
+                FTConnector contact = Label(circ, "K?", null);
+                frame._f1b0e_(circ, 0, true);
+                Application.DoEvents();
 
-            Assert.Equal("1M1", contact.designation);
-            Assert.Equal("1M1", contact.component.designation);
-            Assert.Equal(coil.ID, contact._f387b_._f3860_);
-            Assert.Equal(coil.component.ID, contact._f387b_._f385f_);
+                int items = 0;
+                var props = Drive<_ca7_>(dlg =>
+                {
+                    TabControl pages = (TabControl)dlg.Controls.Find("_f1645_", true)[0];
+                    TabPage page = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "_f1697_");
+                    pages.SelectedTab = page;
+                    var combo = page.Controls.Find("_f1699_", true)[0].Controls.OfType<ComboBox>().Single();
+                    // "none" and the one coil target; the plug is no target
+                    items = combo.Items.Count;
+                    combo.SelectedIndex = 1;
+                    ((Button)dlg.Controls.Find("ButtonOK", true)[0]).PerformClick();
+                });
+                frame._f3e3_(circ, contact.component);
+                Assert.Single(props);
+                Assert.Equal(2, items);
+                Assert.Equal("1M1", contact.designation);
+                Assert.Equal("1M1", contact.component.designation);
+                Assert.Equal(coil.ID, contact._f387b_._f3860_);
+                Assert.Equal(coil.component.ID, contact._f387b_._f385f_);
+            });
         }
     }
 }

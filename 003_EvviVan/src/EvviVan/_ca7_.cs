@@ -33,6 +33,9 @@ namespace EvviVan
         // the valve page: a way valve's options edited on a copy, rebuilt into the component on Apply
         private CompCtrls.ValveConfigCtrl valveConfig;
         private bool valveChanged;
+        // the connection labels page: one LabelCtrl per contact of the component
+        private bool labelsChanged;
+        private LabelCtrl._c281_[] LabelControls { get { return new LabelCtrl._c281_[] { _f1699_, _f169a_, _f169e_, _f169c_, _f169d_, _f169b_ }; } }
 
         public _ca7_(MainFrame parent_wnd, FTCircuit ref_circ, SydaRo component)
         {
@@ -302,6 +305,10 @@ namespace EvviVan
                 comp._f32fc_.Add(p.Clone());
                 comp._f32fc_._f3758_(p.Name, p.value.ToString("R", CultureInfo.InvariantCulture));
             }
+            if (labelsChanged)
+                foreach (LabelCtrl._c281_ ctrl in LabelControls)
+                    if (ctrl._f4800_ != 0) ctrl._f4813_(comp, comp._f3302_._f30a4_, comp._f33ab_(circ._f2d56_(prj)), comp._f33ab_(circ._f2d56_(prj)));
+            labelsChanged = false;
             if (valveChanged) valveConfig._f911_(comp, circ);
             valveChanged = false;
             if (_f1645_.TabPages.Contains(_f16a3_) && _f11da_.style != SydaRo.ComponentGraphics.TriConStyle.Undefined) comp.GraphProps._f2184_ = _f11da_.style;
@@ -323,9 +330,9 @@ namespace EvviVan
                 Close();
                 return;
             }
-            // not yet joined to the component data: connection labels, image, event
+            // not yet joined to the component data: image, event
             // handlers, cylinder configuration, terminals, cable wires, error model
-            foreach (TabPage page in new TabPage[] { _f1697_, _f1679_, _f1658_, _f1669_, _f1694_, _f16ab_, _f16c3_ })
+            foreach (TabPage page in new TabPage[] { _f1679_, _f1658_, _f1669_, _f1694_, _f16ab_, _f16c3_ })
                 RemoveTabPage(page);
             // the valve page: the way-valve configurator in place of the designer's copy of its controls
             foreach (Control c in _f1668_.Controls) c.Visible = false;
@@ -364,6 +371,26 @@ namespace EvviVan
                 }
             loading = false;
             if (_f1644_.Rows.Count == 0) RemoveTabPage(_f1646_);
+            // the connection labels page: a LabelCtrl for each contact (label connector that is no target) of the
+            // component, as the electric contact dialog sets it up; written back only when one was changed
+            List<FTConnector> contacts = new List<FTConnector>();
+            foreach (FTConnector con in comp.GetAllConnectors())
+                if (con._f387b_ != null && (con._f387b_._f1480_ == null || !con._f387b_._f1480_.EndsWith("-target"))) contacts.Add(con);
+            LabelCtrl._c281_[] labelCtrls = LabelControls;
+            for (int i = 0; i < labelCtrls.Length; i++)
+            {
+                labelCtrls[i].Visible = i < contacts.Count;
+                if (i >= contacts.Count) continue;
+                labelCtrls[i]._f4800_ = contacts[i].ID;
+                labelCtrls[i].prj = prj;
+                labelCtrls[i].circ = circ;
+                labelCtrls[i]._f22a_ = comp.ID;
+                if (mainWindow != null) labelCtrls[i]._f4805_ = mainWindow._f3e3_;
+                labelCtrls[i].ButtonApply_Click = (s, a) => ApplyPages();
+                labelCtrls[i]._f480c_(contacts[i], null);
+                foreach (Control c in labelCtrls[i].Controls) c.TextChanged += (s, a) => { labelsChanged = true; SetChanged(); };
+            }
+            if (contacts.Count == 0) RemoveTabPage(_f1697_);
             if (!IsText) RemoveTabPage(_f164e_);
             if (comp.DKI == null || comp.DKI._f37ef_ == null || comp.DKI._f37ef_.Count == 0) RemoveTabPage(_f1647_);
             _f16a6_.Visible = false;
