@@ -21,13 +21,8 @@ namespace GalriVia
 						page_count = 0;
 						try
 						{
-								XmlDocument doc = new XmlDocument();
-								if (input_buffer != null)
-										doc.Load(new MemoryStream(input_buffer));
-								else
-										doc.Load(file_name);
-								XmlElement root = doc.DocumentElement;
-								if (root == null || root.Name != ProjectElement)
+								XmlElement root = LoadProjectRoot(file_name);
+								if (root == null)
 										return 0;
 								page_count = root.GetElementsByTagName(PageElement).Count;
 								return 1;

@@ -304,6 +304,21 @@ namespace GalriVia
 						}
 				}
 
+				/// <summary>
+				/// The project element of a project file (or of the bytes given by _f4411_); null when
+				/// the document is no project.
+				/// </summary>
+				XmlElement LoadProjectRoot(string file_name)
+				{
+						XmlDocument doc = new XmlDocument();
+						if (input_buffer != null)
+								doc.Load(new MemoryStream(input_buffer));
+						else
+								doc.Load(file_name);
+						XmlElement root = doc.DocumentElement;
+						return root != null && root.Name == ProjectElement ? root : null;
+				}
+
 				public FTProject XMLReadProject(string file_name)
 				{
 						return XMLReadProject(file_name, null, null, null, true, 2, 0, null);
@@ -320,13 +335,8 @@ namespace GalriVia
 				{
 						try
 						{
-								XmlDocument doc = new XmlDocument();
-								if (input_buffer != null)
-										doc.Load(new MemoryStream(input_buffer));
-								else
-										doc.Load(file_name);
-								XmlElement root = doc.DocumentElement;
-								if (root == null || root.Name != ProjectElement)
+								XmlElement root = LoadProjectRoot(file_name);
+								if (root == null)
 										return null;
 								if (ask_for_password != null)
 										_f4623_ = ask_for_password;
