@@ -20,11 +20,10 @@ namespace GalriVia
 
         /// <summary>
         /// The program-wide copies of the designation options the main window applies after the
-        /// options dialog (MainFrame._cf7_ fields of the same names): the fluidic, electric and
-        /// user-defined designation formats, their automatic frame designation flags, the text
-        /// field format and its flag.
+        /// options dialog (MainFrame._cf7_ fields of the same names; the formats themselves are
+        /// _f2186_/_f2187_/_f2188_): their automatic frame designation flags, the text field
+        /// format and its flag.
         /// </summary>
-        public static string _f22ad_ = string.Empty, _f22ae_ = string.Empty, _f22af_ = string.Empty;
         public static bool _f404_, _f405_, _f2312_;
         public static string _f22b1_ = string.Empty;
         public static bool _f253a_;
