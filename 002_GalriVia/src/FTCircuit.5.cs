@@ -782,10 +782,48 @@ namespace GalriVia
             if (undo_backup == null)
                 return;
             undo_steps.Add(new UndoStep { ID = FTObject._f33c1_(), action = action, linked_id = linked_id, objects_deleted = objects_deleted, components = undo_backup });
+            redo_steps.Clear();
             if (!keep_backup)
                 undo_backup = null;
             if (mark_changed)
                 SetChangedFlag();
+        }
+
+        /// <summary>The steps undone, the last undone last; a new step drops them.</summary>
+        public List<UndoStep> redo_steps = new List<UndoStep>();
+
+        /// <summary>
+        /// Undoes the last recorded step: the page's objects are put back as they were before
+        /// it, and the step, now holding the objects as they stood, can be redone. Returns the
+        /// step undone, null when there is none.
+        /// </summary>
+        public UndoStep Undo()
+        {
+            return SwapStep(undo_steps, redo_steps);
+        }
+
+        /// <summary>Redoes the step undone last (see Undo). Returns it, null when there is none.</summary>
+        public UndoStep Redo()
+        {
+            return SwapStep(redo_steps, undo_steps);
+        }
+
+        UndoStep SwapStep(List<UndoStep> from, List<UndoStep> to)
+        {
+            if (from.Count == 0)
+                return null;
+            UndoStep step = from[from.Count - 1];
+            from.RemoveAt(from.Count - 1);
+            lock (this)
+            {
+                _c158_<SydaRo> current = Components;
+                Components = step.components;
+                step.components = current;
+            }
+            undo_backup = null;
+            to.Add(step);
+            SetChangedFlag();
+            return step;
         }
 
         /// <summary>

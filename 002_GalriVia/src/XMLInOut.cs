@@ -1161,6 +1161,44 @@ namespace GalriVia
 						w.WriteAttributeString("file", Path.GetFullPath(file_name));
 						w.WriteEndElement();
 				}
+
+				/// <summary>
+				/// Reads the file _f48f6_ wrote (packed or not): the files of the projects and of
+				/// the pages that were open, in the order written. Returns false when there is no
+				/// such file or it cannot be read.
+				/// </summary>
+				public bool ReadSession(string file_name, out List<string> projects, out List<string> pages)
+				{
+						projects = new List<string>();
+						pages = new List<string>();
+						try
+						{
+								byte[] data = File.ReadAllBytes(file_name);
+								Stream s = new MemoryStream(data);
+								if (data.Length > 1 && data[0] == 0x1f && data[1] == 0x8b)
+										s = new System.IO.Compression.GZipStream(s, System.IO.Compression.CompressionMode.Decompress);
+								XmlDocument doc = new XmlDocument();
+								using (s)
+										doc.Load(s);
+								if (doc.DocumentElement == null || doc.DocumentElement.Name != SessionElement)
+										return false;
+								foreach (XmlNode n in doc.DocumentElement.ChildNodes)
+								{
+										XmlElement e = n as XmlElement;
+										if (e == null || !e.HasAttribute("file"))
+												continue;
+										if (e.Name == ProjectElement)
+												projects.Add(e.GetAttribute("file"));
+										else if (e.Name == PageElement)
+												pages.Add(e.GetAttribute("file"));
+								}
+								return true;
+						}
+						catch
+						{
+								return false;
+						}
+				}
 				#endregion
 
 				#region called by the file browser with preview (issue 9)

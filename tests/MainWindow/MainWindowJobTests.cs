@@ -14,7 +14,7 @@ namespace Tests.MainWindow
     /// <summary>The main window's jobs, each run in the program started through Program.Main (issue 7).</summary>
     [Collection("MainWindow")]
     [Trait("Run", "ProgramStart")]
-    public class MainWindowJobTests
+    public partial class MainWindowJobTests
     {
         /// <summary>A component (one pneumatic connector, a body line) at x, y, on the page when given.</summary>
         static SydaRo Component(FTCircuit circ, string designation, double x, double y)

@@ -109,6 +109,7 @@ namespace EvviVan
 
             _f1311_ = new FTKB();
             _f14c0_ = new _c98_(this, new Dictionary<string, GalriVia._c20a_>());
+            FormClosing += new FormClosingEventHandler(MainFrameClosing);
             FormClosed += new FormClosedEventHandler(_f1eb7_);
             Load += new EventHandler(MainFrame_Load);
         }
@@ -117,12 +118,18 @@ namespace EvviVan
         {
             ShowLibraryWindow();
             OpenSavedLibraries();
+            RestoreSession();
             if (_f220d_.Checked || _f2242_.Checked) ShowObjectBrowser(_f2242_.Checked);
             _f1a0c_();
             if (_f1a7c_._f22e0_ > 0)
             {
                 bool update_available, connection_error;
                 if (_f1a4d_(false, false, out update_available, out connection_error) && _f1a7c_._f22e0_ > 1)
+                {
+                    _f1a4d_(true, true, out update_available, out connection_error);
+                }
+                // notify mode: the user is told and asked, as by the Extras check
+                else if (update_available && MessageBox.Show(this, SharedResources.TransProg("~MessageNewUpdateAvailable"), AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     _f1a4d_(true, true, out update_available, out connection_error);
                 }

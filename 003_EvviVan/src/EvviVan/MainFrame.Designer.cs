@@ -17,6 +17,8 @@ namespace EvviVan
         private ToolStripStatusLabel toolStripStatusLabel1;
         private ToolStrip _f2188_, _f21c8_, _f21ca_, _f21b4_, _f21b5_, _f21b6_, _f2200_, _f2243_, _f21fd_, _f21b2_, _f218d_, _f21bd_;
         private ToolStripMenuItem menuItemFile, menuItemExit;
+        private ToolStripMenuItem menuItemOpenFolder, menuItemOpenLibrary, menuItemNewPage, menuItemSave, menuItemSaveAs, menuItemSaveProject, menuItemSaveProjectAs, menuItemPageProperties;
+        private ToolStripMenuItem menuItemUndo, menuItemRedo;
         private ToolStripMenuItem menuItemEdit, menuItemSplitObjects;
         private ToolStripMenuItem menuItemView, _f220e_, _f2241_, _f220d_, _f2242_;
         private ToolStripMenuItem menuItemExtras, menuItemOptions, menuItemImportProductList, menuItemIdentCode, menuItemCheckForUpdates;
@@ -34,10 +36,39 @@ namespace EvviVan
             this.SuspendLayout();
             this.menuItemExit = MenuItem("~MenuItemExit", (s, e) => Close());
             this.menuItemFile = MenuItem("~MenuItemFile", null);
+            this.menuItemOpenFolder = MenuItem("~MenuItemOpenFolder", new EventHandler(OpenFolderClick));
+            this.menuItemOpenLibrary = MenuItem("~MenuItemOpenLibrary", new EventHandler(OpenLibraryClick));
+            this.menuItemNewPage = MenuItem("~MenuItemNewCircuit", (s, e) => NewPage());
+            this.menuItemNewPage.ShortcutKeys = Keys.Control | Keys.N;
+            this.menuItemSave = MenuItem("~MenuItemSave", new EventHandler(SaveClick));
+            this.menuItemSave.ShortcutKeys = Keys.Control | Keys.S;
+            this.menuItemSaveAs = MenuItem("~MenuItemSaveAs", new EventHandler(SaveAsClick));
+            this.menuItemSaveProject = MenuItem("~MenuItemSaveProject", new EventHandler(SaveProjectClick));
+            this.menuItemSaveProjectAs = MenuItem("~MenuItemSaveProjectAs", new EventHandler(SaveProjectAsClick));
+            this.menuItemPageProperties = MenuItem("~MenuItemCircuitProperties", new EventHandler(PagePropertiesClick));
+            this.menuItemFile.DropDownItems.Add(this.menuItemOpenFolder);
+            this.menuItemFile.DropDownItems.Add(this.menuItemOpenLibrary);
+            this.menuItemFile.DropDownItems.Add(this.menuItemNewPage);
+            this.menuItemFile.DropDownItems.Add(new ToolStripSeparator());
+            this.menuItemFile.DropDownItems.Add(this.menuItemSave);
+            this.menuItemFile.DropDownItems.Add(this.menuItemSaveAs);
+            this.menuItemFile.DropDownItems.Add(this.menuItemSaveProject);
+            this.menuItemFile.DropDownItems.Add(this.menuItemSaveProjectAs);
+            this.menuItemFile.DropDownItems.Add(new ToolStripSeparator());
+            this.menuItemFile.DropDownItems.Add(this.menuItemPageProperties);
+            this.menuItemFile.DropDownItems.Add(new ToolStripSeparator());
             this.menuItemFile.DropDownItems.Add(this.menuItemExit);
 
             this.menuItemSplitObjects = MenuItem("~MenuItemSplitObjects", new EventHandler(_f1dc1_));
             this.menuItemEdit = MenuItem("~MenuItemEdit", null);
+            this.menuItemUndo = MenuItem("~MenuItemUndo", (s, e) => UndoRedo(true));
+            this.menuItemUndo.ShortcutKeys = Keys.Control | Keys.Z;
+            this.menuItemRedo = MenuItem("~MenuItemRedo", (s, e) => UndoRedo(false));
+            this.menuItemRedo.ShortcutKeys = Keys.Control | Keys.Y;
+            this.menuItemEdit.DropDownItems.Add(this.menuItemUndo);
+            this.menuItemEdit.DropDownItems.Add(this.menuItemRedo);
+            this.menuItemEdit.DropDownOpening += new EventHandler(EditMenuOpening);
+            this.menuItemEdit.DropDownClosed += new EventHandler(EditMenuClosed);
             this.menuItemEdit.DropDownItems.Add(this.menuItemSplitObjects);
 
             this._f220e_ = MenuItem("~MenuItemShowSymbols", null);

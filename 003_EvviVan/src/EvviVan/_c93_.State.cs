@@ -81,6 +81,7 @@ namespace EvviVan
             contextMenuStripConnector = new ContextMenuStrip();
             contextMenuStripLine = new ContextMenuStrip();
             contextMenuStripPopup = new ContextMenuStrip();
+            FillContextMenus();
             Text = circuit != null ? circuit.description : string.Empty;
             _fdf5_ = new Panel();
             _fdf5_.Dock = DockStyle.Fill;
@@ -92,6 +93,70 @@ namespace EvviVan
             Controls.Add(_fdf5_);
             KeyPreview = true;
             KeyDown += (s, e) => e.Handled = _fe4f_(e.KeyData);
+        }
+
+        /// <summary>
+        /// The commands of the four context menus the view picks by what was clicked (_c93_.cs):
+        /// the properties of the component (the page's when nothing is selected), line or
+        /// connector, and delete (a line or a connector: its lines and joins).
+        /// </summary>
+        private void FillContextMenus()
+        {
+            foreach (ContextMenuStrip menu in new[] { contextMenuComponent, contextMenuStripPopup })
+            {
+                menu.Items.Add(SharedResources.TransProg("~MenuItemProperties"), null, (s, e) => ComponentProperties());
+                menu.Items.Add(SharedResources.TransProg("~MenuItemDelete"), null, (s, e) => ParentWnd._f1ada_(_fd9c_));
+            }
+            contextMenuStripLine.Items.Add(SharedResources.TransProg("~MenuItemProperties"), null, (s, e) =>
+            {
+                List<FTLine> lines = _fd9c_.GetAllSelectedLines(1);
+                if (lines.Count > 0) ParentWnd._ffb8_(_fd9c_, lines[0]);
+            });
+            contextMenuStripLine.Items.Add(SharedResources.TransProg("~MenuItemDelete"), null, (s, e) => DeleteSelectedLines());
+            contextMenuStripConnector.Items.Add(SharedResources.TransProg("~MenuItemProperties"), null, (s, e) =>
+            {
+                List<FTConnector> connectors = _fd9c_.GetAllSelectedConnectors(1);
+                if (connectors.Count > 0) ParentWnd._ff3d_(_fd9c_, connectors[0]);
+            });
+            contextMenuStripConnector.Items.Add(SharedResources.TransProg("~MenuItemDelete"), null, (s, e) => DeleteSelectedLines());
+        }
+
+        /// <summary>The component properties of the selected component; the page's properties when none is selected.</summary>
+        private void ComponentProperties()
+        {
+            FTCircuit._c158_<SydaRo> selected = _fd9c_.GetAllSelectedComponents();
+            if (selected.Count > 0) ParentWnd._f3e3_(_fd9c_, selected[0]);
+            else ParentWnd.OpenCircuitProps(_fd9c_, default(_c138_.SelectOptimalTab), null, this);
+        }
+
+        /// <summary>Deletes the selected lines and the lines and joins of the selected connectors, as one undo step.</summary>
+        private void DeleteSelectedLines()
+        {
+            List<FTConnector> ends = new List<FTConnector>();
+            foreach (SydaRo comp in _fd9c_.Components)
+            {
+                foreach (FTConnector con in comp.GetAllConnectors())
+                {
+                    bool selected = con.GraphProps.state == SydaRo.ComponentGraphics.State.Selected;
+                    if (selected || (con.line != null && con.line.GraphProps.state == SydaRo.ComponentGraphics.State.Selected)) ends.Add(con);
+                }
+            }
+            if (ends.Count == 0) return;
+            _fd9c_._f2da2_(false);
+            _fd9c_.BackupProperties();
+            foreach (FTConnector con in ends)
+            {
+                // a line may be held by either end of a join
+                if (con.connection != null && con.connection.connection == con) con.connection.line = null;
+                con.line = null;
+                con.ClearConnections();
+            }
+            _fd9c_.RemoveDanglingElements();
+            _fd9c_.RecordUndoStep("~ActionDeleteObjects", true, true, -1, false);
+            FTProject prj = ParentWnd._f142d_(_fd9c_);
+            if (prj != null) { prj.SetChangedFlag(_fd9c_); }
+            _fd9c_._f2da4_();
+            ParentWnd.InvalidateAllViews(_fd9c_, false);
         }
 
         /// <summary>A key pressed in the view (or passed on by the main window, _f1915_): Delete
