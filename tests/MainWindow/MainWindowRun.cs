@@ -37,7 +37,10 @@ namespace Tests.MainWindow
                     {
                         if (form is MainFrame && form.Visible) frame = (MainFrame)form;
                     }
-                    if (frame == null) return;
+                    // the start is through once the window was shown: Mono raises Shown right after its
+                    // Load returns, and a modal window of the Load (the subscription warning) runs idle
+                    // loops while the window is already visible
+                    if (frame == null || !(bool)typeof(Form).GetField("shown_raised", Any).GetValue(frame)) return;
                     Application.Idle -= idle;
                     frame.BeginInvoke(new MethodInvoker(() =>
                     {

@@ -168,6 +168,33 @@ namespace Tests.Updater
         }
 
         [Fact]
+        public void HandedOutAsOneFileTheUpdaterUpdatesTheInstallFromAFolderOfItsOwn()
+        {
+            MakeInstall();
+            string home = install + "-home", alone = Path.Combine(home, "download", Path.GetFileName(UpdaterRun.Exe));
+            string values = Path.Combine(home, ".mono/registry/CurrentUser/software/valdevan/fluiddraw");
+            Directory.CreateDirectory(values);
+            Directory.CreateDirectory(Path.GetDirectoryName(alone));
+            File.Copy(UpdaterRun.Exe, alone);
+            File.WriteAllText(Path.Combine(values, "values.xml"), "<values>\n<value name=\"InstallDirP6\"\ntype=\"string\">" + install + "</value>\n</values>\n");
+            var p = new ProcessStartInfo("mono", alone) { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(alone) };
+            p.EnvironmentVariables["HOME"] = home;
+            try
+            {
+                using (Process run = Process.Start(p))
+                {
+                    Assert.True(run.WaitForExit(60000));
+                    Assert.Equal(0, run.ExitCode);
+                }
+                Assert.Single(Directory.GetFiles(Path.GetDirectoryName(alone)));
+                foreach (KeyValuePair<string, byte[]> f in Archive())
+                    Assert.Equal(f.Value, File.ReadAllBytes(Path.Combine(install, f.Key)));
+                Assert.NotEmpty(Started(10000));
+            }
+            finally { Directory.Delete(home, true); }
+        }
+
+        [Fact]
         public void GermanCultureGivesGermanMessages()
         {
             UpdaterResult r = UpdaterRun.Start(install, "de-DE");
