@@ -78,13 +78,20 @@ namespace GalriVia
             _f1238_ = kb;
         }
 
-        // a page for the circuit file file_name of the older format, read by the reader of those
-        // files (_c22d_): its objects, paper, drawing layers (1..8) and description (first
-        // description line, else the file name); a file it cannot read leaves the page empty
+        // a page for the circuit file file_name: a page file the program wrote (XMLInOut._f45cd_,
+        // told apart by its content) is read whole by its page reader; a file of the older format
+        // by the reader of those files (_c22d_): its objects, paper, drawing layers (1..8) and
+        // description (first description line, else the file name); a file it cannot read leaves
+        // the page empty
         public FTCircuit(string file_name, FTKB kb)
             : this(kb)
         {
             this.file_name = file_name;
+            if (XMLInOut.IsPageFile(file_name))
+            {
+                new XMLInOut(kb).ReadPage(file_name, null, this);
+                return;
+            }
             _c161_[] layers = new _c161_[9];
             _c22d_.DescrItem props;
             _s28_ paper;

@@ -246,7 +246,9 @@ namespace GalriVia
 				{
 						if (pages == null)
 								return;
-						foreach (FTCircuit circ in pages)
+						// a copy: the library window re-reads a page whose file is written (its
+						// folder's file watcher) and puts it at the end of the folder's pages
+						foreach (FTCircuit circ in pages.ToArray())
 						{
 								w.WriteStartElement(PageElement);
 								w.WriteAttributeString("file", RelativePath(dir, circ.file_name));
@@ -325,11 +327,11 @@ namespace GalriVia
 				}
 
 				/// <summary>
-				/// Reads a project file and, when full_read is set, every page it names (otherwise
-				/// the pages are listed by file only). A page whose file cannot be read stays as an
-				/// empty page bound to its file name (FTTreeNode._f4113_).
-				/// Returns null when the project file cannot be read. read_mode and read_offset
-				/// (parts of a packed file) do not apply to plain-XML files.
+				/// Reads a project file and every page it names. A page whose file cannot be read
+				/// stays as an empty page bound to its file name (FTTreeNode._f4113_).
+				/// Returns null when the project file cannot be read. full_read, read_mode and
+				/// read_offset (parts of a packed file) do not apply to plain-XML files, whose pages
+				/// are always read whole from their own files.
 				/// </summary>
 				public FTProject XMLReadProject(string file_name, AskForPasswordDelegate ask_for_password, ShowValidationMessagesDelegate show_validation_messages, _c238_.SetProgressBarValueDelegate set_progress_val, bool full_read, int read_mode, int read_offset, _c264_ cb)
 				{
@@ -377,17 +379,7 @@ namespace GalriVia
 								if (c.Name == PageElement)
 								{
 										string page_file = Path.Combine(dir, c.GetAttribute("file"));
-										FTCircuit circ;
-										if (full_read)
-										{
-												circ = node._f4113_(page_file, kb, _f4623_, _f4624_);
-										}
-										else
-										{
-												circ = new FTCircuit(kb);
-												circ.file_name = page_file;
-												node._f4113_(circ);
-										}
+										FTCircuit circ = node._f4113_(page_file, kb, _f4623_, _f4624_);
 										if (circ != null && ReadBool(c, "hidden", false))
 												node._f4119_(circ);
 										done++;
@@ -444,6 +436,32 @@ namespace GalriVia
 				/// </summary>
 				public FTCircuit _f47a2_(string file_name, string password)
 				{
+						return ReadPage(file_name, password, null);
+				}
+
+				/// <summary>
+				/// True when the file holds a page file of this format (whatever its extension; a
+				/// circuit file of the older format, also ".ct", does not).
+				/// </summary>
+				public static bool IsPageFile(string file_name)
+				{
+						try
+						{
+								using (XmlReader r = XmlReader.Create(file_name))
+										return r.MoveToContent() == XmlNodeType.Element && r.Name == PageElement;
+						}
+						catch
+						{
+								return false;
+						}
+				}
+
+				/// <summary>
+				/// Reads a page file as _f47a2_ does, into page when given (the page the FTCircuit
+				/// constructor makes for the file), else into a new page.
+				/// </summary>
+				internal FTCircuit ReadPage(string file_name, string password, FTCircuit page)
+				{
 						try
 						{
 								XmlDocument doc = new XmlDocument();
@@ -459,7 +477,7 @@ namespace GalriVia
 										if (password != stored_password)
 												return null;
 								}
-								FTCircuit circ = new ObjectGraph(null, kb).Read(root["graph"]) as FTCircuit;
+								FTCircuit circ = new ObjectGraph(page, kb).Read(root["graph"]) as FTCircuit;
 								if (circ != null)
 										circ.file_name = file_name;
 								if (circ != null && _f47f4_)
@@ -708,6 +726,10 @@ namespace GalriVia
 						#endregion
 
 						#region reading
+						/// <summary>
+						/// Reads the graph; its first object is read into the root given (of the
+						/// same type) when there is one.
+						/// </summary>
 						public object Read(XmlElement graph)
 						{
 								// All objects are made first, so references in any order resolve.
@@ -716,7 +738,9 @@ namespace GalriVia
 										XmlElement e = n as XmlElement;
 										if (e == null || e.Name != "o")
 												continue;
-										objects[int.Parse(e.GetAttribute("id"), CultureInfo.InvariantCulture)] = Create(Type.GetType(e.GetAttribute("type"), true), e);
+										int id = int.Parse(e.GetAttribute("id"), CultureInfo.InvariantCulture);
+										Type t = Type.GetType(e.GetAttribute("type"), true);
+										objects[id] = id == 1 && root != null && root.GetType() == t ? root : Create(t, e);
 										pending.Add(e);
 								}
 								foreach (XmlElement e in pending)

@@ -12,7 +12,7 @@ namespace Tests.Controls2
     {
         // The records after COMPRESS as the old files hold them: blocks of a 4-byte length and
         // 11-bit codes (low bits first), each byte XORed with 154; a code below 256 is the byte.
-        static byte[] Block(string text)
+        internal static byte[] Block(string text)
         {
             byte[] data = Encoding.ASCII.GetBytes(text);
             List<byte> packed = new List<byte>();

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using GalriVia;
 using Xunit;
 
@@ -142,6 +144,56 @@ namespace Tests.Core
                 }
                 Assert.True(bmp.GetPixel(50, 50).R < 128);
                 Assert.True(bmp.GetPixel(50, 30).R > 128);
+            }
+        }
+
+        /// <summary>
+        /// A page written as the program saves it (XMLInOut._f45cd_, to a ".ct" file) is read
+        /// back whole through the FTCircuit(file, kb) constructor, which the library window and
+        /// project folders use: components, their connectors joined by a line, a designation
+        /// label, the page properties and its drawing frame.
+        /// </summary>
+        [Fact]
+        public void APageSavedByTheProgramIsReadBackWholeAsACircuitFile()
+        {
+            FTCircuit circ = new FTCircuit((FTKB)null) { description = "Feed", _f2c91_ = "K", _fdee_ = 2.0 };
+            SydaRo a = Component(circ, "1V1", 0, 0, new PointD(0, 0), new PointD(50, 0));
+            SydaRo b = Component(circ, "1A1", 50, 0);
+            FTConnector ca = a.GetAllConnectors()[0], cb = b.GetAllConnectors()[0];
+            ca.connection = cb;
+            cb.connection = ca;
+            SydaRo label = a._f317f_(null, circ, true, null);
+            SydaRo frame = new SydaRo(FTObject.ObjectType.Component) { designation = "frame" };
+            circ.SetDrawingFrameComponents(new FTCircuit._c158_<SydaRo> { frame }, "A4 frame");
+            circ._f2d37_.file_name = "a4.ct";
+            string file = Path.Combine(Path.GetTempPath(), "page-" + System.Guid.NewGuid().ToString("N") + ".ct");
+            try
+            {
+                Assert.True(new XMLInOut(null)._f45cd_(file, circ, null, true, false));
+                FTKB kb = new FTKB();
+                FTCircuit back = new FTCircuit(file, kb);
+
+                Assert.Equal(file, back.file_name);
+                Assert.Same(kb, back._f1238_);
+                Assert.Equal(new[] { "Feed", "K" }, new[] { back.description, back._f2c91_ });
+                Assert.Equal(2.0, back._fdee_);
+                Assert.Equal(circ.Components.Select(c => c.ID), back.Components.Select(c => c.ID));
+                SydaRo a2 = back.Components[0], b2 = back.Components[1], label2 = back.Components[2], frame2 = back.Components[3];
+                Assert.Equal(new[] { "1V1", "1A1" }, new[] { a2.designation, b2.designation });
+                FTConnector ca2 = a2.GetAllConnectors().Single(), cb2 = b2.GetAllConnectors().Single();
+                Assert.Same(cb2, ca2.connection);
+                Assert.Same(ca2, cb2.connection);
+                Assert.Same(ca2, ca2.line.connector);
+                Assert.Equal(50, ca2.line.GraphProps.point[1].X);
+                Assert.Same(label2, a2._f3318_);
+                Assert.Equal(label.GraphProps.text_box._f2e86_, label2.GraphProps.text_box._f2e86_);
+                Assert.Equal(0, frame2.GraphProps.layer);
+                Assert.Equal("frame", frame2.designation);
+                Assert.Equal(new[] { "A4 frame", "a4.ct" }, new[] { back._f2d37_._f3418_, back._f2d37_.file_name });
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }

@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using EvviVan;
+using GalriVia;
+using Xunit;
+using static Tests.MainWindow.MainWindowRun;
+
+namespace Tests.Library
+{
+    /// <summary>The library window's "save as component library" (issue 15), run in the program started through Program.Main.</summary>
+    [Collection("MainWindow")]
+    [Trait("Run", "ProgramStart")]
+    public class LibrarySaveTests
+    {
+        // an old circuit file of one component with a pneumatic connector, plain or compressed
+        static void OldCircuitFile(string file, string kind, bool compressed)
+        {
+            const int u = 1024;
+            string records = "EXT\n" +
+                $"{kind} O0 {10 * u} {10 * u} {30 * u} {20 * u} 0 0 0\n" +
+                $"PConnection O1 {28 * u} {13 * u} {32 * u} {17 * u} 0 0 0\n" +
+                "0 0 0 # 0 0\n" +
+                "gate1 0 0 1\n";
+            using (FileStream fs = File.Create(file))
+            {
+                byte[] head = Encoding.ASCII.GetBytes("FluidDraw Schaltkreis4 Version 4 0 0 0 0 0\n" + (compressed ? "COMPRESS\n" : records));
+                fs.Write(head, 0, head.Length);
+                byte[] block = compressed ? Tests.Controls2.LegacyCircuitFileTests.Block(records) : new byte[0];
+                fs.Write(block, 0, block.Length);
+            }
+        }
+
+        static string[] Kinds(FTProject lib)
+        {
+            return lib._f411e_.Cast<FTCircuit>().SelectMany(p => p.Components).Select(c => c._f33b3_).OrderBy(k => k).ToArray();
+        }
+
+        /// <summary>
+        /// A library folder of two old circuit files (one plain, one compressed), saved through
+        /// "save as component library": the library file lists both pages, and both the library
+        /// file and the folder (whose pages the save wrote over) open again with their components.
+        /// </summary>
+        [Fact]
+        public void LibraryFolderSavedAsComponentLibraryOpensAgainWhole()
+        {
+            string folder = TempFolder(), target = TempFolder();
+            string lib = Path.Combine(target, "parts.lib");
+            OldCircuitFile(Path.Combine(folder, "valve.ct"), "Valve", false);
+            OldCircuitFile(Path.Combine(folder, "cylinder.ct"), "Cylinder", true);
+            try
+            {
+                Run(frame =>
+                {
+                    _c98_ library = frame._f14c0_;
+                    FTProject opened = library._f11e4_(folder);
+                    Assert.Equal(new[] { "Cylinder", "Valve" }, Kinds(opened));
+
+                    var save = Drive<Form>(dlg =>
+                    {
+                        FileDialog file_dlg = (FileDialog)Get<CommonDialog>(dlg, "owner");
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(file_dlg)).Text = lib;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(file_dlg)).PerformClick();
+                    }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
+                    Call(library, "_f12de_", null, EventArgs.Empty);
+                    Assert.Single(save);
+
+                    Assert.Equal(new[] { "Cylinder", "Valve" }, Kinds(library._f11e4_(lib)));
+                    Assert.Equal(new[] { "Cylinder", "Valve" }, Kinds(library._f11e4_(folder)));
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+                Directory.Delete(target, true);
+            }
+        }
+    }
+}
