@@ -2912,7 +2912,8 @@ namespace GalriVia
         // scale of line patterns and fonts in SVG output, and of line widths (1/100 mm per unit)
         public static double Kscale = 1.0;
         public static double KscaleFont = 1.0;
-        public static double millimeterFactor { get { return To100MillimeterFactor; } }
+        // SVG pen widths are in the pixels of the coordinates, which SVG output converts once
+        public static double millimeterFactor { get { return 1.0; } }
         // link target of the texts being drawn into a PDF: a page (below 1: none) or an address
         public static int linkTargetPage { get { return pdf_page; } }
         public static string linkExternal = null;

@@ -101,6 +101,60 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>File, Export: the export dialog for the active page, the format chosen, then the
+        /// file name; the file holds the page drawn (its component's body dark on white).</summary>
+        [Theory]
+        [InlineData("BMP")]
+        [InlineData("SVG")]
+        [InlineData("PDF")]
+        public void ActivePageIsExportedInTheChosenFormat(string format)
+        {
+            string folder = TempFolder();
+            string file = Path.Combine(folder, "pump." + format.ToLowerInvariant());
+            try
+            {
+                Run(frame =>
+                {
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "pump" };
+                    Component(circ, "-V1", 40, 40);
+                    OpenPage(frame, circ);
+                    var export = Drive<FluidDrawControls.FormExportCircuit>(dlg =>
+                    {
+                        ((RadioButton)dlg.Controls.Find("radioButton" + format, true)[0]).Checked = true;
+                        ((Button)dlg.Controls.Find("ButtonOK", true)[0]).PerformClick();
+                    });
+                    var save = Drive<Form>(dlg =>
+                    {
+                        FileDialog save_dialog = Get<FileDialog>(dlg, "owner");
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(save_dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(save_dialog)).PerformClick();
+                    }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
+                    Get<ToolStripMenuItem>(frame, "menuItemExport").PerformClick();
+                    Assert.Single(export);
+                    Assert.Single(save);
+                });
+                Assert.True(File.Exists(file));
+                if (format == "BMP")
+                {
+                    using (Bitmap image = new Bitmap(file))
+                    {
+                        Assert.Equal(2481, image.Width);
+                        Assert.Contains(Enumerable.Range(0, image.Width / 4).SelectMany(x => Enumerable.Range(0, image.Height / 4).Select(y => image.GetPixel(x * 4, y * 4))), c => c.GetBrightness() < 0.5f);
+                    }
+                }
+                else
+                {
+                    string text = File.ReadAllText(file);
+                    // the body line, in 1/100 mm
+                    Assert.Contains(format == "SVG" ? "<polyline points=" : " l S", text);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void SplitObjectsSplitsTheSelectedGroupIntoItsMembers()
         {

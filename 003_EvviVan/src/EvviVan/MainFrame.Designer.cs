@@ -21,6 +21,7 @@ namespace EvviVan
         private ToolStripMenuItem menuItemView, _f220e_, _f2241_, _f220d_, _f2242_;
         private ToolStripMenuItem menuItemExtras, menuItemOptions, menuItemImportProductList, menuItemIdentCode, menuItemCheckForUpdates;
         private ToolStripButton toolButtonOptions, toolButtonImportProductList;
+        private ToolStripMenuItem menuItemExport;
 
         private static ToolStripMenuItem MenuItem(string text, EventHandler click)
         {
@@ -35,6 +36,8 @@ namespace EvviVan
             this.menuItemExit = MenuItem("~MenuItemExit", (s, e) => Close());
             this.menuItemFile = MenuItem("~MenuItemFile", null);
             this.menuItemFile.DropDownItems.Add(this.menuItemExit);
+            this.menuItemExport = MenuItem("~MenuItemExport", new EventHandler(_ExportPage));
+            this.menuItemFile.DropDownItems.Insert(this.menuItemFile.DropDownItems.IndexOf(this.menuItemExit), this.menuItemExport);
 
             this.menuItemSplitObjects = MenuItem("~MenuItemSplitObjects", new EventHandler(_f1dc1_));
             this.menuItemEdit = MenuItem("~MenuItemEdit", null);

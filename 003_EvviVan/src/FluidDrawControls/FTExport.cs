@@ -1,4 +1,9 @@
+using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text;
+using GalriVia;
 
 namespace FTExport
 {
@@ -81,6 +86,90 @@ namespace FTExport
                     abs_millimeter_height = (int)(scale * 25.4 * ref_height / 10000.0 + 0.5);
                 }
             }
+        }
+
+        /// <summary>
+        /// Writes the page into settings.filename in settings.format, drawn by the page's own
+        /// drawing code: the raster formats by FTCircuit.GetBitmap at the settings' pixel size and
+        /// resolution (24 bit, or with alpha for a transparent PNG); SVG and PDF through the
+        /// drawing code's SVG and PDF outputs, at the scale of the reference size. WMF and DXF
+        /// have no output in the drawing code: false, nothing written.
+        /// </summary>
+        public static bool Write(Settings settings, FTCircuit circ, FTProject prj)
+        {
+            settings.InitDefaults();
+            switch (settings.format)
+            {
+                case "SVG":
+                case "PDF":
+                    return WriteVector(settings, circ);
+                case "WMF":
+                case "DXF":
+                    return false;
+            }
+            ImageFormat format = settings.format == "BMP" ? ImageFormat.Bmp : settings.format == "GIF" ? ImageFormat.Gif
+                : settings.format == "TIF" ? ImageFormat.Tiff : settings.format == "JPG" ? ImageFormat.Jpeg : ImageFormat.Png;
+            int width = Math.Max(1, settings.abs_pixel_width), height = Math.Max(1, settings.abs_pixel_height);
+            bool transparent = settings.format == "PNG" && settings.transparent_background;
+            using (Bitmap page = circ.GetBitmap(null, width, height, -1, 0.0, false, Math.Max(1, width / 40), transparent, prj))
+            using (Bitmap output = transparent ? (Bitmap)page.Clone() : new Bitmap(width, height, PixelFormat.Format24bppRgb))
+            {
+                if (!transparent)
+                {
+                    using (Graphics g = Graphics.FromImage(output))
+                        g.DrawImage(page, 0, 0, width, height);
+                }
+                output.SetResolution(settings.res, settings.res);
+                output.Save(settings.filename, format);
+            }
+            return true;
+        }
+
+        // SVG and PDF: the page drawn in 1/100 mm on a sheet of the reference size at the scale
+        static bool WriteVector(Settings settings, FTCircuit circ)
+        {
+            double width = settings.ref_width * 0.254 * settings.scale, height = settings.ref_height * 0.254 * settings.scale;
+            bool pdf = settings.format == "PDF";
+            // SVG writes drawing units (1/4 mm) as 1/100 mm; PDF writes what it is given
+            double units = pdf ? 1.0 : SharedResources.To100MillimeterFactor;
+            RectangleD ext = circ.GetRealExtent(new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true));
+            double margin = width / 40;
+            double zx = ext.Width > 0 ? (width - 2 * margin) / ext.Width : 1.0, zy = ext.Height > 0 ? (height - 2 * margin) / ext.Height : 1.0;
+            double z = Math.Max(Math.Min(zx, zy), 1e-6);
+            PointF offset = new PointF((float)((margin - ext.X * z + (width - 2 * margin - ext.Width * z) / 2) / units), (float)((margin - ext.Y * z + (height - 2 * margin - ext.Height * z) / 2) / units));
+            FTPDFlib.FTPdfDoc doc = pdf ? new FTPDFlib.FTPdfDoc() : null;
+            StringBuilder svg = pdf ? null : new StringBuilder();
+            try
+            {
+                SharedResources.pdf_doc = doc;
+                SharedResources.graphics_pdf = pdf ? doc.AddPage(width, height) : null;
+                SharedResources.SVG = svg;
+                using (Bitmap bmp = new Bitmap(1, 1))
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    foreach (SydaRo comp in circ.Components)
+                    {
+                        SharedResources._f31c4_ = new GalriVia.ComponentGraphics();
+                        comp.GraphProps.Draw(g, z / units, offset, null, Color.Transparent);
+                    }
+                }
+            }
+            finally
+            {
+                SharedResources._f31c4_ = null;
+                SharedResources.SVG = null;
+                SharedResources.graphics_pdf = null;
+                SharedResources.pdf_doc = null;
+            }
+            if (pdf)
+            {
+                doc.Save(settings.filename);
+                return true;
+            }
+            File.WriteAllText(settings.filename, string.Format(SharedResources.ic,
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<svg xmlns=\"http://www.w3.org/2000/svg\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" width=\"{0:0.##}mm\" height=\"{1:0.##}mm\" viewBox=\"0 0 {2:0.##} {3:0.##}\">\n<rect width=\"100%\" height=\"100%\" fill=\"{4}\"/>\n{5}</svg>\n",
+                width / 100, height / 100, width, height, settings.transparent_background ? "none" : "white", svg));
+            return true;
         }
     }
 }
