@@ -25,7 +25,9 @@ namespace Tests.Controls2
         /// From the program's start: the page's properties, its drawing frame file, Edit. The frame
         /// (A3 with folding marks) is edited page by page: paper size and orientation, outer margin
         /// and border, rows of the page division and the title block corner; each page writes back
-        /// when it is left, the last one on OK, which writes the frame file.
+        /// when it is left, the last one on OK, which writes the frame file (the outer margin and
+        /// border as its frame rectangle, read again by the next editor), and the page's paper
+        /// follows the frame's new size. The title block template page is the customizing page.
         /// </summary>
         [Fact]
         public void DrawingFrameEditedThroughItsTabPages()
@@ -89,16 +91,28 @@ namespace Tests.Controls2
                         Get<TextBox>(dlg, "_f27d9_").Text = file;
                         asked = AnswerMessageBox(DialogResult.Yes, 10);
                         Get<Button>(dlg, "_f27e0_").PerformClick();
-                        dlg.DialogResult = DialogResult.Cancel;
+                        Get<Button>(dlg, "ButtonOK").PerformClick();
                     });
                     frame.OpenCircuitProps(circ, _c138_.SelectOptimalTab.TabDrawingFrame);
                     Assert.Single(props);
                     Assert.Single(asked);
                     Assert.Single(edited);
+                    Assert.Equal(210, circ._f2666_._f1d4d_);
+                    Assert.Equal(297, circ._f2666_._f3441_);
+                    Assert.False(circ._f2666_._f3442_);
                 });
                 FTCircuit saved = new XMLInOut(null)._f47a2_(file, null);
                 Assert.Equal(210, saved._f2666_._f1d4d_);
                 Assert.False(saved._f2666_._f3442_);
+                using (DrawingFrameEditor again = new DrawingFrameEditor())
+                {
+                    Assert.True(again.LoadDrawingFrame(file, true));
+                    Assert.Equal(20, again.DrawingFrame.AreaOuter.Left);
+                    Assert.True(again.DrawingFrame.BorderOuter.IsVisible);
+                    Assert.Equal(Color.Blue.ToArgb(), again.DrawingFrame.BorderOuter.Color.ToArgb());
+                    again.SelectTitleBlockCustomizingPage();
+                    Assert.Same(again.TitleBlockTemplatePage, TransitionListTests.Find<TabControl>(again).SelectedTab.Controls[0]);
+                }
             }
             finally
             {

@@ -464,6 +464,22 @@ namespace EvviVan
 			{ }
 		}
 
+		/// <summary>
+		/// Shows the paper of an edited drawing frame as the page's own paper size (custom size,
+		/// orientation), so that OK gives the page the frame's size.
+		/// </summary>
+		private void _FramePaper(ValdeVan.EvviVan.DrawingFrame.Base.FTDrawingFrame frame)
+		{
+			if (frame == null || circ == null)
+				return;
+			_f2a17_.Checked = true;
+			_f186f_.Text = frame.DrawingSize.Width.ToString(_f138_);
+			_f186e_.Text = frame.DrawingSize.Height.ToString(_f138_);
+			_f3a1_.SelectedIndex = frame.DrawingSize.Unit == FTUnitLength.Unit_cm ? 1 : frame.DrawingSize.Unit == FTUnitLength.Unit_in ? 2 : 0;
+			_f1874_.Checked = frame.DrawingSize.IsLandscape;
+			_f1873_.Checked = !frame.DrawingSize.IsLandscape;
+		}
+
 		private void _f29b2_(Object sender, EventArgs e)
 		{
 			try
@@ -1062,6 +1078,8 @@ namespace EvviVan
 						string old_text = _f27d9_.Text.ToLower();
 						if (dr == DialogResult.OK)
 						{
+							// the page's paper follows the frame's new size (written on OK)
+							_FramePaper(dfe.DrawingFrame);
 							try
 							{
 								// Only update, do not refresh updates made within drawing frame editor

@@ -1100,6 +1100,11 @@ namespace EvviVan
                                                                         if (edited_circuit != null)
                                                                         {
                                                                             _fd9c_.SetDrawingFrameComponents(edited_circuit.Components, edited_circuit._f2d37_._f3418_);
+                                                                            // the page's paper follows the frame's new size
+                                                                            _fd9c_._f2666_._f1d4d_ = edited_circuit._f2666_._f1d4d_;
+                                                                            _fd9c_._f2666_._f3441_ = edited_circuit._f2666_._f3441_;
+                                                                            _fd9c_._f2666_.unit = edited_circuit._f2666_.unit;
+                                                                            _fd9c_._f2666_._f3442_ = edited_circuit._f2666_._f3442_;
                                                                             _fd9c_._f2e7e_ = true;
                                                                             _fd9c_.SetChangedFlag();
                                                                         }

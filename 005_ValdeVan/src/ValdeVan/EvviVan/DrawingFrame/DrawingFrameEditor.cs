@@ -9,7 +9,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
 {
     /// <summary>
     /// The drawing-frame editor: one tab page per part of the frame (template, paper size,
-    /// borders, page division, title block place), all editing the same frame. A page shows the
+    /// borders, page division, title block place and template), all editing the same frame. A page shows the
     /// frame when it is selected and writes its fields back when another page is selected and on OK.
     /// </summary>
     public class DrawingFrameEditor : Form
@@ -29,6 +29,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             BordersPage = new TabBordersControl();
             PageDividerPage = new TabPageDividerControl();
             TitleBlockLocationPage = new TabTitleBlockLocationControl();
+            TitleBlockTemplatePage = new TabTitleBlockTemplateControl { CustomTitleBlockTemplate = "" };
 
             SuspendLayout();
             tabControl.Dock = DockStyle.Fill;
@@ -37,6 +38,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             AddPage("~TabBorders", BordersPage);
             AddPage("~TabPageDivision", PageDividerPage);
             AddPage("~TabTitleBlockLocation", TitleBlockLocationPage);
+            AddPage("~TabTitleBlockTemplate", TitleBlockTemplatePage);
             tabControl.SelectedIndexChanged += (sender, e) =>
             {
                 UpdateData(shownPage);
@@ -76,6 +78,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
         public TabBordersControl BordersPage { get; private set; }
         public TabPageDividerControl PageDividerPage { get; private set; }
         public TabTitleBlockLocationControl TitleBlockLocationPage { get; private set; }
+        public TabTitleBlockTemplateControl TitleBlockTemplatePage { get; private set; }
 
         /// <summary>
         /// The file the edited frame is kept in.
@@ -102,8 +105,8 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
         }
 
         /// <summary>
-        /// Reads the frame from its page file: paper size and orientation, and the page division
-        /// (fields across as columns, down as rows). With save_to_same_file OK writes the frame
+        /// Reads the frame from its page file: paper size and orientation, the page division
+        /// (fields across as columns, down as rows) and the outer margin and border. With save_to_same_file OK writes the frame
         /// back into that file, else into a new file asked for. False when the file cannot be read.
         /// </summary>
         public bool LoadDrawingFrame(string file_name, bool save_to_same_file)
@@ -121,16 +124,17 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             frame.SkipIOinPageDivision = division._f29d3_;
             ReadDivision(frame.PageDivisionColumnObject, division._f3404_, division._f3405_, division._f340f_);
             ReadDivision(frame.PageDivisionRowObject, division._f3406_, division._f3407_, division._f340e_);
+            ReadOuterBorder(page, frame);
             DrawingFrame = frame;
             return true;
         }
 
         /// <summary>
-        /// Shows the page where the title block of the frame is placed.
+        /// Shows the page where the title block of the frame is chosen.
         /// </summary>
         public void SelectTitleBlockCustomizingPage()
         {
-            tabControl.SelectedTab = (TabPage)TitleBlockLocationPage.Parent;
+            tabControl.SelectedTab = (TabPage)TitleBlockTemplatePage.Parent;
         }
 
         /// <summary>
@@ -180,6 +184,67 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             labels = PageDivisionData.MakeEnumStrings(count, string.IsNullOrEmpty(edge.FirstItem) ? null : edge.FirstItem, edge.NumberingScheme, edge.IsDescendingOrder, skip_i_o);
         }
 
+        // the frame layer's object holding the outer margin and border: a rectangle (named layer
+        // of its graphics) at the margins from the paper's edges, drawn with the border's line;
+        // hidden while the border is not shown
+        private const string OuterBorderLayer = "BorderOuter";
+
+        private static SydaRo FindOuterBorder(FTCircuit page)
+        {
+            return page.Components.Find(c => c.GraphProps.layer == 0 && c.GraphProps._f3464_(OuterBorderLayer) != null);
+        }
+
+        // the paper as it lies, in mm
+        private static void PaperSize(FTCircuit page, out double across, out double down)
+        {
+            across = page._f2666_._f3442_ ? page._f2666_._f185d_ : page._f2666_._f185e_;
+            down = page._f2666_._f3442_ ? page._f2666_._f185e_ : page._f2666_._f185d_;
+        }
+
+        private static void ReadOuterBorder(FTCircuit page, FTDrawingFrame frame)
+        {
+            SydaRo border = FindOuterBorder(page);
+            SydaRo.ComponentGraphics._c1a4_._s2a_[] prims = border == null ? null : border.GraphProps._f3464_(OuterBorderLayer)._f35d6_;
+            if (prims == null || prims.Length == 0)
+                return;
+            SydaRo.ComponentGraphics._c1a4_._s2a_ r = prims[0];
+            double across, down, u = FTConvert.UnitsPerMillimetre;
+            PaperSize(page, out across, out down);
+            frame.AreaOuter.Unit = FTUnitLength.Unit_mm;
+            frame.AreaOuter.Left = Math.Round(r.x1 / u, 2);
+            frame.AreaOuter.Top = Math.Round(r.y1 / u, 2);
+            frame.AreaOuter.Right = Math.Round(across - r.x2 / u, 2);
+            frame.AreaOuter.Bottom = Math.Round(down - r.y2 / u, 2);
+            frame.BorderOuter.IsVisible = border.GraphProps.visible;
+            frame.BorderOuter.Thickness = r.thickness;
+            frame.BorderOuter.Style = r.style;
+            frame.BorderOuter.Color = r.color;
+        }
+
+        private static void WriteOuterBorder(FTCircuit page, FTDrawingFrame frame)
+        {
+            page.Components.Remove(FindOuterBorder(page));
+            double across, down, u = FTConvert.UnitsPerMillimetre;
+            PaperSize(page, out across, out down);
+            FTDrawingFrame._Area area = frame.AreaOuter;
+            Func<double, double> mm = v => FTConvert.Value2Value(v, area.Unit, FTUnitLength.Unit_mm) * u;
+            SydaRo border = new SydaRo(FTObject.ObjectType.Component);
+            border.GraphProps.layer = 0;
+            border.GraphProps.visible = frame.BorderOuter.IsVisible;
+            border.GraphProps.origin = new PointD(0, 0);
+            border.GraphProps.extent = new _s20_(across * u, down * u);
+            border.GraphProps._f345f_(OuterBorderLayer)._f35d9_(new[]
+            {
+                new SydaRo.ComponentGraphics._c1a4_._s2a_
+                {
+                    _f34df_ = SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Rectangle,
+                    x1 = mm(area.Left), y1 = mm(area.Top), x2 = across * u - mm(area.Right), y2 = down * u - mm(area.Bottom),
+                    color = frame.BorderOuter.Color, thickness = frame.BorderOuter.Thickness, style = frame.BorderOuter.Style
+                }
+            });
+            page.Components.Add(border);
+        }
+
         /// <summary>
         /// Writes the frame into its page file (asking for a new file when there is none yet).
         /// False when no file was chosen or it could not be written.
@@ -216,6 +281,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
                 division._f340e_ = frame.PageDivisionRowObject.IsDescendingOrder;
                 WriteDivision(frame.PageDivisionColumnObject, across, frame.ShowPageDivision, frame.SkipIOinPageDivision, out division._f3404_, out division._f3405_);
                 WriteDivision(frame.PageDivisionRowObject, down, frame.ShowPageDivision, frame.SkipIOinPageDivision, out division._f3406_, out division._f3407_);
+                WriteOuterBorder(framePage, frame);
             }
             if (!new XMLInOut(null)._f45cd_(FileName, framePage, null, true, false))
             {
@@ -250,6 +316,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             else if (page == BordersPage) BordersPage.UpdateView();
             else if (page == PageDividerPage) PageDividerPage.UpdateView();
             else if (page == TitleBlockLocationPage) TitleBlockLocationPage.UpdateView();
+            else if (page == TitleBlockTemplatePage) TitleBlockTemplatePage.UpdateView();
         }
 
         private void UpdateData(TabPage tab)
@@ -262,6 +329,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             else if (page == BordersPage) BordersPage.UpdateData();
             else if (page == PageDividerPage) PageDividerPage.UpdateData();
             else if (page == TitleBlockLocationPage) TitleBlockLocationPage.UpdateData();
+            else if (page == TitleBlockTemplatePage) TitleBlockTemplatePage.UpdateData();
         }
     }
 }
