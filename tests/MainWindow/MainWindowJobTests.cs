@@ -278,17 +278,66 @@ namespace Tests.MainWindow
             }
         }
 
+        /// <summary>Extras, Insert articles: a catalogue file, two of its articles checked, each set up in the
+        /// catalogue item dialog (the second twice), then placed on the active page.</summary>
         [Fact]
         public void ArticlesFromTheCatalogueAreInsertedOntoThePage()
         {
-            Run(frame =>
+            string folder = TempFolder();
+            string file = Path.Combine(folder, "catalogue.db");
+            new XMLInOut(null)._f4850_(new List<XMLInOut.DkiDbStruct>
             {
-                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
-                OpenPage(frame, circ);
-                XMLInOut.DkiDbStruct article = new XMLInOut.DkiDbStruct { partno = "8043703", sym = "" };
-                Call(frame, "InsertCodes", "en", new List<XMLInOut.DkiDbStruct> { article }, false);
-                Assert.Contains(circ.Components, c => c.DKI != null && c.DKI.part_nr == "8043703");
-            });
+                new XMLInOut.DkiDbStruct { partno = "8043703", type = "VTUG", sym = "" },
+                new XMLInOut.DkiDbStruct { partno = "100", type = "CYL", sym = "" },
+                new XMLInOut.DkiDbStruct { partno = "1366967", type = "DSBC", sym = "" },
+            }, "1", file, false);
+            try
+            {
+                Run(frame =>
+                {
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                    OpenPage(frame, circ);
+                    var open = Drive<Form>(dlg =>
+                    {
+                        FileDialog open_dialog = Get<FileDialog>(dlg, "owner");
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(open_dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(open_dialog)).PerformClick();
+                    }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
+                    var choose = Drive<Form>(dlg =>
+                    {
+                        CheckedListBox list = dlg.Controls.OfType<CheckedListBox>().Single();
+                        Assert.Equal(3, list.Items.Count);
+                        list.SetItemChecked(0, true);
+                        list.SetItemChecked(2, true);
+                        dlg.AcceptButton.PerformClick();
+                    }, 60, f => f.Controls.OfType<CheckedListBox>().Any());
+                    List<EditItemForm> second = null;
+                    var first = Drive<EditItemForm>(dlg =>
+                    {
+                        Assert.Equal("8043703", dlg.textBoxPartNumber.Text);
+                        second = Drive<EditItemForm>(next =>
+                        {
+                            Assert.Equal("1366967", next.textBoxPartNumber.Text);
+                            next.numericUpDownCount.Value = 2;
+                            next.ButtonOK.PerformClick();
+                        });
+                        dlg.ButtonOK.PerformClick();
+                    });
+                    Get<ToolStripMenuItem>(frame, "menuItemInsertArticles").PerformClick();
+                    Assert.Single(open);
+                    Assert.Single(choose);
+                    Assert.Single(first);
+                    Assert.Single(second);
+                    List<string> parts = circ.Components.Where(c => c.DKI != null).Select(c => c.DKI.part_nr).ToList();
+                    Assert.Equal(1, parts.Count(p => p == "8043703"));
+                    Assert.Equal(2, parts.Count(p => p == "1366967"));
+                    Assert.DoesNotContain("100", parts);
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]

@@ -411,5 +411,90 @@ namespace EvviVan
             circ.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
             circ.SetChangedFlag();
         }
+            /// <summary>
+        /// Extras, Insert articles from catalogue: articles of a catalogue file (read as the
+        /// catalogue is, XMLReadDkiDb) are checked in a list, each is set up in the catalogue item
+        /// dialog EditItemForm (configuration, ident codes, count; an article chosen again counts
+        /// on), and the chosen articles (ExchangeCollection), each as often as its count, are
+        /// placed in the active page by InsertCodes.
+        /// </summary>
+        private void _InsertCatalogueArticles(object sender, EventArgs e)
+        {
+            if (_f1a9b_ == null || _f1a9b_._fd9c_ == null)
+                return;
+            List<XMLInOut.DkiDbStruct> catalogue = null;
+            string file;
+            using (System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog())
+            {
+                ofd.Filter = SharedResources.TransProg("~LabelCatalog") + " (*.db)|*.db|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
+                if (SharedResources.inst_path != null && System.IO.Directory.Exists(SharedResources.db_path))
+                    ofd.InitialDirectory = SharedResources.db_path;
+                if (ofd.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                    return;
+                file = ofd.FileName;
+            }
+            try
+            {
+                catalogue = new XMLInOut(_f1311_).XMLReadDkiDb(file, true, false, null, null);
+            }
+            catch (Exception)
+            {
+            }
+            if (catalogue == null || catalogue.Count == 0)
+            {
+                _fcf0_(file + "\n" + SharedResources.TransProg("~MessageFailedToLoadFile"), AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                return;
+            }
+            List<XMLInOut.DkiDbStruct> chosen = new List<XMLInOut.DkiDbStruct>();
+            using (System.Windows.Forms.Form dlg = new System.Windows.Forms.Form())
+            {
+                System.Windows.Forms.CheckedListBox list = new System.Windows.Forms.CheckedListBox { Dock = System.Windows.Forms.DockStyle.Fill, CheckOnClick = true };
+                foreach (XMLInOut.DkiDbStruct item in catalogue)
+                    list.Items.Add(item.partno + "  " + item.type);
+                System.Windows.Forms.Button ok = new System.Windows.Forms.Button { Text = SharedResources.TransProg("~ButtonOK"), DialogResult = System.Windows.Forms.DialogResult.OK, Dock = System.Windows.Forms.DockStyle.Bottom };
+                dlg.Text = SharedResources.TransProg("~MenuItemInsertArticles");
+                dlg.ClientSize = new Size(360, 320);
+                dlg.Controls.Add(list);
+                dlg.Controls.Add(ok);
+                dlg.AcceptButton = ok;
+                if (dlg.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                    return;
+                foreach (int index in list.CheckedIndices)
+                    chosen.Add(catalogue[index]);
+            }
+            List<XMLInOut.ExchangeCollection> sel_list = new List<XMLInOut.ExchangeCollection>();
+            foreach (XMLInOut.DkiDbStruct item in chosen)
+            {
+                using (EditItemForm form = new EditItemForm(item, sel_list))
+                {
+                    form.textBoxType.Text = item.type;
+                    form.textBoxPartNumber.Text = item.partno;
+                    form.textBoxIdentCode.Text = item.ident1;
+                    form.textBoxIdentCode2.Text = item.ident2;
+                    if (form.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                        continue;
+                    // the entry read from the file takes the choices made
+                    XMLInOut.DkiDbStruct entry = item;
+                    entry.ident1 = form.identcode1;
+                    entry.ident2 = form.identcode2;
+                    entry.config_data = form.selected_config == null ? null : new List<XMLInOut.DkiDbStruct.config_struct> { form.selected_config };
+                    // the count shown counts on from the same article (and configuration) chosen before
+                    XMLInOut.ExchangeCollection same = sel_list.Find(t => t.DkiDbStruct.partno == entry.partno
+                        && (t.DkiDbStruct.config_data == null ? entry.config_data == null : entry.config_data != null && t.DkiDbStruct.config_data[0].config_id == entry.config_data[0].config_id));
+                    if (same == null)
+                        sel_list.Add(new XMLInOut.ExchangeCollection { DkiDbStruct = entry, count = (int)form.numericUpDownCount.Value });
+                    else
+                        same.count = (int)form.numericUpDownCount.Value;
+                }
+            }
+            List<XMLInOut.DkiDbStruct> res_list = new List<XMLInOut.DkiDbStruct>();
+            foreach (XMLInOut.ExchangeCollection t in sel_list)
+            {
+                for (int i = 0; i < t.count; i++)
+                    res_list.Add(t.DkiDbStruct);
+            }
+            if (res_list.Count > 0)
+                InsertCodes(_f1a9b_._fd9c_._f2e99_(_f142d_(_f1a9b_._fd9c_)), res_list, false);
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace EvviVan
         private ToolStripMenuItem menuItemExtras, menuItemOptions, menuItemImportProductList, menuItemIdentCode, menuItemCheckForUpdates;
         private ToolStripButton toolButtonOptions, toolButtonImportProductList;
         private ToolStripMenuItem menuItemExport;
+        private ToolStripMenuItem menuItemInsertArticles;
 
         private static ToolStripMenuItem MenuItem(string text, EventHandler click)
         {
@@ -64,6 +65,8 @@ namespace EvviVan
             this.menuItemCheckForUpdates = MenuItem("~ButtonCheckForUpdatesNow", (s, e) => CheckForUpdates());
             this.menuItemExtras = MenuItem("~MenuItemExtras", null);
             this.menuItemExtras.DropDownItems.AddRange(new ToolStripItem[] { menuItemOptions, menuItemImportProductList, menuItemIdentCode, menuItemCheckForUpdates });
+            this.menuItemInsertArticles = MenuItem("~MenuItemInsertArticles", new EventHandler(_InsertCatalogueArticles));
+            this.menuItemExtras.DropDownItems.Insert(this.menuItemExtras.DropDownItems.IndexOf(this.menuItemIdentCode) + 1, this.menuItemInsertArticles);
 
             this.menuStrip1 = new MenuStrip();
             this.menuStrip1.Name = "menuStrip1";
