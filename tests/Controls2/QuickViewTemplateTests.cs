@@ -18,9 +18,10 @@ namespace Tests.Controls2
     public class QuickViewTemplateTests
     {
         /// <summary>
-        /// From the program's start: the page's list-template mode, the template chosen and Edit;
-        /// the definition editor lists the page's parts sorted, and its font settings are kept in
-        /// the template file on OK.
+        /// From the program's start: Edit, Insert parts list (the page's list-template mode), the
+        /// template chosen and Edit; the definition editor lists the page's parts sorted, and its
+        /// font settings are kept in the template file on OK. Chosen then, the list is put where
+        /// the page is clicked.
         /// </summary>
         [Fact]
         public void NewQuickViewTemplateListsThePagesPartsSortedAndKeepsItsFontSettingsInItsFile()
@@ -65,12 +66,25 @@ namespace Tests.Controls2
                             preview.Table.Rows.Select(r => string.Join("|", r.Cells.Select(c => c.Text))));
                         dlg.AcceptButton.PerformClick();
                     });
-                    // after editing the template browser is shown again: closed
-                    var closed = Drive<TemplateManagementDialog>(dlg => dlg.CancelButton.PerformClick(), 60, dlg => edited.Count == 1);
-                    view._f1000_();
+                    // after editing the template browser is shown again: the template chosen
+                    var closed = Drive<TemplateManagementDialog>(dlg =>
+                    {
+                        TreeView tree = Get<TreeView>(dlg, "treeView");
+                        tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => (string)n.Tag == file);
+                        dlg.AcceptButton.PerformClick();
+                    }, 60, dlg => edited.Count == 1);
+                    Get<ToolStripMenuItem>(frame, "menuItemPartsList").PerformClick();
                     Assert.Single(chosen);
                     Assert.Single(edited);
                     Assert.Single(closed);
+
+                    Panel canvas = Get<Panel>(view, "_fdf5_");
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 120, 80, 0);
+                    Call(view, "_f1034_", canvas, click);
+                    Call(view, "_f1055_", canvas, click);
+                    SydaRo list = page.Components.Single(c => c._f33b4_ == FTObject.ObjectType.Table);
+                    Assert.Equal(new[] { "Designation\tPage", "1A1\tClamping", "1V1\tClamping" }, list.GraphProps.text_box._f2e86_);
+                    Assert.Equal(new[] { "Designation", "Page" }, list.GraphProps.text_box._f3494_._f2cc5_.columns);
                 });
 
                 var loaded = new FlexListDefinition();

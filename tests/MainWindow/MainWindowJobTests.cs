@@ -181,6 +181,23 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>Edit, Renumber designations: left to right, the designations of each letter
+        /// code count from 1 in the order of the components' places.</summary>
+        [Fact]
+        public void DesignationsOfThePageAreRenumberedInTheOrderOfTheirPlaces()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                SydaRo right = Component(circ, "-V5", 300, 100), left = Component(circ, "-V2", 100, 100), middle = Component(circ, "-A7", 200, 100);
+                OpenPage(frame, circ);
+                var renumber = Drive<RenumberDesignationsDialog>(dlg => Get<Button>(dlg, "ButtonNext").PerformClick());
+                Get<ToolStripMenuItem>(frame, "menuItemRenumberDesignations").PerformClick();
+                Assert.Single(renumber);
+                Assert.Equal(new[] { "-V1", "-A1", "-V2" }, new[] { left.designation, middle.designation, right.designation });
+            });
+        }
+
         [Fact]
         public void PagePropertiesDialogChangesThePage()
         {

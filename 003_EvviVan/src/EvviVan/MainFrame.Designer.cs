@@ -23,6 +23,8 @@ namespace EvviVan
         private ToolStripButton toolButtonOptions, toolButtonImportProductList;
         private ToolStripMenuItem menuItemExport;
         private ToolStripMenuItem menuItemInsertArticles;
+        private ToolStripMenuItem menuItemPartsList;
+        private ToolStripMenuItem menuItemRenumberDesignations;
 
         private static ToolStripMenuItem MenuItem(string text, EventHandler click)
         {
@@ -43,6 +45,10 @@ namespace EvviVan
             this.menuItemSplitObjects = MenuItem("~MenuItemSplitObjects", new EventHandler(_f1dc1_));
             this.menuItemEdit = MenuItem("~MenuItemEdit", null);
             this.menuItemEdit.DropDownItems.Add(this.menuItemSplitObjects);
+            this.menuItemPartsList = MenuItem("~MenuItemInsertPartsList", new EventHandler(_InsertPartsList));
+            this.menuItemEdit.DropDownItems.Add(this.menuItemPartsList);
+            this.menuItemRenumberDesignations = MenuItem("~MenuItemRenumberDesignations", new EventHandler(_RenumberDesignations));
+            this.menuItemEdit.DropDownItems.Add(this.menuItemRenumberDesignations);
 
             this._f220e_ = MenuItem("~MenuItemShowSymbols", null);
             this._f2241_ = MenuItem("~MenuItemSymbolsFloating", null);

@@ -516,6 +516,10 @@ namespace EvviVan
             {
                 _f1056_(e);
             }
+            else if (_fdaf_ == EditMode._e38_ && _fdb7_ == _fdb1_._e42_)
+            {
+                _PlaceListTemplate();
+            }
             if (_fdaf_ == EditMode._e10_ || _fdaf_ == EditMode._e11_ || _fdaf_ == EditMode._e14_ || _fdaf_ == EditMode._e15_ || _fdaf_ == EditMode._e17_ || _fdaf_ == EditMode._e18_ || _fdaf_ == EditMode._e19_)
             {
                 _fdaf_ = EditMode.NormalMode;

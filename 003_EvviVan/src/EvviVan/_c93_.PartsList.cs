@@ -1,0 +1,56 @@
+using System.Drawing;
+using System.Linq;
+using GalriVia;
+using ValdeVan.EvviVan.FlexList.Base;
+using ValdeVan.EvviVan.Table.Base;
+using TextBox = GalriVia.SydaRo.ComponentGraphics.FTTextBox;
+
+namespace EvviVan
+{
+    /// <summary>
+    /// The list-template mode (_f1000_, new: nothing placed the chosen list): the press in the
+    /// page (_f1034_) marks the place, the release puts the list there.
+    /// </summary>
+    public partial class _c93_
+    {
+        /// <summary>
+        /// Puts the chosen list template (_fdb8_), evaluated for the page's objects, into the page
+        /// at the pressed point as a table object (its cells in the text lines, tab between cells;
+        /// the columns' properties kept in the text box, _f3494_), as one undo step; then the view
+        /// goes back to selecting.
+        /// </summary>
+        private void _PlaceListTemplate()
+        {
+            FlexListDefinition definition = new FlexListDefinition();
+            if (_fdb8_ != null && definition.Load(_fdb8_.FileName))
+            {
+                Table2D table = FlexListEvaluator.Evaluate(new FlexListEvaluationParams
+                {
+                    ListDefinition = definition,
+                    RootObject = new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(ParentWnd._f1a33_, _fd9c_, ParentWnd._f2265_),
+                    circuitIDs = new long[] { _fd9c_.ID },
+                    DkiLanguage = _fd9c_._f2e99_(ParentWnd._f142d_(_fd9c_)),
+                }).Table;
+                if (table != null)
+                {
+                    string[] lines = table.Rows.Select(r => string.Join("\t", r.Cells.Select(c => c.Text))).ToArray();
+                    SydaRo list = new SydaRo(FTObject.ObjectType.Table);
+                    list.GraphProps.text_box = new TextBox(lines, table.FontName, table.FontHeight, FontStyle.Regular, 0, Color.Black,
+                        SydaRo.ComponentGraphics._f343c_.Left, SydaRo.ComponentGraphics._f343d_.Top, TextBox.TextType.Normal);
+                    list.GraphProps.text_box._f349d_ = true;
+                    list.GraphProps.text_box._f3494_ = new TextBox._c19f_();
+                    list.GraphProps.text_box._f3494_._f2cc5_.columns.AddRange(definition.View.Columns.Select(c => c.PropertyName));
+                    list.GraphProps.origin = new PointD(_fdb3_.X, _fdb3_.Y);
+                    list.GraphProps.extent.Width = table.Width;
+                    list.GraphProps.extent.Height = table.Height;
+                    _fd9c_.BackupProperties();
+                    _fd9c_.Components.Add(list);
+                    _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
+                    FTProject prj = ParentWnd._f142d_(_fd9c_);
+                    if (prj != null) { prj.SetChangedFlag(_fd9c_); }
+                }
+            }
+            _f10c5_();
+        }
+    }
+}
