@@ -85,6 +85,8 @@ namespace Tests.Controls2
                     SydaRo list = page.Components.Single(c => c._f33b4_ == FTObject.ObjectType.Table);
                     Assert.Equal(new[] { "Designation\tPage", "1A1\tClamping", "1V1\tClamping" }, list.GraphProps.text_box._f2e86_);
                     Assert.Equal(new[] { "Designation", "Page" }, list.GraphProps.text_box._f3494_._f2cc5_.columns);
+                    // the list's box holds its three rows of text (the evaluated rows have no height of their own)
+                    Assert.True(list.GraphProps.extent.Height >= 3 * list.GraphProps.text_box.height, "box of the list's rows");
                 });
 
                 var loaded = new FlexListDefinition();

@@ -190,11 +190,15 @@ namespace Tests.MainWindow
             {
                 FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                 SydaRo right = Component(circ, "-V5", 300, 100), left = Component(circ, "-V2", 100, 100), middle = Component(circ, "-A7", 200, 100);
+                // not designated yet: no letters to count under, left as it is
+                SydaRo undesignated = Component(circ, null, 0, 100);
+                string first = undesignated.designation = "?" + undesignated.ID;
                 OpenPage(frame, circ);
                 var renumber = Drive<RenumberDesignationsDialog>(dlg => Get<Button>(dlg, "ButtonNext").PerformClick());
                 Get<ToolStripMenuItem>(frame, "menuItemRenumberDesignations").PerformClick();
                 Assert.Single(renumber);
                 Assert.Equal(new[] { "-V1", "-A1", "-V2" }, new[] { left.designation, middle.designation, right.designation });
+                Assert.Equal(first, undesignated.designation);
             });
         }
 

@@ -41,8 +41,8 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Renumbers the designations of the page's components as the dialog says: those of the
-        /// chosen designating systems (typed-in ones as "free input"), matching the filter mask
+        /// Renumbers the designations of the page's components (not texts, pictures, tables) as the
+        /// dialog says: those of the chosen designating systems (typed-in ones as "free input"), matching the filter mask
         /// (* and ?), shown in parts lists when asked, in the order of their places on the page
         /// (the first direction within a row or column, the second across them). The counter is
         /// the number a designation ends with: each designation without it (its letters, e.g. "-V"
@@ -56,7 +56,9 @@ namespace EvviVan
             Regex mask = string.IsNullOrEmpty(dlg.filter) ? null
                 : new Regex("^" + Regex.Escape(dlg.filter).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase);
             Regex counter = new Regex(@"^(?<letters>.*?)(?<number>\d*)$");
-            List<SydaRo> comps = circ.Components.Where(c => !string.IsNullOrEmpty(c.designation)
+            FTObject.ObjectType[] no_components = { FTObject.ObjectType.Text, FTObject.ObjectType.Bitmap, FTObject.ObjectType.Table, FTObject.ObjectType.TableParent, FTObject.ObjectType.TableFrame };
+            // "?<id>" is the designation of an object not designated yet: it has no letters to count under
+            List<SydaRo> comps = circ.Components.Where(c => !string.IsNullOrEmpty(c.designation) && !c.designation.StartsWith("?") && !no_components.Contains(c._f33b4_)
                 && (mask == null || mask.IsMatch(c.designation))
                 && (!dlg.inPartsLists || !c.hide_in_parts_list)
                 && (c.detailed_designation == null || !c.detailed_designation._f37c0_ ? dlg.freeInput
