@@ -42,12 +42,13 @@ namespace EvviVan
 
         /// <summary>
         /// Renumbers the designations of the page's components (not texts, pictures, tables) as the
-        /// dialog says: those of the chosen designating systems (typed-in ones as "free input"), matching the filter mask
-        /// (* and ?), shown in parts lists when asked, in the order of their places on the page
-        /// (the first direction within a row or column, the second across them). The counter is
-        /// the number a designation ends with: each designation without it (its letters, e.g. "-V"
-        /// of "-V5") counts from 1 in that order; with "only undesignated" only designations
-        /// without a number get one, after the highest of their letters. Returns how many changed.
+        /// dialog says: those of the chosen designating systems (typed-in ones as "free input"),
+        /// matching the filter mask (* and ?), shown in parts lists when asked, in the order of
+        /// their places on the page (the first direction within a row or column, the second across
+        /// them; with "first primary" the sub-objects of other components last). The counter is the
+        /// number a designation ends with: each designation without it (its letters, e.g. "-V" of
+        /// "-V5") counts from 1 in that order; with "only undesignated" only designations without a
+        /// number get one, after the highest of their letters. Returns how many changed.
         /// </summary>
         private int RenumberPageDesignations(FTCircuit circ, RenumberDesignationsDialog dlg)
         {
@@ -68,7 +69,9 @@ namespace EvviVan
             Func<SydaRo, double> along = c => d[0] == 'L' || d[0] == 'R' ? c.GraphProps.center.X : c.GraphProps.center.Y;
             Func<SydaRo, double> across = c => d[0] == 'L' || d[0] == 'R' ? c.GraphProps.center.Y : c.GraphProps.center.X;
             bool along_back = d[0] == 'R' || d[0] == 'B', across_back = d[2] == 'R' || d[2] == 'B';
-            comps = comps.OrderBy(c => across_back ? -across(c) : across(c)).ThenBy(c => along_back ? -along(c) : along(c)).ToList();
+            // with "first primary": objects that belong to another component (sub-objects) after the others
+            comps = comps.OrderBy(c => dlg.firstPrimary && c.detailed_designation != null && c.detailed_designation._f13dc_ > 0 ? 1 : 0)
+                .ThenBy(c => across_back ? -across(c) : across(c)).ThenBy(c => along_back ? -along(c) : along(c)).ToList();
             Dictionary<string, int> next = new Dictionary<string, int>();
             if (dlg.undesignated)
             {
