@@ -2851,9 +2851,9 @@ namespace GalriVia
         /// fluidics, the reference-designation prefixes (= installation, + location, - component)
         /// for electrics.
         /// </summary>
-        public static string _f2186_ = "[%IN%-][%CT%.]%CM%";
+        public static string _f2186_ = "[%IN%-][%CT%.][%CM%]";
         public static string _f2187_ = "[=%IN%][+%LC%][-%CM%]";
-        public static string _f2188_ = "[%IN%-][%CT%.]%CM%";
+        public static string _f2188_ = "[%IN%-][%CT%.][%CM%]";
         /// <summary>
         /// Marks a page or folder as locked: a password equal to it cannot be replaced.
         /// </summary>

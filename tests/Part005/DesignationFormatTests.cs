@@ -1,6 +1,8 @@
 using System.Windows.Forms;
 using DsgnCtrl;
 using EvviVan;
+using GalriVia;
+using Microsoft.Win32;
 using Xunit;
 using static Tests.MainWindow.MainWindowRun;
 
@@ -62,6 +64,46 @@ namespace Tests.Part005
                     options._f22af_ = old[2];
                     options._f404_ = auto;
                 }
+            });
+        }
+
+        /// <summary>
+        /// From the program's start with no saved formats: Extras, Options, OK without a change
+        /// keeps the default formats and every designation on the open pages.
+        /// </summary>
+        [Fact]
+        public void DefaultFormatsPassTheOptionsUnchanged()
+        {
+            string[] names = { "_f22ad_", "_f22ae_", "_f22af_" };
+            Run(frame =>
+            {
+                MainFrame._cf7_ options = frame._f1a7c_;
+                string[] formats = { options._f22ad_, options._f22ae_, options._f22af_ };
+                // a page of installation A, circuit 2 with the component 1V1 designated by the format
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1", _f119a_ = "A", _f119b_ = "2" };
+                SydaRo comp = new SydaRo(FTObject.ObjectType.Component) { designation = "A-2.1V1" };
+                comp._f3302_._f37c0_ = true;
+                comp._f3302_._f37bb_ = "1V1";
+                circ.Components.Add(comp);
+                frame._f1b0e_(circ, 0, true);
+                Application.DoEvents();
+
+                var shown = Drive<OptionsDialog>(dlg =>
+                {
+                    AnswerMessageBox(DialogResult.OK, 10);
+                    Button ok = Get<Button>(dlg, "ButtonOK");
+                    ok.PerformClick();
+                    if (dlg.DialogResult == DialogResult.None) ok.PerformClick();
+                });
+                Get<ToolStripMenuItem>(frame, "menuItemOptions").PerformClick();
+                Assert.Single(shown);
+                Assert.Equal(formats, new[] { frame._f1a7c_._f22ad_, frame._f1a7c_._f22ae_, frame._f1a7c_._f22af_ });
+                Assert.Equal("A-2.1V1", comp.designation);
+            }, before: () =>
+            {
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(MainFrame.RegKeyOptions, true))
+                    if (key != null)
+                        foreach (string name in names) key.DeleteValue(name, false);
             });
         }
     }
