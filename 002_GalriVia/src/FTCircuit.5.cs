@@ -276,11 +276,11 @@ namespace GalriVia
             return electric ? f.electric != null : f.fluidic != null;
         }
 
-        // format of cross-reference texts
+        // format of cross-reference texts in effect: the page's own (or its folder's), else the program's
         public string _f2d52_(FTProject prj)
         {
-            FTTreeNode node = _Folder(prj);
-            return node != null ? node._f40f3_() : SharedResources._f3254_;
+            string format = _f2e91_(prj);
+            return !string.IsNullOrEmpty(format) ? format : SharedResources._f22b1_;
         }
 
         // cross-reference texts leave out the page when it is the same page

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using EvviVan;
+using GalriVia;
 using Xunit;
 using static Tests.MainWindow.MainWindowRun;
 
@@ -53,6 +54,37 @@ namespace Tests.Controls1
                 {
                     frame._f1a7c_._f22b1_ = format;
                     frame._f1a7c_._f253a_ = suppress;
+                }
+            });
+        }
+
+        /// <summary>From the program's start: the format chosen in Extras, Options is the one the page's cross-references show.</summary>
+        [Fact]
+        public void CrossReferencesShowTheFormatOfTheOptions()
+        {
+            Run(frame =>
+            {
+                string format = frame._f1a7c_._f22b1_;
+                frame._f1a7c_._f22b1_ = "[%ID%][/%PG%][.%CL%]";
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "P2" };
+                SydaRo comp = new SydaRo(FTObject.ObjectType.Component) { designation = "K1", _f2f2_ = "3\t4" };
+                circ.Components.Add(comp);
+                try
+                {
+                    var shown = Drive<OptionsDialog>(dlg =>
+                    {
+                        AnswerMessageBox(DialogResult.OK, 10);
+                        Button ok = Get<Button>(dlg, "ButtonOK");
+                        ok.PerformClick();
+                        if (dlg.DialogResult == DialogResult.None) ok.PerformClick();
+                    });
+                    Get<ToolStripMenuItem>(frame, "menuItemOptions").PerformClick();
+                    Assert.Single(shown);
+                    Assert.Equal("K1/P2.3", FTCircuit._f3090_(null, circ, comp, false, null));
+                }
+                finally
+                {
+                    frame._f1a7c_._f22b1_ = format;
                 }
             });
         }

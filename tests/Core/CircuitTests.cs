@@ -106,15 +106,19 @@ namespace Tests.Core
             circ.description = "P2";
             SydaRo comp = Component(circ, "K1", 0, 0);
             comp._f2f2_ = "3\t4";
-            string format = SharedResources._f3254_;
-            SharedResources._f3254_ = "[%ID%][/%PG%][.%CL%]";
+            string format = SharedResources._f22b1_;
+            SharedResources._f22b1_ = "[%ID%][/%PG%][.%CL%]";
             try
             {
                 Assert.Equal("K1/P2.3", FTCircuit._f3090_((FTProject)null, circ, comp, false, null));
+                // the page's own format goes before the program's
+                circ._f2d6c_ = false;
+                circ._f22b1_ = "[%ID%][-%CL%]";
+                Assert.Equal("K1-3", FTCircuit._f3090_((FTProject)null, circ, comp, false, null));
             }
             finally
             {
-                SharedResources._f3254_ = format;
+                SharedResources._f22b1_ = format;
             }
         }
 

@@ -88,6 +88,9 @@ namespace EvviVan
             if (!string.IsNullOrEmpty(_f1a7c_._f22ad_)) SharedResources._f2186_ = _f1a7c_._f22ad_;
             if (!string.IsNullOrEmpty(_f1a7c_._f22ae_)) SharedResources._f2187_ = _f1a7c_._f22ae_;
             if (!string.IsNullOrEmpty(_f1a7c_._f22af_)) SharedResources._f2188_ = _f1a7c_._f22af_;
+            // and the saved cross-reference format (with its flag), as the options dialog's OK sets them
+            SharedResources._f22b1_ = _f1a7c_._f22b1_;
+            SharedResources._f253a_ = _f1a7c_._f253a_;
             _f1a86_ = new ManageDataBase.DataBaseListState(GalriVia.Options._c1cd_.TranslationTables.Value, GalriVia.Options._c1cd_.DataBases.Value);
             _f1b3c_ = _f1a7c_._f22fd_;
             _f1b3d_ = _f1a7c_._f22fe_;
