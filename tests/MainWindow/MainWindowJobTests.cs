@@ -102,6 +102,31 @@ namespace Tests.MainWindow
         }
 
         [Fact]
+        public void LineDrawnInTheViewIsEditedInTheObjectProperties()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                FTConnector from = Component(circ, "-V1", 0, 0).GetAllConnectors()[0], to = Component(circ, "-A1", 300, 100).GetAllConnectors()[0];
+                _c93_ view = OpenPage(frame, circ);
+                Mouse(view, "_f1034_", from.Center.X, from.Center.Y);
+                Mouse(view, "Canvas_MouseMove", to.Center.X, to.Center.Y);
+                Mouse(view, "_f1055_", to.Center.X, to.Center.Y);
+                FTLine line = from.line;
+                Assert.NotNull(line);
+
+                var props = Drive<_c97_>(dlg =>
+                {
+                    Get<CheckBox>(dlg, "checkBoxTubeLists").Checked = false;
+                    Get<Button>(dlg, "ButtonOK").PerformClick();
+                });
+                frame._ffb8_(circ, line);
+                Assert.Single(props);
+                Assert.False(line.display_in_tube_or_wiring_lists);
+            });
+        }
+
+        [Fact]
         public void SplitObjectsSplitsTheSelectedGroupIntoItsMembers()
         {
             Run(frame =>

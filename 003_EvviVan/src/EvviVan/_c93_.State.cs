@@ -532,7 +532,10 @@ namespace EvviVan
         {
             FTConnector to = _ff44_((e.X - _fe4a_.X) / zoom, (e.Y - _fe4a_.Y) / zoom, true, true, _fdf6_._f274a_);
             if (to == null || to == _fdf6_ || _fdf6_.connection != null || _fdf6_.line != null) { return; }
-            _fdf6_.line = new FTLine { connector = _fdf6_ };
+            // made as the core makes its objects (SydaRo): not yet designated ("?" + ID), with catalogue data
+            FTLine line = new FTLine { connector = _fdf6_, DKI = new SydaRo._c1ba_() };
+            line.designation = "?" + line.ID.ToString();
+            _fdf6_.line = line;
             _fdf6_.connection = to;
             to.connection = _fdf6_;
             _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
