@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CompCtrls;
@@ -80,6 +84,67 @@ namespace Tests.Controls1b
                     SharedResources._f3343_ = oldTemplate;
                 }
             });
+        }
+
+        /// <summary>
+        /// From the program's start: the way valve of the shipped standard symbols (sym/sym.lib) is
+        /// placed on a page and configured on the valve page with the shipped template (sym/wv.sym).
+        /// </summary>
+        [Fact]
+        public void WayValveOfTheStandardSymbolsIsConfiguredWithTheShippedTemplate()
+        {
+            // the install folder the build makes (the runner starts a shadow copy of the program)
+            string inst = SharedResources.inst_path;
+            SharedResources.inst_path = Path.GetDirectoryName(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd(Path.DirectorySeparatorChar));
+            try
+            {
+                Run(frame =>
+                {
+                    _c98_ library = frame._f14c0_;
+                    FTProject standard = library.StandardSymbolTree;
+                    Assert.NotNull(standard);
+                    Assert.Same(standard, Get<TabControl>(library, "_f1308_").TabPages[0].Tag);
+                    List<FTCircuit> symbols = standard._f411e_.Cast<FTCircuit>().ToList();
+                    Assert.Equal(new[] { "3/2-way valve", "4/2-way valve", "compressed air supply", "double-acting cylinder" }, symbols.Select(c => c.description).OrderBy(d => d));
+                    Assert.Equal("CONFDV", SharedResources._f3343_.DKI.sym_name);
+
+                    // placed as the library hands a dragged symbol to the view under the pointer
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                    _c93_ view = frame._f1b0e_(circ, 0, true);
+                    Application.DoEvents();
+                    Get<List<FTCircuit>>(library, "SelectedCircuits").Add(symbols.Single(c => c.description == "4/2-way valve"));
+                    view._fd58_(library._f1208_(), new Point(0, 0), 1.0, false, true);
+                    SydaRo valve = circ.Components.Single();
+
+                    string body = null, manual = null;
+                    bool springRight = false;
+                    var props = Drive<_ca7_>(dlg =>
+                    {
+                        TabControl pages = (TabControl)dlg.Controls.Find("_f1645_", true)[0];
+                        TabPage page = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "_f1668_");
+                        pages.SelectedTab = page;
+                        ValveConfigCtrl panel = page.Controls.OfType<ValveConfigCtrl>().Single();
+                        body = ((SymCtrl._c2b7_)panel.Controls.Find("symBody1", true)[0])._f106e_.DKI.description;
+                        manual = ((SymCtrl._c2b7_)panel.Controls.Find("symLeftManual", true)[0])._f106e_.DKI.description;
+                        springRight = ((CheckBox)panel.Controls.Find("chkRightSpringReturned", true)[0]).Checked;
+                        ((CheckBox)panel.Controls.Find("chkLeftSpringReturned", true)[0]).Checked = true;
+                        ((Button)dlg.Controls.Find("ButtonOK", true)[0]).PerformClick();
+                    });
+                    frame._f3e3_(circ, valve);
+                    Assert.Single(props);
+                    Assert.Equal("C4P", body);
+                    Assert.Equal("AL_MA1", manual);
+                    Assert.True(springRight);
+                    // the left spring beside the manual actuation, the connections kept
+                    Assert.Contains("SPLS", valve.GraphProps.Layers.Select(l => l.name));
+                    Assert.True(valve._f32fc_._f3753_("springL"));
+                    Assert.Equal(new[] { "1", "2", "3", "4" }, valve.GetAllConnectors().Where(c => c._f274a_ == FTObject._c2e0_.Pneumatic).Select(c => c._f2c81_).OrderBy(n => n));
+                });
+            }
+            finally
+            {
+                SharedResources.inst_path = inst;
+            }
         }
     }
 }

@@ -34,12 +34,14 @@ namespace EvviVan
             // Clearing after the tab is prepared leaves the standard-symbol tab as the only and
             // first tab.
             _f1308_.TabPages.Clear();
+            // Every open project gets an entry in _fd4f_ that starts at the origin; made before
+            // the tab is added, as adding the first tab selects it (tabForms_SelectedIndexChanged).
+            if (StandardSymbolTree != null)
+                _fd4f_.Add(StandardSymbolTree, new Point(0, 0));
             _f1308_.TabPages.Add(stdsym);
 
             if (StandardSymbolTree != null)
             {
-                // Every open project gets an entry in _fd4f_ that starts at the origin.
-                _fd4f_.Add(StandardSymbolTree, new Point(0, 0));
                 _f401_.AutoScrollMinSize = new Size(_f401_.AutoScrollMinSize.Width, 1000);
 				try
 				{
