@@ -45,7 +45,11 @@ namespace Tests.Updater
         {
             Directory.CreateDirectory(Path.Combine(install, "bin"));
             Directory.CreateDirectory(Path.Combine(install, "ct"));
-            foreach (string name in Archive().Keys) File.WriteAllText(Path.Combine(install, name), "old");
+            foreach (string name in Archive().Keys)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(install, name)));
+                File.WriteAllText(Path.Combine(install, name), "old");
+            }
             File.WriteAllText(Exe, "#!/bin/sh\nexec 0<&- 1>&- 2>&-\nwhile sleep 1; do :; done\n");
             Process.Start("chmod", "+x " + Exe).WaitForExit();
             File.WriteAllText(Path.Combine(install, "ct", "kept.txt"), "mine");
