@@ -101,6 +101,85 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>File, Export: the export dialog for the active page, the format chosen, then the
+        /// file name; the file holds the page drawn (its component's body dark on white).</summary>
+        [Theory]
+        [InlineData("BMP")]
+        [InlineData("SVG")]
+        [InlineData("PDF")]
+        public void ActivePageIsExportedInTheChosenFormat(string format)
+        {
+            string folder = TempFolder();
+            string file = Path.Combine(folder, "pump." + format.ToLowerInvariant());
+            try
+            {
+                Run(frame =>
+                {
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "pump" };
+                    Component(circ, "-V1", 40, 40);
+                    OpenPage(frame, circ);
+                    var export = Drive<FluidDrawControls.FormExportCircuit>(dlg =>
+                    {
+                        ((RadioButton)dlg.Controls.Find("radioButton" + format, true)[0]).Checked = true;
+                        ((Button)dlg.Controls.Find("ButtonOK", true)[0]).PerformClick();
+                    });
+                    var save = Drive<Form>(dlg =>
+                    {
+                        FileDialog save_dialog = Get<FileDialog>(dlg, "owner");
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(save_dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(save_dialog)).PerformClick();
+                    }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
+                    Get<ToolStripMenuItem>(frame, "menuItemExport").PerformClick();
+                    Assert.Single(export);
+                    Assert.Single(save);
+                });
+                Assert.True(File.Exists(file));
+                if (format == "BMP")
+                {
+                    using (Bitmap image = new Bitmap(file))
+                    {
+                        Assert.Equal(2481, image.Width);
+                        Assert.Contains(Enumerable.Range(0, image.Width / 4).SelectMany(x => Enumerable.Range(0, image.Height / 4).Select(y => image.GetPixel(x * 4, y * 4))), c => c.GetBrightness() < 0.5f);
+                    }
+                }
+                else
+                {
+                    string text = File.ReadAllText(file);
+                    // the body line, in 1/100 mm
+                    Assert.Contains(format == "SVG" ? "<polyline points=" : " l S", text);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void LineDrawnInTheViewIsEditedInTheObjectProperties()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                FTConnector from = Component(circ, "-V1", 0, 0).GetAllConnectors()[0], to = Component(circ, "-A1", 300, 100).GetAllConnectors()[0];
+                _c93_ view = OpenPage(frame, circ);
+                Mouse(view, "_f1034_", from.Center.X, from.Center.Y);
+                Mouse(view, "Canvas_MouseMove", to.Center.X, to.Center.Y);
+                Mouse(view, "_f1055_", to.Center.X, to.Center.Y);
+                FTLine line = from.line;
+                Assert.NotNull(line);
+
+                var props = Drive<_c97_>(dlg =>
+                {
+                    Get<CheckBox>(dlg, "checkBoxTubeLists").Checked = false;
+                    Get<Button>(dlg, "ButtonOK").PerformClick();
+                });
+                frame._ffb8_(circ, line);
+                Assert.Single(props);
+                Assert.False(line.display_in_tube_or_wiring_lists);
+            });
+        }
+
         [Fact]
         public void SplitObjectsSplitsTheSelectedGroupIntoItsMembers()
         {
@@ -124,6 +203,27 @@ namespace Tests.MainWindow
                 Assert.Equal(SydaRo.ComponentGraphics.State.Selected, a.GraphProps.state);
                 Assert.Contains(a, circ.Components);
                 Assert.Contains(b, circ.Components);
+            });
+        }
+
+        /// <summary>Edit, Renumber designations: left to right, the designations of each letter
+        /// code count from 1 in the order of the components' places.</summary>
+        [Fact]
+        public void DesignationsOfThePageAreRenumberedInTheOrderOfTheirPlaces()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                SydaRo right = Component(circ, "-V5", 300, 100), left = Component(circ, "-V2", 100, 100), middle = Component(circ, "-A7", 200, 100);
+                // not designated yet: no letters to count under, left as it is
+                SydaRo undesignated = Component(circ, null, 0, 100);
+                string first = undesignated.designation = "?" + undesignated.ID;
+                OpenPage(frame, circ);
+                var renumber = Drive<RenumberDesignationsDialog>(dlg => Get<Button>(dlg, "ButtonNext").PerformClick());
+                Get<ToolStripMenuItem>(frame, "menuItemRenumberDesignations").PerformClick();
+                Assert.Single(renumber);
+                Assert.Equal(new[] { "-V1", "-A1", "-V2" }, new[] { left.designation, middle.designation, right.designation });
+                Assert.Equal(first, undesignated.designation);
             });
         }
 
@@ -224,17 +324,66 @@ namespace Tests.MainWindow
             }
         }
 
+        /// <summary>Extras, Insert articles: a catalogue file, two of its articles checked, each set up in the
+        /// catalogue item dialog (the second twice), then placed on the active page.</summary>
         [Fact]
         public void ArticlesFromTheCatalogueAreInsertedOntoThePage()
         {
-            Run(frame =>
+            string folder = TempFolder();
+            string file = Path.Combine(folder, "catalogue.db");
+            new XMLInOut(null)._f4850_(new List<XMLInOut.DkiDbStruct>
             {
-                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
-                OpenPage(frame, circ);
-                XMLInOut.DkiDbStruct article = new XMLInOut.DkiDbStruct { partno = "8043703", sym = "" };
-                Call(frame, "InsertCodes", "en", new List<XMLInOut.DkiDbStruct> { article }, false);
-                Assert.Contains(circ.Components, c => c.DKI != null && c.DKI.part_nr == "8043703");
-            });
+                new XMLInOut.DkiDbStruct { partno = "8043703", type = "VTUG", sym = "" },
+                new XMLInOut.DkiDbStruct { partno = "100", type = "CYL", sym = "" },
+                new XMLInOut.DkiDbStruct { partno = "1366967", type = "DSBC", sym = "" },
+            }, "1", file, false);
+            try
+            {
+                Run(frame =>
+                {
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                    OpenPage(frame, circ);
+                    var open = Drive<Form>(dlg =>
+                    {
+                        FileDialog open_dialog = Get<FileDialog>(dlg, "owner");
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(open_dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(open_dialog)).PerformClick();
+                    }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
+                    var choose = Drive<Form>(dlg =>
+                    {
+                        CheckedListBox list = dlg.Controls.OfType<CheckedListBox>().Single();
+                        Assert.Equal(3, list.Items.Count);
+                        list.SetItemChecked(0, true);
+                        list.SetItemChecked(2, true);
+                        dlg.AcceptButton.PerformClick();
+                    }, 60, f => f.Controls.OfType<CheckedListBox>().Any());
+                    List<EditItemForm> second = null;
+                    var first = Drive<EditItemForm>(dlg =>
+                    {
+                        Assert.Equal("8043703", dlg.textBoxPartNumber.Text);
+                        second = Drive<EditItemForm>(next =>
+                        {
+                            Assert.Equal("1366967", next.textBoxPartNumber.Text);
+                            next.numericUpDownCount.Value = 2;
+                            next.ButtonOK.PerformClick();
+                        });
+                        dlg.ButtonOK.PerformClick();
+                    });
+                    Get<ToolStripMenuItem>(frame, "menuItemInsertArticles").PerformClick();
+                    Assert.Single(open);
+                    Assert.Single(choose);
+                    Assert.Single(first);
+                    Assert.Single(second);
+                    List<string> parts = circ.Components.Where(c => c.DKI != null).Select(c => c.DKI.part_nr).ToList();
+                    Assert.Equal(1, parts.Count(p => p == "8043703"));
+                    Assert.Equal(2, parts.Count(p => p == "1366967"));
+                    Assert.DoesNotContain("100", parts);
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]

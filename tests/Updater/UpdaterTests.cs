@@ -45,7 +45,11 @@ namespace Tests.Updater
         {
             Directory.CreateDirectory(Path.Combine(install, "bin"));
             Directory.CreateDirectory(Path.Combine(install, "ct"));
-            foreach (string name in Archive().Keys) File.WriteAllText(Path.Combine(install, name), "old");
+            foreach (string name in Archive().Keys)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(install, name)));
+                File.WriteAllText(Path.Combine(install, name), "old");
+            }
             File.WriteAllText(Exe, "#!/bin/sh\nexec 0<&- 1>&- 2>&-\nwhile sleep 1; do :; done\n");
             Process.Start("chmod", "+x " + Exe).WaitForExit();
             File.WriteAllText(Path.Combine(install, "ct", "kept.txt"), "mine");
@@ -165,6 +169,33 @@ namespace Tests.Updater
             string trace = output.ToString();
             Assert.Contains(":Update has no permission to write on folder " + install + ".], [STRING:", trace);
             Assert.Equal(2, trace.Split(new[] { "LEAVE: FluidDraw6Updater.Program:Main ()result=1" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void HandedOutAsOneFileTheUpdaterUpdatesTheInstallFromAFolderOfItsOwn()
+        {
+            MakeInstall();
+            string home = install + "-home", alone = Path.Combine(home, "download", Path.GetFileName(UpdaterRun.Exe));
+            string values = Path.Combine(home, ".mono/registry/CurrentUser/software/valdevan/fluiddraw");
+            Directory.CreateDirectory(values);
+            Directory.CreateDirectory(Path.GetDirectoryName(alone));
+            File.Copy(UpdaterRun.Exe, alone);
+            File.WriteAllText(Path.Combine(values, "values.xml"), "<values>\n<value name=\"InstallDirP6\"\ntype=\"string\">" + install + "</value>\n</values>\n");
+            var p = new ProcessStartInfo("mono", alone) { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(alone) };
+            p.EnvironmentVariables["HOME"] = home;
+            try
+            {
+                using (Process run = Process.Start(p))
+                {
+                    Assert.True(run.WaitForExit(60000));
+                    Assert.Equal(0, run.ExitCode);
+                }
+                Assert.Single(Directory.GetFiles(Path.GetDirectoryName(alone)));
+                foreach (KeyValuePair<string, byte[]> f in Archive())
+                    Assert.Equal(f.Value, File.ReadAllBytes(Path.Combine(install, f.Key)));
+                Assert.NotEmpty(Started(10000));
+            }
+            finally { Directory.Delete(home, true); }
         }
 
         [Fact]

@@ -23,6 +23,10 @@ namespace EvviVan
         private ToolStripMenuItem menuItemView, _f220e_, _f2241_, _f220d_, _f2242_;
         private ToolStripMenuItem menuItemExtras, menuItemOptions, menuItemImportProductList, menuItemIdentCode, menuItemCheckForUpdates;
         private ToolStripButton toolButtonOptions, toolButtonImportProductList;
+        private ToolStripMenuItem menuItemExport;
+        private ToolStripMenuItem menuItemInsertArticles;
+        private ToolStripMenuItem menuItemPartsList;
+        private ToolStripMenuItem menuItemRenumberDesignations;
 
         private static ToolStripMenuItem MenuItem(string text, EventHandler click)
         {
@@ -58,6 +62,8 @@ namespace EvviVan
             this.menuItemFile.DropDownItems.Add(this.menuItemPageProperties);
             this.menuItemFile.DropDownItems.Add(new ToolStripSeparator());
             this.menuItemFile.DropDownItems.Add(this.menuItemExit);
+            this.menuItemExport = MenuItem("~MenuItemExport", new EventHandler(_ExportPage));
+            this.menuItemFile.DropDownItems.Insert(this.menuItemFile.DropDownItems.IndexOf(this.menuItemExit), this.menuItemExport);
 
             this.menuItemSplitObjects = MenuItem("~MenuItemSplitObjects", new EventHandler(_f1dc1_));
             this.menuItemEdit = MenuItem("~MenuItemEdit", null);
@@ -70,6 +76,10 @@ namespace EvviVan
             this.menuItemEdit.DropDownOpening += new EventHandler(EditMenuOpening);
             this.menuItemEdit.DropDownClosed += new EventHandler(EditMenuClosed);
             this.menuItemEdit.DropDownItems.Add(this.menuItemSplitObjects);
+            this.menuItemPartsList = MenuItem("~MenuItemInsertPartsList", new EventHandler(_InsertPartsList));
+            this.menuItemEdit.DropDownItems.Add(this.menuItemPartsList);
+            this.menuItemRenumberDesignations = MenuItem("~MenuItemRenumberDesignations", new EventHandler(_RenumberDesignations));
+            this.menuItemEdit.DropDownItems.Add(this.menuItemRenumberDesignations);
 
             this._f220e_ = MenuItem("~MenuItemShowSymbols", null);
             this._f2241_ = MenuItem("~MenuItemSymbolsFloating", null);
@@ -92,6 +102,8 @@ namespace EvviVan
             this.menuItemCheckForUpdates = MenuItem("~ButtonCheckForUpdatesNow", (s, e) => CheckForUpdates());
             this.menuItemExtras = MenuItem("~MenuItemExtras", null);
             this.menuItemExtras.DropDownItems.AddRange(new ToolStripItem[] { menuItemOptions, menuItemImportProductList, menuItemIdentCode, menuItemCheckForUpdates });
+            this.menuItemInsertArticles = MenuItem("~MenuItemInsertArticles", new EventHandler(_InsertCatalogueArticles));
+            this.menuItemExtras.DropDownItems.Insert(this.menuItemExtras.DropDownItems.IndexOf(this.menuItemIdentCode) + 1, this.menuItemInsertArticles);
 
             this.menuStrip1 = new MenuStrip();
             this.menuStrip1.Name = "menuStrip1";

@@ -581,6 +581,10 @@ namespace EvviVan
             {
                 _f1056_(e);
             }
+            else if (_fdaf_ == EditMode._e38_ && _fdb7_ == _fdb1_._e42_)
+            {
+                _PlaceListTemplate();
+            }
             if (_fdaf_ == EditMode._e10_ || _fdaf_ == EditMode._e11_ || _fdaf_ == EditMode._e14_ || _fdaf_ == EditMode._e15_ || _fdaf_ == EditMode._e17_ || _fdaf_ == EditMode._e18_ || _fdaf_ == EditMode._e19_)
             {
                 _fdaf_ = EditMode.NormalMode;
@@ -597,7 +601,10 @@ namespace EvviVan
         {
             FTConnector to = _ff44_((e.X - _fe4a_.X) / zoom, (e.Y - _fe4a_.Y) / zoom, true, true, _fdf6_._f274a_);
             if (to == null || to == _fdf6_ || _fdf6_.connection != null || _fdf6_.line != null) { return; }
-            _fdf6_.line = new FTLine { connector = _fdf6_ };
+            // made as the core makes its objects (SydaRo): not yet designated ("?" + ID), with catalogue data
+            FTLine line = new FTLine { connector = _fdf6_, DKI = new SydaRo._c1ba_() };
+            line.designation = "?" + line.ID.ToString();
+            _fdf6_.line = line;
             _fdf6_.connection = to;
             to.connection = _fdf6_;
             _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
