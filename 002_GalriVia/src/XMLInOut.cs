@@ -792,8 +792,10 @@ namespace GalriVia
 								if (dictionary != null)
 								{
 										dictionary.Clear();
+										// an entry whose key or value is left out (IsLeftOut) was written without it
 										foreach (XmlElement c in Children(e, "e"))
-												dictionary[Value(c["k"], typeof(object))] = Value(c["v"], typeof(object));
+												if (c["k"] != null && c["v"] != null)
+														dictionary[Value(c["k"], typeof(object))] = Value(c["v"], typeof(object));
 								}
 								else if (list != null)
 								{

@@ -67,12 +67,6 @@ namespace Tests.MainWindow
             {
                 Run(frame =>
                 {
-                    // answered when the window closes
-                    asked_save = Drive<_confirm_save>(dlg =>
-                    {
-                        cancel_locked = !dlg.ButtonCancel.Enabled;
-                        dlg.ButtonOK.PerformClick();
-                    }, 120);
                     FTProject prj = frame.OpenProject(folder);
                     Assert.Contains(prj, frame.Projects);
                     ToolStripMenuItem browser = Get<ToolStripMenuItem>(frame, "_f220d_");
@@ -139,6 +133,12 @@ namespace Tests.MainWindow
                     // one more change, unsaved: closing asks which changes to save
                     placed.designation = "-V8";
                     prj.SetChangedFlag(circ);
+                    // answered when the window closes
+                    asked_save = Drive<_confirm_save>(dlg =>
+                    {
+                        cancel_locked = !dlg.ButtonCancel.Enabled;
+                        dlg.ButtonOK.PerformClick();
+                    });
                 });
                 Assert.Single(asked_save);
                 Assert.True(cancel_locked);
@@ -154,6 +154,7 @@ namespace Tests.MainWindow
                     Assert.Contains(circ.Components, c => c.designation == "-V8");
                     Assert.Contains(circ.Components, c => c.designation == "-A1");
                     Assert.Single(Lines(circ));
+                    Assert.DoesNotContain(shown, c => c.changed);
                 });
             }
             finally

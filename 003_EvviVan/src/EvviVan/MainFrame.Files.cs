@@ -102,7 +102,9 @@ namespace EvviVan
         /// <summary>Writes circ to file_name through the program's writer; it then stands unchanged under that name.</summary>
         public bool SavePage(FTCircuit circ, string file_name)
         {
-            bool saved;
+            // written unchanged, so it is read back unchanged
+            bool changed = circ.changed, saved;
+            circ.ResetChangedFlag();
             try
             {
                 saved = new XMLInOut(_f1311_)._f45cd_(file_name, circ, null, true, false);
@@ -113,6 +115,7 @@ namespace EvviVan
             }
             if (!saved)
             {
+                if (changed) circ.SetChangedFlag();
                 MessageBox.Show(this, SharedResources.TransProg("~MessageErrorWritingFile") + Environment.NewLine + file_name, AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -130,15 +133,21 @@ namespace EvviVan
         {
             if (Directory.Exists(prj.file_name))
             {
-                foreach (FTCircuit circ in prj._f411e_)
+                // the library window's watcher of the folder reads a written page anew into the tree
+                foreach (FTCircuit circ in prj._f411e_.Cast<FTCircuit>().ToList())
                 {
                     if (circ.changed && !SavePage(circ, circ.file_name)) return false;
                 }
             }
             else
             {
-                if (!SaveProject(prj, true, false)) return false;
-                foreach (FTCircuit circ in prj._f411e_) circ.ResetChangedFlag();
+                List<FTCircuit> changed = prj._f411e_.Cast<FTCircuit>().Where(c => c.changed).ToList();
+                changed.ForEach(c => c.ResetChangedFlag());
+                if (!SaveProject(prj, true, false))
+                {
+                    changed.ForEach(c => c.SetChangedFlag());
+                    return false;
+                }
             }
             prj._f2c30_ = false;
             _f1b2a_(prj);
@@ -225,6 +234,10 @@ namespace EvviVan
             if (items.Count == 0) return true;
             using (_confirm_save dlg = new _confirm_save(0, items))
             {
+                // OK closes the dialog after its own click handler took the choice (Mono closes a
+                // dialog as soon as a button's DialogResult is set, before the button's Click)
+                dlg.ButtonOK.DialogResult = DialogResult.None;
+                dlg.ButtonOK.Click += (s, e) => dlg.DialogResult = DialogResult.OK;
                 if (dlg.ShowDialog(this) == DialogResult.Cancel) return false;
             }
             foreach (object item in items)
