@@ -113,6 +113,8 @@ namespace Tests.MainWindow
                 try
                 {
                     Assert.Equal("listening", server.StandardOutput.ReadLine());
+                    // the start-up check (notify mode) tells of the update first; declined there
+                    List<string> at_start = null;
                     Run(frame =>
                     {
                         frame.WindowState = FormWindowState.Normal;
@@ -120,7 +122,8 @@ namespace Tests.MainWindow
                         List<string> asked = AnswerMessageBox(DialogResult.Yes);
                         frame.CheckForUpdates();
                         Assert.Single(asked);
-                    });
+                    }, before: () => at_start = AnswerMessageBox(DialogResult.No));
+                    Assert.Single(at_start);
                     for (int i = 0; i < 100 && !File.Exists(marker); i++) System.Threading.Thread.Sleep(100);
                     string args = File.ReadAllText(marker);
                     Assert.StartsWith("/i ", args);

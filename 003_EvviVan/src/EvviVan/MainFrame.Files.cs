@@ -203,8 +203,8 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// The changed items: projects with a change, and changed pages outside a project that
-        /// have a file (only is given: that page alone).
+        /// The changed items that have a file: projects with a change, and changed pages outside
+        /// a project (only is given: that page alone).
         /// </summary>
         ArrayList ChangedItems(FTCircuit only)
         {
@@ -213,7 +213,7 @@ namespace EvviVan
             {
                 foreach (FTProject prj in Projects)
                 {
-                    if (prj != null && prj._f411e_ != null && (prj._f2c30_ || prj._f411e_.Cast<FTCircuit>().Any(c => c.changed))) items.Add(prj);
+                    if (prj != null && prj._f411e_ != null && !string.IsNullOrEmpty(prj.file_name) && (prj._f2c30_ || prj._f411e_.Cast<FTCircuit>().Any(c => c.changed))) items.Add(prj);
                 }
             }
             foreach (_c93_ view in _f1a16_)
