@@ -150,7 +150,8 @@ namespace GalriVia
             public long ID = _f33c1_();
             public SydaRo reference;
             public bool inherited;
-            // scratch link to a copy or an original, used while cloning
+            // scratch link to a copy or an original, used while cloning (not written with the page)
+            [System.NonSerialized]
             public ComponentAttribute _TempObject_;
 
             public ComponentAttribute(string id, string name, string value, string comment)
@@ -216,7 +217,9 @@ namespace GalriVia
         }
 
         public long ID = _f33c1_();
-        // scratch link to a copy or an original, used while cloning
+        // scratch link to a copy or an original, used while cloning: not written with the page,
+        // whose writer would otherwise take the copies made from it (on another page) along
+        [System.NonSerialized]
         public FTObject _TempObject_;
         // object type
         public ObjectType _f33b4_ = ObjectType.NA;

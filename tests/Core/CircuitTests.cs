@@ -200,5 +200,31 @@ namespace Tests.Core
                 File.Delete(file);
             }
         }
+
+        /// <summary>
+        /// A symbol page of the library, copied onto another page (the library window hands over
+        /// circuit.Clone) and saved afterwards, is written with its own objects only: the links the
+        /// copy keeps to it while cloning do not take the other page's objects into its file.
+        /// </summary>
+        [Fact]
+        public void ASymbolPageSavedAfterItWasCopiedOntoAnotherPageHoldsOnlyItsOwnObjects()
+        {
+            FTCircuit symbol = new FTCircuit((FTKB)null) { description = "valve" };
+            Component(symbol, "1V1", 0, 0);
+            string file = Path.Combine(Path.GetTempPath(), "symbol-" + System.Guid.NewGuid().ToString("N") + ".ct");
+            try
+            {
+                Assert.True(new XMLInOut(null)._f45cd_(file, symbol, null, true, false));
+                string alone = File.ReadAllText(file);
+                FTCircuit page = new FTCircuit((FTKB)null);
+                foreach (SydaRo copy in symbol.Clone(true, true, true)) page.Components.Add(copy);
+                Assert.True(new XMLInOut(null)._f45cd_(file, symbol, null, true, false));
+                Assert.Equal(alone, File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
