@@ -28,7 +28,7 @@ namespace Tests.Controls1
                 frame._f1a7c_._f253a_ = false;
                 try
                 {
-                    var shown = Drive<OptionsDialog>(dlg =>
+                    var shown = ConfirmOptions(dlg =>
                     {
                         Get<TabControl>(dlg, "tabControl").SelectedTab = Get<TabPage>(dlg, "tabPageReferences");
                         var editor = Get<RefCtrl._c294_>(dlg, "referenceFormatControl");
@@ -39,11 +39,6 @@ namespace Tests.Controls1
                         third.SelectedItem = third.Items.Cast<object>().Single(i => i.ToString() == "~TitlePageRow");
                         Find<TextBox>(editor, "prefixTextBox3").Text = "/";
                         Assert.Equal("-P1.3/C", preview.Text);
-
-                        AnswerMessageBox(DialogResult.OK, 10);
-                        Button ok = Get<Button>(dlg, "ButtonOK");
-                        ok.PerformClick();
-                        if (dlg.DialogResult == DialogResult.None) ok.PerformClick();
                     });
                     Get<ToolStripMenuItem>(frame, "menuItemOptions").PerformClick();
                     Assert.Single(shown);
@@ -71,13 +66,7 @@ namespace Tests.Controls1
                 circ.Components.Add(comp);
                 try
                 {
-                    var shown = Drive<OptionsDialog>(dlg =>
-                    {
-                        AnswerMessageBox(DialogResult.OK, 10);
-                        Button ok = Get<Button>(dlg, "ButtonOK");
-                        ok.PerformClick();
-                        if (dlg.DialogResult == DialogResult.None) ok.PerformClick();
-                    });
+                    var shown = ConfirmOptions();
                     Get<ToolStripMenuItem>(frame, "menuItemOptions").PerformClick();
                     Assert.Single(shown);
                     Assert.Equal("K1/P2.3", FTCircuit._f3090_(null, circ, comp, false, null));

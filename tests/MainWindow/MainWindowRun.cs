@@ -127,6 +127,22 @@ namespace Tests.MainWindow
             return driven;
         }
 
+        /// <summary>
+        /// Drives the next options dialog: setup changes it, then OK closes it (a folder option
+        /// naming a missing folder is warned about once; the next OK takes it).
+        /// </summary>
+        internal static List<OptionsDialog> ConfirmOptions(Action<OptionsDialog> setup = null)
+        {
+            return Drive<OptionsDialog>(dlg =>
+            {
+                if (setup != null) setup(dlg);
+                AnswerMessageBox(DialogResult.OK, 10);
+                Button ok = Get<Button>(dlg, "ButtonOK");
+                ok.PerformClick();
+                if (dlg.DialogResult == DialogResult.None) ok.PerformClick();
+            });
+        }
+
         /// <summary>Drives the next message box: records its text and answers it with the given button.</summary>
         internal static List<string> AnswerMessageBox(DialogResult answer, int seconds = 60)
         {

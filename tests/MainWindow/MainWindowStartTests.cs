@@ -67,15 +67,10 @@ namespace Tests.MainWindow
             Run(frame =>
             {
                 before = frame._f1a7c_._f254a_;
-                var dialogs = Drive<OptionsDialog>(dlg =>
+                var dialogs = ConfirmOptions(dlg =>
                 {
                     CheckBox reverse = Get<CheckBox>(dlg, "checkBoxReverseWheel");
                     reverse.Checked = !before;
-                    // a folder option naming a missing folder is warned about once; the next OK takes it
-                    AnswerMessageBox(DialogResult.OK, 10);
-                    Button ok = Get<Button>(dlg, "ButtonOK");
-                    ok.PerformClick();
-                    if (dlg.DialogResult == DialogResult.None) ok.PerformClick();
                 });
                 ToolStripMenuItem item = Get<ToolStripMenuItem>(frame, "menuItemOptions");
                 Assert.Contains(item, Get<ToolStripMenuItem>(frame, "menuItemExtras").DropDownItems.Cast<ToolStripItem>());

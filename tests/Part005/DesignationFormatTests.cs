@@ -27,7 +27,7 @@ namespace Tests.Part005
                 options._f404_ = true;
                 try
                 {
-                    var shown = Drive<OptionsDialog>(dlg =>
+                    var shown = ConfirmOptions(dlg =>
                     {
                         Get<TabControl>(dlg, "tabControl").SelectedTab = Get<TabPage>(dlg, "tabPageDesignation");
                         var control = Get<DesignationFormatControl>(dlg, "DesignationFormatControl");
@@ -44,11 +44,6 @@ namespace Tests.Part005
                         pre.Text = "+";
                         Assert.True(control.IsValid);
                         Assert.Equal("2+K3", preview.Text);
-
-                        AnswerMessageBox(DialogResult.OK, 10);
-                        Button ok = Get<Button>(dlg, "ButtonOK");
-                        ok.PerformClick();
-                        if (dlg.DialogResult == DialogResult.None) ok.PerformClick();
                     });
                     Get<ToolStripMenuItem>(frame, "menuItemOptions").PerformClick();
                     Assert.Single(shown);
@@ -88,13 +83,7 @@ namespace Tests.Part005
                 frame._f1b0e_(circ, 0, true);
                 Application.DoEvents();
 
-                var shown = Drive<OptionsDialog>(dlg =>
-                {
-                    AnswerMessageBox(DialogResult.OK, 10);
-                    Button ok = Get<Button>(dlg, "ButtonOK");
-                    ok.PerformClick();
-                    if (dlg.DialogResult == DialogResult.None) ok.PerformClick();
-                });
+                var shown = ConfirmOptions();
                 Get<ToolStripMenuItem>(frame, "menuItemOptions").PerformClick();
                 Assert.Single(shown);
                 Assert.Equal(formats, new[] { frame._f1a7c_._f22ad_, frame._f1a7c_._f22ae_, frame._f1a7c_._f22af_ });
