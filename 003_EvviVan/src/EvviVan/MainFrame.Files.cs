@@ -91,8 +91,7 @@ namespace EvviVan
             circ.SetChangedFlag();
             if (prj != null && prj._f411e_ != null && prj._f411e_._f4113_(circ))
             {
-                prj.SetChangedFlag(circ);
-                _f1b2a_(prj);
+                _f1c05_(prj, circ);
                 _f14c0_.RefreshSymbolView();
             }
             _f1b0e_(circ, 0, true);
@@ -120,7 +119,6 @@ namespace EvviVan
                 return false;
             }
             circ.file_name = file_name;
-            circ.ResetChangedFlag();
             _f1b2a_(_f142d_(circ));
             return true;
         }
@@ -308,8 +306,7 @@ namespace EvviVan
                     if (undo) other.Undo(); else other.Redo();
                     InvalidateAllViews(other, false);
                 }
-                prj.SetChangedFlag(circ);
-                _f1b2a_(prj);
+                _f1c05_(prj, circ);
             }
             InvalidateAllViews(circ, false);
         }
