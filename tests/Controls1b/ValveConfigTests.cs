@@ -28,6 +28,15 @@ namespace Tests.Controls1b
             return layer;
         }
 
+        /// <summary>The valve page of the component properties, selected: its way-valve panel.</summary>
+        static ValveConfigCtrl ValvePage(_ca7_ dlg)
+        {
+            TabControl pages = (TabControl)dlg.Controls.Find("_f1645_", true)[0];
+            TabPage page = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "_f1668_");
+            pages.SelectedTab = page;
+            return page.Controls.OfType<ValveConfigCtrl>().Single();
+        }
+
         [Fact]
         public void WayValveConfiguredInThePanelIsRebuilt()
         {
@@ -56,10 +65,7 @@ namespace Tests.Controls1b
                     string[] layersBeforeOK = null;
                     var props = Drive<_ca7_>(dlg =>
                     {
-                        TabControl pages = (TabControl)dlg.Controls.Find("_f1645_", true)[0];
-                        TabPage page = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "_f1668_");
-                        pages.SelectedTab = page;
-                        ValveConfigCtrl panel = page.Controls.OfType<ValveConfigCtrl>().Single();
+                        ValveConfigCtrl panel = ValvePage(dlg);
                         // the valve's body is read back into the first position, named by its catalogue code
                         body = ((SymCtrl._c2b7_)panel.Controls.Find("symBody1", true)[0])._f106e_.DKI.description;
                         panel.ConfigChanged += delegate { changes++; };
@@ -120,10 +126,7 @@ namespace Tests.Controls1b
                     bool springRight = false;
                     var props = Drive<_ca7_>(dlg =>
                     {
-                        TabControl pages = (TabControl)dlg.Controls.Find("_f1645_", true)[0];
-                        TabPage page = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "_f1668_");
-                        pages.SelectedTab = page;
-                        ValveConfigCtrl panel = page.Controls.OfType<ValveConfigCtrl>().Single();
+                        ValveConfigCtrl panel = ValvePage(dlg);
                         body = ((SymCtrl._c2b7_)panel.Controls.Find("symBody1", true)[0])._f106e_.DKI.description;
                         manual = ((SymCtrl._c2b7_)panel.Controls.Find("symLeftManual", true)[0])._f106e_.DKI.description;
                         springRight = ((CheckBox)panel.Controls.Find("chkRightSpringReturned", true)[0]).Checked;

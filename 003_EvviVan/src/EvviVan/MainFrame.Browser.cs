@@ -353,20 +353,31 @@ namespace EvviVan
             FTCircuit._c158_<SydaRo> selected = circ.GetAllSelectedComponents();
             if (selected.Count == 0)
                 return;
+            // their lines and joins go with them
+            List<FTConnector> ends = new List<FTConnector>();
+            foreach (SydaRo comp in selected)
+                ends.AddRange(comp.GetAllConnectors());
+            DeleteObjects(circ, selected, ends);
+        }
+
+        /// <summary>
+        /// Deletes components of circ and the lines and joins of the connectors ends (theirs
+        /// among them) as one undoable step.
+        /// </summary>
+        public void DeleteObjects(FTCircuit circ, IEnumerable<SydaRo> components, List<FTConnector> ends)
+        {
             circ._f2da2_(false);
             circ.BackupProperties();
-            foreach (SydaRo comp in selected)
+            foreach (FTConnector con in ends)
             {
-                // its lines and joins go with it; a line may be held by either end of a join
-                foreach (FTConnector con in comp.GetAllConnectors())
-                {
-                    if (con.connection != null && con.connection.connection == con)
-                        con.connection.line = null;
-                    con.line = null;
-                    con.ClearConnections();
-                }
-                circ.Components.Remove(comp);
+                // a line may be held by either end of a join
+                if (con.connection != null && con.connection.connection == con)
+                    con.connection.line = null;
+                con.line = null;
+                con.ClearConnections();
             }
+            foreach (SydaRo comp in components)
+                circ.Components.Remove(comp);
             circ.RemoveDanglingElements();
             circ.RecordUndoStep("~ActionDeleteObjects", true, true, -1, false);
             FTProject project = _f142d_(circ);

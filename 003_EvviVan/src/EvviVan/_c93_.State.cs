@@ -141,22 +141,7 @@ namespace EvviVan
                     if (selected || (con.line != null && con.line.GraphProps.state == SydaRo.ComponentGraphics.State.Selected)) ends.Add(con);
                 }
             }
-            if (ends.Count == 0) return;
-            _fd9c_._f2da2_(false);
-            _fd9c_.BackupProperties();
-            foreach (FTConnector con in ends)
-            {
-                // a line may be held by either end of a join
-                if (con.connection != null && con.connection.connection == con) con.connection.line = null;
-                con.line = null;
-                con.ClearConnections();
-            }
-            _fd9c_.RemoveDanglingElements();
-            _fd9c_.RecordUndoStep("~ActionDeleteObjects", true, true, -1, false);
-            FTProject prj = ParentWnd._f142d_(_fd9c_);
-            if (prj != null) { prj.SetChangedFlag(_fd9c_); }
-            _fd9c_._f2da4_();
-            ParentWnd.InvalidateAllViews(_fd9c_, false);
+            if (ends.Count > 0) ParentWnd.DeleteObjects(_fd9c_, new SydaRo[0], ends);
         }
 
         /// <summary>A key pressed in the view (or passed on by the main window, _f1915_): Delete
