@@ -447,13 +447,24 @@ namespace GalriVia
 				{
 						try
 						{
-								using (XmlReader r = XmlReader.Create(file_name))
+								using (Stream s = OpenShared(file_name))
+								using (XmlReader r = XmlReader.Create(s))
 										return r.MoveToContent() == XmlNodeType.Element && r.Name == PageElement;
 						}
 						catch
 						{
 								return false;
 						}
+				}
+
+				/// <summary>
+				/// A page file opened for reading without keeping its writer out: the library
+				/// window's watcher of a folder reads a page as soon as the program writes it, and a
+				/// second save of that page while it reads would otherwise fail (sharing violation).
+				/// </summary>
+				static Stream OpenShared(string file_name)
+				{
+						return new FileStream(file_name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete);
 				}
 
 				/// <summary>
@@ -465,7 +476,8 @@ namespace GalriVia
 						try
 						{
 								XmlDocument doc = new XmlDocument();
-								doc.Load(file_name);
+								using (Stream s = OpenShared(file_name))
+										doc.Load(s);
 								XmlElement root = doc.DocumentElement;
 								if (root == null || root.Name != PageElement || root["graph"] == null)
 										return null;

@@ -78,7 +78,9 @@ namespace Tests.MainWindow
             ui.Start();
             if (!ui.Join(seconds * 1000))
             {
-                string open = string.Join(", ", OpenForms().ConvertAll(f => f.GetType().Name + " '" + f.Text + "'"));
+                // a message box left open shows its text
+                string open = string.Join(", ", OpenForms().ConvertAll(f => f.GetType().Name + " '" + f.Text + "'"
+                    + (f.GetType().GetField("msgbox_text", Any) != null ? ": " + f.GetType().GetField("msgbox_text", Any).GetValue(f) : "")));
                 foreach (Form form in OpenForms()) form.BeginInvoke(new MethodInvoker(form.Close));
                 ui.Join(10000);
                 throw new TimeoutException("the main window did not close; open: " + open, error);

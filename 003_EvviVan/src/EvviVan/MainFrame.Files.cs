@@ -119,6 +119,7 @@ namespace EvviVan
                 return false;
             }
             circ.file_name = file_name;
+            circ.ResetChangedFlag();
             _f1b2a_(_f142d_(circ));
             return true;
         }
