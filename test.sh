@@ -14,7 +14,17 @@ for part in "-notrait Run=ProgramStart results" "-trait Run=ProgramStart results
   read -r flag filter out <<< "$part"
   run=(mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$flag" "$filter" -xml "tests/out/$out.xml" "${args[@]}")
   [ -n "$DISPLAY" ] || run=(xvfb-run -a "${run[@]}")
-  "${run[@]}" || status=$?
+  rm -f "tests/out/$out.xml"
+  part_status=0
+  "${run[@]}" || part_status=$?
+  # Mono's runtime itself can abort (seen once: libgdiplus freeing a Region on the finalizer
+  # thread): a runner process that ended without its results is run once more, said in the log.
+  if [ ! -f "tests/out/$out.xml" ]; then
+    echo "test.sh: the runner process ended without results (exit $part_status); running it once more" >&2
+    part_status=0
+    "${run[@]}" || part_status=$?
+  fi
+  [ "$part_status" -eq 0 ] || status=$part_status
 done
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
