@@ -750,8 +750,15 @@ namespace GalriVia
             public _c158_<SydaRo> components;
         }
 
-        public List<UndoStep> undo_steps = new List<UndoStep>();
-        _c158_<SydaRo> undo_backup;
+        // the steps belong to this session's editing, not to the page: its file keeps none
+        [NonSerialized] List<UndoStep> undo_list;
+        [NonSerialized] List<UndoStep> redo_list;
+        [NonSerialized] _c158_<SydaRo> undo_backup;
+
+        public List<UndoStep> undo_steps
+        {
+            get { return undo_list ?? (undo_list = new List<UndoStep>()); }
+        }
 
         /// <summary>
         /// ID of the last step recorded, -1 when there is none.
@@ -797,7 +804,10 @@ namespace GalriVia
         }
 
         /// <summary>The steps undone, the last undone last; a new step drops them.</summary>
-        public List<UndoStep> redo_steps = new List<UndoStep>();
+        public List<UndoStep> redo_steps
+        {
+            get { return redo_list ?? (redo_list = new List<UndoStep>()); }
+        }
 
         /// <summary>
         /// Undoes the last recorded step: the page's objects are put back as they were before

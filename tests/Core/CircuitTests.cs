@@ -155,7 +155,7 @@ namespace Tests.Core
         /// A page written as the program saves it (XMLInOut._f45cd_, to a ".ct" file) is read
         /// back whole through the FTCircuit(file, kb) constructor, which the library window and
         /// project folders use: components, their connectors joined by a line, a designation
-        /// label, the page properties and its drawing frame.
+        /// label, the page properties and its drawing frame; not the undo steps of the editing.
         /// </summary>
         [Fact]
         public void APageSavedByTheProgramIsReadBackWholeAsACircuitFile()
@@ -170,6 +170,9 @@ namespace Tests.Core
             SydaRo frame = new SydaRo(FTObject.ObjectType.Component) { designation = "frame" };
             circ.SetDrawingFrameComponents(new FTCircuit._c158_<SydaRo> { frame }, "A4 frame");
             circ._f2d37_.file_name = "a4.ct";
+            // an undo step of the editing session is not written with the page
+            circ.BackupProperties();
+            circ.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
             string file = Path.Combine(Path.GetTempPath(), "page-" + System.Guid.NewGuid().ToString("N") + ".ct");
             try
             {
@@ -194,6 +197,8 @@ namespace Tests.Core
                 Assert.Equal(0, frame2.GraphProps.layer);
                 Assert.Equal("frame", frame2.designation);
                 Assert.Equal(new[] { "A4 frame", "a4.ct" }, new[] { back._f2d37_._f3418_, back._f2d37_.file_name });
+                Assert.DoesNotContain("UndoStep", File.ReadAllText(file));
+                Assert.Empty(back.undo_steps);
             }
             finally
             {
