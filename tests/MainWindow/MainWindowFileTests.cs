@@ -129,6 +129,9 @@ namespace Tests.MainWindow
                     Get<ToolStripMenuItem>(frame, "menuItemSaveProject").PerformClick();
                     Assert.True(File.Exists(new_file));
                     Assert.False(circ.changed);
+                    // the library window's watcher of the folder does not take the save for an outside change
+                    for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end; ) Application.DoEvents();
+                    Assert.Same(circ, prj._f411e_.Cast<FTCircuit>().Single(c => c.file_name == new_file));
 
                     // one more change, unsaved: closing asks which changes to save
                     placed.designation = "-V8";

@@ -106,7 +106,7 @@ namespace EvviVan
             circ.ResetChangedFlag();
             try
             {
-                saved = new XMLInOut(_f1311_)._f45cd_(file_name, circ, null, true, false);
+                saved = _f14c0_.SaveUnwatched(_f142d_(circ), () => new XMLInOut(_f1311_)._f45cd_(file_name, circ, null, true, false));
             }
             catch (Exception)
             {
@@ -132,7 +132,6 @@ namespace EvviVan
         {
             if (Directory.Exists(prj.file_name))
             {
-                // the library window's watcher of the folder reads a written page anew into the tree
                 foreach (FTCircuit circ in prj._f411e_.Cast<FTCircuit>().ToList())
                 {
                     if (circ.changed && !SavePage(circ, circ.file_name)) return false;

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using GalriVia;
 
 namespace EvviVan
@@ -30,6 +33,26 @@ namespace EvviVan
 
 				_f401_.Invalidate();
 				ParentWnd.RefreshView();
+			}
+		}
+
+		/// <summary>
+		/// Runs save (the main window writing a page of prj) with the file watcher of prj's tab
+		/// paused, as _f12bd_ does, so the program's own write is not read anew as an outside change.
+		/// </summary>
+		internal bool SaveUnwatched(FTProject prj, Func<bool> save)
+		{
+			TabPage tab = _f1308_.TabPages.Cast<TabPage>().FirstOrDefault(tp => prj != null && tp.Tag == prj && fwatchers.ContainsKey(tp));
+			if (tab != null)
+				fwatchers[tab].EnableRaisingEvents = false;
+			try
+			{
+				return save();
+			}
+			finally
+			{
+				if (tab != null)
+					fwatchers[tab].EnableRaisingEvents = true;
 			}
 		}
 	}
