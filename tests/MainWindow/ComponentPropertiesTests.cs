@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using DsgnCtrl;
 using EvviVan;
 using GalriVia;
 using Xunit;
@@ -32,6 +33,33 @@ namespace Tests.MainWindow
             Assert.Equal("8 bar", comp.GetAttributeValue("Pressure"));
             Assert.Equal("Air", comp.GetAttributeValue("Medium"));
             Assert.Equal(90.0, comp.GraphProps.rotation);
+        }
+
+        [Fact]
+        public void DesignationPartsAreWrittenBackAsLocationAndCircuit()
+        {
+            FTCircuit circ = new FTCircuit((FTKB)null);
+            SydaRo comp = new SydaRo(FTObject.ObjectType.Component) { designation = "K1" };
+            circ.Components.Add(comp);
+
+            using (_ca7_ dialog = new _ca7_(null, circ, comp))
+            {
+                dialog.Show();
+                DetailedDesignationControl parts = (DetailedDesignationControl)dialog.Controls.Find("_f12b6_", true)[0];
+                parts.DesignatingSystem = SydaRo.DesignatingSystem.Electric;
+                parts._f941_.Checked = parts._f940_.Checked = false;
+                parts._f943_.Text = "L1";
+                parts._f944_.Text = "C1";
+                ((TabControl)dialog.Controls.Find("_f1645_", true)[0]).SelectedIndex = 2;
+                ((Button)dialog.Controls.Find("ButtonOK", true)[0]).PerformClick();
+            }
+
+            // the location is the one the format shows (+), and the page builds the same designation from the parts
+            Assert.Equal("+L1-K1", comp.designation);
+            Assert.Equal("L1", comp._f3302_._f119c_);
+            Assert.Equal("C1", comp._f3302_._f119b_);
+            circ._f2dd9_(null);
+            Assert.Equal("+L1-K1", comp.designation);
         }
     }
 }

@@ -21,12 +21,12 @@ namespace Tests.Part005
                 Assert.Equal("=A-K1", designation.Text);
 
                 parts._f945_.Text = "B";
-                parts._f944_.Text = "L2";
+                parts._f943_.Text = "L2";
                 Assert.Equal("=B+L2-K1", designation.Text);
                 form.ButtonOK.PerformClick();
                 Assert.Equal("=B+L2-K1", component.designation);
                 Assert.Equal("B", component._f3302_._f119a_);
-                Assert.Equal("L2", component._f3302_._f119b_);
+                Assert.Equal("L2", component._f3302_._f119c_);
 
                 // Without a designating system the designation is typed in and kept as it is.
                 parts.DesignatingSystem = SydaRo.DesignatingSystem.None;

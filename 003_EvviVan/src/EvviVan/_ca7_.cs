@@ -139,7 +139,8 @@ namespace EvviVan
                 if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation) && !comp._f35d3_)
                     _f12b6_.Setup(designation, comp.designation, comp.ID, circ, prj, null, _f9d0_, new TextBox(), mainWindow != null ? mainWindow._f3e4_ : null, null, null, Control.ModifierKeys != Keys.Shift);
                 else
-                    _f12b6_.Visible = false;
+                    designation = null;
+                _f12b6_.Visible = designation != null;
 
                 _f1648_.Rows.Clear();
                 if (dki != null && dki._f37ef_ != null)
@@ -214,7 +215,21 @@ namespace EvviVan
 
             string newDesignation = _f9d0_.Text.Trim();
             if (newDesignation.Length > 0) comp.designation = newDesignation;
-            if (_f12b6_.Visible) comp._f3302_ = designation;
+            if (designation != null)
+            {
+                // the parts edited in the designation control, written as the detailed-designation form writes them
+                designation._f119a_ = _f12b6_._f945_.Text;
+                designation._f119b_ = _f12b6_._f944_.Text;
+                designation._f119c_ = _f12b6_._f943_.Text;
+                designation._f37bb_ = _f12b6_._f923_.Text;
+                designation._f37bd_ = _f12b6_._f942_.Checked;
+                designation._f37be_ = _f12b6_._f941_.Checked;
+                designation._f37bf_ = _f12b6_._f940_.Checked;
+                designation._f30a4_ = _f12b6_._f3f8_.Checked;
+                designation.designating_system = _f12b6_.DesignatingSystem;
+                designation._f37c0_ = designation.designating_system != SydaRo.DesignatingSystem.None;
+                comp._f3302_ = designation;
+            }
             if (comp.DKI != null)
             {
                 comp.DKI.description = _f413_.Text;

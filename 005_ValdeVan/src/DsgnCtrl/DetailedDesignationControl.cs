@@ -14,7 +14,7 @@ namespace DsgnCtrl
     /// </summary>
     public class DetailedDesignationControl : UserControl
     {
-        // installation, location and circuit identifiers, and whether each follows the page
+        // installation, circuit and location identifiers, and whether each follows the page
         public TextBox _f945_;
         public TextBox _f944_;
         public TextBox _f943_;
@@ -50,8 +50,8 @@ namespace DsgnCtrl
             Controls.Add(NewLabel("~DesignatingSystem", 6, 9));
             Controls.Add(comboBoxSystem);
             _f945_ = AddPart("~TitleInstallation", 36, out _f942_);
-            _f944_ = AddPart("~TitleLocation", 62, out _f941_);
-            _f943_ = AddPart("~TitleCircuit", 88, out _f940_);
+            _f943_ = AddPart("~TitleLocation", 62, out _f940_);
+            _f944_ = AddPart("~TitleCircuit", 88, out _f941_);
             _f923_ = AddText("~TitleComponent", 114, 150);
             _f94f_ = AddText("~TextBefore", 140, 150);
             _f950_ = AddText("~TextAfter", 166, 150);
@@ -177,9 +177,9 @@ namespace DsgnCtrl
                 else
                     format = formats != null && formats.fluidic != null ? formats.fluidic : SharedResources._f2186_;
                 bool texts = !_f951_.Checked;
-                return SydaRo.DetailedDesignation._f37c3_(format, _f945_.Text, _f944_.Text, designation != null ? designation._f955_ : null,
+                return SydaRo.DetailedDesignation._f37c3_(format, _f945_.Text, _f943_.Text, designation != null ? designation._f955_ : null,
                     designation != null ? designation._f37b9_ : null, texts ? _f94f_.Text : null, _f923_.Text, texts ? _f950_.Text : null,
-                    _f943_.Text, null, circ != null ? circ._f2c91_ : null, null);
+                    _f944_.Text, null, circ != null ? circ._f2c91_ : null, null);
             }
         }
 
