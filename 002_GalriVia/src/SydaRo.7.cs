@@ -378,8 +378,8 @@ namespace GalriVia
         /// <summary>
         /// Shows the object ID: a text label with the designation, framed as the page's display
         /// of designations says (framed: the default), placed beside the component as new
-        /// designation labels are, added to the page and linked to the component. kb: the
-        /// page's knowledge base when null.
+        /// designation labels are (the text's box anchored there), added to the page and linked
+        /// to the component. kb: the page's knowledge base when null.
         /// </summary>
         public SydaRo _f317f_(FTKB kb, FTCircuit circ, bool framed, FTProject prj)
         {
@@ -393,8 +393,11 @@ namespace GalriVia
             string placeholder = "?";
             label.GraphProps.origin = _f3361_(kb ?? circ._f1238_, null, out h_align, out v_align, ref placeholder, true, circ.Components._fdee_);
             label.GraphProps.layer = GraphProps.layer;
-            label.GraphProps.text_box = new ComponentGraphics.FTTextBox(new string[] { designation + FTConst._f3dad_ }, ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, h_align, v_align, ComponentGraphics.FTTextBox.TextType._e186_);
+            label.GraphProps.text_box = new ComponentGraphics.FTTextBox(new string[] { designation }, ComponentGraphics.FTTextBox._f349b_._f619_, 0.0, Color.Black, h_align, v_align, ComponentGraphics.FTTextBox.TextType._e186_);
             label.GraphProps.text_box._f348d_ = new string[] { designation + FTConst._f3dad_ };
+            RectangleD box = label.GraphProps.text_box._f34ab_(label.GraphProps.origin);
+            label.GraphProps.origin = new PointD(box.X, box.Y);
+            label.GraphProps.extent = new _s20_(box.Width, box.Height);
             label.GraphProps.text_box._f2c36_ = circ._f3072_(framed, prj);
             circ.Components.Add(label);
             _f3318_ = label;

@@ -651,7 +651,8 @@ namespace GalriVia
                     }
 
                     /// <summary>
-                    /// Draws the lines of a text box into the box (x, y, w, h) in device units.
+                    /// Draws the lines of a text box into the box of size (w, h) in device units whose
+                    /// top is y and whose left edge, middle or right edge (as h_align says) is x.
                     /// As a table (rows split at tabs) the columns get the given widths (or their
                     /// measured ones), cells get the spacing percentages of a character cell as
                     /// padding, and grid lines and a header background are drawn when their colours
@@ -662,6 +663,7 @@ namespace GalriVia
                         measured = SizeF.Empty;
                         if (lines == null || lines.Length == 0)
                             return;
+                        x -= h_align == _f343c_.Right ? w : h_align == _f343c_.Center ? w / 2 : 0;
                         Font font = SharedResources.GetFont(g, font_name, Math.Abs(font_height), font_style);
                         if (font == null)
                             return;
@@ -763,7 +765,7 @@ namespace GalriVia
                     public static void DrawString(Graphics g, Matrix m, SolidBrush brush, double x, double y, double w, double h, string font_name, double font_height, _f343c_ h_align, _f343d_ v_align, FontStyle font_style, string text, bool clip, bool wrap)
                     {
                         SizeF measured = SizeF.Empty;
-                        _f352c_(g, m, brush, x, y, w, h, font_name, font_height, h_align, v_align, font_style, (text ?? "").Split('\n'), ref measured, clip, false, wrap, 0, 0, Color.Transparent, Color.Transparent, 0, null);
+                        _f352c_(g, m, brush, x + (h_align == _f343c_.Right ? w : h_align == _f343c_.Center ? w / 2 : 0), y, w, h, font_name, font_height, h_align, v_align, font_style, (text ?? "").Split('\n'), ref measured, clip, false, wrap, 0, 0, Color.Transparent, Color.Transparent, 0, null);
                     }
                 }
             }

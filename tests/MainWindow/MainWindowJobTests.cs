@@ -258,12 +258,20 @@ namespace Tests.MainWindow
                 {
                     ((TextBox)dlg.Controls.Find("_f9d0_", true)[0]).Text = "-V2";
                     ((TextBox)dlg.Controls.Find("_f279_", true)[0]).Text = "90";
+                    ((CheckBox)dlg.Controls.Find("_f1657_", true)[0]).Checked = true;
                     Get<Button>(dlg, "ButtonOK").PerformClick();
                 });
                 frame._f3e3_(circ, comp);
                 Assert.Single(props);
                 Assert.Equal("-V2", comp.designation);
                 Assert.Equal(90, comp.GraphProps.rotation, 3);
+                // the object ID shown: a label beside the symbol, drawn with the page
+                SydaRo id = comp._f3318_;
+                Assert.True(id.GraphProps.GetRealExtent().Right <= comp.GraphProps.GetRealExtent().Left);
+                Func<int> dark = () => { using (Bitmap b = circ.GetBitmap(null, 400, 400, 0, 1.0, false, 0, false, null)) return Enumerable.Range(0, 400 * 400).Count(i => b.GetPixel(i % 400, i / 400).R < 128); };
+                int shown = dark();
+                id.GraphProps.visible = false;
+                Assert.True(shown > dark());
 
                 // the cable symbol dialog adds a cable (-W1) to the page and registers itself while open
                 int open = -1;
