@@ -18,6 +18,39 @@ namespace Tests.Controls2
     public class QuickViewTemplateTests
     {
         /// <summary>
+        /// From the program's start with no template of the user's: Edit, Insert parts list offers
+        /// the standard parts list shipped in the install's lst/ folder; chosen, it lists the
+        /// parts of a page of no project where the page is clicked.
+        /// </summary>
+        [Fact]
+        public void ShippedStandardPartsListListsThePagesParts()
+        {
+            Run(frame =>
+            {
+                // a page of no project, as File, New makes it when no project is open
+                FTCircuit page = new FTCircuit(frame._f1311_) { description = "Clamping" };
+                SydaRo valve = new SydaRo(FTObject.ObjectType.Component) { designation = "1V1" };
+                valve.SetAttribute(FTConst._f3b31_, "valve", null);
+                page.Components.Add(valve);
+                _c93_ view = frame._f1b0e_(page, 0, true);
+                var chosen = Drive<TemplateManagementDialog>(dlg =>
+                {
+                    TreeView tree = Get<TreeView>(dlg, "treeView");
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single();
+                    dlg.AcceptButton.PerformClick();
+                });
+                Get<ToolStripMenuItem>(frame, "menuItemPartsList").PerformClick();
+                Assert.Single(chosen);
+                Panel canvas = Get<Panel>(view, "_fdf5_");
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 120, 80, 0);
+                Call(view, "_f1034_", canvas, click);
+                Call(view, "_f1055_", canvas, click);
+                SydaRo list = page.Components.Single(c => c._f33b4_ == FTObject.ObjectType.Table);
+                Assert.Equal(new[] { "Designation\tDescription\tPage", "1V1\tvalve\tClamping" }, list.GraphProps.text_box._f2e86_);
+            });
+        }
+
+        /// <summary>
         /// From the program's start: Edit, Insert parts list (the page's list-template mode), the
         /// template chosen and Edit; the definition editor lists the page's parts sorted, and its
         /// font settings are kept in the template file on OK. Chosen then, the list is put where

@@ -22,12 +22,15 @@ namespace EvviVan
         private void _PlaceListTemplate()
         {
             FlexListDefinition definition = new FlexListDefinition();
+            FTProject prj = ParentWnd._f142d_(_fd9c_);
+            var factory = new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory();
             if (_fdb8_ != null && definition.Load(_fdb8_.FileName))
             {
                 Table2D table = FlexListEvaluator.Evaluate(new FlexListEvaluationParams
                 {
                     ListDefinition = definition,
-                    RootObject = new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(ParentWnd._f1a33_, _fd9c_, ParentWnd._f2265_),
+                    // the page's project, or the page alone when it is in none (a new page with no project open)
+                    RootObject = prj != null ? factory.CreateForProject(prj, _fd9c_, ParentWnd._f2265_) : factory.CreateForCircuit(_fd9c_, null, ParentWnd._f2265_),
                     circuitIDs = new long[] { _fd9c_.ID },
                     DkiLanguage = _fd9c_._f2e99_(ParentWnd._f142d_(_fd9c_)),
                 }).Table;
@@ -50,7 +53,6 @@ namespace EvviVan
                     _fd9c_.BackupProperties();
                     _fd9c_.Components.Add(list);
                     _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
-                    FTProject prj = ParentWnd._f142d_(_fd9c_);
                     if (prj != null) { prj.SetChangedFlag(_fd9c_); }
                 }
             }

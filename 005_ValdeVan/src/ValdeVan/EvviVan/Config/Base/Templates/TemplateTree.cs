@@ -146,7 +146,8 @@ namespace ValdeVan.EvviVan.Config.Base.Templates
 			get
 			{
 				string path = RelativePath.Replace('\\', Path.DirectorySeparatorChar);
-				return Path.GetFullPath(Path.Combine(Application.StartupPath, path));
+				// against the program's folder (bin/ of the install), also when a test runner hosts it
+				return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path));
 			}
 		}
 	}
