@@ -17,6 +17,16 @@ namespace Tests.Controls2
     [Trait("Run", "ProgramStart")]
     public class QuickViewTemplateTests
     {
+        /// <summary>In the list-template mode, a press and release in the page put the list there.</summary>
+        private static SydaRo PlaceList(_c93_ view, FTCircuit page)
+        {
+            Panel canvas = Get<Panel>(view, "_fdf5_");
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 120, 80, 0);
+            Call(view, "_f1034_", canvas, click);
+            Call(view, "_f1055_", canvas, click);
+            return page.Components.Single(c => c._f33b4_ == FTObject.ObjectType.Table);
+        }
+
         /// <summary>
         /// From the program's start with no template of the user's: Edit, Insert parts list offers
         /// the standard parts list shipped in the install's lst/ folder; chosen, it lists the
@@ -41,11 +51,7 @@ namespace Tests.Controls2
                 });
                 Get<ToolStripMenuItem>(frame, "menuItemPartsList").PerformClick();
                 Assert.Single(chosen);
-                Panel canvas = Get<Panel>(view, "_fdf5_");
-                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 120, 80, 0);
-                Call(view, "_f1034_", canvas, click);
-                Call(view, "_f1055_", canvas, click);
-                SydaRo list = page.Components.Single(c => c._f33b4_ == FTObject.ObjectType.Table);
+                SydaRo list = PlaceList(view, page);
                 Assert.Equal(new[] { "Designation\tDescription\tPage", "1V1\tvalve\tClamping" }, list.GraphProps.text_box._f2e86_);
             });
         }
@@ -111,11 +117,7 @@ namespace Tests.Controls2
                     Assert.Single(edited);
                     Assert.Single(closed);
 
-                    Panel canvas = Get<Panel>(view, "_fdf5_");
-                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 120, 80, 0);
-                    Call(view, "_f1034_", canvas, click);
-                    Call(view, "_f1055_", canvas, click);
-                    SydaRo list = page.Components.Single(c => c._f33b4_ == FTObject.ObjectType.Table);
+                    SydaRo list = PlaceList(view, page);
                     Assert.Equal(new[] { "Designation\tPage", "1A1\tClamping", "1V1\tClamping" }, list.GraphProps.text_box._f2e86_);
                     Assert.Equal(new[] { "Designation", "Page" }, list.GraphProps.text_box._f3494_._f2cc5_.columns);
                     // the list's box holds its three rows of text (the evaluated rows have no height of their own)
