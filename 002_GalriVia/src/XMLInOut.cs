@@ -542,6 +542,7 @@ namespace GalriVia
 				/// its instance fields (public and private) as texts, inline structures, or
 				/// references to other objects; lists, arrays and dictionaries with their items.
 				/// Left out are delegates, drawing and window handles (fonts, pens, images, controls),
+				/// render caches of drawings on screen (ComponentGraphics),
 				/// streams and threads, and the objects a page only points to: the knowledge base,
 				/// the project, its folders and other pages. Reading gives such knowledge-base
 				/// fields the reader's knowledge base.
@@ -600,7 +601,7 @@ namespace GalriVia
 								typeof(Delegate), typeof(System.Drawing.Image), typeof(System.Drawing.Font), typeof(System.Drawing.Pen),
 								typeof(System.Drawing.Brush), typeof(System.Drawing.Graphics), typeof(System.Drawing.Region),
 								typeof(System.Drawing.Drawing2D.Matrix), typeof(System.Drawing.Drawing2D.GraphicsPath), typeof(System.Drawing.StringFormat),
-								typeof(System.Drawing.Icon), typeof(System.ComponentModel.Component), typeof(Stream), typeof(System.Threading.Thread),
+								typeof(System.Drawing.Icon), typeof(ComponentGraphics), typeof(System.ComponentModel.Component), typeof(Stream), typeof(System.Threading.Thread),
 								typeof(System.Threading.WaitHandle), typeof(Type), typeof(System.Reflection.MemberInfo), typeof(IntPtr), typeof(UIntPtr),
 								typeof(FTKB), typeof(FTProject), typeof(FTTreeNode), typeof(FTCircuit)
 						};

@@ -124,8 +124,8 @@ namespace Tests.Core
             }
         }
 
-        [Fact]
-        public void AComponentIsDrawnIntoItsGraphics()
+        // a component at (40, 40), 20 by 20, whose body is a line across its middle
+        static SydaRo LineSymbol()
         {
             SydaRo comp = new SydaRo(FTObject.ObjectType.Component);
             comp.GraphProps.origin = new PointD(40, 40);
@@ -138,7 +138,12 @@ namespace Tests.Core
             line.thickness = 1;
             line.style = LineStyle.STY_STDLINE;
             comp.GraphProps._f345f_("default")._f35db_(line);
+            return comp;
+        }
 
+        // whether the component's drawing at zoom 1 shows its line (and nothing above it)
+        static bool DrawsItsLine(SydaRo comp)
+        {
             using (Bitmap bmp = new Bitmap(100, 100))
             {
                 using (Graphics g = Graphics.FromImage(bmp))
@@ -146,9 +151,14 @@ namespace Tests.Core
                     g.Clear(Color.White);
                     Assert.True(comp.GraphProps.Draw(g, 1.0, new PointF(0, 0), null, Color.Transparent));
                 }
-                Assert.True(bmp.GetPixel(50, 50).R < 128);
-                Assert.True(bmp.GetPixel(50, 30).R > 128);
+                return bmp.GetPixel(50, 50).R < 128 && bmp.GetPixel(50, 30).R > 128;
             }
+        }
+
+        [Fact]
+        public void AComponentIsDrawnIntoItsGraphics()
+        {
+            Assert.True(DrawsItsLine(LineSymbol()));
         }
 
         /// <summary>
@@ -173,6 +183,13 @@ namespace Tests.Core
             // an undo step of the editing session is not written with the page
             circ.BackupProperties();
             circ.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
+            // a symbol copied as the library window hands it over keeps the render cache of its
+            // drawing on screen, which is drawn again from its own primitives once read back
+            FTCircuit lib = new FTCircuit((FTKB)null);
+            lib.Components.Add(LineSymbol());
+            SydaRo symbol = lib.Clone(true, true, true)[0];
+            circ.Components.Add(symbol);
+            Assert.True(DrawsItsLine(symbol));
             string file = Path.Combine(Path.GetTempPath(), "page-" + System.Guid.NewGuid().ToString("N") + ".ct");
             try
             {
@@ -199,6 +216,7 @@ namespace Tests.Core
                 Assert.Equal(new[] { "A4 frame", "a4.ct" }, new[] { back._f2d37_._f3418_, back._f2d37_.file_name });
                 Assert.DoesNotContain("UndoStep", File.ReadAllText(file));
                 Assert.Empty(back.undo_steps);
+                Assert.True(DrawsItsLine(back.Components[4]));
             }
             finally
             {
