@@ -48,8 +48,9 @@ namespace Tests.MainWindow
         /// A folder of two old pages opened as a project and listed in the object browser; both
         /// pages shown, a new page made, two symbols placed and joined, the line undone and
         /// redone, component and line properties from the view's context menus, the project
-        /// saved, one more change asked for on closing; the next start shows the same pages with
-        /// the changes.
+        /// saved, a change saved with its page alone, one more change asked for on closing; the
+        /// next start shows the same pages with the changes, and a change discarded on closing
+        /// is not written.
         /// </summary>
         [Fact]
         public void FolderOfPagesIsOpenedEditedSavedAndOpenAgainAtTheNextStart()
@@ -133,19 +134,25 @@ namespace Tests.MainWindow
                     for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end; ) Application.DoEvents();
                     Assert.Same(circ, prj._f411e_.Cast<FTCircuit>().Single(c => c.file_name == new_file));
 
-                    // one more change, unsaved: closing asks which changes to save
-                    placed.designation = "-V8";
-                    prj.SetChangedFlag(circ);
-                    // answered when the window closes
+                    // the changes left are asked for when the window closes
                     asked_save = Drive<_confirm_save>(dlg =>
                     {
                         cancel_locked = !dlg.ButtonCancel.Enabled;
                         dlg.ButtonOK.PerformClick();
                     });
+                    // a change saved with its page alone leaves nothing of the project to ask for
+                    placed.designation = "-V9";
+                    prj.SetChangedFlag(circ);
+                    Get<ToolStripMenuItem>(frame, "menuItemSave").PerformClick();
+                    Assert.Empty((System.Collections.ArrayList)Call(frame, "ChangedItems", (FTCircuit)null));
+                    // one more change, unsaved: closing asks which changes to save
+                    placed.designation = "-V8";
+                    prj.SetChangedFlag(circ);
                 });
                 Assert.Single(asked_save);
                 Assert.True(cancel_locked);
 
+                List<_confirm_save> discarded = null;
                 Run(frame =>
                 {
                     FTProject prj = Assert.Single(frame.Projects, p => p.file_name == folder);
@@ -158,7 +165,13 @@ namespace Tests.MainWindow
                     Assert.Contains(circ.Components, c => c.designation == "-A1");
                     Assert.Single(Lines(circ));
                     Assert.DoesNotContain(shown, c => c.changed);
+                    // a change discarded on closing: the program ends without writing it
+                    circ.Components.First(c => c.designation == "-V8").designation = "-V10";
+                    prj.SetChangedFlag(circ);
+                    discarded = Drive<_confirm_save>(dlg => Get<Button>(dlg, "buttonDiscardAll").PerformClick());
                 });
+                Assert.Single(discarded);
+                Assert.DoesNotContain("-V10", File.ReadAllText(new_file));
             }
             finally
             {

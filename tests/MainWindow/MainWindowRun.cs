@@ -75,6 +75,8 @@ namespace Tests.MainWindow
                 }
             });
             ui.SetApartmentState(ApartmentState.STA);
+            // a UI thread left in a modal window after a timeout does not keep the runner from ending
+            ui.IsBackground = true;
             ui.Start();
             if (!ui.Join(seconds * 1000))
             {

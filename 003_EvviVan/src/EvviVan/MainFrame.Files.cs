@@ -120,7 +120,11 @@ namespace EvviVan
             }
             circ.file_name = file_name;
             circ.ResetChangedFlag();
-            _f1b2a_(_f142d_(circ));
+            // a folder of pages holds nothing but its pages (as SaveWholeProject writes it): with
+            // none of them changed any more, it is left unchanged
+            FTProject prj = _f142d_(circ);
+            if (prj != null && Directory.Exists(prj.file_name) && !prj._f411e_.Cast<FTCircuit>().Any(c => c.changed)) prj._f2c30_ = false;
+            _f1b2a_(prj);
             return true;
         }
 

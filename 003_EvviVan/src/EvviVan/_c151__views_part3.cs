@@ -205,11 +205,12 @@ namespace EvviVan
         void buttonDiscardAll_Click(object sender, EventArgs e)
         {
             // Emptying the list means the caller saves nothing. ok_pressed must be set before
-            // Close, or FormClosing cancels the close.
+            // closing, or FormClosing cancels the close. It closes with OK: under Mono the button's
+            // own OK came before this handler and was cancelled, so Close alone gives Cancel.
             list.Clear();
             ok_pressed = true;
 
-            Close();
+            DialogResult = DialogResult.OK;
         }
 
         void _confirm_save_FormClosing(object sender, FormClosingEventArgs e)
