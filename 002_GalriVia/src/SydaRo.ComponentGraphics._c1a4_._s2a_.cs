@@ -663,7 +663,7 @@ namespace GalriVia
                         measured = SizeF.Empty;
                         if (lines == null || lines.Length == 0)
                             return;
-                        x -= h_align == _f343c_.Right ? w : h_align == _f343c_.Center ? w / 2 : 0;
+                        x -= AlignmentOffset(h_align, w);
                         Font font = SharedResources.GetFont(g, font_name, Math.Abs(font_height), font_style);
                         if (font == null)
                             return;
@@ -758,6 +758,12 @@ namespace GalriVia
                     }
                     #endregion
 
+                    /// <summary>How far the alignment point of a text of width w lies right of its left edge.</summary>
+                    private static double AlignmentOffset(_f343c_ h_align, double w)
+                    {
+                        return h_align == _f343c_.Right ? w : h_align == _f343c_.Center ? w / 2 : 0;
+                    }
+
                     /// <summary>
                     /// Draws a text (lines split at line breaks) into the box (x, y, w, h), as the
                     /// library window (_c98_) draws folder names and symbol labels.
@@ -765,7 +771,7 @@ namespace GalriVia
                     public static void DrawString(Graphics g, Matrix m, SolidBrush brush, double x, double y, double w, double h, string font_name, double font_height, _f343c_ h_align, _f343d_ v_align, FontStyle font_style, string text, bool clip, bool wrap)
                     {
                         SizeF measured = SizeF.Empty;
-                        _f352c_(g, m, brush, x + (h_align == _f343c_.Right ? w : h_align == _f343c_.Center ? w / 2 : 0), y, w, h, font_name, font_height, h_align, v_align, font_style, (text ?? "").Split('\n'), ref measured, clip, false, wrap, 0, 0, Color.Transparent, Color.Transparent, 0, null);
+                        _f352c_(g, m, brush, x + AlignmentOffset(h_align, w), y, w, h, font_name, font_height, h_align, v_align, font_style, (text ?? "").Split('\n'), ref measured, clip, false, wrap, 0, 0, Color.Transparent, Color.Transparent, 0, null);
                     }
                 }
             }

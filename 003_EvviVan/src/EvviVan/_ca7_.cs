@@ -218,16 +218,7 @@ namespace EvviVan
             if (designation != null)
             {
                 // the parts edited in the designation control, written as the detailed-designation form writes them
-                designation._f119a_ = _f12b6_._f945_.Text;
-                designation._f119b_ = _f12b6_._f944_.Text;
-                designation._f119c_ = _f12b6_._f943_.Text;
-                designation._f37bb_ = _f12b6_._f923_.Text;
-                designation._f37bd_ = _f12b6_._f942_.Checked;
-                designation._f37be_ = _f12b6_._f941_.Checked;
-                designation._f37bf_ = _f12b6_._f940_.Checked;
-                designation._f30a4_ = _f12b6_._f3f8_.Checked;
-                designation.designating_system = _f12b6_.DesignatingSystem;
-                designation._f37c0_ = designation.designating_system != SydaRo.DesignatingSystem.None;
+                _f12b6_.WriteParts(designation);
                 comp._f3302_ = designation;
             }
             if (comp.DKI != null)

@@ -104,6 +104,25 @@ namespace DsgnCtrl
         }
 
         /// <summary>
+        /// Writes the parts edited here into designation: installation, circuit, location and
+        /// counter, which of them follow the page, and the designating system (None turns the
+        /// detailed designation off: the designation is then typed in as a whole).
+        /// </summary>
+        public void WriteParts(SydaRo.DetailedDesignation designation)
+        {
+            designation._f119a_ = _f945_.Text;
+            designation._f119c_ = _f943_.Text;
+            designation._f37bb_ = _f923_.Text;
+            designation._f119b_ = _f944_.Text;
+            designation._f37bd_ = _f942_.Checked;
+            designation._f37bf_ = _f940_.Checked;
+            designation._f37be_ = _f941_.Checked;
+            designation._f30a4_ = _f3f8_.Checked;
+            designation.designating_system = DesignatingSystem;
+            designation._f37c0_ = designation.designating_system != SydaRo.DesignatingSystem.None;
+        }
+
+        /// <summary>
         /// Set while several objects with different systems are edited: no system is shown.
         /// </summary>
         public bool Indeterminate

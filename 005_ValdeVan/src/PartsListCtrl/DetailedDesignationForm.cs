@@ -105,18 +105,9 @@ namespace PartsListCtrl
         private void ButtonOK_Click(object sender, EventArgs e)
         {
             c.designation = textBoxDesignation.Text;
-            c._f3302_._f119a_ = designationControl._f945_.Text;
-            c._f3302_._f119c_ = designationControl._f943_.Text;
-            c._f3302_._f37bb_ = designationControl._f923_.Text;
-            c._f3302_._f119b_ = designationControl._f944_.Text;
-            c._f3302_._f37bd_ = designationControl._f942_.Checked;
-            c._f3302_._f37bf_ = designationControl._f940_.Checked;
-            c._f3302_._f37be_ = designationControl._f941_.Checked;
-            c._f3302_._f30a4_ = designationControl._f3f8_.Checked;
-            c._f3302_.designating_system = designationControl.DesignatingSystem;
             // A designating system value of 0 turns the flag off, and then the typed designation
             // is kept unchanged.
-            c._f3302_._f37c0_ = (int)c._f3302_.designating_system != 0;
+            designationControl.WriteParts(c._f3302_);
             if (!c._f3302_._f37c0_)
                 return;
             // Otherwise the designation built by the control overwrites the text from the
