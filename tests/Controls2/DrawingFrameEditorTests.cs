@@ -21,6 +21,99 @@ namespace Tests.Controls2
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
         }
 
+        // the page's properties, its drawing frame file, Edit (answering the question with Yes), OK
+        private static void EditThroughPageProperties(MainFrame frame, FTCircuit circ, string file)
+        {
+            List<string> asked = null;
+            var props = Drive<_c138_>(dlg =>
+            {
+                Get<TextBox>(dlg, "_f27d9_").Text = file;
+                asked = AnswerMessageBox(DialogResult.Yes, 10);
+                Get<Button>(dlg, "_f27e0_").PerformClick();
+                Get<Button>(dlg, "ButtonOK").PerformClick();
+            });
+            frame.OpenCircuitProps(circ, _c138_.SelectOptimalTab.TabDrawingFrame);
+            Assert.Single(props);
+            Assert.Single(asked);
+        }
+
+        private static string NewFrameFile(string folder, double width, double height, bool landscape)
+        {
+            string file = Path.Combine(folder, "Frame.frm");
+            FTCircuit framePage = new FTCircuit((FTKB)null);
+            framePage._f2666_._f1d4d_ = width;
+            framePage._f2666_._f3441_ = height;
+            framePage._f2666_._f3442_ = landscape;
+            Assert.True(new XMLInOut(null)._f45cd_(file, framePage, null, true, false));
+            return file;
+        }
+
+        /// <summary>
+        /// From the program's start: an A3 frame edited through the page's properties with every
+        /// border page setting and the title block place changed; the editor opened again on the
+        /// file shows each of them, its title block page offers the built-in title blocks, and the
+        /// frame file draws the inner border and the marks (a centring mark at the middle of the
+        /// top edge, the inner border 10 mm inside the outer one).
+        /// </summary>
+        [Fact]
+        public void EveryFrameSettingIsKeptInTheFrameFileAndDrawn()
+        {
+            string folder = TempFolder();
+            string file = NewFrameFile(folder, 420, 297, true);
+            try
+            {
+                Run(frame =>
+                {
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                    frame._f1b0e_(circ, 0, true);
+                    var edited = Drive<DrawingFrameEditor>(editor =>
+                    {
+                        TabControl tabs = TransitionListTests.Find<TabControl>(editor);
+                        tabs.SelectedIndex = 2;
+                        foreach (string box in new[] { "checkBoxOptionAddOuterMarginToDrawingArea", "checkBoxOuterBorder", "checkBoxInnerBorder", "checkBoxShowFoldingMarks", "checkBoxShowCenteringMarks", "checkBoxShowEdgeMarks" })
+                            Field<CheckBox>(editor.BordersPage, box).Checked = true;
+                        foreach (string side in new[] { "Left", "Top", "Right", "Bottom" })
+                        {
+                            Field<NumericUpDown>(editor.BordersPage, "numericOuterMargin" + side).Value = 15;
+                            Field<NumericUpDown>(editor.BordersPage, "numericInnerMargin" + side).Value = 10;
+                        }
+                        Field<LineCtrls.ColorControl>(editor.BordersPage, "borderColorInnerControl").color = Color.Red;
+                        tabs.SelectedIndex = 4;
+                        Field<RadioButton>(editor.TitleBlockLocationPage, "radioButtonMiddleLeft").Checked = true;
+                        ((Button)editor.AcceptButton).PerformClick();
+                    });
+                    EditThroughPageProperties(frame, circ, file);
+                    Assert.Single(edited);
+                });
+                using (DrawingFrameEditor again = new DrawingFrameEditor())
+                {
+                    Assert.True(again.LoadDrawingFrame(file, true));
+                    again.Show();
+                    TabControl tabs = TransitionListTests.Find<TabControl>(again);
+                    tabs.SelectedIndex = 2;
+                    foreach (string box in new[] { "checkBoxInnerBorder", "checkBoxShowFoldingMarks", "checkBoxShowCenteringMarks", "checkBoxShowEdgeMarks", "checkBoxOptionAddOuterMarginToDrawingArea" })
+                        Assert.True(Field<CheckBox>(again.BordersPage, box).Checked, box);
+                    foreach (string side in new[] { "Left", "Top", "Right", "Bottom" })
+                        Assert.Equal(10, Field<NumericUpDown>(again.BordersPage, "numericInnerMargin" + side).Value);
+                    Assert.Equal(Color.Red.ToArgb(), again.DrawingFrame.BorderInner.Color.ToArgb());
+                    Assert.True(again.DrawingFrame.AddOuterMarginToDrawingArea);
+                    tabs.SelectedIndex = 4;
+                    Assert.True(Field<RadioButton>(again.TitleBlockLocationPage, "radioButtonMiddleLeft").Checked);
+                    Assert.Contains(again.TitleBlockTemplatePage.GetBuiltInTitleBlockTemplates(), t => t.ToString() == "Title block");
+                }
+                // 1 px a mm: the top edge's centring mark and the inner border's top left corner
+                using (Bitmap drawn = new FTCircuit(file, null).GetBitmap(null, 420, 297, 0.0, 0.0, true, 0, false, null))
+                {
+                    Assert.NotEqual(Color.White.ToArgb(), drawn.GetPixel(210, 5).ToArgb());
+                    Assert.Equal(Color.Red.ToArgb(), drawn.GetPixel(25, 40).ToArgb());
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
         /// <summary>
         /// From the program's start: the page's properties, its drawing frame file, Edit. The frame
         /// (A3 with folding marks) is edited page by page: paper size and orientation, outer margin
@@ -85,17 +178,7 @@ namespace Tests.Controls2
                         Assert.Equal(HAlign.Left, drawing.TitleBlockPosition.HAlign);
                         Assert.Equal(VAlign.Top, drawing.TitleBlockPosition.VAlign);
                     });
-                    List<string> asked = null;
-                    var props = Drive<_c138_>(dlg =>
-                    {
-                        Get<TextBox>(dlg, "_f27d9_").Text = file;
-                        asked = AnswerMessageBox(DialogResult.Yes, 10);
-                        Get<Button>(dlg, "_f27e0_").PerformClick();
-                        Get<Button>(dlg, "ButtonOK").PerformClick();
-                    });
-                    frame.OpenCircuitProps(circ, _c138_.SelectOptimalTab.TabDrawingFrame);
-                    Assert.Single(props);
-                    Assert.Single(asked);
+                    EditThroughPageProperties(frame, circ, file);
                     Assert.Single(edited);
                     Assert.Equal(210, circ._f2666_._f1d4d_);
                     Assert.Equal(297, circ._f2666_._f3441_);

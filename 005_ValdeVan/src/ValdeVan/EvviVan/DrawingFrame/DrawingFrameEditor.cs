@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -30,6 +31,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             PageDividerPage = new TabPageDividerControl();
             TitleBlockLocationPage = new TabTitleBlockLocationControl();
             TitleBlockTemplatePage = new TabTitleBlockTemplateControl { CustomTitleBlockTemplate = "" };
+            DefineBuiltInTitleBlockTemplates();
 
             SuspendLayout();
             tabControl.Dock = DockStyle.Fill;
@@ -73,6 +75,31 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             GalriVia.SharedResources.TranslateControls(this);
         }
 
+        /// <summary>
+        /// The title block page offers the tables (.tbl files as the title block's Browse reads them)
+        /// among the standard list templates as its built-in title blocks, the first one chosen, and
+        /// browses from the user's list templates.
+        /// </summary>
+        private void DefineBuiltInTitleBlockTemplates()
+        {
+            var lists = GalriVia.Options.TemplateOptions.ListTemplates.Value;
+            List<BuiltInTitleBlockTemplate> blocks = new List<BuiltInTitleBlockTemplate>();
+            foreach (var dir in lists.Children)
+            {
+                if (dir is ValdeVan.EvviVan.Config.Base.Templates.TemplateInstDirectory)
+                {
+                    foreach (string file in dir.GetFiles())
+                    {
+                        if (ValdeVan.EvviVan.Table.Base.Table2D.CreateFromXmlFile(file) != null)
+                            blocks.Add(new BuiltInTitleBlockTemplate(file, Path.GetFileNameWithoutExtension(file)));
+                    }
+                }
+            }
+            var user_dir = lists.GetUserTemplateDirectory();
+            TitleBlockTemplatePage.DefaultPath = user_dir == null ? null : user_dir.Path;
+            TitleBlockTemplatePage.DefineBuiltInTitleBlockTemplates(blocks, blocks.Count > 0 ? blocks[0] : null);
+        }
+
         public TabTemplateControl TemplatePage { get; private set; }
         public TabDrawingSizeControl DrawingSizePage { get; private set; }
         public TabBordersControl BordersPage { get; private set; }
@@ -106,7 +133,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
 
         /// <summary>
         /// Reads the frame from its page file: paper size and orientation, the page division
-        /// (fields across as columns, down as rows) and the outer margin and border. With save_to_same_file OK writes the frame
+        /// (fields across as columns, down as rows), the margins and borders, the marks and the title block's place. With save_to_same_file OK writes the frame
         /// back into that file, else into a new file asked for. False when the file cannot be read.
         /// </summary>
         public bool LoadDrawingFrame(string file_name, bool save_to_same_file)
@@ -124,7 +151,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             frame.SkipIOinPageDivision = division._f29d3_;
             ReadDivision(frame.PageDivisionColumnObject, division._f3404_, division._f3405_, division._f340f_);
             ReadDivision(frame.PageDivisionRowObject, division._f3406_, division._f3407_, division._f340e_);
-            ReadOuterBorder(page, frame);
+            ReadFrameObjects(page, frame);
             DrawingFrame = frame;
             return true;
         }
@@ -184,14 +211,22 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             labels = PageDivisionData.MakeEnumStrings(count, string.IsNullOrEmpty(edge.FirstItem) ? null : edge.FirstItem, edge.NumberingScheme, edge.IsDescendingOrder, skip_i_o);
         }
 
-        // the frame layer's object holding the outer margin and border: a rectangle (named layer
-        // of its graphics) at the margins from the paper's edges, drawn with the border's line;
-        // hidden while the border is not shown
+        // the frame layer's (0) objects, each known by the name of its one graphics layer and shown
+        // while its setting is on: the outer and the inner margin and border as rectangles (the
+        // inner one inside the outer one), the folding, centring and edge marks as lines in the
+        // outer margin, drawn with the outer border's line; the outer border's object also keeps
+        // the settings that draw nothing themselves as attributes
         private const string OuterBorderLayer = "BorderOuter";
+        private const string InnerBorderLayer = "BorderInner";
+        private const string FoldingMarksLayer = "FoldingMarks";
+        private const string CenteringMarksLayer = "CenteringMarks";
+        private const string EdgeMarksLayer = "EdgeMarks";
+        private const string TitleBlockPositionAttribute = "TitleBlockPosition";
+        private const string AddOuterMarginAttribute = "AddOuterMarginToDrawingArea";
 
-        private static SydaRo FindOuterBorder(FTCircuit page)
+        private static SydaRo FindFrameObject(FTCircuit page, string layer)
         {
-            return page.Components.Find(c => c.GraphProps.layer == 0 && c.GraphProps._f3464_(OuterBorderLayer) != null);
+            return page.Components.Find(c => c.GraphProps.layer == 0 && c.GraphProps._f3464_(layer) != null);
         }
 
         // the paper as it lies, in mm
@@ -201,48 +236,132 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             down = page._f2666_._f3442_ ? page._f2666_._f185e_ : page._f2666_._f185d_;
         }
 
-        private static void ReadOuterBorder(FTCircuit page, FTDrawingFrame frame)
+        // the rectangle of a border object, its line read into border
+        private static SydaRo.ComponentGraphics._c1a4_._s2a_ ReadBorder(SydaRo obj, string layer, FTDrawingFrame._Border border)
         {
-            SydaRo border = FindOuterBorder(page);
+            SydaRo.ComponentGraphics._c1a4_._s2a_ r = obj.GraphProps._f3464_(layer)._f35d6_[0];
+            border.IsVisible = obj.GraphProps.visible;
+            border.Thickness = r.thickness;
+            border.Style = r.style;
+            border.Color = r.color;
+            return r;
+        }
+
+        // margins in drawing units, kept in mm
+        private static void ReadArea(FTDrawingFrame._Area area, double left, double top, double right, double bottom)
+        {
+            double u = FTConvert.UnitsPerMillimetre;
+            area.Unit = FTUnitLength.Unit_mm;
+            area.Left = Math.Round(left / u, 2);
+            area.Top = Math.Round(top / u, 2);
+            area.Right = Math.Round(right / u, 2);
+            area.Bottom = Math.Round(bottom / u, 2);
+        }
+
+        private static void ReadFrameObjects(FTCircuit page, FTDrawingFrame frame)
+        {
+            SydaRo border = FindFrameObject(page, OuterBorderLayer);
             SydaRo.ComponentGraphics._c1a4_._s2a_[] prims = border == null ? null : border.GraphProps._f3464_(OuterBorderLayer)._f35d6_;
             if (prims == null || prims.Length == 0)
                 return;
-            SydaRo.ComponentGraphics._c1a4_._s2a_ r = prims[0];
             double across, down, u = FTConvert.UnitsPerMillimetre;
             PaperSize(page, out across, out down);
-            frame.AreaOuter.Unit = FTUnitLength.Unit_mm;
-            frame.AreaOuter.Left = Math.Round(r.x1 / u, 2);
-            frame.AreaOuter.Top = Math.Round(r.y1 / u, 2);
-            frame.AreaOuter.Right = Math.Round(across - r.x2 / u, 2);
-            frame.AreaOuter.Bottom = Math.Round(down - r.y2 / u, 2);
-            frame.BorderOuter.IsVisible = border.GraphProps.visible;
-            frame.BorderOuter.Thickness = r.thickness;
-            frame.BorderOuter.Style = r.style;
-            frame.BorderOuter.Color = r.color;
+            SydaRo.ComponentGraphics._c1a4_._s2a_ r = ReadBorder(border, OuterBorderLayer, frame.BorderOuter);
+            ReadArea(frame.AreaOuter, r.x1, r.y1, across * u - r.x2, down * u - r.y2);
+            SydaRo inner = FindFrameObject(page, InnerBorderLayer);
+            if (inner != null)
+            {
+                SydaRo.ComponentGraphics._c1a4_._s2a_ i = ReadBorder(inner, InnerBorderLayer, frame.BorderInner);
+                ReadArea(frame.AreaInner, i.x1 - r.x1, i.y1 - r.y1, r.x2 - i.x2, r.y2 - i.y2);
+            }
+            Func<string, bool> shown = layer => FindFrameObject(page, layer) != null && FindFrameObject(page, layer).GraphProps.visible;
+            frame.ShowFoldingMarks = shown(FoldingMarksLayer);
+            frame.ShowCenteringMarks = shown(CenteringMarksLayer);
+            frame.ShowEdgeMarks = shown(EdgeMarksLayer);
+            SydaRo.ComponentAttribute add = border._f3831_ == null ? null : border._f3831_.Find(a => a.name == AddOuterMarginAttribute);
+            frame.AddOuterMarginToDrawingArea = add != null && add.value == bool.TrueString;
+            SydaRo.ComponentAttribute place = border._f3831_ == null ? null : border._f3831_.Find(a => a.name == TitleBlockPositionAttribute);
+            string[] corner = place == null ? new string[0] : place.value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (corner.Length == 2)
+            {
+                frame.TitleBlockPosition.HAlign = corner[0];
+                frame.TitleBlockPosition.VAlign = corner[1];
+            }
         }
 
-        private static void WriteOuterBorder(FTCircuit page, FTDrawingFrame frame)
+        // a line or rectangle between two points given in mm
+        private static SydaRo.ComponentGraphics._c1a4_._s2a_ Primitive(SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_ kind, double x1, double y1, double x2, double y2)
         {
-            page.Components.Remove(FindOuterBorder(page));
+            double u = FTConvert.UnitsPerMillimetre;
+            return new SydaRo.ComponentGraphics._c1a4_._s2a_ { _f34df_ = kind, x1 = x1 * u, y1 = y1 * u, x2 = x2 * u, y2 = y2 * u };
+        }
+
+        private static SydaRo.ComponentGraphics._c1a4_._s2a_ Line(double x1, double y1, double x2, double y2)
+        {
+            return Primitive(SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Line, x1, y1, x2, y2);
+        }
+
+        // the frame object of layer in place of the page's one: prims drawn with border's line
+        // over the paper, shown when visible
+        private static SydaRo WriteFrameObject(FTCircuit page, string layer, bool visible, FTDrawingFrame._Border border, params SydaRo.ComponentGraphics._c1a4_._s2a_[] prims)
+        {
+            page.Components.Remove(FindFrameObject(page, layer));
             double across, down, u = FTConvert.UnitsPerMillimetre;
             PaperSize(page, out across, out down);
-            FTDrawingFrame._Area area = frame.AreaOuter;
-            Func<double, double> mm = v => FTConvert.Value2Value(v, area.Unit, FTUnitLength.Unit_mm) * u;
-            SydaRo border = new SydaRo(FTObject.ObjectType.Component);
-            border.GraphProps.layer = 0;
-            border.GraphProps.visible = frame.BorderOuter.IsVisible;
-            border.GraphProps.origin = new PointD(0, 0);
-            border.GraphProps.extent = new _s20_(across * u, down * u);
-            border.GraphProps._f345f_(OuterBorderLayer)._f35d9_(new[]
+            for (int i = 0; i < prims.Length; i++)
             {
-                new SydaRo.ComponentGraphics._c1a4_._s2a_
-                {
-                    _f34df_ = SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Rectangle,
-                    x1 = mm(area.Left), y1 = mm(area.Top), x2 = across * u - mm(area.Right), y2 = down * u - mm(area.Bottom),
-                    color = frame.BorderOuter.Color, thickness = frame.BorderOuter.Thickness, style = frame.BorderOuter.Style
-                }
-            });
-            page.Components.Add(border);
+                prims[i].color = border.Color;
+                prims[i].thickness = border.Thickness;
+                prims[i].style = border.Style;
+            }
+            SydaRo obj = new SydaRo(FTObject.ObjectType.Component);
+            obj.GraphProps.layer = 0;
+            obj.GraphProps.visible = visible;
+            obj.GraphProps.origin = new PointD(0, 0);
+            obj.GraphProps.extent = new _s20_(across * u, down * u);
+            obj.GraphProps._f345f_(layer)._f35d9_(prims);
+            page.Components.Add(obj);
+            return obj;
+        }
+
+        private static void WriteFrameObjects(FTCircuit page, FTDrawingFrame frame)
+        {
+            double across, down;
+            PaperSize(page, out across, out down);
+            Func<FTDrawingFrame._Area, double, double> mm = (area, v) => FTConvert.Value2Value(v, area.Unit, FTUnitLength.Unit_mm);
+            FTDrawingFrame._Area outer = frame.AreaOuter, inner = frame.AreaInner;
+            // the outer border's edges in mm from the paper's top left corner
+            double l = mm(outer, outer.Left), t = mm(outer, outer.Top), r = across - mm(outer, outer.Right), b = down - mm(outer, outer.Bottom);
+            SydaRo border = WriteFrameObject(page, OuterBorderLayer, frame.BorderOuter.IsVisible, frame.BorderOuter,
+                Primitive(SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Rectangle, l, t, r, b));
+            border._f3831_ = new List<SydaRo.ComponentAttribute>
+            {
+                new SydaRo.ComponentAttribute(AddOuterMarginAttribute, frame.AddOuterMarginToDrawingArea.ToString(), null),
+                new SydaRo.ComponentAttribute(TitleBlockPositionAttribute, frame.TitleBlockPosition.HAlign + " " + frame.TitleBlockPosition.VAlign, null)
+            };
+            WriteFrameObject(page, InnerBorderLayer, frame.BorderInner.IsVisible, frame.BorderInner,
+                Primitive(SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Rectangle, l + mm(inner, inner.Left), t + mm(inner, inner.Top), r - mm(inner, inner.Right), b - mm(inner, inner.Bottom)));
+            // from the middle of each paper edge to the outer border
+            WriteFrameObject(page, CenteringMarksLayer, frame.ShowCenteringMarks, frame.BorderOuter,
+                Line(across / 2, 0, across / 2, t), Line(across / 2, down, across / 2, b), Line(0, down / 2, l, down / 2), Line(across, down / 2, r, down / 2));
+            // from each corner of the outer border out to the paper's edges
+            WriteFrameObject(page, EdgeMarksLayer, frame.ShowEdgeMarks, frame.BorderOuter,
+                Line(l, t, 0, t), Line(l, t, l, 0), Line(r, t, across, t), Line(r, t, r, 0),
+                Line(l, b, 0, b), Line(l, b, l, down), Line(r, b, across, b), Line(r, b, r, down));
+            // where the paper is folded down to A4 (210 x 297 mm from the bottom right corner),
+            // across the outer margin of the edges the fold meets
+            List<SydaRo.ComponentGraphics._c1a4_._s2a_> folds = new List<SydaRo.ComponentGraphics._c1a4_._s2a_>();
+            for (double x = across - 210; x > 0; x -= 210)
+            {
+                folds.Add(Line(x, 0, x, t));
+                folds.Add(Line(x, down, x, b));
+            }
+            for (double y = down - 297; y > 0; y -= 297)
+            {
+                folds.Add(Line(0, y, l, y));
+                folds.Add(Line(across, y, r, y));
+            }
+            WriteFrameObject(page, FoldingMarksLayer, frame.ShowFoldingMarks, frame.BorderOuter, folds.ToArray());
         }
 
         /// <summary>
@@ -281,7 +400,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
                 division._f340e_ = frame.PageDivisionRowObject.IsDescendingOrder;
                 WriteDivision(frame.PageDivisionColumnObject, across, frame.ShowPageDivision, frame.SkipIOinPageDivision, out division._f3404_, out division._f3405_);
                 WriteDivision(frame.PageDivisionRowObject, down, frame.ShowPageDivision, frame.SkipIOinPageDivision, out division._f3406_, out division._f3407_);
-                WriteOuterBorder(framePage, frame);
+                WriteFrameObjects(framePage, frame);
             }
             if (!new XMLInOut(null)._f45cd_(FileName, framePage, null, true, false))
             {
