@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EvviVan;
@@ -52,8 +53,8 @@ namespace Tests.Controls2
         /// From the program's start: an A3 frame edited through the page's properties with every
         /// border page setting and the title block place changed; the editor opened again on the
         /// file shows each of them, its title block page offers the built-in title blocks, and the
-        /// frame file draws the inner border and the marks (a centring mark at the middle of the
-        /// top edge, the inner border 10 mm inside the outer one).
+        /// frame file draws the inner border, the marks (a centring mark at the middle of the top
+        /// edge, the inner border 10 mm inside the outer one) and the title block at its place.
         /// </summary>
         [Fact]
         public void EveryFrameSettingIsKeptInTheFrameFileAndDrawn()
@@ -101,8 +102,11 @@ namespace Tests.Controls2
                     Assert.True(Field<RadioButton>(again.TitleBlockLocationPage, "radioButtonMiddleLeft").Checked);
                     Assert.Contains(again.TitleBlockTemplatePage.GetBuiltInTitleBlockTemplates(), t => t.ToString() == "Title block");
                 }
-                // 1 px a mm: the top edge's centring mark and the inner border's top left corner
-                using (Bitmap drawn = new FTCircuit(file, null).GetBitmap(null, 420, 297, 0.0, 0.0, true, 0, false, null))
+                // the first built-in title block at the middle of the inner border's left side
+                FTCircuit saved = new FTCircuit(file, null);
+                Assert.Equal(25 * FTConvert.UnitsPerMillimetre, saved.Components.Single(c => c._f33b4_ == FTObject.ObjectType.Table).GraphProps.origin.X, 3);
+                // 1 px a mm: the top edge's centring mark and the inner border's left side
+                using (Bitmap drawn = saved.GetBitmap(null, 420, 297, 0.0, 0.0, true, 0, false, null))
                 {
                     Assert.NotEqual(Color.White.ToArgb(), drawn.GetPixel(210, 5).ToArgb());
                     Assert.Equal(Color.Red.ToArgb(), drawn.GetPixel(25, 40).ToArgb());

@@ -36,20 +36,9 @@ namespace EvviVan
                 }).Table;
                 if (table != null)
                 {
-                    // the table's sizes are in mm, the page's in drawing units
-                    double u = FTConvert.UnitsPerMillimetre;
-                    string[] lines = table.Rows.Select(r => string.Join("\t", r.Cells.Select(c => c.Text))).ToArray();
-                    SydaRo list = new SydaRo(FTObject.ObjectType.Table);
-                    list.GraphProps.text_box = new TextBox(lines, table.FontName, table.FontHeight * u, FontStyle.Regular, 0, Color.Black,
-                        SydaRo.ComponentGraphics._f343c_.Left, SydaRo.ComponentGraphics._f343d_.Top, TextBox.TextType.Normal);
-                    list.GraphProps.text_box._f349d_ = true;
-                    list.GraphProps.text_box._f3494_ = new TextBox._c19f_();
+                    SydaRo list = TableObject(table);
                     list.GraphProps.text_box._f3494_._f2cc5_.columns.AddRange(definition.View.Columns.Select(c => c.PropertyName));
                     list.GraphProps.origin = new PointD(_fdb3_.X, _fdb3_.Y);
-                    // rows of no height of their own (RowHeight 0) take the height of their text
-                    RectangleD text = list.GraphProps.text_box._f34ab_(new PointD());
-                    list.GraphProps.extent.Width = System.Math.Max(table.Width * u, text.Width);
-                    list.GraphProps.extent.Height = System.Math.Max(table.Height * u, text.Height);
                     _fd9c_.BackupProperties();
                     _fd9c_.Components.Add(list);
                     _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
@@ -57,6 +46,27 @@ namespace EvviVan
                 }
             }
             _f10c5_();
+        }
+
+        /// <summary>
+        /// A table object at 0,0 holding table's cells (in the text lines, tab between cells), as
+        /// large as the table or its text.
+        /// </summary>
+        internal static SydaRo TableObject(Table2D table)
+        {
+            // the table's sizes are in mm, the page's in drawing units
+            double u = FTConvert.UnitsPerMillimetre;
+            string[] lines = table.Rows.Select(r => string.Join("\t", r.Cells.Select(c => c.Text))).ToArray();
+            SydaRo list = new SydaRo(FTObject.ObjectType.Table);
+            list.GraphProps.text_box = new TextBox(lines, table.FontName, table.FontHeight * u, FontStyle.Regular, 0, Color.Black,
+                SydaRo.ComponentGraphics._f343c_.Left, SydaRo.ComponentGraphics._f343d_.Top, TextBox.TextType.Normal);
+            list.GraphProps.text_box._f349d_ = true;
+            list.GraphProps.text_box._f3494_ = new TextBox._c19f_();
+            // rows of no height of their own (RowHeight 0) take the height of their text
+            RectangleD text = list.GraphProps.text_box._f34ab_(new PointD());
+            list.GraphProps.extent.Width = System.Math.Max(table.Width * u, text.Width);
+            list.GraphProps.extent.Height = System.Math.Max(table.Height * u, text.Height);
+            return list;
         }
     }
 }

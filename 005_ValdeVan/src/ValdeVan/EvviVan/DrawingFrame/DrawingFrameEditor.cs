@@ -214,13 +214,14 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
         // the frame layer's (0) objects, each known by the name of its one graphics layer and shown
         // while its setting is on: the outer and the inner margin and border as rectangles (the
         // inner one inside the outer one), the folding, centring and edge marks as lines in the
-        // outer margin, drawn with the outer border's line; the outer border's object also keeps
-        // the settings that draw nothing themselves as attributes
+        // outer margin, drawn with the outer border's line, and the title block as a table; the
+        // outer border's object also keeps the settings that draw nothing themselves as attributes
         private const string OuterBorderLayer = "BorderOuter";
         private const string InnerBorderLayer = "BorderInner";
         private const string FoldingMarksLayer = "FoldingMarks";
         private const string CenteringMarksLayer = "CenteringMarks";
         private const string EdgeMarksLayer = "EdgeMarks";
+        private const string TitleBlockLayer = "TitleBlock";
         private const string TitleBlockPositionAttribute = "TitleBlockPosition";
         private const string AddOuterMarginAttribute = "AddOuterMarginToDrawingArea";
 
@@ -301,8 +302,8 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             return Primitive(SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Line, x1, y1, x2, y2);
         }
 
-        // the frame object of layer in place of the page's one: prims drawn with border's line
-        // over the paper, shown when visible
+        // the frame object of layer in place of the page's one: prims (in page units from the
+        // paper's top left corner) drawn with border's line, shown when visible
         private static SydaRo WriteFrameObject(FTCircuit page, string layer, bool visible, FTDrawingFrame._Border border, params SydaRo.ComponentGraphics._c1a4_._s2a_[] prims)
         {
             page.Components.Remove(FindFrameObject(page, layer));
@@ -317,14 +318,15 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             SydaRo obj = new SydaRo(FTObject.ObjectType.Component);
             obj.GraphProps.layer = 0;
             obj.GraphProps.visible = visible;
-            obj.GraphProps.origin = new PointD(0, 0);
+            // the graphics are drawn about the object's centre: the paper's top left corner at 0,0
+            obj.GraphProps.origin = new PointD(-across * u / 2, -down * u / 2);
             obj.GraphProps.extent = new _s20_(across * u, down * u);
             obj.GraphProps._f345f_(layer)._f35d9_(prims);
             page.Components.Add(obj);
             return obj;
         }
 
-        private static void WriteFrameObjects(FTCircuit page, FTDrawingFrame frame)
+        private static void WriteFrameObjects(FTCircuit page, FTDrawingFrame frame, string title_block)
         {
             double across, down;
             PaperSize(page, out across, out down);
@@ -339,8 +341,25 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
                 new SydaRo.ComponentAttribute(AddOuterMarginAttribute, frame.AddOuterMarginToDrawingArea.ToString(), null),
                 new SydaRo.ComponentAttribute(TitleBlockPositionAttribute, frame.TitleBlockPosition.HAlign + " " + frame.TitleBlockPosition.VAlign, null)
             };
+            double il = l + mm(inner, inner.Left), it = t + mm(inner, inner.Top), ir = r - mm(inner, inner.Right), ib = b - mm(inner, inner.Bottom);
             WriteFrameObject(page, InnerBorderLayer, frame.BorderInner.IsVisible, frame.BorderInner,
-                Primitive(SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Rectangle, l + mm(inner, inner.Left), t + mm(inner, inner.Top), r - mm(inner, inner.Right), b - mm(inner, inner.Bottom)));
+                Primitive(SydaRo.ComponentGraphics._c1a4_._s2a_._f34db_.Rectangle, il, it, ir, ib));
+            // the chosen title block (a table file) at its place inside the inner margin, bottom
+            // right while no place is chosen
+            page.Components.Remove(FindFrameObject(page, TitleBlockLayer));
+            ValdeVan.EvviVan.Table.Base.Table2D table = ValdeVan.EvviVan.Table.Base.Table2D.CreateFromXmlFile(title_block);
+            if (table != null)
+            {
+                SydaRo block = global::EvviVan._c93_.TableObject(table);
+                double u = FTConvert.UnitsPerMillimetre, w = block.GraphProps.extent.Width / u, h = block.GraphProps.extent.Height / u;
+                string h_align = frame.TitleBlockPosition.HAlign, v_align = frame.TitleBlockPosition.VAlign;
+                double x = h_align == HAlign.Left ? il : h_align == HAlign.Center ? (il + ir - w) / 2 : ir - w;
+                double y = v_align == VAlign.Top ? it : v_align == VAlign.Middle ? (it + ib - h) / 2 : ib - h;
+                block.GraphProps.layer = 0;
+                block.GraphProps.origin = new PointD(x * u, y * u);
+                block.GraphProps._f345f_(TitleBlockLayer);
+                page.Components.Add(block);
+            }
             // from the middle of each paper edge to the outer border
             WriteFrameObject(page, CenteringMarksLayer, frame.ShowCenteringMarks, frame.BorderOuter,
                 Line(across / 2, 0, across / 2, t), Line(across / 2, down, across / 2, b), Line(0, down / 2, l, down / 2), Line(across, down / 2, r, down / 2));
@@ -400,7 +419,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
                 division._f340e_ = frame.PageDivisionRowObject.IsDescendingOrder;
                 WriteDivision(frame.PageDivisionColumnObject, across, frame.ShowPageDivision, frame.SkipIOinPageDivision, out division._f3404_, out division._f3405_);
                 WriteDivision(frame.PageDivisionRowObject, down, frame.ShowPageDivision, frame.SkipIOinPageDivision, out division._f3406_, out division._f3407_);
-                WriteFrameObjects(framePage, frame);
+                WriteFrameObjects(framePage, frame, TitleBlockTemplatePage.UseBuiltInTitleBlockTemplate ? TitleBlockTemplatePage.BuiltInTitleBlockTemplate : TitleBlockTemplatePage.CustomTitleBlockTemplate);
             }
             if (!new XMLInOut(null)._f45cd_(FileName, framePage, null, true, false))
             {
