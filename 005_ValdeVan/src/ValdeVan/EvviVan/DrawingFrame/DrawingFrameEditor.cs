@@ -77,25 +77,25 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
 
         /// <summary>
         /// The title block page offers the tables (.tbl files as the title block's Browse reads them)
-        /// among the standard list templates as its built-in title blocks, the first one chosen, and
-        /// browses from the user's list templates.
+        /// beside the standard drawing frames as its built-in title blocks, the first one chosen, and
+        /// browses from the user's frame folder.
         /// </summary>
         private void DefineBuiltInTitleBlockTemplates()
         {
-            var lists = GalriVia.Options.TemplateOptions.ListTemplates.Value;
+            var frames = GalriVia.Options.TemplateOptions.DrawingFrames.Value;
             List<BuiltInTitleBlockTemplate> blocks = new List<BuiltInTitleBlockTemplate>();
-            foreach (var dir in lists.Children)
+            foreach (var dir in frames.Children)
             {
-                if (dir is ValdeVan.EvviVan.Config.Base.Templates.TemplateInstDirectory)
+                if (dir is ValdeVan.EvviVan.Config.Base.Templates.TemplateInstDirectory && Directory.Exists(dir.DirectoryPath))
                 {
-                    foreach (string file in dir.GetFiles())
+                    foreach (string file in Directory.GetFiles(dir.DirectoryPath, "*" + GalriVia.Options._c215_._f3c12_))
                     {
                         if (ValdeVan.EvviVan.Table.Base.Table2D.CreateFromXmlFile(file) != null)
                             blocks.Add(new BuiltInTitleBlockTemplate(file, Path.GetFileNameWithoutExtension(file)));
                     }
                 }
             }
-            var user_dir = lists.GetUserTemplateDirectory();
+            var user_dir = frames.GetUserTemplateDirectory();
             TitleBlockTemplatePage.DefaultPath = user_dir == null ? null : user_dir.Path;
             TitleBlockTemplatePage.DefineBuiltInTitleBlockTemplates(blocks, blocks.Count > 0 ? blocks[0] : null);
         }
