@@ -101,7 +101,7 @@ namespace Tests.Controls1b
         {
             // the install folder the build makes (the runner starts a shadow copy of the program)
             string inst = SharedResources.inst_path;
-            SharedResources.inst_path = Path.GetDirectoryName(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd(Path.DirectorySeparatorChar));
+            SharedResources.inst_path = InstallFolder();
             try
             {
                 Run(frame =>

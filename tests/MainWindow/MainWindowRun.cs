@@ -189,6 +189,12 @@ namespace Tests.MainWindow
             return obj.GetType().GetMethod(name, Any).Invoke(obj, args);
         }
 
+        /// <summary>The install folder the build makes (the runner starts a shadow copy of the program), with the shipped symbols (sym/).</summary>
+        internal static string InstallFolder()
+        {
+            return Path.GetDirectoryName(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd(Path.DirectorySeparatorChar));
+        }
+
         /// <summary>A new empty folder under the temp folder.</summary>
         internal static string TempFolder()
         {

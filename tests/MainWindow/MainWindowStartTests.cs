@@ -60,6 +60,45 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>
+        /// The library window docked again from the View menu, twice after hiding it and twice after
+        /// floating it, shows the same tabs with their symbols each time (a folder library opened too).
+        /// </summary>
+        [Fact]
+        public void LibraryWindowDocksAgainWithItsTabs()
+        {
+            string folder = TempFolder(), inst = SharedResources.inst_path;
+            Assert.True(new XMLInOut(null)._f45cd_(Path.Combine(folder, "valve.circ"), new FTCircuit((FTKB)null) { description = "valve" }, null, false, false));
+            SharedResources.inst_path = InstallFolder();
+            try
+            {
+                Run(frame =>
+                {
+                    _c98_ library = frame._f14c0_;
+                    ToolStripMenuItem docked = Get<ToolStripMenuItem>(frame, "_f220e_"), floating = Get<ToolStripMenuItem>(frame, "_f2241_");
+                    if (!docked.Checked) docked.PerformClick();
+                    library._f11e4_(folder);
+                    TabControl tabs = Get<TabControl>(library, "_f1308_");
+                    Func<string> shown = () => string.Join(", ", tabs.TabPages.Cast<TabPage>().Select(t => t.Text + " " + ((FTProject)t.Tag)._f411e_.Cast<FTCircuit>().Count()));
+                    string before = shown();
+                    Assert.Contains("~TabStandardSymbols 4, ", before);
+                    foreach (ToolStripMenuItem away in new[] { docked, docked, floating, floating })
+                    {
+                        away.PerformClick();
+                        docked.PerformClick();
+                        Application.DoEvents();
+                        Assert.True(docked.Checked && library.Visible && library.Parent == Get<Panel>(frame, "library_panel"));
+                        Assert.Equal(before, shown());
+                    }
+                });
+            }
+            finally
+            {
+                SharedResources.inst_path = inst;
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void OptionChangedInTheOptionsDialogIsSavedAndApplied()
         {

@@ -12,6 +12,22 @@ namespace EvviVan
 {
     public partial class _c98_ : System.Windows.Forms.Form
     {
+        /// <summary>The window was loaded (its Load was raised).</summary>
+        bool loaded;
+
+        /// <summary>
+        /// Raises Load once, as .NET does. Mono raises it again with each new handle of the window,
+        /// and a form gets a new handle under Mono each time it is put into a parent: the main
+        /// window docks the library window by putting it into its panel.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (loaded)
+                return;
+            loaded = true;
+            base.OnLoad(e);
+        }
+
         /// <summary>
         /// Load handler. Builds the standard-symbol tab, loads cursors, scales icons, and creates
         /// the cancellable worker and a one-second timer.
