@@ -465,5 +465,40 @@ namespace Tests.MainWindow
                 Directory.Delete(folder, true);
             }
         }
+
+        /// <summary>
+        /// The library window's "expand all" on the standard tab and on a folder library: the
+        /// first folder, folded by "collapse all", opens again.
+        /// </summary>
+        [Fact]
+        public void ExpandAllOpensTheFoldersOfTheLibraryShown()
+        {
+            string folder = TempFolder(), inst = SharedResources.inst_path;
+            Directory.CreateDirectory(Path.Combine(folder, "valves"));
+            Assert.True(new XMLInOut(null)._f45cd_(Path.Combine(folder, "valves", "valve.circ"), new FTCircuit((FTKB)null) { description = "valve" }, null, false, false));
+            SharedResources.inst_path = InstallFolder();
+            try
+            {
+                Run(frame =>
+                {
+                    _c98_ library = frame._f14c0_;
+                    TabControl tabs = Get<TabControl>(library, "_f1308_");
+                    foreach (FTProject lib in new[] { library.StandardSymbolTree, library._f11e4_(folder) })
+                    {
+                        tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Tag == lib);
+                        FTTreeNode first = lib._f411e_._f40c4_[0];
+                        Get<ToolStripMenuItem>(library, "_f130c_").PerformClick();
+                        Assert.True(first._f40c6_);
+                        Get<ToolStripMenuItem>(library, "_f130b_").PerformClick();
+                        Assert.False(first._f40c6_);
+                    }
+                });
+            }
+            finally
+            {
+                SharedResources.inst_path = inst;
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

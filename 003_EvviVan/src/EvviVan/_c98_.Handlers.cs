@@ -91,6 +91,7 @@ namespace EvviVan
         {
             if (tree == null) return;
             if (tree.Parent != null) tree._f40c6_ = collapsed;
+            if (tree._f40c4_ == null) return;
             foreach (FTTreeNode node in tree._f40c4_)
             {
                 _f1282_(node, collapsed);
