@@ -89,6 +89,7 @@ namespace Tests.MainWindow
                         Application.DoEvents();
                         Assert.True(docked.Checked && library.Visible && library.Parent == Get<Panel>(frame, "library_panel"));
                         Assert.Equal(before, shown());
+                        Assert.All(library.Controls.Cast<Control>(), c => Assert.True(c.Right <= library.ClientSize.Width, c.Name + " fits"));
                     }
                 });
             }

@@ -191,6 +191,9 @@ namespace EvviVan
                 {
                     _f1a5f_(_f14c0_);
                     _f14c0_.FormBorderStyle = FormBorderStyle.SizableToolWindow;
+                    // Mono does not lay out the anchored parts when the border makes the client area smaller:
+                    // they kept the docked width and, docked again, grew by the border each time
+                    _f14c0_.PerformLayout();
                     if (_f14c0_.Owner == null) _f14c0_.Owner = this;
                     _f14c0_.Show();
                 }
