@@ -340,6 +340,8 @@ namespace GalriVia
             return type == DrawType.PDF && pdf_doc != null;
         }
         public static StringBuilder SVG = null;
+        // while set (export to WMF or DXF), the items that a render cache replays go to it, with their offset, in place of the SVG
+        public static Action<List<object>, int, int> vector_items = null;
         public static double svg_scale_x = 1.0;
         public static double svg_scale_y = 1.0;
         public static Dictionary<long, int> PDFObjectRefPages = null;

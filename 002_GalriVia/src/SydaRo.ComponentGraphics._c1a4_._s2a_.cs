@@ -494,7 +494,7 @@ namespace GalriVia
                                     return false;
                                 SolidBrush sb = SharedResources._f329c_(color);
                                 if (SharedResources._f31c4_ != null)
-                                    SharedResources._f31c4_.AddText(text, font, sb, p.X, p.Y, StringFormat.GenericTypographic, null, false);
+                                    SharedResources._f31c4_.AddText(text, font, sb, p.X, p.Y, StringFormat.GenericTypographic, new Matrix(), false);
                                 else
                                     g.DrawString(text, font, sb, p);
                                 return true;
@@ -634,6 +634,15 @@ namespace GalriVia
                             g.FillPolygon(brush, points);
                     }
 
+                    // a text in its box, anchored at the box's edge or middle as the format aligns it
+                    static void DrawString(Graphics g, string text, Font font, SolidBrush brush, RectangleF box, StringFormat format)
+                    {
+                        if (SharedResources._f31c4_ != null)
+                            SharedResources._f31c4_.AddText(text, font, brush, format.Alignment == StringAlignment.Near ? box.X : format.Alignment == StringAlignment.Center ? box.X + box.Width / 2 : box.Right, box.Y, format, g.Transform, false);
+                        else
+                            g.DrawString(text, font, brush, box, format);
+                    }
+
                     /// <summary>
                     /// Draws a text with a thin light outline so it stays readable on any
                     /// background (decorated labels).
@@ -730,23 +739,23 @@ namespace GalriVia
                                 {
                                     float cw = table ? widths[c] : total_w;
                                     RectangleF box = new RectangleF(col_x + pad_x / 2, row_y + pad_y / 2, Math.Max(cw - pad_x, 1), Math.Max(heights[r] - pad_y, 1));
-                                    g.DrawString(rows[r][c], font, brush, box, format);
+                                    DrawString(g, rows[r][c], font, brush, box, format);
                                     col_x += cw;
                                 }
                                 if (table && !FTCompare._f3e3e_(grid_color))
-                                    g.DrawLine(SharedResources.GetPen(grid_color, line_width), (float)x, row_y, (float)x + total_w, row_y);
+                                    DrawLine(g, SharedResources.GetPen(grid_color, line_width), (float)x, row_y, (float)x + total_w, row_y);
                                 row_y += heights[r];
                             }
                             if (table && !FTCompare._f3e3e_(grid_color))
                             {
                                 Pen gp = SharedResources.GetPen(grid_color, line_width);
-                                g.DrawLine(gp, (float)x, row_y, (float)x + total_w, row_y);
+                                DrawLine(g, gp, (float)x, row_y, (float)x + total_w, row_y);
                                 float col_x = (float)x;
-                                g.DrawLine(gp, col_x, top, col_x, row_y);
+                                DrawLine(g, gp, col_x, top, col_x, row_y);
                                 foreach (float cw in widths)
                                 {
                                     col_x += cw;
-                                    g.DrawLine(gp, col_x, top, col_x, row_y);
+                                    DrawLine(g, gp, col_x, top, col_x, row_y);
                                 }
                             }
                         }

@@ -261,7 +261,8 @@ namespace GalriVia
             /// <summary>
             /// Draws the component: every visible layer turned and scaled about the center, then
             /// the text box over the extent box. zoom and offset map page units to device pixels;
-            /// a color other than Transparent replaces the drawing colours.
+            /// a color other than Transparent replaces the drawing colours. Written to a PDF or SVG, the
+            /// text box is drawn as its texts (not through its bitmap cache).
             /// </summary>
             public bool Draw(Graphics g, double zoom, PointF offset, _c1a4_._c1a7_ options, Color color)
             {
@@ -283,7 +284,7 @@ namespace GalriVia
                 }
                 if (text_box != null && text_box._f2e86_ != null)
                 {
-                    text_box.Draw(g, origin, extent, _f248_, _f249_, rotation, zoom, offset, color, true);
+                    text_box.Draw(g, origin, extent, _f248_, _f249_, rotation, zoom, offset, color, SharedResources._f31bb_ == null && SharedResources.SVG == null);
                     drawn = true;
                 }
                 return drawn;

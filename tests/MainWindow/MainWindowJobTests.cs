@@ -102,11 +102,14 @@ namespace Tests.MainWindow
         }
 
         /// <summary>File, Export: the export dialog for the active page, the format chosen, then the
-        /// file name; the file holds the page drawn (its component's body dark on white).</summary>
+        /// file name; the file holds the page drawn (its component's body dark on white, and in the
+        /// vector formats its line and its text).</summary>
         [Theory]
         [InlineData("BMP")]
         [InlineData("SVG")]
         [InlineData("PDF")]
+        [InlineData("WMF")]
+        [InlineData("DXF")]
         public void ActivePageIsExportedInTheChosenFormat(string format)
         {
             string folder = TempFolder();
@@ -116,7 +119,7 @@ namespace Tests.MainWindow
                 Run(frame =>
                 {
                     FTCircuit circ = new FTCircuit(frame._f1311_) { description = "pump" };
-                    Component(circ, "-V1", 40, 40);
+                    Component(circ, "-V1", 40, 40).GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new[] { "pump" }, "Arial", 5, FontStyle.Regular, 0, Color.Black, SydaRo.ComponentGraphics._f343c_.Left, SydaRo.ComponentGraphics._f343d_.Top, SydaRo.ComponentGraphics.FTTextBox.TextType.Normal);
                     OpenPage(frame, circ);
                     var export = Drive<FluidDrawControls.FormExportCircuit>(dlg =>
                     {
@@ -144,9 +147,10 @@ namespace Tests.MainWindow
                 }
                 else
                 {
-                    string text = File.ReadAllText(file);
-                    // the body line, in 1/100 mm
-                    Assert.Contains(format == "SVG" ? "<polyline points=" : " l S", text);
+                    string text = File.ReadAllText(file, System.Text.Encoding.GetEncoding(1252));
+                    // the body line and the text, in 1/100 mm (WMF: a polyline record, 1/10 mm)
+                    Assert.Contains(format == "SVG" ? "<polyline points=" : format == "PDF" ? " l S" : format == "WMF" ? "\b\0\0\0\u0025\u0003" : "\nLINE\n", text);
+                    Assert.Contains(format == "SVG" ? ">pump</text>" : format == "PDF" ? "<70756D70> Tj" : format == "WMF" ? "\u0021\u0005\u0004\0pump" : "\n1\npump\n", text);
                 }
             }
             finally

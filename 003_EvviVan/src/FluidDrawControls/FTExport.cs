@@ -91,9 +91,9 @@ namespace FTExport
         /// <summary>
         /// Writes the page into settings.filename in settings.format, drawn by the page's own
         /// drawing code: the raster formats by FTCircuit.GetBitmap at the settings' pixel size and
-        /// resolution (24 bit, or with alpha for a transparent PNG); SVG and PDF through the
-        /// drawing code's SVG and PDF outputs, at the scale of the reference size. WMF and DXF
-        /// have no output in the drawing code: false, nothing written.
+        /// resolution (24 bit, or with alpha for a transparent PNG); SVG, PDF, WMF and DXF through
+        /// the drawing code's SVG and PDF outputs, at the scale of the reference size (WMF and DXF
+        /// from the items that the SVG output is given, WmfFile and DxfFile).
         /// </summary>
         public static bool Write(Settings settings, FTCircuit circ, FTProject prj)
         {
@@ -102,10 +102,9 @@ namespace FTExport
             {
                 case "SVG":
                 case "PDF":
-                    return WriteVector(settings, circ);
                 case "WMF":
                 case "DXF":
-                    return false;
+                    return WriteVector(settings, circ);
             }
             ImageFormat format = settings.format == "BMP" ? ImageFormat.Bmp : settings.format == "GIF" ? ImageFormat.Gif
                 : settings.format == "TIF" ? ImageFormat.Tiff : settings.format == "JPG" ? ImageFormat.Jpeg : ImageFormat.Png;
@@ -125,13 +124,13 @@ namespace FTExport
             return true;
         }
 
-        // SVG and PDF: the page drawn in 1/100 mm on a sheet of the reference size at the scale
+        // SVG, PDF, WMF and DXF: the page drawn in 1/100 mm on a sheet of the reference size at the scale
         static bool WriteVector(Settings settings, FTCircuit circ)
         {
             double width = settings.ref_width * 0.254 * settings.scale, height = settings.ref_height * 0.254 * settings.scale;
             bool pdf = settings.format == "PDF";
-            // SVG writes drawing units (1/4 mm) as 1/100 mm; PDF writes what it is given
-            double units = pdf ? 1.0 : SharedResources.To100MillimeterFactor;
+            // SVG writes drawing units (1/4 mm) as 1/100 mm; PDF, WMF and DXF write what they are given
+            double units = settings.format == "SVG" ? SharedResources.To100MillimeterFactor : 1.0;
             RectangleD ext = circ.GetRealExtent(new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true));
             double margin = width / 40;
             double zx = ext.Width > 0 ? (width - 2 * margin) / ext.Width : 1.0, zy = ext.Height > 0 ? (height - 2 * margin) / ext.Height : 1.0;
@@ -139,6 +138,8 @@ namespace FTExport
             PointF offset = new PointF((float)((margin - ext.X * z + (width - 2 * margin - ext.Width * z) / 2) / units), (float)((margin - ext.Y * z + (height - 2 * margin - ext.Height * z) / 2) / units));
             FTPDFlib.FTPdfDoc doc = pdf ? new FTPDFlib.FTPdfDoc() : null;
             StringBuilder svg = pdf ? null : new StringBuilder();
+            // WMF and DXF: drawn as for the SVG (whose text is not used), their file taking the items
+            VectorFile file = null;
             try
             {
                 SharedResources.pdf_doc = doc;
@@ -147,9 +148,16 @@ namespace FTExport
                 using (Bitmap bmp = new Bitmap(1, 1))
                 using (Graphics g = Graphics.FromImage(bmp))
                 {
+                    if (settings.format == "WMF")
+                        file = new WmfFile(width, height, g.DpiY);
+                    else if (settings.format == "DXF")
+                        file = new DxfFile(width, height, g.DpiY, settings.encode_unicode);
+                    SharedResources.vector_items = file != null ? file.Add : (Action<System.Collections.Generic.List<object>, int, int>)null;
                     foreach (SydaRo comp in circ.Components)
                     {
-                        SharedResources._f31c4_ = new GalriVia.ComponentGraphics();
+                        // the fonts are recorded at the drawing's zoom: their size (points times 100
+                        // times l_scale) is their height on the sheet
+                        SharedResources._f31c4_ = new GalriVia.ComponentGraphics { l_scale = 0.01 };
                         comp.GraphProps.Draw(g, z / units, offset, null, Color.Transparent);
                     }
                 }
@@ -157,6 +165,7 @@ namespace FTExport
             finally
             {
                 SharedResources._f31c4_ = null;
+                SharedResources.vector_items = null;
                 SharedResources.SVG = null;
                 SharedResources.graphics_pdf = null;
                 SharedResources.pdf_doc = null;
@@ -164,6 +173,11 @@ namespace FTExport
             if (pdf)
             {
                 doc.Save(settings.filename);
+                return true;
+            }
+            if (file != null)
+            {
+                file.Save(settings.filename);
                 return true;
             }
             File.WriteAllText(settings.filename, string.Format(SharedResources.ic,

@@ -1154,6 +1154,14 @@ namespace GalriVia
             {
                 try
                 {
+                    #region WMF, DXF
+                    if (SharedResources.vector_items != null)
+                    {
+                        SharedResources.vector_items(items, x - reference_x, y - reference_y);
+                        return;
+                    }
+                    #endregion
+
                     #region SVG
 
                     if (SharedResources.SVG != null)
