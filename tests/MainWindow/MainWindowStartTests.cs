@@ -62,7 +62,7 @@ namespace Tests.MainWindow
 
         /// <summary>
         /// The library window docked again from the View menu, twice after hiding it and twice after
-        /// floating it, shows the same tabs with their symbols each time (a folder library opened too).
+        /// floating it (shown then in a window of its own), shows the same tabs with their symbols each time (a folder library opened too).
         /// </summary>
         [Fact]
         public void LibraryWindowDocksAgainWithItsTabs()
@@ -84,7 +84,10 @@ namespace Tests.MainWindow
                     Assert.Contains("~TabStandardSymbols 4, ", before);
                     foreach (ToolStripMenuItem away in new[] { docked, docked, floating, floating })
                     {
+                        IntPtr inside = library.Handle;
                         away.PerformClick();
+                        // floating, it is shown in a window of its own, not in the one it had in the panel
+                        Assert.True(away == docked || library.Visible && library.TopLevel && library.Handle != inside);
                         docked.PerformClick();
                         Application.DoEvents();
                         Assert.True(docked.Checked && library.Visible && library.Parent == Get<Panel>(frame, "library_panel"));

@@ -133,7 +133,13 @@ namespace EvviVan
                 form.Parent.Controls.Remove(form);
             form.Dock = DockStyle.None;
             if (!form.TopLevel)
+            {
                 form.TopLevel = true;
+                // Mono keeps the window a docked form had inside its panel, so it is never shown on
+                // its own: a change of ShowInTaskbar makes its window anew, as a window of its own
+                form.ShowInTaskbar = !form.ShowInTaskbar;
+                form.ShowInTaskbar = !form.ShowInTaskbar;
+            }
         }
 
         /// <summary>Hides the object browser (its close button): out of its panel, unchecked in
