@@ -22,12 +22,12 @@ namespace GalriVia
         // password of a protected page (null: none)
         public string password;
 
-        // the page's own documentation language, catalogue path and catalogue address; null: the folder's
+        // the page's own catalogue language, catalogue path and catalogue address; null: the folder's
         public string _f22b3_;
         public string _f22b4_;
         public string _f22b5_;
 
-        // the page has no documentation language of its own (as FTTreeNode._f2d46_ for a folder)
+        // the page has no catalogue language of its own (as FTTreeNode._f2d46_ for a folder)
         public bool _f2d46_
         {
             get { return string.IsNullOrEmpty(_f22b3_); }
@@ -35,7 +35,10 @@ namespace GalriVia
 
         public string _f2e99_(FTProject prj)
         {
-            return _f22b3_ ?? _f2d52_(prj);
+            if (_f22b3_ != null)
+                return _f22b3_;
+            FTTreeNode node = _Folder(prj);
+            return node != null ? node._f40f3_() : SharedResources._f3254_;
         }
 
         public string _f2e98_(FTProject prj)

@@ -2832,9 +2832,9 @@ namespace GalriVia
         /// </summary>
         public static FTCircuit._c15f_ _f2413_ { get { return systemlist; } set { systemlist = value; } }
         /// <summary>
-        /// Default documentation language of a tree that sets none.
+        /// The program's catalogue language (_f33b1_), used by a tree or page that sets none.
         /// </summary>
-        public static string _f3254_ { get { return LanguageDocumentation; } set { LanguageDocumentation = value; } }
+        public static string _f3254_ { get { return _f33b1_; } set { _f33b1_ = value; } }
         /// <summary>
         /// Default translation file path and language of a tree whose folders set none.
         /// </summary>

@@ -28,7 +28,7 @@ namespace GalriVia
         public static string _f22b1_ = string.Empty;
         public static bool _f253a_;
         /// <summary>Catalogue language, second catalogue language and the second catalogue's file.</summary>
-        public static string _f33b1_ = string.Empty, _f33b3_ = string.Empty, _f33b4_ = string.Empty;
+        public static string _f33b1_ = "DE", _f33b3_ = string.Empty, _f33b4_ = string.Empty;
         /// <summary>Lengths are shown in inch and pound (the region option).</summary>
         public static bool _f33fd_;
         /// <summary>The last online request found no internet connection.</summary>

@@ -29,5 +29,19 @@ namespace Tests.Core
             Assert.True(root._f2cd1_(p2));
             Assert.False(folder._f2cd1_(p1));
         }
+
+        /// <summary>A page's catalogue language: its own, else its folders', else the program's (issue 22).</summary>
+        [Fact]
+        public void CatalogueLanguageOfAPageIsItsFoldersElseTheProgramsOne()
+        {
+            FTProject prj = new FTProject();
+            FTTreeNode folder = new FTTreeNode(prj._f411e_) { text = "Hydraulics" };
+            Assert.True(prj._f411e_.AddFolder(folder));
+            FTCircuit page = new FTCircuit((FTKB)null) { file_name = "p1.xml" };
+            Assert.True(folder._f4113_(page));
+            Assert.Equal(SharedResources._f33b1_, page._f2e99_(prj));
+            prj._f411e_._f218d_ = "EN";
+            Assert.Equal("EN", page._f2e99_(prj));
+        }
     }
 }

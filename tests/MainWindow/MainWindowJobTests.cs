@@ -292,6 +292,18 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>Drives the file browser of the product-list import: the file is opened.</summary>
+        static List<Form> ChooseProductList(string file)
+        {
+            return Drive<Form>(dlg =>
+            {
+                ImageFileBrowser browser = OpenForms().SelectMany(f => f.Controls.OfType<ImageFileBrowser>()).First();
+                FileDialog open = browser.OpenDialog;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(open)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(open)).PerformClick();
+            }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
+        }
+
         [Theory]
         [InlineData("csv")]
         [InlineData("xml")]
@@ -310,13 +322,7 @@ namespace Tests.MainWindow
                 {
                     FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                     OpenPage(frame, circ);
-                    var browse = Drive<Form>(dlg =>
-                    {
-                        ImageFileBrowser browser = OpenForms().SelectMany(f => f.Controls.OfType<ImageFileBrowser>()).First();
-                        FileDialog open = browser.OpenDialog;
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(open)).Text = file;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(open)).PerformClick();
-                    }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
+                    var browse = ChooseProductList(file);
                     var choose = Drive<Form>(dlg => dlg.AcceptButton.PerformClick(), 60, f => f.Modal && f.AcceptButton != null && !f.GetType().FullName.EndsWith("DialogForm"));
                     Get<ToolStripMenuItem>(frame, "menuItemImportProductList").PerformClick();
                     Assert.Single(browse);
@@ -328,6 +334,72 @@ namespace Tests.MainWindow
             }
             finally
             {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>Extras, Import product list on a new page, the options left as they are: the symbol selection
+        /// offers each part number's catalogue symbol (the program's catalogue language) from an open folder
+        /// library, and the checked one is placed with the part number (issue 22).</summary>
+        [Fact]
+        public void ImportedProductListOffersTheCatalogueSymbolOfEachPartNumber()
+        {
+            string inst = TempFolder(), folder = TempFolder(), file = Path.Combine(folder, "products.csv");
+            Directory.CreateDirectory(Path.Combine(inst, "db"));
+            foreach (string lang in new[] { "xx", "EN", "DE" })
+                new XMLInOut(null)._f4850_(new List<XMLInOut.DkiDbStruct>
+                {
+                    new XMLInOut.DkiDbStruct { partno = "8043703", sym = "valveD" },
+                    new XMLInOut.DkiDbStruct { partno = "1366967", sym = "valveD" },
+                }, "1", Path.Combine(inst, "db", "xdki_" + lang + ".db"), false);
+            FTCircuit symbol = new FTCircuit((FTKB)null) { description = "valve D" };
+            Component(symbol, "-X", 0, 0);
+            Assert.True(new XMLInOut(null)._f45cd_(Path.Combine(folder, "valveD.circ"), symbol, null, false, false));
+            File.WriteAllText(file, "Part number;Description;Designation;Qty\n8043703;valve terminal;-QM1;1\n1366967;cylinder;-MM1;1\n");
+            string old = SharedResources.inst_path;
+            try
+            {
+                Run(frame =>
+                {
+                    Assert.NotNull(frame._f14c0_._f11e4_(folder));
+                    Get<ToolStripMenuItem>(frame, "menuItemNewPage").PerformClick();
+                    FTCircuit circ = frame._f1a9b_._fd9c_;
+                    ChooseProductList(file);
+                    Drive<_confirm_save>(dlg => Get<Button>(dlg, "buttonDiscardAll").PerformClick());
+                    List<string> offered = new List<string>();
+                    Drive<_cd4_>(dlg =>
+                    {
+                        CheckedListBox symbols = Get<CheckedListBox>(dlg, "symbolList");
+                        foreach (ListViewItem article in Get<ListView>(dlg, "articleList").Items)
+                        {
+                            article.Selected = true;
+                            offered.AddRange(symbols.Items.Cast<XMLInOut._c280_._c281_>().Select(s => s.SymbolName));
+                            for (int i = 0; i < symbols.Items.Count; i++) symbols.SetItemChecked(i, true);
+                        }
+                        dlg.AcceptButton.PerformClick();
+                    });
+                    Get<ToolStripMenuItem>(frame, "menuItemImportProductList").PerformClick();
+                    Assert.Equal(new[] { "valveD", "valveD" }, offered);
+                    List<SydaRo> placed = circ.Components.Where(c => c.DKI != null && c.DKI.sym_name == "valveD").ToList();
+                    Assert.Equal(new[] { "1366967", "8043703" }, placed.Select(c => c.DKI.part_nr).OrderBy(p => p));
+                    // the options offer the install's catalogue languages, the program's chosen
+                    string[] languages = null;
+                    object chosen = null;
+                    ConfirmOptions(dlg =>
+                    {
+                        ComboBox box = Get<ComboBox>(dlg, "comboBoxCatalogueLanguage");
+                        languages = box.Items.Cast<AdoDb._s13_>().Select(l => l.ident).OrderBy(l => l).ToArray();
+                        chosen = box.SelectedItem;
+                    });
+                    Get<ToolStripMenuItem>(frame, "menuItemOptions").PerformClick();
+                    Assert.Equal(new[] { "DE", "EN" }, languages);
+                    Assert.Equal("DE", ((AdoDb._s13_)chosen).ident);
+                }, before: () => SharedResources.inst_path = inst);
+            }
+            finally
+            {
+                SharedResources.inst_path = old;
+                Directory.Delete(inst, true);
                 Directory.Delete(folder, true);
             }
         }

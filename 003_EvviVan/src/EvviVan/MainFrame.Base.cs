@@ -91,6 +91,9 @@ namespace EvviVan
             // and the saved cross-reference format (with its flag), as the options dialog's OK sets them
             SharedResources._f22b1_ = _f1a7c_._f22b1_;
             SharedResources._f253a_ = _f1a7c_._f253a_;
+            // and the saved catalogue language, as the options dialog's OK sets it; the catalogue languages are the install's
+            if (!string.IsNullOrEmpty(_f1a7c_._f22b3_)) SharedResources._f33b1_ = _f1a7c_._f22b3_;
+            _f11d4_ = CatalogueLanguages();
             _f1a86_ = new ManageDataBase.DataBaseListState(GalriVia.Options._c1cd_.TranslationTables.Value, GalriVia.Options._c1cd_.DataBases.Value);
             _f1b3c_ = _f1a7c_._f22fd_;
             _f1b3d_ = _f1a7c_._f22fe_;

@@ -246,6 +246,22 @@ namespace EvviVan
             return list;
         }
 
+        /// <summary>The catalogue languages of the install: the language of each catalogue file xdki_&lt;lang&gt;.db but the common one.</summary>
+        static AdoDb._s13_[] CatalogueLanguages()
+        {
+            List<AdoDb._s13_> langs = new List<AdoDb._s13_>();
+            if (Directory.Exists(SharedResources.db_path))
+            {
+                foreach (string file in Directory.GetFiles(SharedResources.db_path, "xdki_*.db"))
+                {
+                    string lang = Path.GetFileNameWithoutExtension(file).Substring("xdki_".Length);
+                    if (!Path.GetFileName(file).Equals(XMLInOut.CommonCatalogueFile, StringComparison.OrdinalIgnoreCase))
+                        langs.Add(new AdoDb._s13_ { ident = lang, _f2bca_ = lang, _f2bcb_ = lang });
+                }
+            }
+            return langs.ToArray();
+        }
+
         /// <summary>Saves the list of the user's parts databases; catalogues read so far are read anew.</summary>
         public void _f1a1f_()
         {

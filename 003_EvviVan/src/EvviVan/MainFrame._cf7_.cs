@@ -55,7 +55,7 @@ namespace EvviVan
             /// <summary>The program language under the other naming run's name (library window).</summary>
             public string _f1181_ { get { return language_program; } set { language_program = value; } }
             public string _f22b2_ = "ENUS";                        // parts-list language
-            public string _f22b3_ = string.Empty;                  // catalogue language
+            public string _f22b3_ = SharedResources._f33b1_;       // catalogue language
             public string _f22b4_ = string.Empty, _f22b5_ = string.Empty; // second catalogue, translation file
             public string _f22b6_ = string.Empty;
             public int _f2317_;                                    // product subset
