@@ -13,8 +13,8 @@ namespace GalriVia
         public long _f2aa7_;
         // the older, textual database reference of the symbol (empty: none)
         public string _f2aa8_;
-        // the description as read from the file, before it was translated
-        public string _f2bc3_;
+        // the description before the library window translated it (kept for this session, not written with the page)
+        [System.NonSerialized] public string _f2bc3_;
 
         /// <summary>Orders pages by their text in the library (description, else file name), ignoring case.</summary>
         public class CompareByText : IComparer<FTCircuit>

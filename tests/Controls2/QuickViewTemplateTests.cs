@@ -27,6 +27,21 @@ namespace Tests.Controls2
             return page.Components.Single(c => c._f33b4_ == FTObject.ObjectType.Table);
         }
 
+        /// <summary>Edit, Insert parts list with the shipped standard parts list (no template of the
+        /// user's), put on the page: the rows of the list.</summary>
+        private static string[] InsertShippedPartsList(MainFrame frame, _c93_ view, FTCircuit page)
+        {
+            var chosen = Drive<TemplateManagementDialog>(dlg =>
+            {
+                TreeView tree = Get<TreeView>(dlg, "treeView");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single();
+                dlg.AcceptButton.PerformClick();
+            });
+            Get<ToolStripMenuItem>(frame, "menuItemPartsList").PerformClick();
+            Assert.Single(chosen);
+            return PlaceList(view, page).GraphProps.text_box._f2e86_;
+        }
+
         /// <summary>
         /// From the program's start with no template of the user's: Edit, Insert parts list offers
         /// the standard parts list shipped in the install's lst/ folder; chosen, it lists the
@@ -43,17 +58,36 @@ namespace Tests.Controls2
                 valve.SetAttribute(FTConst._f3b31_, "valve", null);
                 page.Components.Add(valve);
                 _c93_ view = frame._f1b0e_(page, 0, true);
-                var chosen = Drive<TemplateManagementDialog>(dlg =>
-                {
-                    TreeView tree = Get<TreeView>(dlg, "treeView");
-                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single();
-                    dlg.AcceptButton.PerformClick();
-                });
-                Get<ToolStripMenuItem>(frame, "menuItemPartsList").PerformClick();
-                Assert.Single(chosen);
-                SydaRo list = PlaceList(view, page);
-                Assert.Equal(new[] { "Designation\tDescription\tPage", "1V1\tvalve\tClamping" }, list.GraphProps.text_box._f2e86_);
+                Assert.Equal(new[] { "Designation\tDescription\tPage", "1V1\tvalve\tClamping" }, InsertShippedPartsList(frame, view, page));
             });
+        }
+
+        /// <summary>
+        /// From the program's start: Extras, Import product list, then Edit, Insert parts list
+        /// with the shipped standard parts list: the list has a row for each imported part, none
+        /// for the attribute texts the import put beside them.
+        /// </summary>
+        [Fact]
+        public void PartsListOfImportedProductsListsThePartsNotTheirTexts()
+        {
+            string folder = TempFolder();
+            string file = Path.Combine(folder, "products.csv");
+            File.WriteAllText(file, "Part number;Description;Designation;Qty\n8043703;valve terminal;-QM1;1\n1366967;cylinder;-MM1;1\n");
+            try
+            {
+                Run(frame =>
+                {
+                    FTCircuit page = new FTCircuit(frame._f1311_) { description = "Clamping" };
+                    _c93_ view = frame._f1b0e_(page, 0, true);
+                    Tests.MainWindow.MainWindowJobTests.ImportProductList(frame, file);
+                    Assert.Contains(page.Components, c => c._f33b4_ == FTObject.ObjectType.Text);
+                    Assert.Equal(new[] { "Designation\tDescription\tPage", "-MM1\tcylinder\tClamping", "-QM1\tvalve terminal\tClamping" }, InsertShippedPartsList(frame, view, page));
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         /// <summary>

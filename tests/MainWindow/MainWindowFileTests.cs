@@ -44,6 +44,18 @@ namespace Tests.MainWindow
             return circ.Components.SelectMany(c => c.GetAllConnectors()).Where(c => c.line != null).Select(c => c.line).ToList();
         }
 
+        /// <summary>A new folder holding a page of the old file format (one valve) under each name.</summary>
+        static string FolderOfOldPages(params string[] names)
+        {
+            string folder = TempFolder();
+            foreach (string name in names)
+            {
+                string records = "EXT\nValve O0 10240 10240 30720 20480 0 0 0\n0 0 0 # 0 0\n";
+                File.WriteAllBytes(Path.Combine(folder, name + ".ct"), Encoding.ASCII.GetBytes("FluidDraw Schaltkreis4 Version 4 0 0 0 0 0\n" + records));
+            }
+            return folder;
+        }
+
         /// <summary>
         /// A folder of two old pages opened as a project and listed in the object browser; both
         /// pages shown, a new page made, two symbols placed and joined, the line undone and
@@ -55,12 +67,7 @@ namespace Tests.MainWindow
         [Fact]
         public void FolderOfPagesIsOpenedEditedSavedAndOpenAgainAtTheNextStart()
         {
-            string folder = TempFolder();
-            foreach (string name in new[] { "pump", "press" })
-            {
-                string records = "EXT\nValve O0 10240 10240 30720 20480 0 0 0\n0 0 0 # 0 0\n";
-                File.WriteAllBytes(Path.Combine(folder, name + ".ct"), Encoding.ASCII.GetBytes("FluidDraw Schaltkreis4 Version 4 0 0 0 0 0\n" + records));
-            }
+            string folder = FolderOfOldPages("pump", "press");
             string new_file = null;
             List<_confirm_save> asked_save = null;
             bool cancel_locked = false;
@@ -172,6 +179,62 @@ namespace Tests.MainWindow
                 });
                 Assert.Single(discarded);
                 Assert.DoesNotContain("-V10", File.ReadAllText(new_file));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>File, Page properties: a new description given to a page of a folder, saved
+        /// with the page, is its description at the next start.</summary>
+        [Fact]
+        public void PageDescriptionChangedAndSavedIsKeptAtTheNextStart()
+        {
+            string folder = FolderOfOldPages("pump");
+            try
+            {
+                Run(frame =>
+                {
+                    FTCircuit page = frame.OpenProject(folder)._f411e_.Cast<FTCircuit>().Single();
+                    OpenPage(frame, page);
+                    var shown = Drive<_c138_>(dlg =>
+                    {
+                        Get<TextBox>(dlg, "_f413_").Text = "pump station";
+                        Get<Button>(dlg, "ButtonOK").PerformClick();
+                    });
+                    Get<ToolStripMenuItem>(frame, "menuItemPageProperties").PerformClick();
+                    Assert.Single(shown);
+                    Get<ToolStripMenuItem>(frame, "menuItemSave").PerformClick();
+                    Assert.False(page.changed);
+                });
+                Run(frame => Assert.Equal("pump station", Assert.Single(frame.Projects, p => p.file_name == folder)._f411e_.Cast<FTCircuit>().Single().description));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>File, Save with two pages open: the page the user brings to the front is
+        /// written, not the one opened last.</summary>
+        [Fact]
+        public void SaveWritesThePageBroughtToTheFront()
+        {
+            string folder = TempFolder();
+            try
+            {
+                Run(frame =>
+                {
+                    string[] files = { Path.Combine(folder, "front.circ"), Path.Combine(folder, "back.circ") };
+                    _c93_[] views = files.Select(f => OpenPage(frame, new FTCircuit(frame._f1311_) { description = Path.GetFileName(f), file_name = f })).ToArray();
+                    // as a press on its title bar does (Mono's MDI window manager)
+                    Call(Get<object>(views[0], "window_manager"), "Activate");
+                    Application.DoEvents();
+                    Get<ToolStripMenuItem>(frame, "menuItemSave").PerformClick();
+                    Assert.True(File.Exists(files[0]));
+                    Assert.False(File.Exists(files[1]));
+                });
             }
             finally
             {

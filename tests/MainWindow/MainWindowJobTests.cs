@@ -169,13 +169,16 @@ namespace Tests.MainWindow
                 FTLine line = from.line;
                 Assert.NotNull(line);
 
+                bool style_shown = false;
                 var props = Drive<_c97_>(dlg =>
                 {
+                    style_shown = Get<LineCtrls.LineStyleControl>(dlg, "lineStyleControl").Visible;
                     Get<CheckBox>(dlg, "checkBoxTubeLists").Checked = false;
                     Get<Button>(dlg, "ButtonOK").PerformClick();
                 });
                 frame._ffb8_(circ, line);
                 Assert.Single(props);
+                Assert.True(style_shown, "the line's style on the drawing page");
                 Assert.False(line.display_in_tube_or_wiring_lists);
             });
         }
@@ -292,6 +295,21 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>Extras, Import product list: the file chosen in the file browser, its products taken as offered.</summary>
+        internal static void ImportProductList(MainFrame frame, string file)
+        {
+            var browse = Drive<Form>(dlg =>
+            {
+                ImageFileBrowser browser = OpenForms().SelectMany(f => f.Controls.OfType<ImageFileBrowser>()).First();
+                FileDialog open = browser.OpenDialog;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(open)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(open)).PerformClick();
+            }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
+            Drive<Form>(dlg => dlg.AcceptButton.PerformClick(), 60, f => f.Modal && f.AcceptButton != null && !f.GetType().FullName.EndsWith("DialogForm"));
+            Get<ToolStripMenuItem>(frame, "menuItemImportProductList").PerformClick();
+            Assert.Single(browse);
+        }
+
         [Theory]
         [InlineData("csv")]
         [InlineData("xml")]
@@ -310,16 +328,7 @@ namespace Tests.MainWindow
                 {
                     FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                     OpenPage(frame, circ);
-                    var browse = Drive<Form>(dlg =>
-                    {
-                        ImageFileBrowser browser = OpenForms().SelectMany(f => f.Controls.OfType<ImageFileBrowser>()).First();
-                        FileDialog open = browser.OpenDialog;
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(open)).Text = file;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(open)).PerformClick();
-                    }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
-                    var choose = Drive<Form>(dlg => dlg.AcceptButton.PerformClick(), 60, f => f.Modal && f.AcceptButton != null && !f.GetType().FullName.EndsWith("DialogForm"));
-                    Get<ToolStripMenuItem>(frame, "menuItemImportProductList").PerformClick();
-                    Assert.Single(browse);
+                    ImportProductList(frame, file);
                     List<string> parts = circ.Components.Where(c => c.DKI != null).Select(c => c.DKI.part_nr).ToList();
                     Assert.Contains("8043703", parts);
                     Assert.Contains("1366967", parts);

@@ -242,6 +242,7 @@ namespace EvviVan
                 view = new _c93_(this, circ);
                 view.MdiParent = this;
                 view.FormClosing += new FormClosingEventHandler(PageClosing);
+                view.Activated += new EventHandler(ViewActivated);
                 // closed with the main window, the view stays listed for the session written then
                 view.FormClosed += (s, e) => { if (closing_all) return; _f1a16_.Remove((_c93_)s); if (_f1a9b_ == s) _f1a9b_ = null; };
                 _f1a16_.Add(view);

@@ -36,6 +36,16 @@ namespace EvviVan
             _f1a9b_ = view;
         }
 
+        /// <summary>A circuit view the user brings to the front (its MDI activation) becomes the active one.</summary>
+        void ViewActivated(object sender, EventArgs e)
+        {
+            // the views closed with the main window bring each other to the front: the active one stays for the session written then
+            if (closing_all) return;
+            _c93_ view = (_c93_)sender;
+            _f1a37_(view);
+            _f1d16_(view._fd9c_, view._fdc4_);
+        }
+
         /// <summary>Makes the project holding circ the active project (id: the object selected in it).</summary>
         public void _f1d16_(FTCircuit circ, long id)
         {

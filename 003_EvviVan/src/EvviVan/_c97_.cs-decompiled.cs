@@ -43,6 +43,8 @@ namespace EvviVan
 			if (this.tabControl.TabPages.Contains(page))
 			{
 				this.tabControl.TabPages.Remove(page);
+				// Mono leaves the page that takes the selected place hidden
+				this.tabControl.SelectedTab.Show();
 				if (!this.removedTabPages.Contains(page))
 				{
 					this.removedTabPages.Add(page);

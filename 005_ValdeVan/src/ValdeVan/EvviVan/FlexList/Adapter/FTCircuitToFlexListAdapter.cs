@@ -97,7 +97,8 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
             {
                 if (component._f3797_)
                     continue;
-                if (objectClass.Equals(ObjectClasses.Component.Name, StringComparison.OrdinalIgnoreCase))
+                // the page's parts: its components and the texts that stand for a catalogue entry (a part number), not other texts or drawing objects
+                if (objectClass.Equals(ObjectClasses.Component.Name, StringComparison.OrdinalIgnoreCase) && (component._f33b4_ == FTObject.ObjectType.Component || component.DKIComponent))
                     yield return new SydaRoToFlexListAdapter(ParentProject, circuit, component, _f5826_);
                 else if (objectClass.Equals(ObjectClasses.SubComponent.Name, StringComparison.OrdinalIgnoreCase))
                 {
