@@ -173,13 +173,16 @@ namespace Tests.MainWindow
                 FTLine line = from.line;
                 Assert.NotNull(line);
 
+                bool style_shown = false;
                 var props = Drive<_c97_>(dlg =>
                 {
+                    style_shown = Get<LineCtrls.LineStyleControl>(dlg, "lineStyleControl").Visible;
                     Get<CheckBox>(dlg, "checkBoxTubeLists").Checked = false;
                     Get<Button>(dlg, "ButtonOK").PerformClick();
                 });
                 frame._ffb8_(circ, line);
                 Assert.Single(props);
+                Assert.True(style_shown, "the line's style on the drawing page");
                 Assert.False(line.display_in_tube_or_wiring_lists);
             });
         }
@@ -308,6 +311,15 @@ namespace Tests.MainWindow
             }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
         }
 
+        /// <summary>Extras, Import product list: the file chosen in the file browser, its products taken as offered.</summary>
+        internal static void ImportProductList(MainFrame frame, string file)
+        {
+            var browse = ChooseProductList(file);
+            Drive<Form>(dlg => dlg.AcceptButton.PerformClick(), 60, f => f.Modal && f.AcceptButton != null && !f.GetType().FullName.EndsWith("DialogForm"));
+            Get<ToolStripMenuItem>(frame, "menuItemImportProductList").PerformClick();
+            Assert.Single(browse);
+        }
+
         [Theory]
         [InlineData("csv")]
         [InlineData("xml")]
@@ -326,10 +338,7 @@ namespace Tests.MainWindow
                 {
                     FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                     OpenPage(frame, circ);
-                    var browse = ChooseProductList(file);
-                    var choose = Drive<Form>(dlg => dlg.AcceptButton.PerformClick(), 60, f => f.Modal && f.AcceptButton != null && !f.GetType().FullName.EndsWith("DialogForm"));
-                    Get<ToolStripMenuItem>(frame, "menuItemImportProductList").PerformClick();
-                    Assert.Single(browse);
+                    ImportProductList(frame, file);
                     List<string> parts = circ.Components.Where(c => c.DKI != null).Select(c => c.DKI.part_nr).ToList();
                     Assert.Contains("8043703", parts);
                     Assert.Contains("1366967", parts);
