@@ -67,10 +67,13 @@ namespace Tests.Controls2
                 {
                     FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                     frame._f1b0e_(circ, 0, true);
+                    bool margins_shown = false;
                     var edited = Drive<DrawingFrameEditor>(editor =>
                     {
                         TabControl tabs = TransitionListTests.Find<TabControl>(editor);
                         tabs.SelectedIndex = 2;
+                        // the border boxes leave the outer margins' box below them in sight
+                        margins_shown = Field<GroupBox>(editor.BordersPage, "groupBoxBordersInner").Bottom <= Field<GroupBox>(editor.BordersPage, "groupBoxOuterMargins").Top;
                         foreach (string box in new[] { "checkBoxOptionAddOuterMarginToDrawingArea", "checkBoxOuterBorder", "checkBoxInnerBorder", "checkBoxShowFoldingMarks", "checkBoxShowCenteringMarks", "checkBoxShowEdgeMarks" })
                             Field<CheckBox>(editor.BordersPage, box).Checked = true;
                         foreach (string side in new[] { "Left", "Top", "Right", "Bottom" })
@@ -85,6 +88,7 @@ namespace Tests.Controls2
                     });
                     EditThroughPageProperties(frame, circ, file);
                     Assert.Single(edited);
+                    Assert.True(margins_shown);
                 });
                 using (DrawingFrameEditor again = new DrawingFrameEditor())
                 {

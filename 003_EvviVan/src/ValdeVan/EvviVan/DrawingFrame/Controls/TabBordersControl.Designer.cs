@@ -78,7 +78,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             // 
             // groupBoxBordersInner
             // 
-            this.groupBoxBordersInner.AutoSize = true;
+            this.groupBoxBordersInner.AutoSize = false;
             this.groupBoxBordersInner.Controls.Add(this.panel9);
             this.groupBoxBordersInner.Controls.Add(this.checkBoxInnerBorder);
             this.groupBoxBordersInner.Location = new System.Drawing.Point(3, 58);
@@ -137,7 +137,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             // 
             // groupBoxBordersOuter
             // 
-            this.groupBoxBordersOuter.AutoSize = true;
+            this.groupBoxBordersOuter.AutoSize = false;
             this.groupBoxBordersOuter.Controls.Add(this.panel8);
             this.groupBoxBordersOuter.Controls.Add(this.checkBoxOuterBorder);
             this.groupBoxBordersOuter.Location = new System.Drawing.Point(3, 6);
