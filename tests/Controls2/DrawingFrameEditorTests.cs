@@ -123,6 +123,52 @@ namespace Tests.Controls2
         }
 
         /// <summary>
+        /// From the program's start: a frame file with an outer border named in the page's
+        /// properties, Reload file, OK: the page draws the border and keeps it (layer 0) and the
+        /// frame's text.
+        /// </summary>
+        [Fact]
+        public void PageDrawsTheFrameFileNamedInItsProperties()
+        {
+            string folder = TempFolder();
+            string file = NewFrameFile(folder, 420, 297, true);
+            try
+            {
+                using (DrawingFrameEditor editor = new DrawingFrameEditor())
+                {
+                    Assert.True(editor.LoadDrawingFrame(file, true));
+                    editor.Show();
+                    TransitionListTests.Find<TabControl>(editor).SelectedIndex = 2;
+                    Field<CheckBox>(editor.BordersPage, "checkBoxOuterBorder").Checked = true;
+                    Field<NumericUpDown>(editor.BordersPage, "numericOuterMarginLeft").Value = 20;
+                    ((Button)editor.AcceptButton).PerformClick();
+                }
+                Run(frame =>
+                {
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                    frame._f1b0e_(circ, 0, true);
+                    var props = Drive<_c138_>(dlg =>
+                    {
+                        Get<TextBox>(dlg, "_f27d9_").Text = file;
+                        Get<Button>(dlg, "_f2a3e_").PerformClick();
+                        Get<Button>(dlg, "ButtonOK").PerformClick();
+                    });
+                    frame.OpenCircuitProps(circ, _c138_.SelectOptimalTab.TabDrawingFrame);
+                    Assert.Single(props);
+                    Assert.Equal(File.ReadAllText(file), circ._f2d37_._f3418_);
+                    Assert.Contains(circ.Components, c => c.GraphProps.layer == 0);
+                    // fitted to its objects: the outer border's top side at the top edge
+                    using (Bitmap drawn = circ.GetBitmap(null, 420, 297, 0.0, 0.0, false, 0, false, null))
+                        Assert.NotEqual(Color.White.ToArgb(), drawn.GetPixel(210, 0).ToArgb());
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
         /// From the program's start: the page's properties, its drawing frame file, Edit. The frame
         /// (A3 with folding marks) is edited page by page: paper size and orientation, outer margin
         /// and border, rows of the page division and the title block corner; each page writes back

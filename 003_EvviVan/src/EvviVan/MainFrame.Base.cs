@@ -280,6 +280,15 @@ namespace EvviVan
                 DialogResult result = dlg.ShowDialog(view != null ? (IWin32Window)view : this);
                 if (result == DialogResult.OK)
                 {
+                    // a frame file picked, reloaded or edited (_f2980_) becomes the page's frame, its objects on
+                    // layer 0 and its text kept with the page; a removed one (_f2981_) leaves none
+                    if (dlg._f2980_)
+                    {
+                        FTCircuit df = string.IsNullOrEmpty(circ._f2d37_.file_name) ? null : new XMLInOut(_f1311_) { _f47f4_ = true }._f47a2_(circ._f2d37_.file_name.Split('|')[0], null);
+                        if (df != null || dlg._f2981_)
+                            circ.SetDrawingFrameComponents(df != null ? df.Components : new FTCircuit._c158_<SydaRo>(), df != null ? df._f2d37_._f3418_ : null);
+                        circ.SetChangedFlag();
+                    }
                     InvalidateAllViews(circ, false);
                 }
                 return result;
