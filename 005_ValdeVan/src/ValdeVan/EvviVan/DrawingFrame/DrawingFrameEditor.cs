@@ -275,13 +275,13 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
                 SydaRo.ComponentGraphics._c1a4_._s2a_ i = ReadBorder(inner, InnerBorderLayer, frame.BorderInner);
                 ReadArea(frame.AreaInner, i.x1 - r.x1, i.y1 - r.y1, r.x2 - i.x2, r.y2 - i.y2);
             }
-            Func<string, bool> shown = layer => FindFrameObject(page, layer) != null && FindFrameObject(page, layer).GraphProps.visible;
+            Func<string, bool> shown = layer => { SydaRo obj = FindFrameObject(page, layer); return obj != null && obj.GraphProps.visible; };
             frame.ShowFoldingMarks = shown(FoldingMarksLayer);
             frame.ShowCenteringMarks = shown(CenteringMarksLayer);
             frame.ShowEdgeMarks = shown(EdgeMarksLayer);
-            SydaRo.ComponentAttribute add = border._f3831_ == null ? null : border._f3831_.Find(a => a.name == AddOuterMarginAttribute);
+            SydaRo.ComponentAttribute add = border._FindAttribute(AddOuterMarginAttribute);
             frame.AddOuterMarginToDrawingArea = add != null && add.value == bool.TrueString;
-            SydaRo.ComponentAttribute place = border._f3831_ == null ? null : border._f3831_.Find(a => a.name == TitleBlockPositionAttribute);
+            SydaRo.ComponentAttribute place = border._FindAttribute(TitleBlockPositionAttribute);
             string[] corner = place == null ? new string[0] : place.value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             if (corner.Length == 2)
             {
