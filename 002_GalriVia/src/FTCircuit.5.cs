@@ -729,7 +729,13 @@ namespace GalriVia
             {
                 bg.Clear(transparent ? Color.Transparent : Color.White);
                 foreach (SydaRo comp in Components)
+                {
                     comp.GraphProps.Draw(bg, z, offset, null, Color.Transparent);
+                    // its lines, as the view draws them
+                    foreach (FTConnector con in comp.GetAllConnectors())
+                        if (con.line != null && comp.GraphProps.visible)
+                            con.line.Draw(bg, z, offset, Color.Transparent);
+                }
                 if (draw_frame)
                     bg.DrawRectangle(Pens.Black, 0, 0, width - 1, height - 1);
             }

@@ -151,6 +151,29 @@ namespace GalriVia
         }
 
         /// <summary>
+        /// Draws the line through its points on the page in its colour (a color other than
+        /// Transparent replaces it) and width; zoom and offset map page units to device pixels.
+        /// The view, the page's bitmap and the export draw lines through here: to the render cache
+        /// when one is set (an export to SVG, PDF, WMF or DXF), which is then written out.
+        /// </summary>
+        public void Draw(Graphics g, double zoom, PointF offset, Color color)
+        {
+            List<PointD> pts = _f3366_();
+            if (pts.Count < 2)
+                return;
+            PointF[] pf = new PointF[pts.Count];
+            for (int i = 0; i < pts.Count; i++)
+                pf[i] = new PointF((float)(pts[i].X * zoom) + offset.X, (float)(pts[i].Y * zoom) + offset.Y);
+            Pen pen = SharedResources.GetPen(zoom, FTCompare._f3e3e_(color) ? GraphProps.color : color, Math.Max(1.0, (GraphProps.thickness > 0 ? GraphProps.thickness : 0.35) * zoom), LineStyle.STY_STDLINE);
+            SydaRo.ComponentGraphics._c1a4_._s2a_.DrawLines(g, pen, pf);
+            if (SharedResources._f31c4_ != null)
+            {
+                SharedResources._f31c4_.Draw(g, 0, 0, default(RectangleD));
+                SharedResources._f31c4_.Clear(false);
+            }
+        }
+
+        /// <summary>
         /// Brings the end of the line back to the joined connector after a connector moved: the
         /// points are relative to the holding connector, so the last point goes to where the
         /// joined connector now is and its neighbour follows (see FTConnector._f38b7_).

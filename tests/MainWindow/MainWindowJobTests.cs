@@ -101,9 +101,28 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>File, Export of the active page: the format chosen in the export dialog, then the file name.</summary>
+        static void Export(MainFrame frame, string format, string file)
+        {
+            var export = Drive<FluidDrawControls.FormExportCircuit>(dlg =>
+            {
+                ((RadioButton)dlg.Controls.Find("radioButton" + format, true)[0]).Checked = true;
+                ((Button)dlg.Controls.Find("ButtonOK", true)[0]).PerformClick();
+            });
+            var save = Drive<Form>(dlg =>
+            {
+                FileDialog save_dialog = Get<FileDialog>(dlg, "owner");
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(save_dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(save_dialog)).PerformClick();
+            }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
+            Get<ToolStripMenuItem>(frame, "menuItemExport").PerformClick();
+            Assert.Single(export);
+            Assert.Single(save);
+        }
+
         /// <summary>File, Export: the export dialog for the active page, the format chosen, then the
         /// file name; the file holds the page drawn (its component's body dark on white, and in the
-        /// vector formats its line and its text).</summary>
+        /// vector formats its line and its text; the WMF of the A4 page reads 210 x 297 mm).</summary>
         [Theory]
         [InlineData("BMP")]
         [InlineData("SVG")]
@@ -121,20 +140,7 @@ namespace Tests.MainWindow
                     FTCircuit circ = new FTCircuit(frame._f1311_) { description = "pump" };
                     Component(circ, "-V1", 40, 40).GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new[] { "pump" }, "Arial", 5, FontStyle.Regular, 0, Color.Black, SydaRo.ComponentGraphics._f343c_.Left, SydaRo.ComponentGraphics._f343d_.Top, SydaRo.ComponentGraphics.FTTextBox.TextType.Normal);
                     OpenPage(frame, circ);
-                    var export = Drive<FluidDrawControls.FormExportCircuit>(dlg =>
-                    {
-                        ((RadioButton)dlg.Controls.Find("radioButton" + format, true)[0]).Checked = true;
-                        ((Button)dlg.Controls.Find("ButtonOK", true)[0]).PerformClick();
-                    });
-                    var save = Drive<Form>(dlg =>
-                    {
-                        FileDialog save_dialog = Get<FileDialog>(dlg, "owner");
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(save_dialog)).Text = file;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(save_dialog)).PerformClick();
-                    }, 60, f => f.GetType().FullName.EndsWith("DialogForm"));
-                    Get<ToolStripMenuItem>(frame, "menuItemExport").PerformClick();
-                    Assert.Single(export);
-                    Assert.Single(save);
+                    Export(frame, format, file);
                 });
                 Assert.True(File.Exists(file));
                 if (format == "BMP")
@@ -152,11 +158,78 @@ namespace Tests.MainWindow
                     Assert.Contains(format == "SVG" ? "<polyline points=" : format == "PDF" ? " l S" : format == "WMF" ? "\b\0\0\0\u0025\u0003" : "\nLINE\n", text);
                     Assert.Contains(format == "SVG" ? ">pump</text>" : format == "PDF" ? "<70756D70> Tj" : format == "WMF" ? "\u0021\u0005\u0004\0pump" : "\n1\npump\n", text);
                 }
+                if (format == "WMF")
+                {
+                    // the A4 page at its true size: the header's box (bottom right) over its units per inch
+                    byte[] wmf = File.ReadAllBytes(file);
+                    Assert.Equal(210, BitConverter.ToInt16(wmf, 10) * 25.4 / BitConverter.ToInt16(wmf, 14), 0);
+                    Assert.Equal(297, BitConverter.ToInt16(wmf, 12) * 25.4 / BitConverter.ToInt16(wmf, 14), 0);
+                }
             }
             finally
             {
                 Directory.Delete(folder, true);
             }
+        }
+
+        /// <summary>File, Export of a page whose two components are joined by a line drawn in the view:
+        /// every format the dialog offers holds the line (its file differs from the page's without it).</summary>
+        [Fact]
+        public void ExportHoldsTheConnectionLinesInEveryFormat()
+        {
+            string folder = TempFolder();
+            try
+            {
+                Run(frame =>
+                {
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "pump" };
+                    FTConnector from = Component(circ, "-V1", 0, 0).GetAllConnectors()[0], to = Component(circ, "-A1", 300, 100).GetAllConnectors()[0];
+                    _c93_ view = OpenPage(frame, circ);
+                    string[] formats = { "BMP", "GIF", "PNG", "TIF", "JPG", "WMF", "DXF", "PDF", "SVG" };
+                    foreach (string format in formats) Export(frame, format, Path.Combine(folder, "without." + format));
+                    Mouse(view, "_f1034_", from.Center.X, from.Center.Y);
+                    Mouse(view, "Canvas_MouseMove", to.Center.X, to.Center.Y);
+                    Mouse(view, "_f1055_", to.Center.X, to.Center.Y);
+                    Assert.NotNull(from.line);
+                    foreach (string format in formats) Export(frame, format, Path.Combine(folder, "with." + format));
+                    // the formats whose file is the same as without the line: none
+                    Assert.Empty(formats.Where(f => File.ReadAllBytes(Path.Combine(folder, "without." + f)).SequenceEqual(File.ReadAllBytes(Path.Combine(folder, "with." + f)))));
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>File, Export with a resolution the dialog refuses: it says so and stays open, its
+        /// preview still painted; Cancel then ends it, and the program goes on and ends.</summary>
+        [Fact]
+        public void RefusedExportLeavesTheDialogAndItsPreviewWorking()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "pump" };
+                Component(circ, "-V1", 40, 40);
+                OpenPage(frame, circ);
+                List<string> refused = null;
+                var export = Drive<FluidDrawControls.FormExportCircuit>(dlg =>
+                {
+                    PictureBox preview = Get<PictureBox>(dlg, "pictureBox1");
+                    DateTime end = DateTime.Now.AddSeconds(20);
+                    while (preview.Image == null && DateTime.Now < end) Application.DoEvents();
+                    Get<RadioButton>(dlg, "radioButtonPNG").Checked = true;
+                    Get<TextBox>(dlg, "textBoxResDpi").Text = "5";
+                    refused = AnswerMessageBox(DialogResult.OK, 10);
+                    Get<Button>(dlg, "ButtonOK").PerformClick();
+                    Assert.True(dlg.Visible && preview.Image != null);
+                    preview.Refresh();
+                    Get<Button>(dlg, "ButtonCancel").PerformClick();
+                });
+                Get<ToolStripMenuItem>(frame, "menuItemExport").PerformClick();
+                Assert.Single(export);
+                Assert.Equal(new[] { "~ErrorInvalidInput" }, refused);
+            });
         }
 
         [Fact]

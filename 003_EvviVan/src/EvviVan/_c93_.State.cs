@@ -462,16 +462,8 @@ namespace EvviVan
                             e.Graphics.DrawRectangle(sel, (float)(o.X * zoom) + offset.X, (float)(o.Y * zoom) + offset.Y, (float)(con.GraphProps.extent.Width * zoom), (float)(con.GraphProps.extent.Height * zoom));
                         }
                         if (con.line == null) { continue; }
-                        List<PointD> pts = con.line._f3366_();
-                        if (pts.Count < 2) { continue; }
-                        PointF[] pf = new PointF[pts.Count];
-                        for (int i = 0; i < pts.Count; i++) { pf[i] = new PointF((float)(pts[i].X * zoom) + offset.X, (float)(pts[i].Y * zoom) + offset.Y); }
-                        Color color = con.line.GraphProps.state == SydaRo.ComponentGraphics.State.Selected ? Color.Red
-                            : (con.line.GraphProps.marks & SydaRo.ComponentGraphics._f34af_.Flagged) != 0 ? Color.Orange : con.line.GraphProps.color;
-                        using (Pen pen = new Pen(color, (float)Math.Max(1.0, (con.line.GraphProps.thickness > 0 ? con.line.GraphProps.thickness : 0.35) * zoom)))
-                        {
-                            e.Graphics.DrawLines(pen, pf);
-                        }
+                        con.line.Draw(e.Graphics, zoom, offset, con.line.GraphProps.state == SydaRo.ComponentGraphics.State.Selected ? Color.Red
+                            : (con.line.GraphProps.marks & SydaRo.ComponentGraphics._f34af_.Flagged) != 0 ? Color.Orange : Color.Transparent);
                     }
                 }
             }

@@ -173,7 +173,7 @@ namespace FTExport
             using (BinaryWriter f = new BinaryWriter(File.Create(file_name)))
             {
                 // placeable header: key, handle, bounds, units an inch, reserved, checksum of its words
-                short[] head = { unchecked((short)0xCDD7), unchecked((short)0x9AC6), 0, 0, 0, S(width), S(height), (short)(25.4 / Unit) , 0, 0 };
+                short[] head = { unchecked((short)0xCDD7), unchecked((short)0x9AC6), 0, 0, 0, S(width), S(height), (short)Math.Round(25.4 / Unit), 0, 0 };
                 short checksum = 0;
                 foreach (short word in head)
                 {

@@ -159,6 +159,10 @@ namespace FTExport
                         // times l_scale) is their height on the sheet
                         SharedResources._f31c4_ = new GalriVia.ComponentGraphics { l_scale = 0.01 };
                         comp.GraphProps.Draw(g, z / units, offset, null, Color.Transparent);
+                        // its lines, as the view draws them
+                        foreach (FTConnector con in comp.GetAllConnectors())
+                            if (con.line != null && comp.GraphProps.visible)
+                                con.line.Draw(g, z / units, offset, Color.Transparent);
                     }
                 }
             }

@@ -465,6 +465,9 @@ namespace FluidDrawControls {
                         if ( ( radioButtonDXF.Checked == true ) || ( radioButtonSVG.Checked == true ) ) {
                             export_settings.res = 100;
                         }
+                        // only a valid OK closes the dialog (under Mono a button's own OK closed
+                        // it before this check, disposing the preview it still showed)
+                        DialogResult = DialogResult.OK;
                         return;
                     }
                 } catch {
