@@ -110,7 +110,7 @@ namespace Tests.MainWindow
                     FTLine line = Lines(circ).Single();
 
                     // the component's properties from its context menu
-                    SydaRo placed = circ.Components.First(c => c.designation == "-V1");
+                    SydaRo placed = circ.Components.First(c => c.designation == "?-V1");
                     circ._fe7d_();
                     placed.SelectObject();
                     RightClick(view, 0, 0);
@@ -169,7 +169,7 @@ namespace Tests.MainWindow
                     Assert.Equal(new_file, frame._f1a9b_._fd9c_.file_name);
                     FTCircuit circ = frame._f1a9b_._fd9c_;
                     Assert.Contains(circ.Components, c => c.designation == "-V8");
-                    Assert.Contains(circ.Components, c => c.designation == "-A1");
+                    Assert.Contains(circ.Components, c => c.designation == "?-A1");
                     Assert.Single(Lines(circ));
                     Assert.DoesNotContain(shown, c => c.changed);
                     // a change discarded on closing: the program ends without writing it

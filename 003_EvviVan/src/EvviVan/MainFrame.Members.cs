@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using GalriVia;
 
@@ -408,10 +409,10 @@ namespace EvviVan
             if (circ != null) _f1b0e_(circ, 0, true);
         }
 
-        /// <summary>The circuit view under a screen point, null when none is.</summary>
+        /// <summary>The circuit view under a screen point (the one in front where views overlap), null when none is.</summary>
         public _c93_ _f18bc_(Point screen)
         {
-            foreach (Form child in MdiChildren)
+            foreach (Form child in MdiChildren.OrderBy(f => f.Parent.Controls.GetChildIndex(f)))
             {
                 _c93_ view = child as _c93_;
                 if (view != null && view.Visible && view.RectangleToScreen(view.ClientRectangle).Contains(screen)) return view;

@@ -423,8 +423,10 @@ namespace EvviVan
                 if (!from_project && !_fd9c_.DrawingLayers._f2cac_) { comp.GraphProps.layer = _fd9c_.DrawingLayers._f2cab_; }
                 // selected, so the move mode (_ffe4_) carries them with the pointer
                 comp.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
-                _fd9c_.Components.Add(comp);
             }
+            // at their places each gets a free designation (and its label), as the other inserts do
+            _fd9c_._f2e1b_(list, true, ParentWnd._f1a7c_._f1089_, ParentWnd._f1a7c_._f22b0_, false, true, ParentWnd._f142d_(_fd9c_), true, true);
+            _fd9c_.Components.AddRange(list);
             _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
             _f1088_(list[0]);
             _ffe4_(new Point(c.X - _fe4a_.X, c.Y - _fe4a_.Y));
