@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -122,6 +123,40 @@ namespace Tests.Controls2
             }
         }
 
+        // an A3 frame file with its outer border on (left margin 20 mm)
+        private static string FrameFileWithOuterBorder(string folder)
+        {
+            string file = NewFrameFile(folder, 420, 297, true);
+            using (DrawingFrameEditor editor = new DrawingFrameEditor())
+            {
+                Assert.True(editor.LoadDrawingFrame(file, true));
+                editor.Show();
+                TransitionListTests.Find<TabControl>(editor).SelectedIndex = 2;
+                Field<CheckBox>(editor.BordersPage, "checkBoxOuterBorder").Checked = true;
+                Field<NumericUpDown>(editor.BordersPage, "numericOuterMarginLeft").Value = 20;
+                ((Button)editor.AcceptButton).PerformClick();
+            }
+            return file;
+        }
+
+        // the frame file named in the properties dialog driven next, Reload file, OK
+        private static List<_c138_> ReloadFrameFile(string file)
+        {
+            return Drive<_c138_>(dlg =>
+            {
+                Get<TextBox>(dlg, "_f27d9_").Text = file;
+                Get<Button>(dlg, "_f2a3e_").PerformClick();
+                Get<Button>(dlg, "ButtonOK").PerformClick();
+            });
+        }
+
+        // fitted to its objects: the outer border's top side at the top edge
+        private static bool DrawsOuterBorder(FTCircuit circ)
+        {
+            using (Bitmap drawn = circ.GetBitmap(null, 420, 297, 0.0, 0.0, false, 0, false, null))
+                return drawn.GetPixel(210, 0).ToArgb() != Color.White.ToArgb();
+        }
+
         /// <summary>
         /// From the program's start: a frame file with an outer border named in the page's
         /// properties, Reload file, OK: the page draws the border and keeps it (layer 0) and the
@@ -131,39 +166,136 @@ namespace Tests.Controls2
         public void PageDrawsTheFrameFileNamedInItsProperties()
         {
             string folder = TempFolder();
-            string file = NewFrameFile(folder, 420, 297, true);
+            string file = FrameFileWithOuterBorder(folder);
             try
             {
-                using (DrawingFrameEditor editor = new DrawingFrameEditor())
-                {
-                    Assert.True(editor.LoadDrawingFrame(file, true));
-                    editor.Show();
-                    TransitionListTests.Find<TabControl>(editor).SelectedIndex = 2;
-                    Field<CheckBox>(editor.BordersPage, "checkBoxOuterBorder").Checked = true;
-                    Field<NumericUpDown>(editor.BordersPage, "numericOuterMarginLeft").Value = 20;
-                    ((Button)editor.AcceptButton).PerformClick();
-                }
                 Run(frame =>
                 {
                     FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                     frame._f1b0e_(circ, 0, true);
-                    var props = Drive<_c138_>(dlg =>
-                    {
-                        Get<TextBox>(dlg, "_f27d9_").Text = file;
-                        Get<Button>(dlg, "_f2a3e_").PerformClick();
-                        Get<Button>(dlg, "ButtonOK").PerformClick();
-                    });
+                    var props = ReloadFrameFile(file);
                     frame.OpenCircuitProps(circ, _c138_.SelectOptimalTab.TabDrawingFrame);
                     Assert.Single(props);
                     Assert.Equal(File.ReadAllText(file), circ._f2d37_._f3418_);
                     Assert.Contains(circ.Components, c => c.GraphProps.layer == 0);
-                    // fitted to its objects: the outer border's top side at the top edge
-                    using (Bitmap drawn = circ.GetBitmap(null, 420, 297, 0.0, 0.0, false, 0, false, null))
-                        Assert.NotEqual(Color.White.ToArgb(), drawn.GetPixel(210, 0).ToArgb());
+                    Assert.True(DrawsOuterBorder(circ));
                 });
             }
             finally
             {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// From the program's start: a folder of two pages opened as a project; in the object
+        /// browser the project's properties, a frame file with an outer border, Reload file, OK:
+        /// both pages draw the border. A page's own properties ("inherit" on) show the project's
+        /// frame file, and OK keeps it.
+        /// </summary>
+        [Fact]
+        public void PagesOfAProjectTakeItsFrame()
+        {
+            string folder = Tests.MainWindow.MainWindowJobTests.FolderOfOldPages("pump", "press");
+            string file = FrameFileWithOuterBorder(folder);
+            try
+            {
+                Run(frame =>
+                {
+                    FTProject prj = frame.OpenProject(folder);
+                    ToolStripMenuItem browser = Get<ToolStripMenuItem>(frame, "_f220d_");
+                    if (!browser.Checked) browser.PerformClick();
+                    var props = ReloadFrameFile(file);
+                    Get<ToolStripMenuItem>(frame.object_browser, "menuItemTabProperties").PerformClick();
+                    Assert.Single(props);
+                    FTCircuit[] pages = prj._f411e_.Cast<FTCircuit>().ToArray();
+                    Assert.Equal(2, pages.Length);
+                    Assert.All(pages, page => Assert.True(DrawsOuterBorder(page)));
+
+                    string shown = null;
+                    var page_props = Drive<_c138_>(dlg =>
+                    {
+                        shown = Get<TextBox>(dlg, "_f27d9_").Text;
+                        Get<Button>(dlg, "ButtonOK").PerformClick();
+                    });
+                    TreeView tree = (TreeView)frame.object_browser.GetType().GetProperty("CurrentTreeView", Any).GetValue(frame.object_browser);
+                    Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
+                    all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+                    tree.SelectedNode = all(tree.Nodes).First(n => { tree.SelectedNode = n; return frame.object_browser._f21b3_ == pages[0]; });
+                    Get<ToolStripMenuItem>(frame.object_browser, "MenuItemCircuitProps").PerformClick();
+                    Assert.Single(page_props);
+                    Assert.Equal(file, shown);
+                    Assert.Equal(file, pages[0]._f2d37_.file_name);
+                    Assert.True(DrawsOuterBorder(pages[0]));
+                    Drive<_confirm_save>(dlg => Get<Button>(dlg, "buttonDiscardAll").PerformClick());
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// From the program's start, the frame edited through the page's properties with two built-in
+        /// title blocks: the one not preselected chosen, OK; edited again, the editor shows it and OK
+        /// keeps its table in the frame. The same for a custom table file.
+        /// </summary>
+        [Fact]
+        public void ChosenTitleBlockIsShownAgainAndKept()
+        {
+            string folder = TempFolder();
+            string file = NewFrameFile(folder, 420, 297, true);
+            string frm = Path.Combine(InstallFolder(), "frm"), table = File.ReadAllText(Path.Combine(frm, "Title block.tbl"));
+            // first columns of 45 and 65 mm in place of 25: tables 160 and 180 mm wide in place of 140
+            string wide = Path.Combine(frm, "Title block wide.tbl"), custom = Path.Combine(folder, "Custom.tbl");
+            File.WriteAllText(wide, table.Replace("Width=\"25\"", "Width=\"45\""));
+            File.WriteAllText(custom, table.Replace("Width=\"25\"", "Width=\"65\""));
+            try
+            {
+                Run(frame =>
+                {
+                    // each edit through a new page (a page with a frame asks which frame to edit)
+                    Func<FTCircuit> page = () => { FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page" }; frame._f1b0e_(circ, 0, true); return circ; };
+                    foreach (bool built_in in new[] { true, false })
+                    {
+                        string chosen = null, shown = null;
+                        var edited = Drive<DrawingFrameEditor>(editor =>
+                        {
+                            editor.SelectTitleBlockCustomizingPage();
+                            ComboBox list = Field<ComboBox>(editor.TitleBlockTemplatePage, "comboBoxBuiltInTitleBlockTemplates");
+                            if (built_in)
+                            {
+                                list.SelectedItem = list.Items.Cast<object>().First(t => t != list.SelectedItem);
+                                chosen = ((BuiltInTitleBlockTemplate)list.SelectedItem).Filename;
+                            }
+                            else
+                            {
+                                Field<TextBox>(editor.TitleBlockTemplatePage, "textBoxCustomTitleBlockTemplate").Text = chosen = custom;
+                            }
+                            ((Button)editor.AcceptButton).PerformClick();
+                        });
+                        EditThroughPageProperties(frame, page(), file);
+                        var again = Drive<DrawingFrameEditor>(editor =>
+                        {
+                            editor.SelectTitleBlockCustomizingPage();
+                            bool shows_built_in = Field<RadioButton>(editor.TitleBlockTemplatePage, "radioButtonBuiltInTitleBlockTemplate").Checked;
+                            shown = shows_built_in ? ((BuiltInTitleBlockTemplate)Field<ComboBox>(editor.TitleBlockTemplatePage, "comboBoxBuiltInTitleBlockTemplates").SelectedItem).Filename
+                                : Field<TextBox>(editor.TitleBlockTemplatePage, "textBoxCustomTitleBlockTemplate").Text;
+                            ((Button)editor.AcceptButton).PerformClick();
+                        });
+                        EditThroughPageProperties(frame, page(), file);
+                        Assert.Single(edited);
+                        Assert.Single(again);
+                        Assert.Equal(chosen, shown);
+                        SydaRo block = new FTCircuit(file, null).Components.Single(c => c._f33b4_ == FTObject.ObjectType.Table);
+                        Assert.Equal(chosen == custom ? 180 : chosen == wide ? 160 : 140, block.GraphProps.extent.Width / FTConvert.UnitsPerMillimetre, 1);
+                    }
+                });
+            }
+            finally
+            {
+                File.Delete(wide);
                 Directory.Delete(folder, true);
             }
         }

@@ -45,7 +45,7 @@ namespace Tests.MainWindow
         }
 
         /// <summary>A new folder holding a page of the old file format (one valve) under each name.</summary>
-        static string FolderOfOldPages(params string[] names)
+        internal static string FolderOfOldPages(params string[] names)
         {
             string folder = TempFolder();
             foreach (string name in names)

@@ -275,24 +275,35 @@ namespace EvviVan
         /// <summary>Opens the circuit, page and project properties on the given tab.</summary>
         public DialogResult OpenCircuitProps(FTCircuit circ, _c138_.SelectOptimalTab tab, string selected_attrib = null, _c93_ view = null)
         {
-            using (_c138_ dlg = new _c138_(circ, null, _f142d_(circ), _f1311_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
+            FTProject prj = _f142d_(circ);
+            // the page's folder, whose frame (and attributes) the page inherits
+            FTTreeNode folder = prj != null && prj._f411e_ != null ? prj._f411e_._f40d9_(circ) : null;
+            string inherited = circ._f2d37_._f32b9_ ? circ._f2d37_.file_name : null;
+            using (_c138_ dlg = new _c138_(circ, folder, prj, _f1311_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
             {
                 DialogResult result = dlg.ShowDialog(view != null ? (IWin32Window)view : this);
                 if (result == DialogResult.OK)
                 {
-                    // a frame file picked, reloaded or edited (_f2980_) becomes the page's frame, its objects on
-                    // layer 0 and its text kept with the page; a removed one (_f2981_) leaves none
-                    if (dlg._f2980_)
-                    {
-                        FTCircuit df = string.IsNullOrEmpty(circ._f2d37_.file_name) ? null : new XMLInOut(_f1311_) { _f47f4_ = true }._f47a2_(circ._f2d37_.file_name.Split('|')[0], null);
-                        if (df != null || dlg._f2981_)
-                            circ.SetDrawingFrameComponents(df != null ? df.Components : new FTCircuit._c158_<SydaRo>(), df != null ? df._f2d37_._f3418_ : null);
-                        circ.SetChangedFlag();
-                    }
+                    // a frame file picked, reloaded, edited or removed (_f2980_), or another one inherited,
+                    // becomes the page's frame
+                    if (dlg._f2980_ || circ._f2d37_._f32b9_ && !string.Equals(inherited, circ._f2d37_.file_name, StringComparison.OrdinalIgnoreCase))
+                        TakeDrawingFrame(circ);
                     InvalidateAllViews(circ, false);
                 }
                 return result;
             }
+        }
+
+        /// <summary>
+        /// The page takes the frame of its frame file (_f2d37_.file_name): the file's objects on layer 0
+        /// and its text kept with the page; without a file it keeps none.
+        /// </summary>
+        internal void TakeDrawingFrame(FTCircuit circ)
+        {
+            FTCircuit df = string.IsNullOrEmpty(circ._f2d37_.file_name) ? null : new XMLInOut(_f1311_) { _f47f4_ = true }._f47a2_(circ._f2d37_.file_name.Split('|')[0], null);
+            if (df != null || string.IsNullOrEmpty(circ._f2d37_.file_name))
+                circ.SetDrawingFrameComponents(df != null ? df.Components : new FTCircuit._c158_<SydaRo>(), df != null ? df._f2d37_._f3418_ : null);
+            circ.SetChangedFlag();
         }
 
         /// <summary>The folder of a folder option as compared and stored (full path, no trailing separator).</summary>

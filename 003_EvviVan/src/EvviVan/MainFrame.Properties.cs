@@ -8,7 +8,7 @@ namespace EvviVan
     {
         /// <summary>
         /// Opens the properties of a project folder (the project itself for its root node) on the
-        /// given tab; after OK the views of the folder's pages are redrawn.
+        /// given tab; after OK the folder's pages that inherit their frame take it, and their views are redrawn.
         /// </summary>
         public DialogResult _f1d79_(FTProject prj, FTTreeNode node, string selected_attrib, _c138_.SelectOptimalTab tab = _c138_.SelectOptimalTab._e82_, IWin32Window owner = null)
         {
@@ -19,6 +19,13 @@ namespace EvviVan
                 {
                     foreach (FTCircuit circ in node)
                     {
+                        // the frame of the folder it inherits from, when edited here (_f2980_) or another file
+                        FTTreeNode from = circ._f2d37_._f32b9_ ? FTTreeNode._f2211_(node._f40d9_(circ)) : null;
+                        if (from != null && (dlg._f2980_ && from == node || !string.Equals(from._f2d37_.file_name ?? "", circ._f2d37_.file_name ?? "", System.StringComparison.OrdinalIgnoreCase)))
+                        {
+                            circ._f2d37_.file_name = from._f2d37_.file_name;
+                            TakeDrawingFrame(circ);
+                        }
                         InvalidateAllViews(circ, false);
                     }
                 }

@@ -224,6 +224,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
         private const string TitleBlockLayer = "TitleBlock";
         private const string TitleBlockPositionAttribute = "TitleBlockPosition";
         private const string AddOuterMarginAttribute = "AddOuterMarginToDrawingArea";
+        private const string TitleBlockTemplateAttribute = "TitleBlockTemplate";
 
         private static SydaRo FindFrameObject(FTCircuit page, string layer)
         {
@@ -259,7 +260,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             area.Bottom = Math.Round(bottom / u, 2);
         }
 
-        private static void ReadFrameObjects(FTCircuit page, FTDrawingFrame frame)
+        private void ReadFrameObjects(FTCircuit page, FTDrawingFrame frame)
         {
             SydaRo border = FindFrameObject(page, OuterBorderLayer);
             SydaRo.ComponentGraphics._c1a4_._s2a_[] prims = border == null ? null : border.GraphProps._f3464_(OuterBorderLayer)._f35d6_;
@@ -287,6 +288,18 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             {
                 frame.TitleBlockPosition.HAlign = corner[0];
                 frame.TitleBlockPosition.VAlign = corner[1];
+            }
+            // the chosen title block: a built-in one selected in the list, any other file as the custom one
+            SydaRo.ComponentAttribute template = border._FindAttribute(TitleBlockTemplateAttribute);
+            List<BuiltInTitleBlockTemplate> blocks = TitleBlockTemplatePage.GetBuiltInTitleBlockTemplates();
+            BuiltInTitleBlockTemplate built_in = template == null ? null : blocks.Find(b => string.Equals(b.Filename, template.value, StringComparison.OrdinalIgnoreCase));
+            if (built_in != null)
+                TitleBlockTemplatePage.DefineBuiltInTitleBlockTemplates(blocks, built_in);
+            else if (template != null && !string.IsNullOrEmpty(template.value))
+            {
+                TitleBlockTemplatePage.CustomTitleBlockTemplate = template.value;
+                TitleBlockTemplatePage.UseBuiltInTitleBlockTemplate = false;
+                TitleBlockTemplatePage.Table = ValdeVan.EvviVan.Table.Base.Table2D.CreateFromXmlFile(template.value) ?? TitleBlockTemplatePage.Table;
             }
         }
 
@@ -339,7 +352,8 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             border._f3831_ = new List<SydaRo.ComponentAttribute>
             {
                 new SydaRo.ComponentAttribute(AddOuterMarginAttribute, frame.AddOuterMarginToDrawingArea.ToString(), null),
-                new SydaRo.ComponentAttribute(TitleBlockPositionAttribute, frame.TitleBlockPosition.HAlign + " " + frame.TitleBlockPosition.VAlign, null)
+                new SydaRo.ComponentAttribute(TitleBlockPositionAttribute, frame.TitleBlockPosition.HAlign + " " + frame.TitleBlockPosition.VAlign, null),
+                new SydaRo.ComponentAttribute(TitleBlockTemplateAttribute, title_block ?? "", null)
             };
             double il = l + mm(inner, inner.Left), it = t + mm(inner, inner.Top), ir = r - mm(inner, inner.Right), ib = b - mm(inner, inner.Bottom);
             WriteFrameObject(page, InnerBorderLayer, frame.BorderInner.IsVisible, frame.BorderInner,

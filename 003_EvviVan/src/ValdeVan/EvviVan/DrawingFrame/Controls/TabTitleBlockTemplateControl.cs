@@ -289,8 +289,9 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
                     = new ReferenceResolverForDrawingFrameAttributes(Attributes);
                 tableViewTitleBlockTemplatePreview.Invalidate();
 
-                // Only the controls of the active choice are enabled, either the combo box or the
-                // path box with Browse.
+                // The active choice is checked, and only its controls are enabled, either the combo
+                // box or the path box with Browse.
+                (_useBuiltInTitleBlockTemplates ? radioButtonBuiltInTitleBlockTemplate : radioButtonCustomTitleBlockTemplate).Checked = true;
                 comboBoxBuiltInTitleBlockTemplates.Enabled = _useBuiltInTitleBlockTemplates;
 
                 textBoxCustomTitleBlockTemplate.Enabled = !_useBuiltInTitleBlockTemplates;
