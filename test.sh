@@ -12,13 +12,14 @@ args=("$@")
 status=0
 for part in "-notrait Run=ProgramStart results" "-trait Run=ProgramStart results-start"; do
   read -r flag filter out <<< "$part"
-  run=(mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$flag" "$filter" -xml "tests/out/$out.xml" "${args[@]}")
+  run=(timeout -s KILL 900 mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$flag" "$filter" -xml "tests/out/$out.xml" "${args[@]}")
   [ -n "$DISPLAY" ] || run=(xvfb-run -a "${run[@]}")
   rm -f "tests/out/$out.xml"
   part_status=0
   "${run[@]}" || part_status=$?
-  # Mono's runtime itself can abort (seen once: libgdiplus freeing a Region on the finalizer
-  # thread): a runner process that ended without its results is run once more, said in the log.
+  # Mono's runtime itself can abort (seen: libgdiplus freeing a Region or a Font on the finalizer
+  # thread), and its crash report can then hang (killed after 15 minutes): a runner process that
+  # ended without its results is run once more, said in the log.
   if [ ! -f "tests/out/$out.xml" ]; then
     echo "test.sh: the runner process ended without results (exit $part_status); running it once more" >&2
     part_status=0
