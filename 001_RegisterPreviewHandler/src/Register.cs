@@ -225,7 +225,8 @@ namespace RegisterPreviewHandler
           startInfo.Arguments = "ADMIN";
           startInfo.Arguments += " /q";
           WriteLog(preview_dll + " run " + startInfo.FileName + " with admin rights.\n");
-          Process.Start(startInfo);
+          try { Process.Start(startInfo); }
+          catch (System.ComponentModel.Win32Exception) { WriteLog(preview_dll + " rights elevation declined.\n"); }
         }
       }
     }
