@@ -87,7 +87,7 @@ namespace GalriVia
                         minY += 2;
                         maxY -= 2;
                       }
-                      Line shortened = new Line(minX, minY, maxX, maxY);
+                      Line shortened = (segment.p1.X < segment.p2.X) == (segment.p1.Y < segment.p2.Y) ? new Line(minX, minY, maxX, maxY) : new Line(minX, maxY, maxX, minY);
                       for (int cellX = minX / 100; cellX <= maxX / 100; ++cellX)
                       {
                         for (int cellY = minY / 100; cellY <= maxY / 100; ++cellY)
