@@ -1300,10 +1300,10 @@ namespace GalriVia
 												if (comp_trees.ContainsKey(comp.ID) && comp._f3302_._f37c0_ && comp._f3302_._f13dc_ > 0 && comp_trees.ContainsKey(comp._f3302_._f13dc_))
 												{
 														FTProject._c249_ node = comp_trees[comp.ID];
-														node.ParentNode._f4133_.Remove(node);
 														FTProject._c249_ parent = comp_trees[comp._f3302_._f13dc_];
 														if (node.text.StartsWith(parent.text))
 														{
+															node.ParentNode._f4133_.Remove(node);
 															// parent_text keeps the old container's text before
 															// ParentNode is switched.
 															node.parent_text = node.ParentNode.text;
@@ -2735,11 +2735,14 @@ namespace GalriVia
 				{
 						try
 						{
-								// Unlike the page move, an index past the end is not clamped.
+								// An index past the end after removal appends the folder.
 								if (node == null || _f40c4_ == null || !_f40c4_.Contains(node) || insert_before < 0)
 										return false;
 								_f40c4_.Remove(node);
-								_f40c4_.Insert(insert_before, node);
+								if (_f40c4_.Count >= insert_before)
+										_f40c4_.Insert(insert_before, node);
+								else
+										_f40c4_.Add(node);
 								return true;
 						}
 						catch
