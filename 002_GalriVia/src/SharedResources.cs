@@ -2169,6 +2169,7 @@ namespace GalriVia
             public Pen pen;
             public Color color;
             public int width_key;
+            public int req_width_key;
             public int fixed_width_key;
             public LineStyle style;
         }
@@ -2302,15 +2303,14 @@ namespace GalriVia
                     return Pens.Black;
             }
             Pen p;
-            // The cache is searched only when no fixed width is set; with a fixed width a new pen
-            // is always created and appended.
-            if (fixed_pen_width < 0)
+            // The cache is searched for a pen with the same colour, widths, fixed width and
+            // style; the requested width is part of the key because dashes depend on it.
             {
                 foreach (PenCacheEntry pi in pen_cache)
                 {
                     // Widths are compared as hundredths truncated to int, e.g. 1.234 and 1.239
                     // both give key 123 and share one pen.
-                    if (pi.color == color && pi.width_key == (int)(pw * 100.0f) && pi.style == style2 && pi.fixed_width_key == (int)(fixed_pen_width * 100.0))
+                    if (pi.color == color && pi.width_key == (int)(pw * 100.0f) && pi.req_width_key == (int)(width * 100.0) && pi.style == style2 && pi.fixed_width_key == (int)(fixed_pen_width * 100.0))
                     {
                         return pi.pen;
                     }
@@ -2403,9 +2403,8 @@ namespace GalriVia
                     }
                     // With a fixed width the dashes are divided by pw/width so their length
                     // follows the requested width rather than the forced one; e.g. width 1 forced
-                    // to pw 2 halves each dash. A zero width makes the divisor infinite and the
-                    // dashes zero.
-                    if (fixed_pen_width > 0)
+                    // to pw 2 halves each dash. A zero width leaves the dashes unscaled.
+                    if (fixed_pen_width > 0 && width > 0)
                     {
                         try
                         {
@@ -2423,6 +2422,7 @@ namespace GalriVia
             pi2.pen = p;
             pi2.color = color;
             pi2.width_key = (int)(pw * 100.0);
+            pi2.req_width_key = (int)(width * 100.0);
             pi2.fixed_width_key = (int)(fixed_pen_width * 100.0);
             pi2.style = style2;
             // Every created pen is appended, and entries are only removed in ClearCaches, which
