@@ -605,10 +605,10 @@ namespace GalriVia
 			bool rotated = !FTCompare._f3e3b_(rot);
 			SolidBrush brush = SharedResources._f329c_(Color.Black);
 
-			// This is the top-left of the dot's bounding box. Only this corner is rotated, which
-			// is enough because a circle looks the same at any rotation.
-			PointD corner = new PointD(cx + rect.Width * rel_x1_offset * flipX - r * zoom,
-				cy + rect.Height * rel_y1_offset * flipY - r * zoom);
+			// This starts as the dot's centre, which is rotated, and is then moved to the top-left
+			// of the dot's bounding box. A circle looks the same at any rotation.
+			PointD corner = new PointD(cx + rect.Width * rel_x1_offset * flipX,
+				cy + rect.Height * rel_y1_offset * flipY);
 
 			if (rotated)
 			{
@@ -616,6 +616,7 @@ namespace GalriVia
 				pold = _f33bd_(pold, rect.Center, rot);
 				corner = pold[0];
 			}
+			corner.Offset(-r * zoom, -r * zoom);
 
 			if (drawing != null)
 			{
