@@ -137,11 +137,10 @@ namespace GalriVia
                                         if (comp._SharesConnectorPosition(comp_2, all_connectors))
                                         {
                                             match_count++;
-                                            // The loop stops at the first matching neighbour, so
-                                            // match_count is never more than 1. Any member with
-                                            // two or more pneumatic connectors is therefore always
-                                            // counted as open.
-                                            break;
+                                            // The loop stops once the matches reach the member's
+                                            // pneumatic connector count.
+                                            if (match_count >= comp._f383f_(FTObject._c2e0_.Pneumatic))
+                                                break;
                                         }
                                     }
                                 }
