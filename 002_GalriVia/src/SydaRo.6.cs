@@ -294,9 +294,9 @@ namespace GalriVia
 
         public bool _f35d9_(_s2a_[] _f3406_, int add_count)
         {
-          // The existing array is reused when it is large enough. Slots past add_count then keep
-          // their old primitives.
-          if (this._f35b3_ == null || this._f35b3_.Length < add_count)
+          // The existing array is reused only when its length equals add_count, so no old
+          // primitives remain past add_count.
+          if (this._f35b3_ == null || this._f35b3_.Length != add_count)
             this._f35b3_ = new _s2a_[add_count];
           for (int index = 0; index < add_count; ++index)
             this._f35b3_[index] = _f3406_[index];
