@@ -710,8 +710,11 @@ namespace GalriVia
                 }
 
                 // start_connector stays null when neither con1 nor its partner has a drawn line;
-                // this dereference then throws, and the exception is not caught in this method.
+                // nothing can be joined then.
+                if (start_connector == null)
+                    return false;
                 wire_number = start_connector.line.designation;
+                first_connected_line = start_connector.line;
 
                 // set end connector
                 if (con2.line != null && con2.line.GraphProps.point != null)
@@ -723,6 +726,8 @@ namespace GalriVia
                     end_connector = con2_con;
                     is_last_line_in_serial_connection = true;
                 }
+                if (end_connector == null)
+                    return false;
 
                 // get wire number of connectors with wire number
                 if (string.IsNullOrEmpty(wire_number) || wire_number.StartsWith("?"))
