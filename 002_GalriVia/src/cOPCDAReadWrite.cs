@@ -103,6 +103,7 @@ public class cOPCDAReadWrite:IDisposable
 
     private BackgroundWorker m_bkWorkerGet;
     private BackgroundWorker m_bkWorkerSet;
+    private Thread readWorkerThread;
     #endregion
 
     //############### PROPERTIES ###########################
@@ -827,6 +828,13 @@ public class cOPCDAReadWrite:IDisposable
                     //stop before dispose 
                     disposeRequested = true;
 
+                    if (timerReadPuffer != null)
+                    {
+                        timerReadPuffer.Stop();
+                        timerReadPuffer.Dispose();
+                        timerReadPuffer = null;
+                    }
+
                     {
                         bool workersWorking = false;
                         try
@@ -977,7 +985,7 @@ public class cOPCDAReadWrite:IDisposable
                 loggingErrors.Add(new EventArgsError(ex, functionName));
             }
 
-            if (m_loggingActions && ex != null)
+            if (m_loggingActions && ex != null && functionName != "WriteLog")
                 WriteLog("Error: " + ex.Message + " Function: " + functionName);
         }
         catch { }
@@ -992,11 +1000,13 @@ public class cOPCDAReadWrite:IDisposable
     {
         // Keeps refreshing itemPassive every ReadDelay ms (default 25) until cancellation is
         // requested.
+        readWorkerThread = Thread.CurrentThread;
         while (!m_bkWorkerGet.CancellationPending)
         {
             ReadValueAsItem(RetryReadingIfFailed);
             Thread.Sleep(ReadDelay);
         }
+        readWorkerThread = null;
     }
 
     private void StartAutoReading()
@@ -1196,8 +1206,8 @@ public class cOPCDAReadWrite:IDisposable
             int retryCount = 0;
             // Because of the post-increment, a first-check success leaves retryCount at 1. An
             // exhausted loop leaves it at maxRetryCount + 1. Cancelling the reader worker also
-            // ends the loop, which then reports a failed read.
-            while (errorLastRead != EnumQuality.GOOD && retryCount++ < maxRetryCount && (m_bkWorkerGet == null || !m_bkWorkerGet.CancellationPending))
+            // ends the loop inside that worker, which then reports a failed read.
+            while (errorLastRead != EnumQuality.GOOD && retryCount++ < maxRetryCount && (m_bkWorkerGet == null || !m_bkWorkerGet.CancellationPending || Thread.CurrentThread != readWorkerThread))
             {
                 errorLastRead = daItem[0].ValueQT.Quality;
 
@@ -1349,7 +1359,8 @@ public class cOPCDAReadWrite:IDisposable
         // again.
         string lastWrittenValue = "";
         int equalWrittenValuesCount = 0;
-        while (!m_bkWorkerSet.CancellationPending)
+        BackgroundWorker worker = (BackgroundWorker)sender;
+        while (!worker.CancellationPending)
         {
             try
             {
@@ -1406,7 +1417,8 @@ public class cOPCDAReadWrite:IDisposable
     {
         try
         {
-            m_bkWorkerSet = null;
+            if (m_bkWorkerSet == sender)
+                m_bkWorkerSet = null;
 
             runningWorkers--;
             if (runningWorkers < 1 && disposeRequested)
@@ -1651,8 +1663,11 @@ public class cOPCDAReadWrite:IDisposable
         try
         {
             OpcItem item = ReadValueAsItem(RetryReadingIfFailed);
+            if (item == null)
+                return;
             lock (lockGetValue)
             {
+                item = item.Clone();
                 if (readPuffer == null)
                     readPuffer = new List<OpcItem>();
 
@@ -1700,11 +1715,14 @@ public class cOPCDAReadWrite:IDisposable
 
 
         ServerBrowserData[] data;
-        server.Browse(EnumOPCSpecification.DA30, EnumServerBrowserData.PROGID, out data, eOptions);
+        int browseResult = server.Browse(EnumOPCSpecification.DA30, EnumServerBrowserData.PROGID, out data, eOptions);
 
+        if (ResultCode.FAILED(browseResult) || data == null)
+            return new string[0];
 
-
-        string[] retArray = new string[] { data[0].ProgId };
+        string[] retArray = new string[data.Length];
+        for (int i = 0; i < data.Length; i++)
+            retArray[i] = data[i].ProgId;
 
         return retArray;
     }
