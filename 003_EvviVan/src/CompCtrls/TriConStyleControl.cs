@@ -552,7 +552,7 @@ namespace CompCtrls
         /// This flag makes the tick attach Click handlers once per Load. A second attachment would
         /// toggle twice per click and cancel itself.
         /// </summary>
-        private static bool done = false;
+        private bool done = false;
         private void timerInit_Tick(object sender, EventArgs e)
         {
             if (!done)
