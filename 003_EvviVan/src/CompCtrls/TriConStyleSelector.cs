@@ -13,7 +13,7 @@ public partial class TriConStyleSelector : UserControl {
    #region data
    public ComponentGraphics.TriConStyle style;
    public CallBackDelegate styleChanged = null;
-   static bool done = false;
+   bool done = false;
 
    /// <summary>
    /// Only buttons placed directly inside a group box are returned; a button on the control itself
@@ -374,8 +374,8 @@ public partial class TriConStyleSelector : UserControl {
 
    // hook the click handlers once after loading
    private void LayoutTimer_Tick(object sender, EventArgs e) {
-      // The static flag is shared by every instance, so once any selector has hooked its handlers,
-      // the next selector only does so if its Load handler has cleared the flag again first. The
+      // The flag belongs to this instance, so each selector hooks its own handlers once after its
+      // Load handler has cleared the flag. The
       // timer is stopped before hooking so that a later tick cannot add the Click handlers twice.
       if (!done) {
          done = true;
