@@ -504,20 +504,20 @@ namespace EvviVan
                                         if (cmp.DKI == null || cmp.DKI.build != "2")
                                         {
                                             attributes_set = true;
-                                            // The test passes when DKI is null, so this line needs
-                                            // DKI to be set.
-                                            if (String.IsNullOrEmpty(cmp.DKI.sym_name))
+                                            // The test passes when DKI is null, so the name is
+                                            // copied only when DKI is set.
+                                            if (cmp.DKI != null && String.IsNullOrEmpty(cmp.DKI.sym_name))
                                                 cmp.DKI.sym_name = sym_name;
                                             // With no symbol name, type or part number, only the
                                             // ident codes are written as attributes; otherwise the
                                             // whole entry is copied in.
                                             if (sym_name == null && str.type == null && str.partno == null)
                                             {
-                                                if (str.ident1 != null && str.ident1.Length > 0)
+                                                if (cmp.DKI != null && str.ident1 != null && str.ident1.Length > 0)
                                                     cmp.DKI.SetAttribute(GalriVia.FTConst._f3f45_,
                                                              GalriVia.SharedResources._f33ce_(GalriVia.FTConst._f3f45_,
                                                             lang, false), str.ident1, "");
-                                                if (str.ident2 != null && str.ident2.Length > 0)
+                                                if (cmp.DKI != null && str.ident2 != null && str.ident2.Length > 0)
                                                     cmp.DKI.SetAttribute(GalriVia.FTConst._f3f46_,
                                                              GalriVia.SharedResources._f33ce_(GalriVia.FTConst._f3f46_, lang,
                                                             false), str.ident2, "");
