@@ -334,7 +334,7 @@ namespace EvviVan
 			checkBoxSnapToGrid.Checked = options._f2234_;
 			// Rounded to two decimals for display, e.g. 2.5399 shows as 2.54.
 			textBoxGridWidth.Text = string.Format("{0:G}", Math.Round(options._f1117_, 2));
-			if (options._f222b_ == GalriVia.FTUnitLength.Unit_None) comboBoxGridUnit.SelectedIndex = 0;
+			if (options._f222b_ == GalriVia.FTUnitLength.Unit_mm) comboBoxGridUnit.SelectedIndex = 0;
 			else if (options._f222b_ == GalriVia.FTUnitLength.Unit_cm) comboBoxGridUnit.SelectedIndex = 1;
 			else if (options._f222b_ == GalriVia.FTUnitLength.Unit_in) comboBoxGridUnit.SelectedIndex = 2;
 			else if (options._f222b_ == GalriVia.FTUnitLength.Unit_Modul) comboBoxGridUnit.SelectedIndex = 3;
