@@ -720,6 +720,12 @@ namespace EvviVan
 			}
 			options._f230f_ = checkBoxAutoTypeDisplay.Checked;
 			options._f2583_ = checkBoxFluidDrawSymbol.Checked;
+			// Parsed with the current culture, matching the ToString used on load. Text that does
+			// not parse keeps the old size.
+			if( textBoxAutoInsertFontSize.Enabled )
+			{
+				try{ Options._c1cd_.AutoInsertFontSize.Value = double.Parse(textBoxAutoInsertFontSize.Text); }catch{}
+			}
 			try{ options._f2311_ = (int)numericMaxTextFields.Value; }catch{}
 
 			try{
