@@ -211,6 +211,10 @@ namespace EvviVan
                     for (int i = 0; i < array.Length; i++)
                     {
                         FTProject ftproject = array[i];
+                        if (ftproject == null)
+                        {
+                            continue;
+                        }
                         ftproject.file_name = null;
                         ftproject._f0_ = true;
                         // Roles and label positions are assigned only after the updates, so they
