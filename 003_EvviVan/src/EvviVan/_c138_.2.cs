@@ -437,8 +437,8 @@ namespace EvviVan
 							if(SharedResources.HasFeature(SharedResources.LicenseFeature.DrawingFrameEditor))
 							{
 								// Edit selected drawing frame using drawing frame editor, then return to template management
-								DrawingFrameEditor dfe = _c11d_._f27ca_(_f23f_._f1a7c_, result.FileName, false);
-								if (dfe.LoadDrawingFrame(result.FileName, true))
+								DrawingFrameEditor dfe = _c11d_._f27ca_(_f23f_._f1a7c_, file_name, false);
+								if (dfe.LoadDrawingFrame(file_name, true))
 								{
 									dfe.ShowDialog(this);
 								}
