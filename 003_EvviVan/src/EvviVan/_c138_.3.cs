@@ -724,6 +724,10 @@ namespace EvviVan
                     {
                         _f2a0e_.Tag = overwrite_table;
                     }
+                    else
+                    {
+                        _f2a0e_.Tag = null;
+                    }
                 }
                 _f29d6_(_f2a0e_);
             }
