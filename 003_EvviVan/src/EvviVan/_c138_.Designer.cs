@@ -71,6 +71,7 @@ namespace EvviVan
 									// circuit or subnode
 									Enabled=false;
 									_f2a0e_.Enabled=false;
+									try{
 									Object o=( ( System.Windows.Forms.DataGridViewTextBoxCell )_f2a0e_.Rows[e.RowIndex].Cells[0] ).Tag;
 									if( o!=null && o is string && !string.IsNullOrEmpty( o.ToString() ) ){
 										// use tag
@@ -78,8 +79,10 @@ namespace EvviVan
 									}else{
 										_f23f_._f1d79_( prj, task_node, ( ( System.Windows.Forms.DataGridViewTextBoxCell )_f2a0e_.Rows[e.RowIndex].Cells[0] ).Value.ToString() );
 									}
-									_f2a0e_.Enabled=true;
-									Enabled=true;
+									}finally{
+										_f2a0e_.Enabled=true;
+										Enabled=true;
+									}
 									if( circ!=null || task_node.Parent!=null ){
 										// circuit or subnode
 										if( dcell.Value!=null && ( bool )dcell.Value ){
