@@ -384,7 +384,7 @@ namespace EvviVan
 							{
 								// Each renamed attribute is rewritten under the node's path, for
 								// example "P.N.old" to "P.N.new".
-								if (tree_node._f2eed_(prefix + "." + node.text + "." + nam, prefix + "." + node.text + "." + val))
+								if (tree_node._f2eed_(prefix + "." + new_desc + "." + nam, prefix + "." + new_desc + "." + val))
 								{
 									attrib_changed = true;
 								}
