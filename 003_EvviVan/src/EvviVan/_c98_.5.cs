@@ -268,11 +268,17 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Watcher callbacks arrive on thread-pool threads. The lock serializes this handler with
-        /// the rename handler. Changes to ".lck" files are ignored.
+        /// Watcher callbacks arrive on thread-pool threads and are handed to the UI thread. The
+        /// lock serializes this handler with the rename handler. Changes to ".lck" files are
+        /// ignored.
         /// </summary>
         private void _f11dc_(object sender, FileSystemEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new FileSystemEventHandler(_f11dc_), sender, e);
+                return;
+            }
             lock (this)
             {
                 bool update = false;
@@ -331,6 +337,11 @@ namespace EvviVan
         /// </summary>
         private void _f11dd_(object sender, RenamedEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new RenamedEventHandler(_f11dd_), sender, e);
+                return;
+            }
             lock (this)
             {
 				bool update = false;
