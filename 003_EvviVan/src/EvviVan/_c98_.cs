@@ -816,6 +816,7 @@ namespace EvviVan
 
         private GalriVia.FTProject _f11ad_(string filename, byte[] ms, bool full_read, bool advance_progress_box, bool apply_specs, System.Threading.CancellationToken token, GalriVia._c238_.SetProgressBarValueDelegate set_progress_val = null, int read_mode = 2, int read_offset = 0, GalriVia.XMLInOut._c264_ cb = null)
         {
+            bool need_close_status = false;
             try
             {
                 GalriVia.XMLInOut mortxml = new GalriVia.XMLInOut(_f1180_);
@@ -823,7 +824,7 @@ namespace EvviVan
                 // A progress window is created only when none is open and the caller gave no
                 // progress callback. Only the call that opened it closes it, so nested loads share
                 // one window.
-                bool need_close_status = _f118a_ == null && set_progress_val == null;
+                need_close_status = _f118a_ == null && set_progress_val == null;
                 GalriVia.FTProject prj = null;
                 if (need_close_status)
                 {
@@ -878,7 +879,15 @@ namespace EvviVan
                 }
                 return prj;
             }
-            catch { }
+            catch
+            {
+                if (need_close_status && _f118a_ != null)
+                {
+                    GalriVia._c238_ status = _f118a_;
+                    _f118a_ = null;
+                    try { status.Close(); } catch { }
+                }
+            }
             return null;
         }
     }
