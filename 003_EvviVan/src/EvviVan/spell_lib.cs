@@ -11,9 +11,8 @@ namespace EvviVan
         // test spelling of some words
         public static long test_words( string file, string writes, ref string result )
         {
-            // Consecutive separators produce empty words, which are still sent as a bare "*"
-            // pattern.
-            string[] cmds = writes.Split(new char[] { ' ', ';', ',', '\t', '-', '.', '/' });
+            // Consecutive separators produce empty words, which are dropped before sending.
+            string[] cmds = writes.Split(new char[] { ' ', ';', ',', '\t', '-', '.', '/' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var str in cmds)
             {
                 var cmd = "/w=\"" + str + "*\" /d1=\"-\" /d2=\"" + file + "\" /d3=\"-\" /t=90 /a+ /d- /h- /o=\":100\"";
