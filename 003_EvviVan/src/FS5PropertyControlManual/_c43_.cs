@@ -65,10 +65,6 @@ namespace FS5PropertyControlManual
             // reset on that path.
             XmlDocument xMLDoc = new XmlDocument();
 
-            // The header names are reset before counting, so a document without a header element
-            // does not keep the names from an earlier load.
-            headerNames = new _c45_();
-
             try
             {
                 xMLDoc.LoadXml(xmlText);
@@ -78,6 +74,10 @@ namespace FS5PropertyControlManual
                 _f783_ = false;
                 return false;
             }
+
+            // The header names are reset before counting, so a document without a header element
+            // does not keep the names from an earlier load.
+            headerNames = new _c45_();
 
             /// Clearing up the XML structure buffers
             Columns.Clear();
@@ -121,8 +121,9 @@ namespace FS5PropertyControlManual
             // A cellák és a paraméterek feltöltése rekurzívan
             int startCol = 0;
             int startRow = 0;
-            // Building starts at row 0, column 0. A parameter moves the row down before it writes,
-            // and a group moves the column right by one for its contents.
+            // Building starts at row 0, column 0. A parameter inside a group moves the row down
+            // before it writes, one outside a group after it writes, and a group moves the column
+            // right by one for its contents.
             if (!BuildCells(xMLDoc.DocumentElement, ref startCol, ref startRow, parent, null))
             {
                 _f783_ = false;
@@ -789,14 +790,18 @@ namespace FS5PropertyControlManual
             // Itt dolgozzuk fel a terminális nodeokat, magyarán a paraméterek adatait
             else if (node.Name == "parameter")
             {
+                bool inGroup = node.ParentNode != null && node.ParentNode.Name == "group";
                 // Move down to the next row
-                row = row + 1;
+                if (inGroup)
+                {
+                    row = row + 1;
+                }
 
                 // Nincs XML-be azonosító megjelölve, akkor nem létező paraméter
                 if (node.Attributes["ident"] == null)
                 {
-                    // A parameter without an ident stops the whole build. Its row has already been
-                    // taken.
+                    // A parameter without an ident stops the whole build. Inside a group, its row
+                    // has already been taken.
                     return false;
                 }
 
@@ -1067,6 +1072,11 @@ namespace FS5PropertyControlManual
                 catch
                 {
                     return false;
+                }
+                // Outside a group the next free row follows the one just written
+                if (!inGroup)
+                {
+                    row = row + 1;
                 }
             }
             // Itt hívódik meg újból a függvény rekurzívan
