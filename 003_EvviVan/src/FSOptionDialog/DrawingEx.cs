@@ -243,12 +243,13 @@ namespace FSOptionDialog
                 flags |= TextFormatFlags.HidePrefix;
             if (RightToLeft == RightToLeft.Yes)
                 flags |= TextFormatFlags.Right | TextFormatFlags.RightToLeft;
+            if (titleColor.IsEmpty)
+                titleColor = ForeColor;
             if (!Enabled)
                 titleColor = SystemColors.GrayText;
 
-            // This calls the library renderer, not the private DrawGroupBox below, so BorderColor
-            // is not used in this call.
-            GroupBoxRenderer.DrawGroupBox(e.Graphics, new Rectangle(0, 0, Width, Height), Text, Font, titleColor, flags, state);
+            // This calls the private DrawGroupBox below, so the frame is drawn with BorderColor.
+            DrawGroupBox(e.Graphics, new Rectangle(0, 0, Width, Height), Text, Font, titleColor, flags, state);
 
             // Raises Paint for subscribers after the frame has been drawn.
             RaisePaintEvent(this, e);
