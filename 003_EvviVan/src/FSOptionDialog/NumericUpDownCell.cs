@@ -38,8 +38,14 @@ namespace FSOptionDialog
                     _suppressValueChanged = true;
                     // NumericUpDown throws when the value lies outside Minimum..Maximum, so the
                     // range must already cover it.
-                    CellControl.Value = val;
-                    _suppressValueChanged = false;
+                    try
+                    {
+                        CellControl.Value = val;
+                    }
+                    finally
+                    {
+                        _suppressValueChanged = false;
+                    }
                 }
             }
         }
@@ -113,11 +119,15 @@ namespace FSOptionDialog
             if (!string.IsNullOrEmpty(value) && double.TryParse(value.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dval))
             {
                 // The maximum is raised to fit a larger initial value, e.g. "250" with the default
-                // maximum of 100 sets the maximum to 250. Values below the minimum are not handled
-                // here.
+                // maximum of 100 sets the maximum to 250. The minimum is likewise lowered to fit a
+                // smaller initial value.
                 if (dval > MaxValue)
                 {
                     MaxValue = dval;
+                }
+                if (dval < MinValue)
+                {
+                    MinValue = dval;
                 }
             }
             Value = value;
