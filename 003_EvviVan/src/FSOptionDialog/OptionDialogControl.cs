@@ -256,9 +256,12 @@ namespace FSOptionDialog
             }
             catch (Exception)
             {
+                return false;
             }
-
-            UnblockDrawing();
+            finally
+            {
+                UnblockDrawing();
+            }
 
             return true;
         }
