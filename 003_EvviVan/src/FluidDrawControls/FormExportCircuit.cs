@@ -1067,10 +1067,16 @@ namespace FluidDrawControls {
                                         GalriVia.FTCircuit._f1282_(page_circ.Components, page_circ, prj, null, new GalriVia.FTProject._c249_(), null, null, null, page_circ._f1238_, out updated, out updated, out updated, ref updated, worker);
                                         while (page_circ.current_page <= page_circ.GetLastPageIndex()) {
                                             // A cancelled run returns null in the middle of the
-                                            // loop. In that case neither the current page nor the
-                                            // layer visibility of this circuit is restored.
+                                            // loop, after the current page and the layer
+                                            // visibility of this circuit have been restored.
                                             if (worker.CancellationPending)
+                                            {
+                                                page_circ.current_page = saved_page;
+                                                FormExportCircuit.RestoreLayerVisibility(page_circ, saved_visibility);
+                                                graphics.Dispose();
+                                                bitmap.Dispose();
                                                 return (null);
+                                            }
                                             Bitmap page_bitmap = null;
                                             try
                                             {
@@ -1177,10 +1183,9 @@ namespace FluidDrawControls {
             try {
                 var args = (PreviewArgs)e.Argument;
                 e.Result = UpdatePreview(args.width, args.height, args.print_items, args.selected_item, args.print_overview, args.export_project, worker);
-                // A null result, whether from cancellation or from having nothing to draw, is
-                // reported as cancelled. The completed handler then calls UpdatePreview(false)
-                // again.
-                if ( e.Result == null )
+                // A null result caused by cancellation is reported as cancelled. The completed
+                // handler then calls UpdatePreview(false) again.
+                if ( e.Result == null && worker.CancellationPending )
                     e.Cancel = true;
             } catch {
                 e.Result = null;
