@@ -246,6 +246,7 @@ namespace FluidSIMUserControls
             }
         }
         private double dpiScale = 1;
+        private int baseActuationItemHeight = 0;
         private int initialSwitchPosition = 1;
         private int previousOutputCount = 2;
         /// <summary>
@@ -371,8 +372,10 @@ namespace FluidSIMUserControls
             comboBoxActuation._f527b_ = 20;
             comboBoxActuation.BeginUpdate();
 
-            // This multiplies the current height by the stored scale on each call.
-            comboBoxActuation.ItemHeight = (int)(comboBoxActuation.ItemHeight * dpiScale);
+            // This multiplies the designer height, taken on the first call, by the stored scale.
+            if (baseActuationItemHeight == 0)
+                baseActuationItemHeight = comboBoxActuation.ItemHeight;
+            comboBoxActuation.ItemHeight = (int)(baseActuationItemHeight * dpiScale);
             comboBoxActuation.Items.Clear();
 
             _c290_ newSelectedItem = null;
@@ -873,7 +876,9 @@ namespace FluidSIMUserControls
                             {
                                 return false;
                             }
-                        return false;
+                        else
+                            return false;
+                        break;
                 }
                 return true;
             }
