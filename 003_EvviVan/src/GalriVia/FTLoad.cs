@@ -688,6 +688,7 @@ namespace GalriVia
                 foundSpringRight = comp._f32fc_._f3753_("spring_right");
                 foundDampingLeft = comp._f32fc_._f3753_("damping_left");
                 foundDampingLeftAdj = comp.GetAttributeValue("DAMPING_ADJ_L") == "T";
+                foundDampingRight = comp._f32fc_._f3753_("damping_right");
                 // Both parameters must exist and be FTParameterReal. Otherwise the cast or the
                 // call throws, and the outer catch skips assembly.
                 var parameterReal = comp._f32fc_._f14a6_("xStart");
