@@ -69,6 +69,8 @@ namespace GalriVia
         System.ComponentModel.BackgroundWorker previewWorker =
             new System.ComponentModel.BackgroundWorker();
 
+        int previewWidth, previewHeight;
+
         private void previewWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             try
@@ -78,15 +80,12 @@ namespace GalriVia
                 string fileName = (string)e.Argument;
                 e.Result = null;
 
-                this.PreviewBox.BackColor = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Control);
                 try
                 {
-                    System.Drawing.Graphics g = this.PreviewBox.CreateGraphics();
+                    // The size is measured on the UI thread before the run starts.
+                    int width = previewWidth;
+                    int height = previewHeight;
 
-                    int width = (int)g.VisibleClipBounds.Width;
-                    int height = (int)g.VisibleClipBounds.Height;
-
-                    g.Dispose();
                     // The worker is handed to the callback so it can check CancellationPending
                     // during a long render.
                     e.Result = previewCallback(fileName, width, height, worker);
@@ -120,7 +119,9 @@ namespace GalriVia
                 // is rendered once the old render has stopped.
                 if (pendingFileName != null)
                 {
-                    this.UpdatePreview(pendingFileName);
+                    string fileName = pendingFileName;
+                    pendingFileName = null;
+                    this.UpdatePreview(fileName);
                 }
             }
             else if (e.Error == null)
@@ -285,6 +286,11 @@ namespace GalriVia
                     PreviewBox.Image = null;
                     try
                     {
+                        this.PreviewBox.BackColor = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Control);
+                        System.Drawing.Graphics g = this.PreviewBox.CreateGraphics();
+                        previewWidth = (int)g.VisibleClipBounds.Width;
+                        previewHeight = (int)g.VisibleClipBounds.Height;
+                        g.Dispose();
                         this.previewWorker.RunWorkerAsync(fileName);
                     }
                     catch
@@ -318,6 +324,8 @@ namespace GalriVia
 
             if (PreviewBox.Image != null)
                 PreviewBox.Image.Dispose();
+
+            PreviewBox.Image = null;
         }
         #endregion
     }
