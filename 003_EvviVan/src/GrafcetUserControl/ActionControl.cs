@@ -404,6 +404,10 @@ namespace GrafcetUserControl
 
 						if (selected_items == null)
 						{
+							if (lockDialogCallback != null)
+							{
+								lockDialogCallback(false);
+							}
 							return;
 						}
 
