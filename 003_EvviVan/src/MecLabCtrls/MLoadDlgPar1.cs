@@ -355,9 +355,8 @@ namespace MecLabCtrls
 				IsValueValid(prop3, m_textbox_Param3, m_combobox_Param3Unit))
 			{
 				ButtonApply_Click(sender, e); // apply and exit
-				// parent_form is used without a null check, although the constructor allows the
-				// calling form to be missing.
-				parent_form.Activate();
+				// parent_form is activated only when a calling form was given.
+				if (null != parent_form) parent_form.Activate();
 				Close();
 			}
 			else
