@@ -474,6 +474,7 @@ namespace RefCtrl {
             this.comboFormat5.Name = "comboFormat5";
             this.comboFormat5.Size = new System.Drawing.Size(200, 21);
             this.comboFormat5.TabIndex = 43;
+            this.comboFormat5.SelectedIndexChanged += new System.EventHandler(this.comboFormat_SelectedIndexChanged);
             // 
             // textPre5
             // 
@@ -481,6 +482,7 @@ namespace RefCtrl {
             this.textPre5.Name = "textPre5";
             this.textPre5.Size = new System.Drawing.Size(37, 20);
             this.textPre5.TabIndex = 42;
+            this.textPre5.TextChanged += new System.EventHandler(this.textFormat_TextChanged);
             // 
             // textPost5
             // 
@@ -488,6 +490,7 @@ namespace RefCtrl {
             this.textPost5.Name = "textPost5";
             this.textPost5.Size = new System.Drawing.Size(37, 20);
             this.textPost5.TabIndex = 44;
+            this.textPost5.TextChanged += new System.EventHandler(this.textFormat_TextChanged);
             // 
             // comboFormat6
             // 
@@ -497,6 +500,7 @@ namespace RefCtrl {
             this.comboFormat6.Name = "comboFormat6";
             this.comboFormat6.Size = new System.Drawing.Size(200, 21);
             this.comboFormat6.TabIndex = 46;
+            this.comboFormat6.SelectedIndexChanged += new System.EventHandler(this.comboFormat_SelectedIndexChanged);
             // 
             // textPre6
             // 
@@ -504,6 +508,7 @@ namespace RefCtrl {
             this.textPre6.Name = "textPre6";
             this.textPre6.Size = new System.Drawing.Size(37, 20);
             this.textPre6.TabIndex = 45;
+            this.textPre6.TextChanged += new System.EventHandler(this.textFormat_TextChanged);
             // 
             // textPost6
             // 
@@ -511,6 +516,7 @@ namespace RefCtrl {
             this.textPost6.Name = "textPost6";
             this.textPost6.Size = new System.Drawing.Size(37, 20);
             this.textPost6.TabIndex = 47;
+            this.textPost6.TextChanged += new System.EventHandler(this.textFormat_TextChanged);
             // 
             // label1
             // 
