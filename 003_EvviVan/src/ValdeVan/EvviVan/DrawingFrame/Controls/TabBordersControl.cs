@@ -179,13 +179,12 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
 
                 // outer margins
                 this.comboBoxOuterMarginUnit.SelectedItem = GalriVia.FTConvert.GetUnitLengthStr(this.DrawingFrame.AreaOuter.Unit);
-                // NumericUpDown throws when a value lies outside Minimum..Maximum, which is 0..100
-                // here. The catch then leaves this control and every control after it showing old
-                // values.
-                this.numericOuterMarginLeft.Value = (decimal)this.DrawingFrame.AreaOuter.Left;
-                this.numericOuterMarginTop.Value = (decimal)this.DrawingFrame.AreaOuter.Top;
-                this.numericOuterMarginRight.Value = (decimal)this.DrawingFrame.AreaOuter.Right;
-                this.numericOuterMarginBottom.Value = (decimal)this.DrawingFrame.AreaOuter.Bottom;
+                // NumericUpDown throws when a value lies outside Minimum..Maximum, so Maximum is
+                // raised first when a margin is larger than it.
+                SetNumericValue(this.numericOuterMarginLeft, this.DrawingFrame.AreaOuter.Left);
+                SetNumericValue(this.numericOuterMarginTop, this.DrawingFrame.AreaOuter.Top);
+                SetNumericValue(this.numericOuterMarginRight, this.DrawingFrame.AreaOuter.Right);
+                SetNumericValue(this.numericOuterMarginBottom, this.DrawingFrame.AreaOuter.Bottom);
 
                 // With folding marks on, the option is shown checked and locked.
                 if (this.DrawingFrame.ShowFoldingMarks)
@@ -201,10 +200,10 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
 
                 // inner margins
                 this.comboBoxInnerMarginUnit.SelectedItem = GalriVia.FTConvert.GetUnitLengthStr(this.DrawingFrame.AreaInner.Unit);
-                this.numericInnerMarginLeft.Value = (decimal)this.DrawingFrame.AreaInner.Left;
-                this.numericInnerMarginTop.Value = (decimal)this.DrawingFrame.AreaInner.Top;
-                this.numericInnerMarginRight.Value = (decimal)this.DrawingFrame.AreaInner.Right;
-                this.numericInnerMarginBottom.Value = (decimal)this.DrawingFrame.AreaInner.Bottom;
+                SetNumericValue(this.numericInnerMarginLeft, this.DrawingFrame.AreaInner.Left);
+                SetNumericValue(this.numericInnerMarginTop, this.DrawingFrame.AreaInner.Top);
+                SetNumericValue(this.numericInnerMarginRight, this.DrawingFrame.AreaInner.Right);
+                SetNumericValue(this.numericInnerMarginBottom, this.DrawingFrame.AreaInner.Bottom);
 
                 // marks
                 this.checkBoxShowEdgeMarks.Checked = this.DrawingFrame.ShowEdgeMarks;
@@ -218,6 +217,14 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
                         
             // Reset outside the try so the guard is cleared even when an assignment above throws.
             this._inUpdateView = false;
+        }
+
+        private static void SetNumericValue(NumericUpDown control, double value)
+        {
+            decimal d = (decimal)value;
+            if (d > control.Maximum)
+                control.Maximum = d;
+            control.Value = d;
         }
 
         /// <summary>
