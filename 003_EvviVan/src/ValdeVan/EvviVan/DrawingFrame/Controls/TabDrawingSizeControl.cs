@@ -179,19 +179,19 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
 
                 double doubleTestValue;
 
-                // The width text is rewritten only when it is not red, parses, and differs from
-                // the stored value. A red box keeps the user's invalid entry for correction, and
+                // The width text is rewritten only when it is not red and either does not parse or
+                // differs from the stored value. A red box keeps the user's invalid entry for correction, and
                 // an equal value keeps the user's formatting, so "420.0" stays as typed.
                 if ((textBoxPaperWidth.ForeColor != Color.Red) &&
-                    TryGetPaperWidth(out doubleTestValue) &&
-                     doubleTestValue != DrawingFrame.DrawingSize.Width)
+                    (!TryGetPaperWidth(out doubleTestValue) ||
+                     doubleTestValue != DrawingFrame.DrawingSize.Width))
                 {
                     textBoxPaperWidth.Text = DrawingFrame.DrawingSize.Width.ToString();
                 }
 
                 if ((textBoxPaperHeight.ForeColor != Color.Red) &&
-                    TryGetPaperHeight(out doubleTestValue) &&
-                     doubleTestValue != DrawingFrame.DrawingSize.Height)
+                    (!TryGetPaperHeight(out doubleTestValue) ||
+                     doubleTestValue != DrawingFrame.DrawingSize.Height))
                 {
                     textBoxPaperHeight.Text = DrawingFrame.DrawingSize.Height.ToString();
                 }
