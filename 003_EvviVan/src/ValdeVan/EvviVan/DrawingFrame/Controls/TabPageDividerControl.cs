@@ -265,9 +265,8 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
         if (DrawingFrame == null) return;
         if (radioButtonNofRows.Checked)
         {
-          // If the spinner stands at 0, FixedNumber becomes 0 and the next UpdateView switches the
-          // panel back to size mode.
-          DrawingFrame.PageDivisionRowObject.FixedNumber = (int)numericUpDownNofRows.Value;
+          // If the spinner stands at 0, FixedNumber becomes 1 so the panel stays in count mode.
+          DrawingFrame.PageDivisionRowObject.FixedNumber = Math.Max(1, (int)numericUpDownNofRows.Value);
         }
         else
         {
@@ -293,7 +292,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
         // Columns
         if (radioButtonNofColumns.Checked)
         {
-          DrawingFrame.PageDivisionColumnObject.FixedNumber = (int)numericUpDownNofColumns.Value;
+          DrawingFrame.PageDivisionColumnObject.FixedNumber = Math.Max(1, (int)numericUpDownNofColumns.Value);
         }
         else
         {
