@@ -109,7 +109,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
                 {
                     // The comparison ignores letter case, so a path that differs from the stored
                     // one only in case is not treated as a new selection.
-                    if (!this.DrawingFrameFileName.Equals(textBoxExistingDrawingFrame.Text, StringComparison.OrdinalIgnoreCase))
+                    if (!String.Equals(this.DrawingFrameFileName, textBoxExistingDrawingFrame.Text, StringComparison.OrdinalIgnoreCase))
                     {
                         this.DrawingFrameFileName = textBoxExistingDrawingFrame.Text;
                         this.CreateNewDrawingFrame = false;
