@@ -223,7 +223,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             try
             {
                 if (CheckCustomTitleBlockTemplate()
-                    && !_customTitleBlockTemplate.Equals(textBoxCustomTitleBlockTemplate.Text, StringComparison.OrdinalIgnoreCase))
+                    && !string.Equals(_customTitleBlockTemplate, textBoxCustomTitleBlockTemplate.Text, StringComparison.OrdinalIgnoreCase))
                 {
                     CustomTitleBlockTemplate = textBoxCustomTitleBlockTemplate.Text;
                     _useBuiltInTitleBlockTemplates = false;
