@@ -58,7 +58,8 @@ namespace ValdeVan.EvviVan.FlexList.Controls.Numbering
 			}
 			if( numberer is Base.Numbering.NumericNumberer )
 			{
-				numNumeric = (Base.Numbering.NumericNumberer)numberer;
+				Base.Numbering.NumericNumberer source = (Base.Numbering.NumericNumberer)numberer;
+				numNumeric = new Base.Numbering.NumericNumberer() { Prefix = source.Prefix, Start = source.Start, Postfix = source.Postfix, StepWidth = source.StepWidth, Digits = source.Digits };
 				radioButtonNumeric.Checked = true;
 				radioButtonAlphabetic.Checked = false;
 			}
