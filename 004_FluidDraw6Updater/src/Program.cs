@@ -92,7 +92,7 @@ namespace FluidDraw6Updater
                         if (s.Trim() == FLAG_START_HAVING_ADMIN_RIGHTS)
                         {
                             app_run_as_admin = true;
-                            break;
+                            continue;
                         }
                         else
                         {
