@@ -242,6 +242,9 @@ namespace DsgnCtrl
             dataGridView.Size = new Size(571, 229);
             dataGridView.TabIndex = 0;
             dataGridView.RowsAdded += Grid_RowsAdded;
+            dataGridView.EditingControlShowing += Grid_EditingControlShowing;
+            dataGridView.CellValidating += Grid_CellValidating;
+            dataGridView.DataError += Grid_DataError;
             prefixColumn.FillWeight = 50f;
             prefixColumn.HeaderText = "Prefix";
             prefixColumn.Name = "prefixColumn";
