@@ -28,9 +28,9 @@ namespace FTDataBase
                 {
                     string path = (string)registryKey.GetValue("ExePath", "");
                     registryKey.Close();
-                    // The file name is taken from ExePath through GetDirectoryName, but the check
-                    // only goes ahead when ExePath itself exists as a directory.
-                    if (Directory.Exists(path))
+                    // The file name is taken from ExePath through GetDirectoryName, and the check
+                    // only goes ahead when that directory exists.
+                    if (Directory.Exists(Path.GetDirectoryName(path)))
                     {
                         string text = Path.Combine(Path.GetDirectoryName(path), "AdditionalSearchkey.txt");
                         if (File.Exists(text))
