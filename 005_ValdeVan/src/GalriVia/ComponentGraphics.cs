@@ -777,6 +777,10 @@ namespace GalriVia
                         List<TextItem> list = (List<TextItem>)ll;
                         list.Clear();
                     }
+                    else if (ll is IList)
+                    {
+                        ((IList)ll).Clear();
+                    }
                 }
                 items.Clear();
                 if (bitmap != null)
@@ -1238,22 +1242,21 @@ namespace GalriVia
                             {
                                 EllipseFillItem s3b = (EllipseFillItem)item;
                                 Color col1 = Color.FromArgb(s3b.color);
-                                // The ellipse size is scaled before dx and dy are added, and dx
-                                // and dy themselves are not scaled; the rectangle and line items
-                                // scale the sum instead.
-                                double x_ = s3b.x * SharedResources.To100MillimeterFactor;
-                                double y_ = s3b.y * SharedResources.To100MillimeterFactor;
+                                // The position is moved by dx and dy before scaling, as the
+                                // rectangle and line items do.
+                                double x_ = (dx + s3b.x) * SharedResources.To100MillimeterFactor;
+                                double y_ = (dy + s3b.y) * SharedResources.To100MillimeterFactor;
                                 double w_ = s3b.w * SharedResources.To100MillimeterFactor;
                                 double h_ = s3b.h * SharedResources.To100MillimeterFactor;
                                 // Equal scaled width and height are written as a circle; any other
                                 // size is written as an ellipse.
                                 if (FTCompare.Eq(w_, h_))
                                 {
-                                    SharedResources.SVG.AppendLine(string.Format(SharedResources.ic, "<circle cx=\"{0}\" cy=\"{1}\" r=\"{2}\" stroke=\"{3}\" fill=\"{4}\" stroke-width=\"0\" />", new object[] { dx + x_ + w_ / 2, dy + y_ + h_ / 2, w_ / 2, colorString(col1), colorString(col1) }));
+                                    SharedResources.SVG.AppendLine(string.Format(SharedResources.ic, "<circle cx=\"{0}\" cy=\"{1}\" r=\"{2}\" stroke=\"{3}\" fill=\"{4}\" stroke-width=\"0\" />", new object[] { x_ + w_ / 2, y_ + h_ / 2, w_ / 2, colorString(col1), colorString(col1) }));
                                 }
                                 else
                                 {
-                                    SharedResources.SVG.AppendLine(string.Format(SharedResources.ic, "<ellipse cx=\"{0}\" cy=\"{1}\" rx=\"{2}\" ry=\"{3}\" stroke=\"{4}\" fill=\"{5}\" stroke-width=\"0\" />", new object[] { dx + x_ + w_ / 2, dy + y_ + h_ / 2, w_ / 2, h_ / 2, colorString(col1), colorString(col1) }));
+                                    SharedResources.SVG.AppendLine(string.Format(SharedResources.ic, "<ellipse cx=\"{0}\" cy=\"{1}\" rx=\"{2}\" ry=\"{3}\" stroke=\"{4}\" fill=\"{5}\" stroke-width=\"0\" />", new object[] { x_ + w_ / 2, y_ + h_ / 2, w_ / 2, h_ / 2, colorString(col1), colorString(col1) }));
                                 }
                             }
                             if (item is FrameItem) // Рамка
@@ -1278,16 +1281,16 @@ namespace GalriVia
                                 EllipseItem s39 = (EllipseItem)item;
                                 Color col1 = s39.pen.Color;
 
-                                double x_ = s39.x * SharedResources.To100MillimeterFactor;
-                                double y_ = s39.y * SharedResources.To100MillimeterFactor;
+                                double x_ = (dx + s39.x) * SharedResources.To100MillimeterFactor;
+                                double y_ = (dy + s39.y) * SharedResources.To100MillimeterFactor;
                                 double w_ = s39.w * SharedResources.To100MillimeterFactor;
                                 double h_ = s39.h * SharedResources.To100MillimeterFactor;
                                 if (FTCompare.Eq(w_, h_))
                                 {
                                     SharedResources.SVG.AppendLine(string.Format(SharedResources.ic, "<circle cx=\"{0}\" cy=\"{1}\" r=\"{2}\" stroke=\"{3}\" fill=\"none\" {4}{5}/>", new object[]
                                 {
-                                    dx + x_ + w_ / 2
-                                    , dy + y_ + h_ / 2
+                                    x_ + w_ / 2
+                                    , y_ + h_ / 2
                                     , w_ / 2
                                     , colorString(col1)
                                     , AttrWidth(s39.pen.Width, false)
@@ -1298,8 +1301,8 @@ namespace GalriVia
                                 {
                                     SharedResources.SVG.AppendLine(string.Format(SharedResources.ic, "<ellipse cx=\"{0}\" cy=\"{1}\" rx=\"{2}\" ry=\"{3}\" stroke=\"{4}\" fill=\"none\" {5}{6}/>", new object[]
                                 {
-                                    dx + x_ + w_ / 2
-                                    , dy + y_ + h_ / 2
+                                    x_ + w_ / 2
+                                    , y_ + h_ / 2
                                     , w_ / 2
                                     , h_ / 2
                                     , colorString(col1)
@@ -1315,27 +1318,28 @@ namespace GalriVia
                                 double start = s3a.start_angle;
                                 double end = s3a.end_angle;
 
-                                double x_ = s3a.x * SharedResources.To100MillimeterFactor;
-                                double y_ = s3a.y * SharedResources.To100MillimeterFactor;
+                                double x_ = (dx + s3a.x) * SharedResources.To100MillimeterFactor;
+                                double y_ = (dy + s3a.y) * SharedResources.To100MillimeterFactor;
                                 double w_ = s3a.w * SharedResources.To100MillimeterFactor;
                                 double h_ = s3a.h * SharedResources.To100MillimeterFactor;
                                 // The end point lies at start + end degrees, so end_angle is used
-                                // as a sweep, as in GDI DrawArc. A positive sweep sets the
-                                // large-arc flag.
-                                PointD end_arc = PolarToCartesian(dx + x_ + w_ / 2, dy + y_ + h_ / 2, (w_) / 2, (h_) / 2, start + end);
-                                PointD start_arc = PolarToCartesian(dx + x_ + w_ / 2, dy + y_ + h_ / 2, (w_) / 2, (h_) / 2, start);
-                                SharedResources.SVG.AppendLine(string.Format(SharedResources.ic, "<path d=\"M {0} {1} A {2} {3} 0 {4} 0 {5} {6}\" stroke=\"{7}\" fill=\"none\" {8}{9}/>", new object[]
+                                // as a sweep, as in GDI DrawArc. A sweep over 180 degrees sets the
+                                // large-arc flag, and a positive sweep sets the sweep flag.
+                                PointD end_arc = PolarToCartesian(x_ + w_ / 2, y_ + h_ / 2, (w_) / 2, (h_) / 2, start + end);
+                                PointD start_arc = PolarToCartesian(x_ + w_ / 2, y_ + h_ / 2, (w_) / 2, (h_) / 2, start);
+                                SharedResources.SVG.AppendLine(string.Format(SharedResources.ic, "<path d=\"M {0} {1} A {2} {3} 0 {4} {10} {5} {6}\" stroke=\"{7}\" fill=\"none\" {8}{9}/>", new object[]
                             {
                                   start_arc.X
                                 , start_arc.Y
                                 , w_ / 2
                                 , h_ / 2
-                                , end >0 ? 1: 0
+                                , Math.Abs(end) > 180 ? 1 : 0
                                 , end_arc.X
                                 , end_arc.Y
                                 , colorString(col1)
                                 , AttrWidth(s3a.pen.Width, false)
                                 , AttrDasharray(s3a.pen)
+                                , end > 0 ? 1 : 0
                             }));
                             }
                             if (item is LineItem) // Линия
