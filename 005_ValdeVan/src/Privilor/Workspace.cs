@@ -220,7 +220,7 @@ namespace Privilor
         {
             // Each path is sent to the engine once per workspace; duplicates are filtered by the
             // set.
-            if(workspaceId>0 && !modelicaPathes.Contains(path))
+            if(workspaceId>=0 && !modelicaPathes.Contains(path))
             {
                 modelicaPathes.Add(path);
                 CppInterface.AddModelicaPath(workspaceId, path);
