@@ -16,8 +16,8 @@ namespace Tests.Controls2
         }
 
         /// <summary>
-        /// The numbering rule of the position numbers edited with its preview: the caller's
-        /// numeric rule changed in place, then the letter rule chosen instead.
+        /// The numbering rule of the position numbers edited with its preview on a copy of the
+        /// caller's numeric rule, which stays as it was; then the letter rule chosen instead.
         /// </summary>
         [Fact]
         public void NumberingRuleEditedWithItsPreview()
@@ -28,10 +28,9 @@ namespace Tests.Controls2
                 dialog.Show();
                 Field<TextBox>(dialog, "textBoxPrefix").Text = "P-";
                 Field<NumericUpDown>(dialog, "numericUpDownStepWidth").Value = 10;
-                Assert.Equal("P-", rule.Prefix);
-                Assert.Equal(10, rule.StepWidth);
                 Assert.Equal("P-5, P-15, P-25, ...", Field<TextBox>(dialog, "numericControl").Text);
-                Assert.Same(rule, dialog.Numberer);
+                Assert.Equal("P-5, P-15, P-25, ...", dialog.Numberer.GetPreview());
+                Assert.Equal("5, 10, 15, ...", rule.GetPreview());
 
                 Field<RadioButton>(dialog, "radioButtonAlphabet").Checked = true;
                 Assert.IsType<AlphabeticNumberer>(dialog.Numberer);

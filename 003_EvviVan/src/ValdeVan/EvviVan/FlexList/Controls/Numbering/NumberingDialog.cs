@@ -41,9 +41,9 @@ namespace ValdeVan.EvviVan.FlexList.Controls.Numbering
             ReplaceHelpButton();
             SharedResources.TranslateControls(this);
 
-            // A numberer of either type replaces the default field, so edits are made on the
-            // caller's own instance, even if the dialog is cancelled. Any other type leaves both
-            // radio buttons unchecked and keeps the defaults: start 10, step 10.
+            // A numeric numberer is copied, so the caller's own stays as it was if the dialog is
+            // cancelled. Any other type leaves both radio buttons unchecked and keeps the
+            // defaults: start 10, step 10.
             AlphabeticNumberer a = numberer as AlphabeticNumberer;
             if (a != null)
             {
@@ -55,7 +55,7 @@ namespace ValdeVan.EvviVan.FlexList.Controls.Numbering
             NumericNumberer b = numberer as NumericNumberer;
             if (b != null)
             {
-                numericNumberer = b;
+                numericNumberer = new NumericNumberer() { Prefix = b.Prefix, StartNumber = b.StartNumber, Postfix = b.Postfix, StepWidth = b.StepWidth, Digits = b.Digits };
                 radioButtonNumeric.Checked = true;
                 radioButtonAlphabet.Checked = false;
             }
