@@ -52,7 +52,7 @@ namespace ValdeVan.EvviVan.FlexList.Controls._f42aa_
             _c3f3_ numericNumberer = numberer as _c3f3_;
             if (numericNumberer != null)
             {
-                _numericNumberer = numericNumberer;
+                _numericNumberer = new _c3f3_() { Prefix = numericNumberer.Prefix, _f5f20_ = numericNumberer._f5f20_, Postfix = numericNumberer.Postfix, _f5f21_ = numericNumberer._f5f21_, _f5f22_ = numericNumberer._f5f22_ };
                 radioButtonNumeric.Checked = true;
                 radioButtonAlphabetic.Checked = false;
             }

@@ -88,7 +88,8 @@ namespace ValdeVan.EvviVan.FlexList.Controls._f42ef_
 			}
 			if (numberer is _c3f6_)
 			{
-				_numericNumberer = numberer as _c3f6_;
+				_c3f6_ source = (_c3f6_)numberer;
+				_numericNumberer = new _c3f6_() { Prefix = source.Prefix, _f5f63_ = source._f5f63_, Postfix = source.Postfix, _f5f64_ = source._f5f64_, _f5f65_ = source._f5f65_ };
 				radioButtonNumeric.Checked = true;
 				radioButtonAlphabetic.Checked = false;
 			}
