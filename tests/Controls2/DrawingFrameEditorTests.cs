@@ -123,6 +123,51 @@ namespace Tests.Controls2
             }
         }
 
+        /// <summary>
+        /// A new frame's outer margins of 15 cm shown in mm: the borders page shows 150 mm, and
+        /// the next change on the page keeps them.
+        /// </summary>
+        [Fact]
+        public void MarginsShownInASmallerUnitAreKept()
+        {
+            using (DrawingFrameEditor editor = new DrawingFrameEditor())
+            {
+                editor.NewDrawingFrame(FTUnitLength.Unit_mm);
+                editor.Show();
+                TransitionListTests.Find<TabControl>(editor).SelectedIndex = 2;
+                ComboBox unit = Field<ComboBox>(editor.BordersPage, "comboBoxOuterMarginUnit");
+                unit.SelectedItem = "cm";
+                foreach (string side in new[] { "Left", "Top", "Right", "Bottom" })
+                    Field<NumericUpDown>(editor.BordersPage, "numericOuterMargin" + side).Value = 15;
+                unit.SelectedItem = "mm";
+                Assert.Equal(150, Field<NumericUpDown>(editor.BordersPage, "numericOuterMarginBottom").Value);
+                Field<CheckBox>(editor.BordersPage, "checkBoxOuterBorder").Checked = true;
+                Assert.Equal(150, editor.DrawingFrame.AreaOuter.Left);
+                Assert.Equal(150, editor.DrawingFrame.AreaOuter.Bottom);
+            }
+        }
+
+        /// <summary>
+        /// A new frame's page division (fields of a given size): a fixed number of rows and of
+        /// columns chosen, their spinners still at 0, stays chosen with one field each.
+        /// </summary>
+        [Fact]
+        public void FixedNumberOfRowsAndColumnsCanBeChosen()
+        {
+            using (DrawingFrameEditor editor = new DrawingFrameEditor())
+            {
+                editor.NewDrawingFrame(FTUnitLength.Unit_mm);
+                editor.Show();
+                TransitionListTests.Find<TabControl>(editor).SelectedIndex = 3;
+                Field<RadioButton>(editor.PageDividerPage, "radioButtonNofRows").Checked = true;
+                Field<RadioButton>(editor.PageDividerPage, "radioButtonNofColumns").Checked = true;
+                Assert.True(Field<RadioButton>(editor.PageDividerPage, "radioButtonNofRows").Checked);
+                Assert.True(Field<NumericUpDown>(editor.PageDividerPage, "numericUpDownNofColumns").Enabled);
+                Assert.Equal(1, editor.DrawingFrame.PageDivisionRowObject.FixedNumber);
+                Assert.Equal(1, editor.DrawingFrame.PageDivisionColumnObject.FixedNumber);
+            }
+        }
+
         // an A3 frame file with its outer border on (left margin 20 mm)
         private static string FrameFileWithOuterBorder(string folder)
         {
