@@ -71,9 +71,7 @@ namespace Privilor
         /// </summary>
         public void Dispose() 
         {
-            // An id of 0 is treated as unset here and is never freed, though AddLibrary and
-            // CreateSimUnit accept ids >= 0.
-            if (workspaceId > 0)
+            if (workspaceId >= 0)
             {
                 // this logic must conform to CppCommon.InterfaceBlockFreeHandler()
                 // and to CppCommon.InterfaceBlock::deleteWorkspace()
