@@ -59,5 +59,32 @@ namespace Tests.Part005
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void SearchKeysAreFoundBesideTheQuickSearchProgram()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "h005-dki-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(dir, "db"));
+            Directory.CreateDirectory(Path.Combine(dir, "qs"));
+            string oldInstPath = SharedResources.inst_path;
+            SharedResources.inst_path = dir;
+            try
+            {
+                foreach (string db in new[] { "xdki_xx.db", "xdki_en.db" })
+                    new XMLInOut(null)._f4850_(new List<XMLInOut.DkiDbStruct> { new XMLInOut.DkiDbStruct { partno = "100" } }, "1", Path.Combine(dir, "db", db), false);
+                File.WriteAllLines(Path.Combine(dir, "qs", "AdditionalSearchkey.txt"), new[] { "K=100;VALVE-KEY;my valve" });
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Zallevia\\QuickSearch"))
+                    key.SetValue("ExePath", Path.Combine(dir, "qs", "QuickSearch.exe"));
+
+                List<XMLInOut.DkiDbStruct> list = new DkiDatabaseReader("App", "info", "1", true).ReadDkiDb("en", Path.Combine(dir, "cache"));
+                Assert.Equal("VALVE-KEY", Assert.Single(Find(list, "100")._f16a7_).text);
+            }
+            finally
+            {
+                SharedResources.inst_path = oldInstPath;
+                Registry.CurrentUser.DeleteSubKeyTree("SOFTWARE\\Zallevia\\QuickSearch", false);
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
