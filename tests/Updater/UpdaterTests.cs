@@ -198,6 +198,30 @@ namespace Tests.Updater
             finally { Directory.Delete(home, true); }
         }
 
+        /// <summary>The elevated relaunch of a hidden run, as Main passes the flags on: no update, exit 1.</summary>
+        [Fact]
+        public void ElevatedHiddenRunLeavesTheInstallAsItIs()
+        {
+            MakeInstall();
+            Dictionary<string, string> before = Snapshot();
+            string home = install + "-home", values = Path.Combine(home, ".mono/registry/CurrentUser/software/valdevan/fluiddraw");
+            Directory.CreateDirectory(values);
+            File.WriteAllText(Path.Combine(values, "values.xml"), "<values>\n<value name=\"InstallDirP6\"\ntype=\"string\">" + install + "</value>\n</values>\n");
+            var p = new ProcessStartInfo("mono", UpdaterRun.Exe + " ADMIN /q") { UseShellExecute = false };
+            p.EnvironmentVariables["HOME"] = home;
+            try
+            {
+                using (Process run = Process.Start(p))
+                {
+                    Assert.True(run.WaitForExit(60000));
+                    Assert.Equal(1, run.ExitCode);
+                }
+                foreach (KeyValuePair<string, string> f in before) Assert.Equal(f.Value, File.ReadAllText(f.Key));
+                Assert.Empty(Started(1000));
+            }
+            finally { Directory.Delete(home, true); }
+        }
+
         [Fact]
         public void GermanCultureGivesGermanMessages()
         {
