@@ -293,6 +293,7 @@ namespace FluidSIMUserControls
         Dictionary<string,string> translationDictionary = new Dictionary<string, string>();
 
         double dpiFactor = 1.0;
+        int baseItemHeight = 0;
         int currentSelectedPosition = 1;
         private int oldOutputCount = 2;
         
@@ -351,9 +352,9 @@ namespace FluidSIMUserControls
 
             this.comboBoxSwitchActuation.FloatingItemWidth = 20;
             this.comboBoxSwitchActuation.BeginUpdate();
-            // Scales the current height, so every call multiplies again; at 144 DPI (factor 1.5) a
-            // height of 52 becomes 78, then 117 on the next call.
-            this.comboBoxSwitchActuation.ItemHeight = (int)(this.comboBoxSwitchActuation.ItemHeight *this.dpiFactor);
+            if (this.baseItemHeight == 0)
+                this.baseItemHeight = this.comboBoxSwitchActuation.ItemHeight;
+            this.comboBoxSwitchActuation.ItemHeight = (int)(this.baseItemHeight *this.dpiFactor);
             this.comboBoxSwitchActuation.Items.Clear();
 
             SwitchConfiguratorComboBoxItem oldItem = null;
