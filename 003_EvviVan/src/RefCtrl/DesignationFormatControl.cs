@@ -491,6 +491,7 @@ namespace RefCtrl
             this.itemComboBox5.Name = "itemComboBox5";
             this.itemComboBox5.Size = new System.Drawing.Size(200, 21);
             this.itemComboBox5.TabIndex = 43;
+            this.itemComboBox5.SelectedIndexChanged += new System.EventHandler(this.itemComboBox_SelectedIndexChanged);
             // 
             // prefixTextBox5
             // 
@@ -498,6 +499,7 @@ namespace RefCtrl
             this.prefixTextBox5.Name = "prefixTextBox5";
             this.prefixTextBox5.Size = new System.Drawing.Size(37, 20);
             this.prefixTextBox5.TabIndex = 42;
+            this.prefixTextBox5.TextChanged += new System.EventHandler(this.affixTextBox_TextChanged);
             // 
             // suffixTextBox5
             // 
@@ -505,6 +507,7 @@ namespace RefCtrl
             this.suffixTextBox5.Name = "suffixTextBox5";
             this.suffixTextBox5.Size = new System.Drawing.Size(37, 20);
             this.suffixTextBox5.TabIndex = 44;
+            this.suffixTextBox5.TextChanged += new System.EventHandler(this.affixTextBox_TextChanged);
             // 
             // itemComboBox6
             // 
@@ -514,6 +517,7 @@ namespace RefCtrl
             this.itemComboBox6.Name = "itemComboBox6";
             this.itemComboBox6.Size = new System.Drawing.Size(200, 21);
             this.itemComboBox6.TabIndex = 46;
+            this.itemComboBox6.SelectedIndexChanged += new System.EventHandler(this.itemComboBox_SelectedIndexChanged);
             // 
             // prefixTextBox6
             // 
@@ -521,6 +525,7 @@ namespace RefCtrl
             this.prefixTextBox6.Name = "prefixTextBox6";
             this.prefixTextBox6.Size = new System.Drawing.Size(37, 20);
             this.prefixTextBox6.TabIndex = 45;
+            this.prefixTextBox6.TextChanged += new System.EventHandler(this.affixTextBox_TextChanged);
             // 
             // suffixTextBox6
             // 
@@ -528,6 +533,7 @@ namespace RefCtrl
             this.suffixTextBox6.Name = "suffixTextBox6";
             this.suffixTextBox6.Size = new System.Drawing.Size(37, 20);
             this.suffixTextBox6.TabIndex = 47;
+            this.suffixTextBox6.TextChanged += new System.EventHandler(this.affixTextBox_TextChanged);
             // 
             // label1
             // 

@@ -473,6 +473,7 @@ namespace RefCtrl
             this.formatComboBox5.Name = "formatComboBox5";
             this.formatComboBox5.Size = new System.Drawing.Size(200, 21);
             this.formatComboBox5.TabIndex = 43;
+            this.formatComboBox5.SelectedIndexChanged += new System.EventHandler(this.FormatComboBox_SelectedIndexChanged);
             // 
             // prefixTextBox5
             // 
@@ -480,6 +481,7 @@ namespace RefCtrl
             this.prefixTextBox5.Name = "prefixTextBox5";
             this.prefixTextBox5.Size = new System.Drawing.Size(37, 20);
             this.prefixTextBox5.TabIndex = 42;
+            this.prefixTextBox5.TextChanged += new System.EventHandler(this.AffixTextBox_TextChanged);
             // 
             // suffixTextBox5
             // 
@@ -487,6 +489,7 @@ namespace RefCtrl
             this.suffixTextBox5.Name = "suffixTextBox5";
             this.suffixTextBox5.Size = new System.Drawing.Size(37, 20);
             this.suffixTextBox5.TabIndex = 44;
+            this.suffixTextBox5.TextChanged += new System.EventHandler(this.AffixTextBox_TextChanged);
             // 
             // formatComboBox6
             // 
@@ -496,6 +499,7 @@ namespace RefCtrl
             this.formatComboBox6.Name = "formatComboBox6";
             this.formatComboBox6.Size = new System.Drawing.Size(200, 21);
             this.formatComboBox6.TabIndex = 46;
+            this.formatComboBox6.SelectedIndexChanged += new System.EventHandler(this.FormatComboBox_SelectedIndexChanged);
             // 
             // prefixTextBox6
             // 
@@ -503,6 +507,7 @@ namespace RefCtrl
             this.prefixTextBox6.Name = "prefixTextBox6";
             this.prefixTextBox6.Size = new System.Drawing.Size(37, 20);
             this.prefixTextBox6.TabIndex = 45;
+            this.prefixTextBox6.TextChanged += new System.EventHandler(this.AffixTextBox_TextChanged);
             // 
             // suffixTextBox6
             // 
@@ -510,6 +515,7 @@ namespace RefCtrl
             this.suffixTextBox6.Name = "suffixTextBox6";
             this.suffixTextBox6.Size = new System.Drawing.Size(37, 20);
             this.suffixTextBox6.TabIndex = 47;
+            this.suffixTextBox6.TextChanged += new System.EventHandler(this.AffixTextBox_TextChanged);
             // 
             // label1
             // 
