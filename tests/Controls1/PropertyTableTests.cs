@@ -80,5 +80,18 @@ namespace Tests.Controls1
                 Assert.True(box.Enabled);
             }
         }
+
+        [Fact]
+        public void ParametersOutsideAGroupAreBuilt()
+        {
+            using (var form = new Form())
+            {
+                var table = new _c38_ { Dock = DockStyle.Fill };
+                form.Controls.Add(table);
+                form.Show();
+                Assert.True(table.LoadDescription("<p><parameter ident='a' value='1'/><parameter ident='b' value='2'/></p>"));
+                Assert.Equal("2", table.GetValue("b"));
+            }
+        }
     }
 }
