@@ -53,6 +53,24 @@ namespace Tests.Controls1
             });
         }
 
+        [Fact]
+        public void PreviewFollowsTheFifthRow()
+        {
+            using (var form = new Form())
+            {
+                var editor = new RefCtrl._c294_();
+                form.Controls.Add(editor);
+                form.Show();
+                editor._f8db_("[-%PG%]", false);
+                var preview = Find<TextBox>(editor, "exampleTextBox");
+                Assert.Equal("-P1", preview.Text);
+                var fifth = Find<ComboBox>(editor, "formatComboBox5");
+                fifth.SelectedItem = fifth.Items.Cast<object>().Single(i => i.ToString() == "~TitlePageRow");
+                Find<TextBox>(editor, "prefixTextBox5").Text = "/";
+                Assert.Equal("-P1/C", preview.Text);
+            }
+        }
+
         /// <summary>From the program's start: the format chosen in Extras, Options is the one the page's cross-references show.</summary>
         [Fact]
         public void CrossReferencesShowTheFormatOfTheOptions()
