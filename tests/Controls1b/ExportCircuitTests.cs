@@ -65,5 +65,35 @@ namespace Tests.Controls1b
                 Registry.CurrentUser.DeleteSubKeyTree(key, false);
             }
         }
+
+        [Fact]
+        public void PreviewWithNothingToDrawIsNotStartedAgain()
+        {
+            string key = @"Software\Tests\Export" + Guid.NewGuid().ToString("N");
+            var previous = System.Threading.SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+            try
+            {
+                // no circuit and no project: the preview has nothing to draw
+                using (var dialog = new FormExportCircuit(key, 1169, 827, null, -1, null, "Export", false))
+                {
+                    dialog.Show();
+                    var worker = (System.ComponentModel.BackgroundWorker)typeof(FormExportCircuit).GetField("preview_worker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                    int runs = 0;
+                    worker.DoWork += (s, e) => System.Threading.Interlocked.Increment(ref runs);
+                    var watch = Stopwatch.StartNew();
+                    while (watch.ElapsedMilliseconds < 1000)
+                        Application.DoEvents();
+                    Assert.InRange(runs, 0, 2);
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+                Registry.CurrentUser.DeleteSubKeyTree(key, false);
+            }
+        }
     }
 }
