@@ -103,6 +103,32 @@ namespace Tests.MainWindow
             }
         }
 
+        /// <summary>An install without the full library (zallevia.lib): the standard library (sym.lib) is loaded all the same.</summary>
+        [Fact]
+        public void StandardLibraryIsLoadedWithoutTheFullLibrary()
+        {
+            string inst = SharedResources.inst_path, folder = TempFolder();
+            Directory.CreateDirectory(Path.Combine(folder, "sym"));
+            File.Copy(Path.Combine(InstallFolder(), "sym", "sym.lib"), Path.Combine(folder, "sym", "sym.lib"));
+            try
+            {
+                Run(frame =>
+                {
+                    Assert.Null(SharedResources.FullSymbolTree);
+                    Assert.NotNull(frame._f14c0_.StandardSymbolTree);
+                }, before: () =>
+                {
+                    SharedResources.inst_path = folder;
+                    SharedResources.FullSymbolTree = SharedResources.StandardSymbolTree = null;
+                });
+            }
+            finally
+            {
+                SharedResources.inst_path = inst;
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void OptionChangedInTheOptionsDialogIsSavedAndApplied()
         {
