@@ -7,7 +7,7 @@ namespace EvviVan
 {
     /// <summary>
     /// The helpers of the article insertion shared by the product-list import (_f1edc_,
-    /// MainFrame.3.cs) and the insertion of catalogue codes (InsertCodes, MainFrame.cs): symbol
+    /// MainFrame.ArticleInsertion.cs) and the insertion of catalogue codes (InsertCodes, MainFrame.cs): symbol
     /// names from ident codes, attribute texts, assemblies and their object-browser entries,
     /// related representations and the final arrangement. _f1e50_ inserts the symbols chosen in
     /// the symbol selection (_cd4_).

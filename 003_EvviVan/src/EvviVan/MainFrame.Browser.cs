@@ -8,7 +8,7 @@ using GalriVia;
 namespace EvviVan
 {
     /// <summary>
-    /// What the object browser (_cf1_, FluidDrawP5..cs) calls on the main window: the side panels
+    /// What the object browser (_cf1_, _cf1_.cs) calls on the main window: the side panels
     /// it docks in, its floating place, the circuit windows it opens and closes, and the edits
     /// (properties, cut, copy, delete) it starts on the object selected in its tree.
     /// </summary>

@@ -10,7 +10,7 @@ namespace EvviVan
         [STAThread]
         static void Main(string[] args)
         {
-            // Started again by the closing main window (MainFrame.2.cs, RequestRestart): the
+            // Started again by the closing main window (MainFrame.Options.cs, RequestRestart): the
             // program that started it first finishes writing its options and files.
             if (Array.IndexOf(args, "--restart") >= 0)
             {
