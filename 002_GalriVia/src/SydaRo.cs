@@ -1279,7 +1279,7 @@ namespace GalriVia
         }
     }
 
-    // Set-point card parameters (issue 8)
+    // Set-point card parameters
     public partial class SydaRo
     {
         // the parameters of a set-point card (W1..W8, R1..R4, switchingTime, mode,

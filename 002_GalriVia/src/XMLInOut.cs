@@ -1240,7 +1240,7 @@ namespace GalriVia
 				}
 				#endregion
 
-				#region called by the file browser with preview (issue 9)
+				#region called by the file browser with preview
 				/// <summary>
 				/// Renders a preview of a file at most width x height pixels; a long render polls
 				/// worker.CancellationPending and may stop early. Null when there is no preview.

@@ -30,7 +30,7 @@ namespace Tests.Core
             Assert.False(folder._f2cd1_(p1));
         }
 
-        /// <summary>A page's catalogue language: its own, else its folders', else the program's (issue 22).</summary>
+        /// <summary>A page's catalogue language: its own, else its folders', else the program's.</summary>
         [Fact]
         public void CatalogueLanguageOfAPageIsItsFoldersElseTheProgramsOne()
         {

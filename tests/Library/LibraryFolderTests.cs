@@ -19,7 +19,7 @@ namespace Tests.Library
         [Fact]
         public void SymbolFolderIsReadIntoAFolderTree()
         {
-            string root = Path.Combine(Path.GetTempPath(), "hw2-lib-" + System.Guid.NewGuid().ToString("N"));
+            string root = Path.Combine(Path.GetTempPath(), "library-folder-" + System.Guid.NewGuid().ToString("N"));
             string sub = Path.Combine(root, "valves");
             Directory.CreateDirectory(sub);
             try

@@ -10,7 +10,7 @@ using static Tests.MainWindow.MainWindowRun;
 
 namespace Tests.Library
 {
-    /// <summary>The library window's "save as component library" (issue 15), run in the program started through Program.Main.</summary>
+    /// <summary>The library window's "save as component library", run in the program started through Program.Main.</summary>
     [Collection("MainWindow")]
     [Trait("Run", "ProgramStart")]
     public class LibrarySaveTests

@@ -11,7 +11,7 @@ using static Tests.MainWindow.MainWindowRun;
 
 namespace Tests.MainWindow
 {
-    /// <summary>The main window's file and edit commands, from the program's start (issue 14).</summary>
+    /// <summary>The main window's file and edit commands, from the program's start.</summary>
     public partial class MainWindowJobTests
     {
         static List<string> TreeTips(TreeNodeCollection nodes)

@@ -11,7 +11,7 @@ using static Tests.MainWindow.MainWindowRun;
 
 namespace Tests.MainWindow
 {
-    /// <summary>The main window's jobs, each run in the program started through Program.Main (issue 7).</summary>
+    /// <summary>The main window's jobs, each run in the program started through Program.Main.</summary>
     [Collection("MainWindow")]
     [Trait("Run", "ProgramStart")]
     public partial class MainWindowJobTests
@@ -426,7 +426,7 @@ namespace Tests.MainWindow
 
         /// <summary>Extras, Import product list on a new page, the options left as they are: the symbol selection
         /// offers each part number's catalogue symbol (the program's catalogue language) from an open folder
-        /// library, and the checked one is placed with the part number (issue 22).</summary>
+        /// library, and the checked one is placed with the part number.</summary>
         [Fact]
         public void ImportedProductListOffersTheCatalogueSymbolOfEachPartNumber()
         {

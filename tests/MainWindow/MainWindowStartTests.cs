@@ -13,7 +13,7 @@ using static Tests.MainWindow.MainWindowRun;
 
 namespace Tests.MainWindow
 {
-    /// <summary>The program's start, its options, the close and the subscription warning (issue 7).</summary>
+    /// <summary>The program's start, its options, the close and the subscription warning.</summary>
     [Collection("MainWindow")]
     [Trait("Run", "ProgramStart")]
     public class MainWindowStartTests

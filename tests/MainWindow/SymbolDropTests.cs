@@ -9,7 +9,7 @@ using static Tests.MainWindow.MainWindowRun;
 
 namespace Tests.MainWindow
 {
-    /// <summary>Symbols dragged from the library window onto a page, and what the page keeps of them (issue 27).</summary>
+    /// <summary>Symbols dragged from the library window onto a page, and what the page keeps of them.</summary>
     public partial class MainWindowJobTests
     {
         /// <summary>The standard tab's supply (its folders opened), pressed in the library window, dragged to a point of the view's canvas and let go there.</summary>
