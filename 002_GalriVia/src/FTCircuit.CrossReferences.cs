@@ -122,7 +122,7 @@ namespace GalriVia
                 // The intersection point of the two infinite lines is kept only if it falls inside
                 // both segments' bounding boxes, so extensions past an end never count as a
                 // crossing.
-                if (crossing.X >= (double) Math.Min(first.p1.X, first.p2.X) && crossing.X <= (double) Math.Max(first.p1.X, first.p2.X) && (crossing.Y >= (double) Math.Min(first.p1.Y, first.p2.Y) && crossing.Y <= (double) Math.Max(first.p1.Y, first.p2.Y)) && (crossing.X >= (double) Math.Min(second.p1.X, second.p2.X) && crossing.X <= (double) Math.Max(second.p1.X, second.p2.X) && (crossing.Y >= (double) Math.Min(second.p1.Y, second.p2.Y) && crossing.Y <= (double) Math.Max(second.p1.Y, second.p2.Y))))
+                if (crossing.X >= Math.Min(first.p1.X, first.p2.X) && crossing.X <= Math.Max(first.p1.X, first.p2.X) && (crossing.Y >= Math.Min(first.p1.Y, first.p2.Y) && crossing.Y <= Math.Max(first.p1.Y, first.p2.Y)) && (crossing.X >= Math.Min(second.p1.X, second.p2.X) && crossing.X <= Math.Max(second.p1.X, second.p2.X) && (crossing.Y >= Math.Min(second.p1.Y, second.p2.Y) && crossing.Y <= Math.Max(second.p1.Y, second.p2.Y))))
                   crossings.Add(crossing._f316a_());
               }
             }
@@ -130,9 +130,9 @@ namespace GalriVia
         }
         if (crossings.Count > 0)
         {
-          List<Point> byRow = new List<Point>((IEnumerable<Point>) crossings);
-          List<Point> byRowReversed = new List<Point>((IEnumerable<Point>) crossings);
-          List<Point> byColumn = new List<Point>((IEnumerable<Point>) crossings);
+          List<Point> byRow = new List<Point>(crossings);
+          List<Point> byRowReversed = new List<Point>(crossings);
+          List<Point> byColumn = new List<Point>(crossings);
           // Each copy gets its own sort order so every index lists its points in the order its
           // consumer walks them. The reversed column order is sorted straight into the crossings
           // list, which is not used again.
@@ -205,7 +205,7 @@ namespace GalriVia
       {
         // Cancelling returns null rather than a partial list, so callers must handle null.
         if (worker != null && worker.CancellationPending)
-          return (FTCircuit._c158_<SydaRo>) null;
+          return null;
         if (!comp._f378c_ && !comp._f3797_ && comp._f380f_(ref_circ._f2d38_, ref_circ.description))
           comp.changed = changed = true;
       }
@@ -249,7 +249,7 @@ namespace GalriVia
       ref bool changed,
       BackgroundWorker worker)
     {
-      return FTCircuit._f3073_(comps, ref_circ, prj, (Hashtable) null, (FTObject._c19d_) null, new FTProject._c249_(), pot_tri_cons, ref changed, worker);
+      return FTCircuit._f3073_(comps, ref_circ, prj, null, null, new FTProject._c249_(), pot_tri_cons, ref changed, worker);
     }
 
     public static FTCircuit._c158_<SydaRo> _f3073_(
@@ -473,7 +473,7 @@ namespace GalriVia
       FTCircuit._c158_<SydaRo> comps,
       long lineId)
     {
-      FTLine ftLine = (FTLine) null;
+      FTLine ftLine = null;
       foreach (SydaRo comp in comps)
       {
         foreach (FTConnector connector in comp)
@@ -520,7 +520,7 @@ namespace GalriVia
             {
               if (worker != null && worker.CancellationPending)
                 return comps;
-              if (component._f93a_ > 0L && objectsById.ContainsKey(-component._f93a_) && objectsById[-component._f93a_] == (object) ref_circ)
+              if (component._f93a_ > 0L && objectsById.ContainsKey(-component._f93a_) && objectsById[-component._f93a_] == ref_circ)
               {
                 if (!latestCopies.ContainsKey(component._f93a_))
                   latestCopies[component._f93a_] = (SydaRo) component.Clone(true, true, true);
@@ -647,9 +647,9 @@ namespace GalriVia
         if (display_circ != null)
         {
           string attr_str = display_circ._f2d52_(prj);
-          FTCircuit circuit = (FTCircuit) null;
-          string to = (string) null;
-          string tc = (string) null;
+          FTCircuit circuit = null;
+          string to = null;
+          string tc = null;
           bool flag = false;
           if (display_circ.Components.Contains(comp) || display_circ._fe63_(comp.ID) != null)
           {
@@ -720,7 +720,7 @@ namespace GalriVia
         }
         else
         {
-          ref_tree = new FTProject._c249_(SharedResources.TransProg("~AttributeTree"), 0L, (string) null, (string) null);
+          ref_tree = new FTProject._c249_(SharedResources.TransProg("~AttributeTree"), 0L, null, null);
           ref_tree = FTTreeNode.AddCircuitReferences(circ, null, "", references, ref_tree, true, true, true, true, true, true, false, false, null, false);
           objectsById = circ._f2d49_();
         }
@@ -737,11 +737,11 @@ namespace GalriVia
     /// </summary>
     public static void _f1282_(FTCircuit circ, FTProject prj, FTKB kb)
     {
-      bool ref_clipped = false;
-      bool mark_isolated_conns = false;
-      bool flagged_only = false;
+      bool ref_clipped;
+      bool mark_isolated_conns;
+      bool flagged_only;
       bool changed = true;
-      FTCircuit._f1282_(circ.Components, circ, prj, (FTObject._c19d_) null, new FTProject._c249_(), (Hashtable) null, (Dictionary<long, FTCircuit>) null, (SydaRo[]) null, kb, out ref_clipped, out mark_isolated_conns, out flagged_only, ref changed, (BackgroundWorker) null);
+      FTCircuit._f1282_(circ.Components, circ, prj, null, new FTProject._c249_(), null, null, null, kb, out ref_clipped, out mark_isolated_conns, out flagged_only, ref changed, null);
     }
 
     public static void _f1282_(
@@ -753,13 +753,13 @@ namespace GalriVia
     {
       // Wraps the single component in a list of one so it can go through the same list-based
       // overload.
-      FTCircuit._c158_<SydaRo> comps = new FTCircuit._c158_<SydaRo>(1, (double) circ._fdee_);
+      FTCircuit._c158_<SydaRo> comps = new FTCircuit._c158_<SydaRo>(1, circ._fdee_);
       comps.Add(comp);
-      bool ref_clipped = false;
-      bool mark_isolated_conns = false;
-      bool flagged_only = false;
+      bool ref_clipped;
+      bool mark_isolated_conns;
+      bool flagged_only;
       bool changed = true;
-      FTCircuit._f1282_(comps, circ, prj, (FTObject._c19d_) null, new FTProject._c249_(), (Hashtable) null, (Dictionary<long, FTCircuit>) null, pot_tri_cons, kb, out ref_clipped, out mark_isolated_conns, out flagged_only, ref changed, (BackgroundWorker) null);
+      FTCircuit._f1282_(comps, circ, prj, null, new FTProject._c249_(), null, null, pot_tri_cons, kb, out ref_clipped, out mark_isolated_conns, out flagged_only, ref changed, null);
     }
   }
 }
