@@ -114,7 +114,7 @@ namespace GalriVia
         {
           if (new_hatching_settings == null)
           {
-            this.Hatching = (ComponentGraphics._c1a4_._c1a6_) null;
+            this.Hatching = null;
             this.RemoveHatchLines();
           }
           else
@@ -213,7 +213,7 @@ namespace GalriVia
             // start. At the edge of the list nothing moves, and true is still returned.
             for (int index = 0; index < this.get_prim_count - 1; ++index)
             {
-              if (prim.Equals((object) this._f35b3_[index]))
+              if (prim.Equals(this._f35b3_[index]))
               {
                 this._f35b3_[index] = this._f35b3_[index + 1];
                 this._f35b3_[index + 1] = prim;
@@ -225,7 +225,7 @@ namespace GalriVia
           {
             for (int index = 1; index < this.get_prim_count; ++index)
             {
-              if (prim.Equals((object) this._f35b3_[index]))
+              if (prim.Equals(this._f35b3_[index]))
               {
                 this._f35b3_[index] = this._f35b3_[index - 1];
                 this._f35b3_[index - 1] = prim;
@@ -238,19 +238,19 @@ namespace GalriVia
 
         public void _f35d8_()
         {
-          this._f35b3_ = (_s2a_[]) null;
+          this._f35b3_ = null;
           this._f35ba_ = false;
         }
 
         public ComponentGraphics._c1a4_ Clone(bool copy_primitives, bool _f518f_)
         {
           ComponentGraphics._c1a4_ source = (ComponentGraphics._c1a4_) this.MemberwiseClone();
-          Dictionary<long, int> dictionary = (Dictionary<long, int>) null;
+          Dictionary<long, int> dictionary = null;
           if (copy_primitives)
           {
             // A copy with primitives gets its own fresh render cache, so it never shares cached
             // bitmaps with the source.
-            source._fdc2_ = SharedResources._f31b9_ ? new GalriVia.ComponentGraphics() : (GalriVia.ComponentGraphics) null;
+            source._fdc2_ = SharedResources._f31b9_ ? new GalriVia.ComponentGraphics() : null;
             if (this._f35b3_ != null)
             {
               if (_f518f_)
@@ -333,8 +333,8 @@ namespace GalriVia
           // Appends the new primitives after the existing ones, keeping draw order. An empty layer
           // simply takes a copy of the new ones.
           _s2a_[] sourceArray = new _s2a_[this._f35b3_.Length + _f3406_.Length];
-          this._f35b3_.CopyTo((Array) sourceArray, 0);
-          _f3406_.CopyTo((Array) sourceArray, this._f35b3_.Length);
+          this._f35b3_.CopyTo(sourceArray, 0);
+          _f3406_.CopyTo(sourceArray, this._f35b3_.Length);
           this._f35b3_ = sourceArray;
           this._f35ba_ = false;
           return true;
