@@ -1208,7 +1208,7 @@ namespace EvviVan
                                             FTConnector pin = cc._fe7a_(Item.id) ;
                                             if (pin == null && baseProject != null)
                                             {
-                                                FTCircuit atcc = cc;
+                                                FTCircuit atcc;
                                                 pin = baseProject._fe7a_(Item.id, out atcc);
                                                 ln.Wire._f3189_._f3184_ = FTCircuit._f2f0a_(baseProject, pin, atcc);
                                                 break;
@@ -1252,7 +1252,7 @@ namespace EvviVan
                                                 FTConnector pin = cc._fe7a_(Item.id);
                                                 if (pin == null && baseProject != null)
                                                 {
-                                                    FTCircuit atcc = cc;
+                                                    FTCircuit atcc;
                                                     pin = baseProject._fe7a_(Item.id, out atcc);
                                                     ln.Wire._f3188_._f3184_ = FTCircuit._f2f0a_(baseProject, pin, atcc);
                                                     break;
