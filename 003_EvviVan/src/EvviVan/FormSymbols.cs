@@ -52,7 +52,7 @@ namespace EvviVan
 			return null;
 		}
 
-#if LIBRARY_READABLE_COPIES // the other copy of _f1211_ (_c98_.6.cs), which is built; this one stays out
+#if LIBRARY_READABLE_COPIES // the other copy of _f1211_ (_c98_.Selection.cs), which is built; this one stays out
 		// Get Picked By Point.
 		FTCircuit GetPickedByPoint(Point point, FTTreeNode tree)
 		{
