@@ -9,7 +9,7 @@ namespace GalriVia
     public delegate void SetStatusTextDelegate(string text);
 
     // The page's drawing-frame setting and the layer rule of selecting, used by the circuit view
-    // (003 _c93_).
+    // (003 CircuitWindow).
     public partial class FTCircuit
     {
         // drawing frame of the page, or (_f32b9_) the one of its folder

@@ -1,6 +1,6 @@
 namespace GalriVia
 {
-    // What a click on a component hit besides its body (circuit view, 003 _c93_.FindComponent).
+    // What a click on a component hit besides its body (circuit view, 003 CircuitWindow.FindComponent).
     public static partial class FTConst
     {
         // the port of a component hit by a click; NA: none (no port kinds are named by the callers)

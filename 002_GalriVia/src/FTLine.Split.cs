@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace GalriVia
 {
-    // Splitting a line in the circuit view (003 _c93_): a wire started on a line.
+    // Splitting a line in the circuit view (003 CircuitWindow): a wire started on a line.
     public partial class FTLine
     {
         /// <summary>

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace GalriVia
 {
-    // Editing a component in the circuit view (003 _c93_ / CanvasPanel).
+    // Editing a component in the circuit view (003 CircuitWindow / CanvasPanel).
     public partial class SydaRo
     {
         /// <summary>

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests.CircuitView
 {
-    // The core rules the circuit view (_c93_) rests on: deleting a connector and the layer rule of selecting.
+    // The core rules the circuit view (CircuitWindow) rests on: deleting a connector and the layer rule of selecting.
     public class CircuitViewCoreTests
     {
         [Fact]

@@ -116,7 +116,7 @@ namespace Tests.Controls1b
 
                     // placed as the library hands a dragged symbol to the view under the pointer
                     FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
-                    _c93_ view = frame._f1b0e_(circ, 0, true);
+                    CircuitWindow view = frame._f1b0e_(circ, 0, true);
                     Application.DoEvents();
                     Get<List<FTCircuit>>(library, "SelectedCircuits").Add(symbols.Single(c => c.description == "4/2-way valve"));
                     view._fd58_(library._f1208_(), new Point(0, 0), 1.0, false, true);

@@ -18,7 +18,7 @@ namespace Tests.Controls2
     public class QuickViewTemplateTests
     {
         /// <summary>In the list-template mode, a press and release in the page put the list there.</summary>
-        private static SydaRo PlaceList(_c93_ view, FTCircuit page)
+        private static SydaRo PlaceList(CircuitWindow view, FTCircuit page)
         {
             Panel canvas = Get<Panel>(view, "_fdf5_");
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 120, 80, 0);
@@ -29,7 +29,7 @@ namespace Tests.Controls2
 
         /// <summary>Edit, Insert parts list with the shipped standard parts list (no template of the
         /// user's), put on the page: the rows of the list.</summary>
-        private static string[] InsertShippedPartsList(MainFrame frame, _c93_ view, FTCircuit page)
+        private static string[] InsertShippedPartsList(MainFrame frame, CircuitWindow view, FTCircuit page)
         {
             var chosen = Drive<TemplateManagementDialog>(dlg =>
             {
@@ -57,7 +57,7 @@ namespace Tests.Controls2
                 SydaRo valve = new SydaRo(FTObject.ObjectType.Component) { designation = "1V1" };
                 valve.SetAttribute(FTConst._f3b31_, "valve", null);
                 page.Components.Add(valve);
-                _c93_ view = frame._f1b0e_(page, 0, true);
+                CircuitWindow view = frame._f1b0e_(page, 0, true);
                 Assert.Equal(new[] { "Designation\tDescription\tPage", "1V1\tvalve\tClamping" }, InsertShippedPartsList(frame, view, page));
             });
         }
@@ -78,7 +78,7 @@ namespace Tests.Controls2
                 Run(frame =>
                 {
                     FTCircuit page = new FTCircuit(frame._f1311_) { description = "Clamping" };
-                    _c93_ view = frame._f1b0e_(page, 0, true);
+                    CircuitWindow view = frame._f1b0e_(page, 0, true);
                     Tests.MainWindow.MainWindowJobTests.ImportProductList(frame, file);
                     Assert.Contains(page.Components, c => c._f33b4_ == FTObject.ObjectType.Text);
                     Assert.Equal(new[] { "Designation\tDescription\tPage", "-MM1\tcylinder\tClamping", "-QM1\tvalve terminal\tClamping" }, InsertShippedPartsList(frame, view, page));
@@ -114,7 +114,7 @@ namespace Tests.Controls2
                     page.Components.Add(new SydaRo(FTObject.ObjectType.Component) { designation = "1V1" });
                     page.Components.Add(new SydaRo(FTObject.ObjectType.Component) { designation = "1A1" });
                     frame.Projects.Add(prj);
-                    _c93_ view = frame._f1b0e_(page, 0, true);
+                    CircuitWindow view = frame._f1b0e_(page, 0, true);
 
                     var chosen = Drive<TemplateManagementDialog>(dlg =>
                     {

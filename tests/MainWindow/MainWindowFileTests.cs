@@ -25,7 +25,7 @@ namespace Tests.MainWindow
             return tags;
         }
 
-        static void RightClick(_c93_ view, double x, double y)
+        static void RightClick(CircuitWindow view, double x, double y)
         {
             float zoom = view.zoom;
             System.Drawing.Point offset = Get<System.Drawing.Point>(view, "_fe4a_");
@@ -34,7 +34,7 @@ namespace Tests.MainWindow
             Call(view, "_f1055_", Get<Panel>(view, "_fdf5_"), e);
         }
 
-        static string MenuName(_c93_ view)
+        static string MenuName(CircuitWindow view)
         {
             return new[] { "contextMenuComponent", "contextMenuStripConnector", "contextMenuStripLine", "contextMenuStripPopup" }.FirstOrDefault(n => Get<ContextMenuStrip>(view, n) == view.ContextMenuStrip);
         }
@@ -86,7 +86,7 @@ namespace Tests.MainWindow
                     foreach (FTCircuit page in prj._f411e_) OpenPage(frame, page);
 
                     Get<ToolStripMenuItem>(frame, "menuItemNewPage").PerformClick();
-                    _c93_ view = frame._f1a9b_;
+                    CircuitWindow view = frame._f1a9b_;
                     FTCircuit circ = view._fd9c_;
                     new_file = circ.file_name;
                     Assert.Contains(circ, prj._f411e_.Cast<FTCircuit>());
@@ -227,7 +227,7 @@ namespace Tests.MainWindow
                 Run(frame =>
                 {
                     string[] files = { Path.Combine(folder, "front.circ"), Path.Combine(folder, "back.circ") };
-                    _c93_[] views = files.Select(f => OpenPage(frame, new FTCircuit(frame._f1311_) { description = Path.GetFileName(f), file_name = f })).ToArray();
+                    CircuitWindow[] views = files.Select(f => OpenPage(frame, new FTCircuit(frame._f1311_) { description = Path.GetFileName(f), file_name = f })).ToArray();
                     // as a press on its title bar does (Mono's MDI window manager)
                     Call(Get<object>(views[0], "window_manager"), "Activate");
                     Application.DoEvents();

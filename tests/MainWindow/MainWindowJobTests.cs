@@ -42,9 +42,9 @@ namespace Tests.MainWindow
             }
         }
 
-        static _c93_ OpenPage(MainFrame frame, FTCircuit circ)
+        static CircuitWindow OpenPage(MainFrame frame, FTCircuit circ)
         {
-            _c93_ view = frame._f1b0e_(circ, 0, true);
+            CircuitWindow view = frame._f1b0e_(circ, 0, true);
             Application.DoEvents();
             Assert.Same(view, frame._f1a9b_);
             Assert.True(view.Visible);
@@ -52,7 +52,7 @@ namespace Tests.MainWindow
         }
 
         /// <summary>Sends a mouse press, move or release to the view's canvas at a drawing point.</summary>
-        static void Mouse(_c93_ view, string handler, double x, double y)
+        static void Mouse(CircuitWindow view, string handler, double x, double y)
         {
             Panel canvas = Get<Panel>(view, "_fdf5_");
             float zoom = view.zoom;
@@ -67,7 +67,7 @@ namespace Tests.MainWindow
             Run(frame =>
             {
                 FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
-                _c93_ view = OpenPage(frame, circ);
+                CircuitWindow view = OpenPage(frame, circ);
 
                 // placed: a symbol dragged from the library joins the page at the pointer
                 SydaRo valve = Component(null, "-V1", 0, 0);
@@ -184,7 +184,7 @@ namespace Tests.MainWindow
                 {
                     FTCircuit circ = new FTCircuit(frame._f1311_) { description = "pump" };
                     FTConnector from = Component(circ, "-V1", 0, 0).GetAllConnectors()[0], to = Component(circ, "-A1", 300, 100).GetAllConnectors()[0];
-                    _c93_ view = OpenPage(frame, circ);
+                    CircuitWindow view = OpenPage(frame, circ);
                     string[] formats = { "BMP", "GIF", "PNG", "TIF", "JPG", "WMF", "DXF", "PDF", "SVG" };
                     foreach (string format in formats) Export(frame, format, Path.Combine(folder, "without." + format));
                     Mouse(view, "_f1034_", from.Center.X, from.Center.Y);
@@ -239,7 +239,7 @@ namespace Tests.MainWindow
             {
                 FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                 FTConnector from = Component(circ, "-V1", 0, 0).GetAllConnectors()[0], to = Component(circ, "-A1", 300, 100).GetAllConnectors()[0];
-                _c93_ view = OpenPage(frame, circ);
+                CircuitWindow view = OpenPage(frame, circ);
                 Mouse(view, "_f1034_", from.Center.X, from.Center.Y);
                 Mouse(view, "Canvas_MouseMove", to.Center.X, to.Center.Y);
                 Mouse(view, "_f1055_", to.Center.X, to.Center.Y);

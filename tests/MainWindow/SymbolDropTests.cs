@@ -13,7 +13,7 @@ namespace Tests.MainWindow
     public partial class MainWindowJobTests
     {
         /// <summary>The standard tab's supply (its folders opened), pressed in the library window, dragged to a point of the view's canvas and let go there.</summary>
-        static void DropSupply(MainFrame frame, _c93_ view, Point at)
+        static void DropSupply(MainFrame frame, CircuitWindow view, Point at)
         {
             _c98_ library = frame._f14c0_;
             Control lib_view = Get<Control>(library, "_f401_");
@@ -56,7 +56,7 @@ namespace Tests.MainWindow
             WithStandardSymbols(frame =>
             {
                 Get<ToolStripMenuItem>(frame, "menuItemNewPage").PerformClick();
-                _c93_ view = frame._f1a9b_;
+                CircuitWindow view = frame._f1a9b_;
                 DropSupply(frame, view, new Point(60, 60));
                 DropSupply(frame, view, new Point(180, 60));
                 string[] designations = view._fd9c_.Components.Where(c => c._f33b4_ == FTObject.ObjectType.Component).Select(c => c.designation).ToArray();
@@ -71,8 +71,8 @@ namespace Tests.MainWindow
         {
             WithStandardSymbols(frame =>
             {
-                _c93_ behind = OpenPage(frame, new FTCircuit(frame._f1311_) { description = "behind" });
-                _c93_ front = OpenPage(frame, new FTCircuit(frame._f1311_) { description = "front" });
+                CircuitWindow behind = OpenPage(frame, new FTCircuit(frame._f1311_) { description = "behind" });
+                CircuitWindow front = OpenPage(frame, new FTCircuit(frame._f1311_) { description = "front" });
                 Point at = front.RectangleToScreen(front.ClientRectangle).Location + new Size(100, 100);
                 Assert.True(behind.RectangleToScreen(behind.ClientRectangle).Contains(at), "the pages overlap");
                 DropSupply(frame, front, Get<Panel>(front, "_fdf5_").PointToClient(at));

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace EvviVan
 {
-    public partial class _c93_ : Form
+    public partial class CircuitWindow : Form
     {
         /// <summary>
         /// Forwards to the coordinate overload; the table-cell flag is passed through unchanged.

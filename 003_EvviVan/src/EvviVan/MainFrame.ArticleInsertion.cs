@@ -38,7 +38,7 @@ namespace EvviVan
         /// object browser. Returns true only when some copies of an item were left out because of
         /// the copy limit. Cancelling a dialog, or an error, returns false.
         /// </summary>
-        private bool _f1edc_(List<_sc_> items, _c93_ cwnd, bool enter_mouse_move, bool show_selection_dialog, 
+        private bool _f1edc_(List<_sc_> items, CircuitWindow cwnd, bool enter_mouse_move, bool show_selection_dialog, 
             bool queryErp)
         {
             bool fail = false;

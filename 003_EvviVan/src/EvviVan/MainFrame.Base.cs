@@ -43,8 +43,8 @@ namespace EvviVan
         /// <summary>The symbol library window (_f1349_ in the object browser).</summary>
         public _c98_ _f14c0_;
         /// <summary>The open circuit views and the active one.</summary>
-        public List<_c93_> _f1a16_ = new List<_c93_>();
-        public _c93_ _f1a9b_;
+        public List<CircuitWindow> _f1a16_ = new List<CircuitWindow>();
+        public CircuitWindow _f1a9b_;
         /// <summary>The open projects.</summary>
         public List<FTProject> Projects = new List<FTProject>();
         /// <summary>The knowledge base the library window and the dialogs share.</summary>
@@ -227,7 +227,7 @@ namespace EvviVan
         /// <summary>Redraws every view that shows circ; update_now paints them at once.</summary>
         public void InvalidateAllViews(FTCircuit circ, bool update_now)
         {
-            foreach (_c93_ view in _f1a16_)
+            foreach (CircuitWindow view in _f1a16_)
             {
                 if (view._fd9c_ == circ)
                 {
@@ -240,7 +240,7 @@ namespace EvviVan
         /// <summary>Redraws every circuit view.</summary>
         public void RefreshView()
         {
-            foreach (_c93_ view in _f1a16_)
+            foreach (CircuitWindow view in _f1a16_)
             {
                 view.Invalidate(true);
             }
@@ -273,7 +273,7 @@ namespace EvviVan
         }
 
         /// <summary>Opens the circuit, page and project properties on the given tab.</summary>
-        public DialogResult OpenCircuitProps(FTCircuit circ, _c138_.SelectOptimalTab tab, string selected_attrib = null, _c93_ view = null)
+        public DialogResult OpenCircuitProps(FTCircuit circ, _c138_.SelectOptimalTab tab, string selected_attrib = null, CircuitWindow view = null)
         {
             FTProject prj = _f142d_(circ);
             // the page's folder, whose frame (and attributes) the page inherits

@@ -233,24 +233,24 @@ namespace EvviVan
         }
 
         /// <summary>The first window showing circ, null when it is not open.</summary>
-        public _c93_ _f18c5_(FTCircuit circ)
+        public CircuitWindow _f18c5_(FTCircuit circ)
         {
             return _f1a16_.FirstOrDefault(v => v._fd9c_ == circ);
         }
 
         /// <summary>Opens circ in a circuit window (or brings its window to the front) with the
         /// object id (if above 0) selected alone; activate makes the window the active one.</summary>
-        public _c93_ _f1b0e_(FTCircuit circ, long id, bool activate)
+        public CircuitWindow _f1b0e_(FTCircuit circ, long id, bool activate)
         {
-            _c93_ view = _f18c5_(circ);
+            CircuitWindow view = _f18c5_(circ);
             if (view == null)
             {
-                view = new _c93_(this, circ);
+                view = new CircuitWindow(this, circ);
                 view.MdiParent = this;
                 view.FormClosing += new FormClosingEventHandler(PageClosing);
                 view.Activated += new EventHandler(ViewActivated);
                 // closed with the main window, the view stays listed for the session written then
-                view.FormClosed += (s, e) => { if (closing_all) return; _f1a16_.Remove((_c93_)s); if (_f1a9b_ == s) _f1a9b_ = null; };
+                view.FormClosed += (s, e) => { if (closing_all) return; _f1a16_.Remove((CircuitWindow)s); if (_f1a9b_ == s) _f1a9b_ = null; };
                 _f1a16_.Add(view);
                 view.Show();
             }
@@ -277,7 +277,7 @@ namespace EvviVan
         /// <summary>Closes every window showing circ.</summary>
         public void _f1b0c_(FTCircuit circ)
         {
-            foreach (_c93_ view in _f1a16_.Where(v => v._fd9c_ == circ).ToArray())
+            foreach (CircuitWindow view in _f1a16_.Where(v => v._fd9c_ == circ).ToArray())
                 view.Close();
         }
 

@@ -218,7 +218,7 @@ namespace EvviVan
                     if (prj != null && prj._f411e_ != null && !string.IsNullOrEmpty(prj.file_name) && (prj._f2c30_ || prj._f411e_.Cast<FTCircuit>().Any(c => c.changed))) items.Add(prj);
                 }
             }
-            foreach (_c93_ view in _f1a16_)
+            foreach (CircuitWindow view in _f1a16_)
             {
                 FTCircuit circ = view._fd9c_;
                 if (circ == null || (only != null && circ != only) || !circ.changed || string.IsNullOrEmpty(circ.file_name) || _f142d_(circ) != null || items.Contains(circ)) continue;
@@ -261,7 +261,7 @@ namespace EvviVan
         /// <summary>A view closes by itself: a changed page outside a project shown nowhere else is asked for.</summary>
         void PageClosing(object sender, FormClosingEventArgs e)
         {
-            _c93_ view = (_c93_)sender;
+            CircuitWindow view = (CircuitWindow)sender;
             if (closing_all || e.CloseReason == CloseReason.MdiFormClosing || _f1a16_.Count(v => v._fd9c_ == view._fd9c_) > 1) return;
             e.Cancel = !ConfirmSave(ChangedItems(view._fd9c_));
         }

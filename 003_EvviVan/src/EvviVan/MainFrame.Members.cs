@@ -16,7 +16,7 @@ namespace EvviVan
     /// callers at them): _f12c5_ = _f142d_, _f1349_ = _f14c0_, _f189d_ = _f1a7c_ (field names
     /// at _f1a7c_), SetStatusText = _f1a64_, DkiDataBases = _f2265_, GetProjectByFileName =
     /// _f1ec6_, RenameCircuitReferences = _f1ec7_, _f18a6_ = _f1a86_ (its _f18a2_ = DataBases); the library window's
-    /// viewer type _c8b_ is the circuit view _c93_ (_fcb9_ = _fd9c_).
+    /// viewer type _c8b_ is the circuit view CircuitWindow (_fcb9_ = _fd9c_).
     /// </summary>
     public partial class MainFrame : Form
     {
@@ -80,7 +80,7 @@ namespace EvviVan
                 string file = Path.Combine(folder ?? string.Empty, prefix + (n == 0 ? string.Empty : n.ToString()) + "." + extension);
                 if (File.Exists(file) || (reserved != null && reserved.Contains(file))) continue;
                 bool open = false;
-                foreach (_c93_ view in _f1a16_)
+                foreach (CircuitWindow view in _f1a16_)
                 {
                     if (view._fd9c_ != null && string.Equals(view._fd9c_.file_name, file, StringComparison.OrdinalIgnoreCase))
                     {
@@ -169,7 +169,7 @@ namespace EvviVan
                 if (answer == DialogResult.Yes) SaveProject(prj, true, false);
             }
             List<FTCircuit> asked = new List<FTCircuit>();
-            foreach (_c93_ view in _f1a16_.ToArray())
+            foreach (CircuitWindow view in _f1a16_.ToArray())
             {
                 FTCircuit circ = view._fd9c_;
                 if (circ == null || !circ.changed || asked.Contains(circ) || _f142d_(circ) != null) continue;
@@ -273,7 +273,7 @@ namespace EvviVan
         /// <summary>The units changed: the texts of every open page are laid out anew and shown.</summary>
         void _f2043_()
         {
-            foreach (_c93_ view in _f1a16_)
+            foreach (CircuitWindow view in _f1a16_)
             {
                 if (view._fd9c_ == null) continue;
                 view._fd9c_.UpdateLayout();
@@ -324,7 +324,7 @@ namespace EvviVan
             {
                 _f1b2a_(project);
             }
-            foreach (_c93_ view in _f1a16_)
+            foreach (CircuitWindow view in _f1a16_)
             {
                 if (view._fd9c_ != null) InvalidateAllViews(view._fd9c_, false);
             }
@@ -377,7 +377,7 @@ namespace EvviVan
                 get
                 {
                     List<FTCircuit> pages = new List<FTCircuit>();
-                    foreach (_c93_ view in frame._f1a16_)
+                    foreach (CircuitWindow view in frame._f1a16_)
                     {
                         if (view != frame._f1a9b_ && view._fd9c_ != null && !pages.Contains(view._fd9c_)) pages.Add(view._fd9c_);
                     }
@@ -410,11 +410,11 @@ namespace EvviVan
         }
 
         /// <summary>The circuit view under a screen point (the one in front where views overlap), null when none is.</summary>
-        public _c93_ _f18bc_(Point screen)
+        public CircuitWindow _f18bc_(Point screen)
         {
             foreach (Form child in MdiChildren.OrderBy(f => f.Parent.Controls.GetChildIndex(f)))
             {
-                _c93_ view = child as _c93_;
+                CircuitWindow view = child as CircuitWindow;
                 if (view != null && view.Visible && view.RectangleToScreen(view.ClientRectangle).Contains(screen)) return view;
             }
             return null;
@@ -451,13 +451,13 @@ namespace EvviVan
         public ManageDataBase.DataBaseListState _f18a6_ { get { return _f1a86_; } }
 
         /// <summary>The active circuit view under the other naming run's name.</summary>
-        public _c93_ _f18bb_ { get { return _f1a9b_; } }
+        public CircuitWindow _f18bb_ { get { return _f1a9b_; } }
 
         /// <summary>
         /// The circuit view whose selected objects are being dragged into the symbol library
         /// window; the library window takes them on a drop (or refuses them) and clears it.
         /// </summary>
-        public _c93_ _f1892_;
+        public CircuitWindow _f1892_;
 
         /// <summary>
         /// Symbols dragged from the library window onto the page circ (before the circuit view
@@ -573,7 +573,7 @@ namespace EvviVan
         {
             if (_f14c0_ == null || ActiveForm != this || _f14c0_.ContainsFocus) return;
             if (object_browser != null && !object_browser.IsDisposed && object_browser.ContainsFocus) return;
-            if (ActiveMdiChild == null || ActiveMdiChild is _c93_) _f14c0_.Focus();
+            if (ActiveMdiChild == null || ActiveMdiChild is CircuitWindow) _f14c0_.Focus();
         }
 
         /// <summary>A press in a circuit view: a press in the library window's panel is no longer under way.</summary>

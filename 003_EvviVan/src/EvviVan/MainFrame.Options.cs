@@ -315,7 +315,7 @@ namespace EvviVan
                     SharedResources._f253a_ = _f1a7c_._f253a_;
 
                     List<FTCircuit> circuits = new List<FTCircuit>();
-                    foreach (_c93_ view in _f1a16_)
+                    foreach (CircuitWindow view in _f1a16_)
                     {
                         // A circuit shown in several views is processed only once.
                         if (!circuits.Contains(view._fd9c_))
@@ -363,7 +363,7 @@ namespace EvviVan
 
                 // Every open circuit is marked changed after OK, even when nothing relevant to it
                 // changed.
-                foreach (_c93_ view in _f1a16_)
+                foreach (CircuitWindow view in _f1a16_)
                 {
                     view._fd9c_.SetChangedFlag();
                 }
@@ -400,7 +400,7 @@ namespace EvviVan
                     SharedResources._f33b1_ = _f1a7c_._f22b3_;
 
                     List<FTCircuit> affectedCircuits = new List<FTCircuit>();
-                    foreach (_c93_ view in _f1a16_)
+                    foreach (CircuitWindow view in _f1a16_)
                     {
                         if (!affectedCircuits.Contains(view._fd9c_))
                         {
@@ -439,7 +439,7 @@ namespace EvviVan
                         SharedResources._f33b4_ = _f1a7c_._f22b5_;
 
                         List<FTCircuit> affectedCircuits = new List<FTCircuit>();
-                        foreach (_c93_ view in _f1a16_)
+                        foreach (CircuitWindow view in _f1a16_)
                         {
                             if (!affectedCircuits.Contains(view._fd9c_))
                             {
@@ -468,7 +468,7 @@ namespace EvviVan
                     SharedResources._f2413_ = _f1a7c_._f2539_;
                     try
                     {
-                        foreach (_c93_ view in _f1a16_)
+                        foreach (CircuitWindow view in _f1a16_)
                         {
                             view._fd9c_.Redraw();
                             InvalidateAllViews(view._fd9c_, false);

@@ -9,7 +9,7 @@ using SortDirection = EvviVan.RenumberDesignationsDialog.SortDirection;
 namespace EvviVan
 {
     /// <summary>
-    /// Menu Edit (new: nothing opened them): the active page's list-template mode (_c93_._f1000_)
+    /// Menu Edit (new: nothing opened them): the active page's list-template mode (CircuitWindow._f1000_)
     /// and the renumbering of its designations (RenumberDesignationsDialog).
     /// </summary>
     public partial class MainFrame

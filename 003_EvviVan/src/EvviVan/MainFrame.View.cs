@@ -6,7 +6,7 @@ using GalriVia;
 namespace EvviVan
 {
     /// <summary>
-    /// The main window's members the circuit view (_c93_, CanvasPanel) reads and sets (new: the
+    /// The main window's members the circuit view (CircuitWindow, CanvasPanel) reads and sets (new: the
     /// view calls them and nothing defined them).
     /// </summary>
     public partial class MainFrame
@@ -31,7 +31,7 @@ namespace EvviVan
         public FTProject _f1a33_;
 
         /// <summary>Makes a circuit view the active one.</summary>
-        public void _f1a37_(_c93_ view)
+        public void _f1a37_(CircuitWindow view)
         {
             _f1a9b_ = view;
         }
@@ -41,7 +41,7 @@ namespace EvviVan
         {
             // the views closed with the main window bring each other to the front: the active one stays for the session written then
             if (closing_all) return;
-            _c93_ view = (_c93_)sender;
+            CircuitWindow view = (CircuitWindow)sender;
             _f1a37_(view);
             _f1d16_(view._fd9c_, view._fdc4_);
         }

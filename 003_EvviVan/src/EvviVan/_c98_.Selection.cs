@@ -336,7 +336,7 @@ namespace EvviVan {
 				_f401_.Update();				
 				return;
 			} else if (_fccc_ == EditMode._e13_ && _f117e_.Count > 0) {
-				_c93_ viewer = ParentWnd._f18bc_(_f401_.PointToScreen(e.Location));
+				CircuitWindow viewer = ParentWnd._f18bc_(_f401_.PointToScreen(e.Location));
 				if (viewer != null && (int)viewer._fd9c_._f2e76_ != 0) {
 					return;
 				}

@@ -364,7 +364,7 @@ namespace ValdeVan.EvviVan.DrawingFrame.Controls
             ValdeVan.EvviVan.Table.Base.Table2D table = ValdeVan.EvviVan.Table.Base.Table2D.CreateFromXmlFile(title_block);
             if (table != null)
             {
-                SydaRo block = global::EvviVan._c93_.TableObject(table);
+                SydaRo block = global::EvviVan.CircuitWindow.TableObject(table);
                 double u = FTConvert.UnitsPerMillimetre, w = block.GraphProps.extent.Width / u, h = block.GraphProps.extent.Height / u;
                 string h_align = frame.TitleBlockPosition.HAlign, v_align = frame.TitleBlockPosition.VAlign;
                 double x = h_align == HAlign.Left ? il : h_align == HAlign.Center ? (il + ir - w) / 2 : ir - w;

@@ -7,10 +7,10 @@ using GalriVia;
 namespace EvviVan
 {
     /// <summary>
-    /// The circuit view's state (new: _c93_.cs and its edit-mode half CanvasPanel.cs read and set
+    /// The circuit view's state (new: CircuitWindow.cs and its edit-mode half CanvasPanel.cs read and set
     /// these and nothing declared them).
     /// </summary>
-    public partial class _c93_ : Form
+    public partial class CircuitWindow : Form
     {
         /// <summary>What a press, move and release on the drawing do.</summary>
         public enum EditMode
@@ -73,7 +73,7 @@ namespace EvviVan
         public Panel _fdf5_;
         private ContextMenuStrip contextMenuComponent, contextMenuStripConnector, contextMenuStripLine, contextMenuStripPopup;
 
-        public _c93_(MainFrame parent, FTCircuit circuit)
+        public CircuitWindow(MainFrame parent, FTCircuit circuit)
         {
             _f1179_ = parent;
             _fd9c_ = circuit;
@@ -96,7 +96,7 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// The commands of the four context menus the view picks by what was clicked (_c93_.cs):
+        /// The commands of the four context menus the view picks by what was clicked (CircuitWindow.cs):
         /// the properties of the component (the page's when nothing is selected), line or
         /// connector, and delete (a line or a connector: its lines and joins).
         /// </summary>

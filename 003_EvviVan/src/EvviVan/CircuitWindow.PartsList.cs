@@ -11,7 +11,7 @@ namespace EvviVan
     /// The list-template mode (_f1000_, new: nothing placed the chosen list): the press in the
     /// page (_f1034_) marks the place, the release puts the list there.
     /// </summary>
-    public partial class _c93_
+    public partial class CircuitWindow
     {
         /// <summary>
         /// Puts the chosen list template (_fdb8_), evaluated for the page's objects, into the page

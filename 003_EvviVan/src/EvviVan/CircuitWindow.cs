@@ -5,7 +5,7 @@ using System.IO;
 
 namespace EvviVan
 {
-    public partial class _c93_ : System.Windows.Forms.Form
+    public partial class CircuitWindow : System.Windows.Forms.Form
     {
         /// <summary>
         /// Mouse-down handler for the drawing surface. The order matters: shared state is reset and
@@ -80,24 +80,24 @@ namespace EvviVan
             ParentWnd._f1a73_ = true;
             // A click that completes a table edge drag picks one of two resize modes: near a
             // vertical edge means a column resize, otherwise a row resize.
-            if (_fdaf_ == _c93_.EditMode._e16_ && _fe06_ != null)
+            if (_fdaf_ == CircuitWindow.EditMode._e16_ && _fe06_ != null)
             {
                 if (_fe07_ == ValdeVan.EvviVan.Table.Base.Table2D.PointOnEdgeResult.NearVerticalEdge)
                 {
                     _f10a9_();
-                    _fdaf_ = _c93_.EditMode._e33_;
+                    _fdaf_ = CircuitWindow.EditMode._e33_;
                 }
                 else
                 {
                     _f10a9_();
-                    _fdaf_ = _c93_.EditMode._e34_;
+                    _fdaf_ = CircuitWindow.EditMode._e34_;
                 }
             }
-            else if (_fdaf_ == _c93_.EditMode._e12_ && _fe00_ != null && _fe01_ != null && !ParentWnd._f1a6e_ && _f1033_(_fe00_.GraphProps.layer))
+            else if (_fdaf_ == CircuitWindow.EditMode._e12_ && _fe00_ != null && _fe01_ != null && !ParentWnd._f1a6e_ && _f1033_(_fe00_.GraphProps.layer))
             {
                 _f104e_(true);
             }
-            else if (_fdaf_ == _c93_.EditMode._e12_ && _fe00_ != null && _fe01_ != null && ParentWnd._f1a6e_)
+            else if (_fdaf_ == CircuitWindow.EditMode._e12_ && _fe00_ != null && _fe01_ != null && ParentWnd._f1a6e_)
             {
                 return;
             }
@@ -187,12 +187,12 @@ namespace EvviVan
                 }
                 // The mode is switched after the menu is chosen, so that the following mouse-up
                 // and move events treat this as a context-menu click and not as a drag.
-                _fdaf_ = _c93_.EditMode._e19_;
+                _fdaf_ = CircuitWindow.EditMode._e19_;
             }
-            else if (_fdaf_ == _c93_.EditMode._e16_)
+            else if (_fdaf_ == CircuitWindow.EditMode._e16_)
             {
             }
-            else if (_fdaf_ == _c93_.EditMode._e12_)
+            else if (_fdaf_ == CircuitWindow.EditMode._e12_)
             {
             }
             else
@@ -202,13 +202,13 @@ namespace EvviVan
                 _fda7_ = true;
                 _fe3c_ = false;
                 _fd9c_._f2da2_(false);
-                if (_fdaf_ == _c93_.EditMode._e1a_)
+                if (_fdaf_ == CircuitWindow.EditMode._e1a_)
                 {
                 }
-                else if (_fdaf_ == _c93_.EditMode._e1b_ || _fdaf_ == _c93_.EditMode._e1c_)
+                else if (_fdaf_ == CircuitWindow.EditMode._e1b_ || _fdaf_ == CircuitWindow.EditMode._e1c_)
                 {
                 }
-                else if (_fdaf_ == _c93_.EditMode._e1e_)
+                else if (_fdaf_ == CircuitWindow.EditMode._e1e_)
                 {
                 }
                 else
@@ -223,7 +223,7 @@ namespace EvviVan
                         int yy = e.Y - _fe4a_.Y;
                         _fdaa_.X = (int)(xx / zoom); _fdaa_.Y = (int)(yy / zoom); _fdaa_.Width = _fdaa_.Height = 0;
                         // This mode only needs the anchor point recorded above.
-                        if (_fdaf_ == _c93_.EditMode._e2b_)
+                        if (_fdaf_ == CircuitWindow.EditMode._e2b_)
                         {
                             return;
                         }
@@ -232,7 +232,7 @@ namespace EvviVan
                         // subtract the offset, so later moves can compute the pan delta from them.
                         if (e.Button == System.Windows.Forms.MouseButtons.Middle)
                         {
-                            _fdaf_ = _c93_.EditMode._e2c_;
+                            _fdaf_ = CircuitWindow.EditMode._e2c_;
                             _fe28_.X = _fe49_.X / zoom; _fe28_.Y = _fe49_.Y / zoom;
                             _fdaa_.X = (int)(e.X / zoom);
                             _fdaa_.Y = (int)(e.Y / zoom);
@@ -244,9 +244,9 @@ namespace EvviVan
                         // new component, so the new wire always starts on a connector. A second
                         // click only advances the step, and the mouse-up or move handlers finish
                         // the wire.
-                        if (_fdaf_ == _c93_.EditMode._e1d_)
+                        if (_fdaf_ == CircuitWindow.EditMode._e1d_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 // A start point that is exactly (0,0) counts as unset. An earlier
                                 // handler may already have put a snapped point here, and that
@@ -259,7 +259,7 @@ namespace EvviVan
                                 // The step is advanced before the hit tests, so that even if no
                                 // connector can be produced the tool is already waiting for its
                                 // second click.
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                                 _fd9c_._f2f51_();
                                 _fd9c_.BackupProperties();
                                 GalriVia.FTConnector connector = _ff44_(xx / zoom, yy / zoom, true, true, _fdb2_);
@@ -344,9 +344,9 @@ namespace EvviVan
                                     }
                                 }
                             }
-                            else if (_fdb7_ == _c93_._fdb1_._e42_)
+                            else if (_fdb7_ == CircuitWindow._fdb1_._e42_)
                             {
-                                _fdb7_ = _c93_._fdb1_._e43_;
+                                _fdb7_ = CircuitWindow._fdb1_._e43_;
                             }
                             return;
                         }
@@ -360,42 +360,42 @@ namespace EvviVan
                         // records the anchor, with (0,0) again meaning unset, and each further
                         // click advances the step. The drawing itself is done by the other mouse
                         // handlers, based on the step.
-                        if (_fdaf_ == _c93_.EditMode._e1f_)
+                        if (_fdaf_ == CircuitWindow.EditMode._e1f_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
-                            else if (_fdb7_ == _c93_._fdb1_._e42_)
+                            else if (_fdb7_ == CircuitWindow._fdb1_._e42_)
                             {
-                                _fdb7_ = _c93_._fdb1_._e43_;
+                                _fdb7_ = CircuitWindow._fdb1_._e43_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e32_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e32_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
-                            else if (_fdb7_ == _c93_._fdb1_._e42_)
+                            else if (_fdb7_ == CircuitWindow._fdb1_._e42_)
                             {
-                                _fdb7_ = _c93_._fdb1_._e43_;
+                                _fdb7_ = CircuitWindow._fdb1_._e43_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode.DrawPolyLine)
+                        else if (_fdaf_ == CircuitWindow.EditMode.DrawPolyLine)
                         {
                             // A polyline collects its vertices here. Each click adds a point.
                             // Clicking again at the same point as the last vertex, once there are
                             // at least two points, ends the line without adding a duplicate.
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
@@ -403,9 +403,9 @@ namespace EvviVan
                                 }
                                 _fdb6_ = new List<GalriVia.PointD>();
                                 _fdb6_.Add(_fdb3_);
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
-                            else if (_fdb7_ == _c93_._fdb1_._e42_)
+                            else if (_fdb7_ == CircuitWindow._fdb1_._e42_)
                             {
                                 // The second point is normally set by mouse move. It is filled
                                 // from the click only when it is still unset.
@@ -419,218 +419,218 @@ namespace EvviVan
                                 }
                                 else
                                 {
-                                    _fdb7_ = _c93_._fdb1_._e43_;
+                                    _fdb7_ = CircuitWindow._fdb1_._e43_;
                                 }
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode.DrawRectangle)
+                        else if (_fdaf_ == CircuitWindow.EditMode.DrawRectangle)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
-                            else if (_fdb7_ == _c93_._fdb1_._e42_)
+                            else if (_fdb7_ == CircuitWindow._fdb1_._e42_)
                             {
-                                _fdb7_ = _c93_._fdb1_._e43_;
+                                _fdb7_ = CircuitWindow._fdb1_._e43_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode.DrawCircle)
+                        else if (_fdaf_ == CircuitWindow.EditMode.DrawCircle)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
-                            else if (_fdb7_ == _c93_._fdb1_._e42_)
+                            else if (_fdb7_ == CircuitWindow._fdb1_._e42_)
                             {
-                                _fdb7_ = _c93_._fdb1_._e43_;
+                                _fdb7_ = CircuitWindow._fdb1_._e43_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode.DrawEllipse)
+                        else if (_fdaf_ == CircuitWindow.EditMode.DrawEllipse)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
-                            else if (_fdb7_ == _c93_._fdb1_._e42_)
+                            else if (_fdb7_ == CircuitWindow._fdb1_._e42_)
                             {
                                 if (draw_point2.X == 0 && draw_point2.Y == 0)
                                 {
                                     draw_point2 = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e43_;
+                                _fdb7_ = CircuitWindow._fdb1_._e43_;
                             }
-                            else if (_fdb7_ == _c93_._fdb1_._e43_)
+                            else if (_fdb7_ == CircuitWindow._fdb1_._e43_)
                             {
-                                _fdb7_ = _c93_._fdb1_._e44_;
+                                _fdb7_ = CircuitWindow._fdb1_._e44_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode.DrawText)
+                        else if (_fdaf_ == CircuitWindow.EditMode.DrawText)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e20_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e20_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e21_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e21_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e22_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e22_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e23_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e23_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e24_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e24_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e26_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e26_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e25_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e25_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e38_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e38_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e3d_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e3d_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode.DrawImage)
+                        else if (_fdaf_ == CircuitWindow.EditMode.DrawImage)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
                         }
-                        else if (_fdaf_ == _c93_.EditMode._e2d_ || _fdaf_ == _c93_.EditMode._e2e_ ||
-                            _fdaf_ == _c93_.EditMode._e2f_ || _fdaf_ == _c93_.EditMode._e30_ || _fdaf_ == _c93_.EditMode._e31_)
+                        else if (_fdaf_ == CircuitWindow.EditMode._e2d_ || _fdaf_ == CircuitWindow.EditMode._e2e_ ||
+                            _fdaf_ == CircuitWindow.EditMode._e2f_ || _fdaf_ == CircuitWindow.EditMode._e30_ || _fdaf_ == CircuitWindow.EditMode._e31_)
                         {
-                            if (_fdb7_ == _c93_._fdb1_._e41_)
+                            if (_fdb7_ == CircuitWindow._fdb1_._e41_)
                             {
                                 if (_fdb3_.X == 0 && _fdb3_.Y == 0)
                                 {
                                     _fdb3_ = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e42_;
+                                _fdb7_ = CircuitWindow._fdb1_._e42_;
                             }
-                            else if (_fdb7_ == _c93_._fdb1_._e42_)
+                            else if (_fdb7_ == CircuitWindow._fdb1_._e42_)
                             {
                                 if (draw_point2.X == 0 && draw_point2.Y == 0)
                                 {
                                     draw_point2 = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e43_;
+                                _fdb7_ = CircuitWindow._fdb1_._e43_;
                             }
-                            else if (_fdb7_ == _c93_._fdb1_._e43_)
+                            else if (_fdb7_ == CircuitWindow._fdb1_._e43_)
                             {
                                 if (draw_point3.X == 0 && draw_point3.Y == 0)
                                 {
                                     draw_point3 = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e44_;
+                                _fdb7_ = CircuitWindow._fdb1_._e44_;
                             }
-                            else if (_fdaf_ == _c93_.EditMode._e30_ && _fdb7_ == _c93_._fdb1_._e44_)
+                            else if (_fdaf_ == CircuitWindow.EditMode._e30_ && _fdb7_ == CircuitWindow._fdb1_._e44_)
                             {
                                 if (draw_point4.X == 0 && draw_point4.Y == 0)
                                 {
                                     draw_point4 = new GalriVia.PointD(xx / zoom, yy / zoom);
                                 }
-                                _fdb7_ = _c93_._fdb1_._e45_;
+                                _fdb7_ = CircuitWindow._fdb1_._e45_;
                             }
                         }
                         else if (_f10a5_())
@@ -642,7 +642,7 @@ namespace EvviVan
                             // provisional mode that the hit tests below replace. The hit order is
                             // connector, then line, then component, then text box, then frame.
                             _fd9c_.SetChangedFlag();
-                            _fdaf_ = _c93_.EditMode._e15_;
+                            _fdaf_ = CircuitWindow.EditMode._e15_;
                             bool special_edit_connector = false;
                             _fd9c_.BackupProperties();
                             _fd9c_._f2f51_();
@@ -679,7 +679,7 @@ namespace EvviVan
                                     {
                                         if (connector_._f3a06_)
                                         {
-                                            _fdaf_ = _c93_.EditMode._e10_;
+                                            _fdaf_ = CircuitWindow.EditMode._e10_;
                                             _fdf8_ = connector_;
                                             _fdf6_ = connector_;
                                             _ff47_();
@@ -707,7 +707,7 @@ namespace EvviVan
                                         {
                                             connector_.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
                                         }
-                                        _fdaf_ = _c93_.EditMode.NormalMode;
+                                        _fdaf_ = CircuitWindow.EditMode.NormalMode;
                                     }
                                 }
                             }
@@ -765,7 +765,7 @@ namespace EvviVan
                                 {
                                     if (GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
                                     {
-                                        _fdaf_ = _c93_.EditMode._e11_;
+                                        _fdaf_ = CircuitWindow.EditMode._e11_;
                                     }
                                     _fdf9_ = line_;
                                     if (line_.GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Selected && Control.ModifierKeys != System.Windows.Forms.Keys.Control)
@@ -892,18 +892,18 @@ namespace EvviVan
                                                 {
                                                     if (Control.ModifierKeys == System.Windows.Forms.Keys.Control)
                                                     {
-                                                        _fdaf_ = _c93_.EditMode._e2a_;
+                                                        _fdaf_ = CircuitWindow.EditMode._e2a_;
                                                     }
                                                     else
                                                     {
-                                                        _fdaf_ = _c93_.EditMode._e28_;
+                                                        _fdaf_ = CircuitWindow.EditMode._e28_;
                                                     }
                                                     _fd9c_.SetChangedFlag();
                                                     _fd9c_.BackupProperties();
                                                 }
                                                 else if (_fe11_ >= 0)
                                                 {
-                                                    _fdaf_ = _c93_.EditMode._e28_;
+                                                    _fdaf_ = CircuitWindow.EditMode._e28_;
                                                     _fd9c_.SetChangedFlag();
                                                     _fd9c_.BackupProperties();
                                                     component_.GraphProps.Layers[0]._f35dc_(_fe11_, new GalriVia.PointD(x_ - cx, y_ - cy));
@@ -917,23 +917,23 @@ namespace EvviVan
                                                 // plain resize mode.
                                                 if (component_._f351d_)
                                                 {
-                                                    _fdaf_ = _c93_.EditMode._e27_;
+                                                    _fdaf_ = CircuitWindow.EditMode._e27_;
                                                     _fd9c_.SetChangedFlag();
                                                     _fd9c_.BackupProperties();
                                                 }
                                                 else
                                                 {
-                                                    _fdaf_ = _c93_.EditMode._e17_;
+                                                    _fdaf_ = CircuitWindow.EditMode._e17_;
                                                 }
                                             }
                                             else if (ParentWnd._f1a6c_)
                                             {
-                                                _fdaf_ = _c93_.EditMode._e18_;
+                                                _fdaf_ = CircuitWindow.EditMode._e18_;
                                             }
                                         }
                                         else if ((component_.GraphProps._f35b9_ & GalriVia.SydaRo.ComponentGraphics._f35ae_.Static) != 0)
                                         {
-                                            _fdaf_ = _c93_.EditMode.NormalMode;
+                                            _fdaf_ = CircuitWindow.EditMode.NormalMode;
                                             _fe00_ = component_;
                                         }
                                         else
@@ -974,7 +974,7 @@ namespace EvviVan
                                             }
                                             if (component_.GraphProps.state == GalriVia.SydaRo.ComponentGraphics.State.Selected)
                                             {
-                                                _fdaf_ = _c93_.EditMode._e12_;
+                                                _fdaf_ = CircuitWindow.EditMode._e12_;
                                                 _fe00_ = component_;
                                                 // For the special connector case, a single selected
                                                 // component moves into connector-edit mode with its
@@ -984,7 +984,7 @@ namespace EvviVan
                                                     List<GalriVia.SydaRo> comps = _fd9c_.GetAllSelectedComponents();
                                                     if (comps.Count == 1)
                                                     {
-                                                        _fdaf_ = _c93_.EditMode._e14_;
+                                                        _fdaf_ = CircuitWindow.EditMode._e14_;
                                                         _fdf7_ = comps[0]._f3841_();
                                                     }
                                                     _ff4a_(ref _fe12_, connector_.Origin.X - 1,
@@ -994,7 +994,7 @@ namespace EvviVan
                                             else
                                             {
                                                 _fda7_ = false;
-                                                _fdaf_ = _c93_.EditMode.NormalMode;
+                                                _fdaf_ = CircuitWindow.EditMode.NormalMode;
                                                 _fe00_ = component_;
                                             }
                                         }
@@ -1009,7 +1009,7 @@ namespace EvviVan
                                         if (text_box_comp != null && text_box_comp != null && text_box_comp.GraphProps.text_box != null)
                                         {
                                             _fda7_ = false;
-                                            _fdaf_ = _c93_.EditMode.NormalMode;
+                                            _fdaf_ = CircuitWindow.EditMode.NormalMode;
                                             try
                                             {
                                                 if (text_box_comp.GraphProps.text_box != null && text_box_comp.GraphProps.text_box._f348d_ != null
@@ -1055,7 +1055,7 @@ namespace EvviVan
                                             if (formula_comp != null && (formula_comp.GraphProps._f35b9_ & GalriVia.SydaRo.ComponentGraphics._f35ae_.Static) == 0)
                                             {
                                                 _fda7_ = false;
-                                                _fdaf_ = _c93_.EditMode.NormalMode;
+                                                _fdaf_ = CircuitWindow.EditMode.NormalMode;
                                                 ParentWnd._f1a73_ = false;
                                                 string fileNameForProps = _fd9c_._f2d37_.file_name ?? "";
                                                 if (_fd9c_._f2d37_._f32b9_)
