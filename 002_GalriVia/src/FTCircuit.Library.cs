@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace GalriVia
 {
     /// <summary>
-    /// A page as a symbol of the library window (003 _c98_): its link to the symbol database and
+    /// A page as a symbol of the library window (003 LibraryWindow): its link to the symbol database and
     /// its untranslated description.
     /// </summary>
     public partial class FTCircuit

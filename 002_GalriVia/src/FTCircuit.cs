@@ -201,7 +201,7 @@ namespace GalriVia
         }
         #endregion
 
-        // ---- members the library window (003 _c98_) uses: a page shown as a symbol ----
+        // ---- members the library window (003 LibraryWindow) uses: a page shown as a symbol ----
         /// <summary>How a page is shown as a symbol in the library window.</summary>
         public class LibraryGraphics
         {

@@ -7,7 +7,7 @@ namespace GalriVia
 {
     /// <summary>
     /// Builds the symbols of a product from its ident code (type code such as "ABC-32-100-P-A")
-    /// for the library window (003 _c98_.AssembleIdentCode): the product catalogue of the
+    /// for the library window (003 LibraryWindow.AssembleIdentCode): the product catalogue of the
     /// program language gives the product the code (or its leading part) stands for and its
     /// symbol; the symbol is taken from the library trees given, in their order. The other parts
     /// of the code that are products of their own (options, fittings ...) add their symbols beside

@@ -3,7 +3,7 @@ using System.IO;
 namespace GalriVia
 {
 		/// <summary>
-		/// A project as a tab of the symbol library window (_c98_): its flags and the file
+		/// A project as a tab of the symbol library window (LibraryWindow): its flags and the file
 		/// watcher updates of a library read from a folder.
 		/// </summary>
 		public partial class FTProject

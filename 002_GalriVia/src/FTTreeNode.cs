@@ -3196,7 +3196,7 @@ namespace GalriVia
 						return changed;
 				}
 
-				// the folder text as read from the file, before the library window (003 _c98_) translated it
+				// the folder text as read from the file, before the library window (003 LibraryWindow) translated it
 				public string _f3edf_;
 		}
 }

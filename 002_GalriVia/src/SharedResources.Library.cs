@@ -1,7 +1,7 @@
 namespace GalriVia
 {
     /// <summary>
-    /// The symbols the library window (003 _c98_) reads once from the symbol folder and shares
+    /// The symbols the library window (003 LibraryWindow) reads once from the symbol folder and shares
     /// with the rest of the program.
     /// </summary>
     public static partial class SharedResources

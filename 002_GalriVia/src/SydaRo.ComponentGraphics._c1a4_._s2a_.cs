@@ -775,7 +775,7 @@ namespace GalriVia
 
                     /// <summary>
                     /// Draws a text (lines split at line breaks) into the box (x, y, w, h), as the
-                    /// library window (_c98_) draws folder names and symbol labels.
+                    /// library window (LibraryWindow) draws folder names and symbol labels.
                     /// </summary>
                     public static void DrawString(Graphics g, Matrix m, SolidBrush brush, double x, double y, double w, double h, string font_name, double font_height, _f343c_ h_align, _f343d_ v_align, FontStyle font_style, string text, bool clip, bool wrap)
                     {

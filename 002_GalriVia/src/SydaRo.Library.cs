@@ -1,7 +1,7 @@
 namespace GalriVia
 {
     /// <summary>
-    /// What the symbol library (003 _c98_) records on a symbol's components: their function
+    /// What the symbol library (003 LibraryWindow) records on a symbol's components: their function
     /// and the designation the catalogue proposes.
     /// </summary>
     public partial class SydaRo

@@ -83,7 +83,7 @@ namespace GalriVia
                 return a != null && _f37ef_.Remove(a);
             }
 
-            // the description as read from the file, before the library window (003 _c98_) translated it (not written with the page)
+            // the description as read from the file, before the library window (003 LibraryWindow) translated it (not written with the page)
             [System.NonSerialized] public string _f2bc3_;
         }
     }

@@ -7,7 +7,7 @@ using System.Xml;
 namespace GalriVia
 {
 		/// <summary>
-		/// What the symbol library window (003 _c98_) asks before it reads a library.
+		/// What the symbol library window (003 LibraryWindow) asks before it reads a library.
 		/// </summary>
 		public partial class XMLInOut
 		{

@@ -31,7 +31,7 @@ namespace GalriVia
         public SydaRo.DesignatingSystem designating_system = SydaRo.DesignatingSystem._e19e_;
         public List<_c20b_> requirements = new List<_c20b_>();
 
-        // ---- members the symbol library (003 _c98_) sets while it reads the symbols ----
+        // ---- members the symbol library (003 LibraryWindow) sets while it reads the symbols ----
         // function of the symbol's components (e.g. "directional-valve", "-contact", "2d-object")
         public string _f50d_;
         // the components of the symbol are marked through SydaRo._f35a8_

@@ -54,7 +54,7 @@ namespace Tests.Library
             {
                 Run(frame =>
                 {
-                    _c98_ library = frame._f14c0_;
+                    LibraryWindow library = frame._f14c0_;
                     FTProject opened = library._f11e4_(folder);
                     Assert.Equal(new[] { "Cylinder", "Valve" }, Kinds(opened));
 

@@ -593,7 +593,7 @@ namespace Tests.MainWindow
             {
                 Run(frame =>
                 {
-                    _c98_ library = frame._f14c0_;
+                    LibraryWindow library = frame._f14c0_;
                     FTProject lib = library._f11e4_(folder);
                     Assert.NotNull(lib);
                     TabControl tabs = Get<TabControl>(library, "_f1308_");
@@ -639,7 +639,7 @@ namespace Tests.MainWindow
             {
                 Run(frame =>
                 {
-                    _c98_ library = frame._f14c0_;
+                    LibraryWindow library = frame._f14c0_;
                     TabControl tabs = Get<TabControl>(library, "_f1308_");
                     foreach (FTProject lib in new[] { library.StandardSymbolTree, library._f11e4_(folder) })
                     {

@@ -15,7 +15,7 @@ namespace Tests.MainWindow
         /// <summary>The standard tab's supply (its folders opened), pressed in the library window, dragged to a point of the view's canvas and let go there.</summary>
         static void DropSupply(MainFrame frame, CircuitWindow view, Point at)
         {
-            _c98_ library = frame._f14c0_;
+            LibraryWindow library = frame._f14c0_;
             Control lib_view = Get<Control>(library, "_f401_");
             Get<ToolStripMenuItem>(library, "_f130b_").PerformClick();
             lib_view.Refresh();

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace EvviVan
 {
-    public partial class _c98_ : Form
+    public partial class LibraryWindow : Form
     {
         /// <summary>
         /// Scroll panel for the symbol list; double buffering with all painting in WM_PAINT avoids
@@ -29,9 +29,9 @@ namespace EvviVan
                 // Exceptions while forwarding are swallowed so the panel still scrolls by default.
                 try
                 {
-                    if (Parent is _c98_)
+                    if (Parent is LibraryWindow)
                     {
-                        _c98_ library = (_c98_)Parent;
+                        LibraryWindow library = (LibraryWindow)Parent;
                         if (library.Parent == null)
                         {
                             if (library._fd63_(e)) return;
@@ -99,7 +99,7 @@ namespace EvviVan
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(_c98_));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LibraryWindow));
             this._f1307_ = new System.Windows.Forms.Panel();
             this._f1308_ = new EvviVan.TabControlEx();
             this._f1318_ = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -147,7 +147,7 @@ namespace EvviVan
             this._f130c_ = new System.Windows.Forms.ToolStripMenuItem();
             this._f131e_ = new System.Windows.Forms.ToolStripSeparator();
             this._f131d_ = new System.Windows.Forms.ToolStripMenuItem();
-            this._f401_ = new EvviVan._c98_._c16_();
+            this._f401_ = new EvviVan.LibraryWindow._c16_();
             this._f1329_ = new System.Windows.Forms.TextBox();
             this._f132a_ = new System.Windows.Forms.CheckBox();
             this._f132b_ = new System.Windows.Forms.Panel();

@@ -13,7 +13,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-	public partial class _c98_ : Form
+	public partial class LibraryWindow : Form
 	{
 		// Get Picked By Selection Point.
 		FTCircuit _f1212_(Point point, FTTreeNode tree)
@@ -52,7 +52,7 @@ namespace EvviVan
 			return null;
 		}
 
-#if LIBRARY_READABLE_COPIES // the other copy of _f1211_ (_c98_.Selection.cs), which is built; this one stays out
+#if LIBRARY_READABLE_COPIES // the other copy of _f1211_ (LibraryWindow.Selection.cs), which is built; this one stays out
 		// Get Picked By Point.
 		FTCircuit GetPickedByPoint(Point point, FTTreeNode tree)
 		{

@@ -11,7 +11,7 @@ using EvviVan;
 
 namespace EvviVan
 {
-	public partial class _c98_ : System.Windows.Forms.Form
+	public partial class LibraryWindow : System.Windows.Forms.Form
 	{
 		// Edits the description and file name of a symbol (double click, rename menu item).
 		private void _f129f_(FTCircuit circ)

@@ -41,7 +41,7 @@ namespace EvviVan
         /// </summary>
         public _cf7_ _f1a7c_;
         /// <summary>The symbol library window (_f1349_ in the object browser).</summary>
-        public _c98_ _f14c0_;
+        public LibraryWindow _f14c0_;
         /// <summary>The open circuit views and the active one.</summary>
         public List<CircuitWindow> _f1a16_ = new List<CircuitWindow>();
         public CircuitWindow _f1a9b_;
@@ -114,7 +114,7 @@ namespace EvviVan
             _f1a47_ = new UpdateCheck(string.IsNullOrEmpty(server) ? DefaultUpdateServer : server, "FluidDrawP6", Application.ProductVersion);
 
             _f1311_ = new FTKB();
-            _f14c0_ = new _c98_(this, new Dictionary<string, GalriVia._c20a_>());
+            _f14c0_ = new LibraryWindow(this, new Dictionary<string, GalriVia._c20a_>());
             FormClosing += new FormClosingEventHandler(MainFrameClosing);
             FormClosed += new FormClosedEventHandler(_f1eb7_);
             Load += new EventHandler(MainFrame_Load);
@@ -211,7 +211,7 @@ namespace EvviVan
             _f1a7a_ = true;
         }
 
-        /// <summary>The project a circuit belongs to (null for a single circuit file); _f12c5_ in _c88_, _c97_, _c98_.6.</summary>
+        /// <summary>The project a circuit belongs to (null for a single circuit file); _f12c5_ in _c88_, _c97_, LibraryWindow.6.</summary>
         public FTProject _f142d_(FTCircuit circuit)
         {
             foreach (FTProject project in Projects)

@@ -21,7 +21,7 @@ namespace EvviVan
 
         /// <summary>
         /// Opens a folder of pages or a library file as a project: in the library window (as a tab,
-        /// _c98_._f11e4_, unless it is open there already) and among the main window's projects,
+        /// LibraryWindow._f11e4_, unless it is open there already) and among the main window's projects,
         /// listed in the object browser. Null when it cannot be opened.
         /// </summary>
         public FTProject OpenProject(string file_name)

@@ -9,7 +9,7 @@ using GalriVia;
 namespace EvviVan
 {
     /// <summary>
-    /// Members the symbol library window (_c98_) calls on the main window (new): the lock that
+    /// Members the symbol library window (LibraryWindow) calls on the main window (new): the lock that
     /// marks a common library file as being edited by one user. The lock is a file beside the
     /// library (name + ".lck", which the library window's file watchers ignore) holding the user
     /// and machine that opened the library for editing.

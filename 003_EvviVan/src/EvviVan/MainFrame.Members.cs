@@ -553,7 +553,7 @@ namespace EvviVan
         }
 
         /// <summary>The library window was activated: the main window's commands are enabled anew.</summary>
-        public void SymbolWindowActivated(_c98_ library)
+        public void SymbolWindowActivated(LibraryWindow library)
         {
             _f1abc_();
         }

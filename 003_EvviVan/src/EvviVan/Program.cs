@@ -11,7 +11,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-    public partial class _c98_ : Form
+    public partial class LibraryWindow : Form
     {
         /// <summary>
         /// Loads a project with a BackgroundWorker while the wait dialog is shown. Returns null

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace EvviVan
 {
     /// <summary>
-    /// The tooltip window of the symbol library (_c98_) (new): a borderless window beside the
+    /// The tooltip window of the symbol library (LibraryWindow) (new): a borderless window beside the
     /// mouse pointer showing the description of the symbol or folder under it. It never takes
     /// the focus from the library window.
     /// </summary>

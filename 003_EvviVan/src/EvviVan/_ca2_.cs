@@ -19,7 +19,7 @@ using ValdeVan.Common.Controls;
 
 namespace EvviVan
 {
-	public partial class _c98_ : Form
+	public partial class LibraryWindow : Form
 	{
         #region test
 

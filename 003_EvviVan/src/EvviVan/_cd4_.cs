@@ -19,13 +19,13 @@ namespace EvviVan
         readonly CheckedListBox symbolList = new CheckedListBox();
         readonly string lang;
         readonly MainFrame frame;
-        readonly _c98_ library;
+        readonly LibraryWindow library;
         readonly Dictionary<_sc_, List<XMLInOut._c280_._c281_>> candidates = new Dictionary<_sc_, List<XMLInOut._c280_._c281_>>();
         readonly Dictionary<_sc_, List<XMLInOut._c280_._c281_>> chosen = new Dictionary<_sc_, List<XMLInOut._c280_._c281_>>();
         Dictionary<string, XMLInOut.DkiDbStruct> catalogue;
         _sc_ shown;
 
-        public _cd4_(_sc_[] items, string lang, MainFrame frame, _c98_ library)
+        public _cd4_(_sc_[] items, string lang, MainFrame frame, LibraryWindow library)
             : base(items, lang, frame != null ? frame._f1a7c_ : null)
         {
             this.lang = lang;

@@ -14,7 +14,7 @@ namespace FTIdent
     /// <summary>
     /// The circuit of a product made from its ident codes by the online product service
     /// (ProductServiceSettings.ServiceUri, POST imx/circuit), for the library window
-    /// (003 _c98_.ImportCircuit). The program's tables the circuit is built from (circuit types,
+    /// (003 LibraryWindow.ImportCircuit). The program's tables the circuit is built from (circuit types,
     /// class and material to symbol, object to main object, symbol connections, docking, the parts
     /// that have such a circuit) and the symbols the library holds go with the request; the answer
     /// is a circuit file.

@@ -8,7 +8,7 @@ using static GalriVia.SydaRo.ComponentGraphics;
 
 namespace EvviVan
 {
-    public partial class _c98_ : System.Windows.Forms.Form
+    public partial class LibraryWindow : System.Windows.Forms.Form
     {
         // Methods ///////////////////////////////////////////////////////////////////
         private static bool _f127f_(GalriVia.FTTreeNode tree)

@@ -6,7 +6,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-	public partial class _c98_
+	public partial class LibraryWindow
 	{
 		/// <summary>
 		/// Escape in the library window (MainFrame.AbortActualOperation): every symbol is shown again;

@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace EvviVan
 {
-	public partial class _c98_ : System.Windows.Forms.Form
+	public partial class LibraryWindow : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// Builds a node for a folder. Returns null when the path is not a directory. Otherwise

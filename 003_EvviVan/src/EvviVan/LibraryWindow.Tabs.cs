@@ -10,7 +10,7 @@ using Options = GalriVia.Options;
 
 namespace EvviVan
 {
-    public partial class _c98_ : System.Windows.Forms.Form
+    public partial class LibraryWindow : System.Windows.Forms.Form
     {
         /// <summary>The window was loaded (its Load was raised).</summary>
         bool loaded;

@@ -4,7 +4,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-    public partial class _c98_ : System.Windows.Forms.Form
+    public partial class LibraryWindow : System.Windows.Forms.Form
     {
         /// <summary>
         /// The getter always returns true. Setting true shows _f132b_ and puts _f401_ below it.

@@ -6,7 +6,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-	public partial class _c98_ : System.Windows.Forms.Form
+	public partial class LibraryWindow : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// Resets every circuit and component in the tree to Normal, then empties SelectedCircuits.

@@ -15,7 +15,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace EvviVan
 {
-    public partial class _c98_ : Form
+    public partial class LibraryWindow : Form
     {
         private bool _f116d_;
         private bool _f116e_;
@@ -31,7 +31,7 @@ namespace EvviVan
         private GalriVia.FTProject _f117c_;
         private GalriVia.FTTreeNode _f117d_;
         private bool _fcc4_;
-        private _c98_.EditMode _fccc_;
+        private LibraryWindow.EditMode _fccc_;
         private GalriVia.FTKB _f1180_;
         private String _f1181_;
         private Cursor _fd1e_;
@@ -63,7 +63,7 @@ namespace EvviVan
         private ToolStripMenuItem MenuItemPaste;
         private ToolStripMenuItem _f130d_;
         private ToolStripSeparator _f130e_;
-        private _c98_._c16_ _f401_;
+        private LibraryWindow._c16_ _f401_;
         private ToolStripMenuItem MenuItemDelete;
         private ImageList imageList1;
         private ToolStripMenuItem _f130f_;
@@ -598,7 +598,7 @@ namespace EvviVan
         private HashSet<String> _f126f_ = new HashSet<String>();
         private GalriVia._c24b_ _f12ec_ = new GalriVia._c24b_();
 
-        public _c98_(MainFrame parent, Dictionary<String, GalriVia._c20a_> specs)
+        public LibraryWindow(MainFrame parent, Dictionary<String, GalriVia._c20a_> specs)
         {
             InitializeComponent();
 
@@ -750,7 +750,7 @@ namespace EvviVan
             }
         }
 
-        public _c98_(GalriVia.FTKB kb, String lang, Dictionary<String, GalriVia._c20a_> specs)
+        public LibraryWindow(GalriVia.FTKB kb, String lang, Dictionary<String, GalriVia._c20a_> specs)
         {
             InitializeComponent();
             _f1180_ = kb;

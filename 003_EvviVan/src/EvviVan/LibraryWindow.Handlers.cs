@@ -8,10 +8,10 @@ using GalriVia;
 namespace EvviVan
 {
     /// <summary>
-    /// Handlers of the library window's designer that no half of _c98_ held (new): symbol size,
+    /// Handlers of the library window's designer that no half of LibraryWindow held (new): symbol size,
     /// search, expanding and collapsing the groups, always on top.
     /// </summary>
-    public partial class _c98_ : Form
+    public partial class LibraryWindow : Form
     {
         /// <summary>Cell sizes (pixels at 96 DPI) of the large, medium and small symbols.</summary>
         const int SymbolSizeLarge = 96, SymbolSizeMedium = 64, SymbolSizeSmall = 40;

@@ -10,7 +10,7 @@ namespace EvviVan {
 	using Options = GalriVia.Options;
 
 
-	public partial class _c98_ : System.Windows.Forms.Form {
+	public partial class LibraryWindow : System.Windows.Forms.Form {
 
 		/// <summary>
 		/// When the check on dest_circ succeeds, visible non-Normal circuits are hidden; otherwise
