@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace GalriVia
 {
     // The page's automatic attribute displays applied to objects (main window: objects inserted
-    // from a catalogue; page properties 003 _c138_: all objects of a page or folder).
+    // from a catalogue; page properties 003 CircuitPropertiesDialog: all objects of a page or folder).
     public partial class FTCircuit
     {
         /// <summary>

@@ -3,7 +3,7 @@ using System;
 namespace GalriVia
 {
     /// <summary>
-    /// Page settings the page properties dialog (003 _c138_) shows and stores back: the paper,
+    /// Page settings the page properties dialog (003 CircuitPropertiesDialog) shows and stores back: the paper,
     /// the division of its edges, the page's own languages, cross-reference format, automatic
     /// numbering and password. Settings the page has none of come from its folder.
     /// </summary>

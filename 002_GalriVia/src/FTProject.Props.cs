@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace GalriVia
 {
     /// <summary>
-    /// Project settings the project properties dialog (003 _c138_) reads and sets.
+    /// Project settings the project properties dialog (003 CircuitPropertiesDialog) reads and sets.
     /// </summary>
     public partial class FTProject
     {

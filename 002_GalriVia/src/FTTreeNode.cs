@@ -3103,7 +3103,7 @@ namespace GalriVia
 						None, _e1fe_, _e1ff_, Indeterminate
 				}
 
-				// --- page-properties dialog (003 _c138_): cross-reference texts (the drawing frame is _f2d37_) ---
+				// --- page-properties dialog (003 CircuitPropertiesDialog): cross-reference texts (the drawing frame is _f2d37_) ---
 				public string _f22b1_;
 				public bool _f253a_;
 				public bool _f2d6c_ = true;

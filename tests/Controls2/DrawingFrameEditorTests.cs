@@ -27,14 +27,14 @@ namespace Tests.Controls2
         private static void EditThroughPageProperties(MainFrame frame, FTCircuit circ, string file)
         {
             List<string> asked = null;
-            var props = Drive<_c138_>(dlg =>
+            var props = Drive<CircuitPropertiesDialog>(dlg =>
             {
                 Get<TextBox>(dlg, "_f27d9_").Text = file;
                 asked = AnswerMessageBox(DialogResult.Yes, 10);
                 Get<Button>(dlg, "_f27e0_").PerformClick();
                 Get<Button>(dlg, "ButtonOK").PerformClick();
             });
-            frame.OpenCircuitProps(circ, _c138_.SelectOptimalTab.TabDrawingFrame);
+            frame.OpenCircuitProps(circ, CircuitPropertiesDialog.SelectOptimalTab.TabDrawingFrame);
             Assert.Single(props);
             Assert.Single(asked);
         }
@@ -185,9 +185,9 @@ namespace Tests.Controls2
         }
 
         // the frame file named in the properties dialog driven next, Reload file, OK
-        private static List<_c138_> ReloadFrameFile(string file)
+        private static List<CircuitPropertiesDialog> ReloadFrameFile(string file)
         {
-            return Drive<_c138_>(dlg =>
+            return Drive<CircuitPropertiesDialog>(dlg =>
             {
                 Get<TextBox>(dlg, "_f27d9_").Text = file;
                 Get<Button>(dlg, "_f2a3e_").PerformClick();
@@ -219,7 +219,7 @@ namespace Tests.Controls2
                     FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                     frame._f1b0e_(circ, 0, true);
                     var props = ReloadFrameFile(file);
-                    frame.OpenCircuitProps(circ, _c138_.SelectOptimalTab.TabDrawingFrame);
+                    frame.OpenCircuitProps(circ, CircuitPropertiesDialog.SelectOptimalTab.TabDrawingFrame);
                     Assert.Single(props);
                     Assert.Equal(File.ReadAllText(file), circ._f2d37_._f3418_);
                     Assert.Contains(circ.Components, c => c.GraphProps.layer == 0);
@@ -258,7 +258,7 @@ namespace Tests.Controls2
                     Assert.All(pages, page => Assert.True(DrawsOuterBorder(page)));
 
                     string shown = null;
-                    var page_props = Drive<_c138_>(dlg =>
+                    var page_props = Drive<CircuitPropertiesDialog>(dlg =>
                     {
                         shown = Get<TextBox>(dlg, "_f27d9_").Text;
                         Get<Button>(dlg, "ButtonOK").PerformClick();

@@ -198,7 +198,7 @@ namespace Tests.MainWindow
                 {
                     FTCircuit page = frame.OpenProject(folder)._f411e_.Cast<FTCircuit>().Single();
                     OpenPage(frame, page);
-                    var shown = Drive<_c138_>(dlg =>
+                    var shown = Drive<CircuitPropertiesDialog>(dlg =>
                     {
                         Get<TextBox>(dlg, "_f413_").Text = "pump station";
                         Get<Button>(dlg, "ButtonOK").PerformClick();

@@ -314,12 +314,12 @@ namespace Tests.MainWindow
             {
                 FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                 OpenPage(frame, circ);
-                var shown = Drive<_c138_>(dlg =>
+                var shown = Drive<CircuitPropertiesDialog>(dlg =>
                 {
                     Get<TextBox>(dlg, "_f413_").Text = "pump station";
                     Get<Button>(dlg, "ButtonOK").PerformClick();
                 });
-                DialogResult result = frame.OpenCircuitProps(circ, default(_c138_.SelectOptimalTab));
+                DialogResult result = frame.OpenCircuitProps(circ, default(CircuitPropertiesDialog.SelectOptimalTab));
                 Assert.Single(shown);
                 Assert.Equal(DialogResult.OK, result);
                 Assert.Equal("pump station", circ.description);

@@ -6,7 +6,7 @@ namespace DrawingLayerCtrl
 {
     /// <summary>
     /// Grid of the 256 drawing layers of a page, folder or of the options (new: the options
-    /// dialog and the properties dialog _c138_ hold it and nothing defined it): one row per layer
+    /// dialog and the properties dialog CircuitPropertiesDialog hold it and nothing defined it): one row per layer
     /// with its number, description, visibility, printing and colour. Layers holds the
     /// definitions (null: a visible layer without settings); an edit creates the definition of
     /// its layer. CellEndEdit tells which cell of which layer was edited.

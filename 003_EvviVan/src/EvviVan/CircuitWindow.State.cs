@@ -126,7 +126,7 @@ namespace EvviVan
         {
             FTCircuit._c158_<SydaRo> selected = _fd9c_.GetAllSelectedComponents();
             if (selected.Count > 0) ParentWnd._f3e3_(_fd9c_, selected[0]);
-            else ParentWnd.OpenCircuitProps(_fd9c_, default(_c138_.SelectOptimalTab), null, this);
+            else ParentWnd.OpenCircuitProps(_fd9c_, default(CircuitPropertiesDialog.SelectOptimalTab), null, this);
         }
 
         /// <summary>Deletes the selected lines and the lines and joins of the selected connectors, as one undo step.</summary>

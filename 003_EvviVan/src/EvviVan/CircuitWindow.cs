@@ -1015,21 +1015,21 @@ namespace EvviVan
                                                 if (text_box_comp.GraphProps.text_box != null && text_box_comp.GraphProps.text_box._f348d_ != null
                                                     && text_box_comp.GraphProps.text_box._f348d_.Length > 0)
                                                 {
-                                                    _c138_.SelectOptimalTab f_pg = _c138_.SelectOptimalTab._e82_;
+                                                    CircuitPropertiesDialog.SelectOptimalTab f_pg = CircuitPropertiesDialog.SelectOptimalTab._e82_;
                                                     string f_stzr_ = text_box_comp.GraphProps.text_box._f348d_[0];
                                                     if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DetailedDesignation)
                                                         && !string.IsNullOrEmpty(f_stzr_))
                                                     {
                                                         if (f_stzr_ == GalriVia.FTConst._f3dde_ || f_stzr_ == GalriVia.FTConst._f3de0_ || f_stzr_ == GalriVia.FTConst._f3ddf_)
                                                         {
-                                                            f_pg = _c138_.SelectOptimalTab.TabDesignationFormat;
+                                                            f_pg = CircuitPropertiesDialog.SelectOptimalTab.TabDesignationFormat;
                                                         }
                                                     }
                                                     GalriVia.FTProject text_project = ParentWnd._f142d_(_fd9c_);
                                                     if (text_project != null && !string.IsNullOrEmpty(f_stzr_)
                                                         && (f_stzr_ == GalriVia.FTConst._f3de9_ || f_stzr_ == GalriVia.FTConst._f3de4_))
                                                     {
-                                                        ParentWnd._f1d79_(text_project, text_project._f411e_, null, _c138_.SelectOptimalTab._e82_, this);
+                                                        ParentWnd._f1d79_(text_project, text_project._f411e_, null, CircuitPropertiesDialog.SelectOptimalTab._e82_, this);
                                                     }
                                                     else
                                                     {
@@ -1134,7 +1134,7 @@ namespace EvviVan
                                                 }
                                                 else
                                                 {
-                                                    ParentWnd.OpenCircuitProps(_fd9c_, _c138_.SelectOptimalTab.TabDrawingFrame);
+                                                    ParentWnd.OpenCircuitProps(_fd9c_, CircuitPropertiesDialog.SelectOptimalTab.TabDrawingFrame);
                                                     return;
                                                 }
                                             }

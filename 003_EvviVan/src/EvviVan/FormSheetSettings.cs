@@ -8,7 +8,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-	public partial class _c138_ : Form
+	public partial class CircuitPropertiesDialog : Form
 	{
 		public void SetupDialog()
 		{

@@ -273,13 +273,13 @@ namespace EvviVan
         }
 
         /// <summary>Opens the circuit, page and project properties on the given tab.</summary>
-        public DialogResult OpenCircuitProps(FTCircuit circ, _c138_.SelectOptimalTab tab, string selected_attrib = null, CircuitWindow view = null)
+        public DialogResult OpenCircuitProps(FTCircuit circ, CircuitPropertiesDialog.SelectOptimalTab tab, string selected_attrib = null, CircuitWindow view = null)
         {
             FTProject prj = _f142d_(circ);
             // the page's folder, whose frame (and attributes) the page inherits
             FTTreeNode folder = prj != null && prj._f411e_ != null ? prj._f411e_._f40d9_(circ) : null;
             string inherited = circ._f2d37_._f32b9_ ? circ._f2d37_.file_name : null;
-            using (_c138_ dlg = new _c138_(circ, folder, prj, _f1311_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
+            using (CircuitPropertiesDialog dlg = new CircuitPropertiesDialog(circ, folder, prj, _f1311_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
             {
                 DialogResult result = dlg.ShowDialog(view != null ? (IWin32Window)view : this);
                 if (result == DialogResult.OK)

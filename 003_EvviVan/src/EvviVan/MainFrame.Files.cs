@@ -201,7 +201,7 @@ namespace EvviVan
         /// <summary>File, page properties of the active page.</summary>
         void PagePropertiesClick(object sender, EventArgs e)
         {
-            if (_f1a9b_ != null && _f1a9b_._fd9c_ != null) OpenCircuitProps(_f1a9b_._fd9c_, default(_c138_.SelectOptimalTab), null, _f1a9b_);
+            if (_f1a9b_ != null && _f1a9b_._fd9c_ != null) OpenCircuitProps(_f1a9b_._fd9c_, default(CircuitPropertiesDialog.SelectOptimalTab), null, _f1a9b_);
         }
 
         /// <summary>

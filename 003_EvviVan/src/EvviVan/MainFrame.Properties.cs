@@ -10,9 +10,9 @@ namespace EvviVan
         /// Opens the properties of a project folder (the project itself for its root node) on the
         /// given tab; after OK the folder's pages that inherit their frame take it, and their views are redrawn.
         /// </summary>
-        public DialogResult _f1d79_(FTProject prj, FTTreeNode node, string selected_attrib, _c138_.SelectOptimalTab tab = _c138_.SelectOptimalTab._e82_, IWin32Window owner = null)
+        public DialogResult _f1d79_(FTProject prj, FTTreeNode node, string selected_attrib, CircuitPropertiesDialog.SelectOptimalTab tab = CircuitPropertiesDialog.SelectOptimalTab._e82_, IWin32Window owner = null)
         {
-            using (_c138_ dlg = new _c138_(null, node, prj, _f1311_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
+            using (CircuitPropertiesDialog dlg = new CircuitPropertiesDialog(null, node, prj, _f1311_, this, tab, selected_attrib, _f11d4_, _f1a86_.TranslationTables.ToArray(), null))
             {
                 DialogResult result = dlg.ShowDialog(owner ?? this);
                 if (result == DialogResult.OK && node != null)

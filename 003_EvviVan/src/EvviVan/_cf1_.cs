@@ -1316,7 +1316,7 @@ namespace EvviVan
 				GalriVia.FTCircuit obj_circ = _f21b3_;
 
 				if(obj_circ != null)
-					mainForm.OpenCircuitProps(obj_circ, _c138_.SelectOptimalTab._e82_);
+					mainForm.OpenCircuitProps(obj_circ, CircuitPropertiesDialog.SelectOptimalTab._e82_);
 			}
 			catch{}
 		}

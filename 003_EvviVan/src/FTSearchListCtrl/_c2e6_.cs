@@ -7,7 +7,7 @@ using GalriVia;
 namespace FTSearchListCtrl
 {
     /// <summary>
-    /// The term picker of the page properties (003 _c138_): lists the terms of a translation
+    /// The term picker of the page properties (003 CircuitPropertiesDialog): lists the terms of a translation
     /// table (each with its text in the language chosen) or of an overwrite table, narrowed to
     /// those containing the search text. OK gives the chosen term in str. A term typed that an
     /// overwrite table lacks can be added to the table's file; _f523a_ then tells the table

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace EvviVan
 {
-    public partial class _c138_ : Form
+    public partial class CircuitPropertiesDialog : Form
     {
         /// <summary>
         /// The tab the properties dialog opens on (new: the callers pass it and SetupDialog picks

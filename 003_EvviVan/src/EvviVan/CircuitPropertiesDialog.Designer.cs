@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace EvviVan
 {
-	public partial class _c138_ : System.Windows.Forms.Form
+	public partial class CircuitPropertiesDialog : System.Windows.Forms.Form
 	{
 		public void _f2945_( System.Object sender, System.Windows.Forms.DataGridViewCellEventArgs e ){
 			try{
@@ -186,7 +186,7 @@ namespace EvviVan
 		// customize for calculations
 		private bool _f298d_=false;
 
-		public _c138_( GalriVia.FTCircuit circuit, GalriVia.FTTreeNode _f6f_, GalriVia.FTProject project, GalriVia.FTKB kb, MainFrame _f1a9d_, SelectOptimalTab activated_tab, string selected_attrib, GalriVia.AdoDb._s13_[] dlangs, string[] trans_files, ManageDataBase.ManageProductDataBase Dlg ){
+		public CircuitPropertiesDialog( GalriVia.FTCircuit circuit, GalriVia.FTTreeNode _f6f_, GalriVia.FTProject project, GalriVia.FTKB kb, MainFrame _f1a9d_, SelectOptimalTab activated_tab, string selected_attrib, GalriVia.AdoDb._s13_[] dlangs, string[] trans_files, ManageDataBase.ManageProductDataBase Dlg ){
 			try{
 				InitializeComponent();
 				if( circuit!=null ){

@@ -9,7 +9,7 @@ using ValdeVan.EvviVan.DrawingFrame.Controls;
 
 namespace EvviVan
 {
-	public partial class _c138_ : Form
+	public partial class CircuitPropertiesDialog : Form
 	{
 		private void _f29aa_(object sender, EventArgs e)
 		{

@@ -11,7 +11,7 @@ namespace EvviVan
 	/// <summary>
 	/// Formulář pro zobrazení a editaci jednoho nebo více objektů.
 	/// </summary>
-	public partial class _c138_ : Form
+	public partial class CircuitPropertiesDialog : Form
 	{
 		private void _f124c_(FTCircuit circuit, FTTreeNode treeNode,
 			ArrayList connectableAttribs,

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace EvviVan
 {
-    public partial class _c138_ : Form
+    public partial class CircuitPropertiesDialog : Form
     {
         /// <summary>
         /// Previews the designation with or without the stored value in _f119b_. While the checkbox

@@ -6,7 +6,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-	public partial class _c138_ : Form
+	public partial class CircuitPropertiesDialog : Form
 	{
 		/// <summary>Handles the Click event of the OK button.</summary>
 		/// <param name="sender">The source of the event.</param>

@@ -8,7 +8,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-	public partial class _c138_ : Form
+	public partial class CircuitPropertiesDialog : Form
 	{
 		/// <summary>
 		/// Designer-generated layout; the layer control receives 256 separate layer objects.
@@ -16,7 +16,7 @@ namespace EvviVan
 		private void InitializeComponent()
 		{
 			System.Windows.Forms.DataGridViewCellStyle cellStyle_task = new System.Windows.Forms.DataGridViewCellStyle();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(_c138_));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CircuitPropertiesDialog));
 			GalriVia.FTCircuit._c161_ layer1 = new GalriVia.FTCircuit._c161_();
 			GalriVia.FTCircuit._c161_ layer2 = new GalriVia.FTCircuit._c161_();
 			GalriVia.FTCircuit._c161_ layer3 = new GalriVia.FTCircuit._c161_();
@@ -2736,7 +2736,7 @@ namespace EvviVan
 			this.TitleLabel.Name = "TitleLabel";
 			this.TitleLabel.Size = new System.Drawing.Size(113, 13);
 			this.TitleLabel.TabIndex = 37;
-			// _c138_
+			// CircuitPropertiesDialog
 			this.AcceptButton = this.ButtonOK;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GalriVia;
 
 namespace EvviVan {
-	public partial class _c138_ : Form {
+	public partial class CircuitPropertiesDialog : Form {
 		public void _f19_(bool autoDisplayEnabled) {
 			try {
 				SydaRo.TerminatorGroupCache.Clear();
