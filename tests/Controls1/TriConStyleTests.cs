@@ -10,7 +10,7 @@ using TriConStyle = GalriVia.SydaRo.ComponentGraphics.TriConStyle;
 
 namespace Tests.Controls1
 {
-    /// <summary>A junction/bridge line style picked on the representation page of the component properties (_ca7_), in the started program.</summary>
+    /// <summary>A junction/bridge line style picked on the representation page of the component properties (ComponentPropertiesDialog), in the started program.</summary>
     [Collection("MainWindow")]
     [Trait("Run", "ProgramStart")]
     public class TriConStyleTests
@@ -39,7 +39,7 @@ namespace Tests.Controls1
                 bool applyAfterPick = false;
                 TriConStyle picked = TriConStyle.Undefined;
                 bool snwWithoutNorth = true, wesWithoutNorth = false, breWithoutNorth = false;
-                var props = Drive<_ca7_>(dlg =>
+                var props = Drive<ComponentPropertiesDialog>(dlg =>
                 {
                     TabControl pages = (TabControl)dlg.Controls.Find("_f1645_", true)[0];
                     TabPage page = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "_f16a3_");

@@ -7,7 +7,7 @@ using static Tests.MainWindow.MainWindowRun;
 
 namespace Tests.Controls1b
 {
-    /// <summary>An electric contact set up on the connection labels page of the component properties (_ca7_), in the started program.</summary>
+    /// <summary>An electric contact set up on the connection labels page of the component properties (ComponentPropertiesDialog), in the started program.</summary>
     [Collection("MainWindow")]
     [Trait("Run", "ProgramStart")]
     public class ElectricContactTests
@@ -36,7 +36,7 @@ namespace Tests.Controls1b
                 Application.DoEvents();
 
                 int items = 0;
-                var props = Drive<_ca7_>(dlg =>
+                var props = Drive<ComponentPropertiesDialog>(dlg =>
                 {
                     TabControl pages = (TabControl)dlg.Controls.Find("_f1645_", true)[0];
                     TabPage page = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "_f1697_");

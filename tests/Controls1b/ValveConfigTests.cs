@@ -13,7 +13,7 @@ using Layer = GalriVia.SydaRo.ComponentGraphics._c1a4_;
 
 namespace Tests.Controls1b
 {
-    /// <summary>A way valve configured on the valve page of the component properties (_ca7_), in the started program.</summary>
+    /// <summary>A way valve configured on the valve page of the component properties (ComponentPropertiesDialog), in the started program.</summary>
     [Collection("MainWindow")]
     [Trait("Run", "ProgramStart")]
     public class ValveConfigTests
@@ -29,7 +29,7 @@ namespace Tests.Controls1b
         }
 
         /// <summary>The valve page of the component properties, selected: its way-valve panel.</summary>
-        static ValveConfigCtrl ValvePage(_ca7_ dlg)
+        static ValveConfigCtrl ValvePage(ComponentPropertiesDialog dlg)
         {
             TabControl pages = (TabControl)dlg.Controls.Find("_f1645_", true)[0];
             TabPage page = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "_f1668_");
@@ -63,7 +63,7 @@ namespace Tests.Controls1b
                     int changes = 0;
                     bool applyAfterChange = false;
                     string[] layersBeforeOK = null;
-                    var props = Drive<_ca7_>(dlg =>
+                    var props = Drive<ComponentPropertiesDialog>(dlg =>
                     {
                         ValveConfigCtrl panel = ValvePage(dlg);
                         // the valve's body is read back into the first position, named by its catalogue code
@@ -124,7 +124,7 @@ namespace Tests.Controls1b
 
                     string body = null, manual = null;
                     bool springRight = false;
-                    var props = Drive<_ca7_>(dlg =>
+                    var props = Drive<ComponentPropertiesDialog>(dlg =>
                     {
                         ValveConfigCtrl panel = ValvePage(dlg);
                         body = ((SymCtrl._c2b7_)panel.Controls.Find("symBody1", true)[0])._f106e_.DKI.description;

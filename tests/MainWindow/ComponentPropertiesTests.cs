@@ -16,7 +16,7 @@ namespace Tests.MainWindow
             comp.SetAttribute("Pressure", "6 bar", "");
             circ.Components.Add(comp);
 
-            using (_ca7_ dialog = new _ca7_(null, circ, comp))
+            using (ComponentPropertiesDialog dialog = new ComponentPropertiesDialog(null, circ, comp))
             {
                 dialog.Show();
                 ((TextBox)dialog.Controls.Find("_f9d0_", true)[0]).Text = "2V1";
@@ -42,7 +42,7 @@ namespace Tests.MainWindow
             SydaRo comp = new SydaRo(FTObject.ObjectType.Component) { designation = "K1" };
             circ.Components.Add(comp);
 
-            using (_ca7_ dialog = new _ca7_(null, circ, comp))
+            using (ComponentPropertiesDialog dialog = new ComponentPropertiesDialog(null, circ, comp))
             {
                 dialog.Show();
                 DetailedDesignationControl parts = (DetailedDesignationControl)dialog.Controls.Find("_f12b6_", true)[0];

@@ -115,7 +115,7 @@ namespace Tests.MainWindow
                     placed.SelectObject();
                     RightClick(view, 0, 0);
                     Assert.Equal("contextMenuComponent", MenuName(view));
-                    var props = Drive<_ca7_>(dlg =>
+                    var props = Drive<ComponentPropertiesDialog>(dlg =>
                     {
                         ((TextBox)dlg.Controls.Find("_f9d0_", true)[0]).Text = "-V7";
                         Get<Button>(dlg, "ButtonOK").PerformClick();

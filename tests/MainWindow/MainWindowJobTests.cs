@@ -334,7 +334,7 @@ namespace Tests.MainWindow
                 FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
                 SydaRo comp = Component(circ, "-V1", 10, 10);
                 OpenPage(frame, circ);
-                var props = Drive<_ca7_>(dlg =>
+                var props = Drive<ComponentPropertiesDialog>(dlg =>
                 {
                     ((TextBox)dlg.Controls.Find("_f9d0_", true)[0]).Text = "-V2";
                     ((TextBox)dlg.Controls.Find("_f279_", true)[0]).Text = "90";

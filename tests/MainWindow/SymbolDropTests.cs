@@ -95,7 +95,7 @@ namespace Tests.MainWindow
                 {
                     FTCircuit page = frame.OpenProject(folder)._f411e_.Cast<FTCircuit>().Single();
                     OpenPage(frame, page);
-                    var props = Drive<_ca7_>(dlg =>
+                    var props = Drive<ComponentPropertiesDialog>(dlg =>
                     {
                         Get<TextBox>(dlg, "_f413_").Text = "rotary pump";
                         Get<Button>(dlg, "ButtonOK").PerformClick();

@@ -331,7 +331,7 @@ namespace EvviVan
         /// <summary>The component properties of a component of circ.</summary>
         public void _f3e3_(FTCircuit circ, SydaRo comp)
         {
-            using (_ca7_ dlg = new _ca7_(this, circ, comp))
+            using (ComponentPropertiesDialog dlg = new ComponentPropertiesDialog(this, circ, comp))
             {
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                     InvalidateAllViews(circ, false);

@@ -14,7 +14,7 @@ namespace EvviVan
     /// alignment, and the place, scale and colour of the drawing. Load fills the pages from the component, OK and
     /// Apply write them back as one undo step. Pages the component does not use are taken out.
     /// </summary>
-    public partial class _ca7_ : Form
+    public partial class ComponentPropertiesDialog : Form
     {
         private readonly MainFrame mainWindow;
         private readonly FTCircuit circ;
@@ -37,7 +37,7 @@ namespace EvviVan
         private bool labelsChanged;
         private LabelCtrl._c281_[] LabelControls { get { return new LabelCtrl._c281_[] { _f1699_, _f169a_, _f169e_, _f169c_, _f169d_, _f169b_ }; } }
 
-        public _ca7_(MainFrame parent_wnd, FTCircuit ref_circ, SydaRo component)
+        public ComponentPropertiesDialog(MainFrame parent_wnd, FTCircuit ref_circ, SydaRo component)
         {
             InitializeComponent();
             GalriVia.SharedResources.TranslateControls(this);

@@ -3,7 +3,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-    partial class _ca7_
+    partial class ComponentPropertiesDialog
     {
         
         private void InitializeComponent()
@@ -11,7 +11,7 @@ namespace EvviVan
             components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(_ca7_));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ComponentPropertiesDialog));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             GalriVia._c21d_ hatchingSettings1 = new GalriVia._c21d_();
@@ -3914,7 +3914,7 @@ namespace EvviVan
             this._f16bd_.UseVisualStyleBackColor = true;
             this._f16bd_.CheckedChanged += new System.EventHandler(this._f163d_);
             // 
-            // EvviVan._ca7_
+            // EvviVan.ComponentPropertiesDialog
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
