@@ -17,7 +17,7 @@ namespace GalriVia
         // names of the program's own attributes (not offered to the user) start with this
         public const string _f3b84_ = "~";
         // attributes shown by the labels of a terminal: its terminal strip and its target
-        // description (003 _c97_ shows and hides them)
+        // description (003 ObjectPropertiesDialog shows and hides them)
         public const string _f3bc4_ = "TerminalStrip";
         public const string _f3bc2_ = "TargetDescription";
         public const string _f3db0_ = ".Location";

@@ -5,7 +5,7 @@ namespace GalriVia
         public partial class ComponentGraphics
         {
             // where a drawing object stands against the symbols of the page: behind them, among
-            // them, or in front of them (object properties dialog 003 _c97_; the older circuit
+            // them, or in front of them (object properties dialog 003 ObjectPropertiesDialog; the older circuit
             // reader 003 _c22d_ sets it as _f35b8_)
             public enum ZLocation
             {

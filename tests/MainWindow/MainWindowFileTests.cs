@@ -130,7 +130,7 @@ namespace Tests.MainWindow
                     List<PointD> points = line._f3366_();
                     RightClick(view, (points[0].X + points[1].X) / 2, (points[0].Y + points[1].Y) / 2);
                     Assert.Equal("contextMenuStripLine", MenuName(view));
-                    var line_props = Drive<_c97_>(dlg => Get<Button>(dlg, "ButtonOK").PerformClick());
+                    var line_props = Drive<ObjectPropertiesDialog>(dlg => Get<Button>(dlg, "ButtonOK").PerformClick());
                     view.ContextMenuStrip.Items[0].PerformClick();
                     Assert.Single(line_props);
 

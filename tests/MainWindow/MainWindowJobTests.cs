@@ -247,7 +247,7 @@ namespace Tests.MainWindow
                 Assert.NotNull(line);
 
                 bool style_shown = false;
-                var props = Drive<_c97_>(dlg =>
+                var props = Drive<ObjectPropertiesDialog>(dlg =>
                 {
                     style_shown = Get<LineCtrls.LineStyleControl>(dlg, "lineStyleControl").Visible;
                     Get<CheckBox>(dlg, "checkBoxTubeLists").Checked = false;

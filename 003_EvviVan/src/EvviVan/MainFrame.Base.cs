@@ -35,7 +35,7 @@ namespace EvviVan
 
         /// <summary>
         /// The options. The other naming run's windows call them _f189d_ (library window, object
-        /// browser, _c97_) with other field names: _f1181_ = language_program, _f2061_ = _f22b3_,
+        /// browser, ObjectPropertiesDialog) with other field names: _f1181_ = language_program, _f2061_ = _f22b3_,
         /// _f2060_ = _f22b2_, _f3e7_ = _f404_, _f3e8_ = _f405_, _f20c0_ = _f2312_, _f20c1_ = _f2313_,
         /// _f20c5_ = _f2317_ (as _cf5_, the other run's copy of OptionsDialog, shows).
         /// </summary>
@@ -211,7 +211,7 @@ namespace EvviVan
             _f1a7a_ = true;
         }
 
-        /// <summary>The project a circuit belongs to (null for a single circuit file); _f12c5_ in _c88_, _c97_, LibraryWindow.6.</summary>
+        /// <summary>The project a circuit belongs to (null for a single circuit file); _f12c5_ in _c88_, ObjectPropertiesDialog, LibraryWindow.6.</summary>
         public FTProject _f142d_(FTCircuit circuit)
         {
             foreach (FTProject project in Projects)

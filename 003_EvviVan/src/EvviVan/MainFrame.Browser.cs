@@ -321,7 +321,7 @@ namespace EvviVan
 
         void OpenObjectProps(FTCircuit circ, FTObject obj)
         {
-            using (_c97_ dlg = new _c97_(this, circ, new FTObject[] { obj }))
+            using (ObjectPropertiesDialog dlg = new ObjectPropertiesDialog(this, circ, new FTObject[] { obj }))
             {
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                     InvalidateAllViews(circ, false);

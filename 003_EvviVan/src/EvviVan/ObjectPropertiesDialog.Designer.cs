@@ -1,11 +1,11 @@
 namespace EvviVan
 {
-    partial class _c97_ : System.Windows.Forms.Form
+    partial class ObjectPropertiesDialog : System.Windows.Forms.Form
     {
         private void InitializeComponent()
         {
             GalriVia._c21d_ hatchingSettings = new GalriVia._c21d_();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(_c97_));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ObjectPropertiesDialog));
             this.buttonReset = new System.Windows.Forms.Button();
             this.labelDegrees = new System.Windows.Forms.Label();
             this.textBoxArcEnd = new System.Windows.Forms.TextBox();
@@ -801,7 +801,7 @@ namespace EvviVan
             this.designationControl.Size = new System.Drawing.Size(551, 214);
             this.designationControl.TabIndex = 1;
             // 
-            // _c97_
+            // ObjectPropertiesDialog
             // 
             this.AcceptButton = this.ButtonOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);

@@ -16,13 +16,13 @@ using DetailedDesignation = GalriVia.SydaRo.DetailedDesignation;
 
 namespace EvviVan
 {
-	public partial class _c97_ : Form
+	public partial class ObjectPropertiesDialog : Form
 	{
 		/// <summary>
 		/// Values are read from objects on load. OK looks each one up again in the circuit by ID
 		/// and skips IDs that are no longer found.
 		/// </summary>
-		public _c97_(MainFrame parent_wnd, FTCircuit ref_circ, FTObject[] objects)
+		public ObjectPropertiesDialog(MainFrame parent_wnd, FTCircuit ref_circ, FTObject[] objects)
 		{
 			this.InitializeComponent();
 			GalriVia.SharedResources.TranslateControls(this);
