@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace GalriVia
 {
-    // Members the object properties and cable symbol dialogs (003 ObjectPropertiesDialog, _c88_) call.
+    // Members the object properties and cable symbol dialogs (003 ObjectPropertiesDialog, CableSymbolDialog) call.
     public partial class FTCircuit
     {
         // the connector line with the given id, null when there is none

@@ -1,6 +1,6 @@
 namespace GalriVia
 {
-    // Members the cable symbol dialog (003 _c88_) calls.
+    // Members the cable symbol dialog (003 CableSymbolDialog) calls.
     public partial class FTProject
     {
         /// <summary>

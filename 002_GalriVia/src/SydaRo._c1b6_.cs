@@ -47,7 +47,7 @@ namespace GalriVia
                 return c;
             }
 
-            // --- set by the cable symbol dialog (003 _c88_) ---
+            // --- set by the cable symbol dialog (003 CableSymbolDialog) ---
             // the name is that of a wiring (single wires run together), not of a cable
             public bool _f363f_;
         }

@@ -355,13 +355,13 @@ namespace Tests.MainWindow
 
                 // the cable symbol dialog adds a cable (-W1) to the page and registers itself while open
                 int open = -1;
-                var cable = Drive<_c88_>(dlg =>
+                var cable = Drive<CableSymbolDialog>(dlg =>
                 {
                     open = frame._f1897_.Count;
                     frame._f1e21_(dlg, null, circ, FTObject.ObjectType.Cable);
                     dlg.DialogResult = DialogResult.OK;
                 });
-                using (_c88_ dlg = new _c88_(null, circ, comp.ID, frame, default(_c9d_._f136b_)))
+                using (CableSymbolDialog dlg = new CableSymbolDialog(null, circ, comp.ID, frame, default(_c9d_._f136b_)))
                 {
                     dlg.ShowDialog(frame);
                 }

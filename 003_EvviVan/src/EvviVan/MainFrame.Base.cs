@@ -211,7 +211,7 @@ namespace EvviVan
             _f1a7a_ = true;
         }
 
-        /// <summary>The project a circuit belongs to (null for a single circuit file); _f12c5_ in _c88_, ObjectPropertiesDialog, LibraryWindow.6.</summary>
+        /// <summary>The project a circuit belongs to (null for a single circuit file); _f12c5_ in CableSymbolDialog, ObjectPropertiesDialog, LibraryWindow.6.</summary>
         public FTProject _f142d_(FTCircuit circuit)
         {
             foreach (FTProject project in Projects)

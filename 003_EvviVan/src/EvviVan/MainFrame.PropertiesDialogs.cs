@@ -4,7 +4,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-    // Members the object properties and cable symbol dialogs (ObjectPropertiesDialog, _c88_) call on the main window.
+    // Members the object properties and cable symbol dialogs (ObjectPropertiesDialog, CableSymbolDialog) call on the main window.
     public partial class MainFrame
     {
         // the open cable symbol dialogs (each adds itself when shown and removes itself when closed)

@@ -11,7 +11,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-    public class _c88_ : Form
+    public class CableSymbolDialog : Form
     {
         private GalriVia.FTCircuit highlightCircuit;
         private long highlightLineId;
@@ -108,7 +108,7 @@ namespace EvviVan
         /// <param name="id">Component's ID to be checked</param>
         /// <param name="parent_wnd">Parent window for the dialog</param>
         /// <param name="selected_tab">Display checking tab selecting</param>
-        public _c88_(GalriVia.FTProject project, GalriVia.FTCircuit ref_circ, long id, MainFrame parent_wnd, _c9d_._f136b_ selected_tab)
+        public CableSymbolDialog(GalriVia.FTProject project, GalriVia.FTCircuit ref_circ, long id, MainFrame parent_wnd, _c9d_._f136b_ selected_tab)
         {
             InitializeComponent();
 
@@ -1604,7 +1604,7 @@ namespace EvviVan
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(_c88_));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CableSymbolDialog));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this._f49_ = new System.Windows.Forms.Button();
@@ -2070,7 +2070,7 @@ namespace EvviVan
             this.buttonReverseSingleDirection.UseVisualStyleBackColor = true;
             this.buttonReverseSingleDirection.Click += new System.EventHandler(this.ButtonReverseSingleDirection_Click);
             // 
-            // _c88_
+            // CableSymbolDialog
             // 
             this.AcceptButton = this.ButtonOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);

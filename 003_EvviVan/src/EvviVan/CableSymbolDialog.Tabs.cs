@@ -1,7 +1,7 @@
 namespace EvviVan
 {
     /// <summary>
-    /// The page the cable symbol dialog (_c88_) opens on: its first page (the wires), or the
+    /// The page the cable symbol dialog (CableSymbolDialog) opens on: its first page (the wires), or the
     /// attribute display page (_e62_) when that page is shown.
     /// </summary>
     public static class _c9d_
