@@ -1,6 +1,6 @@
 namespace GalriVia
 {
-    // Selecting one object from outside the circuit view (the object browser, 003 _cf1_).
+    // Selecting one object from outside the circuit view (the object browser, 003 ObjectBrowserWindow).
     public partial class SydaRo
     {
         public void SelectObject()

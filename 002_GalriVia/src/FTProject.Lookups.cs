@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace GalriVia
 {
     /// <summary>
-    /// Look-ups by ID and the changed mark the object browser (003 _cf1_, ProjectTreeView) uses.
+    /// Look-ups by ID and the changed mark the object browser (003 ObjectBrowserWindow, ProjectTreeView) uses.
     /// </summary>
     public partial class FTProject
     {

@@ -8,7 +8,7 @@ using GalriVia;
 namespace EvviVan
 {
     /// <summary>
-    /// What the object browser (_cf1_, _cf1_.cs) calls on the main window: the side panels
+    /// What the object browser (ObjectBrowserWindow, ObjectBrowserWindow.cs) calls on the main window: the side panels
     /// it docks in, its floating place, the circuit windows it opens and closes, and the edits
     /// (properties, cut, copy, delete) it starts on the object selected in its tree.
     /// </summary>
@@ -27,7 +27,7 @@ namespace EvviVan
         public FTCircuit._c158_<SydaRo> browser_clipboard;
 
         /// <summary>The object browser window (created when it is first shown).</summary>
-        public _cf1_ object_browser;
+        public ObjectBrowserWindow object_browser;
 
         /// <summary>
         /// Shows the object browser (View menu) with a tab for each open project: floating, or
@@ -36,7 +36,7 @@ namespace EvviVan
         public void ShowObjectBrowser(bool floating)
         {
             if (object_browser == null || object_browser.IsDisposed)
-                object_browser = new _cf1_(this);
+                object_browser = new ObjectBrowserWindow(this);
             if (floating)
                 browser_docked_left = browser_docked_right = false;
             else if (!browser_docked_left && !browser_docked_right)

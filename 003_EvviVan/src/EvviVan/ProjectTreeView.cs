@@ -603,7 +603,7 @@ namespace EvviVan
     /// page; it is attached to the parent only when it matches the filter, but the node is returned
     /// either way.
     /// </summary>
-    private static NodeInfo AddComponentNode(NodeInfo parent_node, GalriVia.ProjectTreeContent types, string filter, _cf1_._f21aa_ search_options, Dictionary<object, bool> matched_nodes, Dictionary<long, List<long>> sub_comp_refs, Dictionary<long, List<long>> sec_comp_refs, Dictionary<long, GalriVia.SydaRo> sec_comps, Dictionary<long, GalriVia.SydaRo> sub_comps, Dictionary<long, GalriVia.FTCircuit> pages, Dictionary<long, bool> done_components, GalriVia.SydaRo comp)
+    private static NodeInfo AddComponentNode(NodeInfo parent_node, GalriVia.ProjectTreeContent types, string filter, ObjectBrowserWindow._f21aa_ search_options, Dictionary<object, bool> matched_nodes, Dictionary<long, List<long>> sub_comp_refs, Dictionary<long, List<long>> sec_comp_refs, Dictionary<long, GalriVia.SydaRo> sec_comps, Dictionary<long, GalriVia.SydaRo> sub_comps, Dictionary<long, GalriVia.FTCircuit> pages, Dictionary<long, bool> done_components, GalriVia.SydaRo comp)
     {
       try
       {
@@ -676,7 +676,7 @@ namespace EvviVan
       return null;
     }
 
-    public bool UpdateTree(GalriVia.FTProject project, GalriVia.ProjectTreeContent types, string filter, _cf1_._f21aa_ search_options)
+    public bool UpdateTree(GalriVia.FTProject project, GalriVia.ProjectTreeContent types, string filter, ObjectBrowserWindow._f21aa_ search_options)
     {
       try
       {
@@ -1499,13 +1499,13 @@ namespace EvviVan
       /// An empty filter matches everything; otherwise a node matches if its text matches or any
       /// descendant does.
       /// </summary>
-      public Boolean Matches(string filter, _cf1_._f21aa_ search_options)
+      public Boolean Matches(string filter, ObjectBrowserWindow._f21aa_ search_options)
       {
         try
         {
-          Boolean MatchCase = (search_options & _cf1_._f21aa_.MatchCase) == _cf1_._f21aa_.MatchCase;
-          Boolean WholeWord = (search_options & _cf1_._f21aa_.WholeWord) == _cf1_._f21aa_.WholeWord;
-          Boolean RegEx = (search_options & _cf1_._f21aa_.RegEx) == _cf1_._f21aa_.RegEx;
+          Boolean MatchCase = (search_options & ObjectBrowserWindow._f21aa_.MatchCase) == ObjectBrowserWindow._f21aa_.MatchCase;
+          Boolean WholeWord = (search_options & ObjectBrowserWindow._f21aa_.WholeWord) == ObjectBrowserWindow._f21aa_.WholeWord;
+          Boolean RegEx = (search_options & ObjectBrowserWindow._f21aa_.RegEx) == ObjectBrowserWindow._f21aa_.RegEx;
           if (string.IsNullOrEmpty(filter))
           {
             return true;

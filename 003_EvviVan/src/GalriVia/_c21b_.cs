@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace GalriVia
 {
     /// <summary>
-    /// Screen placement of windows (the object browser's floating place, 003 _cf1_).
+    /// Screen placement of windows (the object browser's floating place, 003 ObjectBrowserWindow).
     /// </summary>
     public static class _c21b_
     {

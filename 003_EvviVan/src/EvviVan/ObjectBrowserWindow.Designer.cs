@@ -1,5 +1,5 @@
 namespace EvviVan {
-    partial class _cf1_ {
+    partial class ObjectBrowserWindow {
 
         ///<summary>
         /// Required designer variable.
@@ -25,7 +25,7 @@ namespace EvviVan {
         ///</summary>
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(_cf1_));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ObjectBrowserWindow));
             this.contextMenuObject = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -622,7 +622,7 @@ namespace EvviVan {
             this.tabControlProjects.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tabControlProjects_KeyPress);
             this.tabControlProjects.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.tabControlProjects_PreviewKeyDown);
             // 
-            // _cf1_
+            // ObjectBrowserWindow
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace EvviVan
 {
-	public partial class _cf1_ : System.Windows.Forms.Form
+	public partial class ObjectBrowserWindow : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// Also used to build the text of buttonMoreFilter.
@@ -74,7 +74,7 @@ namespace EvviVan
         private System.Windows.Forms.Button buttonUnpin;
         private System.Windows.Forms.Button buttonClose;
 
-		public _cf1_(MainFrame mainForm)
+		public ObjectBrowserWindow(MainFrame mainForm)
 		{
             //
             // Erforderlich für die Windows Form-Designerunterstützung
