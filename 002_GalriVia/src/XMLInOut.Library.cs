@@ -44,7 +44,7 @@ namespace GalriVia
 				/// counts the files read, and progress is reported against file_count. The read stops
 				/// when the worker or _f2893_ is cancelled; null when the folder does not exist.
 				/// </summary>
-				public FTTreeNode _f45a8_(string path, _c238_.SetProgressBarValueDelegate set_progress_val, int file_count, ref int symbols, BackgroundWorker worker)
+				public FTTreeNode _f45a8_(string path, LoadProgressDialog.SetProgressBarValueDelegate set_progress_val, int file_count, ref int symbols, BackgroundWorker worker)
 				{
 						if (!Directory.Exists(path))
 								return null;

@@ -195,7 +195,7 @@ namespace GalriVia
 				/// false when anything could not be written. handle_ids changes nothing in this
 				/// format (IDs are always kept).
 				/// </summary>
-				public bool Save(string file_name, FTProject prj, bool handle_ids, _c238_.SetProgressBarValueDelegate set_progress_val)
+				public bool Save(string file_name, FTProject prj, bool handle_ids, LoadProgressDialog.SetProgressBarValueDelegate set_progress_val)
 				{
 						try
 						{
@@ -224,7 +224,7 @@ namespace GalriVia
 				/// display text and password, its attributes, the designation format and inherited
 				/// setting, its pages (hidden ones marked) and its subfolders.
 				/// </summary>
-				private void WriteFolder(XmlWriter w, FTTreeNode node, string dir, ref int done, int total, _c238_.SetProgressBarValueDelegate set_progress_val)
+				private void WriteFolder(XmlWriter w, FTTreeNode node, string dir, ref int done, int total, LoadProgressDialog.SetProgressBarValueDelegate set_progress_val)
 				{
 						w.WriteStartElement(FolderElement);
 						WriteScalars(w, node);
@@ -242,7 +242,7 @@ namespace GalriVia
 						w.WriteEndElement();
 				}
 
-				private void WritePages(XmlWriter w, List<FTCircuit> pages, bool hidden, string dir, ref int done, int total, _c238_.SetProgressBarValueDelegate set_progress_val)
+				private void WritePages(XmlWriter w, List<FTCircuit> pages, bool hidden, string dir, ref int done, int total, LoadProgressDialog.SetProgressBarValueDelegate set_progress_val)
 				{
 						if (pages == null)
 								return;
@@ -333,7 +333,7 @@ namespace GalriVia
 				/// read_offset (parts of a packed file) do not apply to plain-XML files, whose pages
 				/// are always read whole from their own files.
 				/// </summary>
-				public FTProject XMLReadProject(string file_name, AskForPasswordDelegate ask_for_password, ShowValidationMessagesDelegate show_validation_messages, _c238_.SetProgressBarValueDelegate set_progress_val, bool full_read, int read_mode, int read_offset, _c264_ cb)
+				public FTProject XMLReadProject(string file_name, AskForPasswordDelegate ask_for_password, ShowValidationMessagesDelegate show_validation_messages, LoadProgressDialog.SetProgressBarValueDelegate set_progress_val, bool full_read, int read_mode, int read_offset, _c264_ cb)
 				{
 						try
 						{
@@ -360,7 +360,7 @@ namespace GalriVia
 						}
 				}
 
-				private void ReadFolder(XmlElement e, FTTreeNode node, string dir, bool full_read, ref int done, int total, _c238_.SetProgressBarValueDelegate set_progress_val, _c264_ cb)
+				private void ReadFolder(XmlElement e, FTTreeNode node, string dir, bool full_read, ref int done, int total, LoadProgressDialog.SetProgressBarValueDelegate set_progress_val, _c264_ cb)
 				{
 						ReadScalars(e, node);
 						node.password = ReadOptional(e, "password");
@@ -934,7 +934,7 @@ namespace GalriVia
 				/// first when it exists, so a file written with save_lang_common_data reads back
 				/// whole.
 				/// </summary>
-				public List<DkiDbStruct> XMLReadDkiDb(string file_name, bool new_list, bool with_common_data, List<DkiDbStruct> list, _c238_.SetProgressBarValueDelegate set_progress_val)
+				public List<DkiDbStruct> XMLReadDkiDb(string file_name, bool new_list, bool with_common_data, List<DkiDbStruct> list, LoadProgressDialog.SetProgressBarValueDelegate set_progress_val)
 				{
 						List<DkiDbStruct> result = new_list || list == null ? new List<DkiDbStruct>() : list;
 						string common_file = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file_name)), CommonCatalogueFile);

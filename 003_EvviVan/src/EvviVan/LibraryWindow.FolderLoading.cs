@@ -108,7 +108,7 @@ namespace EvviVan
 			try
 			{
 				_f1189_ = null;
-                GalriVia._c238_ dlg = new GalriVia._c238_(SharedResources.TransProg("~TitleWaitWhileLoading"), new _c238_.SetProgressBarValueDelegate(Program._fc11_));
+                GalriVia.LoadProgressDialog dlg = new GalriVia.LoadProgressDialog(SharedResources.TransProg("~TitleWaitWhileLoading"), new LoadProgressDialog.SetProgressBarValueDelegate(Program._fc11_));
 				_f118a_ = dlg;
 				_f1188_.RunWorkerAsync(filename);
                 // The worker may finish before the dialog is shown. In that case the completion
@@ -216,7 +216,7 @@ namespace EvviVan
         /// Progress goes to set_progress_val when given, otherwise to _fc11_ when the dialog
         /// _f118a_ exists.
         /// </summary>
-        private FTProject _f11da_(string path, bool show_progress, BackgroundWorker worker, CancellationToken token, GalriVia._c238_.SetProgressBarValueDelegate set_progress_val = null)
+        private FTProject _f11da_(string path, bool show_progress, BackgroundWorker worker, CancellationToken token, GalriVia.LoadProgressDialog.SetProgressBarValueDelegate set_progress_val = null)
         {
             FTProject prj = null;
 
@@ -239,7 +239,7 @@ namespace EvviVan
                 FTTreeNode root = null;
 
                 if (_f118a_ != null || set_progress_val != null)
-                    root = m_XMLInOut._f45a8_(path, set_progress_val??new _c238_.SetProgressBarValueDelegate(_fc11_), file_cnt, ref symbols, worker);
+                    root = m_XMLInOut._f45a8_(path, set_progress_val??new LoadProgressDialog.SetProgressBarValueDelegate(_fc11_), file_cnt, ref symbols, worker);
                 else
                     root = m_XMLInOut._f45a8_(path, null, file_cnt, ref symbols, worker);
 

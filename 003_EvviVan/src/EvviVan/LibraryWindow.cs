@@ -42,7 +42,7 @@ namespace EvviVan
         private BackgroundWorker _f1187_;
         private BackgroundWorker _f1188_;
         private GalriVia.FTProject _f1189_;
-        private GalriVia._c238_ _f118a_;
+        private GalriVia.LoadProgressDialog _f118a_;
         private BackgroundWorker _f118b_;
         private GalriVia.FTCircuit _f1202_;
         private GalriVia.FTTreeNode _f1203_;
@@ -814,7 +814,7 @@ namespace EvviVan
             }
         }
 
-        private GalriVia.FTProject _f11ad_(string filename, byte[] ms, bool full_read, bool advance_progress_box, bool apply_specs, System.Threading.CancellationToken token, GalriVia._c238_.SetProgressBarValueDelegate set_progress_val = null, int read_mode = 2, int read_offset = 0, GalriVia.XMLInOut._c264_ cb = null)
+        private GalriVia.FTProject _f11ad_(string filename, byte[] ms, bool full_read, bool advance_progress_box, bool apply_specs, System.Threading.CancellationToken token, GalriVia.LoadProgressDialog.SetProgressBarValueDelegate set_progress_val = null, int read_mode = 2, int read_offset = 0, GalriVia.XMLInOut._c264_ cb = null)
         {
             bool need_close_status = false;
             try
@@ -828,7 +828,7 @@ namespace EvviVan
                 GalriVia.FTProject prj = null;
                 if (need_close_status)
                 {
-                    _f118a_ = new GalriVia._c238_(GalriVia.SharedResources.TransProg("~TitleWaitWhileLoading"), new GalriVia._c238_.SetProgressBarValueDelegate(Program._fc11_));
+                    _f118a_ = new GalriVia.LoadProgressDialog(GalriVia.SharedResources.TransProg("~TitleWaitWhileLoading"), new GalriVia.LoadProgressDialog.SetProgressBarValueDelegate(Program._fc11_));
                     _f118a_.Show(this);
                     need_close_status = true;
                 }
@@ -840,7 +840,7 @@ namespace EvviVan
                     }
                     if (advance_progress_box)
                     {
-                        prj = mortxml.XMLReadProject(filename, null, null, set_progress_val != null ? set_progress_val : new GalriVia._c238_.SetProgressBarValueDelegate(_fc11_), full_read, read_mode, read_offset, cb);
+                        prj = mortxml.XMLReadProject(filename, null, null, set_progress_val != null ? set_progress_val : new GalriVia.LoadProgressDialog.SetProgressBarValueDelegate(_fc11_), full_read, read_mode, read_offset, cb);
                     }
                     else
                     {
@@ -883,7 +883,7 @@ namespace EvviVan
             {
                 if (need_close_status && _f118a_ != null)
                 {
-                    GalriVia._c238_ status = _f118a_;
+                    GalriVia.LoadProgressDialog status = _f118a_;
                     _f118a_ = null;
                     try { status.Close(); } catch { }
                 }

@@ -1015,14 +1015,14 @@ namespace EvviVan
 					XMLInOut xmlio = new XMLInOut(_f1180_);
 					xmlio._f329a_ = "FluidDraw Professional";
 					xmlio._f1c6b_ = ParentWnd.m_Platform;
-					GalriVia._c238_ waitformform = new GalriVia._c238_(SharedResources.TransProg("~TitleWaitWhileSaving"), null);
+					GalriVia.LoadProgressDialog waitformform = new GalriVia.LoadProgressDialog(SharedResources.TransProg("~TitleWaitWhileSaving"), null);
 					waitformform.Show(this);
 					try
 					{
 #if LIBRARY_READABLE_COPIES // the view position is kept in no file of this format
 						prj.SaveActiveViewPointAndScrollPos = true;
 #endif
-						result = xmlio.Save(prj.file_name, prj, ParentWnd._f1a7c_.HandleCreatedComponentIDsForMacros, new GalriVia._c238_.SetProgressBarValueDelegate(waitformform.SetValue));
+						result = xmlio.Save(prj.file_name, prj, ParentWnd._f1a7c_.HandleCreatedComponentIDsForMacros, new GalriVia.LoadProgressDialog.SetProgressBarValueDelegate(waitformform.SetValue));
 						prj._f2c30_ = false;
 					}
 					catch
@@ -1074,7 +1074,7 @@ namespace EvviVan
 				XMLInOut xmlio = new XMLInOut(_f1180_);
 				xmlio._f329a_ = "FluidDraw Professional";
 				xmlio._f1c6b_ = ParentWnd.m_Platform;
-				GalriVia._c238_ waitformform = new GalriVia._c238_(SharedResources.TransProg("~TitleWaitWhileSaving"), null);
+				GalriVia.LoadProgressDialog waitformform = new GalriVia.LoadProgressDialog(SharedResources.TransProg("~TitleWaitWhileSaving"), null);
 				waitformform.Show(this);
 				try
 				{
@@ -1126,7 +1126,7 @@ namespace EvviVan
 							}
 						}
 						webservice.SaveActiveViewPointAndScrollPos = true;
-						xmlio.Save("f:\\temp\\webservice.lib", webservice, false, new GalriVia._c238_.SetProgressBarValueDelegate(waitformform.SetValue));
+						xmlio.Save("f:\\temp\\webservice.lib", webservice, false, new GalriVia.LoadProgressDialog.SetProgressBarValueDelegate(waitformform.SetValue));
 					}
 					else
 					{ 

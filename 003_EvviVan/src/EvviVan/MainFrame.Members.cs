@@ -500,7 +500,7 @@ namespace EvviVan
         /// library, table ~Products): symbol name, part number and type of each row. Empty when
         /// the file holds no such table.
         /// </summary>
-        List<XMLInOut.DkiDbStruct> LoadCustomDb(string file_name, _c238_.SetProgressBarValueDelegate set_progress_val)
+        List<XMLInOut.DkiDbStruct> LoadCustomDb(string file_name, LoadProgressDialog.SetProgressBarValueDelegate set_progress_val)
         {
             List<XMLInOut.DkiDbStruct> list = new List<XMLInOut.DkiDbStruct>();
             System.Data.DataSet dataSet = new System.Data.DataSet();

@@ -25,7 +25,7 @@ namespace EvviVan
                 string title = GalriVia.SharedResources.TransProg("~TitleWaitWhileLoading");
                 // The dialog is created before the worker starts so the completion handler can
                 // find and close it.
-                this._f118a_ = new GalriVia._c238_(title, new GalriVia._c238_.SetProgressBarValueDelegate(Program._fc11_));
+                this._f118a_ = new GalriVia.LoadProgressDialog(title, new GalriVia.LoadProgressDialog.SetProgressBarValueDelegate(Program._fc11_));
                 byte[] array = GalriVia.XMLInOut.Read_File(filename, null);
                 this._f1187_.RunWorkerAsync(new object[]
                 {
@@ -163,7 +163,7 @@ namespace EvviVan
             GalriVia.SharedResources.StandardSymbolTree = (FTProject)null;
             string file_name = Path.Combine(GalriVia.SharedResources.inst_path, "sym\\sym.lib");
             string str = Path.Combine(GalriVia.SharedResources.inst_path, "sym\\zallevia.lib");
-            this._f118a_ = new GalriVia._c238_(GalriVia.SharedResources.TransProg("~TitleWaitWhileLoading"), new GalriVia._c238_.SetProgressBarValueDelegate(Program._fc11_));
+            this._f118a_ = new GalriVia.LoadProgressDialog(GalriVia.SharedResources.TransProg("~TitleWaitWhileLoading"), new GalriVia.LoadProgressDialog.SetProgressBarValueDelegate(Program._fc11_));
             this._f1186_ = new BackgroundWorker();
             this._f1186_.DoWork += new DoWorkEventHandler(this._f11b8_);
             if (show_wait_box)

@@ -59,7 +59,7 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Progress of a long load (SetProgressBarValueDelegate of the progress window _c238_): the
+        /// Progress of a long load (SetProgressBarValueDelegate of the progress window LoadProgressDialog): the
         /// value goes to the open progress windows, on their UI thread.
         /// </summary>
         public static void _fc11_(int val)
@@ -68,7 +68,7 @@ namespace EvviVan
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    GalriVia._c238_ dlg = form as GalriVia._c238_;
+                    GalriVia.LoadProgressDialog dlg = form as GalriVia.LoadProgressDialog;
                     if (dlg == null || dlg.IsDisposed) continue;
                     if (dlg.InvokeRequired) dlg.BeginInvoke(new Action(() => dlg.SetValue(val)));
                     else dlg.SetValue(val);

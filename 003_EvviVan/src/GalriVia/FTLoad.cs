@@ -366,7 +366,7 @@ namespace GalriVia
         /// <param name="Kb"></param>
         /// <param name="solutionRootDir"></param>
         /// <returns></returns>
-        public static FTProject LoadProject(string path, FTKB Kb, string solutionRootDir, _c238_.SetProgressBarValueDelegate set_progress_val)
+        public static FTProject LoadProject(string path, FTKB Kb, string solutionRootDir, LoadProgressDialog.SetProgressBarValueDelegate set_progress_val)
         {
             // Any exception returns null, just like a missing or empty file.
             try
