@@ -25,7 +25,7 @@ namespace GalriVia
         }
 
         /// <summary>
-        /// Which drawing checks warn (the program options' list, MainFrame._cf7_._f1733_); a check
+        /// Which drawing checks warn (the program options' list, MainFrame.ProgramOptions._f1733_); a check
         /// adds its entry here.
         /// </summary>
         public class DrawingWarnings

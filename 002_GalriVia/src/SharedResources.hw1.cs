@@ -20,7 +20,7 @@ namespace GalriVia
 
         /// <summary>
         /// The program-wide copies of the designation options the main window applies after the
-        /// options dialog (MainFrame._cf7_ fields of the same names; the formats themselves are
+        /// options dialog (MainFrame.ProgramOptions fields of the same names; the formats themselves are
         /// _f2186_/_f2187_/_f2188_): their automatic frame designation flags, the text field
         /// format and its flag.
         /// </summary>

@@ -192,7 +192,7 @@ namespace Tests.MainWindow
                     string args = File.ReadAllText(marker);
                     Assert.StartsWith("/i ", args);
                     Assert.Contains("setup-99.0.0.msi", args);
-                    MainFrame._cf7_ saved = new MainFrame._cf7_(null, MainFrame.RegKeyOptions, false);
+                    MainFrame.ProgramOptions saved = new MainFrame.ProgramOptions(null, MainFrame.RegKeyOptions, false);
                     Assert.Equal(new Size(900, 650), saved._f22dd_);
                     Assert.Equal(new Point(40, 30), saved._f22dc_);
                     Assert.False(saved._f22de_);

@@ -18,7 +18,7 @@ namespace Tests.Part005
         {
             Run(frame =>
             {
-                MainFrame._cf7_ options = frame._f1a7c_;
+                MainFrame.ProgramOptions options = frame._f1a7c_;
                 string[] old = { options._f22ad_, options._f22ae_, options._f22af_ };
                 bool auto = options._f404_;
                 options._f22ad_ = "[%CT%][-%CM%]";
@@ -72,7 +72,7 @@ namespace Tests.Part005
             string[] names = { "_f22ad_", "_f22ae_", "_f22af_" };
             Run(frame =>
             {
-                MainFrame._cf7_ options = frame._f1a7c_;
+                MainFrame.ProgramOptions options = frame._f1a7c_;
                 string[] formats = { options._f22ad_, options._f22ae_, options._f22af_ };
                 // a page of installation A, circuit 2 with the component 1V1 designated by the format
                 FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1", _f119a_ = "A", _f119b_ = "2" };

@@ -39,7 +39,7 @@ namespace EvviVan
         /// _f2060_ = _f22b2_, _f3e7_ = _f404_, _f3e8_ = _f405_, _f20c0_ = _f2312_, _f20c1_ = _f2313_,
         /// _f20c5_ = _f2317_ (as _cf5_, the other run's copy of OptionsDialog, shows).
         /// </summary>
-        public _cf7_ _f1a7c_;
+        public ProgramOptions _f1a7c_;
         /// <summary>The symbol library window (_f1349_ in the object browser).</summary>
         public LibraryWindow _f14c0_;
         /// <summary>The open circuit views and the active one.</summary>
@@ -83,7 +83,7 @@ namespace EvviVan
             _f1a8d_ = new SessionState(this);
             GlobalOptionsHandling.LoadFTGlobalOptionsFromXml(_f1a04_);
             GlobalTemplateOptionsHandling.LoadTemplateOptions(_f1a04_);
-            _f1a7c_ = new _cf7_(null, RegKeyOptions, false);
+            _f1a7c_ = new ProgramOptions(null, RegKeyOptions, false);
             // the saved designation formats become the program's (fluidic, electric, user-defined)
             if (!string.IsNullOrEmpty(_f1a7c_._f22ad_)) SharedResources._f2186_ = _f1a7c_._f22ad_;
             if (!string.IsNullOrEmpty(_f1a7c_._f22ae_)) SharedResources._f2187_ = _f1a7c_._f22ae_;

@@ -445,7 +445,7 @@ namespace EvviVan
             GlobalTemplateOptionsHandling._f1840_(AppName, _f1a04_);
         }
         /// <summary>The options under the other naming run's name (library window, object browser).</summary>
-        public _cf7_ _f189d_ { get { return _f1a7c_; } }
+        public ProgramOptions _f189d_ { get { return _f1a7c_; } }
 
         /// <summary>The user's parts databases under the other naming run's name (its _f18a2_ = DataBases).</summary>
         public ManageDataBase.DataBaseListState _f18a6_ { get { return _f1a86_; } }

@@ -212,15 +212,15 @@ namespace EvviVan
                 double lineWidth = _f1a7c_._f22a4_;
                 Color lineColor = _f1a7c_._f22a6_;
                 SydaRo.ComponentGraphics.TriConStyle triConStyle = _f1a7c_._f22ab_;
-                _cf7_._c102_ savedStyleA = _f1a7c_._f2569_;
-                _cf7_._c102_ savedStyleB = _f1a7c_._f256a_;
-                _cf7_._c102_ savedStyleC = _f1a7c_._f256b_;
+                ProgramOptions._c102_ savedStyleA = _f1a7c_._f2569_;
+                ProgramOptions._c102_ savedStyleB = _f1a7c_._f256a_;
+                ProgramOptions._c102_ savedStyleC = _f1a7c_._f256b_;
 
                 {
                     bool foldersChanged = false;
 
                     // Each check runs only while nothing has changed yet, so the first folder that
-                    // differs is enough. The result tells the new _cf7_ whether any of the six
+                    // differs is enough. The result tells the new ProgramOptions whether any of the six
                     // folders moved.
                     if (!foldersChanged && oldCircuitsFolder != _f1cb6_(Options._c1cd_.FolderLocationCircuits.Value)) foldersChanged = true;
                     if (!foldersChanged && oldProjectsFolder != _f1cb6_(Options._c1cd_.FolderLocationProjects.Value)) foldersChanged = true;
@@ -228,7 +228,7 @@ namespace EvviVan
                     if (!foldersChanged && oldLibrariesFolder != _f1cb6_(Options._c1cd_.FolderLocationLibraries.Value)) foldersChanged = true;
                     if (!foldersChanged && oldDrawingFramesFolder != _f1cb6_(Options._c1cd_.FolderLocationDrawingFrames.Value)) foldersChanged = true;
                     if (!foldersChanged && oldListsFolder != _f1cb6_(Options._c1cd_.FolderLocationListsAndTables.Value)) foldersChanged = true;
-                    _f1a7c_ = new _cf7_(this, RegKeyOptions, foldersChanged);
+                    _f1a7c_ = new ProgramOptions(this, RegKeyOptions, foldersChanged);
                 }
                 // Rebuilt from the freshly accepted translation tables and databases, so later
                 // lookups use the new lists.
@@ -489,7 +489,7 @@ namespace EvviVan
 
                 // When all eight of these options are off, the _f2553_ flag is cleared. Otherwise
                 // it is restored to the value it had before the dialog, replacing whatever the new
-                // _cf7_ instance holds.
+                // ProgramOptions instance holds.
                 if (!_f1a7c_._f22ca_ && !_f1a7c_._f22cb_ && !_f1a7c_._f22c8_ && !_f1a7c_._f22c9_ && !_f1a7c_._f254c_ && !_f1a7c_._f254d_ && !_f1a7c_._f2550_ && !_f1a7c_._f2551_)
                 {
                     _f1a7c_._f2553_ = false;

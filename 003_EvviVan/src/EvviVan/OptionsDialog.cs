@@ -59,7 +59,7 @@ namespace EvviVan
         /// </summary>
         public int LastTabIndex;
 
-		MainFrame._cf7_ options;
+		MainFrame.ProgramOptions options;
         _s13_[] dataLanguages, programLanguages;
         string[] translationFiles;
         public bool LockProductSubSet;
@@ -74,7 +74,7 @@ namespace EvviVan
         /// <summary>
         /// Keeps a reference to opts and writes into it only on OK, so Cancel leaves it as given.
         /// </summary>
-        public OptionsDialog(MainFrame._cf7_ opts, MainFrame.CheckForUpdateDelegate ftupd, _s13_[] plangs, _s13_[] dlangs, string[] trans_files, OptionsTab selected_tab)
+        public OptionsDialog(MainFrame.ProgramOptions opts, MainFrame.CheckForUpdateDelegate ftupd, _s13_[] plangs, _s13_[] dlangs, string[] trans_files, OptionsTab selected_tab)
         {
             InitializeComponent();
 
@@ -1194,7 +1194,7 @@ namespace EvviVan
 		{
 			// A fresh options object supplies the default sizes. Values outside 4 to 48 leave the
 			// box unchanged.
-			MainFrame._cf7_ default_options = new MainFrame._cf7_();
+			MainFrame.ProgramOptions default_options = new MainFrame.ProgramOptions();
 			try{ numericPartsList.Value = (int) Math.Round(default_options._f2309_); }catch{}
 			try{ numericTerminalDiagram.Value = (int) Math.Round(default_options._f230a_); }catch{}
 			try{ numericCableMap.Value = (int) Math.Round(default_options._f230b_); }catch{}

@@ -12,7 +12,7 @@ namespace EvviVan
         /// unit, saved into a new file on OK), else for the frame file file_name, which the
         /// caller loads with LoadDrawingFrame.
         /// </summary>
-        public static DrawingFrameEditor _f27ca_(MainFrame._cf7_ settings, string file_name, bool create_new)
+        public static DrawingFrameEditor _f27ca_(MainFrame.ProgramOptions settings, string file_name, bool create_new)
         {
             DrawingFrameEditor editor = new DrawingFrameEditor();
             editor.TemplatePage.CreateNewDrawingFrame = create_new;

@@ -21,7 +21,7 @@ namespace EvviVan
         readonly Button ok = new Button();
         readonly Button cancel = new Button();
 
-        public _cd3_(_sc_[] items, string lang, MainFrame._cf7_ options)
+        public _cd3_(_sc_[] items, string lang, MainFrame.ProgramOptions options)
         {
             this.items = items ?? new _sc_[0];
             Text = SharedResources.TransProg("~MenuItemImportProductList");

@@ -23,7 +23,7 @@ namespace EvviVan
         /// edits). The plain values (flags, numbers, texts, enums, window place) are kept under the
         /// options registry key, one value per field; the constructor reads them back.
         /// </summary>
-        public class _cf7_
+        public class ProgramOptions
         {
             /// <summary>A saved connection-line style (line style, end caps, width, colour).</summary>
             public class _c102_
@@ -111,7 +111,7 @@ namespace EvviVan
             // drawing layers
             public FTCircuit._c15f_ _f2539_ = new FTCircuit._c15f_();
 
-            public _cf7_()
+            public ProgramOptions()
             {
             }
 
@@ -120,7 +120,7 @@ namespace EvviVan
             /// options set), it takes the values the dialog left in frame's options instead. After
             /// a change of the folder options the folders are taken from the global options.
             /// </summary>
-            public _cf7_(MainFrame frame, string reg_key, bool folders_changed)
+            public ProgramOptions(MainFrame frame, string reg_key, bool folders_changed)
             {
                 if (frame != null && frame._f1a7c_ != null)
                 {
