@@ -566,7 +566,7 @@ namespace GalriVia
     }
 
     public static bool _f308c_(
-      Dictionary<string, _c20a_> specs,
+      Dictionary<string, SymbolSpec> specs,
       FTCircuit._c158_<SydaRo> comps,
       FTCircuit ref_circ,
       List<long> related_comps_to_be_added,

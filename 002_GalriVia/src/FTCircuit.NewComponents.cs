@@ -246,10 +246,10 @@ namespace GalriVia
                                         string symbolName = comp.DKI?.sym_name?.ToUpper();
                                         if (symbolName != null && SharedResources.SymbolSpecification.ContainsKey(symbolName))
                                         {
-                                            _c20a_ spec = SharedResources.SymbolSpecification[symbolName];
+                                            SymbolSpec spec = SharedResources.SymbolSpecification[symbolName];
                                             if (spec.requirements != null && spec.requirements.Count > 0)
                                             {
-                                                foreach (_c20a_._c20b_ requirement in spec.requirements)
+                                                foreach (SymbolSpec._c20b_ requirement in spec.requirements)
                                                 {
                                                     if (requirement.connector == connector._f2c81_ && SharedResources.SymbolSpecification.ContainsKey(requirement.symbol))
                                                     {

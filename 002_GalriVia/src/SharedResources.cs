@@ -1272,7 +1272,7 @@ namespace GalriVia
             return strID;
         }
         #region symbol spec
-        public static Dictionary<string, _c20a_> SymbolSpecification = null;
+        public static Dictionary<string, SymbolSpec> SymbolSpecification = null;
         #endregion
         public static Dictionary<string, TranslationDictionary> language_list = null;
         public static Dictionary<string, string> help_topics = null;

@@ -154,9 +154,9 @@ namespace GalriVia
 				/// language and key; may be null). Returns the specifications by symbol name (empty
 				/// when the file cannot be read).
 				/// </summary>
-				public Dictionary<string, _c20a_> XMLReadSymUpdates(string file_name, Dictionary<string, string> sym_part_numbers, Dictionary<string, Dictionary<string, string>> string_updates)
+				public Dictionary<string, SymbolSpec> XMLReadSymUpdates(string file_name, Dictionary<string, string> sym_part_numbers, Dictionary<string, Dictionary<string, string>> string_updates)
 				{
-						Dictionary<string, _c20a_> specs = new Dictionary<string, _c20a_>();
+						Dictionary<string, SymbolSpec> specs = new Dictionary<string, SymbolSpec>();
 						XmlDocument doc = new XmlDocument();
 						try
 						{
@@ -175,7 +175,7 @@ namespace GalriVia
 										continue;
 								if (e.Name == "symbol" && e.HasAttribute("name"))
 								{
-										_c20a_ spec = new _c20a_();
+										SymbolSpec spec = new SymbolSpec();
 										spec.name = e.GetAttribute("name").ToUpper();
 										spec.designation = ReadOptional(e, "designation");
 										spec._f103f_ = ReadOptional(e, "designation-classic");
@@ -185,7 +185,7 @@ namespace GalriVia
 										if (e.HasAttribute("designating-system") && System.Enum.TryParse(e.GetAttribute("designating-system"), out ds))
 												spec.designating_system = ds;
 										foreach (XmlElement r in e.GetElementsByTagName("requirement"))
-												spec.requirements.Add(new _c20a_._c20b_ { connector = r.GetAttribute("connector"), symbol = r.GetAttribute("symbol") });
+												spec.requirements.Add(new SymbolSpec._c20b_ { connector = r.GetAttribute("connector"), symbol = r.GetAttribute("symbol") });
 										specs[spec.name] = spec;
 								}
 								else if (e.Name == "update" && sym_part_numbers != null && e.HasAttribute("symbol"))

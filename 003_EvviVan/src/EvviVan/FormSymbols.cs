@@ -816,7 +816,7 @@ namespace EvviVan
 								string sym_name = comp.DKI.sym_name;
 								if (sym_name != null && SharedResources.SymbolSpecification != null && SharedResources.SymbolSpecification.ContainsKey(sym_name))
 								{
-									_c20a_ hd = SharedResources.SymbolSpecification[sym_name];
+									SymbolSpec hd = SharedResources.SymbolSpecification[sym_name];
 									SydaRo.DesignatingSystem ds = hd.designating_system;
 									comp.DKI.sym_name = sym_name;
 									if (ds != SydaRo.DesignatingSystem.NoSymbol)

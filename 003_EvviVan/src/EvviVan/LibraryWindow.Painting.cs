@@ -292,7 +292,7 @@ namespace EvviVan
                                                             }
                                                             if (SharedResources.SymbolSpecification.ContainsKey(key))
                                                             {
-                                                                _c20a_ spec = SharedResources.SymbolSpecification[key];
+                                                                SymbolSpec spec = SharedResources.SymbolSpecification[key];
                                                                 // A designation that differs from the default for
                                                                 // the active standard (EN 81346-2 or the other one)
                                                                 // is drawn bold in the highlight brush. It is shown

@@ -37,7 +37,7 @@ namespace EvviVan
         private Cursor _fd1e_;
         private Cursor _fd1d_;
         private Cursor _fd21_;
-        private Dictionary<String, GalriVia._c20a_> SymSpecs;
+        private Dictionary<String, GalriVia.SymbolSpec> SymSpecs;
         private BackgroundWorker _f1186_;
         private BackgroundWorker _f1187_;
         private BackgroundWorker _f1188_;
@@ -598,7 +598,7 @@ namespace EvviVan
         private HashSet<String> _f126f_ = new HashSet<String>();
         private GalriVia._c24b_ _f12ec_ = new GalriVia._c24b_();
 
-        public LibraryWindow(MainFrame parent, Dictionary<String, GalriVia._c20a_> specs)
+        public LibraryWindow(MainFrame parent, Dictionary<String, GalriVia.SymbolSpec> specs)
         {
             InitializeComponent();
 
@@ -750,7 +750,7 @@ namespace EvviVan
             }
         }
 
-        public LibraryWindow(GalriVia.FTKB kb, String lang, Dictionary<String, GalriVia._c20a_> specs)
+        public LibraryWindow(GalriVia.FTKB kb, String lang, Dictionary<String, GalriVia.SymbolSpec> specs)
         {
             InitializeComponent();
             _f1180_ = kb;
@@ -762,7 +762,7 @@ namespace EvviVan
         /// Tries the library file set in the main window first, then falls back to the built-in
         /// sym_fs.lib. The loop runs at most twice: a failure after the first attempt ends it.
         /// </summary>
-        private void _f11aa_(Dictionary<String, GalriVia._c20a_> specs)
+        private void _f11aa_(Dictionary<String, GalriVia.SymbolSpec> specs)
         {
             bool first_attempt = true;
             while (true)

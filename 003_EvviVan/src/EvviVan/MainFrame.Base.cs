@@ -114,7 +114,7 @@ namespace EvviVan
             _f1a47_ = new UpdateCheck(string.IsNullOrEmpty(server) ? DefaultUpdateServer : server, "FluidDrawP6", Application.ProductVersion);
 
             _f1311_ = new FTKB();
-            _f14c0_ = new LibraryWindow(this, new Dictionary<string, GalriVia._c20a_>());
+            _f14c0_ = new LibraryWindow(this, new Dictionary<string, GalriVia.SymbolSpec>());
             FormClosing += new FormClosingEventHandler(MainFrameClosing);
             FormClosed += new FormClosedEventHandler(_f1eb7_);
             Load += new EventHandler(MainFrame_Load);

@@ -356,7 +356,7 @@ namespace EvviVan
             job._f11bb_.Set();
         }
 
-        private static void _f11c5_(FTProject[] sym_trees, Dictionary<string, GalriVia._c20a_> specs)
+        private static void _f11c5_(FTProject[] sym_trees, Dictionary<string, GalriVia.SymbolSpec> specs)
         {
             try
             {
@@ -370,7 +370,7 @@ namespace EvviVan
             }
         }
 
-        private static void _f11c5_(FTProject sym_tree, Dictionary<string, GalriVia._c20a_> specs)
+        private static void _f11c5_(FTProject sym_tree, Dictionary<string, GalriVia.SymbolSpec> specs)
         {
             try
             {
@@ -406,7 +406,7 @@ namespace EvviVan
         /// specs given, only specifications change; otherwise, with trees given, only the trees
         /// change. Every failure is swallowed per file or per entry.
         /// </summary>
-        private static void _f11c5_(string upd_path, FTProject[] sym_trees, Dictionary<string, GalriVia._c20a_> specs, Dictionary<string, Dictionary<string, string>> string_updates)
+        private static void _f11c5_(string upd_path, FTProject[] sym_trees, Dictionary<string, GalriVia.SymbolSpec> specs, Dictionary<string, Dictionary<string, string>> string_updates)
         {
             try
             {
@@ -417,10 +417,10 @@ namespace EvviVan
                 {
                     XMLInOut xmlinOut = new XMLInOut(null);
                     Dictionary<string, string> sym_part_numbers = new Dictionary<string, string>();
-                    Dictionary<string, GalriVia._c20a_> dictionary = xmlinOut.XMLReadSymUpdates(text, sym_part_numbers, string_updates);
+                    Dictionary<string, GalriVia.SymbolSpec> dictionary = xmlinOut.XMLReadSymUpdates(text, sym_part_numbers, string_updates);
                     if (specs != null)
                     {
-                        foreach (GalriVia._c20a_ spec in dictionary.Values)
+                        foreach (GalriVia.SymbolSpec spec in dictionary.Values)
                         {
                             if (specs.ContainsKey(spec.name))
                             {
@@ -505,10 +505,10 @@ namespace EvviVan
                                     {
                                         XMLInOut xmlinOut3 = new XMLInOut(null);
                                         Dictionary<string, string> sym_part_numbers2 = new Dictionary<string, string>();
-                                        Dictionary<string, GalriVia._c20a_> dictionary2 = xmlinOut3.XMLReadSymUpdates(directory_name, sym_part_numbers2, string_updates);
+                                        Dictionary<string, GalriVia.SymbolSpec> dictionary2 = xmlinOut3.XMLReadSymUpdates(directory_name, sym_part_numbers2, string_updates);
                                         if (specs != null)
                                         {
-                                            foreach (GalriVia._c20a_ spec in dictionary2.Values)
+                                            foreach (GalriVia.SymbolSpec spec in dictionary2.Values)
                                             {
                                                 // When flag is set, an existing specification with
                                                 // the same name is kept and only new names are
@@ -663,7 +663,7 @@ namespace EvviVan
         /// of every circuit from the specifications. Keys in specs are upper-case, so names are
         /// upper-cased before lookup.
         /// </summary>
-        private static void _f11cc_(FTProject prj, Dictionary<string, _c20a_> specs)
+        private static void _f11cc_(FTProject prj, Dictionary<string, SymbolSpec> specs)
         {
             try
             {
@@ -683,7 +683,7 @@ namespace EvviVan
                                     string text = sydaro.DKI.sym_name.ToUpper();
                                     if (specs.ContainsKey(text))
                                     {
-                                        _c20a_ spec = specs[text];
+                                        SymbolSpec spec = specs[text];
                                         try
                                         {
                                             if (string.IsNullOrEmpty(spec._f50d_))
@@ -787,7 +787,7 @@ namespace EvviVan
                                 }
                                 if (specs.ContainsKey(sym_name))
                                 {
-                                    _c20a_ spec = specs[sym_name];
+                                    SymbolSpec spec = specs[sym_name];
                                     try
                                     {
                                         // The part is hidden only when it has a positive width.
@@ -973,7 +973,7 @@ namespace EvviVan
                                                         {
                                                             if (spec.requirements != null && spec.requirements.Count > 0)
                                                             {
-                                                                foreach (GalriVia._c20a_._c20b_ actuation in spec.requirements)
+                                                                foreach (GalriVia.SymbolSpec._c20b_ actuation in spec.requirements)
                                                                 {
                                                                     if (actuation.connector == ftconnector5._f2c81_)
                                                                     {
@@ -1063,7 +1063,7 @@ namespace EvviVan
                             string key = sydaro5.DKI.sym_name.ToUpper();
                             if (specs.ContainsKey(key))
                             {
-                                _c20a_ spec2 = specs[key];
+                                SymbolSpec spec2 = specs[key];
                                 if (spec2.con_descr_pos != null)
                                 {
                                     StringBuilder stringBuilder = new StringBuilder();

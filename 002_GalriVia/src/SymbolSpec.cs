@@ -8,7 +8,7 @@ namespace GalriVia
     /// components get under each standard, its designating system, and the symbols its
     /// connectors require.
     /// </summary>
-    public class _c20a_
+    public class SymbolSpec
     {
         /// <summary>
         /// A symbol required at a connector of the specified symbol (e.g. a coil at a valve's
