@@ -249,7 +249,7 @@ namespace GalriVia
       ref bool changed,
       BackgroundWorker worker)
     {
-      return FTCircuit._f3073_(comps, ref_circ, prj, null, null, new FTProject._c249_(), pot_tri_cons, ref changed, worker);
+      return FTCircuit._f3073_(comps, ref_circ, prj, null, null, new FTProject.VariableTreeNode(), pot_tri_cons, ref changed, worker);
     }
 
     public static FTCircuit._c158_<SydaRo> _f3073_(
@@ -258,7 +258,7 @@ namespace GalriVia
       FTProject prj,
       Hashtable objectsById,
       FTObject._c19d_ references,
-      FTProject._c249_ ref_tree,
+      FTProject.VariableTreeNode ref_tree,
       SydaRo[] pot_tri_cons,
       ref bool changed,
       BackgroundWorker worker)
@@ -572,7 +572,7 @@ namespace GalriVia
       List<long> related_comps_to_be_added,
       FTProject prj,
       FTObject._c19d_ references,
-      FTProject._c249_ ref_tree,
+      FTProject.VariableTreeNode ref_tree,
       Hashtable objectsById,
       BackgroundWorker worker)
     {
@@ -696,7 +696,7 @@ namespace GalriVia
     public static bool _f3093_(
       FTCircuit circ,
       FTProject prj,
-      out FTProject._c249_ ref_tree,
+      out FTProject.VariableTreeNode ref_tree,
       out FTObject._c19d_ references,
       out Hashtable objectsById,
       out Dictionary<long, FTCircuit> componentCircuits,
@@ -704,7 +704,7 @@ namespace GalriVia
     {
       // The outputs are set before the try so every out value is non-null even when false is
       // returned.
-      ref_tree = new FTProject._c249_();
+      ref_tree = new FTProject.VariableTreeNode();
       references = new FTObject._c19d_();
       objectsById = new Hashtable();
       componentCircuits = new Dictionary<long, FTCircuit>();
@@ -720,7 +720,7 @@ namespace GalriVia
         }
         else
         {
-          ref_tree = new FTProject._c249_(SharedResources.TransProg("~AttributeTree"), 0L, null, null);
+          ref_tree = new FTProject.VariableTreeNode(SharedResources.TransProg("~AttributeTree"), 0L, null, null);
           ref_tree = FTTreeNode.AddCircuitReferences(circ, null, "", references, ref_tree, true, true, true, true, true, true, false, false, null, false);
           objectsById = circ._f2d49_();
         }
@@ -741,7 +741,7 @@ namespace GalriVia
       bool mark_isolated_conns;
       bool flagged_only;
       bool changed = true;
-      FTCircuit._f1282_(circ.Components, circ, prj, null, new FTProject._c249_(), null, null, null, kb, out ref_clipped, out mark_isolated_conns, out flagged_only, ref changed, null);
+      FTCircuit._f1282_(circ.Components, circ, prj, null, new FTProject.VariableTreeNode(), null, null, null, kb, out ref_clipped, out mark_isolated_conns, out flagged_only, ref changed, null);
     }
 
     public static void _f1282_(
@@ -759,7 +759,7 @@ namespace GalriVia
       bool mark_isolated_conns;
       bool flagged_only;
       bool changed = true;
-      FTCircuit._f1282_(comps, circ, prj, null, new FTProject._c249_(), null, null, pot_tri_cons, kb, out ref_clipped, out mark_isolated_conns, out flagged_only, ref changed, null);
+      FTCircuit._f1282_(comps, circ, prj, null, new FTProject.VariableTreeNode(), null, null, pot_tri_cons, kb, out ref_clipped, out mark_isolated_conns, out flagged_only, ref changed, null);
     }
   }
 }

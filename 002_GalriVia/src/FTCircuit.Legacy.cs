@@ -140,7 +140,7 @@ namespace GalriVia
                 FTCircuit page = new FTCircuit(null, comps);
                 bool ref_clipped, mark_isolated_conns, flagged_only;
                 bool changed = mark_changed;
-                _f1282_(comps, page, prj, null, new FTProject._c249_(), null, null, null, null, out ref_clipped, out mark_isolated_conns, out flagged_only, ref changed, null);
+                _f1282_(comps, page, prj, null, new FTProject.VariableTreeNode(), null, null, null, null, out ref_clipped, out mark_isolated_conns, out flagged_only, ref changed, null);
             }
             catch
             {

@@ -577,7 +577,7 @@ namespace GalriVia
         /// collected first when none are given. The three flags tell whether references were cut
         /// off, connectors are left isolated and only flagged objects were changed.
         /// </summary>
-        public static void _f1282_(_c158_<SydaRo> comps, FTCircuit circ, FTProject prj, FTObject._c19d_ references, FTProject._c249_ ref_tree, Hashtable objectsById, Dictionary<long, FTCircuit> componentCircuits, SydaRo[] pot_tri_cons, FTKB kb, out bool ref_clipped, out bool mark_isolated_conns, out bool flagged_only, ref bool changed, System.ComponentModel.BackgroundWorker worker)
+        public static void _f1282_(_c158_<SydaRo> comps, FTCircuit circ, FTProject prj, FTObject._c19d_ references, FTProject.VariableTreeNode ref_tree, Hashtable objectsById, Dictionary<long, FTCircuit> componentCircuits, SydaRo[] pot_tri_cons, FTKB kb, out bool ref_clipped, out bool mark_isolated_conns, out bool flagged_only, ref bool changed, System.ComponentModel.BackgroundWorker worker)
         {
             ref_clipped = false;
             mark_isolated_conns = false;
@@ -586,7 +586,7 @@ namespace GalriVia
                 return;
             if (references == null || objectsById == null || componentCircuits == null)
             {
-                FTProject._c249_ tree;
+                FTProject.VariableTreeNode tree;
                 FTObject._c19d_ refs;
                 Hashtable objects;
                 Dictionary<long, FTCircuit> circuits;

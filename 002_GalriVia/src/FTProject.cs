@@ -144,7 +144,7 @@ namespace GalriVia
 				/// Builds the project's variable tree and its references ("path.name" keys) as
 				/// seen from the page circ.
 				/// </summary>
-				public void CollectReferences(FTCircuit circ, out FTProject._c249_ ref_tree, out FTObject._c19d_ references, bool add_components, bool add_connectors, bool add_lines, bool add_attributes, bool add_attrib_links, bool add_labels, bool hierarchial_component_view, bool add_local_references, bool add_all)
+				public void CollectReferences(FTCircuit circ, out FTProject.VariableTreeNode ref_tree, out FTObject._c19d_ references, bool add_components, bool add_connectors, bool add_lines, bool add_attributes, bool add_attrib_links, bool add_labels, bool hierarchial_component_view, bool add_local_references, bool add_all)
 				{
 						references = new FTObject._c19d_();
 						bool includes_ref_circ;
@@ -156,7 +156,7 @@ namespace GalriVia
 				/// A node of the variable tree: a folder, page, component, connector or line with
 				/// the attributes listed under it.
 				/// </summary>
-				public class _c249_
+				public class VariableTreeNode
 				{
 						public string text;
 						public long ID;
@@ -172,19 +172,19 @@ namespace GalriVia
 						/// Text of the node this one stood under before it was regrouped.
 						/// </summary>
 						public string parent_text;
-						public _c249_ ParentNode;
+						public VariableTreeNode ParentNode;
 						public List<SydaRo.ComponentAttribute> Attributes = new List<SydaRo.ComponentAttribute>();
 						/// <summary>
 						/// Child nodes; adding one makes this node its ParentNode.
 						/// </summary>
 						public readonly NodeCollection _f4133_;
 
-						public _c249_()
+						public VariableTreeNode()
 						{
 								_f4133_ = new NodeCollection(this);
 						}
 
-						public _c249_(string text, long id, string description, string lang) : this()
+						public VariableTreeNode(string text, long id, string description, string lang) : this()
 						{
 								this.text = text;
 								this.ID = id;
@@ -192,29 +192,29 @@ namespace GalriVia
 								this.lang = lang;
 						}
 
-						public _c249_(string text, string file_name) : this()
+						public VariableTreeNode(string text, string file_name) : this()
 						{
 								this.text = text;
 								this.file_name = file_name;
 						}
 				}
 
-				public class NodeCollection : System.Collections.ObjectModel.Collection<_c249_>
+				public class NodeCollection : System.Collections.ObjectModel.Collection<VariableTreeNode>
 				{
-						private readonly _c249_ owner;
+						private readonly VariableTreeNode owner;
 
-						public NodeCollection(_c249_ owner)
+						public NodeCollection(VariableTreeNode owner)
 						{
 								this.owner = owner;
 						}
 
-						protected override void InsertItem(int index, _c249_ item)
+						protected override void InsertItem(int index, VariableTreeNode item)
 						{
 								item.ParentNode = owner;
 								base.InsertItem(index, item);
 						}
 
-						protected override void SetItem(int index, _c249_ item)
+						protected override void SetItem(int index, VariableTreeNode item)
 						{
 								item.ParentNode = owner;
 								base.SetItem(index, item);

@@ -644,12 +644,12 @@ namespace GalriVia
 				/// somewhere in this subtree. The lock on ref_circ serialises builds that use the
 				/// same reference page.
 				/// </summary>
-				public FTProject._c249_ _f40da_(FTCircuit ref_circ, FTProject prj, string name_path, FTObject._c19d_ references, out bool includes_ref_circ, bool add_components, bool add_connectors, bool add_lines, bool add_attributes, bool add_attrib_links, bool add_labels, bool hierarchial_component_view, bool add_local_references, bool add_all=false)
+				public FTProject.VariableTreeNode _f40da_(FTCircuit ref_circ, FTProject prj, string name_path, FTObject._c19d_ references, out bool includes_ref_circ, bool add_components, bool add_connectors, bool add_lines, bool add_attributes, bool add_attrib_links, bool add_labels, bool hierarchial_component_view, bool add_local_references, bool add_all=false)
 				{
 						lock (ref_circ)
 						{
 								includes_ref_circ = false;
-								FTProject._c249_ tree = new FTProject._c249_(text, 0, null, _f40f3_());
+								FTProject.VariableTreeNode tree = new FTProject.VariableTreeNode(text, 0, null, _f40f3_());
 								if (!string.IsNullOrEmpty(_f2e6f_))
 										tree._f2d2e_ = _f2e6f_;
 								Hashtable comp_full_names = new Hashtable();
@@ -767,7 +767,7 @@ namespace GalriVia
 				/// a key prefixed with "namepath.page.". When includes_ref_circ is set, it is also
 				/// added without the prefix so text on the reference page can use short names.
 				/// </summary>
-				internal static FTProject._c249_ AddCircuitReferences(FTCircuit circ, FTProject prj, string name_path, FTObject._c19d_ references, FTProject._c249_ tree, bool includes_ref_circ, bool add_components, bool add_connectors, bool add_lines, bool add_attributes, bool add_attrib_links, bool add_labels, bool hierarchial_component_view, List<SydaRo.ComponentAttribute> parent_attribs, bool add_all=false)
+				internal static FTProject.VariableTreeNode AddCircuitReferences(FTCircuit circ, FTProject prj, string name_path, FTObject._c19d_ references, FTProject.VariableTreeNode tree, bool includes_ref_circ, bool add_components, bool add_connectors, bool add_lines, bool add_attributes, bool add_attrib_links, bool add_labels, bool hierarchial_component_view, List<SydaRo.ComponentAttribute> parent_attribs, bool add_all=false)
 				{
 						// With no project, or with a page outside the project tree, unprefixed
 						// predefined variables are always allowed.
@@ -779,7 +779,7 @@ namespace GalriVia
 								name_path += ".";
 						string circ_name = circ.description != null && circ.description.Length > 0 ? circ.description : circ.file_name;
 						string ref_path = name_path + circ_name + ".";
-						FTProject._c249_ circ_tree = new FTProject._c249_(circ_name, circ.file_name);
+						FTProject.VariableTreeNode circ_tree = new FTProject.VariableTreeNode(circ_name, circ.file_name);
 						circ_tree._f2d2e_ = circ._f2d2e_;
 						circ_tree.lang = circ._f2d5a_(prj);
 						tree._f4133_.Add(circ_tree);
@@ -1145,7 +1145,7 @@ namespace GalriVia
 						}
 						if (add_components)
 						{
-								Dictionary<long, FTProject._c249_> comp_trees = new Dictionary<long, FTProject._c249_>();
+								Dictionary<long, FTProject.VariableTreeNode> comp_trees = new Dictionary<long, FTProject.VariableTreeNode>();
 								List<FTConnector> conns = new List<FTConnector>();
 								foreach (SydaRo comp in circ.Components)
 								{
@@ -1157,7 +1157,7 @@ namespace GalriVia
 										if (add_attrib_links || comp.designation == null || comp.designation.Length <= 0 || add_all || !comp._f337b_ || comp._f33e0_)
 												if (add_attrib_links || !comp._f3797_)
 												{
-														FTProject._c249_ comp_tree;
+														FTProject.VariableTreeNode comp_tree;
 														// Only components without _f33e0_ are recorded in
 														// comp_trees, so only they can take part in the
 														// hierarchical regrouping below. Components with
@@ -1165,7 +1165,7 @@ namespace GalriVia
 														// the designation.
 														if (!comp._f33e0_)
 														{
-																comp_tree = new FTProject._c249_(comp.designation, comp.ID, comp.DKI.description, circ_tree.lang);
+																comp_tree = new FTProject.VariableTreeNode(comp.designation, comp.ID, comp.DKI.description, circ_tree.lang);
 																comp_trees[comp.ID] = comp_tree;
 														}
 														else
@@ -1175,7 +1175,7 @@ namespace GalriVia
 															{
 																name = comp.designation;
 															}
-															comp_tree = new FTProject._c249_(name, comp.ID, comp.DKI.description, circ_tree.lang);
+															comp_tree = new FTProject.VariableTreeNode(name, comp.ID, comp.DKI.description, circ_tree.lang);
 														}
 														comp_tree.location = comp._f2f2_;
 														bool comp_tree_added_to_circ_tree = false;
@@ -1265,7 +1265,7 @@ namespace GalriVia
 																			// listed.
 																			if (conn._f387b_ == null || !conn._f387b_._f385c_)
 																			{
-																				FTProject._c249_ con_tree = new FTProject._c249_(conn.designation, conn.ID, null, circ_tree.lang);
+																				FTProject.VariableTreeNode con_tree = new FTProject.VariableTreeNode(conn.designation, conn.ID, null, circ_tree.lang);
 																				if (!comp_tree_added_to_circ_tree)
 																				{
 																						circ_tree._f4133_.Add(comp_tree);
@@ -1299,8 +1299,8 @@ namespace GalriVia
 										{
 												if (comp_trees.ContainsKey(comp.ID) && comp._f3302_._f37c0_ && comp._f3302_._f13dc_ > 0 && comp_trees.ContainsKey(comp._f3302_._f13dc_))
 												{
-														FTProject._c249_ node = comp_trees[comp.ID];
-														FTProject._c249_ parent = comp_trees[comp._f3302_._f13dc_];
+														FTProject.VariableTreeNode node = comp_trees[comp.ID];
+														FTProject.VariableTreeNode parent = comp_trees[comp._f3302_._f13dc_];
 														if (node.text.StartsWith(parent.text))
 														{
 															node.ParentNode._f4133_.Remove(node);
@@ -1333,7 +1333,7 @@ namespace GalriVia
 																		if (line.designation != null && line.designation.Length > 0 ||
 																		    line._f3831_ != null && line._f3831_.Count > 0 || line.DKI != null && line.DKI._f37ee_ > 0)
 																		{
-																				FTProject._c249_ line_tree = new FTProject._c249_(line.designation, line.ID, line.DKI.description, circ_tree.lang);
+																				FTProject.VariableTreeNode line_tree = new FTProject.VariableTreeNode(line.designation, line.ID, line.DKI.description, circ_tree.lang);
 																				circ_tree._f4133_.Add(line_tree);
 																				if (add_attributes)
 																				{
@@ -1378,7 +1378,7 @@ namespace GalriVia
 				/// Stores a predefined variable as an attribute tagged "PredefVar" with the page
 				/// ID, so edits can be traced back to that page.
 				/// </summary>
-				static void AddPredefinedVariable(FTProject._c249_ circ_tree, long ID, string varPage, string val)
+				static void AddPredefinedVariable(FTProject.VariableTreeNode circ_tree, long ID, string varPage, string val)
 				{
 						try
 						{

@@ -1064,7 +1064,7 @@ namespace FluidDrawControls {
                                         // The components are prepared before the first GetBitmap
                                         // call, because each page drawn below depends on that
                                         // preparation.
-                                        GalriVia.FTCircuit._f1282_(page_circ.Components, page_circ, prj, null, new GalriVia.FTProject._c249_(), null, null, null, page_circ._f1238_, out updated, out updated, out updated, ref updated, worker);
+                                        GalriVia.FTCircuit._f1282_(page_circ.Components, page_circ, prj, null, new GalriVia.FTProject.VariableTreeNode(), null, null, null, page_circ._f1238_, out updated, out updated, out updated, ref updated, worker);
                                         while (page_circ.current_page <= page_circ.GetLastPageIndex()) {
                                             // A cancelled run returns null in the middle of the
                                             // loop, after the current page and the layer

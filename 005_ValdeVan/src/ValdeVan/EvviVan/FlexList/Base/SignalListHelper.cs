@@ -65,7 +65,7 @@ namespace GalriVia.ListAndTables
 				}
 			if (circuit == null)
 				return null;
-			FTProject._c249_ tree;
+			FTProject.VariableTreeNode tree;
 			FTObject._c19d_ references;
 			Hashtable objects;
 			Dictionary<long, FTCircuit> circuits;
