@@ -459,7 +459,7 @@ namespace Tests.MainWindow
                         foreach (ListViewItem article in Get<ListView>(dlg, "articleList").Items)
                         {
                             article.Selected = true;
-                            offered.AddRange(symbols.Items.Cast<XMLInOut._c280_._c281_>().Select(s => s.SymbolName));
+                            offered.AddRange(symbols.Items.Cast<XMLInOut.ProductSymbols._c281_>().Select(s => s.SymbolName));
                             for (int i = 0; i < symbols.Items.Count; i++) symbols.SetItemChecked(i, true);
                         }
                         dlg.AcceptButton.PerformClick();

@@ -53,7 +53,7 @@ namespace EvviVan
                 bool browserCircuitOpened = false;
 
                 //------------------ SELEKTIONSDIALOG SYMBOLE -----------------
-                Dictionary<_sc_, List<XMLInOut._c280_._c281_>> selectedSymbols = null;
+                Dictionary<_sc_, List<XMLInOut.ProductSymbols._c281_>> selectedSymbols = null;
                 if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV6))
                     if (show_selection_dialog)
                     {
@@ -145,7 +145,7 @@ namespace EvviVan
                 {
 
                     try {
-                        List<XMLInOut._c280_> dkiSymbols = new List<XMLInOut._c280_>();
+                        List<XMLInOut.ProductSymbols> dkiSymbols = new List<XMLInOut.ProductSymbols>();
                         foreach (_sc_ item in items)
                         {
                             // selectedSymbols is only set when the symbol dialog was shown and
@@ -181,7 +181,7 @@ namespace EvviVan
                                         }
                                     }
                                 }
-                                XMLInOut._c280_ dkiSymbol = new XMLInOut._c280_(dkiEntry, null, null);
+                                XMLInOut.ProductSymbols dkiSymbol = new XMLInOut.ProductSymbols(dkiEntry, null, null);
                                 dkiSymbol.Symbols = selectedSymbols[item];
                                 if (item._f1ec5_ != null)
                                 {

@@ -319,7 +319,7 @@ namespace EvviVan
         /// articles (_f2310_); related (may be null) is the component the new ones are another
         /// representation of, linked both ways. One undo step.
         /// </summary>
-        void _f1e50_(FTCircuit circ, long source_id, double x, double y, string lang, List<XMLInOut._c280_> articles,
+        void _f1e50_(FTCircuit circ, long source_id, double x, double y, string lang, List<XMLInOut.ProductSymbols> articles,
             int insert_index, FTProject prj, bool as_assembly, bool with_texts, SydaRo related)
         {
             if (circ == null || articles == null || articles.Count == 0)
@@ -331,10 +331,10 @@ namespace EvviVan
             List<FTCircuit._c15a_> displays = circ.FindCircuitAutoAttributeDisplay(prj);
             int layer = circ.DrawingLayers._f2cab_;
             double offset_x = 0.0;
-            foreach (XMLInOut._c280_ article in articles)
+            foreach (XMLInOut.ProductSymbols article in articles)
             {
                 XMLInOut.DkiDbStruct entry = article.Entry ?? new XMLInOut.DkiDbStruct();
-                foreach (XMLInOut._c280_._c281_ chosen in article.Symbols)
+                foreach (XMLInOut.ProductSymbols._c281_ chosen in article.Symbols)
                 {
                     FTCircuit symbol = _f14c0_ != null ? _f14c0_._f1221_(chosen.SymbolName) : null;
                     FTCircuit._c158_<SydaRo> symbols;

@@ -20,8 +20,8 @@ namespace EvviVan
         readonly string lang;
         readonly MainFrame frame;
         readonly LibraryWindow library;
-        readonly Dictionary<_sc_, List<XMLInOut._c280_._c281_>> candidates = new Dictionary<_sc_, List<XMLInOut._c280_._c281_>>();
-        readonly Dictionary<_sc_, List<XMLInOut._c280_._c281_>> chosen = new Dictionary<_sc_, List<XMLInOut._c280_._c281_>>();
+        readonly Dictionary<_sc_, List<XMLInOut.ProductSymbols._c281_>> candidates = new Dictionary<_sc_, List<XMLInOut.ProductSymbols._c281_>>();
+        readonly Dictionary<_sc_, List<XMLInOut.ProductSymbols._c281_>> chosen = new Dictionary<_sc_, List<XMLInOut.ProductSymbols._c281_>>();
         Dictionary<string, XMLInOut.DkiDbStruct> catalogue;
         _sc_ shown;
 
@@ -45,7 +45,7 @@ namespace EvviVan
         }
 
         /// <summary>The checked symbols of each article whose symbols were looked at.</summary>
-        public Dictionary<_sc_, List<XMLInOut._c280_._c281_>> _f4934_
+        public Dictionary<_sc_, List<XMLInOut.ProductSymbols._c281_>> _f4934_
         {
             get { return chosen; }
         }
@@ -57,9 +57,9 @@ namespace EvviVan
             symbolList.Items.Clear();
             if (shown != null)
             {
-                List<XMLInOut._c280_._c281_> checked_symbols;
+                List<XMLInOut.ProductSymbols._c281_> checked_symbols;
                 chosen.TryGetValue(shown, out checked_symbols);
-                foreach (XMLInOut._c280_._c281_ symbol in Candidates(shown))
+                foreach (XMLInOut.ProductSymbols._c281_ symbol in Candidates(shown))
                     symbolList.Items.Add(symbol, checked_symbols != null && checked_symbols.Contains(symbol));
             }
             symbolList.EndUpdate();
@@ -69,10 +69,10 @@ namespace EvviVan
         {
             if (shown == null)
                 return;
-            List<XMLInOut._c280_._c281_> checked_symbols;
+            List<XMLInOut.ProductSymbols._c281_> checked_symbols;
             if (!chosen.TryGetValue(shown, out checked_symbols))
-                chosen[shown] = checked_symbols = new List<XMLInOut._c280_._c281_>();
-            XMLInOut._c280_._c281_ symbol = (XMLInOut._c280_._c281_)symbolList.Items[e.Index];
+                chosen[shown] = checked_symbols = new List<XMLInOut.ProductSymbols._c281_>();
+            XMLInOut.ProductSymbols._c281_ symbol = (XMLInOut.ProductSymbols._c281_)symbolList.Items[e.Index];
             if (e.NewValue == CheckState.Checked)
             {
                 if (!checked_symbols.Contains(symbol))
@@ -83,12 +83,12 @@ namespace EvviVan
         }
 
         /// <summary>The library symbols that fit an article (found once, then kept).</summary>
-        List<XMLInOut._c280_._c281_> Candidates(_sc_ item)
+        List<XMLInOut.ProductSymbols._c281_> Candidates(_sc_ item)
         {
-            List<XMLInOut._c280_._c281_> list;
+            List<XMLInOut.ProductSymbols._c281_> list;
             if (candidates.TryGetValue(item, out list))
                 return list;
-            list = new List<XMLInOut._c280_._c281_>();
+            list = new List<XMLInOut.ProductSymbols._c281_>();
             candidates[item] = list;
             List<string> names = new List<string>();
             AddNames(names, item.sym_name);
@@ -110,7 +110,7 @@ namespace EvviVan
             {
                 FTCircuit symbol = library._f1221_(name);
                 if (symbol != null && symbol.Components.Count > 0)
-                    list.Add(new XMLInOut._c280_._c281_(name, symbol.description));
+                    list.Add(new XMLInOut.ProductSymbols._c281_(name, symbol.description));
             }
             return list;
         }

@@ -9,7 +9,7 @@ namespace GalriVia
 				/// symbol selection of an imported product list); the symbols are inserted as they
 				/// are, without the ident-code search.
 				/// </summary>
-				public class _c280_
+				public class ProductSymbols
 				{
 						public DkiDbStruct Entry;
 						/// <summary>
@@ -18,7 +18,7 @@ namespace GalriVia
 						public string Description;
 						public List<_c281_> Symbols;
 
-						public _c280_(DkiDbStruct entry, string description, List<_c281_> symbols)
+						public ProductSymbols(DkiDbStruct entry, string description, List<_c281_> symbols)
 						{
 								Entry = entry;
 								Description = description;
