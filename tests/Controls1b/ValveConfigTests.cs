@@ -67,7 +67,7 @@ namespace Tests.Controls1b
                     {
                         ValveConfigCtrl panel = ValvePage(dlg);
                         // the valve's body is read back into the first position, named by its catalogue code
-                        body = ((SymCtrl._c2b7_)panel.Controls.Find("symBody1", true)[0])._f106e_.DKI.description;
+                        body = ((SymCtrl.SymbolPicker)panel.Controls.Find("symBody1", true)[0])._f106e_.DKI.description;
                         panel.ConfigChanged += delegate { changes++; };
 
                         ((CheckBox)panel.Controls.Find("chkRightSpringReturned", true)[0]).Checked = true;
@@ -127,8 +127,8 @@ namespace Tests.Controls1b
                     var props = Drive<ComponentPropertiesDialog>(dlg =>
                     {
                         ValveConfigCtrl panel = ValvePage(dlg);
-                        body = ((SymCtrl._c2b7_)panel.Controls.Find("symBody1", true)[0])._f106e_.DKI.description;
-                        manual = ((SymCtrl._c2b7_)panel.Controls.Find("symLeftManual", true)[0])._f106e_.DKI.description;
+                        body = ((SymCtrl.SymbolPicker)panel.Controls.Find("symBody1", true)[0])._f106e_.DKI.description;
+                        manual = ((SymCtrl.SymbolPicker)panel.Controls.Find("symLeftManual", true)[0])._f106e_.DKI.description;
                         springRight = ((CheckBox)panel.Controls.Find("chkRightSpringReturned", true)[0]).Checked;
                         ((CheckBox)panel.Controls.Find("chkLeftSpringReturned", true)[0]).Checked = true;
                         ((Button)dlg.Controls.Find("ButtonOK", true)[0]).PerformClick();

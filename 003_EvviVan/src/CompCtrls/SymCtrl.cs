@@ -10,14 +10,14 @@ namespace SymCtrl
     /// <summary>
     /// Tells the owner that the symbol chosen in a picker changed.
     /// </summary>
-    public delegate void CallBackDelegate(_c2b7_ sender);
+    public delegate void CallBackDelegate(SymbolPicker sender);
 
     /// <summary>
     /// A symbol picker: shows the chosen symbol (_f106e_) drawn into the control. A click opens
     /// the list of offered symbols (items; a null item stands for "none"); the one picked
     /// becomes the choice and is reported through _f8bf_.
     /// </summary>
-    public class _c2b7_ : UserControl
+    public class SymbolPicker : UserControl
     {
         // the symbols offered, in list order; null offers "none"
         public ArrayList items = new ArrayList();
@@ -27,7 +27,7 @@ namespace SymCtrl
         private Bitmap image;
         private readonly ToolTip tip = new ToolTip();
 
-        public _c2b7_()
+        public SymbolPicker()
         {
             DoubleBuffered = true;
             BorderStyle = BorderStyle.FixedSingle;

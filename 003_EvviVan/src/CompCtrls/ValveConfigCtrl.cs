@@ -32,12 +32,12 @@ namespace CompCtrls
 		private System.Windows.Forms.Label lblRightElectrically;
 		private System.Windows.Forms.CheckBox chkRightPneumaticSpring;
 		private System.Windows.Forms.CheckBox chkRightExternalSupply;
-		private SymCtrl._c2b7_ symRightMechanical;
+		private SymCtrl.SymbolPicker symRightMechanical;
 		private System.Windows.Forms.Label lblRightPneumatically;
-		private SymCtrl._c2b7_ symRightPneumatic;
+		private SymCtrl.SymbolPicker symRightPneumatic;
 		private System.Windows.Forms.Label lblRightMechanically;
 		private System.Windows.Forms.CheckBox chkRightPiloted;
-		private SymCtrl._c2b7_ symRightManual;
+		private SymCtrl.SymbolPicker symRightManual;
 		private System.Windows.Forms.Label lblRightManually;
 		private System.Windows.Forms.CheckBox chkRightSpringReturned;
 		private System.Windows.Forms.GroupBox groupLeftActuation;
@@ -51,18 +51,18 @@ namespace CompCtrls
 		private System.Windows.Forms.CheckBox chkLeftPneumaticSpring;
 		private System.Windows.Forms.CheckBox chkLeftPiloted;
 		private System.Windows.Forms.CheckBox chkLeftSpringReturned;
-		private SymCtrl._c2b7_ symLeftMechanical;
-		private SymCtrl._c2b7_ symLeftPneumatic;
-		private SymCtrl._c2b7_ symLeftManual;
+		private SymCtrl.SymbolPicker symLeftMechanical;
+		private SymCtrl.SymbolPicker symLeftPneumatic;
+		private SymCtrl.SymbolPicker symLeftManual;
 		private System.Windows.Forms.GroupBox groupValveBody;
 		private System.Windows.Forms.GroupBox groupDominantSignal;
 		private System.Windows.Forms.RadioButton rbDominantRight;
 		private System.Windows.Forms.RadioButton rbDominantLeft;
 		private System.Windows.Forms.CheckBox chkDominantSignal;
-		private SymCtrl._c2b7_ symBody4;
-		private SymCtrl._c2b7_ symBody3;
-		private SymCtrl._c2b7_ symBody2;
-		private SymCtrl._c2b7_ symBody1;
+		private SymCtrl.SymbolPicker symBody4;
+		private SymCtrl.SymbolPicker symBody3;
+		private SymCtrl.SymbolPicker symBody2;
+		private SymCtrl.SymbolPicker symBody1;
 		private System.Windows.Forms.GroupBox groupInitialPosition;
 		private System.Windows.Forms.RadioButton rbInitialPosition4;
 		private System.Windows.Forms.RadioButton rbInitialPosition3;
@@ -699,7 +699,7 @@ namespace CompCtrls
 		/// Emptying slot 2, 3 or 4 unchecks and disables its initial-position button. When none of
 		/// 2 to 4 stays checked, position 1 is taken, so one initial position is always set.
 		/// </summary>
-		private void OnBodyChanged(SymCtrl._c2b7_ body)
+		private void OnBodyChanged(SymCtrl.SymbolPicker body)
 		{
 			if (body == symBody2)
 			{
@@ -725,7 +725,7 @@ namespace CompCtrls
 			NotifyConfigChanged();
 		}
 
-		private void OnActuatorChanged(SymCtrl._c2b7_ body)
+		private void OnActuatorChanged(SymCtrl.SymbolPicker body)
 		{
 			NotifyConfigChanged();
 		}
@@ -806,12 +806,12 @@ namespace CompCtrls
 			this.lblRightElectrically = new System.Windows.Forms.Label();
 			this.chkRightPneumaticSpring = new System.Windows.Forms.CheckBox();
 			this.chkRightExternalSupply = new System.Windows.Forms.CheckBox();
-			this.symRightMechanical = new SymCtrl._c2b7_();
+			this.symRightMechanical = new SymCtrl.SymbolPicker();
 			this.lblRightPneumatically = new System.Windows.Forms.Label();
-			this.symRightPneumatic = new SymCtrl._c2b7_();
+			this.symRightPneumatic = new SymCtrl.SymbolPicker();
 			this.lblRightMechanically = new System.Windows.Forms.Label();
 			this.chkRightPiloted = new System.Windows.Forms.CheckBox();
-			this.symRightManual = new SymCtrl._c2b7_();
+			this.symRightManual = new SymCtrl.SymbolPicker();
 			this.lblRightManually = new System.Windows.Forms.Label();
 			this.chkRightSpringReturned = new System.Windows.Forms.CheckBox();
 			this.groupLeftActuation = new System.Windows.Forms.GroupBox();
@@ -825,18 +825,18 @@ namespace CompCtrls
 			this.chkLeftPneumaticSpring = new System.Windows.Forms.CheckBox();
 			this.chkLeftPiloted = new System.Windows.Forms.CheckBox();
 			this.chkLeftSpringReturned = new System.Windows.Forms.CheckBox();
-			this.symLeftMechanical = new SymCtrl._c2b7_();
-			this.symLeftPneumatic = new SymCtrl._c2b7_();
-			this.symLeftManual = new SymCtrl._c2b7_();
+			this.symLeftMechanical = new SymCtrl.SymbolPicker();
+			this.symLeftPneumatic = new SymCtrl.SymbolPicker();
+			this.symLeftManual = new SymCtrl.SymbolPicker();
 			this.groupValveBody = new System.Windows.Forms.GroupBox();
 			this.groupDominantSignal = new System.Windows.Forms.GroupBox();
 			this.rbDominantRight = new System.Windows.Forms.RadioButton();
 			this.rbDominantLeft = new System.Windows.Forms.RadioButton();
 			this.chkDominantSignal = new System.Windows.Forms.CheckBox();
-			this.symBody4 = new SymCtrl._c2b7_();
-			this.symBody3 = new SymCtrl._c2b7_();
-			this.symBody2 = new SymCtrl._c2b7_();
-			this.symBody1 = new SymCtrl._c2b7_();
+			this.symBody4 = new SymCtrl.SymbolPicker();
+			this.symBody3 = new SymCtrl.SymbolPicker();
+			this.symBody2 = new SymCtrl.SymbolPicker();
+			this.symBody1 = new SymCtrl.SymbolPicker();
 			this.groupInitialPosition = new System.Windows.Forms.GroupBox();
 			this.rbInitialPosition4 = new System.Windows.Forms.RadioButton();
 			this.rbInitialPosition3 = new System.Windows.Forms.RadioButton();
