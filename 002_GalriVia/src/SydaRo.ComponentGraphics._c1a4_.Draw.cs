@@ -103,7 +103,7 @@ namespace GalriVia
         }
 
         public void _f35bf_(
-          _c21d_ new_hatching_settings,
+          HatchingSettings new_hatching_settings,
           double sx,
           double sy,
           double r,

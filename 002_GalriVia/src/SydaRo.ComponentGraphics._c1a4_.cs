@@ -60,9 +60,9 @@ namespace GalriVia
                     /// The hatching as settings for the user (spacings in mm), the inverse of
                     /// _f35bf_: spacings are scaled back by the page scale.
                     /// </summary>
-                    public _c21d_ _f3327_(double scale)
+                    public HatchingSettings _f3327_(double scale)
                     {
-                        _c21d_ h = new _c21d_();
+                        HatchingSettings h = new HatchingSettings();
                         h.Angle = angle;
                         h.Spacing = FTConvert.PixelToUnit(spacing * scale, FTUnitLength.Unit_mm);
                         h._f3c8e_ = "mm";

@@ -4,7 +4,7 @@ namespace EvviVan
     {
         private void InitializeComponent()
         {
-            GalriVia._c21d_ hatchingSettings = new GalriVia._c21d_();
+            GalriVia.HatchingSettings hatchingSettings = new GalriVia.HatchingSettings();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ObjectPropertiesDialog));
             this.buttonReset = new System.Windows.Forms.Button();
             this.labelDegrees = new System.Windows.Forms.Label();

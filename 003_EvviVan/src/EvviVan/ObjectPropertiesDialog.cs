@@ -451,7 +451,7 @@ namespace EvviVan
 							}
 							else if (!FTCompare._f3c38_(graphicsLayer.Hatching, hatching))
 							{
-								this.hatchingControl.HatchingSettings = new _c21d_();
+								this.hatchingControl.HatchingSettings = new HatchingSettings();
 								this.checkBoxHatching.CheckState = CheckState.Indeterminate;
 							}
 						}
@@ -1111,7 +1111,7 @@ namespace EvviVan
 			bool hasFillColor = false;
 			bool sectorMode = false;
 			bool hasFillMode = false;
-			_c21d_ hatching = new _c21d_();
+			HatchingSettings hatching = new HatchingSettings();
 			bool hasHatching = false;
 			DesignatingSystem designatingSystem = DesignatingSystem.None;
 			bool hasDesignatingSystem = false;

@@ -7,7 +7,7 @@ using GalriVia;
 namespace FTHatchingControl
 {
     /// <summary>
-    /// Editor of a hatching (GalriVia._c21d_): angle, spacing and line width in one row, the line
+    /// Editor of a hatching (GalriVia.HatchingSettings): angle, spacing and line width in one row, the line
     /// colour on a button. HatchingSettings hands out a copy of the values shown.
     /// </summary>
     public class HatchingControl : UserControl
@@ -16,7 +16,7 @@ namespace FTHatchingControl
         private readonly NumericUpDown spacing = new NumericUpDown { Minimum = 0.1m, Maximum = 1000, DecimalPlaces = 2, Increment = 0.5m, Width = 55 };
         private readonly NumericUpDown width = new NumericUpDown { Minimum = 0, Maximum = 100, DecimalPlaces = 2, Increment = 0.05m, Width = 55 };
         private readonly Button color = new Button { Width = 24, FlatStyle = FlatStyle.Flat };
-        private _c21d_ settings = new _c21d_();
+        private HatchingSettings settings = new HatchingSettings();
 
         public HatchingControl()
         {
@@ -32,11 +32,11 @@ namespace FTHatchingControl
             HatchingSettings = settings;
         }
 
-        public _c21d_ HatchingSettings
+        public HatchingSettings HatchingSettings
         {
             get
             {
-                _c21d_ h = Copy(settings);
+                HatchingSettings h = Copy(settings);
                 h.Angle = (double)angle.Value;
                 h.Spacing = (double)spacing.Value;
                 h._f3c8a_ = (double)width.Value;
@@ -45,7 +45,7 @@ namespace FTHatchingControl
             }
             set
             {
-                settings = value != null ? Copy(value) : new _c21d_();
+                settings = value != null ? Copy(value) : new HatchingSettings();
                 angle.Value = Clamp(angle, settings.Angle);
                 spacing.Value = Clamp(spacing, settings.Spacing);
                 width.Value = Clamp(width, settings._f3c8a_);
@@ -54,9 +54,9 @@ namespace FTHatchingControl
         }
 
         // the values not shown here (units, line style, cross hatching) are handed on unchanged
-        private static _c21d_ Copy(_c21d_ s)
+        private static HatchingSettings Copy(HatchingSettings s)
         {
-            return new _c21d_
+            return new HatchingSettings
             {
                 Angle = s.Angle, Spacing = s.Spacing, _f3c8e_ = s._f3c8e_, LineStyle = s.LineStyle, _f3c8a_ = s._f3c8a_,
                 LineColor = s.LineColor, _f3c90_ = s._f3c90_, _f3c8c_ = s._f3c8c_, _f3c8d_ = s._f3c8d_, _f3c8f_ = s._f3c8f_,

@@ -7,7 +7,7 @@ namespace GalriVia
     /// Hatching settings as entered by the user (lengths with their units), turned into a
     /// layer's hatching by SydaRo.ComponentGraphics._c1a4_._f35bf_.
     /// </summary>
-    public class _c21d_
+    public class HatchingSettings
     {
         public double Angle;
         public double Spacing;
