@@ -65,7 +65,7 @@ namespace GalriVia
 
 namespace GalriVia
 {
-    // Cross-reference format defaults, restored by the format editor's reset button (RefCtrl._c294_).
+    // Cross-reference format defaults, restored by the format editor's reset button (RefCtrl.CrossReferenceFormatControl).
     public static partial class FTConst
     {
         public const string _f3bd6_ = "[%ID%][/%PG%][.%CL%]";

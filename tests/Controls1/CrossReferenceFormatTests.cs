@@ -31,7 +31,7 @@ namespace Tests.Controls1
                     var shown = ConfirmOptions(dlg =>
                     {
                         Get<TabControl>(dlg, "tabControl").SelectedTab = Get<TabPage>(dlg, "tabPageReferences");
-                        var editor = Get<RefCtrl._c294_>(dlg, "referenceFormatControl");
+                        var editor = Get<RefCtrl.CrossReferenceFormatControl>(dlg, "referenceFormatControl");
                         var preview = Find<TextBox>(editor, "exampleTextBox");
                         Assert.Equal("-P1.3", preview.Text);
 
@@ -58,7 +58,7 @@ namespace Tests.Controls1
         {
             using (var form = new Form())
             {
-                var editor = new RefCtrl._c294_();
+                var editor = new RefCtrl.CrossReferenceFormatControl();
                 form.Controls.Add(editor);
                 form.Show();
                 editor._f8db_("[-%PG%]", false);

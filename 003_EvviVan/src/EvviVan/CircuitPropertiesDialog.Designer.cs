@@ -580,7 +580,7 @@ namespace EvviVan
 		private GroupBox _f24f3_;
 		private TabPage _f24f4_;
 		private CheckBox _f2a2e_;
-		private RefCtrl._c294_ _f2a2f_;
+		private RefCtrl.CrossReferenceFormatControl _f2a2f_;
 		private TextBox _f2a30_;
 		private Label _f2a31_;
 		private TabPage _f2a32_;

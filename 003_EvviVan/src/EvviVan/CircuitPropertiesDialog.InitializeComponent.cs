@@ -383,7 +383,7 @@ namespace EvviVan
 			this._f24f4_ = new System.Windows.Forms.TabPage();
 			this._f2a48_ = new System.Windows.Forms.Button();
 			this._f2a41_ = new System.Windows.Forms.Button();
-			this._f2a2f_ = new RefCtrl._c294_();
+			this._f2a2f_ = new RefCtrl.CrossReferenceFormatControl();
 			this._f2a2e_ = new System.Windows.Forms.CheckBox();
 			this._f2a1a_ = new System.Windows.Forms.TabPage();
 			this._f2a4c_ = new System.Windows.Forms.Button();

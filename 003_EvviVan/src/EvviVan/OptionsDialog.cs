@@ -1334,7 +1334,7 @@ namespace EvviVan
             this.checkBoxEnumerate = new CheckBox();
             this.tabPageReferences = new TabPage();
             this.groupBoxReferenceDefaults = new GroupBox();
-            this.referenceFormatControl = new RefCtrl._c294_();
+            this.referenceFormatControl = new RefCtrl.CrossReferenceFormatControl();
             this.tabPageConnections = new TabPage();
             this.groupBoxConnectAutomatically = new GroupBox();
             this.groupBoxGrafcetConnector = new GroupBox();
@@ -3522,7 +3522,7 @@ namespace EvviVan
         private GroupBox groupBoxTranslationTable;
         private TabPage tabPageReferences;
         private GroupBox groupBoxReferenceDefaults;
-        private RefCtrl._c294_ referenceFormatControl;
+        private RefCtrl.CrossReferenceFormatControl referenceFormatControl;
         private TabPage tabPageConnections;
         private GroupBox groupBoxConnectAutomatically;
         private CheckBox checkBoxSameTypeOnly;

@@ -92,7 +92,7 @@ namespace EvviVan {
         private GroupBox groupBoxTranslationTable;
         private TabPage tabPageReferences;
         private GroupBox groupBoxReferences;
-        private RefCtrl._c294_ crossReferenceControl;
+        private RefCtrl.CrossReferenceFormatControl crossReferenceControl;
         private TabPage tabPageConnections;
         private GroupBox groupBoxConnectAutomatically;
         private CheckBox checkBoxSameTypeOnly;
@@ -265,7 +265,7 @@ namespace EvviVan {
             checkBoxEnumerateAutomatically = new CheckBox();
             tabPageReferences = new TabPage();
             groupBoxReferences = new GroupBox();
-            crossReferenceControl = new RefCtrl._c294_();
+            crossReferenceControl = new RefCtrl.CrossReferenceFormatControl();
             tabPageConnections = new TabPage();
             groupBoxConnectAutomatically = new GroupBox();
             groupBoxGrafcetConnector = new GroupBox();

@@ -7,7 +7,7 @@ namespace RefCtrl
     using System.Windows.Forms;
     using System.Text.RegularExpressions;
 
-    public class _c294_ : System.Windows.Forms.UserControl
+    public class CrossReferenceFormatControl : System.Windows.Forms.UserControl
     {
         /// <summary>
         /// Each bracketed segment is "[prefix%XX%suffix]": "id" takes exactly the two characters
@@ -56,7 +56,7 @@ namespace RefCtrl
 
 
 
-        public _c294_()
+        public CrossReferenceFormatControl()
         {
             this.InitializeComponent();
             // The same item instances are shared by all six lists; the first, blank item means
@@ -99,9 +99,9 @@ namespace RefCtrl
         }
 
 
-        private _c294_.FormatItem GetFormatItem(System.Windows.Forms.ComboBox comboBox, string var)
+        private CrossReferenceFormatControl.FormatItem GetFormatItem(System.Windows.Forms.ComboBox comboBox, string var)
         {
-            foreach (_c294_.FormatItem item in comboBox.Items)
+            foreach (CrossReferenceFormatControl.FormatItem item in comboBox.Items)
             {
                 if (item.var == var)
                     return item;
@@ -230,17 +230,17 @@ namespace RefCtrl
             // both give empty text, so either one skips the row, and the cast below is reached
             // only with an item selected.
             if (formatComboBox1.Text.Length > 0) 
-                result += "[" + SanitizeText(prefixTextBox1) + ((_c294_.FormatItem)formatComboBox1.SelectedItem).var + SanitizeText(suffixTextBox1) + "]";
+                result += "[" + SanitizeText(prefixTextBox1) + ((CrossReferenceFormatControl.FormatItem)formatComboBox1.SelectedItem).var + SanitizeText(suffixTextBox1) + "]";
             if (formatComboBox2.Text.Length > 0) 
-                result += "[" + SanitizeText(prefixTextBox2) + ((_c294_.FormatItem)formatComboBox2.SelectedItem).var + SanitizeText(suffixTextBox2) + "]";
+                result += "[" + SanitizeText(prefixTextBox2) + ((CrossReferenceFormatControl.FormatItem)formatComboBox2.SelectedItem).var + SanitizeText(suffixTextBox2) + "]";
             if (formatComboBox3.Text.Length > 0) 
-                result += "[" + SanitizeText(prefixTextBox3) + ((_c294_.FormatItem)formatComboBox3.SelectedItem).var + SanitizeText(suffixTextBox3) + "]";
+                result += "[" + SanitizeText(prefixTextBox3) + ((CrossReferenceFormatControl.FormatItem)formatComboBox3.SelectedItem).var + SanitizeText(suffixTextBox3) + "]";
             if (formatComboBox4.Text.Length > 0) 
-                result += "[" + SanitizeText(prefixTextBox4) + ((_c294_.FormatItem)formatComboBox4.SelectedItem).var + SanitizeText(suffixTextBox4) + "]";
+                result += "[" + SanitizeText(prefixTextBox4) + ((CrossReferenceFormatControl.FormatItem)formatComboBox4.SelectedItem).var + SanitizeText(suffixTextBox4) + "]";
             if (formatComboBox5.Text.Length > 0) 
-                result += "[" + SanitizeText(prefixTextBox5) + ((_c294_.FormatItem)formatComboBox5.SelectedItem).var + SanitizeText(suffixTextBox5) + "]";
+                result += "[" + SanitizeText(prefixTextBox5) + ((CrossReferenceFormatControl.FormatItem)formatComboBox5.SelectedItem).var + SanitizeText(suffixTextBox5) + "]";
             if (formatComboBox6.Text.Length > 0) 
-                result += "[" + SanitizeText(prefixTextBox6) + ((_c294_.FormatItem)formatComboBox6.SelectedItem).var + SanitizeText(suffixTextBox6) + "]";
+                result += "[" + SanitizeText(prefixTextBox6) + ((CrossReferenceFormatControl.FormatItem)formatComboBox6.SelectedItem).var + SanitizeText(suffixTextBox6) + "]";
             return result;
         }
 
@@ -536,7 +536,7 @@ namespace RefCtrl
             this.suppressInheritedCheckBox.Text = "~OptionSuppressInheritedData";
             this.suppressInheritedCheckBox.UseVisualStyleBackColor = true;
             // 
-            // _c294_
+            // CrossReferenceFormatControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
