@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace GalriVia
 {
-    // The steps after the objects of an old circuit file are read (003 _c22d_._f3e7d_): the old
+    // The steps after the objects of an old circuit file are read (003 LegacyCircuitReader._f3e7d_): the old
     // files give joins and lines apart from the components and line points on the page.
     public partial class FTCircuit
     {

@@ -80,7 +80,7 @@ namespace GalriVia
 
         // a page for the circuit file file_name: a page file the program wrote (XMLInOut._f45cd_,
         // told apart by its content) is read whole by its page reader; a file of the older format
-        // by the reader of those files (_c22d_): its objects, paper, drawing layers (1..8) and
+        // by the reader of those files (LegacyCircuitReader): its objects, paper, drawing layers (1..8) and
         // description (first description line, else the file name); a file it cannot read leaves
         // the page empty
         public FTCircuit(string file_name, FTKB kb)
@@ -93,10 +93,10 @@ namespace GalriVia
                 return;
             }
             _c161_[] layers = new _c161_[9];
-            _c22d_.DescrItem props;
+            LegacyCircuitReader.DescrItem props;
             _s28_ paper;
             _c172_ parts_list;
-            _c158_<SydaRo> comps = _c22d_._f3e7d_(file_name, kb, layers, out props, out paper, out parts_list, null);
+            _c158_<SydaRo> comps = LegacyCircuitReader._f3e7d_(file_name, kb, layers, out props, out paper, out parts_list, null);
             if (comps == null)
                 return;
             Components = comps;

@@ -86,7 +86,7 @@ namespace GalriVia
 {
     // Catalogue code of each part of the way-valve template (SharedResources._f3343_/_f3344_),
     // named after its layer: the bodies "B<ways>_<n>" as in the circuit reader's body tables
-    // (_c22d_), the left actuations as the codes the reader turns into those layers (AL_MA1 ->
+    // (LegacyCircuitReader), the left actuations as the codes the reader turns into those layers (AL_MA1 ->
     // AMANL1, AL_ME3B -> AMECHL3b, AL_PE12 -> APNEUEML). Read by the valve configurator
     // (CompCtrls.ValveConfigCtrl), which looks a right part up under its left name.
     public static partial class FTConst
@@ -96,7 +96,7 @@ namespace GalriVia
         static System.Collections.Generic.Dictionary<string, string> _ValveLayerCodes()
         {
             var map = new System.Collections.Generic.Dictionary<string, string>();
-            foreach (var bodies in _c22d_._ValveBodyTables())
+            foreach (var bodies in LegacyCircuitReader._ValveBodyTables())
                 foreach (var code in bodies)
                     map[code.Value] = code.Key;
             // manual: the even variants are detented, "F"

@@ -176,7 +176,7 @@ namespace GalriVia
             }
         }
 
-        #region cylinder values (old circuit reader: _c22d_ SetupCylinder)
+        #region cylinder values (old circuit reader: LegacyCircuitReader SetupCylinder)
         // Diameters are in mm (as the cylinder models hold them), the stroke in m; results in SI
         // units (kg, N, Pa, m/s). The friction of a pneumatic cylinder comes from its seals and
         // grows with their length (the piston circumference); the values below are the friction

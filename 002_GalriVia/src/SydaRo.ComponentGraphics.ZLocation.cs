@@ -6,7 +6,7 @@ namespace GalriVia
         {
             // where a drawing object stands against the symbols of the page: behind them, among
             // them, or in front of them (object properties dialog 003 ObjectPropertiesDialog; the older circuit
-            // reader 003 _c22d_ sets it as _f35b8_)
+            // reader 003 LegacyCircuitReader sets it as _f35b8_)
             public enum ZLocation
             {
                 Background,

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace GalriVia
 {
-    // What the reader of the old circuit files (_c22d_) keeps on a component.
+    // What the reader of the old circuit files (LegacyCircuitReader) keeps on a component.
     public partial class SydaRo
     {
         public partial class ComponentGraphics

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace GalriVia
 {
-    public partial class _c22d_
+    public partial class LegacyCircuitReader
     {
         // the parts of an older project file, in the order they follow each other
         enum ProjectSection

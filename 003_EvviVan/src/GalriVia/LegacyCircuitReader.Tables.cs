@@ -4,7 +4,7 @@ using System.Text;
 using System.Collections.Generic;
 
 namespace GalriVia {
-    public partial class _c22d_ {
+    public partial class LegacyCircuitReader {
         /// <summary>
         /// Null until a name is assigned.
         /// </summary>

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace GalriVia
 {
-	public partial class _c22d_
+	public partial class LegacyCircuitReader
 	{
 		///<summary>Reads a file stream that contains a FluidDraw circuit and returns this circuit as a list of SydaRos.</summary>
 		///<param name="fs">the file stream to read</param>

@@ -9,7 +9,7 @@ using System.Drawing.Imaging;
 
 namespace GalriVia
 {
-    public partial class _c22d_
+    public partial class LegacyCircuitReader
     {
         static bool mapping_done = false;
         // how _f3e5e_ decodes the lines of the file being read: 1 plain text, 2 permuted (set by _f3e6d_)

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace GalriVia
 {
-    public partial class _c22d_
+    public partial class LegacyCircuitReader
     {
         /// <summary>
         /// Rebuilds an imported directional valve in place from the template valve. Any exception
