@@ -171,9 +171,9 @@ namespace GalriVia
                     {
                         if (comp.is_cross_reference_object && comp.GraphProps.text_box != null)
                         {
-                            comp.GraphProps.text_box.font_name = GalriVia.Options._c1cd_.CrossReferenceFont.Value;
-                            comp.GraphProps.text_box.height = GalriVia.Options._c1cd_.CrossReferenceFontSize.Value;
-                            comp.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options._c1cd_.CrossReferenceFontStyle.Value;
+                            comp.GraphProps.text_box.font_name = GalriVia.Options.GeneralOptions.CrossReferenceFont.Value;
+                            comp.GraphProps.text_box.height = GalriVia.Options.GeneralOptions.CrossReferenceFontSize.Value;
+                            comp.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options.GeneralOptions.CrossReferenceFontStyle.Value;
                         }
                     }
                     catch
@@ -183,9 +183,9 @@ namespace GalriVia
                     {
                         if (comp._f3318_ != null && new_comps.Contains(comp._f3318_) && comp._f3318_ != null)
                         {
-                            comp._f3318_.GraphProps.text_box.font_name = GalriVia.Options._c1cd_.ComponentIDFont.Value;
-                            comp._f3318_.GraphProps.text_box.height = GalriVia.Options._c1cd_.ComponentIDFontSize.Value;
-                            comp._f3318_.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options._c1cd_.ComponentIDFontStyle.Value;
+                            comp._f3318_.GraphProps.text_box.font_name = GalriVia.Options.GeneralOptions.ComponentIDFont.Value;
+                            comp._f3318_.GraphProps.text_box.height = GalriVia.Options.GeneralOptions.ComponentIDFontSize.Value;
+                            comp._f3318_.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options.GeneralOptions.ComponentIDFontStyle.Value;
                         }
                     }
                     catch
@@ -197,9 +197,9 @@ namespace GalriVia
                         {
                             if (connector._f387d_ != null && new_comps.Contains(connector._f387d_) && connector._f387d_.GraphProps.text_box != null)
                             {
-                                connector._f387d_.GraphProps.text_box.font_name = GalriVia.Options._c1cd_.ConnectorIDFont.Value;
-                                connector._f387d_.GraphProps.text_box.height = GalriVia.Options._c1cd_.ConnectorIDFontSize.Value;
-                                connector._f387d_.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options._c1cd_.ConnectorIDFontStyle.Value;
+                                connector._f387d_.GraphProps.text_box.font_name = GalriVia.Options.GeneralOptions.ConnectorIDFont.Value;
+                                connector._f387d_.GraphProps.text_box.height = GalriVia.Options.GeneralOptions.ConnectorIDFontSize.Value;
+                                connector._f387d_.GraphProps.text_box._f243_ = (FontStyle)GalriVia.Options.GeneralOptions.ConnectorIDFontStyle.Value;
                             }
                         }
                         catch
@@ -240,7 +240,7 @@ namespace GalriVia
                                 {
                                     // The default prefix depends on the EN 81346-2 option. A
                                     // symbol requirement that matches this connector replaces it.
-                                    string prefix = GalriVia.Options._c1cd_.ReferenceDesignationEN81346_2.Value ? "MB" : "M";
+                                    string prefix = GalriVia.Options.GeneralOptions.ReferenceDesignationEN81346_2.Value ? "MB" : "M";
                                     try
                                     {
                                         string symbolName = comp.DKI?.sym_name?.ToUpper();

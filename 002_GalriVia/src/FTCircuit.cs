@@ -12,7 +12,7 @@ namespace GalriVia
         public void _f2e19_(FTLine ln, string copied_designation, FTProject prj, bool consider_project, HashSet<string> compDesigs = null)
         {
 			if (!SharedResources._f31ab_(SharedResources._f31a5_.FluidDrawV7)) return;
-			if (!GalriVia.Options._c1cd_.AutoDesignationEnumeration.Value || !GalriVia.Options._c1cd_.AutoDesignationEnumLinesV7.Value) return;
+			if (!GalriVia.Options.GeneralOptions.AutoDesignationEnumeration.Value || !GalriVia.Options.GeneralOptions.AutoDesignationEnumLinesV7.Value) return;
 			try
 			{
 				// Strips trailing digits and underscores to get the numbering prefix, e.g. "1V12"

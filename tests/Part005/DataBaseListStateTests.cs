@@ -20,7 +20,7 @@ namespace Tests.Part005
                 string db = Path.Combine(dir, "parts.db"), table = Path.Combine(dir, "words.txt");
                 File.WriteAllText(db, "");
                 File.WriteAllText(table, "");
-                _c1cd_.LastSelectedDataBase.Value = db;
+                GeneralOptions.LastSelectedDataBase.Value = db;
                 DataBaseListState state = new DataBaseListState(
                     new List<TranslationTableState> { new TranslationTableState { FileName = table }, new TranslationTableState { FileName = Path.Combine(dir, "gone.txt") } },
                     new List<DatabaseState> { new DatabaseState { FileName = Path.Combine(dir, "gone.db") }, new DatabaseState { FileName = db } });
@@ -28,14 +28,14 @@ namespace Tests.Part005
                 Assert.Equal(new[] { db }, state.DataBases);
                 Assert.Equal(db, SharedResources._f18a4_);
 
-                _c1cd_.TranslationTable.Value = table;
+                GeneralOptions.TranslationTable.Value = table;
                 state.TranslationTables.Clear();
                 state.DataBases.Add(db + "2");
                 state.Save();
-                Assert.Empty(_c1cd_.TranslationTables.Value);
-                Assert.Null(_c1cd_.TranslationTable.Value);
-                Assert.Equal(new[] { db, db + "2" }, _c1cd_.DataBases.FileNames);
-                Assert.Equal(db, _c1cd_.LastSelectedDataBase.Value);
+                Assert.Empty(GeneralOptions.TranslationTables.Value);
+                Assert.Null(GeneralOptions.TranslationTable.Value);
+                Assert.Equal(new[] { db, db + "2" }, GeneralOptions.DataBases.FileNames);
+                Assert.Equal(db, GeneralOptions.LastSelectedDataBase.Value);
             }
             finally
             {

@@ -188,7 +188,7 @@ namespace CompCtrls
                             }
                             else
                             {
-                                BrowseObjectsCtrl.BrowseAttribs browse_attribs = new BrowseObjectsCtrl.BrowseAttribs(Project, SelectedCircuit, GalriVia.Options._c1cd_.LanguageProductCatalogue.Value, true, false
+                                BrowseObjectsCtrl.BrowseAttribs browse_attribs = new BrowseObjectsCtrl.BrowseAttribs(Project, SelectedCircuit, GalriVia.Options.GeneralOptions.LanguageProductCatalogue.Value, true, false
                                     , false
                                     , false
                                     , false

@@ -212,9 +212,9 @@ namespace EvviVan {
 			try {
 				_f2a59_.Checked = false;
 				if (circ != null) {
-					circ._f2c3c_ = new List<FTCircuit._c15a_>(GalriVia.Options._c1cd_.AutoAttribDisplay.Value);
+					circ._f2c3c_ = new List<FTCircuit._c15a_>(GalriVia.Options.GeneralOptions.AutoAttribDisplay.Value);
 				} else {
-					node._f2c3c_ = new List<FTCircuit._c15a_>(GalriVia.Options._c1cd_.AutoAttribDisplay.Value);
+					node._f2c3c_ = new List<FTCircuit._c15a_>(GalriVia.Options.GeneralOptions.AutoAttribDisplay.Value);
 				}
 				_f19_(false);
 			} catch {
@@ -222,7 +222,7 @@ namespace EvviVan {
 		}
 		private void _f2a05_(object sender, EventArgs e) {
 			try {
-				_f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.General, GalriVia.Options._c1cd_.AutoAttribDisplay);
+				_f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.General, GalriVia.Options.GeneralOptions.AutoAttribDisplay);
 			} catch {
 			}
 		}
@@ -306,13 +306,13 @@ namespace EvviVan {
 		}
 		private void _f2a0b_(object sender, EventArgs e) {
 			_f2a6e_.Checked = false;
-			_f2a6a_.Text = GalriVia.Options._c1cd_.OPCUAServerPort.Value.ToString();
-			_f2a70_.Checked = GalriVia.Options._c1cd_.OPCIntegerNodeIDs.Value;
-			_f2a71_.Checked = !GalriVia.Options._c1cd_.OPCIntegerNodeIDs.Value;
-			_f2a6b_.Checked = GalriVia.Options._c1cd_.OptionVerboseOPCNodeIDs.Value;
+			_f2a6a_.Text = GalriVia.Options.GeneralOptions.OPCUAServerPort.Value.ToString();
+			_f2a70_.Checked = GalriVia.Options.GeneralOptions.OPCIntegerNodeIDs.Value;
+			_f2a71_.Checked = !GalriVia.Options.GeneralOptions.OPCIntegerNodeIDs.Value;
+			_f2a6b_.Checked = GalriVia.Options.GeneralOptions.OptionVerboseOPCNodeIDs.Value;
 		}
 		private void _f2a0c_(object sender, EventArgs e) {
-			_f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.DdeConnection, GalriVia.Options._c1cd_.OPCUAServerPort);
+			_f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.DdeConnection, GalriVia.Options.GeneralOptions.OPCUAServerPort);
 		}
 		private void _f2a0d_(object sender, EventArgs e) {
 			try {

@@ -817,7 +817,7 @@ namespace EvviVan
                 GalriVia.DesignationFormat form = new GalriVia.DesignationFormat(_f23f_._f1a7c_._f22ad_, _f23f_._f1a7c_._f22ae_, _f23f_._f1a7c_._f22af_, _f23f_._f1a7c_._f404_, _f23f_._f1a7c_._f405_, _f23f_._f1a7c_._f2312_, _f23f_._f1a7c_._f2313_, _f23f_._f1a7c_._f2589_);
                 DesignationFormatControl.SetDesignationFormat(form, false);
                 _f2a74_.Checked = false;
-                _f2a73_.Checked = GalriVia.Options._c1cd_.VerboseDesignationVariableFormat.Value;
+                _f2a73_.Checked = GalriVia.Options.GeneralOptions.VerboseDesignationVariableFormat.Value;
             }
             catch
             {
@@ -950,7 +950,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.PageReferences, GalriVia.Options._c1cd_.ReferenceFormatString);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.PageReferences, GalriVia.Options.GeneralOptions.ReferenceFormatString);
             }
             catch
             {
@@ -961,7 +961,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Designation, GalriVia.Options._c1cd_.DesignationFormatStringUserDefined);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Designation, GalriVia.Options.GeneralOptions.DesignationFormatStringUserDefined);
             }
             catch
             {
@@ -970,32 +970,32 @@ namespace EvviVan
 
         private void _f29ec_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Languages, GalriVia.Options._c1cd_.LanguageProgram);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Languages, GalriVia.Options.GeneralOptions.LanguageProgram);
         }
 
         private void _f29ed_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Simulation, GalriVia.Options._c1cd_.SimIdealLines);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Simulation, GalriVia.Options.GeneralOptions.SimIdealLines);
         }
 
         private void _f29ee_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Grafcet, GalriVia.Options._c1cd_.SimGrafcetMode);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Grafcet, GalriVia.Options.GeneralOptions.SimGrafcetMode);
         }
 
         private void _f29ef_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Save, GalriVia.Options._c1cd_.SaveNewProjectAsSingleFile);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.Save, GalriVia.Options.GeneralOptions.SaveNewProjectAsSingleFile);
         }
 
         private void _f29f0_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.PhysicalEnvironment, GalriVia.Options._c1cd_.PhysicalEnvironmentAmbientTemp);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.PhysicalEnvironment, GalriVia.Options.GeneralOptions.PhysicalEnvironmentAmbientTemp);
         }
 
         private void _f29f1_(object sender, System.EventArgs e)
         {
-            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.FluidProperties, GalriVia.Options._c1cd_.PhysicalFluidBulkModSim);
+            _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.FluidProperties, GalriVia.Options.GeneralOptions.PhysicalFluidBulkModSim);
         }
 
         private void _f29f2_(object sender, System.EventArgs e)
@@ -1170,7 +1170,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.DrawingLayers, GalriVia.Options._c1cd_.DrawingLayers);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.DrawingLayers, GalriVia.Options.GeneralOptions.DrawingLayers);
             }
             catch
             {
@@ -1181,7 +1181,7 @@ namespace EvviVan
         {
             try
             {
-                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.General, GalriVia.Options._c1cd_.ShowLineJump);
+                _f23f_._f1ea5_(_f23f_, OptionsDialog.OptionsTab.General, GalriVia.Options.GeneralOptions.ShowLineJump);
             }
             catch
             {
@@ -1197,11 +1197,11 @@ namespace EvviVan
             try
             {
                 _f2a57_.Checked = false;
-                _f2a54_.Checked = GalriVia.Options._c1cd_.ShowLineJump.Value;
+                _f2a54_.Checked = GalriVia.Options.GeneralOptions.ShowLineJump.Value;
                 if (circ == null && node != null && node.Parent == null)
                 {
-                    _f2a65_.Checked = GalriVia.Options._c1cd_.OptionAllowMultiAttributeTextLines.Value;
-                    _f2a66_.Text = GalriVia.Options._c1cd_.LineTokenDelimiter.Value;
+                    _f2a65_.Checked = GalriVia.Options.GeneralOptions.OptionAllowMultiAttributeTextLines.Value;
+                    _f2a66_.Text = GalriVia.Options.GeneralOptions.LineTokenDelimiter.Value;
                 }
             }
             catch

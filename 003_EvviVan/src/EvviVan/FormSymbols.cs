@@ -741,7 +741,7 @@ namespace EvviVan
 				}
 				// Sources go in the order full tree, standard tree, then project tabs, as in
 				// FindSymCirc.
-				return new FTIdentCode(_f1180_, GetSrc, _f1179_._f2265_[ident_code1], GalriVia.Options._c1cd_.InsertLegacyValveTerminalSymbols.Value);
+				return new FTIdentCode(_f1180_, GetSrc, _f1179_._f2265_[ident_code1], GalriVia.Options.GeneralOptions.InsertLegacyValveTerminalSymbols.Value);
 			}
 			catch
 			{

@@ -23,16 +23,16 @@ namespace EvviVan
             return Path.Combine(settings_folder, "Options.xml");
         }
 
-        /// <summary>Writes every option (_c1cd_.All) to the settings folder.</summary>
+        /// <summary>Writes every option (GeneralOptions.All) to the settings folder.</summary>
         public static void SaveFTGlobalOptionsToXml(string app_name, string settings_folder)
         {
-            Write(_c1cd_.All, OptionsFile(settings_folder));
+            Write(GeneralOptions.All, OptionsFile(settings_folder));
         }
 
         /// <summary>Reads the options saved by SaveFTGlobalOptionsToXml; options not in the file keep their value.</summary>
         public static void LoadFTGlobalOptionsFromXml(string settings_folder)
         {
-            Read(_c1cd_.All, OptionsFile(settings_folder));
+            Read(GeneralOptions.All, OptionsFile(settings_folder));
         }
 
         internal static void Write(OptionsCollection options, string file)

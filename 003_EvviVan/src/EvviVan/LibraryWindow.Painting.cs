@@ -297,8 +297,8 @@ namespace EvviVan
                                                                 // the active standard (EN 81346-2 or the other one)
                                                                 // is drawn bold in the highlight brush. It is shown
                                                                 // even when the global designation option is off.
-                                                                if ((GalriVia.Options._c1cd_.ReferenceDesignationEN81346_2.Value && spec.designation != spec._f1552_)
-                                                                    || !GalriVia.Options._c1cd_.ReferenceDesignationEN81346_2.Value && spec.designation != spec._f103f_)
+                                                                if ((GalriVia.Options.GeneralOptions.ReferenceDesignationEN81346_2.Value && spec.designation != spec._f1552_)
+                                                                    || !GalriVia.Options.GeneralOptions.ReferenceDesignationEN81346_2.Value && spec.designation != spec._f103f_)
                                                                 {
                                                                     designationBrush = highlightBrush;
                                                                     fs = FontStyle.Bold;

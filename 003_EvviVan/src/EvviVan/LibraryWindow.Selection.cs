@@ -811,7 +811,7 @@ namespace EvviVan {
 				foreach (FTCircuit circuit in tree) {
 					foreach (SydaRo component in circuit.Components) {
 						if (component._Attached != null && component._Attached is FTConnector && component.GraphProps.text_box != null) {
-							component.GraphProps.text_box.height = Options._c1cd_.ConnectorIDFontSize.Value;
+							component.GraphProps.text_box.height = Options.GeneralOptions.ConnectorIDFontSize.Value;
 						}
 					}
 				}

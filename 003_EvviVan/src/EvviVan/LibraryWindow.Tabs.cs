@@ -222,7 +222,7 @@ namespace EvviVan
                 {
                     // With the common-library warning option on, the open stops when _f1ed7_
                     // returns false.
-                    if(Options._c1cd_.OpenCommonLibraryWarning.Value)
+                    if(Options.GeneralOptions.OpenCommonLibraryWarning.Value)
                         if(!_f1179_._f1ed7_(file_name, false))
                             return null;
 
@@ -245,7 +245,7 @@ namespace EvviVan
                     if (tmp_prj != null)
                     {
                         // When _f1eda_ returns false, the project opens with _f0_ set.
-                        if (Options._c1cd_.OpenCommonLibraryWarning.Value)
+                        if (Options.GeneralOptions.OpenCommonLibraryWarning.Value)
                             if (!_f1179_._f1eda_(file_name, false))
                                 tmp_prj._f0_ = true;
                     }
@@ -393,7 +393,7 @@ namespace EvviVan
                                             break;
                                         }
                                 }
-                                else if (!string.IsNullOrEmpty(close_prj.file_name) && Options._c1cd_.OpenCommonLibraryWarning.Value)
+                                else if (!string.IsNullOrEmpty(close_prj.file_name) && Options.GeneralOptions.OpenCommonLibraryWarning.Value)
                                     _f1179_._f1ed6_(close_prj.file_name);
                             }
                             catch
@@ -710,11 +710,11 @@ namespace EvviVan
                 if (_f117c_ != null && _f117c_ != StandardSymbolTree && _f117c_._f0_)
                 {
                     if(just_check)
-                        return Options._c1cd_.OpenCommonLibraryWarning.Value;
+                        return Options.GeneralOptions.OpenCommonLibraryWarning.Value;
 
                     if (_f1179_._f1ed6_(_f117c_.file_name))
                     {
-                        if (Options._c1cd_.OpenCommonLibraryWarning.Value)
+                        if (Options.GeneralOptions.OpenCommonLibraryWarning.Value)
                             if (_f1179_._f1eda_(_f117c_.file_name, false))
                             {
                                 _f117c_._f0_ = false;
@@ -749,7 +749,7 @@ namespace EvviVan
                 if (_f117c_ != null && _f117c_ != StandardSymbolTree && !_f117c_._f0_)
                 {
                     if (just_check)
-                        return Options._c1cd_.OpenCommonLibraryWarning.Value;
+                        return Options.GeneralOptions.OpenCommonLibraryWarning.Value;
 
                     if (_f1179_._f1ed6_(_f117c_.file_name))
                     {

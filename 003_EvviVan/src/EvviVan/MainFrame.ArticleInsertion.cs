@@ -336,7 +336,7 @@ namespace EvviVan
                                 bool keepIdentSearch = !queryErp;
                                 // This option forces the ident search even when the check above
                                 // failed.
-                                if (Options._c1cd_.InsertLegacyValveTerminalSymbols.Value)
+                                if (Options.GeneralOptions.InsertLegacyValveTerminalSymbols.Value)
                                     identSearch = true;
 
                                 #region Symbolsuche

@@ -94,7 +94,7 @@ namespace EvviVan
             // and the saved catalogue language, as the options dialog's OK sets it; the catalogue languages are the install's
             if (!string.IsNullOrEmpty(_f1a7c_._f22b3_)) SharedResources._f33b1_ = _f1a7c_._f22b3_;
             _f11d4_ = CatalogueLanguages();
-            _f1a86_ = new ManageDataBase.DataBaseListState(GalriVia.Options._c1cd_.TranslationTables.Value, GalriVia.Options._c1cd_.DataBases.Value);
+            _f1a86_ = new ManageDataBase.DataBaseListState(GalriVia.Options.GeneralOptions.TranslationTables.Value, GalriVia.Options.GeneralOptions.DataBases.Value);
             _f1b3c_ = _f1a7c_._f22fd_;
             _f1b3d_ = _f1a7c_._f22fe_;
             _f220e_.Checked = _f1a7c_._f22ff_ == 1;

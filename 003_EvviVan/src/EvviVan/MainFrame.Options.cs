@@ -50,19 +50,19 @@ namespace EvviVan
                 // unifiedDesignations block below).
                 if (oldFormatA == oldFormatB && oldFormatB == oldFormatC && oldFlagA == oldFlagB && oldFlagB == oldFlagC)
                 {
-                    Options._c1cd_.DesignationFormatStringFluidic.Visible = false;
-                    Options._c1cd_.DesignationFormatStringElectric.Visible = false;
-                    Options._c1cd_.FrameFluidicDesignationText.Visible = false;
-                    Options._c1cd_.FrameElectricDesignationText.Visible = false;
+                    Options.GeneralOptions.DesignationFormatStringFluidic.Visible = false;
+                    Options.GeneralOptions.DesignationFormatStringElectric.Visible = false;
+                    Options.GeneralOptions.FrameFluidicDesignationText.Visible = false;
+                    Options.GeneralOptions.FrameElectricDesignationText.Visible = false;
                     unifiedDesignations = true;
                 }
             }
             else
             {
-                Options._c1cd_.DesignationFormatStringFluidic.Visible = true;
-                Options._c1cd_.DesignationFormatStringElectric.Visible = true;
-                Options._c1cd_.FrameFluidicDesignationText.Visible = true;
-                Options._c1cd_.FrameElectricDesignationText.Visible = true;
+                Options.GeneralOptions.DesignationFormatStringFluidic.Visible = true;
+                Options.GeneralOptions.DesignationFormatStringElectric.Visible = true;
+                Options.GeneralOptions.FrameFluidicDesignationText.Visible = true;
+                Options.GeneralOptions.FrameElectricDesignationText.Visible = true;
             }
 
             OptionsDialog optionsDialog = new OptionsDialog(_f1a7c_, new CheckForUpdateDelegate(_f1a4d_), _f1b4e_, _f11d4_, _f1a86_.TranslationTables.ToArray(), _fd23_);
@@ -74,48 +74,48 @@ namespace EvviVan
             // Options are written out before the dialog opens, so the global options store sees
             // the current in-memory values.
             _f1a7c_.SaveOptions(RegKeyOptions, _f1a04_);
-            Options._c1cd_.CustomDesignations.Value = _f1a7c_.custom_designations;
+            Options.GeneralOptions.CustomDesignations.Value = _f1a7c_.custom_designations;
             // A template kind with no user directory shows the common fallback folder instead, so
             // the folder field is never left empty.
             ValdeVan.EvviVan.Config.Base.Templates.TemplateUserDirectory userDirectory = Options.TemplateOptions.DrawingFrames.Value.GetUserTemplateDirectory();
             if (userDirectory != null)
             {
-                Options._c1cd_.FolderLocationDrawingFrames.Value = userDirectory.Path;
+                Options.GeneralOptions.FolderLocationDrawingFrames.Value = userDirectory.Path;
             }
             else
             {
-                Options._c1cd_.FolderLocationDrawingFrames.Value = SharedResources._f309c_;
+                Options.GeneralOptions.FolderLocationDrawingFrames.Value = SharedResources._f309c_;
             }
 
             userDirectory = Options.TemplateOptions.ListTemplates.Value.GetUserTemplateDirectory();
             if (userDirectory != null)
             {
-                Options._c1cd_.FolderLocationListsAndTables.Value = userDirectory.Path;
+                Options.GeneralOptions.FolderLocationListsAndTables.Value = userDirectory.Path;
             }
             else
             {
-                Options._c1cd_.FolderLocationListsAndTables.Value = SharedResources._f309c_;
+                Options.GeneralOptions.FolderLocationListsAndTables.Value = SharedResources._f309c_;
             }
 
             userDirectory = Options.TemplateOptions.ProjectTemplates.Value.GetUserTemplateDirectory();
             if (userDirectory != null)
             {
-                Options._c1cd_.FolderLocationProjectTemplates.Value = userDirectory.Path;
+                Options.GeneralOptions.FolderLocationProjectTemplates.Value = userDirectory.Path;
             }
             else
             {
-                Options._c1cd_.FolderLocationProjectTemplates.Value = SharedResources._f309c_;
+                Options.GeneralOptions.FolderLocationProjectTemplates.Value = SharedResources._f309c_;
             }
 
             // Folder values are captured in the form produced by _f1cb6_ and later compared in the
             // same form. Comparing one raw value with one passed through _f1cb6_ could report a
             // change that did not happen.
-            string oldCircuitsFolder = _f1cb6_(Options._c1cd_.FolderLocationCircuits.Value);
-            string oldProjectsFolder = _f1cb6_(Options._c1cd_.FolderLocationProjects.Value);
-            string oldProjectTemplatesFolder = _f1cb6_(Options._c1cd_.FolderLocationProjectTemplates.Value);
-            string oldLibrariesFolder = _f1cb6_(Options._c1cd_.FolderLocationLibraries.Value);
-            string oldDrawingFramesFolder = _f1cb6_(Options._c1cd_.FolderLocationDrawingFrames.Value);
-            string oldListsFolder = _f1cb6_(Options._c1cd_.FolderLocationListsAndTables.Value);
+            string oldCircuitsFolder = _f1cb6_(Options.GeneralOptions.FolderLocationCircuits.Value);
+            string oldProjectsFolder = _f1cb6_(Options.GeneralOptions.FolderLocationProjects.Value);
+            string oldProjectTemplatesFolder = _f1cb6_(Options.GeneralOptions.FolderLocationProjectTemplates.Value);
+            string oldLibrariesFolder = _f1cb6_(Options.GeneralOptions.FolderLocationLibraries.Value);
+            string oldDrawingFramesFolder = _f1cb6_(Options.GeneralOptions.FolderLocationDrawingFrames.Value);
+            string oldListsFolder = _f1cb6_(Options.GeneralOptions.FolderLocationListsAndTables.Value);
 
             try
             {
@@ -124,9 +124,9 @@ namespace EvviVan
                 // incomplete and does not block the dialog.
                 for (int layer = 1; layer < 256; layer++)
                 {
-                    if (Options._c1cd_.DrawingLayers.Value[layer] != null)
+                    if (Options.GeneralOptions.DrawingLayers.Value[layer] != null)
                     {
-                        Options._c1cd_.DimensionDefaultLayer.ValueNames[layer] = layer.ToString() + "  " + Options._c1cd_.DrawingLayers.Value[layer].name;
+                        Options.GeneralOptions.DimensionDefaultLayer.ValueNames[layer] = layer.ToString() + "  " + Options.GeneralOptions.DrawingLayers.Value[layer].name;
                     }
                 }
             }
@@ -165,12 +165,12 @@ namespace EvviVan
                 catch
                 {
                 }
-                _f1a7c_.custom_designations = Options._c1cd_.CustomDesignations.Value;
+                _f1a7c_.custom_designations = Options.GeneralOptions.CustomDesignations.Value;
 
                 // This compares the new region choice (inch-pound or not) with the current global
                 // flag. When they differ, the flag is toggled and _f1321_ refreshes the library
                 // window as well; otherwise only _f2043_ runs.
-                if ((Options._c1cd_.RegionAndUnits.Value == ValdeVan.EvviVan.Config.Base.Options.RegionOption.InchPound) != SharedResources._f33fd_)
+                if ((Options.GeneralOptions.RegionAndUnits.Value == ValdeVan.EvviVan.Config.Base.Options.RegionOption.InchPound) != SharedResources._f33fd_)
                 {
                     SharedResources._f33fd_ = !SharedResources._f33fd_;
                     _f1321_();
@@ -187,12 +187,12 @@ namespace EvviVan
                     RegistryKey key = Registry.CurrentUser.CreateSubKey(MainFrame._f2b30_);
                     if (key != null)
                     {
-                        key.SetValue("DXFTextLayer", Options._c1cd_.DXFExportTextLayer.Value);
-                        key.SetValue("DXFTextScale", Options._c1cd_.DXFExportTextScale.Value);
-                        key.SetValue("DXFTextWidthRatio", Options._c1cd_.DXFExportTextWidthRatio.Value);
-                        key.SetValue("DXFTextInsertOffsetX", Options._c1cd_.DXFExportTextInsertOffsetX.Value);
-                        key.SetValue("DXFTextInsertOffsetY", Options._c1cd_.DXFExportTextInsertOffsetY.Value);
-                        key.SetValue("DXFInsertBlockZScale", Options._c1cd_.DXFExportInsertBlockZScale.Value);
+                        key.SetValue("DXFTextLayer", Options.GeneralOptions.DXFExportTextLayer.Value);
+                        key.SetValue("DXFTextScale", Options.GeneralOptions.DXFExportTextScale.Value);
+                        key.SetValue("DXFTextWidthRatio", Options.GeneralOptions.DXFExportTextWidthRatio.Value);
+                        key.SetValue("DXFTextInsertOffsetX", Options.GeneralOptions.DXFExportTextInsertOffsetX.Value);
+                        key.SetValue("DXFTextInsertOffsetY", Options.GeneralOptions.DXFExportTextInsertOffsetY.Value);
+                        key.SetValue("DXFInsertBlockZScale", Options.GeneralOptions.DXFExportInsertBlockZScale.Value);
 
                         key.Close();
                     }
@@ -222,17 +222,17 @@ namespace EvviVan
                     // Each check runs only while nothing has changed yet, so the first folder that
                     // differs is enough. The result tells the new ProgramOptions whether any of the six
                     // folders moved.
-                    if (!foldersChanged && oldCircuitsFolder != _f1cb6_(Options._c1cd_.FolderLocationCircuits.Value)) foldersChanged = true;
-                    if (!foldersChanged && oldProjectsFolder != _f1cb6_(Options._c1cd_.FolderLocationProjects.Value)) foldersChanged = true;
-                    if (!foldersChanged && oldProjectTemplatesFolder != _f1cb6_(Options._c1cd_.FolderLocationProjectTemplates.Value)) foldersChanged = true;
-                    if (!foldersChanged && oldLibrariesFolder != _f1cb6_(Options._c1cd_.FolderLocationLibraries.Value)) foldersChanged = true;
-                    if (!foldersChanged && oldDrawingFramesFolder != _f1cb6_(Options._c1cd_.FolderLocationDrawingFrames.Value)) foldersChanged = true;
-                    if (!foldersChanged && oldListsFolder != _f1cb6_(Options._c1cd_.FolderLocationListsAndTables.Value)) foldersChanged = true;
+                    if (!foldersChanged && oldCircuitsFolder != _f1cb6_(Options.GeneralOptions.FolderLocationCircuits.Value)) foldersChanged = true;
+                    if (!foldersChanged && oldProjectsFolder != _f1cb6_(Options.GeneralOptions.FolderLocationProjects.Value)) foldersChanged = true;
+                    if (!foldersChanged && oldProjectTemplatesFolder != _f1cb6_(Options.GeneralOptions.FolderLocationProjectTemplates.Value)) foldersChanged = true;
+                    if (!foldersChanged && oldLibrariesFolder != _f1cb6_(Options.GeneralOptions.FolderLocationLibraries.Value)) foldersChanged = true;
+                    if (!foldersChanged && oldDrawingFramesFolder != _f1cb6_(Options.GeneralOptions.FolderLocationDrawingFrames.Value)) foldersChanged = true;
+                    if (!foldersChanged && oldListsFolder != _f1cb6_(Options.GeneralOptions.FolderLocationListsAndTables.Value)) foldersChanged = true;
                     _f1a7c_ = new ProgramOptions(this, RegKeyOptions, foldersChanged);
                 }
                 // Rebuilt from the freshly accepted translation tables and databases, so later
                 // lookups use the new lists.
-                _f1a86_ = new ManageDataBase.DataBaseListState(Options._c1cd_.TranslationTables.Value, Options._c1cd_.DataBases.Value);
+                _f1a86_ = new ManageDataBase.DataBaseListState(Options.GeneralOptions.TranslationTables.Value, Options.GeneralOptions.DataBases.Value);
 
                 _f1a7c_._f22a5_ = lineStyle;
                 _f1a7c_._f22a9_ = startCap;
@@ -245,7 +245,7 @@ namespace EvviVan
                 _f1a7c_._f256a_ = savedStyleB;
                 _f1a7c_._f256b_ = savedStyleC;
 
-                SharedResources.ModelessDialogs = Options._c1cd_.ModelessDialogs.Value;
+                SharedResources.ModelessDialogs = Options.GeneralOptions.ModelessDialogs.Value;
             }
 
             if (result == System.Windows.Forms.DialogResult.OK)
@@ -255,25 +255,25 @@ namespace EvviVan
                 var templateDirectory = Options.TemplateOptions.DrawingFrames.Value.GetUserTemplateDirectory();
                 // The path comparison ignores case, so a change that only alters letter case does
                 // not count and causes no reload.
-                if (templateDirectory != null && !String.Equals(Options._c1cd_.FolderLocationDrawingFrames.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
+                if (templateDirectory != null && !String.Equals(Options.GeneralOptions.FolderLocationDrawingFrames.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
                 {
-                    templateDirectory.Path = Options._c1cd_.FolderLocationDrawingFrames.Value;
+                    templateDirectory.Path = Options.GeneralOptions.FolderLocationDrawingFrames.Value;
                     DropCachedTemplateFiles();
                     templatesChanged = true;
                 }
 
                 templateDirectory = Options.TemplateOptions.ListTemplates.Value.GetUserTemplateDirectory();
-                if (templateDirectory != null && !String.Equals(Options._c1cd_.FolderLocationListsAndTables.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
+                if (templateDirectory != null && !String.Equals(Options.GeneralOptions.FolderLocationListsAndTables.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
                 {
-                    templateDirectory.Path = Options._c1cd_.FolderLocationListsAndTables.Value;
+                    templateDirectory.Path = Options.GeneralOptions.FolderLocationListsAndTables.Value;
                     DropCachedTemplateFiles();
                     templatesChanged = true;
                 }
 
                 templateDirectory = Options.TemplateOptions.ProjectTemplates.Value.GetUserTemplateDirectory();
-                if (templateDirectory != null && !String.Equals(Options._c1cd_.FolderLocationProjectTemplates.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
+                if (templateDirectory != null && !String.Equals(Options.GeneralOptions.FolderLocationProjectTemplates.Value, templateDirectory.Path, StringComparison.OrdinalIgnoreCase))
                 {
-                    templateDirectory.Path = Options._c1cd_.FolderLocationProjectTemplates.Value;
+                    templateDirectory.Path = Options.GeneralOptions.FolderLocationProjectTemplates.Value;
                     DropCachedTemplateFiles();
                     templatesChanged = true;
                 }

@@ -133,11 +133,11 @@ namespace EvviVan
                 }
                 if (folders_changed || string.IsNullOrEmpty(_f22d2_))
                 {
-                    _f22d2_ = GalriVia.Options._c1cd_.FolderLocationCircuits.Value;
-                    _f22d3_ = GalriVia.Options._c1cd_.FolderLocationProjects.Value;
-                    _f2555_ = GalriVia.Options._c1cd_.FolderLocationProjectTemplates.Value;
-                    _f22d4_ = GalriVia.Options._c1cd_.FolderLocationLibraries.Value;
-                    _f22d5_ = GalriVia.Options._c1cd_.FolderLocationDrawingFrames.Value;
+                    _f22d2_ = GalriVia.Options.GeneralOptions.FolderLocationCircuits.Value;
+                    _f22d3_ = GalriVia.Options.GeneralOptions.FolderLocationProjects.Value;
+                    _f2555_ = GalriVia.Options.GeneralOptions.FolderLocationProjectTemplates.Value;
+                    _f22d4_ = GalriVia.Options.GeneralOptions.FolderLocationLibraries.Value;
+                    _f22d5_ = GalriVia.Options.GeneralOptions.FolderLocationDrawingFrames.Value;
                 }
                 if (frame != null && frame._f1a7c_ != null)
                 {

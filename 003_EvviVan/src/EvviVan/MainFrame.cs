@@ -252,7 +252,7 @@ namespace EvviVan
 
                         // This option forces the assembly passes even when the part-number check
                         // failed or threw.
-                        if (Options._c1cd_.InsertLegacyValveTerminalSymbols.Value)
+                        if (Options.GeneralOptions.InsertLegacyValveTerminalSymbols.Value)
                             try_assemble = true;
 
                         // tryidx -2 uses the part number, -1 the type code, 0 and 1 ident1 and
@@ -681,16 +681,16 @@ namespace EvviVan
 
             bool isdiki1p6 = !_f1a7c_._f2583_;
 
-            if (GalriVia.Options._c1cd_.SymbolTypePneumatic.Value)
+            if (GalriVia.Options.GeneralOptions.SymbolTypePneumatic.Value)
                 relateddevicetypes.Add(isdiki1p6 ? "PIM" : "MFS");
-            if (GalriVia.Options._c1cd_.SymbolTypeElectric.Value)
+            if (GalriVia.Options.GeneralOptions.SymbolTypeElectric.Value)
                 relateddevicetypes.Add("EFS");
-            if (GalriVia.Options._c1cd_.SymbolType2DConstruction.Value)
+            if (GalriVia.Options.GeneralOptions.SymbolType2DConstruction.Value)
                 relateddevicetypes.Add("ELU");
             // A HashSet absorbs the duplicate when pneumatic and catalog both add "PIM".
-            if (GalriVia.Options._c1cd_.SymbolTypeCatalog.Value)
+            if (GalriVia.Options.GeneralOptions.SymbolTypeCatalog.Value)
                 relateddevicetypes.Add("PIM");
-            if (GalriVia.Options._c1cd_.SymbolTypePhoto.Value)
+            if (GalriVia.Options.GeneralOptions.SymbolTypePhoto.Value)
                 relateddevicetypes.Add("99");
 
             return relateddevicetypes;

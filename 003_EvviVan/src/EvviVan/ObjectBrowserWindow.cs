@@ -197,7 +197,7 @@ namespace EvviVan
             try
             {
                 // With the option off this returns without hiding a preview that is already open.
-                if (!GalriVia.Options._c1cd_.ShowObjectBrowserPreviewWindow.Value)
+                if (!GalriVia.Options.GeneralOptions.ShowObjectBrowserPreviewWindow.Value)
                 {
                     return;
                 }

@@ -362,7 +362,7 @@ namespace EvviVan
 			checkBoxAutoTypeDisplay.Checked = options._f230f_;
 			checkBoxFluidDrawSymbol.Checked = options._f2583_;
 
-			textBoxAutoInsertFontSize.Text = Math.Round(Options._c1cd_.AutoInsertFontSize.Value, 1).ToString();
+			textBoxAutoInsertFontSize.Text = Math.Round(Options.GeneralOptions.AutoInsertFontSize.Value, 1).ToString();
 			try{
 				// NumericUpDown throws when the value lies outside its Minimum of 1 and its
 				// Maximum. The exception is swallowed and the designer value of 1 stays.
@@ -474,7 +474,7 @@ namespace EvviVan
 			}
 			checkBoxDisplayUnit.Checked = options._f22cd_;
 			checkBoxAutoDimensioning.Checked = options._f22d0_;
-			textBoxDimensionFontSize.Text = Math.Round(Options._c1cd_.DimensionFontSize.Value, 1).ToString();
+			textBoxDimensionFontSize.Text = Math.Round(Options.GeneralOptions.DimensionFontSize.Value, 1).ToString();
 			numericDecimals.Value = options._f22ce_;
 			textBoxScaleFactor.Text = Math.Round(options._f22cf_, 6).ToString();
 
@@ -612,7 +612,7 @@ namespace EvviVan
 			}
 			else
 			{
-				options._f22d2_ = GalriVia.Options._c1cd_.FolderLocationCircuits.Value;
+				options._f22d2_ = GalriVia.Options.GeneralOptions.FolderLocationCircuits.Value;
 			}
 			if( textBoxProjectFolder.Text.Length > 0 )
 			{
@@ -620,7 +620,7 @@ namespace EvviVan
 			}
 			else
 			{
-				options._f22d3_ = GalriVia.Options._c1cd_.FolderLocationProjects.Value;
+				options._f22d3_ = GalriVia.Options.GeneralOptions.FolderLocationProjects.Value;
 			}
             if (textBoxTemplatesFolder.Text.Length > 0)
             {
@@ -628,7 +628,7 @@ namespace EvviVan
             }
             else
             {
-                options._f2555_ = GalriVia.Options._c1cd_.FolderLocationProjectTemplates.Value;
+                options._f2555_ = GalriVia.Options.GeneralOptions.FolderLocationProjectTemplates.Value;
             }
 			if( textBoxLibraryFolder.Text.Length > 0 )
 			{
@@ -636,7 +636,7 @@ namespace EvviVan
 			}
 			else
 			{
-				options._f22d4_ = GalriVia.Options._c1cd_.FolderLocationLibraries.Value;
+				options._f22d4_ = GalriVia.Options.GeneralOptions.FolderLocationLibraries.Value;
 			}
 			if( textBoxFramesFolder.Text.Length > 0 )
 			{
@@ -644,7 +644,7 @@ namespace EvviVan
 			}
 			else
 			{
-				options._f22d5_ = GalriVia.Options._c1cd_.FolderLocationDrawingFrames.Value;
+				options._f22d5_ = GalriVia.Options.GeneralOptions.FolderLocationDrawingFrames.Value;
 			}
 
 			if( SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase) )
@@ -724,7 +724,7 @@ namespace EvviVan
 			// not parse keeps the old size.
 			if( textBoxAutoInsertFontSize.Enabled )
 			{
-				try{ Options._c1cd_.AutoInsertFontSize.Value = double.Parse(textBoxAutoInsertFontSize.Text); }catch{}
+				try{ Options.GeneralOptions.AutoInsertFontSize.Value = double.Parse(textBoxAutoInsertFontSize.Text); }catch{}
 			}
 			try{ options._f2311_ = (int)numericMaxTextFields.Value; }catch{}
 
@@ -1033,11 +1033,11 @@ namespace EvviVan
 
 		private void ButtonResetFolders_Click(object sender, EventArgs e)
 		{
-			textBoxCircuitFolder.Text = GalriVia.Options._c1cd_.FolderLocationCircuits.Value;
-			textBoxProjectFolder.Text = GalriVia.Options._c1cd_.FolderLocationProjects.Value;
-            textBoxTemplatesFolder.Text = GalriVia.Options._c1cd_.FolderLocationProjectTemplates.Value;
-            textBoxLibraryFolder.Text = GalriVia.Options._c1cd_.FolderLocationLibraries.Value;
-			textBoxFramesFolder.Text = GalriVia.Options._c1cd_.FolderLocationDrawingFrames.Value;
+			textBoxCircuitFolder.Text = GalriVia.Options.GeneralOptions.FolderLocationCircuits.Value;
+			textBoxProjectFolder.Text = GalriVia.Options.GeneralOptions.FolderLocationProjects.Value;
+            textBoxTemplatesFolder.Text = GalriVia.Options.GeneralOptions.FolderLocationProjectTemplates.Value;
+            textBoxLibraryFolder.Text = GalriVia.Options.GeneralOptions.FolderLocationLibraries.Value;
+			textBoxFramesFolder.Text = GalriVia.Options.GeneralOptions.FolderLocationDrawingFrames.Value;
 			textBoxDatabaseFolder.Text = SharedResources.db_path;
 		}
 

@@ -182,7 +182,7 @@ namespace EvviVan
 					}
 				}
 
-				return new FTIdentCode(_f12d1_, projs, _f12c8_._f2265_[lang_key], Options._c1cd_.InsertLegacyValveTerminalSymbols.Value);
+				return new FTIdentCode(_f12d1_, projs, _f12c8_._f2265_[lang_key], Options.GeneralOptions.InsertLegacyValveTerminalSymbols.Value);
 
 			}
 			catch {}
@@ -830,7 +830,7 @@ namespace EvviVan
 		{
 		  try
 		  {
-			  if (Options._c1cd_.InsertLegacyValveTerminalSymbols.Value) { return false; }
+			  if (Options.GeneralOptions.InsertLegacyValveTerminalSymbols.Value) { return false; }
 
 			  if (_f13cb_(_f13c7_))
 			  {
@@ -842,7 +842,7 @@ namespace EvviVan
 						  // the question waits up to 60000 ms.
 						  if (_f12c8_._f1b8d_(SharedResources.TransProg("~QuestionGrantInternetAccessForOnlineServices").Replace("|", Environment.NewLine), 60000, true) == DialogResult.Yes)
 						  {
-							  SharedResources._f255b_ = _f12c8_._f1a7c_._f255b_ = Options._c1cd_.EnableZalleviaOnlineServices.Value = true;
+							  SharedResources._f255b_ = _f12c8_._f1a7c_._f255b_ = Options.GeneralOptions.EnableZalleviaOnlineServices.Value = true;
 							  // After the user grants access, the check is repeated so the same
 							  // path runs with access now enabled.
 							  return _f13cc_(_f13c7_, _f13c8_, ref part_nr);

@@ -328,7 +328,7 @@ namespace EvviVan {
             checkBoxAutoTypeDisplay.Checked = options._f20bd_;
             checkBoxFluidDrawSymbol.Checked = options._f2329_;
 
-            textBoxAutoInsertFontSize.Text = Math.Round(Options._c1cd_.AutoInsertFontSize.Value, 1).ToString();
+            textBoxAutoInsertFontSize.Text = Math.Round(Options.GeneralOptions.AutoInsertFontSize.Value, 1).ToString();
             // numericMaxTextFields has a minimum of 1. An out-of-range value throws on assignment,
             // and the catch keeps the designer value 1.
             try { numericMaxTextFields.Value = (decimal)options._f20bf_; } catch { }
@@ -461,7 +461,7 @@ namespace EvviVan {
             checkBoxDisplayUnit.Checked = options._f207b_;
             checkBoxAutoDimensioning.Checked = options._f207e_;
 
-            textBoxDimensionFontSize.Text = Math.Round(Options._c1cd_.DimensionFontSize.Value, 1).ToString();
+            textBoxDimensionFontSize.Text = Math.Round(Options.GeneralOptions.DimensionFontSize.Value, 1).ToString();
             numericDecimals.Value = options._f207c_;
             textBoxScaleFactor.Text = Math.Round(options._f207d_, 6).ToString();
 

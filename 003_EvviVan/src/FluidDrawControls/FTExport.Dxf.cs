@@ -3,7 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using GalriVia;
-using DxfOptions = GalriVia.Options._c1cd_;
+using DxfOptions = GalriVia.Options.GeneralOptions;
 
 namespace FTExport
 {

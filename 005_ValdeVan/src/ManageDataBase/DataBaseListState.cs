@@ -36,7 +36,7 @@ namespace ManageDataBase
                     }
                     // The last selection is restored only when a list was given; with a null list
                     // it is left as it was.
-                    GalriVia.SharedResources._f18a5_ = GalriVia.Options._c1cd_.LastSelectedTranslationTable.Value;
+                    GalriVia.SharedResources._f18a5_ = GalriVia.Options.GeneralOptions.LastSelectedTranslationTable.Value;
                 }
                 DataBases.Clear();
                 if (data_bases != null)
@@ -46,7 +46,7 @@ namespace ManageDataBase
                         if (File.Exists(fileInfo.FileName))
                             DataBases.Add(fileInfo.FileName);
                     }
-                    GalriVia.SharedResources._f18a4_ = GalriVia.Options._c1cd_.LastSelectedDataBase.Value;
+                    GalriVia.SharedResources._f18a4_ = GalriVia.Options.GeneralOptions.LastSelectedDataBase.Value;
                 }
             }
             catch
@@ -61,12 +61,12 @@ namespace ManageDataBase
                 List<TranslationTableState> translationTableStateList = new List<TranslationTableState>(TranslationTables.Count);
                 foreach (string filename in TranslationTables)
                     translationTableStateList.Add(new TranslationTableState { FileName = filename });
-                GalriVia.Options._c1cd_.TranslationTables.Value = translationTableStateList;
+                GalriVia.Options.GeneralOptions.TranslationTables.Value = translationTableStateList;
                 // A current translation table that is no longer in the list is cleared rather than
                 // kept pointing at a removed file.
-                if (!TranslationTables.Contains(GalriVia.Options._c1cd_.TranslationTable.Value))
-                    GalriVia.Options._c1cd_.TranslationTable.Value = null;
-                GalriVia.Options._c1cd_.LastSelectedTranslationTable.Value = GalriVia.SharedResources._f18a5_;
+                if (!TranslationTables.Contains(GalriVia.Options.GeneralOptions.TranslationTable.Value))
+                    GalriVia.Options.GeneralOptions.TranslationTable.Value = null;
+                GalriVia.Options.GeneralOptions.LastSelectedTranslationTable.Value = GalriVia.SharedResources._f18a5_;
             }
             catch
             {
@@ -78,8 +78,8 @@ namespace ManageDataBase
                 List<DatabaseState> databaseStateList = new List<DatabaseState>(DataBases.Count);
                 foreach (string filename in DataBases)
                     databaseStateList.Add(new DatabaseState { FileName = filename });
-                GalriVia.Options._c1cd_.DataBases.Value = databaseStateList;
-                GalriVia.Options._c1cd_.LastSelectedDataBase.Value = GalriVia.SharedResources._f18a4_;
+                GalriVia.Options.GeneralOptions.DataBases.Value = databaseStateList;
+                GalriVia.Options.GeneralOptions.LastSelectedDataBase.Value = GalriVia.SharedResources._f18a4_;
             }
             catch
             {

@@ -15,11 +15,11 @@ namespace GalriVia.Options
     {
         /// <summary>
         /// Fields whose type is OptionsCollection are skipped, so every other public field of
-        /// _c1cd_ must be static and castable to IOption, or the cast throws while enumerating.
+        /// GeneralOptions must be static and castable to IOption, or the cast throws while enumerating.
         /// </summary>
         public IEnumerator<IOption> GetEnumerator()
         {
-            Type t = typeof(_c1cd_);
+            Type t = typeof(GeneralOptions);
 
             foreach (FieldInfo f in t.GetFields())
             {

@@ -2,7 +2,7 @@ using ValdeVan.EvviVan.Config.Base.Options;
 
 namespace GalriVia.Options
 {
-    public abstract partial class _c1cd_
+    public abstract partial class GeneralOptions
     {
         private static OptionsCollection all;
 

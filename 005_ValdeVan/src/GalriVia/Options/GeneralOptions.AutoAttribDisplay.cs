@@ -1,6 +1,6 @@
 namespace GalriVia.Options
 {
-    public abstract partial class _c1cd_
+    public abstract partial class GeneralOptions
     {
         /// <summary>
         /// The attributes shown automatically beside components.

@@ -7,7 +7,7 @@ namespace GalriVia.Options
     /// The program's general options. Every public field is a static option (listed by
     /// GeneralOptionDescriptors, see All).
     /// </summary>
-    public abstract partial class _c1cd_
+    public abstract partial class GeneralOptions
     {
         /// <summary>
         /// The user's list of parts databases and the one chosen last.
