@@ -87,7 +87,7 @@ namespace Tests.MainWindow
 
                     Get<ToolStripMenuItem>(frame, "menuItemNewPage").PerformClick();
                     CircuitWindow view = frame._f1a9b_;
-                    FTCircuit circ = view._fd9c_;
+                    FTCircuit circ = view.Circuit;
                     new_file = circ.file_name;
                     Assert.Contains(circ, prj._f411e_.Cast<FTCircuit>());
                     SydaRo valve = Component(null, "-V1", 0, 0), cylinder = Component(null, "-A1", 0, 0);
@@ -164,10 +164,10 @@ namespace Tests.MainWindow
                 {
                     FTProject prj = Assert.Single(frame.Projects, p => p.file_name == folder);
                     Assert.Equal(3, prj._f411e_.Cast<FTCircuit>().Count());
-                    List<FTCircuit> shown = frame._f1a16_.Select(v => v._fd9c_).ToList();
+                    List<FTCircuit> shown = frame._f1a16_.Select(v => v.Circuit).ToList();
                     Assert.Equal(3, shown.Count);
-                    Assert.Equal(new_file, frame._f1a9b_._fd9c_.file_name);
-                    FTCircuit circ = frame._f1a9b_._fd9c_;
+                    Assert.Equal(new_file, frame._f1a9b_.Circuit.file_name);
+                    FTCircuit circ = frame._f1a9b_.Circuit;
                     Assert.Contains(circ.Components, c => c.designation == "-V8");
                     Assert.Contains(circ.Components, c => c.designation == "?-A1");
                     Assert.Single(Lines(circ));

@@ -449,7 +449,7 @@ namespace Tests.MainWindow
                 {
                     Assert.NotNull(frame._f14c0_._f11e4_(folder));
                     Get<ToolStripMenuItem>(frame, "menuItemNewPage").PerformClick();
-                    FTCircuit circ = frame._f1a9b_._fd9c_;
+                    FTCircuit circ = frame._f1a9b_.Circuit;
                     ChooseProductList(file);
                     Drive<_confirm_save>(dlg => Get<Button>(dlg, "buttonDiscardAll").PerformClick());
                     List<string> offered = new List<string>();

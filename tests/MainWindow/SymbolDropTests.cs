@@ -59,7 +59,7 @@ namespace Tests.MainWindow
                 CircuitWindow view = frame._f1a9b_;
                 DropSupply(frame, view, new Point(60, 60));
                 DropSupply(frame, view, new Point(180, 60));
-                string[] designations = view._fd9c_.Components.Where(c => c._f33b4_ == FTObject.ObjectType.Component).Select(c => c.designation).ToArray();
+                string[] designations = view.Circuit.Components.Where(c => c._f33b4_ == FTObject.ObjectType.Component).Select(c => c.designation).ToArray();
                 Assert.Equal(2, designations.Length);
                 Assert.NotEqual(designations[0], designations[1]);
             });
@@ -76,8 +76,8 @@ namespace Tests.MainWindow
                 Point at = front.RectangleToScreen(front.ClientRectangle).Location + new Size(100, 100);
                 Assert.True(behind.RectangleToScreen(behind.ClientRectangle).Contains(at), "the pages overlap");
                 DropSupply(frame, front, Get<Panel>(front, "_fdf5_").PointToClient(at));
-                Assert.Contains(front._fd9c_.Components, c => c._f33b4_ == FTObject.ObjectType.Component);
-                Assert.DoesNotContain(behind._fd9c_.Components, c => c._f33b4_ == FTObject.ObjectType.Component);
+                Assert.Contains(front.Circuit.Components, c => c._f33b4_ == FTObject.ObjectType.Component);
+                Assert.DoesNotContain(behind.Circuit.Components, c => c._f33b4_ == FTObject.ObjectType.Component);
             });
         }
 

@@ -30,7 +30,7 @@ namespace EvviVan
         /// </summary>
         public void _ffbe_(int x, int y, Panel panel, bool enter_next_table_edit_cell)
         {
-            if (_fd9c_ == null || panel == null) { return; }
+            if (Circuit == null || panel == null) { return; }
             SydaRo comp = _ff45_((x - _fe4a_.X) / zoom, (y - _fe4a_.Y) / zoom);
             if (comp != null && enter_next_table_edit_cell && comp.table_owner != null && comp.table_owner.Table != null)
             {
@@ -70,7 +70,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
             this._fdaa_.Width = this._fdaa_.Height = 0;
             this._fda7_ = true;
             this._fdaf_ = EditMode._e12_;
-            this._fd9c_._f2f51_();
+            this.Circuit._f2f51_();
         }
 
         public bool _ffe5_()
@@ -240,7 +240,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                         // already _e38_ while the dialog is showing.
                         this._fdaf_ = EditMode._e38_;
                         this.ParentWnd._f1abc_();
-                        this._fdb8_ = GlobalTemplateOptionsHandling._f1844_(Options.TemplateOptions.ListTemplates, this, this.ParentWnd._f2265_, this.ParentWnd._f1a33_, this._fd9c_, this._fd9c_.ID, "FluidDraw Professional", this.ParentWnd._f1a04_, null, null);
+                        this._fdb8_ = GlobalTemplateOptionsHandling._f1844_(Options.TemplateOptions.ListTemplates, this, this.ParentWnd._f2265_, this.ParentWnd._f1a33_, this.Circuit, this.Circuit.ID, "FluidDraw Professional", this.ParentWnd._f1a04_, null, null);
                         // All three conditions must hold; an OK result with an empty file name
                         // does not enter list mode.
                         if (this._fdb8_._f1841_ == TemplateManagementDialog._f5bd3_.Selected && this._fdb8_.DialogResult == System.Windows.Forms.DialogResult.OK && !string.IsNullOrEmpty(this._fdb8_.FileName))
@@ -263,10 +263,10 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                             // int.MinValue in both coordinates is passed as the dialog position,
                             // as in the table dialog below.
                             Point p = new Point(int.MinValue, int.MinValue);
-                            IFlexListObject flexListObject = new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(this.ParentWnd._f1a33_, this._fd9c_, this.ParentWnd._f2265_);
+                            IFlexListObject flexListObject = new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory().CreateForProject(this.ParentWnd._f1a33_, this.Circuit, this.ParentWnd._f2265_);
                             using (FlexListDefinitionEditingDialog flexListDefinitionEditingDialog = new FlexListDefinitionEditingDialog(p, flexListDefinition, flexListObject))
                             {
-                                flexListDefinitionEditingDialog.CurrentCircuitID = this._fd9c_.ID;
+                                flexListDefinitionEditingDialog.CurrentCircuitID = this.Circuit.ID;
                                 if (flexListDefinitionEditingDialog.ShowDialog() == DialogResult.OK)
                                 {
                                     GlobalTemplateOptionsHandling.SaveListDefinition(flexListDefinitionEditingDialog.ListDefinition, this._fdb8_.FileName);
@@ -579,7 +579,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
             {
                 if (SharedResources.HasFeature(SharedResources.LicenseFeature.Diagnosis) && con != null)
                 {
-                    foreach (SydaRo sydaRo in this._fd9c_.Components)
+                    foreach (SydaRo sydaRo in this.Circuit.Components)
                     {
                         // Components without the object or its ID list are skipped rather than
                         // throwing.
@@ -644,7 +644,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
             {
                 if (con != null && this._fdb5_ > 0L)
                 {
-                    SydaRo sydaRo = this._fd9c_._fe63_(this._fdb5_);
+                    SydaRo sydaRo = this.Circuit._fe63_(this._fdb5_);
                     // Entered only when the source has a concrete medium other than _e1a8_ and it
                     // differs from the connector's medium.
                     if (sydaRo != null && sydaRo._e16f_._c2f0_ != FTObject._c2e0_._e1a8_ && sydaRo._e16f_._c2f0_ != con._f274a_)
@@ -652,13 +652,13 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                         // An _e1a9_ source accepts a pneumatic connector only if _f39b4_ finds no
                         // hydraulic use in this circuit; the next branch is the same with the two
                         // media swapped.
-                        if (sydaRo._e16f_._c2f0_ == FTObject._c2e0_._e1a9_ && con._f274a_ == FTObject._c2e0_.Pneumatic && !sydaRo._e16f_._f39b4_(this._fd9c_, FTObject._c2e0_.Hydraulic))
+                        if (sydaRo._e16f_._c2f0_ == FTObject._c2e0_._e1a9_ && con._f274a_ == FTObject._c2e0_.Pneumatic && !sydaRo._e16f_._f39b4_(this.Circuit, FTObject._c2e0_.Hydraulic))
                         {
                             // Connectors not on an _e164_ component pass; on such a component the
                             // source's _f39b8_ must pass _f39ae_.
                             return con.component._f33b4_ != FTObject.ObjectType._e164_ || SydaRo._c1c6_._f39ae_(sydaRo._e16f_._f39b8_);
                         }
-                        if (sydaRo._e16f_._c2f0_ == FTObject._c2e0_._e1a9_ && con._f274a_ == FTObject._c2e0_.Hydraulic && !sydaRo._e16f_._f39b4_(this._fd9c_, FTObject._c2e0_.Pneumatic))
+                        if (sydaRo._e16f_._c2f0_ == FTObject._c2e0_._e1a9_ && con._f274a_ == FTObject._c2e0_.Hydraulic && !sydaRo._e16f_._f39b4_(this.Circuit, FTObject._c2e0_.Pneumatic))
                         {
                             return con.component._f33b4_ != FTObject.ObjectType._e164_ || SydaRo._c1c6_._f39ae_(sydaRo._e16f_._f39b8_);
                         }
@@ -765,12 +765,12 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
         /// </summary>
         public void _f1032_()
         {
-            List<FTConnector> list = this._fd9c_.GetAllSelectedConnectors();
+            List<FTConnector> list = this.Circuit.GetAllSelectedConnectors();
             if (list != null && list.Count > 0)
             {
                 // Opens the undo step before any change; the catch below calls _f2fae_ if
                 // something fails partway through.
-                this._fd9c_.BackupProperties();
+                this.Circuit.BackupProperties();
                 try
                 {
                     using (List<FTConnector>.Enumerator enumerator = list.GetEnumerator())
@@ -810,7 +810,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                                     fTConnector.component._f39dc_(fTConnector);
                                     // Records the deleted ID in the circuit's component
                                     // collection.
-                                    this._fd9c_.Components._f2d48_.Add(fTConnector.ID);
+                                    this.Circuit.Components._f2d48_.Add(fTConnector.ID);
                                 }
                                 catch (Exception)
                                 {
@@ -818,21 +818,21 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                             }
                         }
                     }
-                    this._fd9c_.SetChangedFlag();
+                    this.Circuit.SetChangedFlag();
                     // Records the undo step under the delete-connector label once the loop has
                     // finished.
-                    this._fd9c_.RecordUndoStep("~ActionDeleteConnector", true, false, -1L, false);
-                    FTProject fTProject = this.ParentWnd._f142d_(this._fd9c_);
+                    this.Circuit.RecordUndoStep("~ActionDeleteConnector", true, false, -1L, false);
+                    FTProject fTProject = this.ParentWnd._f142d_(this.Circuit);
                     // The project is only marked changed when it exists and its _f411e_ is set.
                     if (fTProject != null && fTProject._f411e_ != null)
                     {
-                        fTProject.SetChangedFlag(this._fd9c_);
+                        fTProject.SetChangedFlag(this.Circuit);
                         return;
                     }
                 }
                 catch (Exception)
                 {
-                    this._fd9c_.DiscardBackup();
+                    this.Circuit.DiscardBackup();
                 }
             }
         }
@@ -849,7 +849,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                 {
                     return true;
                 }
-                if (this._fd9c_.DrawingLayers.Layers[layer] != null && !this._fd9c_.DrawingLayers.Layers[layer].editable)
+                if (this.Circuit.DrawingLayers.Layers[layer] != null && !this.Circuit.DrawingLayers.Layers[layer].editable)
                 {
                     return true;
                 }

@@ -160,9 +160,9 @@ namespace EvviVan {
 					// undo action.
 					FTCircuit old = null;
 					if (_f23f_._f1a9b_ != null) {
-						if (_f23f_._f1a9b_._fd9c_ != null) {
-							if (node._f40d9_(_f23f_._f1a9b_._fd9c_) != null) {
-								old = _f23f_._f1a9b_._fd9c_;
+						if (_f23f_._f1a9b_.Circuit != null) {
+							if (node._f40d9_(_f23f_._f1a9b_.Circuit) != null) {
+								old = _f23f_._f1a9b_.Circuit;
 								old.BackupProperties();
 								old.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
 							}

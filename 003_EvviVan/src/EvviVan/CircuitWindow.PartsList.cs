@@ -22,7 +22,7 @@ namespace EvviVan
         private void _PlaceListTemplate()
         {
             FlexListDefinition definition = new FlexListDefinition();
-            FTProject prj = ParentWnd._f142d_(_fd9c_);
+            FTProject prj = ParentWnd._f142d_(Circuit);
             var factory = new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory();
             if (_fdb8_ != null && definition.Load(_fdb8_.FileName))
             {
@@ -30,19 +30,19 @@ namespace EvviVan
                 {
                     ListDefinition = definition,
                     // the page's project, or the page alone when it is in none (a new page with no project open)
-                    RootObject = prj != null ? factory.CreateForProject(prj, _fd9c_, ParentWnd._f2265_) : factory.CreateForCircuit(_fd9c_, null, ParentWnd._f2265_),
-                    circuitIDs = new long[] { _fd9c_.ID },
-                    DkiLanguage = _fd9c_._f2e99_(ParentWnd._f142d_(_fd9c_)),
+                    RootObject = prj != null ? factory.CreateForProject(prj, Circuit, ParentWnd._f2265_) : factory.CreateForCircuit(Circuit, null, ParentWnd._f2265_),
+                    circuitIDs = new long[] { Circuit.ID },
+                    DkiLanguage = Circuit._f2e99_(ParentWnd._f142d_(Circuit)),
                 }).Table;
                 if (table != null)
                 {
                     SydaRo list = TableObject(table);
                     list.GraphProps.text_box._f3494_._f2cc5_.columns.AddRange(definition.View.Columns.Select(c => c.PropertyName));
                     list.GraphProps.origin = new PointD(_fdb3_.X, _fdb3_.Y);
-                    _fd9c_.BackupProperties();
-                    _fd9c_.Components.Add(list);
-                    _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
-                    if (prj != null) { prj.SetChangedFlag(_fd9c_); }
+                    Circuit.BackupProperties();
+                    Circuit.Components.Add(list);
+                    Circuit.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
+                    if (prj != null) { prj.SetChangedFlag(Circuit); }
                 }
             }
             _f10c5_();

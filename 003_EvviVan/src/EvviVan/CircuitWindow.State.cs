@@ -32,7 +32,7 @@ namespace EvviVan
         private MainFrame ParentWnd { get { return _f1179_; } }
 
         /// <summary>The circuit page shown.</summary>
-        public FTCircuit _fd9c_;
+        public FTCircuit Circuit;
         /// <summary>Drawing units to screen pixels.</summary>
         public float zoom = 1f;
         private EditMode _fdaf_ = EditMode.NormalMode;
@@ -76,7 +76,7 @@ namespace EvviVan
         public CircuitWindow(MainFrame parent, FTCircuit circuit)
         {
             _f1179_ = parent;
-            _fd9c_ = circuit;
+            Circuit = circuit;
             contextMenuComponent = new ContextMenuStrip();
             contextMenuStripConnector = new ContextMenuStrip();
             contextMenuStripLine = new ContextMenuStrip();
@@ -105,18 +105,18 @@ namespace EvviVan
             foreach (ContextMenuStrip menu in new[] { contextMenuComponent, contextMenuStripPopup })
             {
                 menu.Items.Add(SharedResources.TransProg("~MenuItemProperties"), null, (s, e) => ComponentProperties());
-                menu.Items.Add(SharedResources.TransProg("~MenuItemDelete"), null, (s, e) => ParentWnd._f1ada_(_fd9c_));
+                menu.Items.Add(SharedResources.TransProg("~MenuItemDelete"), null, (s, e) => ParentWnd._f1ada_(Circuit));
             }
             contextMenuStripLine.Items.Add(SharedResources.TransProg("~MenuItemProperties"), null, (s, e) =>
             {
-                List<FTLine> lines = _fd9c_.GetAllSelectedLines(1);
-                if (lines.Count > 0) ParentWnd._ffb8_(_fd9c_, lines[0]);
+                List<FTLine> lines = Circuit.GetAllSelectedLines(1);
+                if (lines.Count > 0) ParentWnd._ffb8_(Circuit, lines[0]);
             });
             contextMenuStripLine.Items.Add(SharedResources.TransProg("~MenuItemDelete"), null, (s, e) => DeleteSelectedLines());
             contextMenuStripConnector.Items.Add(SharedResources.TransProg("~MenuItemProperties"), null, (s, e) =>
             {
-                List<FTConnector> connectors = _fd9c_.GetAllSelectedConnectors(1);
-                if (connectors.Count > 0) ParentWnd._ff3d_(_fd9c_, connectors[0]);
+                List<FTConnector> connectors = Circuit.GetAllSelectedConnectors(1);
+                if (connectors.Count > 0) ParentWnd._ff3d_(Circuit, connectors[0]);
             });
             contextMenuStripConnector.Items.Add(SharedResources.TransProg("~MenuItemDelete"), null, (s, e) => DeleteSelectedLines());
         }
@@ -124,16 +124,16 @@ namespace EvviVan
         /// <summary>The component properties of the selected component; the page's properties when none is selected.</summary>
         private void ComponentProperties()
         {
-            FTCircuit._c158_<SydaRo> selected = _fd9c_.GetAllSelectedComponents();
-            if (selected.Count > 0) ParentWnd._f3e3_(_fd9c_, selected[0]);
-            else ParentWnd.OpenCircuitProps(_fd9c_, default(CircuitPropertiesDialog.SelectOptimalTab), null, this);
+            FTCircuit._c158_<SydaRo> selected = Circuit.GetAllSelectedComponents();
+            if (selected.Count > 0) ParentWnd._f3e3_(Circuit, selected[0]);
+            else ParentWnd.OpenCircuitProps(Circuit, default(CircuitPropertiesDialog.SelectOptimalTab), null, this);
         }
 
         /// <summary>Deletes the selected lines and the lines and joins of the selected connectors, as one undo step.</summary>
         private void DeleteSelectedLines()
         {
             List<FTConnector> ends = new List<FTConnector>();
-            foreach (SydaRo comp in _fd9c_.Components)
+            foreach (SydaRo comp in Circuit.Components)
             {
                 foreach (FTConnector con in comp.GetAllConnectors())
                 {
@@ -141,15 +141,15 @@ namespace EvviVan
                     if (selected || (con.line != null && con.line.GraphProps.state == SydaRo.ComponentGraphics.State.Selected)) ends.Add(con);
                 }
             }
-            if (ends.Count > 0) ParentWnd.DeleteObjects(_fd9c_, new SydaRo[0], ends);
+            if (ends.Count > 0) ParentWnd.DeleteObjects(Circuit, new SydaRo[0], ends);
         }
 
         /// <summary>A key pressed in the view (or passed on by the main window, _f1915_): Delete
         /// removes the selected objects of the page. True when the key was used.</summary>
         public bool _fe4f_(Keys keys)
         {
-            if (keys != Keys.Delete || _fd9c_ == null || _fdaf_ != EditMode.NormalMode || (_f109e_ != null && _f109e_.Visible)) { return false; }
-            ParentWnd._f1ada_(_fd9c_);
+            if (keys != Keys.Delete || Circuit == null || _fdaf_ != EditMode.NormalMode || (_f109e_ != null && _f109e_.Visible)) { return false; }
+            ParentWnd._f1ada_(Circuit);
             return true;
         }
 
@@ -211,7 +211,7 @@ namespace EvviVan
             {
                 comp.GraphProps.text_box._f2e86_ = editor.Lines;
                 comp.GraphProps.text_box._fdc2_ = null;
-                _fd9c_.SetChangedFlag();
+                Circuit.SetChangedFlag();
             }
         }
 
@@ -234,8 +234,8 @@ namespace EvviVan
         /// <summary>Clears the selection of every component, connector and line of the page.</summary>
         public void _ff47_()
         {
-            if (_fd9c_ == null || _fd9c_.Components == null) { return; }
-            foreach (SydaRo comp in _fd9c_.Components)
+            if (Circuit == null || Circuit.Components == null) { return; }
+            foreach (SydaRo comp in Circuit.Components)
             {
                 comp.GraphProps.state = SydaRo.ComponentGraphics.State.Normal;
                 foreach (FTConnector con in comp.GetAllConnectors())
@@ -249,10 +249,10 @@ namespace EvviVan
         /// <summary>A component was added by the view: the page is changed and shown anew.</summary>
         private void _f1088_(SydaRo comp)
         {
-            _fd9c_.SetChangedFlag();
-            FTProject prj = ParentWnd._f142d_(_fd9c_);
-            if (prj != null) { prj.SetChangedFlag(_fd9c_); }
-            ParentWnd.InvalidateAllViews(_fd9c_, false);
+            Circuit.SetChangedFlag();
+            FTProject prj = ParentWnd._f142d_(Circuit);
+            if (prj != null) { prj.SetChangedFlag(Circuit); }
+            ParentWnd.InvalidateAllViews(Circuit, false);
         }
 
         /// <summary>True in the modes where a press only ends a drag begun elsewhere (library, browser).</summary>
@@ -273,9 +273,9 @@ namespace EvviVan
         {
             PointD p = new PointD(x, y);
             double tol = _ff4b_();
-            for (int i = _fd9c_.Components.Count - 1; i >= 0; i--)
+            for (int i = Circuit.Components.Count - 1; i >= 0; i--)
             {
-                foreach (FTConnector con in _fd9c_.Components[i].GetAllConnectors())
+                foreach (FTConnector con in Circuit.Components[i].GetAllConnectors())
                 {
                     if (only_visible && !con.GraphProps.visible) { continue; }
                     if (only_free && con.connection != null) { continue; }
@@ -297,7 +297,7 @@ namespace EvviVan
             index = -1;
             PointD p = new PointD(x, y);
             double tol = _ff4b_();
-            foreach (SydaRo comp in _fd9c_.Components)
+            foreach (SydaRo comp in Circuit.Components)
             {
                 foreach (FTConnector con in comp.GetAllConnectors())
                 {
@@ -346,9 +346,9 @@ namespace EvviVan
         private SydaRo _ff48_(double x, double y, Predicate<SydaRo> accept)
         {
             double tol = _ff4b_();
-            for (int i = _fd9c_.Components.Count - 1; i >= 0; i--)
+            for (int i = Circuit.Components.Count - 1; i >= 0; i--)
             {
-                SydaRo comp = _fd9c_.Components[i];
+                SydaRo comp = Circuit.Components[i];
                 if (!comp.GraphProps.visible || (accept != null && !accept(comp))) { continue; }
                 RectangleD r = comp.GraphProps.GetRealExtent();
                 if (x >= r.X - tol && x <= r.Right + tol && y >= r.Y - tol && y <= r.Bottom + tol)
@@ -375,8 +375,8 @@ namespace EvviVan
         /// saved the project: the caption (its description, else its file name) and the drawing.</summary>
         public void _fe4e_()
         {
-            if (_fd9c_ == null) { return; }
-            Text = !string.IsNullOrEmpty(_fd9c_.description) ? _fd9c_.description : System.IO.Path.GetFileNameWithoutExtension(_fd9c_.file_name ?? string.Empty);
+            if (Circuit == null) { return; }
+            Text = !string.IsNullOrEmpty(Circuit.description) ? Circuit.description : System.IO.Path.GetFileNameWithoutExtension(Circuit.file_name ?? string.Empty);
             _fdf5_.Invalidate();
         }
 
@@ -389,7 +389,7 @@ namespace EvviVan
             _fe3c_ = false;
             _fdf5_.Capture = false;
             _f10c5_();
-            ParentWnd.InvalidateAllViews(_fd9c_, false);
+            ParentWnd.InvalidateAllViews(Circuit, false);
         }
 
         /// <summary>The drawing holds the pointer (a drag handed over by the library window is under way).</summary>
@@ -408,9 +408,9 @@ namespace EvviVan
         /// </summary>
         public void _fd58_(FTCircuit._c158_<SydaRo> list, Point p, double scale, bool from_project, bool standard)
         {
-            if (_fd9c_ == null || list == null || list.Count == 0) { return; }
+            if (Circuit == null || list == null || list.Count == 0) { return; }
             _ff47_();
-            _fd9c_.BackupProperties();
+            Circuit.BackupProperties();
             Point c = _fdf5_.PointToClient(Cursor.Position);
             double x = (c.X - _fe4a_.X) / zoom, y = (c.Y - _fe4a_.Y) / zoom;
             double f = scale > 0 ? scale : 1.0;
@@ -420,14 +420,14 @@ namespace EvviVan
                 if (!FTCompare._f39d2_(f, 1.0)) { comp.GraphProps._f3462_(f, true, true); }
                 PointD now = comp.GraphProps.center;
                 comp.GraphProps.origin.Offset(x + (ctr.X - p.X) * f - now.X, y + (ctr.Y - p.Y) * f - now.Y);
-                if (!from_project && !_fd9c_.DrawingLayers._f2cac_) { comp.GraphProps.layer = _fd9c_.DrawingLayers._f2cab_; }
+                if (!from_project && !Circuit.DrawingLayers._f2cac_) { comp.GraphProps.layer = Circuit.DrawingLayers._f2cab_; }
                 // selected, so the move mode (_ffe4_) carries them with the pointer
                 comp.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
             }
             // at their places each gets a free designation (and its label), as the other inserts do
-            _fd9c_._f2e1b_(list, true, ParentWnd._f1a7c_._f1089_, ParentWnd._f1a7c_._f22b0_, false, true, ParentWnd._f142d_(_fd9c_), true, true);
-            _fd9c_.Components.AddRange(list);
-            _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
+            Circuit._f2e1b_(list, true, ParentWnd._f1a7c_._f1089_, ParentWnd._f1a7c_._f22b0_, false, true, ParentWnd._f142d_(Circuit), true, true);
+            Circuit.Components.AddRange(list);
+            Circuit.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
             _f1088_(list[0]);
             _ffe4_(new Point(c.X - _fe4a_.X, c.Y - _fe4a_.Y));
         }
@@ -440,12 +440,12 @@ namespace EvviVan
         /// <summary>Draws the page: its components, then its lines; selected objects are framed.</summary>
         private void Canvas_Paint(object sender, PaintEventArgs e)
         {
-            if (_fd9c_ == null || _fd9c_.Components == null) { return; }
+            if (Circuit == null || Circuit.Components == null) { return; }
             PointF offset = new PointF(_fe4a_.X, _fe4a_.Y);
             SydaRo.ComponentGraphics._c1a4_._c1a7_ options = new SydaRo.ComponentGraphics._c1a4_._c1a7_(true, true, true, true, true, true, true);
             using (Pen sel = new Pen(Color.Red) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
             {
-                foreach (SydaRo comp in _fd9c_.Components)
+                foreach (SydaRo comp in Circuit.Components)
                 {
                     if (!comp.GraphProps.visible) { continue; }
                     comp.GraphProps.Draw(e.Graphics, zoom, offset, options, Color.Transparent);
@@ -495,7 +495,7 @@ namespace EvviVan
         /// pointer has gone.</summary>
         private void Canvas_MouseMove(object sender, MouseEventArgs e)
         {
-            if (_fd9c_ == null || !_fda7_ || (_fdaf_ != EditMode._e12_ && e.Button != MouseButtons.Left)) { return; }
+            if (Circuit == null || !_fda7_ || (_fdaf_ != EditMode._e12_ && e.Button != MouseButtons.Left)) { return; }
             int x = (int)((e.X - _fe4a_.X) / zoom);
             int y = (int)((e.Y - _fe4a_.Y) / zoom);
             int dx = x - _fdaa_.X - _fdaa_.Width;
@@ -504,7 +504,7 @@ namespace EvviVan
             if (_fdaf_ == EditMode._e12_)
             {
                 if (ParentWnd._f1a6e_) { return; }
-                foreach (SydaRo comp in _fd9c_.GetAllSelectedComponents())
+                foreach (SydaRo comp in Circuit.GetAllSelectedComponents())
                 {
                     if (!_ff4d_(comp.GraphProps.layer)) { continue; }
                     comp.GraphProps.origin.X += dx;
@@ -526,20 +526,20 @@ namespace EvviVan
         {
             if (changed)
             {
-                _fd9c_.SetChangedFlag();
-                FTProject prj = ParentWnd._f142d_(_fd9c_);
-                if (prj != null) { prj.SetChangedFlag(_fd9c_); }
+                Circuit.SetChangedFlag();
+                FTProject prj = ParentWnd._f142d_(Circuit);
+                if (prj != null) { prj.SetChangedFlag(Circuit); }
             }
             _fe3c_ = false;
             _fdaf_ = EditMode.NormalMode;
-            ParentWnd.InvalidateAllViews(_fd9c_, false);
+            ParentWnd.InvalidateAllViews(Circuit, false);
         }
 
         /// <summary>Release: ends a move or a rubber band (selecting the components inside it) and
         /// the gesture begun by the press; the one-click modes go back to selecting.</summary>
         private void _f1055_(object sender, MouseEventArgs e)
         {
-            if (_fd9c_ == null) { return; }
+            if (Circuit == null) { return; }
             if (_fdaf_ == EditMode._e12_)
             {
                 _f104e_(_fe3c_);
@@ -547,7 +547,7 @@ namespace EvviVan
             else if (_fdaf_ == EditMode._e15_ && _fda7_ && (_fdaa_.Width != 0 || _fdaa_.Height != 0))
             {
                 RectangleD band = new RectangleD(Math.Min(_fdaa_.Left, _fdaa_.Right), Math.Min(_fdaa_.Top, _fdaa_.Bottom), Math.Abs(_fdaa_.Width), Math.Abs(_fdaa_.Height));
-                foreach (SydaRo comp in _fd9c_.Components)
+                foreach (SydaRo comp in Circuit.Components)
                 {
                     RectangleD r = comp.GraphProps.GetRealExtent();
                     if (comp.GraphProps.visible && r.X >= band.X && r.Y >= band.Y && r.Right <= band.Right && r.Bottom <= band.Bottom && _ff4d_(comp.GraphProps.layer))
@@ -569,8 +569,8 @@ namespace EvviVan
                 _fdaf_ = EditMode.NormalMode;
             }
             _fda7_ = false;
-            _fd9c_._f2da4_();
-            ParentWnd.InvalidateAllViews(_fd9c_, false);
+            Circuit._f2da4_();
+            ParentWnd.InvalidateAllViews(Circuit, false);
         }
 
         /// <summary>End of a connector drag: released over another free connector of the same
@@ -586,15 +586,15 @@ namespace EvviVan
             _fdf6_.line = line;
             _fdf6_.connection = to;
             to.connection = _fdf6_;
-            _fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
-            FTProject prj = ParentWnd._f142d_(_fd9c_);
-            if (prj != null) { prj.SetChangedFlag(_fd9c_); }
+            Circuit.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
+            FTProject prj = ParentWnd._f142d_(Circuit);
+            if (prj != null) { prj.SetChangedFlag(Circuit); }
         }
 
         /// <summary>Objects of the layer can be changed (a layer without settings can).</summary>
         private bool _ff4d_(int layer)
         {
-            FTCircuit._c161_[] layers = _fd9c_.DrawingLayers.Layers;
+            FTCircuit._c161_[] layers = Circuit.DrawingLayers.Layers;
             return layer < 0 || layer >= layers.Length || layers[layer] == null || layers[layer].editable;
         }
 
@@ -602,8 +602,8 @@ namespace EvviVan
         /// window's opener, which the object browser and the dialogs use too).</summary>
         private void OpenCompPropsDlg(SydaRo comp)
         {
-            ParentWnd._f3e3_(_fd9c_, comp);
-            ParentWnd.InvalidateAllViews(_fd9c_, false);
+            ParentWnd._f3e3_(Circuit, comp);
+            ParentWnd.InvalidateAllViews(Circuit, false);
         }
 
         /// <summary>
@@ -620,9 +620,9 @@ namespace EvviVan
             handle = -1;
             point = -1;
             double tol = 4.0 / (view_zoom > 0 ? view_zoom : 1f);
-            for (int i = _fd9c_.Components.Count - 1; i >= 0; i--)
+            for (int i = Circuit.Components.Count - 1; i >= 0; i--)
             {
-                SydaRo comp = _fd9c_.Components[i];
+                SydaRo comp = Circuit.Components[i];
                 if (only_visible && !comp.GraphProps.visible) { continue; }
                 if (skip_locked && !_ff4d_(comp.GraphProps.layer)) { continue; }
                 RectangleD r = comp.GraphProps.GetRealExtent();

@@ -25,10 +25,10 @@ namespace EvviVan
             {
                 // Only a drawing that belongs to a project is made active. A failed lookup is
                 // ignored so that the rest of the click still runs.
-                if (ParentWnd._f142d_(_fd9c_) != null)
+                if (ParentWnd._f142d_(Circuit) != null)
                 {
                     ParentWnd._f1a37_(this);
-                    ParentWnd._f1d16_(_fd9c_, _fdc4_);
+                    ParentWnd._f1d16_(Circuit, _fdc4_);
                 }
             }
             catch
@@ -54,9 +54,9 @@ namespace EvviVan
                 // On this drawing type each component, connector and attached line has its
                 // per-click graphic state reset before hit testing, so that marks left from the
                 // previous click are cleared first.
-                if (_fd9c_ != null && _fd9c_._f2d69_ == GalriVia.FTCircuit._ec2_.DrawingA4 && _fd9c_.Components != null)
+                if (Circuit != null && Circuit._f2d69_ == GalriVia.FTCircuit._ec2_.DrawingA4 && Circuit.Components != null)
                 {
-                    foreach (GalriVia.SydaRo component_i in _fd9c_.Components)
+                    foreach (GalriVia.SydaRo component_i in Circuit.Components)
                     {
                         component_i.GraphProps._f34bf_();
                         GalriVia.FTConnector[] connectors = component_i.GetAllConnectors();
@@ -109,7 +109,7 @@ namespace EvviVan
                     // by a left release, so the object under the cursor becomes selected before
                     // the menu is chosen. This call re-enters this handler with a left button, so
                     // the right-button branch does not run twice.
-                    if (!_fd9c_.HasSelection())
+                    if (!Circuit.HasSelection())
                     {
                         _f1034_(sender, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, e.Clicks, e.X, e.Y, e.Delta));
                         _f1055_(sender, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, e.Clicks, e.X, e.Y, e.Delta));
@@ -127,10 +127,10 @@ namespace EvviVan
                     // selected, and every component reported by the selection query has a selected
                     // line as its linked object. A single non-matching component falls back to the
                     // component menu.
-                    if (_fd9c_.GetAllSelectedLines(1).Count == 1 && _fd9c_.GetAllSelectedConnectors(1).Count < 1)
+                    if (Circuit.GetAllSelectedLines(1).Count == 1 && Circuit.GetAllSelectedConnectors(1).Count < 1)
                     {
                         b_line = true;
-                        foreach (GalriVia.SydaRo component in _fd9c_.GetAllSelectedComponents())
+                        foreach (GalriVia.SydaRo component in Circuit.GetAllSelectedComponents())
                         {
                             if (component._Attached == null || !(component._Attached is GalriVia.FTLine) || ((GalriVia.FTLine)component._Attached).GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Selected)
                             {
@@ -139,10 +139,10 @@ namespace EvviVan
                             }
                         }
                     }
-                    else if (_fd9c_.GetAllSelectedLines(1).Count < 1 && _fd9c_.GetAllSelectedConnectors(1).Count == 1)
+                    else if (Circuit.GetAllSelectedLines(1).Count < 1 && Circuit.GetAllSelectedConnectors(1).Count == 1)
                     {
                         b_conn = true;
-                        foreach (GalriVia.SydaRo component in _fd9c_.GetAllSelectedComponents())
+                        foreach (GalriVia.SydaRo component in Circuit.GetAllSelectedComponents())
                         {
                             if (component._Attached == null || !(component._Attached is GalriVia.FTConnector) || ((GalriVia.FTConnector)component._Attached).GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Selected)
                             {
@@ -156,7 +156,7 @@ namespace EvviVan
                         // A single table that has the extra data attached, or a single component
                         // of the other listed type, gets the popup menu. Any other selection,
                         // including an empty one, gets the component menu.
-                        List<GalriVia.SydaRo> selcomp = _fd9c_.GetAllSelectedComponents(2);
+                        List<GalriVia.SydaRo> selcomp = Circuit.GetAllSelectedComponents(2);
                         if (selcomp != null && selcomp.Count == 1)
                         {
                             if (selcomp[0]._f33b4_ == GalriVia.FTObject.ObjectType.Table && selcomp[0].GraphProps.text_box != null && selcomp[0].GraphProps.text_box._f3494_ != null || selcomp[0]._f33b4_ == GalriVia.FTObject.ObjectType._ec8_)
@@ -201,7 +201,7 @@ namespace EvviVan
                 // raised and the circuit-level state is cleared.
                 _fda7_ = true;
                 _fe3c_ = false;
-                _fd9c_._f2da2_(false);
+                Circuit._f2da2_(false);
                 if (_fdaf_ == CircuitWindow.EditMode._e1a_)
                 {
                 }
@@ -260,8 +260,8 @@ namespace EvviVan
                                 // connector can be produced the tool is already waiting for its
                                 // second click.
                                 _fdb7_ = CircuitWindow._fdb1_._e42_;
-                                _fd9c_._f2f51_();
-                                _fd9c_.BackupProperties();
+                                Circuit._f2f51_();
+                                Circuit.BackupProperties();
                                 GalriVia.FTConnector connector = _ff44_(xx / zoom, yy / zoom, true, true, _fdb2_);
                                 if (connector == null)
                                 {
@@ -279,13 +279,13 @@ namespace EvviVan
                                             // correction is then added to the cursor position
                                             // below, so without snapping both values stay zero and
                                             // the split lands exactly under the cursor.
-                                            _fd9c_._f2f3a_(xx, yy, zoom, ref x2, ref y2, out lines, out lines2,
-                                                ParentWnd._f1a7c_._f22be_(_fd9c_._fdee_), ParentWnd._f1a7c_._f22c0_(),
+                                            Circuit._f2f3a_(xx, yy, zoom, ref x2, ref y2, out lines, out lines2,
+                                                ParentWnd._f1a7c_._f22be_(Circuit._fdee_), ParentWnd._f1a7c_._f22c0_(),
                                                 out _fe2c_, ParentWnd._f1a7c_._f22c1_, _fdc4_, null);
                                         }
                                         x2 += xx / zoom;
                                         y2 += yy / zoom;
-                                        GalriVia.SydaRo newComponent = line._f3502_(_fd9c_,
+                                        GalriVia.SydaRo newComponent = line._f3502_(Circuit,
                                             connector_index, x2, y2,
                                             ParentWnd._f1a7c_._f22a6_, ParentWnd._f1a7c_._f22a4_,
                                             ParentWnd._f1a7c_._f22a5_,
@@ -305,16 +305,16 @@ namespace EvviVan
                                         // component is placed at the start point, put on the
                                         // current drawing layer when layers are not locked, and
                                         // the wire starts from its connector.
-                                        GalriVia.SydaRo newComponent = _fd9c_._f32b8_(_fdb2_, _fdb3_,
-                                            ParentWnd._f1f94_, true, _fd9c_._fe63_(_fdc4_));
+                                        GalriVia.SydaRo newComponent = Circuit._f32b8_(_fdb2_, _fdb3_,
+                                            ParentWnd._f1f94_, true, Circuit._fe63_(_fdc4_));
                                         if (newComponent != null)
                                         {
                                             _f1088_(newComponent);
                                         }
 
-                                        if (!_fd9c_.DrawingLayers._f2cac_)
+                                        if (!Circuit.DrawingLayers._f2cac_)
                                         {
-                                            newComponent.GraphProps.layer = _fd9c_.DrawingLayers._f2cab_;
+                                            newComponent.GraphProps.layer = Circuit.DrawingLayers._f2cab_;
                                         }
 
                                         connector = newComponent._f3841_();
@@ -641,11 +641,11 @@ namespace EvviVan
                             // Plain selection click. The drawing is marked changed and put in a
                             // provisional mode that the hit tests below replace. The hit order is
                             // connector, then line, then component, then text box, then frame.
-                            _fd9c_.SetChangedFlag();
+                            Circuit.SetChangedFlag();
                             _fdaf_ = CircuitWindow.EditMode._e15_;
                             bool special_edit_connector = false;
-                            _fd9c_.BackupProperties();
-                            _fd9c_._f2f51_();
+                            Circuit.BackupProperties();
+                            Circuit._f2f51_();
                             GalriVia.FTConnector connector_ = _ff44_(xx / zoom, yy / zoom, true, true, GalriVia.FTObject._c2e0_.NA);
                             // A connector that belongs to an ungrouped component of this type is
                             // not selected as a connector. The click falls through to the line and
@@ -661,7 +661,7 @@ namespace EvviVan
                                 _fdf8_ = connector_;
                                 // Selection is applied only when the object is editable on the
                                 // current layer settings.
-                                if (GalriVia.FTCircuit._f2d7c_(connector_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
+                                if (GalriVia.FTCircuit._f2d7c_(connector_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, Circuit.DrawingLayers._f2cab_))
                                 {
                                     if (connector_._f387d_ != null)
                                     {
@@ -684,7 +684,7 @@ namespace EvviVan
                                             _fdf6_ = connector_;
                                             _ff47_();
                                             connector_.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
-                                            if (_fdf6_._f3a29_ && !_fdf6_._f393c_(_fd9c_.Components))
+                                            if (_fdf6_._f3a29_ && !_fdf6_._f393c_(Circuit.Components))
                                             {
                                                 _ff4a_(ref _fe12_, connector_.Origin.X - 1, connector_.Origin.Y - 1, _fdf6_.component._f3904_);
                                             }
@@ -731,7 +731,7 @@ namespace EvviVan
                                         {
                                             if ((special_edit_comp = line_._f34c1_(_fdfa_, compsel)) != null)
                                             {
-                                                if (GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
+                                                if (GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, Circuit.DrawingLayers._f2cab_))
                                                 {
                                                     _ff47_();
                                                     foreach (GalriVia.SydaRo comp in compsel.Keys)
@@ -763,7 +763,7 @@ namespace EvviVan
                                 }
                                 if (!special_edit_connector && line_ != null)
                                 {
-                                    if (GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
+                                    if (GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, Circuit.DrawingLayers._f2cab_))
                                     {
                                         _fdaf_ = CircuitWindow.EditMode._e11_;
                                     }
@@ -779,7 +779,7 @@ namespace EvviVan
                                         (line_.GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Normal && Control.ModifierKeys == System.Windows.Forms.Keys.Control) ?
                                         GalriVia.SydaRo.ComponentGraphics.State.Normal :
                                         GalriVia.SydaRo.ComponentGraphics.State.Selected);
-                                    if (state_next != GalriVia.SydaRo.ComponentGraphics.State.Selected || GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
+                                    if (state_next != GalriVia.SydaRo.ComponentGraphics.State.Selected || GalriVia.FTCircuit._f2d7c_(line_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, Circuit.DrawingLayers._f2cab_))
                                     {
                                         line_.GraphProps.state = state_next;
                                         line_._f34c8_(line_.GraphProps.state);
@@ -798,7 +798,7 @@ namespace EvviVan
                                     // with that option switched on, so a component behind it can
                                     // be picked.
                                     GalriVia.SydaRo component_ = FindComponent(xx / zoom, yy / zoom, zoom, out _fe0f_, out _fe10_, out _fe11_, false, false, true, false, (System.Windows.Forms.Panel)sender);
-                                    if (component_ != null && component_.GraphProps.layer == 0 && !GalriVia.FTCircuit._f2d7c_(component_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
+                                    if (component_ != null && component_.GraphProps.layer == 0 && !GalriVia.FTCircuit._f2d7c_(component_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, Circuit.DrawingLayers._f2cab_))
                                     {
                                         component_ = FindComponent(xx / zoom, yy / zoom, zoom, out _fe0f_, out _fe10_, out _fe11_, true, false, true, false, (System.Windows.Forms.Panel)sender);
                                     }
@@ -814,10 +814,10 @@ namespace EvviVan
                                             if (ParentWnd._f1a70_)
                                             {
                                                 ParentWnd._f1f9c_(false);
-                                                if (_fd9c_ != null)
+                                                if (Circuit != null)
                                                 {
-                                                    _fd9c_._f2da4_();
-                                                    ParentWnd.InvalidateAllViews(_fd9c_, true);
+                                                    Circuit._f2da4_();
+                                                    ParentWnd.InvalidateAllViews(Circuit, true);
                                                 }
                                             }
                                         }
@@ -898,14 +898,14 @@ namespace EvviVan
                                                     {
                                                         _fdaf_ = CircuitWindow.EditMode._e28_;
                                                     }
-                                                    _fd9c_.SetChangedFlag();
-                                                    _fd9c_.BackupProperties();
+                                                    Circuit.SetChangedFlag();
+                                                    Circuit.BackupProperties();
                                                 }
                                                 else if (_fe11_ >= 0)
                                                 {
                                                     _fdaf_ = CircuitWindow.EditMode._e28_;
-                                                    _fd9c_.SetChangedFlag();
-                                                    _fd9c_.BackupProperties();
+                                                    Circuit.SetChangedFlag();
+                                                    Circuit.BackupProperties();
                                                     component_.GraphProps.Layers[0]._f35dc_(_fe11_, new GalriVia.PointD(x_ - cx, y_ - cy));
                                                     _fe10_ = _fe11_ + 1;
                                                 }
@@ -918,8 +918,8 @@ namespace EvviVan
                                                 if (component_._f351d_)
                                                 {
                                                     _fdaf_ = CircuitWindow.EditMode._e27_;
-                                                    _fd9c_.SetChangedFlag();
-                                                    _fd9c_.BackupProperties();
+                                                    Circuit.SetChangedFlag();
+                                                    Circuit.BackupProperties();
                                                 }
                                                 else
                                                 {
@@ -946,10 +946,10 @@ namespace EvviVan
                                             // The same toggle rule as for lines. A state change
                                             // records the time, which later code can use to tell a
                                             // fresh selection apart from a repeated click.
-                                            if (state_next != GalriVia.SydaRo.ComponentGraphics.State.Selected || GalriVia.FTCircuit._f2d7c_(component_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_))
+                                            if (state_next != GalriVia.SydaRo.ComponentGraphics.State.Selected || GalriVia.FTCircuit._f2d7c_(component_, ParentWnd._f1a2c_, ParentWnd._f1a2a_, Circuit.DrawingLayers._f2cab_))
                                             {
                                                 component_.GraphProps.state = state_next;
-                                                component_._f3934_(component_.GraphProps.state, ParentWnd._f1a2c_, ParentWnd._f1a2a_, _fd9c_.DrawingLayers._f2cab_, true);
+                                                component_._f3934_(component_.GraphProps.state, ParentWnd._f1a2c_, ParentWnd._f1a2a_, Circuit.DrawingLayers._f2cab_, true);
                                             }
                                             if (state_prev != component_.GraphProps.state)
                                             {
@@ -981,7 +981,7 @@ namespace EvviVan
                                                 // main connector as the drag target.
                                                 if (special_edit_connector)
                                                 {
-                                                    List<GalriVia.SydaRo> comps = _fd9c_.GetAllSelectedComponents();
+                                                    List<GalriVia.SydaRo> comps = Circuit.GetAllSelectedComponents();
                                                     if (comps.Count == 1)
                                                     {
                                                         _fdaf_ = CircuitWindow.EditMode._e14_;
@@ -1025,7 +1025,7 @@ namespace EvviVan
                                                             f_pg = CircuitPropertiesDialog.SelectOptimalTab.TabDesignationFormat;
                                                         }
                                                     }
-                                                    GalriVia.FTProject text_project = ParentWnd._f142d_(_fd9c_);
+                                                    GalriVia.FTProject text_project = ParentWnd._f142d_(Circuit);
                                                     if (text_project != null && !string.IsNullOrEmpty(f_stzr_)
                                                         && (f_stzr_ == GalriVia.FTConst._f3de9_ || f_stzr_ == GalriVia.FTConst._f3de4_))
                                                     {
@@ -1033,14 +1033,14 @@ namespace EvviVan
                                                     }
                                                     else
                                                     {
-                                                        ParentWnd.OpenCircuitProps(_fd9c_, f_pg, f_stzr_, this);
+                                                        ParentWnd.OpenCircuitProps(Circuit, f_pg, f_stzr_, this);
                                                     }
                                                 }
                                             }
                                             catch
                                             {
                                             }
-                                            _fd9c_._f2da4_();
+                                            Circuit._f2da4_();
                                             return;
                                         }
                                         else if (text_box_comp == null)
@@ -1057,37 +1057,37 @@ namespace EvviVan
                                                 _fda7_ = false;
                                                 _fdaf_ = CircuitWindow.EditMode.NormalMode;
                                                 ParentWnd._f1a73_ = false;
-                                                string fileNameForProps = _fd9c_._f2d37_.file_name ?? "";
-                                                if (_fd9c_._f2d37_._f32b9_)
+                                                string fileNameForProps = Circuit._f2d37_.file_name ?? "";
+                                                if (Circuit._f2d37_._f32b9_)
                                                 {
-                                                    GalriVia.FTProject project = ParentWnd._f142d_(_fd9c_);
+                                                    GalriVia.FTProject project = ParentWnd._f142d_(Circuit);
                                                     if (project != null)
                                                     {
-                                                        GalriVia.FTTreeNode node = GalriVia.FTTreeNode._f2211_(project._f411e_._f40d9_(_fd9c_));
+                                                        GalriVia.FTTreeNode node = GalriVia.FTTreeNode._f2211_(project._f411e_._f40d9_(Circuit));
                                                         if (node != null)
                                                         {
                                                             fileNameForProps = node._f2d37_.file_name ?? "";
                                                         }
                                                     }
                                                 }
-                                                if (!_fd9c_._f2d37_._f32b9_ || !fileNameForProps.Contains("|"))
+                                                if (!Circuit._f2d37_._f32b9_ || !fileNameForProps.Contains("|"))
                                                 {
 
                                                     try
                                                     {
                                                         if (GalriVia.SharedResources.HasFeature(GalriVia.SharedResources.LicenseFeature.DrawingFrameEditor)
-                                                            && !string.IsNullOrEmpty(_fd9c_._f2d37_._f3418_))
+                                                            && !string.IsNullOrEmpty(Circuit._f2d37_._f3418_))
                                                         {
                                                             // The editor works on a cloned circuit that is
                                                             // written to a temporary file. Only when the dialog
                                                             // returns OK are its frame components read back into
                                                             // this drawing and the drawing marked changed.
-                                                            GalriVia.XMLInOut xml_io = new GalriVia.XMLInOut(_fd9c_._f1238_);
+                                                            GalriVia.XMLInOut xml_io = new GalriVia.XMLInOut(Circuit._f1238_);
                                                             string temp_file = GalriVia.SharedResources.GetTempFileName();
                                                             if (temp_file != null)
                                                             {
-                                                                GalriVia.FTCircuit circuit_copy = new GalriVia.FTCircuit(_fd9c_._f1238_, _fd9c_.Clone(true, true, true));
-                                                                circuit_copy._f2d37_._f3418_ = _fd9c_._f2d37_._f3418_;
+                                                                GalriVia.FTCircuit circuit_copy = new GalriVia.FTCircuit(Circuit._f1238_, Circuit.Clone(true, true, true));
+                                                                circuit_copy._f2d37_._f3418_ = Circuit._f2d37_._f3418_;
                                                                 xml_io._f47f4_ = true;
                                                                 xml_io._f45cd_(temp_file, circuit_copy, null, true, false);
                                                                 ValdeVan.EvviVan.DrawingFrame.Controls.DrawingFrameEditor frame_editor = _c11d_._f27ca_(ParentWnd._f1a7c_, null, false);
@@ -1099,14 +1099,14 @@ namespace EvviVan
                                                                         GalriVia.FTCircuit edited_circuit = xml_io._f47a2_(temp_file, null);
                                                                         if (edited_circuit != null)
                                                                         {
-                                                                            _fd9c_.SetDrawingFrameComponents(edited_circuit.Components, edited_circuit._f2d37_._f3418_);
+                                                                            Circuit.SetDrawingFrameComponents(edited_circuit.Components, edited_circuit._f2d37_._f3418_);
                                                                             // the page's paper follows the frame's new size
-                                                                            _fd9c_._f2666_._f1d4d_ = edited_circuit._f2666_._f1d4d_;
-                                                                            _fd9c_._f2666_._f3441_ = edited_circuit._f2666_._f3441_;
-                                                                            _fd9c_._f2666_.unit = edited_circuit._f2666_.unit;
-                                                                            _fd9c_._f2666_._f3442_ = edited_circuit._f2666_._f3442_;
-                                                                            _fd9c_._f2e7e_ = true;
-                                                                            _fd9c_.SetChangedFlag();
+                                                                            Circuit._f2666_._f1d4d_ = edited_circuit._f2666_._f1d4d_;
+                                                                            Circuit._f2666_._f3441_ = edited_circuit._f2666_._f3441_;
+                                                                            Circuit._f2666_.unit = edited_circuit._f2666_.unit;
+                                                                            Circuit._f2666_._f3442_ = edited_circuit._f2666_._f3442_;
+                                                                            Circuit._f2e7e_ = true;
+                                                                            Circuit.SetChangedFlag();
                                                                         }
                                                                     }
                                                                 }
@@ -1129,12 +1129,12 @@ namespace EvviVan
                                                     catch
                                                     {
                                                     }
-                                                    _fd9c_._f2da4_();
+                                                    Circuit._f2da4_();
                                                     return;
                                                 }
                                                 else
                                                 {
-                                                    ParentWnd.OpenCircuitProps(_fd9c_, CircuitPropertiesDialog.SelectOptimalTab.TabDrawingFrame);
+                                                    ParentWnd.OpenCircuitProps(Circuit, CircuitPropertiesDialog.SelectOptimalTab.TabDrawingFrame);
                                                     return;
                                                 }
                                             }
@@ -1143,7 +1143,7 @@ namespace EvviVan
                                 }
                             }
                             // All views are repainted once after the selection has changed.
-                            ParentWnd.InvalidateAllViews(_fd9c_, true);
+                            ParentWnd.InvalidateAllViews(Circuit, true);
                         }
                     }
                     catch

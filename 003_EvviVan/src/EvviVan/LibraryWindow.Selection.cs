@@ -337,7 +337,7 @@ namespace EvviVan {
 				return;
 			} else if (_fccc_ == EditMode._e13_ && _f117e_.Count > 0) {
 				CircuitWindow viewer = ParentWnd._f18bc_(_f401_.PointToScreen(e.Location));
-				if (viewer != null && (int)viewer._fd9c_._f2e76_ != 0) {
+				if (viewer != null && (int)viewer.Circuit._f2e76_ != 0) {
 					return;
 				}
 				// Hand the drag and the mouse capture to the drawing under the cursor. The panel
@@ -345,7 +345,7 @@ namespace EvviVan {
 				if (viewer != null && !viewer._fd57_()) {
 					SetCapture(false);
 					FTCircuit._c158_<SydaRo> list = _f1208_();
-					ParentWnd._f1c51_(list, viewer._fd9c_);
+					ParentWnd._f1c51_(list, viewer.Circuit);
 					if (SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase)) {
 						try {
 							if ((_f117c_._f0_ == false) && ParentWnd._f18a6_ != null && ParentWnd._f18a6_.DataBases != null) {
@@ -570,13 +570,13 @@ namespace EvviVan {
 					}
 					if (_f117e_ != null && _f117e_.Count > 0 && _fccc_ != EditMode._e15_) {
 						if (_f117c_ != null && _f117c_._f0_ == false) {
-							if (ParentWnd._f1892_ != null && ParentWnd._f1892_._fd9c_ != null) {
+							if (ParentWnd._f1892_ != null && ParentWnd._f1892_.Circuit != null) {
 								// An external drop carries a single circuit. The source drag is
 								// cancelled before the circuit is inserted into this tree.
 								FTCircuit selCirc = _f117e_[0];
 								_f117e_.Clear();
 								SelectedCircuits.Clear();
-								ParentWnd._f1892_._fd9c_._f2ce1_();
+								ParentWnd._f1892_.Circuit._f2ce1_();
 								FTCircuit tempCircuit = null;
 								if ((tempCircuit = _f1211_(e.Location, _f117c_._f411e_)) != null) {
 									FTTreeNode parent = _f117c_._f411e_._f40d9_(tempCircuit);
@@ -756,7 +756,7 @@ namespace EvviVan {
 							// cancelled.
 							_f117e_.Clear();
 							if (ParentWnd._f1892_ != null) {
-								ParentWnd._f1892_._fd9c_._f2ce1_();
+								ParentWnd._f1892_.Circuit._f2ce1_();
 								ParentWnd._f1892_._ffab_();
 								ParentWnd._f1892_ = null;
 							}

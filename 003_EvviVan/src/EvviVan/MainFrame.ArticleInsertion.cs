@@ -47,8 +47,8 @@ namespace EvviVan
                 if (cwnd == null)
                     cwnd = _f1a9b_;
 
-                FTProject project = _f142d_( cwnd._fd9c_);
-                string dbName = cwnd._fd9c_._f2e99_(project);
+                FTProject project = _f142d_( cwnd.Circuit);
+                string dbName = cwnd.Circuit._f2e99_(project);
                 FTCircuit browserCircuit = null;
                 bool browserCircuitOpened = false;
 
@@ -213,15 +213,15 @@ namespace EvviVan
                         bool insertFlag = false;
                         SydaRo anchorComponent = null;
 
-                        cwnd._fd9c_._fe7d_();
+                        cwnd.Circuit._fe7d_();
                         // Inserts the symbols chosen in the dialog in one call at the mouse
                         // position. The loop below pushes insertY under the lowest of them, so the
                         // searched symbols that follow do not overlap them.
-                        _f1e50_(_f1a9b_._fd9c_, _f1a9b_._fdc4_, insertX, insertY, dbName, 
+                        _f1e50_(_f1a9b_.Circuit, _f1a9b_._fdc4_, insertX, insertY, dbName, 
                             dkiSymbols, -1, null, insertAssembled, insertFlag, anchorComponent);
 
                         //----------------------------- ItemSelection -------------------------------
-                        foreach (SydaRo component in cwnd._fd9c_.GetAllSelectedComponents())
+                        foreach (SydaRo component in cwnd.Circuit.GetAllSelectedComponents())
                         {
                             // These IDs are selected again after everything has been inserted,
                             // because later steps may change the selection.
@@ -242,7 +242,7 @@ namespace EvviVan
                 }
                 //---------------------------------------------------------------
 
-                cwnd._fd9c_.BackupProperties();
+                cwnd.Circuit.BackupProperties();
                 cwnd._ff47_();
                 // Part numbers that the company database marks with _f492e_. For these the library
                 // lookup by symbol name is skipped, and the text placeholder is used if no ident
@@ -378,7 +378,7 @@ namespace EvviVan
                                                 if (attrib.id == FTConst._f3f3c_)
                                                 {
                                                     if ((symbols = _f14c0_.AssembleIdentCode(attrib.value, false,
-                                                        cwnd._fd9c_._fdee_, null, out erpMessage, true)) == null)
+                                                        cwnd.Circuit._fdee_, null, out erpMessage, true)) == null)
                                                         break;
                                                     identAssembled = true;
                                                     found = true;
@@ -390,7 +390,7 @@ namespace EvviVan
                                         if (step == 0 && item.ident1 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
-                                                cwnd._fd9c_._fdee_, null, out erpMessage, true)) != null)
+                                                cwnd.Circuit._fdee_, null, out erpMessage, true)) != null)
                                             {
                                                 found = true;
                                                 // The second assignment overwrites the first, so a
@@ -405,7 +405,7 @@ namespace EvviVan
                                         if (step == 1 && item.ident2 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
-                                                cwnd._fd9c_._fdee_, null, out erpMessage, true)) != null)
+                                                cwnd.Circuit._fdee_, null, out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -415,7 +415,7 @@ namespace EvviVan
                                         if (step == 2 && item.ident1 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
-                                                cwnd._fd9c_._fdee_, "M", out erpMessage, true)) != null)
+                                                cwnd.Circuit._fdee_, "M", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -425,7 +425,7 @@ namespace EvviVan
                                         if (step == 3 && item.ident2 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
-                                                cwnd._fd9c_._fdee_, "M", out erpMessage, true)) != null)
+                                                cwnd.Circuit._fdee_, "M", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -435,7 +435,7 @@ namespace EvviVan
                                         if (step == 4 && item.ident1 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
-                                                cwnd._fd9c_._fdee_, "S", out erpMessage, true)) != null)
+                                                cwnd.Circuit._fdee_, "S", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -445,7 +445,7 @@ namespace EvviVan
                                         if (step == 5 && item.ident2 != null)
                                         {
                                             if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
-                                                cwnd._fd9c_._fdee_, "S", out erpMessage, true)) != null)
+                                                cwnd.Circuit._fdee_, "S", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
                                                 found = true;
@@ -499,7 +499,7 @@ namespace EvviVan
                                             // ident2, and falling back to the part-number
                                             // attribute.
                                             SydaRo textComponent = new SydaRo(FTObject.ObjectType.Text,
-                                                _f1a9b_._fd9c_._fe63_(_f1a9b_._fdc4_), true);
+                                                _f1a9b_.Circuit._fe63_(_f1a9b_._fdc4_), true);
                                             SydaRo.ComponentGraphics._f343c_ halign = SydaRo.ComponentGraphics._f343c_.Center;
                                             SydaRo.ComponentGraphics._f343d_ valign = SydaRo.ComponentGraphics._f343d_.Top;
                                             textComponent.GraphProps.extent.Width = 150;
@@ -531,7 +531,7 @@ namespace EvviVan
                                                 textComponent.GraphProps.text_box._f2e86_ = new string[] { attribValue };
                                                 textComponent.GraphProps._f345a_();
                                             }
-                                            symbols = new FTCircuit._c158_<SydaRo>(1, cwnd._fd9c_._fdee_);
+                                            symbols = new FTCircuit._c158_<SydaRo>(1, cwnd.Circuit._fdee_);
                                             symbols.Add(textComponent);
                                         }
                                     }
@@ -572,8 +572,8 @@ namespace EvviVan
 
                                             comp.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
 
-                                            if (!cwnd._fd9c_.DrawingLayers._f2cac_) 
-                                                comp.GraphProps.layer = cwnd._fd9c_.DrawingLayers._f2cab_;
+                                            if (!cwnd.Circuit.DrawingLayers._f2cac_) 
+                                                comp.GraphProps.layer = cwnd.Circuit.DrawingLayers._f2cab_;
                                             // Only the first component of a group that has no
                                             // _Attached and no _f3797_ (auxiliary object) gets the article data. The
                                             // rest of the group stays unchanged.
@@ -633,8 +633,8 @@ namespace EvviVan
                                                     if (comp.GraphProps.text_box == null)
                                                     {
                                                         InsertTextBox(ref right, ref rowBottom, attribTexts, comp,
-                                                            cwnd._fd9c_.DrawingLayers._f2cac_ ? comp.GraphProps.layer : cwnd._fd9c_.DrawingLayers._f2cab_,
-                                                            attribId, dbName, _f1a9b_._fd9c_.FindCircuitAutoAttributeDisplay(project));
+                                                            cwnd.Circuit.DrawingLayers._f2cac_ ? comp.GraphProps.layer : cwnd.Circuit.DrawingLayers._f2cab_,
+                                                            attribId, dbName, _f1a9b_.Circuit.FindCircuitAutoAttributeDisplay(project));
                                                     }
 
 
@@ -661,7 +661,7 @@ namespace EvviVan
                                                                 }
                                                             }
                                                             assemblyComponent = AddDummyComponent(comp,
-                                                                _f1a9b_._fd9c_._f2d56_(project), browserComponent);
+                                                                _f1a9b_.Circuit._f2d56_(project), browserComponent);
                                                             if (assemblyComponent != null)
                                                                 newComponents.Add(assemblyComponent);
                                                         }
@@ -733,7 +733,7 @@ namespace EvviVan
                 }
 
                 // doch lieber schon vorher wegen der Ziffernzählung
-                cwnd._fd9c_._f2e1b_(newComponents, true,
+                cwnd.Circuit._f2e1b_(newComponents, true,
                     _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, project, true, true);
                 // When numbering gave a component a new designation, text references of the form
                 // "old.attr" in the new texts are rewritten, and the stored user-defined
@@ -772,7 +772,7 @@ namespace EvviVan
                         comp.designation = newDesignation;
                     }
                 }
-                cwnd._fd9c_.Components.AddRange(newComponents);
+                cwnd.Circuit.Components.AddRange(newComponents);
                 if (project != null)
                 {
                     FTCircuit._c158_<SydaRo> allComponents = new FTCircuit._c158_<SydaRo>(newComponents, newComponents._fdee_);
@@ -797,10 +797,10 @@ namespace EvviVan
                 // Symbols assembled from ident codes skip this final processing step.
                 if (!identAssembled)
                 {
-                    cwnd._fd9c_._f2f75_(newComponents, project, true, true, false, false, null, false);
+                    cwnd.Circuit._f2f75_(newComponents, project, true, true, false, false, null, false);
                 }
 
-                FTCircuit._f1282_(cwnd._fd9c_, project, _f1311_);
+                FTCircuit._f1282_(cwnd.Circuit, project, _f1311_);
 
 
                 _f1e54_(insertX, insertY, insertedGroups);
@@ -809,27 +809,27 @@ namespace EvviVan
                 {
                     foreach (long id in selectedIds)
                     {
-                        SydaRo selected = cwnd._fd9c_._fe63_(id);
+                        SydaRo selected = cwnd.Circuit._fe63_(id);
                         if (selected != null)
                             selected.SelectObject();
                     }
                 }
 
-                cwnd._fd9c_.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
+                cwnd.Circuit.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
                 if (browserCircuitOpened)
                 {
-                    browserCircuit.RecordUndoStep("~ActionInsertObjects", true, false, _f1a9b_._fd9c_.UndoID, false);
+                    browserCircuit.RecordUndoStep("~ActionInsertObjects", true, false, _f1a9b_.Circuit.UndoID, false);
                 }
-                cwnd._fd9c_.SetChangedFlag();
+                cwnd.Circuit.SetChangedFlag();
                 if (enter_mouse_move)
                     cwnd._ffe4_(mousePos);
                 else
                     cwnd._ff47_();
                 // Resets the flag for this description so that the sheet's file name is not
                 // changed.
-                if (string.Compare(cwnd._fd9c_.description, FTConst._f3f78_, true) == 0)
-                    cwnd._fd9c_._f2ee6_ = false;	// Damit der Dateiname des Arbeitsblattes nicht verändert wird
-                InvalidateAllViews(cwnd._fd9c_, false);
+                if (string.Compare(cwnd.Circuit.description, FTConst._f3f78_, true) == 0)
+                    cwnd.Circuit._f2ee6_ = false;	// Damit der Dateiname des Arbeitsblattes nicht verändert wird
+                InvalidateAllViews(cwnd.Circuit, false);
             }
             catch
             {

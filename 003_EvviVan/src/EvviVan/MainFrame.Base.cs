@@ -229,7 +229,7 @@ namespace EvviVan
         {
             foreach (CircuitWindow view in _f1a16_)
             {
-                if (view._fd9c_ == circ)
+                if (view.Circuit == circ)
                 {
                     view.Invalidate(true);
                     if (update_now) view.Update();

@@ -235,7 +235,7 @@ namespace EvviVan
         /// <summary>The first window showing circ, null when it is not open.</summary>
         public CircuitWindow _f18c5_(FTCircuit circ)
         {
-            return _f1a16_.FirstOrDefault(v => v._fd9c_ == circ);
+            return _f1a16_.FirstOrDefault(v => v.Circuit == circ);
         }
 
         /// <summary>Opens circ in a circuit window (or brings its window to the front) with the
@@ -277,7 +277,7 @@ namespace EvviVan
         /// <summary>Closes every window showing circ.</summary>
         public void _f1b0c_(FTCircuit circ)
         {
-            foreach (CircuitWindow view in _f1a16_.Where(v => v._fd9c_ == circ).ToArray())
+            foreach (CircuitWindow view in _f1a16_.Where(v => v.Circuit == circ).ToArray())
                 view.Close();
         }
 

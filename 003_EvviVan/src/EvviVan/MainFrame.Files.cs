@@ -73,7 +73,7 @@ namespace EvviVan
         /// <summary>The project of the active page, else the one selected in the object browser.</summary>
         FTProject ActiveProject
         {
-            get { return _f1a9b_ != null && _f1a9b_._fd9c_ != null ? _f142d_(_f1a9b_._fd9c_) : _f1855_; }
+            get { return _f1a9b_ != null && _f1a9b_.Circuit != null ? _f142d_(_f1a9b_.Circuit) : _f1855_; }
         }
 
         /// <summary>
@@ -159,16 +159,16 @@ namespace EvviVan
         /// <summary>File, save: the active page to its file (asked for when it has none).</summary>
         void SaveClick(object sender, EventArgs e)
         {
-            if (_f1a9b_ == null || _f1a9b_._fd9c_ == null) return;
-            if (string.IsNullOrEmpty(_f1a9b_._fd9c_.file_name)) SaveAsClick(sender, e);
-            else SavePage(_f1a9b_._fd9c_, _f1a9b_._fd9c_.file_name);
+            if (_f1a9b_ == null || _f1a9b_.Circuit == null) return;
+            if (string.IsNullOrEmpty(_f1a9b_.Circuit.file_name)) SaveAsClick(sender, e);
+            else SavePage(_f1a9b_.Circuit, _f1a9b_.Circuit.file_name);
         }
 
         /// <summary>File, save as: the active page to a file the user names.</summary>
         void SaveAsClick(object sender, EventArgs e)
         {
-            if (_f1a9b_ == null || _f1a9b_._fd9c_ == null) return;
-            FTCircuit circ = _f1a9b_._fd9c_;
+            if (_f1a9b_ == null || _f1a9b_.Circuit == null) return;
+            FTCircuit circ = _f1a9b_.Circuit;
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
                 dlg.Filter = SharedResources.TransProg("~FileTypeCircuitFiles") + " (*.circ;*.ct)|*.circ;*.ct|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
@@ -201,7 +201,7 @@ namespace EvviVan
         /// <summary>File, page properties of the active page.</summary>
         void PagePropertiesClick(object sender, EventArgs e)
         {
-            if (_f1a9b_ != null && _f1a9b_._fd9c_ != null) OpenCircuitProps(_f1a9b_._fd9c_, default(CircuitPropertiesDialog.SelectOptimalTab), null, _f1a9b_);
+            if (_f1a9b_ != null && _f1a9b_.Circuit != null) OpenCircuitProps(_f1a9b_.Circuit, default(CircuitPropertiesDialog.SelectOptimalTab), null, _f1a9b_);
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace EvviVan
             }
             foreach (CircuitWindow view in _f1a16_)
             {
-                FTCircuit circ = view._fd9c_;
+                FTCircuit circ = view.Circuit;
                 if (circ == null || (only != null && circ != only) || !circ.changed || string.IsNullOrEmpty(circ.file_name) || _f142d_(circ) != null || items.Contains(circ)) continue;
                 items.Add(circ);
             }
@@ -262,8 +262,8 @@ namespace EvviVan
         void PageClosing(object sender, FormClosingEventArgs e)
         {
             CircuitWindow view = (CircuitWindow)sender;
-            if (closing_all || e.CloseReason == CloseReason.MdiFormClosing || _f1a16_.Count(v => v._fd9c_ == view._fd9c_) > 1) return;
-            e.Cancel = !ConfirmSave(ChangedItems(view._fd9c_));
+            if (closing_all || e.CloseReason == CloseReason.MdiFormClosing || _f1a16_.Count(v => v.Circuit == view.Circuit) > 1) return;
+            e.Cancel = !ConfirmSave(ChangedItems(view.Circuit));
         }
 
         /// <summary>
@@ -296,8 +296,8 @@ namespace EvviVan
         /// <summary>Edit, undo (undo false: redo) on the active page; the steps of the project's other pages recorded with it go along.</summary>
         void UndoRedo(bool undo)
         {
-            if (_f1a9b_ == null || _f1a9b_._fd9c_ == null) return;
-            FTCircuit circ = _f1a9b_._fd9c_;
+            if (_f1a9b_ == null || _f1a9b_.Circuit == null) return;
+            FTCircuit circ = _f1a9b_.Circuit;
             FTCircuit.UndoStep step = undo ? circ.Undo() : circ.Redo();
             if (step == null) return;
             FTProject prj = _f142d_(circ);
@@ -318,7 +318,7 @@ namespace EvviVan
         /// <summary>The Edit menu opens: undo and redo name the step they would take.</summary>
         void EditMenuOpening(object sender, EventArgs e)
         {
-            FTCircuit circ = _f1a9b_ == null ? null : _f1a9b_._fd9c_;
+            FTCircuit circ = _f1a9b_ == null ? null : _f1a9b_.Circuit;
             List<FTCircuit.UndoStep> undo = circ == null ? null : circ.undo_steps, redo = circ == null ? null : circ.redo_steps;
             menuItemUndo.Enabled = undo != null && undo.Count > 0;
             menuItemRedo.Enabled = redo != null && redo.Count > 0;

@@ -16,7 +16,7 @@ namespace EvviVan
     /// callers at them): _f12c5_ = _f142d_, _f1349_ = _f14c0_, _f189d_ = _f1a7c_ (field names
     /// at _f1a7c_), SetStatusText = _f1a64_, DkiDataBases = _f2265_, GetProjectByFileName =
     /// _f1ec6_, RenameCircuitReferences = _f1ec7_, _f18a6_ = _f1a86_ (its _f18a2_ = DataBases); the library window's
-    /// viewer type _c8b_ is the circuit view CircuitWindow (_fcb9_ = _fd9c_).
+    /// viewer type _c8b_ is the circuit view CircuitWindow (_fcb9_ = Circuit).
     /// </summary>
     public partial class MainFrame : Form
     {
@@ -82,7 +82,7 @@ namespace EvviVan
                 bool open = false;
                 foreach (CircuitWindow view in _f1a16_)
                 {
-                    if (view._fd9c_ != null && string.Equals(view._fd9c_.file_name, file, StringComparison.OrdinalIgnoreCase))
+                    if (view.Circuit != null && string.Equals(view.Circuit.file_name, file, StringComparison.OrdinalIgnoreCase))
                     {
                         open = true;
                         break;
@@ -171,7 +171,7 @@ namespace EvviVan
             List<FTCircuit> asked = new List<FTCircuit>();
             foreach (CircuitWindow view in _f1a16_.ToArray())
             {
-                FTCircuit circ = view._fd9c_;
+                FTCircuit circ = view.Circuit;
                 if (circ == null || !circ.changed || asked.Contains(circ) || _f142d_(circ) != null) continue;
                 asked.Add(circ);
                 DialogResult answer = MessageBox.Show(this, SharedResources.TransProg("~QuestionSaveChanges") + Environment.NewLine + circ.file_name, AppName, buttons, MessageBoxIcon.Question);
@@ -275,16 +275,16 @@ namespace EvviVan
         {
             foreach (CircuitWindow view in _f1a16_)
             {
-                if (view._fd9c_ == null) continue;
-                view._fd9c_.UpdateLayout();
-                InvalidateAllViews(view._fd9c_, false);
+                if (view.Circuit == null) continue;
+                view.Circuit.UpdateLayout();
+                InvalidateAllViews(view.Circuit, false);
             }
         }
 
         /// <summary>Enables the commands that need an open page (after the options or a mode change).</summary>
         public void _f1abc_()
         {
-            menuItemSplitObjects.Enabled = _f1a9b_ != null && _f1a9b_._fd9c_ != null;
+            menuItemSplitObjects.Enabled = _f1a9b_ != null && _f1a9b_.Circuit != null;
         }
         /// <summary>
         /// Unplaced objects are no longer made (option switched off): the objects-to-be-placed
@@ -326,7 +326,7 @@ namespace EvviVan
             }
             foreach (CircuitWindow view in _f1a16_)
             {
-                if (view._fd9c_ != null) InvalidateAllViews(view._fd9c_, false);
+                if (view.Circuit != null) InvalidateAllViews(view.Circuit, false);
             }
         }
 
@@ -379,12 +379,12 @@ namespace EvviVan
                     List<FTCircuit> pages = new List<FTCircuit>();
                     foreach (CircuitWindow view in frame._f1a16_)
                     {
-                        if (view != frame._f1a9b_ && view._fd9c_ != null && !pages.Contains(view._fd9c_)) pages.Add(view._fd9c_);
+                        if (view != frame._f1a9b_ && view.Circuit != null && !pages.Contains(view.Circuit)) pages.Add(view.Circuit);
                     }
-                    if (frame._f1a9b_ != null && frame._f1a9b_._fd9c_ != null)
+                    if (frame._f1a9b_ != null && frame._f1a9b_.Circuit != null)
                     {
-                        pages.Remove(frame._f1a9b_._fd9c_);
-                        pages.Add(frame._f1a9b_._fd9c_);
+                        pages.Remove(frame._f1a9b_.Circuit);
+                        pages.Add(frame._f1a9b_.Circuit);
                     }
                     return pages;
                 }

@@ -318,13 +318,13 @@ namespace EvviVan
                     foreach (CircuitWindow view in _f1a16_)
                     {
                         // A circuit shown in several views is processed only once.
-                        if (!circuits.Contains(view._fd9c_))
+                        if (!circuits.Contains(view.Circuit))
                         {
-                            if (view._fd9c_._f2c31_.inherit)
+                            if (view.Circuit._f2c31_.inherit)
                             {
-                                if (view._fd9c_.Components.Count > 0)
+                                if (view.Circuit.Components.Count > 0)
                                 {
-                                    circuits.Add(view._fd9c_);
+                                    circuits.Add(view.Circuit);
                                 }
                             }
                         }
@@ -365,7 +365,7 @@ namespace EvviVan
                 // changed.
                 foreach (CircuitWindow view in _f1a16_)
                 {
-                    view._fd9c_.SetChangedFlag();
+                    view.Circuit.SetChangedFlag();
                 }
 
                 foreach (FTProject project in Projects)
@@ -402,18 +402,18 @@ namespace EvviVan
                     List<FTCircuit> affectedCircuits = new List<FTCircuit>();
                     foreach (CircuitWindow view in _f1a16_)
                     {
-                        if (!affectedCircuits.Contains(view._fd9c_))
+                        if (!affectedCircuits.Contains(view.Circuit))
                         {
                             // A circuit counts as affected only when it has no catalog of its own,
                             // resolves to the new catalog through _f142d_, and has components. The
                             // list that is built here is not used further in this method.
-                            if (view._fd9c_._f22b3_ == null)
+                            if (view.Circuit._f22b3_ == null)
                             {
-                                if (view._fd9c_._f2e99_(_f142d_(view._fd9c_)) == _f1a7c_._f22b3_)
+                                if (view.Circuit._f2e99_(_f142d_(view.Circuit)) == _f1a7c_._f22b3_)
                                 {
-                                    if (view._fd9c_.Components.Count > 0)
+                                    if (view.Circuit.Components.Count > 0)
                                     {
-                                        affectedCircuits.Add(view._fd9c_);
+                                        affectedCircuits.Add(view.Circuit);
                                     }
                                 }
                             }
@@ -441,15 +441,15 @@ namespace EvviVan
                         List<FTCircuit> affectedCircuits = new List<FTCircuit>();
                         foreach (CircuitWindow view in _f1a16_)
                         {
-                            if (!affectedCircuits.Contains(view._fd9c_))
+                            if (!affectedCircuits.Contains(view.Circuit))
                             {
-                                if (view._fd9c_._f22b4_ == null)
+                                if (view.Circuit._f22b4_ == null)
                                 {
-                                    if (view._fd9c_._f2e98_(_f142d_(view._fd9c_)) == _f1a7c_._f22b4_)
+                                    if (view.Circuit._f2e98_(_f142d_(view.Circuit)) == _f1a7c_._f22b4_)
                                     {
-                                        if (view._fd9c_.Components.Count > 0)
+                                        if (view.Circuit.Components.Count > 0)
                                         {
-                                            affectedCircuits.Add(view._fd9c_);
+                                            affectedCircuits.Add(view.Circuit);
                                         }
                                     }
                                 }
@@ -470,8 +470,8 @@ namespace EvviVan
                     {
                         foreach (CircuitWindow view in _f1a16_)
                         {
-                            view._fd9c_.Redraw();
-                            InvalidateAllViews(view._fd9c_, false);
+                            view.Circuit.Redraw();
+                            InvalidateAllViews(view.Circuit, false);
                         }
                     }
                     catch

@@ -16,15 +16,15 @@ namespace EvviVan
     {
         private void _InsertPartsList(object sender, EventArgs e)
         {
-            if (_f1a9b_ != null && _f1a9b_._fd9c_ != null)
+            if (_f1a9b_ != null && _f1a9b_.Circuit != null)
                 _f1a9b_._f1000_();
         }
 
         private void _RenumberDesignations(object sender, EventArgs e)
         {
-            if (_f1a9b_ == null || _f1a9b_._fd9c_ == null)
+            if (_f1a9b_ == null || _f1a9b_.Circuit == null)
                 return;
-            FTCircuit circ = _f1a9b_._fd9c_;
+            FTCircuit circ = _f1a9b_.Circuit;
             using (RenumberDesignationsDialog dlg = new RenumberDesignationsDialog(false, false, true, null, true, true, true, true, true, false, SortDirection.LrTb, true))
             {
                 if (dlg.ShowDialog(this) != DialogResult.OK)

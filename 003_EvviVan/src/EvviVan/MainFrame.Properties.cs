@@ -38,10 +38,10 @@ namespace EvviVan
         /// </summary>
         public void SetChangedFlag()
         {
-            if (_f1a9b_ != null && _f1a9b_._fd9c_ != null)
+            if (_f1a9b_ != null && _f1a9b_.Circuit != null)
             {
-                _f1a9b_._fd9c_.SetChangedFlag();
-                InvalidateAllViews(_f1a9b_._fd9c_, false);
+                _f1a9b_.Circuit.SetChangedFlag();
+                InvalidateAllViews(_f1a9b_.Circuit, false);
             }
         }
     }

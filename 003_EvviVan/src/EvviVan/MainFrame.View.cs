@@ -43,7 +43,7 @@ namespace EvviVan
             if (closing_all) return;
             CircuitWindow view = (CircuitWindow)sender;
             _f1a37_(view);
-            _f1d16_(view._fd9c_, view._fdc4_);
+            _f1d16_(view.Circuit, view._fdc4_);
         }
 
         /// <summary>Makes the project holding circ the active project (id: the object selected in it).</summary>
