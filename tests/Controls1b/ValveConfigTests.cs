@@ -106,7 +106,7 @@ namespace Tests.Controls1b
             {
                 Run(frame =>
                 {
-                    LibraryWindow library = frame._f14c0_;
+                    LibraryWindow library = frame.LibraryWindow;
                     FTProject standard = library.StandardSymbolTree;
                     Assert.NotNull(standard);
                     Assert.Same(standard, Get<TabControl>(library, "_f1308_").TabPages[0].Tag);

@@ -54,7 +54,7 @@ namespace Tests.Library
             {
                 Run(frame =>
                 {
-                    LibraryWindow library = frame._f14c0_;
+                    LibraryWindow library = frame.LibraryWindow;
                     FTProject opened = library._f11e4_(folder);
                     Assert.Equal(new[] { "Cylinder", "Valve" }, Kinds(opened));
 

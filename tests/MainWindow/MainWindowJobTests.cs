@@ -447,7 +447,7 @@ namespace Tests.MainWindow
             {
                 Run(frame =>
                 {
-                    Assert.NotNull(frame._f14c0_._f11e4_(folder));
+                    Assert.NotNull(frame.LibraryWindow._f11e4_(folder));
                     Get<ToolStripMenuItem>(frame, "menuItemNewPage").PerformClick();
                     FTCircuit circ = frame._f1a9b_.Circuit;
                     ChooseProductList(file);
@@ -593,7 +593,7 @@ namespace Tests.MainWindow
             {
                 Run(frame =>
                 {
-                    LibraryWindow library = frame._f14c0_;
+                    LibraryWindow library = frame.LibraryWindow;
                     FTProject lib = library._f11e4_(folder);
                     Assert.NotNull(lib);
                     TabControl tabs = Get<TabControl>(library, "_f1308_");
@@ -639,7 +639,7 @@ namespace Tests.MainWindow
             {
                 Run(frame =>
                 {
-                    LibraryWindow library = frame._f14c0_;
+                    LibraryWindow library = frame.LibraryWindow;
                     TabControl tabs = Get<TabControl>(library, "_f1308_");
                     foreach (FTProject lib in new[] { library.StandardSymbolTree, library._f11e4_(folder) })
                     {

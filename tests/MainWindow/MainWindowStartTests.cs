@@ -38,7 +38,7 @@ namespace Tests.MainWindow
                 }
                 Rectangle client = frame.RectangleToScreen(frame.ClientRectangle);
                 Assert.True(client.Contains(strip.RectangleToScreen(strip.ClientRectangle)));
-                LibraryWindow library = frame._f14c0_;
+                LibraryWindow library = frame.LibraryWindow;
                 Assert.True(library.Visible);
                 Rectangle shown = library.RectangleToScreen(library.ClientRectangle);
                 Assert.True(shown.Width > 100 && shown.Height > 100 && client.Contains(shown), shown.ToString());
@@ -74,7 +74,7 @@ namespace Tests.MainWindow
             {
                 Run(frame =>
                 {
-                    LibraryWindow library = frame._f14c0_;
+                    LibraryWindow library = frame.LibraryWindow;
                     ToolStripMenuItem docked = Get<ToolStripMenuItem>(frame, "_f220e_"), floating = Get<ToolStripMenuItem>(frame, "_f2241_");
                     if (!docked.Checked) docked.PerformClick();
                     library._f11e4_(folder);
@@ -115,7 +115,7 @@ namespace Tests.MainWindow
                 Run(frame =>
                 {
                     Assert.Null(SharedResources.FullSymbolTree);
-                    Assert.NotNull(frame._f14c0_.StandardSymbolTree);
+                    Assert.NotNull(frame.LibraryWindow.StandardSymbolTree);
                 }, before: () =>
                 {
                     SharedResources.inst_path = folder;

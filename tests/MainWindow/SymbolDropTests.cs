@@ -15,7 +15,7 @@ namespace Tests.MainWindow
         /// <summary>The standard tab's supply (its folders opened), pressed in the library window, dragged to a point of the view's canvas and let go there.</summary>
         static void DropSupply(MainFrame frame, CircuitWindow view, Point at)
         {
-            LibraryWindow library = frame._f14c0_;
+            LibraryWindow library = frame.LibraryWindow;
             Control lib_view = Get<Control>(library, "_f401_");
             Get<ToolStripMenuItem>(library, "_f130b_").PerformClick();
             lib_view.Refresh();
@@ -42,8 +42,8 @@ namespace Tests.MainWindow
                     Drive<_confirm_save>(dlg => Get<Button>(dlg, "buttonDiscardAll").PerformClick());
                     job(frame);
                     // a press on an empty spot of the library leaves no symbol selected (the standard symbols are read once a process)
-                    Control lib_view = Get<Control>(frame._f14c0_, "_f401_");
-                    Call(frame._f14c0_, "_f11ff_", lib_view, new MouseEventArgs(MouseButtons.Left, 1, 1, lib_view.Height - 1, 0));
+                    Control lib_view = Get<Control>(frame.LibraryWindow, "_f401_");
+                    Call(frame.LibraryWindow, "_f11ff_", lib_view, new MouseEventArgs(MouseButtons.Left, 1, 1, lib_view.Height - 1, 0));
                 });
             }
             finally { SharedResources.inst_path = inst; }

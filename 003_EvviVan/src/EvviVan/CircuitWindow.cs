@@ -669,7 +669,7 @@ namespace EvviVan
                                     }
                                     if (connector_._f387b_ != null)
                                     {
-                                        ParentWnd._f14c0_._f11fe_(connector_.ID);
+                                        ParentWnd.LibraryWindow._f11fe_(connector_.ID);
                                     }
                                     // A plain click selects only this connector, and a draggable
                                     // connector also starts a drag. Ctrl+click toggles its

@@ -59,7 +59,7 @@ namespace EvviVan
                     {
                         if (SharedResources.HasFeature(SharedResources.LicenseFeature.FluidDrawV7))
                         {
-                            _cd4_ symbolDialog = new _cd4_(items.ToArray(), dbName, this, _f14c0_);
+                            _cd4_ symbolDialog = new _cd4_(items.ToArray(), dbName, this, LibraryWindow);
                             if (symbolDialog.ShowDialog() == DialogResult.OK)
                             {
                                 items = symbolDialog.SelectedItems;
@@ -319,7 +319,7 @@ namespace EvviVan
                                     // replace the part number used in all later steps. A failed
                                     // check turns off the ERP query for the rest of the call, not
                                     // just for this item.
-                                    if (_f14c0_.OrderDetailsAvailable(item.ident1, item.ident2, ref partNo))
+                                    if (LibraryWindow.OrderDetailsAvailable(item.ident1, item.ident2, ref partNo))
                                     {
                                         identSearch = true;
                                     }
@@ -352,7 +352,7 @@ namespace EvviVan
                                         if (step == -2 & queryErp)
                                         {
                                             // for the symbol from ERP itself
-                                            if ((symbols = _f14c0_.ImportCircuit(dbName, item.ident1, item.ident2, partNo,
+                                            if ((symbols = LibraryWindow.ImportCircuit(dbName, item.ident1, item.ident2, partNo,
                                                 out keepIdentSearch, out cancelled)) != null && !cancelled)
                                             {
                                                 identAssembled = true;
@@ -377,7 +377,7 @@ namespace EvviVan
                                             {
                                                 if (attrib.id == FTConst._f3f3c_)
                                                 {
-                                                    if ((symbols = _f14c0_.AssembleIdentCode(attrib.value, false,
+                                                    if ((symbols = LibraryWindow.AssembleIdentCode(attrib.value, false,
                                                         cwnd.Circuit._fdee_, null, out erpMessage, true)) == null)
                                                         break;
                                                     identAssembled = true;
@@ -389,7 +389,7 @@ namespace EvviVan
                                         }
                                         if (step == 0 && item.ident1 != null)
                                         {
-                                            if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
+                                            if ((symbols = LibraryWindow.AssembleIdentCode(item.ident1, false,
                                                 cwnd.Circuit._fdee_, null, out erpMessage, true)) != null)
                                             {
                                                 found = true;
@@ -404,7 +404,7 @@ namespace EvviVan
                                         }
                                         if (step == 1 && item.ident2 != null)
                                         {
-                                            if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
+                                            if ((symbols = LibraryWindow.AssembleIdentCode(item.ident2, false,
                                                 cwnd.Circuit._fdee_, null, out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
@@ -414,7 +414,7 @@ namespace EvviVan
                                         }
                                         if (step == 2 && item.ident1 != null)
                                         {
-                                            if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
+                                            if ((symbols = LibraryWindow.AssembleIdentCode(item.ident1, false,
                                                 cwnd.Circuit._fdee_, "M", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
@@ -424,7 +424,7 @@ namespace EvviVan
                                         }
                                         if (step == 3 && item.ident2 != null)
                                         {
-                                            if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
+                                            if ((symbols = LibraryWindow.AssembleIdentCode(item.ident2, false,
                                                 cwnd.Circuit._fdee_, "M", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
@@ -434,7 +434,7 @@ namespace EvviVan
                                         }
                                         if (step == 4 && item.ident1 != null)
                                         {
-                                            if ((symbols = _f14c0_.AssembleIdentCode(item.ident1, false,
+                                            if ((symbols = LibraryWindow.AssembleIdentCode(item.ident1, false,
                                                 cwnd.Circuit._fdee_, "S", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
@@ -444,7 +444,7 @@ namespace EvviVan
                                         }
                                         if (step == 5 && item.ident2 != null)
                                         {
-                                            if ((symbols = _f14c0_.AssembleIdentCode(item.ident2, false,
+                                            if ((symbols = LibraryWindow.AssembleIdentCode(item.ident2, false,
                                                 cwnd.Circuit._fdee_, "S", out erpMessage, true)) != null)
                                             {
                                                 identAssembled = true;
@@ -486,7 +486,7 @@ namespace EvviVan
                                         // placeholder text is used.
                                         if ((string.IsNullOrEmpty(item.ident1) && string.IsNullOrEmpty(item.ident2))
                                              || !knownPartNumbers.ContainsKey(partNo))
-                                            libCircuit = _f14c0_._f1221_(symbolName);
+                                            libCircuit = LibraryWindow._f1221_(symbolName);
                                         if (libCircuit != null && libCircuit.Components.Count > 0)
                                         {
                                             symbols = libCircuit.Clone(true, true, true);

@@ -21,12 +21,12 @@ namespace EvviVan
         /// </summary>
         string SymName(string ident_code, bool use_symbol_names)
         {
-            if (string.IsNullOrWhiteSpace(ident_code) || _f14c0_ == null)
+            if (string.IsNullOrWhiteSpace(ident_code) || LibraryWindow == null)
                 return null;
             string name = ident_code.Trim();
             while (name.Length > 0)
             {
-                FTCircuit sym = _f14c0_._f1221_(name);
+                FTCircuit sym = LibraryWindow._f1221_(name);
                 if (sym != null && sym.Components.Count > 0)
                     return name;
                 int dash = name.LastIndexOf('-');
@@ -336,7 +336,7 @@ namespace EvviVan
                 XMLInOut.DkiDbStruct entry = article.Entry ?? new XMLInOut.DkiDbStruct();
                 foreach (XMLInOut.ProductSymbols._c281_ chosen in article.Symbols)
                 {
-                    FTCircuit symbol = _f14c0_ != null ? _f14c0_._f1221_(chosen.SymbolName) : null;
+                    FTCircuit symbol = LibraryWindow != null ? LibraryWindow._f1221_(chosen.SymbolName) : null;
                     FTCircuit._c158_<SydaRo> symbols;
                     if (symbol != null && symbol.Components.Count > 0)
                         symbols = symbol.Clone(true, true, true);

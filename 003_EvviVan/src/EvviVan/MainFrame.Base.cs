@@ -41,7 +41,7 @@ namespace EvviVan
         /// </summary>
         public ProgramOptions _f1a7c_;
         /// <summary>The symbol library window (_f1349_ in the object browser).</summary>
-        public LibraryWindow _f14c0_;
+        public LibraryWindow LibraryWindow;
         /// <summary>The open circuit views and the active one.</summary>
         public List<CircuitWindow> _f1a16_ = new List<CircuitWindow>();
         public CircuitWindow _f1a9b_;
@@ -114,7 +114,7 @@ namespace EvviVan
             _f1a47_ = new UpdateCheck(string.IsNullOrEmpty(server) ? DefaultUpdateServer : server, "FluidDrawP6", Application.ProductVersion);
 
             _f1311_ = new FTKB();
-            _f14c0_ = new LibraryWindow(this, new Dictionary<string, GalriVia.SymbolSpec>());
+            LibraryWindow = new LibraryWindow(this, new Dictionary<string, GalriVia.SymbolSpec>());
             FormClosing += new FormClosingEventHandler(MainFrameClosing);
             FormClosed += new FormClosedEventHandler(_f1eb7_);
             Load += new EventHandler(MainFrame_Load);

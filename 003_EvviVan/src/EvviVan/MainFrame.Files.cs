@@ -28,9 +28,9 @@ namespace EvviVan
         {
             FTProject prj = Projects.FirstOrDefault(p => SameFile(p.file_name, file_name));
             if (prj != null) return prj;
-            FTProject[] open = _f14c0_._f11e3_();
-            prj = open == null ? null : open.FirstOrDefault(p => p != _f14c0_.StandardSymbolTree && SameFile(p.file_name, file_name));
-            if (prj == null) prj = _f14c0_._f11e4_(file_name);
+            FTProject[] open = LibraryWindow._f11e3_();
+            prj = open == null ? null : open.FirstOrDefault(p => p != LibraryWindow.StandardSymbolTree && SameFile(p.file_name, file_name));
+            if (prj == null) prj = LibraryWindow._f11e4_(file_name);
             if (prj == null) return null;
             Projects.Add(prj);
             _f1855_ = prj;
@@ -92,7 +92,7 @@ namespace EvviVan
             if (prj != null && prj._f411e_ != null && prj._f411e_._f4113_(circ))
             {
                 _f1c05_(prj, circ);
-                _f14c0_.RefreshSymbolView();
+                LibraryWindow.RefreshSymbolView();
             }
             _f1b0e_(circ, 0, true);
             return circ;
@@ -106,7 +106,7 @@ namespace EvviVan
             circ.ResetChangedFlag();
             try
             {
-                saved = _f14c0_.SaveUnwatched(_f142d_(circ), () => new XMLInOut(_f1311_)._f45cd_(file_name, circ, null, true, false));
+                saved = LibraryWindow.SaveUnwatched(_f142d_(circ), () => new XMLInOut(_f1311_)._f45cd_(file_name, circ, null, true, false));
             }
             catch (Exception)
             {

@@ -126,15 +126,15 @@ namespace EvviVan
         void OpenSavedLibraries()
         {
             _f1a81_ = new _ce3_(RegKeyCompLib);
-            if (_f14c0_ == null) return;
+            if (LibraryWindow == null) return;
             foreach (_ce3_._ce4_ entry in _f1a81_._f1a7e_)
             {
-                if ((File.Exists(entry.file_name) || Directory.Exists(entry.file_name)) && _f14c0_._f11f5_(entry.file_name) == null)
+                if ((File.Exists(entry.file_name) || Directory.Exists(entry.file_name)) && LibraryWindow._f11f5_(entry.file_name) == null)
                 {
-                    _f14c0_._f11e4_(entry.file_name);
+                    LibraryWindow._f11e4_(entry.file_name);
                 }
             }
-            if (!string.IsNullOrEmpty(_f1a81_.selected_file)) _f14c0_._f11ee_(_f1a81_.selected_file);
+            if (!string.IsNullOrEmpty(_f1a81_.selected_file)) LibraryWindow._f11ee_(_f1a81_.selected_file);
         }
 
         /// <summary>The panel at the right edge the library window docks in, and its splitter.</summary>
@@ -156,8 +156,8 @@ namespace EvviVan
             toolStripContainer1.SendToBack();
             menuStrip1.SendToBack();
             library_panel.SizeChanged += (s, e) => { if (library_panel.Visible) _f1b3c_ = library_panel.Width; };
-            _f14c0_.VisibleChanged += new EventHandler(LibraryVisibleChanged);
-            _f14c0_.DockChanged += new EventHandler(LibraryDockChanged);
+            LibraryWindow.VisibleChanged += new EventHandler(LibraryVisibleChanged);
+            LibraryWindow.DockChanged += new EventHandler(LibraryDockChanged);
         }
 
         /// <summary>
@@ -166,40 +166,40 @@ namespace EvviVan
         /// </summary>
         void ShowLibraryWindow()
         {
-            if (_f14c0_ == null || _f14c0_.IsDisposed)
+            if (LibraryWindow == null || LibraryWindow.IsDisposed)
                 return;
             CreateLibraryPanel();
             library_switching = true;
             try
             {
-                if (_f14c0_.Parent == library_panel)
+                if (LibraryWindow.Parent == library_panel)
                 {
-                    library_panel.Controls.Remove(_f14c0_);
+                    library_panel.Controls.Remove(LibraryWindow);
                     library_panel.Visible = library_split.Visible = false;
                 }
                 if (_f220e_.Checked)
                 {
-                    _f14c0_.Owner = null;
-                    _f14c0_.TopLevel = false;
-                    _f14c0_.FormBorderStyle = FormBorderStyle.None;
-                    _f14c0_.Dock = DockStyle.Fill;
-                    library_panel.Controls.Add(_f14c0_);
+                    LibraryWindow.Owner = null;
+                    LibraryWindow.TopLevel = false;
+                    LibraryWindow.FormBorderStyle = FormBorderStyle.None;
+                    LibraryWindow.Dock = DockStyle.Fill;
+                    library_panel.Controls.Add(LibraryWindow);
                     library_panel.Visible = library_split.Visible = true;
-                    _f14c0_.Show();
+                    LibraryWindow.Show();
                 }
                 else if (_f2241_.Checked)
                 {
-                    _f1a5f_(_f14c0_);
-                    _f14c0_.FormBorderStyle = FormBorderStyle.SizableToolWindow;
+                    _f1a5f_(LibraryWindow);
+                    LibraryWindow.FormBorderStyle = FormBorderStyle.SizableToolWindow;
                     // Mono does not lay out the anchored parts when the border makes the client area smaller:
                     // they kept the docked width and, docked again, grew by the border each time
-                    _f14c0_.PerformLayout();
-                    if (_f14c0_.Owner == null) _f14c0_.Owner = this;
-                    _f14c0_.Show();
+                    LibraryWindow.PerformLayout();
+                    if (LibraryWindow.Owner == null) LibraryWindow.Owner = this;
+                    LibraryWindow.Show();
                 }
                 else
                 {
-                    _f14c0_.Hide();
+                    LibraryWindow.Hide();
                 }
             }
             finally
@@ -220,9 +220,9 @@ namespace EvviVan
         /// <summary>The library window's close button hid it: its panel goes too and the View menu items are unchecked.</summary>
         void LibraryVisibleChanged(object sender, EventArgs e)
         {
-            if (library_switching || _f14c0_.Visible)
+            if (library_switching || LibraryWindow.Visible)
                 return;
-            if (_f14c0_.Parent == library_panel)
+            if (LibraryWindow.Parent == library_panel)
                 library_panel.Visible = library_split.Visible = false;
             _f220e_.Checked = _f2241_.Checked = false;
         }
@@ -230,13 +230,13 @@ namespace EvviVan
         /// <summary>The docked library window undocked itself (dragging its title): it floats on at its place.</summary>
         void LibraryDockChanged(object sender, EventArgs e)
         {
-            if (library_switching || _f14c0_.Parent != library_panel || _f14c0_.Dock == DockStyle.Fill)
+            if (library_switching || LibraryWindow.Parent != library_panel || LibraryWindow.Dock == DockStyle.Fill)
                 return;
-            Point screen = library_panel.PointToScreen(_f14c0_.Location);
+            Point screen = library_panel.PointToScreen(LibraryWindow.Location);
             _f220e_.Checked = false;
             _f2241_.Checked = true;
             ShowLibraryWindow();
-            _f14c0_.Location = screen;
+            LibraryWindow.Location = screen;
         }
 
         /// <summary>The lock file of a library file.</summary>

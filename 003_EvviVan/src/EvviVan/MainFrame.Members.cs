@@ -13,7 +13,7 @@ namespace EvviVan
     /// Members the windows of the main window call on it (new: the library window, the circuit
     /// views, the object browser and the dialogs use them and nothing defined them).
     /// Names of the other naming run that stand for members MainFrame already has (point the
-    /// callers at them): _f12c5_ = _f142d_, _f1349_ = _f14c0_, _f189d_ = _f1a7c_ (field names
+    /// callers at them): _f12c5_ = _f142d_, _f1349_ = LibraryWindow, _f189d_ = _f1a7c_ (field names
     /// at _f1a7c_), SetStatusText = _f1a64_, DkiDataBases = _f2265_, GetProjectByFileName =
     /// _f1ec6_, RenameCircuitReferences = _f1ec7_, _f18a6_ = _f1a86_ (its _f18a2_ = DataBases); the library window's
     /// viewer type _c8b_ is the circuit view CircuitWindow (_fcb9_ = Circuit).
@@ -124,7 +124,7 @@ namespace EvviVan
         /// <summary>Escape in the library window: ends its running operation and clears the status text.</summary>
         public void AbortActualOperation()
         {
-            if (_f14c0_ != null) _f14c0_.AbortOperation();
+            if (LibraryWindow != null) LibraryWindow.AbortOperation();
             _f1a64_(string.Empty);
         }
 
@@ -297,9 +297,9 @@ namespace EvviVan
             if (prj == null || prj._f411e_ == null) return;
             FTTreeNode folder = prj._f411e_._f4116_();
             if (folder == null) return;
-            if (close_tab && _f14c0_ != null && _f14c0_._f11f2_(folder) != null)
+            if (close_tab && LibraryWindow != null && LibraryWindow._f11f2_(folder) != null)
             {
-                _f14c0_._f11ea_(false);
+                LibraryWindow._f11ea_(false);
             }
             if (!drop_empty) return;
             bool changed = folder._f410e_();
@@ -423,7 +423,7 @@ namespace EvviVan
         /// <summary>The window under a screen point: the library window or a circuit view; null when neither is.</summary>
         public Form _f18c6_(Point screen)
         {
-            if (_f14c0_ != null && _f14c0_.Visible && _f14c0_.RectangleToScreen(_f14c0_.ClientRectangle).Contains(screen)) return _f14c0_;
+            if (LibraryWindow != null && LibraryWindow.Visible && LibraryWindow.RectangleToScreen(LibraryWindow.ClientRectangle).Contains(screen)) return LibraryWindow;
             return _f18bc_(screen);
         }
 
@@ -490,7 +490,7 @@ namespace EvviVan
             SharedResources.TranslateControls(this);
             foreach (Form child in MdiChildren)
             {
-                if (child != _f14c0_) SharedResources.TranslateControls(child);
+                if (child != LibraryWindow) SharedResources.TranslateControls(child);
             }
             if (object_browser != null && !object_browser.IsDisposed) SharedResources.TranslateControls(object_browser);
         }
@@ -561,7 +561,7 @@ namespace EvviVan
         /// <summary>A press in the library window's panel: the library window becomes the active window.</summary>
         public void _f1a99_()
         {
-            if (_f14c0_ != null && _f14c0_.MdiParent == this && ActiveMdiChild != _f14c0_) _f14c0_.Activate();
+            if (LibraryWindow != null && LibraryWindow.MdiParent == this && ActiveMdiChild != LibraryWindow) LibraryWindow.Activate();
         }
 
         /// <summary>
@@ -571,9 +571,9 @@ namespace EvviVan
         /// </summary>
         public void _f1a9a_()
         {
-            if (_f14c0_ == null || ActiveForm != this || _f14c0_.ContainsFocus) return;
+            if (LibraryWindow == null || ActiveForm != this || LibraryWindow.ContainsFocus) return;
             if (object_browser != null && !object_browser.IsDisposed && object_browser.ContainsFocus) return;
-            if (ActiveMdiChild == null || ActiveMdiChild is CircuitWindow) _f14c0_.Focus();
+            if (ActiveMdiChild == null || ActiveMdiChild is CircuitWindow) LibraryWindow.Focus();
         }
 
         /// <summary>A press in a circuit view: a press in the library window's panel is no longer under way.</summary>
@@ -588,7 +588,7 @@ namespace EvviVan
         /// </summary>
         public bool _f1a5d_(MouseEventArgs e)
         {
-            return _f14c0_ != null && _f14c0_._fd63_(e);
+            return LibraryWindow != null && LibraryWindow._fd63_(e);
         }
 
         /// <summary>The pages of prj are kept inside the project file from now on (properties dialog, archive).</summary>

@@ -388,10 +388,10 @@ namespace EvviVan
                 {
                     SharedResources.language_program = _f1a7c_.language_program;
                     _f1b40_();
-                    if (_f14c0_ != null)
+                    if (LibraryWindow != null)
                     {
-                        _f14c0_._f119f_(_f1a7c_.language_program);
-                        _f14c0_.RefreshSymbolView();
+                        LibraryWindow._f119f_(_f1a7c_.language_program);
+                        LibraryWindow.RefreshSymbolView();
                     }
                 }
 
@@ -511,9 +511,9 @@ namespace EvviVan
         {
             // Does nothing when the library window is closed, and in that case _f2043_ is not
             // called either.
-            if (_f14c0_ != null)
+            if (LibraryWindow != null)
             {
-                _f14c0_.RefreshSymbolView();
+                LibraryWindow.RefreshSymbolView();
                 _f2043_();
             }
         }
@@ -590,27 +590,27 @@ namespace EvviVan
                 _f1a7c_.SaveOptions(RegKeyOptions, _f1a04_);
             }
 
-            if (_f14c0_ != null && _f1a81_ != null)
+            if (LibraryWindow != null && _f1a81_ != null)
             {
                 // The saved list of open library projects is rebuilt from scratch, one entry per
                 // project currently open in the library window.
                 _f1a81_._f1a7e_.Clear();
-                FTProject[] projects = _f14c0_._f11e3_();
+                FTProject[] projects = LibraryWindow._f11e3_();
                 if (projects != null)
                 {
                     if (projects.Length > 0)
                     {
                         foreach (FTProject project in projects)
                         {
-                            if (project == _f14c0_.StandardSymbolTree || string.IsNullOrEmpty(project.file_name)) continue;
+                            if (project == LibraryWindow.StandardSymbolTree || string.IsNullOrEmpty(project.file_name)) continue;
                             _ce3_._ce4_ entry = new _ce3_._ce4_();
                             entry.file_name = project.file_name;
-                            entry._f12de_ = _f14c0_._f12ab_(project);
+                            entry._f12de_ = LibraryWindow._f12ab_(project);
                             _f1a81_._f1a7e_.Add(entry);
                         }
                     }
                 }
-                _f1a81_.SaveOptions(RegKeyCompLib, _f14c0_._f12ab_(_f14c0_.StandardSymbolTree), _f14c0_._f11ec_() == null ? null : _f14c0_._f11ec_().file_name);
+                _f1a81_.SaveOptions(RegKeyCompLib, LibraryWindow._f12ab_(LibraryWindow.StandardSymbolTree), LibraryWindow._f11ec_() == null ? null : LibraryWindow._f11ec_().file_name);
             }
             try
             {

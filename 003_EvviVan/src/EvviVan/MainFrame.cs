@@ -230,7 +230,7 @@ namespace EvviVan
                             // If OrderDetailsAvailable returns false, placing by device designation is switched
                             // off for this entry and every later one, since the parameter itself
                             // is overwritten.
-                            if (_f14c0_.OrderDetailsAvailable(str.ident1, str.ident2, ref partno))
+                            if (LibraryWindow.OrderDetailsAvailable(str.ident1, str.ident2, ref partno))
                             {
                                 if (!string.IsNullOrWhiteSpace(partno))
                                     str.partno = partno;
@@ -267,7 +267,7 @@ namespace EvviVan
                                 if (tryidx == -2 && insertUsingDeviceDesignation)
                                 {
                                     // try to set up symbol using partno
-                                    if ((symbols = _f14c0_.ImportCircuit(lang, str.ident1, str.ident2, str.partno,
+                                    if ((symbols = LibraryWindow.ImportCircuit(lang, str.ident1, str.ident2, str.partno,
                                                                    out keep_searching, out cancelled)) != null && !cancelled)
                                     {
                                         got_sym = true;
@@ -297,7 +297,7 @@ namespace EvviVan
                                 // The type code is tried only when both ident codes are empty.
                                 if (tryidx == -1 && String.IsNullOrEmpty(str.ident1) && String.IsNullOrEmpty(str.ident2) && !String.IsNullOrEmpty(str.type))
                                 {
-                                    if ((symbols = _f14c0_.AssembleIdentCode(str.type, false,
+                                    if ((symbols = LibraryWindow.AssembleIdentCode(str.type, false,
                                        _f1a9b_.Circuit._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
@@ -308,7 +308,7 @@ namespace EvviVan
 
                                 if (tryidx == 0 && str.ident1 != null)
                                 {
-                                    if ((symbols = _f14c0_.AssembleIdentCode
+                                    if ((symbols = LibraryWindow.AssembleIdentCode
                                         (str.ident1, false, _f1a9b_.Circuit._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         // The second assignment wins, so an ident1 match is
@@ -322,7 +322,7 @@ namespace EvviVan
 
                                 if (tryidx == 1 && str.ident2 != null)
                                 {
-                                    if ((symbols = _f14c0_.AssembleIdentCode
+                                    if ((symbols = LibraryWindow.AssembleIdentCode
                                         (str.ident2, false, _f1a9b_.Circuit._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
@@ -332,7 +332,7 @@ namespace EvviVan
                                 }
                                 if (tryidx == 2 && str.ident1 != null)
                                 {
-                                    if ((symbols = _f14c0_.AssembleIdentCode
+                                    if ((symbols = LibraryWindow.AssembleIdentCode
                                         (str.ident1, false, _f1a9b_.Circuit._fdee_, "M", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
@@ -342,7 +342,7 @@ namespace EvviVan
                                 }
                                 if (tryidx == 3 && str.ident2 != null)
                                 {
-                                    if ((symbols = _f14c0_.AssembleIdentCode
+                                    if ((symbols = LibraryWindow.AssembleIdentCode
                                         (str.ident2, false, _f1a9b_.Circuit._fdee_, "M", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
@@ -352,7 +352,7 @@ namespace EvviVan
                                 }
                                 if (tryidx == 4 && str.ident1 != null)
                                 {
-                                    if ((symbols = _f14c0_.AssembleIdentCode
+                                    if ((symbols = LibraryWindow.AssembleIdentCode
                                         (str.ident1, false, _f1a9b_.Circuit._fdee_, "S", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
@@ -362,7 +362,7 @@ namespace EvviVan
                                 }
                                 if (tryidx == 5 && str.ident2 != null)
                                 {
-                                    if ((symbols = _f14c0_.AssembleIdentCode
+                                    if ((symbols = LibraryWindow.AssembleIdentCode
                                         (str.ident2, false, _f1a9b_.Circuit._fdee_, "S", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
@@ -394,7 +394,7 @@ namespace EvviVan
                                 }
 
                                 //if necessary try to create a GraphicalText
-                                GalriVia.FTCircuit sym_circuit = _f14c0_._f1221_(sym_name);
+                                GalriVia.FTCircuit sym_circuit = LibraryWindow._f1221_(sym_name);
                                 if (sym_circuit != null && sym_circuit.Components.Count > 0)
                                 {
                                     symbols = sym_circuit.Clone(true, true, true);

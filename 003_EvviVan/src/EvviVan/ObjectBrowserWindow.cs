@@ -573,11 +573,11 @@ namespace EvviVan
 				// selected, else the object.
 				if(tn != null && tn.text == GalriVia.FTConst._ObjectsToBePlaced)
 				{
-					if(mainForm._f14c0_._f11f2_(tn) == null)
+					if(mainForm.LibraryWindow._f11f2_(tn) == null)
 					{
 						string file_name = ((GalriVia.FTProject)((ProjectTreeView)tabControlProjects.SelectedTab.Tag).Nodes[0].Tag).file_name;
 						
-						mainForm._f14c0_._f11e4_(tn, file_name, true, true);
+						mainForm.LibraryWindow._f11e4_(tn, file_name, true, true);
 					}
 				}
 				else
