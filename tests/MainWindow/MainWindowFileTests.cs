@@ -86,7 +86,7 @@ namespace Tests.MainWindow
                     foreach (FTCircuit page in prj._f411e_) OpenPage(frame, page);
 
                     Get<ToolStripMenuItem>(frame, "menuItemNewPage").PerformClick();
-                    CircuitWindow view = frame._f1a9b_;
+                    CircuitWindow view = frame.ActiveView;
                     FTCircuit circ = view.Circuit;
                     new_file = circ.file_name;
                     Assert.Contains(circ, prj._f411e_.Cast<FTCircuit>());
@@ -166,8 +166,8 @@ namespace Tests.MainWindow
                     Assert.Equal(3, prj._f411e_.Cast<FTCircuit>().Count());
                     List<FTCircuit> shown = frame._f1a16_.Select(v => v.Circuit).ToList();
                     Assert.Equal(3, shown.Count);
-                    Assert.Equal(new_file, frame._f1a9b_.Circuit.file_name);
-                    FTCircuit circ = frame._f1a9b_.Circuit;
+                    Assert.Equal(new_file, frame.ActiveView.Circuit.file_name);
+                    FTCircuit circ = frame.ActiveView.Circuit;
                     Assert.Contains(circ.Components, c => c.designation == "-V8");
                     Assert.Contains(circ.Components, c => c.designation == "?-A1");
                     Assert.Single(Lines(circ));

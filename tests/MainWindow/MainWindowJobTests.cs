@@ -46,7 +46,7 @@ namespace Tests.MainWindow
         {
             CircuitWindow view = frame._f1b0e_(circ, 0, true);
             Application.DoEvents();
-            Assert.Same(view, frame._f1a9b_);
+            Assert.Same(view, frame.ActiveView);
             Assert.True(view.Visible);
             return view;
         }
@@ -449,7 +449,7 @@ namespace Tests.MainWindow
                 {
                     Assert.NotNull(frame.LibraryWindow._f11e4_(folder));
                     Get<ToolStripMenuItem>(frame, "menuItemNewPage").PerformClick();
-                    FTCircuit circ = frame._f1a9b_.Circuit;
+                    FTCircuit circ = frame.ActiveView.Circuit;
                     ChooseProductList(file);
                     Drive<_confirm_save>(dlg => Get<Button>(dlg, "buttonDiscardAll").PerformClick());
                     List<string> offered = new List<string>();

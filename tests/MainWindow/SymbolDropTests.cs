@@ -56,7 +56,7 @@ namespace Tests.MainWindow
             WithStandardSymbols(frame =>
             {
                 Get<ToolStripMenuItem>(frame, "menuItemNewPage").PerformClick();
-                CircuitWindow view = frame._f1a9b_;
+                CircuitWindow view = frame.ActiveView;
                 DropSupply(frame, view, new Point(60, 60));
                 DropSupply(frame, view, new Point(180, 60));
                 string[] designations = view.Circuit.Components.Where(c => c._f33b4_ == FTObject.ObjectType.Component).Select(c => c.designation).ToArray();

@@ -159,10 +159,10 @@ namespace EvviVan {
 					// first. Every other circuit passes old.UndoID, so all edits form one linked
 					// undo action.
 					FTCircuit old = null;
-					if (_f23f_._f1a9b_ != null) {
-						if (_f23f_._f1a9b_.Circuit != null) {
-							if (node._f40d9_(_f23f_._f1a9b_.Circuit) != null) {
-								old = _f23f_._f1a9b_.Circuit;
+					if (_f23f_.ActiveView != null) {
+						if (_f23f_.ActiveView.Circuit != null) {
+							if (node._f40d9_(_f23f_.ActiveView.Circuit) != null) {
+								old = _f23f_.ActiveView.Circuit;
 								old.BackupProperties();
 								old.RecordUndoStep("~ActionEditComponentProperties", true, false, -1, false);
 							}

@@ -45,7 +45,7 @@ namespace EvviVan
             try
             {
                 if (cwnd == null)
-                    cwnd = _f1a9b_;
+                    cwnd = ActiveView;
 
                 FTProject project = _f142d_( cwnd.Circuit);
                 string dbName = cwnd.Circuit._f2e99_(project);
@@ -217,7 +217,7 @@ namespace EvviVan
                         // Inserts the symbols chosen in the dialog in one call at the mouse
                         // position. The loop below pushes insertY under the lowest of them, so the
                         // searched symbols that follow do not overlap them.
-                        _f1e50_(_f1a9b_.Circuit, _f1a9b_._fdc4_, insertX, insertY, dbName, 
+                        _f1e50_(ActiveView.Circuit, ActiveView._fdc4_, insertX, insertY, dbName, 
                             dkiSymbols, -1, null, insertAssembled, insertFlag, anchorComponent);
 
                         //----------------------------- ItemSelection -------------------------------
@@ -499,7 +499,7 @@ namespace EvviVan
                                             // ident2, and falling back to the part-number
                                             // attribute.
                                             SydaRo textComponent = new SydaRo(FTObject.ObjectType.Text,
-                                                _f1a9b_.Circuit._fe63_(_f1a9b_._fdc4_), true);
+                                                ActiveView.Circuit._fe63_(ActiveView._fdc4_), true);
                                             SydaRo.ComponentGraphics._f343c_ halign = SydaRo.ComponentGraphics._f343c_.Center;
                                             SydaRo.ComponentGraphics._f343d_ valign = SydaRo.ComponentGraphics._f343d_.Top;
                                             textComponent.GraphProps.extent.Width = 150;
@@ -634,7 +634,7 @@ namespace EvviVan
                                                     {
                                                         InsertTextBox(ref right, ref rowBottom, attribTexts, comp,
                                                             cwnd.Circuit.DrawingLayers._f2cac_ ? comp.GraphProps.layer : cwnd.Circuit.DrawingLayers._f2cab_,
-                                                            attribId, dbName, _f1a9b_.Circuit.FindCircuitAutoAttributeDisplay(project));
+                                                            attribId, dbName, ActiveView.Circuit.FindCircuitAutoAttributeDisplay(project));
                                                     }
 
 
@@ -661,7 +661,7 @@ namespace EvviVan
                                                                 }
                                                             }
                                                             assemblyComponent = AddDummyComponent(comp,
-                                                                _f1a9b_.Circuit._f2d56_(project), browserComponent);
+                                                                ActiveView.Circuit._f2d56_(project), browserComponent);
                                                             if (assemblyComponent != null)
                                                                 newComponents.Add(assemblyComponent);
                                                         }
@@ -818,7 +818,7 @@ namespace EvviVan
                 cwnd.Circuit.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
                 if (browserCircuitOpened)
                 {
-                    browserCircuit.RecordUndoStep("~ActionInsertObjects", true, false, _f1a9b_.Circuit.UndoID, false);
+                    browserCircuit.RecordUndoStep("~ActionInsertObjects", true, false, ActiveView.Circuit.UndoID, false);
                 }
                 cwnd.Circuit.SetChangedFlag();
                 if (enter_mouse_move)

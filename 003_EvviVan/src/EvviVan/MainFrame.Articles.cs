@@ -303,7 +303,7 @@ namespace EvviVan
             FTCircuit._c158_<SydaRo> comps = new FTCircuit._c158_<SydaRo>();
             foreach (List<SydaRo> group in groups)
                 comps.AddRange(group);
-            ArrangeInsertedComponents(comps, _f1a9b_.Circuit);
+            ArrangeInsertedComponents(comps, ActiveView.Circuit);
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace EvviVan
         /// </summary>
         private void _InsertCatalogueArticles(object sender, EventArgs e)
         {
-            if (_f1a9b_ == null || _f1a9b_.Circuit == null)
+            if (ActiveView == null || ActiveView.Circuit == null)
                 return;
             List<XMLInOut.DkiDbStruct> catalogue = null;
             string file;
@@ -494,7 +494,7 @@ namespace EvviVan
                     res_list.Add(t.DkiDbStruct);
             }
             if (res_list.Count > 0)
-                InsertCodes(_f1a9b_.Circuit._f2e99_(_f142d_(_f1a9b_.Circuit)), res_list, false);
+                InsertCodes(ActiveView.Circuit._f2e99_(_f142d_(ActiveView.Circuit)), res_list, false);
         }
     }
 }

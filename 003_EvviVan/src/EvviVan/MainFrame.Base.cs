@@ -44,7 +44,7 @@ namespace EvviVan
         public LibraryWindow LibraryWindow;
         /// <summary>The open circuit views and the active one.</summary>
         public List<CircuitWindow> _f1a16_ = new List<CircuitWindow>();
-        public CircuitWindow _f1a9b_;
+        public CircuitWindow ActiveView;
         /// <summary>The open projects.</summary>
         public List<FTProject> Projects = new List<FTProject>();
         /// <summary>The knowledge base the library window and the dialogs share.</summary>

@@ -228,8 +228,8 @@ namespace EvviVan
             ToolStripMenuItem mi = ShortcutItem(menuStrip1.Items, keys);
             if (mi != null)
                 mi.PerformClick();
-            else if (_f1a9b_ != null && !_f1a9b_.IsDisposed)
-                _f1a9b_._fe4f_(keys);
+            else if (ActiveView != null && !ActiveView.IsDisposed)
+                ActiveView._fe4f_(keys);
         }
 
         /// <summary>The first window showing circ, null when it is not open.</summary>
@@ -250,7 +250,7 @@ namespace EvviVan
                 view.FormClosing += new FormClosingEventHandler(PageClosing);
                 view.Activated += new EventHandler(ViewActivated);
                 // closed with the main window, the view stays listed for the session written then
-                view.FormClosed += (s, e) => { if (closing_all) return; _f1a16_.Remove((CircuitWindow)s); if (_f1a9b_ == s) _f1a9b_ = null; };
+                view.FormClosed += (s, e) => { if (closing_all) return; _f1a16_.Remove((CircuitWindow)s); if (ActiveView == s) ActiveView = null; };
                 _f1a16_.Add(view);
                 view.Show();
             }

@@ -14,9 +14,9 @@ namespace EvviVan
     {
         private void _ExportPage(object sender, EventArgs e)
         {
-            if (_f1a9b_ == null || _f1a9b_.Circuit == null)
+            if (ActiveView == null || ActiveView.Circuit == null)
                 return;
-            FTCircuit circ = _f1a9b_.Circuit;
+            FTCircuit circ = ActiveView.Circuit;
             FTProject prj = _f142d_(circ);
             // the reference size: the page's paper as it lies, in 1/100 inch
             double across = circ._f2666_.inchPaperSizeX, down = circ._f2666_.inchPaperSizeY;

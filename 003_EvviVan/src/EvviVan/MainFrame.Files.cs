@@ -73,7 +73,7 @@ namespace EvviVan
         /// <summary>The project of the active page, else the one selected in the object browser.</summary>
         FTProject ActiveProject
         {
-            get { return _f1a9b_ != null && _f1a9b_.Circuit != null ? _f142d_(_f1a9b_.Circuit) : _f1855_; }
+            get { return ActiveView != null && ActiveView.Circuit != null ? _f142d_(ActiveView.Circuit) : _f1855_; }
         }
 
         /// <summary>
@@ -159,21 +159,21 @@ namespace EvviVan
         /// <summary>File, save: the active page to its file (asked for when it has none).</summary>
         void SaveClick(object sender, EventArgs e)
         {
-            if (_f1a9b_ == null || _f1a9b_.Circuit == null) return;
-            if (string.IsNullOrEmpty(_f1a9b_.Circuit.file_name)) SaveAsClick(sender, e);
-            else SavePage(_f1a9b_.Circuit, _f1a9b_.Circuit.file_name);
+            if (ActiveView == null || ActiveView.Circuit == null) return;
+            if (string.IsNullOrEmpty(ActiveView.Circuit.file_name)) SaveAsClick(sender, e);
+            else SavePage(ActiveView.Circuit, ActiveView.Circuit.file_name);
         }
 
         /// <summary>File, save as: the active page to a file the user names.</summary>
         void SaveAsClick(object sender, EventArgs e)
         {
-            if (_f1a9b_ == null || _f1a9b_.Circuit == null) return;
-            FTCircuit circ = _f1a9b_.Circuit;
+            if (ActiveView == null || ActiveView.Circuit == null) return;
+            FTCircuit circ = ActiveView.Circuit;
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
                 dlg.Filter = SharedResources.TransProg("~FileTypeCircuitFiles") + " (*.circ;*.ct)|*.circ;*.ct|" + SharedResources.TransProg("~FileTypeAllFiles") + "|*.*";
                 dlg.FileName = circ.file_name;
-                if (dlg.ShowDialog(this) == DialogResult.OK && SavePage(circ, dlg.FileName)) _f1a9b_.Text = circ.description;
+                if (dlg.ShowDialog(this) == DialogResult.OK && SavePage(circ, dlg.FileName)) ActiveView.Text = circ.description;
             }
         }
 
@@ -201,7 +201,7 @@ namespace EvviVan
         /// <summary>File, page properties of the active page.</summary>
         void PagePropertiesClick(object sender, EventArgs e)
         {
-            if (_f1a9b_ != null && _f1a9b_.Circuit != null) OpenCircuitProps(_f1a9b_.Circuit, default(CircuitPropertiesDialog.SelectOptimalTab), null, _f1a9b_);
+            if (ActiveView != null && ActiveView.Circuit != null) OpenCircuitProps(ActiveView.Circuit, default(CircuitPropertiesDialog.SelectOptimalTab), null, ActiveView);
         }
 
         /// <summary>
@@ -296,8 +296,8 @@ namespace EvviVan
         /// <summary>Edit, undo (undo false: redo) on the active page; the steps of the project's other pages recorded with it go along.</summary>
         void UndoRedo(bool undo)
         {
-            if (_f1a9b_ == null || _f1a9b_.Circuit == null) return;
-            FTCircuit circ = _f1a9b_.Circuit;
+            if (ActiveView == null || ActiveView.Circuit == null) return;
+            FTCircuit circ = ActiveView.Circuit;
             FTCircuit.UndoStep step = undo ? circ.Undo() : circ.Redo();
             if (step == null) return;
             FTProject prj = _f142d_(circ);
@@ -318,7 +318,7 @@ namespace EvviVan
         /// <summary>The Edit menu opens: undo and redo name the step they would take.</summary>
         void EditMenuOpening(object sender, EventArgs e)
         {
-            FTCircuit circ = _f1a9b_ == null ? null : _f1a9b_.Circuit;
+            FTCircuit circ = ActiveView == null ? null : ActiveView.Circuit;
             List<FTCircuit.UndoStep> undo = circ == null ? null : circ.undo_steps, redo = circ == null ? null : circ.redo_steps;
             menuItemUndo.Enabled = undo != null && undo.Count > 0;
             menuItemRedo.Enabled = redo != null && redo.Count > 0;

@@ -284,7 +284,7 @@ namespace EvviVan
         /// <summary>Enables the commands that need an open page (after the options or a mode change).</summary>
         public void _f1abc_()
         {
-            menuItemSplitObjects.Enabled = _f1a9b_ != null && _f1a9b_.Circuit != null;
+            menuItemSplitObjects.Enabled = ActiveView != null && ActiveView.Circuit != null;
         }
         /// <summary>
         /// Unplaced objects are no longer made (option switched off): the objects-to-be-placed
@@ -379,12 +379,12 @@ namespace EvviVan
                     List<FTCircuit> pages = new List<FTCircuit>();
                     foreach (CircuitWindow view in frame._f1a16_)
                     {
-                        if (view != frame._f1a9b_ && view.Circuit != null && !pages.Contains(view.Circuit)) pages.Add(view.Circuit);
+                        if (view != frame.ActiveView && view.Circuit != null && !pages.Contains(view.Circuit)) pages.Add(view.Circuit);
                     }
-                    if (frame._f1a9b_ != null && frame._f1a9b_.Circuit != null)
+                    if (frame.ActiveView != null && frame.ActiveView.Circuit != null)
                     {
-                        pages.Remove(frame._f1a9b_.Circuit);
-                        pages.Add(frame._f1a9b_.Circuit);
+                        pages.Remove(frame.ActiveView.Circuit);
+                        pages.Add(frame.ActiveView.Circuit);
                     }
                     return pages;
                 }
@@ -451,7 +451,7 @@ namespace EvviVan
         public ManageDataBase.DataBaseListState _f18a6_ { get { return _f1a86_; } }
 
         /// <summary>The active circuit view under the other naming run's name.</summary>
-        public CircuitWindow _f18bb_ { get { return _f1a9b_; } }
+        public CircuitWindow _f18bb_ { get { return ActiveView; } }
 
         /// <summary>
         /// The circuit view whose selected objects are being dragged into the symbol library

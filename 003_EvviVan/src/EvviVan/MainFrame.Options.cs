@@ -676,7 +676,7 @@ namespace EvviVan
                 return;
             }
 
-            if (_f1a9b_ != null)
+            if (ActiveView != null)
             {
                 try
                 {
@@ -702,7 +702,7 @@ namespace EvviVan
                         {
                             // Holding Shift while confirming passes false as the last argument,
                             // while a normal confirm passes true.
-                            if (_f1edc_(products, _f1a9b_, true, true, (Control.ModifierKeys & Keys.Shift) == Keys.Shift ? false : true))
+                            if (_f1edc_(products, ActiveView, true, true, (Control.ModifierKeys & Keys.Shift) == Keys.Shift ? false : true))
                             {
                                 _f1f3d_();
                             }

@@ -16,15 +16,15 @@ namespace EvviVan
     {
         private void _InsertPartsList(object sender, EventArgs e)
         {
-            if (_f1a9b_ != null && _f1a9b_.Circuit != null)
-                _f1a9b_._f1000_();
+            if (ActiveView != null && ActiveView.Circuit != null)
+                ActiveView._f1000_();
         }
 
         private void _RenumberDesignations(object sender, EventArgs e)
         {
-            if (_f1a9b_ == null || _f1a9b_.Circuit == null)
+            if (ActiveView == null || ActiveView.Circuit == null)
                 return;
-            FTCircuit circ = _f1a9b_.Circuit;
+            FTCircuit circ = ActiveView.Circuit;
             using (RenumberDesignationsDialog dlg = new RenumberDesignationsDialog(false, false, true, null, true, true, true, true, true, false, SortDirection.LrTb, true))
             {
                 if (dlg.ShowDialog(this) != DialogResult.OK)

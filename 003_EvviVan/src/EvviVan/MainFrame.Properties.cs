@@ -38,10 +38,10 @@ namespace EvviVan
         /// </summary>
         public void SetChangedFlag()
         {
-            if (_f1a9b_ != null && _f1a9b_.Circuit != null)
+            if (ActiveView != null && ActiveView.Circuit != null)
             {
-                _f1a9b_.Circuit.SetChangedFlag();
-                InvalidateAllViews(_f1a9b_.Circuit, false);
+                ActiveView.Circuit.SetChangedFlag();
+                InvalidateAllViews(ActiveView.Circuit, false);
             }
         }
     }

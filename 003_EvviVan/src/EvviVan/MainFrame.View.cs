@@ -33,7 +33,7 @@ namespace EvviVan
         /// <summary>Makes a circuit view the active one.</summary>
         public void _f1a37_(CircuitWindow view)
         {
-            _f1a9b_ = view;
+            ActiveView = view;
         }
 
         /// <summary>A circuit view the user brings to the front (its MDI activation) becomes the active one.</summary>

@@ -156,20 +156,20 @@ namespace EvviVan
         /// </summary>
         private void InsertCodes(string lang, List<GalriVia.XMLInOut.DkiDbStruct> res_list, bool insertUsingDeviceDesignation)
         {
-            _f1a9b_.Circuit.BackupProperties();
+            ActiveView.Circuit.BackupProperties();
 
-            _f1a9b_._ff47_();
+            ActiveView._ff47_();
             Point pos = System.Windows.Forms.Cursor.Position;
             pos = PointToScreen(pos);
 
-            pos = _f1a9b_._fdf5_.PointToClient(pos);
+            pos = ActiveView._fdf5_.PointToClient(pos);
 
             // Screen pixels are turned into drawing units by the view factor, so every placed
             // object is offset from this point.
-            double nom_pos_x = pos.X / _f1a9b_._fda4_();
-            double nom_pos_y = pos.Y / _f1a9b_._fda4_();
+            double nom_pos_x = pos.X / ActiveView._fda4_();
+            double nom_pos_y = pos.Y / ActiveView._fda4_();
 
-            GalriVia.FTProject ftp = _f142d_(_f1a9b_.Circuit);
+            GalriVia.FTProject ftp = _f142d_(ActiveView.Circuit);
             // bsx and bsy are the running offsets of the next group; groups run left to right and
             // wrap to a new row once bsx passes 500.
             double bsx = 20, bsy = 20;
@@ -298,7 +298,7 @@ namespace EvviVan
                                 if (tryidx == -1 && String.IsNullOrEmpty(str.ident1) && String.IsNullOrEmpty(str.ident2) && !String.IsNullOrEmpty(str.type))
                                 {
                                     if ((symbols = LibraryWindow.AssembleIdentCode(str.type, false,
-                                       _f1a9b_.Circuit._fdee_, null, out assembled_text, true)) != null)
+                                       ActiveView.Circuit._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -309,7 +309,7 @@ namespace EvviVan
                                 if (tryidx == 0 && str.ident1 != null)
                                 {
                                     if ((symbols = LibraryWindow.AssembleIdentCode
-                                        (str.ident1, false, _f1a9b_.Circuit._fdee_, null, out assembled_text, true)) != null)
+                                        (str.ident1, false, ActiveView.Circuit._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         // The second assignment wins, so an ident1 match is
                                         // labelled like a part-number match, and got_sym is not
@@ -323,7 +323,7 @@ namespace EvviVan
                                 if (tryidx == 1 && str.ident2 != null)
                                 {
                                     if ((symbols = LibraryWindow.AssembleIdentCode
-                                        (str.ident2, false, _f1a9b_.Circuit._fdee_, null, out assembled_text, true)) != null)
+                                        (str.ident2, false, ActiveView.Circuit._fdee_, null, out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -333,7 +333,7 @@ namespace EvviVan
                                 if (tryidx == 2 && str.ident1 != null)
                                 {
                                     if ((symbols = LibraryWindow.AssembleIdentCode
-                                        (str.ident1, false, _f1a9b_.Circuit._fdee_, "M", out assembled_text, true)) != null)
+                                        (str.ident1, false, ActiveView.Circuit._fdee_, "M", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -343,7 +343,7 @@ namespace EvviVan
                                 if (tryidx == 3 && str.ident2 != null)
                                 {
                                     if ((symbols = LibraryWindow.AssembleIdentCode
-                                        (str.ident2, false, _f1a9b_.Circuit._fdee_, "M", out assembled_text, true)) != null)
+                                        (str.ident2, false, ActiveView.Circuit._fdee_, "M", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -353,7 +353,7 @@ namespace EvviVan
                                 if (tryidx == 4 && str.ident1 != null)
                                 {
                                     if ((symbols = LibraryWindow.AssembleIdentCode
-                                        (str.ident1, false, _f1a9b_.Circuit._fdee_, "S", out assembled_text, true)) != null)
+                                        (str.ident1, false, ActiveView.Circuit._fdee_, "S", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -363,7 +363,7 @@ namespace EvviVan
                                 if (tryidx == 5 && str.ident2 != null)
                                 {
                                     if ((symbols = LibraryWindow.AssembleIdentCode
-                                        (str.ident2, false, _f1a9b_.Circuit._fdee_, "S", out assembled_text, true)) != null)
+                                        (str.ident2, false, ActiveView.Circuit._fdee_, "S", out assembled_text, true)) != null)
                                     {
                                         got_sym = true;
                                         found_sym = true;
@@ -402,7 +402,7 @@ namespace EvviVan
                                 else
                                 {
                                     GalriVia.SydaRo text_component = new GalriVia.SydaRo(GalriVia.FTObject.ObjectType.Text,
-                                                                 _f1a9b_.Circuit._fe63_(_f1a9b_._fdc4_), true);
+                                                                 ActiveView.Circuit._fe63_(ActiveView._fdc4_), true);
                                     GalriVia.SydaRo.ComponentGraphics._f343c_ ho = GalriVia.SydaRo.ComponentGraphics._f343c_.Center;
                                     GalriVia.SydaRo.ComponentGraphics._f343d_ vo = GalriVia.SydaRo.ComponentGraphics._f343d_.Top;
                                     text_component.GraphProps.extent.Width = 150;
@@ -438,7 +438,7 @@ namespace EvviVan
                                                  text_lines, GalriVia.SydaRo.ComponentGraphics.FTTextBox._f349b_._f619_, 0f, Color.Black, ho, vo,
                                                 GalriVia.SydaRo.ComponentGraphics.FTTextBox.TextType._e186_);
                                     }
-                                    symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, _f1a9b_.Circuit._fdee_);
+                                    symbols = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(1, ActiveView.Circuit._fdee_);
                                     symbols.Add(text_component);
                                 }
                             }
@@ -447,7 +447,7 @@ namespace EvviVan
                             {
                                 // _f2ea0_ is applied to the new symbols before they are offset, so
                                 // the bounding box is measured on its result.
-                                GalriVia.FTCircuit._f2ea0_(symbols, _f1a9b_.Circuit._fdee_, false);
+                                GalriVia.FTCircuit._f2ea0_(symbols, ActiveView.Circuit._fdee_, false);
                                 double need_space_x = 10;
                                 bool attributes_set = false;
                                 GalriVia.FTCircuit._c158_<GalriVia.SydaRo> text_boxes = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>();
@@ -493,8 +493,8 @@ namespace EvviVan
                                     if (cmp.GraphProps.extent.Height > need_space_y)
                                         need_space_y = cmp.GraphProps.extent.Height;
                                     cmp.GraphProps.state = GalriVia.SydaRo.ComponentGraphics.State.Selected;
-                                    if (!_f1a9b_.Circuit.DrawingLayers._f2cac_)
-                                        cmp.GraphProps.layer = _f1a9b_.Circuit.DrawingLayers._f2cab_;
+                                    if (!ActiveView.Circuit.DrawingLayers._f2cac_)
+                                        cmp.GraphProps.layer = ActiveView.Circuit.DrawingLayers._f2cab_;
 
                                     // Attributes and the text box go to the first component that
                                     // qualifies only, so a group of several components is labelled
@@ -532,9 +532,9 @@ namespace EvviVan
                                             {
                                                 // create a  graphical text 
                                                 InsertTextBox(ref need_space_x, ref need_space_y, text_boxes, cmp,
-                                                    _f1a9b_.Circuit.DrawingLayers._f2cac_ ?
-                                                                cmp.GraphProps.layer : _f1a9b_.Circuit.DrawingLayers._f2cab_, txtstr, lang,
-                                                    _f1a9b_.Circuit.FindCircuitAutoAttributeDisplay(ftp));
+                                                    ActiveView.Circuit.DrawingLayers._f2cac_ ?
+                                                                cmp.GraphProps.layer : ActiveView.Circuit.DrawingLayers._f2cab_, txtstr, lang,
+                                                    ActiveView.Circuit.FindCircuitAutoAttributeDisplay(ftp));
                                             }
 
                                             // A group of several components gets a dummy
@@ -556,7 +556,7 @@ namespace EvviVan
                                                     }
 
                                                     dummy_component = AddDummyComponent(cmp,
-                                                        _f1a9b_.Circuit._f2d56_(ftp), dummy_figure);
+                                                        ActiveView.Circuit._f2d56_(ftp), dummy_figure);
                                                     if (dummy_component != null)
                                                         circuit.Add(dummy_component);
                                                 }
@@ -627,8 +627,8 @@ namespace EvviVan
 
 
             // All groups are added at once so the insert forms a single recorded action.
-            _f1a9b_.Circuit._f2e1b_(circuit, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, true);
-            _f1a9b_.Circuit.Components.AddRange(circuit);
+            ActiveView.Circuit._f2e1b_(circuit, true, _f1a7c_._f1089_, _f1a7c_._f22b0_, true, true, ftp, true, true);
+            ActiveView.Circuit.Components.AddRange(circuit);
             if (ftp != null)
             {
                 GalriVia.FTCircuit._c158_<GalriVia.SydaRo> components = new GalriVia.FTCircuit._c158_<GalriVia.SydaRo>(circuit, circuit._fdee_);
@@ -652,23 +652,23 @@ namespace EvviVan
                     }
                 }
             }
-            ArrangeInsertedComponents(circuit, _f1a9b_.Circuit);
+            ArrangeInsertedComponents(circuit, ActiveView.Circuit);
             // _f2f75_ runs only when no pass set got_sym.
             if (!got_sym)
             {
-                _f1a9b_.Circuit._f2f75_(circuit, ftp, true, true, false, false, null, false);
+                ActiveView.Circuit._f2f75_(circuit, ftp, true, true, false, false, null, false);
             }
-            GalriVia.FTCircuit._f1282_(_f1a9b_.Circuit, ftp, _f1311_);
-            _f1a9b_.Circuit.RecordUndoStep("~ActionInsertObjects",
+            GalriVia.FTCircuit._f1282_(ActiveView.Circuit, ftp, _f1311_);
+            ActiveView.Circuit.RecordUndoStep("~ActionInsertObjects",
                 true, false, -1, false);
             if (first_diki)
-                diki.RecordUndoStep("~ActionInsertObjects", true, false, _f1a9b_.Circuit.UndoID,
+                diki.RecordUndoStep("~ActionInsertObjects", true, false, ActiveView.Circuit.UndoID,
                     false);
-            _f1a9b_.Circuit.SetChangedFlag();
+            ActiveView.Circuit.SetChangedFlag();
             // Uses the point in view client coordinates worked out at the start, not the raw
             // cursor position.
-            _f1a9b_._ffe4_(pos);
-            InvalidateAllViews(_f1a9b_.Circuit, false);
+            ActiveView._ffe4_(pos);
+            InvalidateAllViews(ActiveView.Circuit, false);
         }
 
         /// <summary>

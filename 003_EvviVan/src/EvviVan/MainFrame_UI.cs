@@ -27,9 +27,9 @@ namespace EvviVan
         /// </summary>
         public void SplitObjects(bool nested)
         {
-            if (_f1a9b_ == null || _f1a9b_.Circuit == null)
+            if (ActiveView == null || ActiveView.Circuit == null)
                 return;
-            FTCircuit circ = _f1a9b_.Circuit;
+            FTCircuit circ = ActiveView.Circuit;
             List<SydaRo> heads = new List<SydaRo>();
             foreach (SydaRo comp in circ.GetAllSelectedComponents())
             {
