@@ -275,7 +275,7 @@ namespace EvviVan
         private void PopulateCableList()
         {
             SydaRo component = circ._fe63_(componentId);
-            FTProject baseProject = mainWindow._f142d_(circ);
+            FTProject baseProject = mainWindow.GetProject(circ);
             if (component == null)
             {
                 this.Close();
@@ -366,7 +366,7 @@ namespace EvviVan
             bool autonompos = false;
             FTLine ln;
             FTConnector Pin;
-            FTProject baseProject = mainWindow._f142d_(circ);
+            FTProject baseProject = mainWindow.GetProject(circ);
             FTCircuit._f3080_(circ.Components, circ, baseProject, null, ref autonompos, null);
             DataGridViewCellStyle cs_readonly = new DataGridViewCellStyle();
             cs_readonly.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
@@ -537,7 +537,7 @@ namespace EvviVan
             }
 
             circ._f2da2_(false);
-            FTProject baseProject = mainWindow._f142d_(circ);
+            FTProject baseProject = mainWindow.GetProject(circ);
             DataGridViewCellStyle cs_readonly = new DataGridViewCellStyle();
             cs_readonly.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
             this.circ._f2beb_(baseProject);
@@ -579,7 +579,7 @@ namespace EvviVan
                 }
 
                 circ._f2da2_(false);
-                FTProject baseProject = mainWindow._f142d_(circ);
+                FTProject baseProject = mainWindow.GetProject(circ);
                 FTCircuit._f1282_(circ, baseProject, mainWindow._f1311_);
 
                 this.SuspendLayout();
@@ -1053,7 +1053,7 @@ namespace EvviVan
                 textBoxWiring.Enabled = false;
                 try
                 {
-                    FTProject baseProject = mainWindow._f142d_(circ);
+                    FTProject baseProject = mainWindow.GetProject(circ);
                     FTCircuit cc = circ;
                     SydaRo sID = mainWindow._f1da5_(comboBoxCable.Text, ref cc);
                     // The cable is looked up through the main window first, then in the base
@@ -1155,7 +1155,7 @@ namespace EvviVan
             component._f3281_++;
             // A symbol without cable data gets an empty one before its wires are stored.
             if (component.Cable == null) component.Cable = new SydaRo._c1b6_();
-            FTProject baseProject = mainWindow._f142d_(circ);
+            FTProject baseProject = mainWindow.GetProject(circ);
             List<FTCircuit> changed = new List<FTCircuit>();
             List<FTCircuit> saved = new List<FTCircuit>();
             Dictionary<FTCircuit, string> undo_strings = new Dictionary<FTCircuit, string>();

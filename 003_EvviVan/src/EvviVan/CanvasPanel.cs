@@ -822,7 +822,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
                     // Records the undo step under the delete-connector label once the loop has
                     // finished.
                     this.Circuit.RecordUndoStep("~ActionDeleteConnector", true, false, -1L, false);
-                    FTProject fTProject = this.ParentWnd._f142d_(this.Circuit);
+                    FTProject fTProject = this.ParentWnd.GetProject(this.Circuit);
                     // The project is only marked changed when it exists and its _f411e_ is set.
                     if (fTProject != null && fTProject._f411e_ != null)
                     {

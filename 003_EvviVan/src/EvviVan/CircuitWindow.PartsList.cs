@@ -22,7 +22,7 @@ namespace EvviVan
         private void _PlaceListTemplate()
         {
             FlexListDefinition definition = new FlexListDefinition();
-            FTProject prj = ParentWnd._f142d_(Circuit);
+            FTProject prj = ParentWnd.GetProject(Circuit);
             var factory = new ValdeVan.EvviVan.FlexList.Adapter.FlexListObjectFactory();
             if (_fdb8_ != null && definition.Load(_fdb8_.FileName))
             {
@@ -32,7 +32,7 @@ namespace EvviVan
                     // the page's project, or the page alone when it is in none (a new page with no project open)
                     RootObject = prj != null ? factory.CreateForProject(prj, Circuit, ParentWnd._f2265_) : factory.CreateForCircuit(Circuit, null, ParentWnd._f2265_),
                     circuitIDs = new long[] { Circuit.ID },
-                    DkiLanguage = Circuit._f2e99_(ParentWnd._f142d_(Circuit)),
+                    DkiLanguage = Circuit._f2e99_(ParentWnd.GetProject(Circuit)),
                 }).Table;
                 if (table != null)
                 {

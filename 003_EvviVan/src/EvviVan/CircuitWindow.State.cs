@@ -250,7 +250,7 @@ namespace EvviVan
         private void _f1088_(SydaRo comp)
         {
             Circuit.SetChangedFlag();
-            FTProject prj = ParentWnd._f142d_(Circuit);
+            FTProject prj = ParentWnd.GetProject(Circuit);
             if (prj != null) { prj.SetChangedFlag(Circuit); }
             ParentWnd.InvalidateAllViews(Circuit, false);
         }
@@ -425,7 +425,7 @@ namespace EvviVan
                 comp.GraphProps.state = SydaRo.ComponentGraphics.State.Selected;
             }
             // at their places each gets a free designation (and its label), as the other inserts do
-            Circuit._f2e1b_(list, true, ParentWnd._f1a7c_._f1089_, ParentWnd._f1a7c_._f22b0_, false, true, ParentWnd._f142d_(Circuit), true, true);
+            Circuit._f2e1b_(list, true, ParentWnd._f1a7c_._f1089_, ParentWnd._f1a7c_._f22b0_, false, true, ParentWnd.GetProject(Circuit), true, true);
             Circuit.Components.AddRange(list);
             Circuit.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
             _f1088_(list[0]);
@@ -527,7 +527,7 @@ namespace EvviVan
             if (changed)
             {
                 Circuit.SetChangedFlag();
-                FTProject prj = ParentWnd._f142d_(Circuit);
+                FTProject prj = ParentWnd.GetProject(Circuit);
                 if (prj != null) { prj.SetChangedFlag(Circuit); }
             }
             _fe3c_ = false;
@@ -587,7 +587,7 @@ namespace EvviVan
             _fdf6_.connection = to;
             to.connection = _fdf6_;
             Circuit.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
-            FTProject prj = ParentWnd._f142d_(Circuit);
+            FTProject prj = ParentWnd.GetProject(Circuit);
             if (prj != null) { prj.SetChangedFlag(Circuit); }
         }
 

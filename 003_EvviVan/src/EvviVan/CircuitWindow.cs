@@ -25,7 +25,7 @@ namespace EvviVan
             {
                 // Only a drawing that belongs to a project is made active. A failed lookup is
                 // ignored so that the rest of the click still runs.
-                if (ParentWnd._f142d_(Circuit) != null)
+                if (ParentWnd.GetProject(Circuit) != null)
                 {
                     ParentWnd._f1a37_(this);
                     ParentWnd._f1d16_(Circuit, _fdc4_);
@@ -1025,7 +1025,7 @@ namespace EvviVan
                                                             f_pg = CircuitPropertiesDialog.SelectOptimalTab.TabDesignationFormat;
                                                         }
                                                     }
-                                                    GalriVia.FTProject text_project = ParentWnd._f142d_(Circuit);
+                                                    GalriVia.FTProject text_project = ParentWnd.GetProject(Circuit);
                                                     if (text_project != null && !string.IsNullOrEmpty(f_stzr_)
                                                         && (f_stzr_ == GalriVia.FTConst._f3de9_ || f_stzr_ == GalriVia.FTConst._f3de4_))
                                                     {
@@ -1060,7 +1060,7 @@ namespace EvviVan
                                                 string fileNameForProps = Circuit._f2d37_.file_name ?? "";
                                                 if (Circuit._f2d37_._f32b9_)
                                                 {
-                                                    GalriVia.FTProject project = ParentWnd._f142d_(Circuit);
+                                                    GalriVia.FTProject project = ParentWnd.GetProject(Circuit);
                                                     if (project != null)
                                                     {
                                                         GalriVia.FTTreeNode node = GalriVia.FTTreeNode._f2211_(project._f411e_._f40d9_(Circuit));

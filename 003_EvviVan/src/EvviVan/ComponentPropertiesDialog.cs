@@ -44,7 +44,7 @@ namespace EvviVan
             mainWindow = parent_wnd;
             circ = ref_circ;
             comp = component;
-            prj = mainWindow != null ? mainWindow._f142d_(circ) : null;
+            prj = mainWindow != null ? mainWindow.GetProject(circ) : null;
         }
 
         private void RemoveTabPage(TabPage page)

@@ -125,7 +125,7 @@ namespace EvviVan
 					// catalogue.
 					if (circ._f2aa7_ > 0)
 					{
-						FTProject prj = ParentWnd._f142d_(circ);
+						FTProject prj = ParentWnd.GetProject(circ);
 						if (prj != null)
 						{
 							if (prj._f411e_ != null)

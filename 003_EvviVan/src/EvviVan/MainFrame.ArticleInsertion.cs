@@ -47,7 +47,7 @@ namespace EvviVan
                 if (cwnd == null)
                     cwnd = ActiveView;
 
-                FTProject project = _f142d_( cwnd.Circuit);
+                FTProject project = GetProject( cwnd.Circuit);
                 string dbName = cwnd.Circuit._f2e99_(project);
                 FTCircuit browserCircuit = null;
                 bool browserCircuitOpened = false;

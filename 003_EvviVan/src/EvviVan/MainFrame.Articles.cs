@@ -325,7 +325,7 @@ namespace EvviVan
             if (circ == null || articles == null || articles.Count == 0)
                 return;
             if (prj == null)
-                prj = _f142d_(circ);
+                prj = GetProject(circ);
             circ.BackupProperties();
             FTCircuit._c158_<SydaRo> new_comps = new FTCircuit._c158_<SydaRo>(0, circ._fdee_);
             List<FTCircuit._c15a_> displays = circ.FindCircuitAutoAttributeDisplay(prj);
@@ -494,7 +494,7 @@ namespace EvviVan
                     res_list.Add(t.DkiDbStruct);
             }
             if (res_list.Count > 0)
-                InsertCodes(ActiveView.Circuit._f2e99_(_f142d_(ActiveView.Circuit)), res_list, false);
+                InsertCodes(ActiveView.Circuit._f2e99_(GetProject(ActiveView.Circuit)), res_list, false);
         }
     }
 }

@@ -212,7 +212,7 @@ namespace EvviVan
         }
 
         /// <summary>The project a circuit belongs to (null for a single circuit file); _f12c5_ in CableSymbolDialog, ObjectPropertiesDialog, LibraryWindow.6.</summary>
-        public FTProject _f142d_(FTCircuit circuit)
+        public FTProject GetProject(FTCircuit circuit)
         {
             foreach (FTProject project in Projects)
             {
@@ -275,7 +275,7 @@ namespace EvviVan
         /// <summary>Opens the circuit, page and project properties on the given tab.</summary>
         public DialogResult OpenCircuitProps(FTCircuit circ, CircuitPropertiesDialog.SelectOptimalTab tab, string selected_attrib = null, CircuitWindow view = null)
         {
-            FTProject prj = _f142d_(circ);
+            FTProject prj = GetProject(circ);
             // the page's folder, whose frame (and attributes) the page inherits
             FTTreeNode folder = prj != null && prj._f411e_ != null ? prj._f411e_._f40d9_(circ) : null;
             string inherited = circ._f2d37_._f32b9_ ? circ._f2d37_.file_name : null;

@@ -387,7 +387,7 @@ namespace EvviVan
                 circ.Components.Remove(comp);
             circ.RemoveDanglingElements();
             circ.RecordUndoStep("~ActionDeleteObjects", true, true, -1, false);
-            FTProject project = _f142d_(circ);
+            FTProject project = GetProject(circ);
             if (project != null)
                 project.SetChangedFlag(circ);
             circ._f2da4_();

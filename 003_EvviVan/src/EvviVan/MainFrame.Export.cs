@@ -17,7 +17,7 @@ namespace EvviVan
             if (ActiveView == null || ActiveView.Circuit == null)
                 return;
             FTCircuit circ = ActiveView.Circuit;
-            FTProject prj = _f142d_(circ);
+            FTProject prj = GetProject(circ);
             // the reference size: the page's paper as it lies, in 1/100 inch
             double across = circ._f2666_.inchPaperSizeX, down = circ._f2666_.inchPaperSizeY;
             if (circ._f2666_._f3442_ != (across > down))

@@ -73,7 +73,7 @@ namespace EvviVan
         /// <summary>The project of the active page, else the one selected in the object browser.</summary>
         FTProject ActiveProject
         {
-            get { return ActiveView != null && ActiveView.Circuit != null ? _f142d_(ActiveView.Circuit) : _f1855_; }
+            get { return ActiveView != null && ActiveView.Circuit != null ? GetProject(ActiveView.Circuit) : _f1855_; }
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace EvviVan
             circ.ResetChangedFlag();
             try
             {
-                saved = LibraryWindow.SaveUnwatched(_f142d_(circ), () => new XMLInOut(_f1311_)._f45cd_(file_name, circ, null, true, false));
+                saved = LibraryWindow.SaveUnwatched(GetProject(circ), () => new XMLInOut(_f1311_)._f45cd_(file_name, circ, null, true, false));
             }
             catch (Exception)
             {
@@ -122,7 +122,7 @@ namespace EvviVan
             circ.ResetChangedFlag();
             // a folder of pages holds nothing but its pages (as SaveWholeProject writes it): with
             // none of them changed any more, it is left unchanged
-            FTProject prj = _f142d_(circ);
+            FTProject prj = GetProject(circ);
             if (prj != null && Directory.Exists(prj.file_name) && !prj._f411e_.Cast<FTCircuit>().Any(c => c.changed)) prj._f2c30_ = false;
             _f1b2a_(prj);
             return true;
@@ -221,7 +221,7 @@ namespace EvviVan
             foreach (CircuitWindow view in _f1a16_)
             {
                 FTCircuit circ = view.Circuit;
-                if (circ == null || (only != null && circ != only) || !circ.changed || string.IsNullOrEmpty(circ.file_name) || _f142d_(circ) != null || items.Contains(circ)) continue;
+                if (circ == null || (only != null && circ != only) || !circ.changed || string.IsNullOrEmpty(circ.file_name) || GetProject(circ) != null || items.Contains(circ)) continue;
                 items.Add(circ);
             }
             return items;
@@ -300,7 +300,7 @@ namespace EvviVan
             FTCircuit circ = ActiveView.Circuit;
             FTCircuit.UndoStep step = undo ? circ.Undo() : circ.Redo();
             if (step == null) return;
-            FTProject prj = _f142d_(circ);
+            FTProject prj = GetProject(circ);
             if (prj != null)
             {
                 foreach (FTCircuit other in prj._f411e_)

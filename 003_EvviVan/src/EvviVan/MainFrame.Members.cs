@@ -13,7 +13,7 @@ namespace EvviVan
     /// Members the windows of the main window call on it (new: the library window, the circuit
     /// views, the object browser and the dialogs use them and nothing defined them).
     /// Names of the other naming run that stand for members MainFrame already has (point the
-    /// callers at them): _f12c5_ = _f142d_, _f1349_ = LibraryWindow, _f189d_ = _f1a7c_ (field names
+    /// callers at them): _f12c5_ = GetProject, _f1349_ = LibraryWindow, _f189d_ = _f1a7c_ (field names
     /// at _f1a7c_), SetStatusText = _f1a64_, DkiDataBases = _f2265_, GetProjectByFileName =
     /// _f1ec6_, RenameCircuitReferences = _f1ec7_, _f18a6_ = _f1a86_ (its _f18a2_ = DataBases); the library window's
     /// viewer type _c8b_ is the circuit view CircuitWindow (_fcb9_ = Circuit).
@@ -172,7 +172,7 @@ namespace EvviVan
             foreach (CircuitWindow view in _f1a16_.ToArray())
             {
                 FTCircuit circ = view.Circuit;
-                if (circ == null || !circ.changed || asked.Contains(circ) || _f142d_(circ) != null) continue;
+                if (circ == null || !circ.changed || asked.Contains(circ) || GetProject(circ) != null) continue;
                 asked.Add(circ);
                 DialogResult answer = MessageBox.Show(this, SharedResources.TransProg("~QuestionSaveChanges") + Environment.NewLine + circ.file_name, AppName, buttons, MessageBoxIcon.Question);
                 if (answer == DialogResult.Cancel) return false;
@@ -468,7 +468,7 @@ namespace EvviVan
         {
             if (list == null || circ == null) return;
             bool changed;
-            circ._f2c8a_(list, circ, _f142d_(circ), out changed, null);
+            circ._f2c8a_(list, circ, GetProject(circ), out changed, null);
         }
 
         /// <summary>

@@ -333,7 +333,7 @@ namespace EvviVan
                     {
                         foreach (GalriVia.FTCircuit circuit in circuits)
                         {
-                            circuit._f2dd9_(_f142d_(circuit));
+                            circuit._f2dd9_(GetProject(circuit));
                         }
                     }
                     foreach (FTProject project in Projects)
@@ -405,11 +405,11 @@ namespace EvviVan
                         if (!affectedCircuits.Contains(view.Circuit))
                         {
                             // A circuit counts as affected only when it has no catalog of its own,
-                            // resolves to the new catalog through _f142d_, and has components. The
+                            // resolves to the new catalog through GetProject, and has components. The
                             // list that is built here is not used further in this method.
                             if (view.Circuit._f22b3_ == null)
                             {
-                                if (view.Circuit._f2e99_(_f142d_(view.Circuit)) == _f1a7c_._f22b3_)
+                                if (view.Circuit._f2e99_(GetProject(view.Circuit)) == _f1a7c_._f22b3_)
                                 {
                                     if (view.Circuit.Components.Count > 0)
                                     {
@@ -445,7 +445,7 @@ namespace EvviVan
                             {
                                 if (view.Circuit._f22b4_ == null)
                                 {
-                                    if (view.Circuit._f2e98_(_f142d_(view.Circuit)) == _f1a7c_._f22b4_)
+                                    if (view.Circuit._f2e98_(GetProject(view.Circuit)) == _f1a7c_._f22b4_)
                                     {
                                         if (view.Circuit.Components.Count > 0)
                                         {

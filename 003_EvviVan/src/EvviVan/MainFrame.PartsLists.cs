@@ -33,7 +33,7 @@ namespace EvviVan
                 if (RenumberPageDesignations(circ, dlg) == 0)
                     return;
                 circ.RecordUndoStep("~ActionRenumberDesignations", true, false, -1, false);
-                FTProject prj = _f142d_(circ);
+                FTProject prj = GetProject(circ);
                 if (prj != null)
                     prj.SetChangedFlag(circ);
                 InvalidateAllViews(circ, false);

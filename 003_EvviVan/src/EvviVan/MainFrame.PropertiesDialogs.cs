@@ -17,7 +17,7 @@ namespace EvviVan
         // page of the open projects; circuit receives its page
         public SydaRo _f1da4_(string designation, ref FTCircuit circuit)
         {
-            SydaRo strip = circuit != null ? circuit._f1da4_(designation, _f142d_(circuit)) : null;
+            SydaRo strip = circuit != null ? circuit._f1da4_(designation, GetProject(circuit)) : null;
             foreach (FTProject prj in Projects)
             {
                 if (strip != null)

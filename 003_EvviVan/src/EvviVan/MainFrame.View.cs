@@ -49,7 +49,7 @@ namespace EvviVan
         /// <summary>Makes the project holding circ the active project (id: the object selected in it).</summary>
         public void _f1d16_(FTCircuit circ, long id)
         {
-            FTProject prj = _f142d_(circ);
+            FTProject prj = GetProject(circ);
             if (prj != null) { _f1a33_ = prj; }
         }
 

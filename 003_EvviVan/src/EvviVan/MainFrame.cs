@@ -169,7 +169,7 @@ namespace EvviVan
             double nom_pos_x = pos.X / ActiveView._fda4_();
             double nom_pos_y = pos.Y / ActiveView._fda4_();
 
-            GalriVia.FTProject ftp = _f142d_(ActiveView.Circuit);
+            GalriVia.FTProject ftp = GetProject(ActiveView.Circuit);
             // bsx and bsy are the running offsets of the next group; groups run left to right and
             // wrap to a new row once bsx passes 500.
             double bsx = 20, bsy = 20;

@@ -61,7 +61,7 @@ namespace EvviVan
                     FTCircuit._f2eec_(circ.Components, head);
             }
             circ.RecordUndoStep("~MenuItemSplitObjects", true, false, -1, false);
-            FTProject project = _f142d_(circ);
+            FTProject project = GetProject(circ);
             if (project != null)
                 project.SetChangedFlag(circ);
             circ._f2da4_();

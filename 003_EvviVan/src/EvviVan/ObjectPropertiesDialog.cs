@@ -30,7 +30,7 @@ namespace EvviVan
 			this.lineWidthControl.lineThicknessList = GalriVia.SharedResources.thickness_list();
 			this.parentWindow = parent_wnd;
 			this.circ = ref_circ;
-			this.prj = this.parentWindow._f142d_(this.circ);
+			this.prj = this.parentWindow.GetProject(this.circ);
 			this.objs = objects;
 		}
 
@@ -130,7 +130,7 @@ namespace EvviVan
 					}
 					// _f4800_ starts at 0; OK applies contact data only once it is positive.
 					this.contactControl._f4800_ = 0L;
-					this.contactControl.prj = this.parentWindow._f142d_(this.circ);
+					this.contactControl.prj = this.parentWindow.GetProject(this.circ);
 					this.contactControl.circ = this.circ;
 					this.contactControl._f22a_ = firstConnector.component.ID;
 					this.contactControl._f24cd_ = this.parentWindow._f3e4_;
@@ -2236,7 +2236,7 @@ namespace EvviVan
 
 		private void buttonNewStrip_Click(object sender, EventArgs e)
 		{
-			SydaRo sydaro = this.parentWindow._f1e21_(this, this.parentWindow._f142d_(this.circ), this.circ, FTObject.ObjectType.TerminalStrip);
+			SydaRo sydaro = this.parentWindow._f1e21_(this, this.parentWindow.GetProject(this.circ), this.circ, FTObject.ObjectType.TerminalStrip);
 			if (sydaro != null)
 			{
 				this.FillTerminalStripList(sydaro.designation);
