@@ -651,7 +651,7 @@ namespace GalriVia
           string to = null;
           string tc = null;
           bool flag = false;
-          if (display_circ.Components.Contains(comp) || display_circ._fe63_(comp.ID) != null)
+          if (display_circ.Components.Contains(comp) || display_circ.FindComponent(comp.ID) != null)
           {
             circuit = display_circ;
             if (checkHidePage)
@@ -662,7 +662,7 @@ namespace GalriVia
             if (componentCircuits != null && componentCircuits.ContainsKey(comp.ID))
               circuit = componentCircuits[comp.ID];
             else
-              prj._fe63_(comp.ID, out circuit);
+              prj.FindComponent(comp.ID, out circuit);
           }
           if (circuit != null)
           {

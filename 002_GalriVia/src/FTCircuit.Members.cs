@@ -343,7 +343,7 @@ namespace GalriVia
 
         #region Objects
         // the component with the given id, null when there is none
-        public SydaRo _fe63_(long id)
+        public SydaRo FindComponent(long id)
         {
             foreach (SydaRo comp in Components)
             {
@@ -538,7 +538,7 @@ namespace GalriVia
             {
                 if (comp._f93a_ > 0)
                 {
-                    SydaRo source = ref_circ._fe63_(comp._f93a_);
+                    SydaRo source = ref_circ.FindComponent(comp._f93a_);
                     if (source != null && source != comp)
                         comp.cross_reference_parent = source;
                 }

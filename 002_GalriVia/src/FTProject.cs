@@ -79,14 +79,14 @@ namespace GalriVia
 				/// <summary>
 				/// Finds a component by ID on any page of the tree; circuit receives its page.
 				/// </summary>
-				public SydaRo _fe63_(long id, out FTCircuit circuit)
+				public SydaRo FindComponent(long id, out FTCircuit circuit)
 				{
 						circuit = null;
 						if (_f411e_ == null)
 								return null;
 						foreach (FTCircuit circ in _f411e_)
 						{
-								SydaRo comp = circ._fe63_(id);
+								SydaRo comp = circ.FindComponent(id);
 								if (comp != null)
 								{
 										circuit = circ;

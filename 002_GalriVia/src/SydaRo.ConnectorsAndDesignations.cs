@@ -515,13 +515,13 @@ namespace GalriVia
                         return true;
 
                     FTCircuit ref_circ_ref = ref_circ;
-                    SydaRo comp = ref_circ._fe63_(_f3302_._f13dc_);
+                    SydaRo comp = ref_circ.FindComponent(_f3302_._f13dc_);
                     if (comp == null && prj != null)
                     {
                         // If the id is not found in the current circuit, the lookup falls back to
                         // the whole project, and the circuit where the component was found becomes
                         // the context for the next step.
-                        comp = prj._fe63_(_f3302_._f13dc_, out ref_circ_ref);
+                        comp = prj.FindComponent(_f3302_._f13dc_, out ref_circ_ref);
                     }
                     if (comp != null)
                     {
@@ -556,10 +556,10 @@ namespace GalriVia
                         return true;
 
                     FTCircuit ref_circ_ref = ref_circ;
-                    SydaRo comp = ref_circ._fe63_(_f93a_);
+                    SydaRo comp = ref_circ.FindComponent(_f93a_);
                     if (comp == null && prj != null)
                     {
-                        comp = prj._fe63_(_f93a_, out ref_circ_ref);
+                        comp = prj.FindComponent(_f93a_, out ref_circ_ref);
                     }
                     if (comp != null)
                     {
@@ -600,10 +600,10 @@ namespace GalriVia
                     if (visited.ContainsKey(_f93a_))
                         return true;
                     FTCircuit ref_circ_ref = ref_circ;
-                    SydaRo comp = ref_circ._fe63_(_f93a_);
+                    SydaRo comp = ref_circ.FindComponent(_f93a_);
                     if (comp == null && prj != null)
                     {
-                        comp = prj._fe63_(_f93a_, out ref_circ_ref);
+                        comp = prj.FindComponent(_f93a_, out ref_circ_ref);
                     }
                     if (comp != null)
                     {
@@ -620,9 +620,9 @@ namespace GalriVia
                         return true;
 
                     FTCircuit ref_circ_ref = ref_circ;
-                    SydaRo comp = ref_circ._fe63_(_f3302_._f13dc_);
+                    SydaRo comp = ref_circ.FindComponent(_f3302_._f13dc_);
                     if (comp == null && prj != null) {
-                        comp = prj._fe63_(_f3302_._f13dc_, out ref_circ_ref);
+                        comp = prj.FindComponent(_f3302_._f13dc_, out ref_circ_ref);
                     }
                     if (comp != null)
                     {
@@ -671,10 +671,10 @@ namespace GalriVia
 						if (ref_id > 0 && ref_id != ID)
 						{
 							FTCircuit ref_circ_ref = ref_circ;
-							SydaRo comp = ref_circ._fe63_(ref_id);
+							SydaRo comp = ref_circ.FindComponent(ref_id);
 							if (comp == null && prj != null)
 							{
-								comp = prj._fe63_(ref_id, out ref_circ_ref);
+								comp = prj.FindComponent(ref_id, out ref_circ_ref);
 							}
 
 							// Resolution is delegated only when the referenced component also uses
@@ -714,10 +714,10 @@ namespace GalriVia
 						if (ref_id > 0 && ref_id != ID)
 						{
 							FTCircuit ref_circ_ref = ref_circ;
-							SydaRo comp = ref_circ._fe63_(ref_id);
+							SydaRo comp = ref_circ.FindComponent(ref_id);
 							if (comp == null && prj != null)
 							{
-								comp = prj._fe63_(ref_id, out ref_circ_ref);
+								comp = prj.FindComponent(ref_id, out ref_circ_ref);
 							}
 							if (comp != null && comp._f3302_._f37c0_)
 								return comp._DesignationPrefixLocation(ref_circ_ref, prj);
@@ -753,9 +753,9 @@ namespace GalriVia
 						if (ref_id > 0 && ref_id != ID)
 						{
 							FTCircuit ref_circ_ref = ref_circ;
-							SydaRo comp = ref_circ._fe63_(ref_id);
+							SydaRo comp = ref_circ.FindComponent(ref_id);
 							if (comp == null && prj != null) {
-								comp = prj._fe63_(ref_id, out ref_circ_ref);
+								comp = prj.FindComponent(ref_id, out ref_circ_ref);
 							}
 							if (comp != null && comp._f3302_._f37c0_)
 								return comp._DesignationPrefixFunction(ref_circ_ref, prj);
@@ -799,7 +799,7 @@ namespace GalriVia
             string prefix_func_disp = display_circ._f2d5f_(prj);
             string disp_inherited_circ_id = src_circ._f2c91_;
             FTCircuit inherited_circ;
-            if (_f93a_ > 0 && prj != null && prj._fe63_(_f93a_, out inherited_circ) != null && inherited_circ != null)
+            if (_f93a_ > 0 && prj != null && prj.FindComponent(_f93a_, out inherited_circ) != null && inherited_circ != null)
             {
                 disp_inherited_circ_id = inherited_circ._f2c91_;
             }

@@ -855,7 +855,7 @@ namespace GalriVia
                 if (do_lock && !circ.Components.Contains(comp) && prj != null)
                 {
                     FTCircuit comp_circ;
-                    var comp_obj = prj._fe63_(comp.ID, out comp_circ);
+                    var comp_obj = prj.FindComponent(comp.ID, out comp_circ);
                     if (comp_obj != null && comp_circ != null && comp_circ != circ)
                     {
                         if (!modified_circuits.ContainsKey(comp_circ))

@@ -82,10 +82,10 @@ namespace BrowseObjectsCtrl
             list.Items.Clear();
             foreach (long id in ids)
             {
-                SydaRo comp = circuit != null ? circuit._fe63_(id) : null;
+                SydaRo comp = circuit != null ? circuit.FindComponent(id) : null;
                 FTCircuit found;
                 if (comp == null && project != null)
-                    comp = project._fe63_(id, out found);
+                    comp = project.FindComponent(id, out found);
                 if (comp == null || comp._f32fc_.Parameter == null)
                     continue;
                 foreach (FTKB._c1d0_._c1fe_ p in comp._f32fc_.Parameter.Values)

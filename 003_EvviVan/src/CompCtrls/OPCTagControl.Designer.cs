@@ -165,7 +165,7 @@ namespace CompCtrls
                     GalriVia.FTCircuit SelectedCircuit = Circuit;
                     {   // get circuit; there should only be one circuit if nodes are defined
                         GalriVia.FTCircuit foundCircuit;
-                        if (Project != null && Project._fe63_(ComponentId, out foundCircuit) != null)
+                        if (Project != null && Project.FindComponent(ComponentId, out foundCircuit) != null)
                             SelectedCircuit = foundCircuit;
 
                         if (SelectedCircuit == null)
@@ -203,11 +203,11 @@ namespace CompCtrls
                                 {
                                     GalriVia.SydaRo comp = null;
                                     if (Circuit != null)
-                                        comp = Circuit._fe63_(browse_attribs._f1a_);
+                                        comp = Circuit.FindComponent(browse_attribs._f1a_);
                                     if (comp == null && Project != null)
                                     {
                                         GalriVia.FTCircuit compCircuit;
-                                        comp = Project._fe63_(browse_attribs._f1a_, out compCircuit);
+                                        comp = Project.FindComponent(browse_attribs._f1a_, out compCircuit);
                                     }
                                     if (comp != null)
                                     {

@@ -139,8 +139,8 @@ namespace CompCtrls
                                 GalriVia.SydaRo cmp = null;
                                 // The circuit is searched first. The project is searched only when
                                 // a node is set.
-                                if (Circuit != null)  cmp = Circuit._fe63_(id);
-                                if (cmp == null && Node != null) { FTCircuit tmp; cmp = Project._fe63_(id, out tmp); }
+                                if (Circuit != null)  cmp = Circuit.FindComponent(id);
+                                if (cmp == null && Node != null) { FTCircuit tmp; cmp = Project.FindComponent(id, out tmp); }
 
                                 if (cmp != null)
                                 {

@@ -140,7 +140,7 @@ namespace EvviVan
                 {
                     tabControl.SelectedTab = tabPage2;
                 }
-                SydaRo component = circ._fe63_(componentId);
+                SydaRo component = circ.FindComponent(componentId);
                 if (component == null)
                 {
                     this.Close();
@@ -244,7 +244,7 @@ namespace EvviVan
         /// </summary>
         private void PopulateLayerList()
         {
-            SydaRo component = circ._fe63_(componentId);
+            SydaRo component = circ.FindComponent(componentId);
             if (component == null)
             {
                 this.Close();
@@ -274,7 +274,7 @@ namespace EvviVan
 
         private void PopulateCableList()
         {
-            SydaRo component = circ._fe63_(componentId);
+            SydaRo component = circ.FindComponent(componentId);
             FTProject baseProject = mainWindow.GetProject(circ);
             if (component == null)
             {
@@ -529,7 +529,7 @@ namespace EvviVan
         /// <param name="cable_attribs">The cable's attributes</param>
         private void SetupUserAttributes(SydaRo.ComponentAttribute[] cable_attribs, List<SydaRo.ComponentAttribute> this_attribs)
         {
-            SydaRo component = circ._fe63_(componentId);
+            SydaRo component = circ.FindComponent(componentId);
             if (component == null)
             {
                 this.Close();
@@ -571,7 +571,7 @@ namespace EvviVan
                 // Keeps change handlers such as RadioButtonCable_CheckedChanged from applying
                 // while controls are filled.
                 isSettingUp = true;
-                SydaRo component = circ._fe63_(componentId);
+                SydaRo component = circ.FindComponent(componentId);
                 if (component == null)
                 {
                     this.Close();
@@ -589,7 +589,7 @@ namespace EvviVan
                 // Set after PopulateCableList, because selecting a cable there sets the checkbox
                 // to true through ComboBoxCable_SelectedIndexChanged.
                 SydaRo component2 = component._f333f_(FTConst._f3dac_);
-                bool showDesignation = component2 != null && component2.GraphProps.visible && circ._fe63_(component2.ID) != null;
+                bool showDesignation = component2 != null && component2.GraphProps.visible && circ.FindComponent(component2.ID) != null;
                 checkBoxDisplayObjectID.Checked = showDesignation;
                 if (component.Cable != null)
                     PopulateWireGrid(component.Cable);
@@ -847,7 +847,7 @@ namespace EvviVan
         {
             try
             {
-                SydaRo component = circ._fe63_(componentId);
+                SydaRo component = circ.FindComponent(componentId);
                 if (component == null)
                 {
                     this.Close();
@@ -883,7 +883,7 @@ namespace EvviVan
             {
                 if (0 < _fc72_.SelectedRows.Count)
                 {
-                    SydaRo component = circ._fe63_(componentId);
+                    SydaRo component = circ.FindComponent(componentId);
                     if (component == null)
                     {
                         this.Close();
@@ -923,7 +923,7 @@ namespace EvviVan
         {
             try
             {
-                SydaRo component = circ._fe63_(componentId);
+                SydaRo component = circ.FindComponent(componentId);
                 if (component == null)
                 {
                     this.Close();
@@ -982,7 +982,7 @@ namespace EvviVan
         private void ButtonProperties_Click(object sender, EventArgs e)
         {
             this.ButtonApply_Click(sender, e);
-            if (circ._fe63_(componentId) == null)
+            if (circ.FindComponent(componentId) == null)
             {
                 this.Close();
                 return;
@@ -1006,7 +1006,7 @@ namespace EvviVan
         private void ButtonCreateNewCable_Click(object sender, EventArgs e)
         {
             this.ButtonApply_Click(sender, e);
-            if (circ._fe63_(componentId) == null)
+            if (circ.FindComponent(componentId) == null)
             {
                 this.Close();
                 return;
@@ -1039,7 +1039,7 @@ namespace EvviVan
 
         private void UpdateControls()
         {
-            SydaRo component = circ._fe63_(componentId);
+            SydaRo component = circ.FindComponent(componentId);
             if (component == null)
             {
                 this.Close();
@@ -1075,9 +1075,9 @@ namespace EvviVan
                             if (wc.ref_id != componentId)
                             {
                                 FTCircuit cc2 = circ;
-                                SydaRo sID2 = circ._fe63_(wc.ref_id);
+                                SydaRo sID2 = circ.FindComponent(wc.ref_id);
                                 if (sID2 == null && baseProject != null)
-                                    sID2 = baseProject._fe63_(wc.ref_id, out cc2);
+                                    sID2 = baseProject.FindComponent(wc.ref_id, out cc2);
                                 if (sID2 != null && sID2.Cable != null && cc2 != null)
                                 {
                                     foreach (SydaRo._c1b6_._c1b7_ wwc in sID2.Cable.wires)
@@ -1141,7 +1141,7 @@ namespace EvviVan
         private void ButtonApply_Click(object sender, EventArgs e)
         {
             applySucceeded = true;
-            SydaRo component = circ._fe63_(componentId);
+            SydaRo component = circ.FindComponent(componentId);
             if (component == null)
             {
                 this.Close();
@@ -1383,8 +1383,8 @@ namespace EvviVan
 
                 SydaRo fc;
                 fc = component._f333f_(FTConst._f3dac_);
-                if (fc != null && circ._fe63_(fc.ID) != null)
-                    circ._fe63_(fc.ID).GraphProps.visible = checkBoxDisplayObjectID.Checked;
+                if (fc != null && circ.FindComponent(fc.ID) != null)
+                    circ.FindComponent(fc.ID).GraphProps.visible = checkBoxDisplayObjectID.Checked;
                 else if (checkBoxDisplayObjectID.Checked)
                 {
                     // A new object ID text is created only when no auto-display entry for the
@@ -1417,8 +1417,8 @@ namespace EvviVan
                     if (component.GetAttributeValue(attrib_name) == null) continue;
                     bool is_checked = (bool)checkedListBoxAttributes.GetItemChecked(i);
                     SydaRo fc = component._f333f_(attrib_name);
-                    if (fc != null && circ._fe63_(fc.ID) != null)
-                        circ._fe63_(fc.ID).GraphProps.visible = is_checked;
+                    if (fc != null && circ.FindComponent(fc.ID) != null)
+                        circ.FindComponent(fc.ID).GraphProps.visible = is_checked;
                     else if (is_checked)
                     {
                         SydaRo.ComponentGraphics._f343c_ tp = SydaRo.ComponentGraphics._f343c_.Center;
@@ -1498,7 +1498,7 @@ namespace EvviVan
         {
             try
             {
-                SydaRo autonomComponent = circ._fe63_(componentId);
+                SydaRo autonomComponent = circ.FindComponent(componentId);
                 if (autonomComponent == null)
                 {
                     Close();

@@ -644,7 +644,7 @@ _fdaa_.Y = (int)(_f72a_.Y/ zoom);
             {
                 if (con != null && this._fdb5_ > 0L)
                 {
-                    SydaRo sydaRo = this.Circuit._fe63_(this._fdb5_);
+                    SydaRo sydaRo = this.Circuit.FindComponent(this._fdb5_);
                     // Entered only when the source has a concrete medium other than _e1a8_ and it
                     // differs from the connector's medium.
                     if (sydaRo != null && sydaRo._e16f_._c2f0_ != FTObject._c2e0_._e1a8_ && sydaRo._e16f_._c2f0_ != con._f274a_)

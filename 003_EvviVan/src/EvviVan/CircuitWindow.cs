@@ -306,7 +306,7 @@ namespace EvviVan
                                         // current drawing layer when layers are not locked, and
                                         // the wire starts from its connector.
                                         GalriVia.SydaRo newComponent = Circuit._f32b8_(_fdb2_, _fdb3_,
-                                            ParentWnd._f1f94_, true, Circuit._fe63_(_fdc4_));
+                                            ParentWnd._f1f94_, true, Circuit.FindComponent(_fdc4_));
                                         if (newComponent != null)
                                         {
                                             _f1088_(newComponent);

@@ -92,9 +92,9 @@ namespace EvviVan
 
         private SydaRo FindByID(long id)
         {
-            SydaRo c = circ._fe63_(id);
+            SydaRo c = circ.FindComponent(id);
             FTCircuit found;
-            if (c == null && prj != null) c = prj._fe63_(id, out found);
+            if (c == null && prj != null) c = prj.FindComponent(id, out found);
             return c;
         }
 
@@ -117,9 +117,9 @@ namespace EvviVan
                 _f9d0_.Text = comp.designation;
                 _f129c_.Checked = comp._f1183_;
                 SydaRo idLabel = comp._f3318_;
-                _f1657_.Checked = idLabel != null && idLabel.GraphProps.visible && circ._fe63_(idLabel.ID) != null;
+                _f1657_.Checked = idLabel != null && idLabel.GraphProps.visible && circ.FindComponent(idLabel.ID) != null;
                 SydaRo descLabel = comp._f333f_(FTConst._f3b31_);
-                _f16aa_.Checked = descLabel != null && descLabel.GraphProps.visible && circ._fe63_(descLabel.ID) != null;
+                _f16aa_.Checked = descLabel != null && descLabel.GraphProps.visible && circ.FindComponent(descLabel.ID) != null;
 
                 _f316_.Items.Clear();
                 // entry i - 1 stands for layer i
@@ -269,7 +269,7 @@ namespace EvviVan
                 if (name.Length == 0 || !names.Add(name)) continue;
                 comp.SetAttribute(name, Convert.ToString(row.Cells[1].Value), Convert.ToString(row.Cells[3].Value));
                 SydaRo label = comp._f333f_(name);
-                if (label != null && circ._fe63_(label.ID) != null) circ._fe63_(label.ID).GraphProps.visible = Convert.ToBoolean(row.Cells[2].Value);
+                if (label != null && circ.FindComponent(label.ID) != null) circ.FindComponent(label.ID).GraphProps.visible = Convert.ToBoolean(row.Cells[2].Value);
             }
             foreach (SydaRo.ComponentAttribute a in new List<SydaRo.ComponentAttribute>(comp._f3341_))
                 if (a.name != FTConst._f3dac_ && a.name != FTConst._f3b31_ && a.name != FTConst._f3f3a_ && !a.name.StartsWith(FTConst._f3b84_) && !names.Contains(a.name))
@@ -277,10 +277,10 @@ namespace EvviVan
 
             // the designation and description labels
             SydaRo idLabel = comp._f3318_;
-            if (idLabel != null && circ._fe63_(idLabel.ID) != null) idLabel.GraphProps.visible = _f1657_.Checked;
+            if (idLabel != null && circ.FindComponent(idLabel.ID) != null) idLabel.GraphProps.visible = _f1657_.Checked;
             else if (_f1657_.Checked) comp._f317f_(null, circ, false, prj);
             SydaRo descLabel = comp._f333f_(FTConst._f3b31_);
-            if (descLabel != null && circ._fe63_(descLabel.ID) != null) descLabel.GraphProps.visible = _f16aa_.Checked;
+            if (descLabel != null && circ.FindComponent(descLabel.ID) != null) descLabel.GraphProps.visible = _f16aa_.Checked;
 
             // drawing
             comp.GraphProps.rotation = rotation;
@@ -331,7 +331,7 @@ namespace EvviVan
 
         private void CompProps_Load(object sender, EventArgs e)
         {
-            if (circ._fe63_(comp.ID) == null)
+            if (circ.FindComponent(comp.ID) == null)
             {
                 Close();
                 return;
@@ -417,7 +417,7 @@ namespace EvviVan
 
         private void CompProps_Activated(object sender, EventArgs e)
         {
-            if (circ._fe63_(comp.ID) == null)
+            if (circ.FindComponent(comp.ID) == null)
             {
                 Close();
                 return;

@@ -499,7 +499,7 @@ namespace EvviVan
                                             // ident2, and falling back to the part-number
                                             // attribute.
                                             SydaRo textComponent = new SydaRo(FTObject.ObjectType.Text,
-                                                ActiveView.Circuit._fe63_(ActiveView._fdc4_), true);
+                                                ActiveView.Circuit.FindComponent(ActiveView._fdc4_), true);
                                             SydaRo.ComponentGraphics._f343c_ halign = SydaRo.ComponentGraphics._f343c_.Center;
                                             SydaRo.ComponentGraphics._f343d_ valign = SydaRo.ComponentGraphics._f343d_.Top;
                                             textComponent.GraphProps.extent.Width = 150;
@@ -809,7 +809,7 @@ namespace EvviVan
                 {
                     foreach (long id in selectedIds)
                     {
-                        SydaRo selected = cwnd.Circuit._fe63_(id);
+                        SydaRo selected = cwnd.Circuit.FindComponent(id);
                         if (selected != null)
                             selected.SelectObject();
                     }

@@ -342,7 +342,7 @@ namespace EvviVan
                         symbols = symbol.Clone(true, true, true);
                     else
                     {
-                        SydaRo text = new SydaRo(FTObject.ObjectType.Text, circ._fe63_(source_id), true);
+                        SydaRo text = new SydaRo(FTObject.ObjectType.Text, circ.FindComponent(source_id), true);
                         text.GraphProps.extent.Width = 150;
                         text.GraphProps.extent.Height = 10;
                         text.GraphProps.text_box = new SydaRo.ComponentGraphics.FTTextBox(new string[] { entry.partno ?? chosen.SymbolName },

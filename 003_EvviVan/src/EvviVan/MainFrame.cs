@@ -402,7 +402,7 @@ namespace EvviVan
                                 else
                                 {
                                     GalriVia.SydaRo text_component = new GalriVia.SydaRo(GalriVia.FTObject.ObjectType.Text,
-                                                                 ActiveView.Circuit._fe63_(ActiveView._fdc4_), true);
+                                                                 ActiveView.Circuit.FindComponent(ActiveView._fdc4_), true);
                                     GalriVia.SydaRo.ComponentGraphics._f343c_ ho = GalriVia.SydaRo.ComponentGraphics._f343c_.Center;
                                     GalriVia.SydaRo.ComponentGraphics._f343d_ vo = GalriVia.SydaRo.ComponentGraphics._f343d_.Top;
                                     text_component.GraphProps.extent.Width = 150;

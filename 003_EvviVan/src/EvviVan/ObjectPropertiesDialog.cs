@@ -345,7 +345,7 @@ namespace EvviVan
 					if (component._f33b4_ != FTObject.ObjectType._e151_ && component._f33b4_ != FTObject.ObjectType._ec7_ && component._f33b4_ != FTObject.ObjectType._e158_ && component._f33b4_ != FTObject.ObjectType._e150_ && !component._f3235_ && (!component.designation.StartsWith("?") || (component._f3318_ != null && component._f3318_.GraphProps.visible)))
 					{
 						SydaRo idLabel = component._f3318_;
-						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ._fe63_(idLabel.ID) != null;
+						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ.FindComponent(idLabel.ID) != null;
 						// Without a visible label object, the ID still counts as shown when the
 						// only text line is the designation plus _f3dad_.
 						if (!idVisible && component._f37b8_ == null && component.GraphProps.text_box != null && component.GraphProps.text_box._f349c_ && component.GraphProps.text_box._f2e86_ != null && component.GraphProps.text_box._f2e86_.Length == 1 && component.GraphProps.text_box._f2e86_[0].Equals(component.designation + FTConst._f3dad_))
@@ -741,14 +741,14 @@ namespace EvviVan
 							if (!hasStripID)
 							{
 								SydaRo label = component._f333f_(FTConst._f3bc4_);
-								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe63_(label.ID) != null;
+								bool labelVisible = label != null && label.GraphProps.visible && this.circ.FindComponent(label.ID) != null;
 								this.checkBoxStripID.Checked = (stripID = labelVisible);
 								hasStripID = true;
 							}
 							else
 							{
 								SydaRo label = component._f333f_(FTConst._f3bc4_);
-								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe63_(label.ID) != null;
+								bool labelVisible = label != null && label.GraphProps.visible && this.circ.FindComponent(label.ID) != null;
 								if (stripID != labelVisible)
 								{
 									this.checkBoxStripID.CheckState = CheckState.Indeterminate;
@@ -757,14 +757,14 @@ namespace EvviVan
 							if (!hasTargetDescription)
 							{
 								SydaRo label = component._f333f_(FTConst._f3bc2_);
-								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe63_(label.ID) != null;
+								bool labelVisible = label != null && label.GraphProps.visible && this.circ.FindComponent(label.ID) != null;
 								this.checkBoxTargetDescription.Checked = (targetDescription = labelVisible);
 								hasTargetDescription = true;
 							}
 							else
 							{
 								SydaRo label = component._f333f_(FTConst._f3bc2_);
-								bool labelVisible = label != null && label.GraphProps.visible && this.circ._fe63_(label.ID) != null;
+								bool labelVisible = label != null && label.GraphProps.visible && this.circ.FindComponent(label.ID) != null;
 								if (targetDescription != labelVisible)
 								{
 									this.checkBoxTargetDescription.CheckState = CheckState.Indeterminate;
@@ -829,7 +829,7 @@ namespace EvviVan
 					if (!line.designation.StartsWith("?"))
 					{
 						SydaRo idLabel = line._f317d_;
-						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ._fe63_(idLabel.ID) != null;
+						bool idVisible = idLabel != null && idLabel.GraphProps.visible && this.circ.FindComponent(idLabel.ID) != null;
 						if (!hasShowID)
 						{
 							this.checkBoxObjectID.Checked = showID = idVisible;
@@ -1415,7 +1415,7 @@ namespace EvviVan
 				{
 					if (ftobject is SydaRo)
 					{
-						SydaRo component = this.circ._fe63_(ftobject.ID);
+						SydaRo component = this.circ.FindComponent(ftobject.ID);
 						if (component != null)
 						{
 							// The boxes hold absolute values, but the root is changed by relative
@@ -1479,9 +1479,9 @@ namespace EvviVan
 								try
 								{
 									SydaRo idLabel = component._f3318_;
-									if (idLabel != null && this.circ._fe63_(idLabel.ID) != null)
+									if (idLabel != null && this.circ.FindComponent(idLabel.ID) != null)
 									{
-										this.circ._fe63_(idLabel.ID).GraphProps.visible = showID;
+										this.circ.FindComponent(idLabel.ID).GraphProps.visible = showID;
 									}
 									else if (showID && component.GraphProps.text_box == null && !component._f362c_)
 									{
@@ -1632,9 +1632,9 @@ namespace EvviVan
 								try
 								{
 									SydaRo idLabel = line._f317d_;
-									if (idLabel != null && this.circ._fe63_(idLabel.ID) != null)
+									if (idLabel != null && this.circ.FindComponent(idLabel.ID) != null)
 									{
-										this.circ._fe63_(idLabel.ID).GraphProps.visible = showID;
+										this.circ.FindComponent(idLabel.ID).GraphProps.visible = showID;
 									}
 									else if (showID && !line.designation.StartsWith("?"))
 									{
@@ -1666,7 +1666,7 @@ namespace EvviVan
 				{
 					if (ftobject2 is SydaRo)
 					{
-						SydaRo component = this.circ._fe63_(ftobject2.ID);
+						SydaRo component = this.circ.FindComponent(ftobject2.ID);
 						if (component != null)
 						{
 							// List index i stands for layer i + 1. An index of -1 means mixed and
@@ -2191,10 +2191,10 @@ namespace EvviVan
 					if (this.terminalStripID > 0L)
 					{
 						FTCircuit ftcircuit = this.circ;
-						SydaRo sydaro = this.circ._fe63_(this.terminalStripID);
+						SydaRo sydaro = this.circ.FindComponent(this.terminalStripID);
 						if (sydaro == null && this.prj != null)
 						{
-							sydaro = this.prj._fe63_(this.terminalStripID, out ftcircuit);
+							sydaro = this.prj.FindComponent(this.terminalStripID, out ftcircuit);
 						}
 						if (sydaro != null && sydaro.designation != null)
 						{

@@ -281,7 +281,7 @@ namespace EvviVan
           {
             GalriVia.FTCircuit page = (GalriVia.FTCircuit)child.Parent.Tag;
             long id = (long)child.Tag;
-            if (page._fe63_(id) == null)
+            if (page.FindComponent(id) == null)
             {
               return true;
             }

@@ -151,7 +151,7 @@ namespace MecLabCtrls
 
 		private void MLoadDlgPar1_Load(object sender, System.EventArgs e)
 		{
-			SydaRo comp = circ._fe63_(id);
+			SydaRo comp = circ.FindComponent(id);
 			if (null == comp)
 			{
 				Close();
@@ -371,7 +371,7 @@ namespace MecLabCtrls
 		{
 			// No apply is used, when "OK" is pressed. The parameters are checked in the OK_Click handler - that
 			// also perform the Apply tasks.
-			SydaRo comp = circ._fe63_(id);
+			SydaRo comp = circ.FindComponent(id);
 			if (null == comp)
 			{
 				Close();
@@ -428,7 +428,7 @@ namespace MecLabCtrls
 		{
 			// If the component no longer exists in the circuit, the dialog closes instead of
 			// editing a stale id.
-			SydaRo component = circ._fe63_(id); // check that the component exists
+			SydaRo component = circ.FindComponent(id); // check that the component exists
 			if (null == component)
 			{
 				Close();

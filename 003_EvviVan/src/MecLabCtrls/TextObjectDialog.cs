@@ -36,7 +36,7 @@ namespace MecLabCtrls
             comboBoxFrameStyle.Items.Add(GalriVia.SharedResources.TransProg("~MenuItemDrawEllipse"));
 
 
-            GalriVia.SydaRo comp = circ._fe63_(componentId);
+            GalriVia.SydaRo comp = circ.FindComponent(componentId);
             // The component is looked up by id each time because it may be gone from the circuit
             // while the dialog stays open. In that case the dialog just closes.
             if (comp == null) { this.Close(); return; }
@@ -95,7 +95,7 @@ namespace MecLabCtrls
         private void buttonFont_Click(object sender, EventArgs e)
         {
             // Same check as on load, since the component may have been removed meanwhile.
-            if (circ._fe63_(componentId) == null) { this.Close(); return; }
+            if (circ.FindComponent(componentId) == null) { this.Close(); return; }
             dialogOpen = true;
             try
             {
@@ -112,7 +112,7 @@ namespace MecLabCtrls
 
         private void buttonColor_Click(object sender, EventArgs e)
         {
-            if (circ._fe63_(componentId) == null) { this.Close(); return; }
+            if (circ.FindComponent(componentId) == null) { this.Close(); return; }
             dialogOpen = true;
             try
             {
@@ -143,7 +143,7 @@ namespace MecLabCtrls
 
         private void ButtonApply_Click(object sender, EventArgs e)
         {
-            GalriVia.SydaRo comp = circ._fe63_(componentId);
+            GalriVia.SydaRo comp = circ.FindComponent(componentId);
             if (comp == null) { this.Close(); return; }
             try
             {

@@ -60,7 +60,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                 if (parentCircuit == null && ParentProject != null && Line != null && Line.connector != null && Line.connector.component != null)
                 {
                     FTCircuit circuit;
-                    ParentProject._fe63_(Line.connector.component.ID, out circuit);
+                    ParentProject.FindComponent(Line.connector.component.ID, out circuit);
                     parentCircuit = circuit;
                 }
                 return parentCircuit;

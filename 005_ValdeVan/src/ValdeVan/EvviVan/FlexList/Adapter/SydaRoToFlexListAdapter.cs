@@ -40,7 +40,7 @@ namespace ValdeVan.EvviVan.FlexList.Adapter
                 if (parentCircuit == null && ParentProject != null)
                 {
                     GalriVia.FTCircuit circuit;
-                    ParentProject._fe63_(Component.ID, out circuit);
+                    ParentProject.FindComponent(Component.ID, out circuit);
                     parentCircuit = circuit;
                 }
 
