@@ -100,15 +100,15 @@ namespace EvviVan
 
         private void _f12b1_(object sender, EventArgs e)
         {
-            if (_f117c_ == null) return;
-            _f1282_(_f117c_._f411e_, false);
+            if (CurrentProject == null) return;
+            _f1282_(CurrentProject._f411e_, false);
             _f401_.Invalidate(true);
         }
 
         private void _f12b2_(object sender, EventArgs e)
         {
-            if (_f117c_ == null) return;
-            _f1282_(_f117c_._f411e_, true);
+            if (CurrentProject == null) return;
+            _f1282_(CurrentProject._f411e_, true);
             _f401_.Invalidate(true);
         }
 
@@ -281,17 +281,17 @@ namespace EvviVan
         /// </summary>
         private void _f12de_(object sender, EventArgs e)
         {
-            if (_f117c_ == null || _f117c_._f411e_ == null)
+            if (CurrentProject == null || CurrentProject._f411e_ == null)
                 return;
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
                 dlg.Filter = "*.lib|*.lib";
-                dlg.FileName = _f117c_._f411e_.text;
+                dlg.FileName = CurrentProject._f411e_.text;
                 if (dlg.ShowDialog(this) != DialogResult.OK)
                     return;
-                string file_name = _f117c_.file_name;
-                new XMLInOut(_f1180_).Save(dlg.FileName, _f117c_, false, null);
-                _f117c_.file_name = file_name;
+                string file_name = CurrentProject.file_name;
+                new XMLInOut(_f1180_).Save(dlg.FileName, CurrentProject, false, null);
+                CurrentProject.file_name = file_name;
             }
         }
 
@@ -329,7 +329,7 @@ namespace EvviVan
         {
             FTCircuit circ;
             SydaRo comp = _f1283_(out circ);
-            if (comp == null || comp.DKI == null || _f117c_ == null || _f117c_._f0_)
+            if (comp == null || comp.DKI == null || CurrentProject == null || CurrentProject._f0_)
                 return;
             using (NewFolderDialog dlg = new NewFolderDialog(comp.DKI.description))
             {
@@ -339,7 +339,7 @@ namespace EvviVan
                 comp.DKI.description = comp.DKI._f2bc3_ = dlg.Value;
             }
             circ.SetChangedFlag();
-            _f117c_._f2c30_ = true;
+            CurrentProject._f2c30_ = true;
             _f401_.Invalidate();
         }
 
@@ -349,9 +349,9 @@ namespace EvviVan
         /// </summary>
         private void _f12a3_(object sender, EventArgs e)
         {
-            if (SelectedCircuits.Count != 1 || SelectedCircuits[0]._f2aa7_ <= 0 || _f117c_ == null)
+            if (SelectedCircuits.Count != 1 || SelectedCircuits[0]._f2aa7_ <= 0 || CurrentProject == null)
                 return;
-            FTProject prj = ParentWnd._f12c5_(_f117c_._f411e_.Parent ?? _f117c_._f411e_);
+            FTProject prj = ParentWnd._f12c5_(CurrentProject._f411e_.Parent ?? CurrentProject._f411e_);
             FTCircuit page;
             if (prj != null && prj._fe7a_(SelectedCircuits[0]._f2aa7_, out page) != null && page != null)
                 ParentWnd._f238_(page);
@@ -367,7 +367,7 @@ namespace EvviVan
         /// <summary>Sets the symbol database id of the selected symbol of the standard library.</summary>
         private void _f12d8_(object sender, EventArgs e)
         {
-            if (SelectedCircuits.Count != 1 || _f117c_ != StandardSymbolTree)
+            if (SelectedCircuits.Count != 1 || CurrentProject != StandardSymbolTree)
                 return;
             FTCircuit circ = SelectedCircuits[0];
             using (NewFolderDialog dlg = new NewFolderDialog(circ._f2aa7_ > 0 ? circ._f2aa7_.ToString() : string.Empty))
@@ -379,7 +379,7 @@ namespace EvviVan
                     if (dlg.Value.Length == 0 || (long.TryParse(dlg.Value, out id) && id > 0))
                     {
                         circ._f2aa7_ = dlg.Value.Length == 0 ? 0 : long.Parse(dlg.Value);
-                        _f117c_._f2c30_ = true;
+                        CurrentProject._f2c30_ = true;
                         break;
                     }
                 }
@@ -394,31 +394,31 @@ namespace EvviVan
         /// </summary>
         void _f1284_(string[] files, Point point)
         {
-            if (files == null || _f117c_ == null || _f117c_._f0_)
+            if (files == null || CurrentProject == null || CurrentProject._f0_)
                 return;
-            FTTreeNode node = FindOwnerNode(point, _f117c_._f411e_) ?? _f117c_._f411e_;
+            FTTreeNode node = FindOwnerNode(point, CurrentProject._f411e_) ?? CurrentProject._f411e_;
             XMLInOut io = new XMLInOut(_f1180_);
-            _fe45_(_f117c_._f411e_);
+            _fe45_(CurrentProject._f411e_);
             foreach (string file in files)
             {
                 FTCircuit circ = File.Exists(file) ? io._f47a2_(file, null) : null;
                 if (circ == null)
                     continue;
                 circ.file_name = Path.GetFileNameWithoutExtension(file);
-                if (_f117c_._f411e_._f2cd1_(circ.file_name, false))
+                if (CurrentProject._f411e_._f2cd1_(circ.file_name, false))
                 {
                     if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#", circ.file_name), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
                         continue;
-                    _f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(circ.file_name));
+                    CurrentProject._f411e_._f410f_(CurrentProject._f411e_._f410a_(circ.file_name));
                 }
                 _f12a0_(circ);
                 node._f4113_(circ);
                 node._f40c6_ = false;
                 circ._f2b3f_.state = Selected;
                 SelectedCircuits.Add(circ);
-                _f117c_._f2c30_ = true;
+                CurrentProject._f2c30_ = true;
             }
-            _f129d_(_f117c_._f411e_, false);
+            _f129d_(CurrentProject._f411e_, false);
             _f401_.Invalidate();
         }
 
@@ -448,7 +448,7 @@ namespace EvviVan
         /// <summary>Adds the folders and symbols of another library file to the library shown.</summary>
         private void _f12e6_(object sender, EventArgs e)
         {
-            if (_f117c_ == null || _f117c_._f0_)
+            if (CurrentProject == null || CurrentProject._f0_)
                 return;
             using (OpenFileDialog dlg = new OpenFileDialog())
             {
@@ -461,15 +461,15 @@ namespace EvviVan
                 _f119f_(lib._f411e_, _f1181_, false);
                 if (lib._f411e_.Circuits != null)
                     foreach (FTCircuit circ in lib._f411e_.Circuits)
-                        _f117c_._f411e_._f4113_(circ);
+                        CurrentProject._f411e_._f4113_(circ);
                 if (lib._f411e_._f40c4_ != null)
                     foreach (FTTreeNode folder in lib._f411e_._f40c4_)
                     {
-                        folder.Parent = _f117c_._f411e_;
-                        _f117c_._f411e_.AddFolder(folder);
+                        folder.Parent = CurrentProject._f411e_;
+                        CurrentProject._f411e_.AddFolder(folder);
                     }
-                _f1223_(_f117c_._f411e_);
-                _f117c_._f2c30_ = true;
+                _f1223_(CurrentProject._f411e_);
+                CurrentProject._f2c30_ = true;
                 _f401_.Invalidate();
             }
         }

@@ -15,9 +15,9 @@ namespace EvviVan
 		/// </summary>
 		public void AbortOperation()
 		{
-			if (_f117c_ != null && _f117c_._f411e_ != null)
+			if (CurrentProject != null && CurrentProject._f411e_ != null)
 			{
-				foreach (FTCircuit circ in _f117c_._f411e_)
+				foreach (FTCircuit circ in CurrentProject._f411e_)
 				{
 					circ._f2b3f_.visible = true;
 				}

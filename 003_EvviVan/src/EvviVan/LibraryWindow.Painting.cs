@@ -417,7 +417,7 @@ namespace EvviVan
         private void _f1293_(object sender, PaintEventArgs e)
         {
             // Nothing is drawn while there is no current project or while _f116f_ is set.
-            if (_f117c_ == null || _f116f_)
+            if (CurrentProject == null || _f116f_)
             {
                 return;
             }
@@ -433,7 +433,7 @@ namespace EvviVan
                 {
                     if (ParentWnd._f1892_ != null)
                     {
-                        if (_f117c_._f0_)
+                        if (CurrentProject._f0_)
                         {
                             _fd7e_(_fd1d_);
                         }
@@ -469,12 +469,12 @@ namespace EvviVan
                         {
                             // height starts at 0 and comes back as the total content height, which
                             // is used below as the scroll extent.
-                            _f1280_(_f117c_._f411e_, e.Graphics, R, scrollPos, ref height, ref depth);
+                            _f1280_(CurrentProject._f411e_, e.Graphics, R, scrollPos, ref height, ref depth);
 
                             //  count the circuits
-                            if (_f117c_._f411e_.Circuits != null)
+                            if (CurrentProject._f411e_.Circuits != null)
                             {
-                                foreach (FTCircuit circuit in _f117c_._f411e_.Circuits)
+                                foreach (FTCircuit circuit in CurrentProject._f411e_.Circuits)
                                 {
                                     if (_f1295_(circuit))
                                     {
@@ -482,9 +482,9 @@ namespace EvviVan
                                     }
                                 }
                             }
-                            if (_f117c_._f411e_._f40c4_ != null)
+                            if (CurrentProject._f411e_._f40c4_ != null)
                             {
-                                foreach (GalriVia.FTTreeNode node in _f117c_._f411e_._f40c4_)
+                                foreach (GalriVia.FTTreeNode node in CurrentProject._f411e_._f40c4_)
                                 {
                                     if (!node._f40c8_ || _f116d_)
                                     {
@@ -562,7 +562,7 @@ namespace EvviVan
                                     }
                                 }
                             }
-                            else if (!_f117c_._f0_ && _fccc_ == EditMode._e59_)
+                            else if (!CurrentProject._f0_ && _fccc_ == EditMode._e59_)
                             {
                                 // The node-drag shadow appears only while the cursor is over this
                                 // window. It is offset vertically from the node's row by
@@ -581,8 +581,8 @@ namespace EvviVan
                             _f401_.Invalidate();
                         }
                         _f117a_ = height;
-                        // The scroll position is remembered for each project, keyed by _f117c_.
-                        _fd4f_[_f117c_] = _f401_.AutoScrollPosition;
+                        // The scroll position is remembered for each project, keyed by CurrentProject.
+                        _fd4f_[CurrentProject] = _f401_.AutoScrollPosition;
                     }
                 }
                 catch { }
@@ -692,17 +692,17 @@ namespace EvviVan
 
         private void _f1298_(object sender, MouseEventArgs e)
         {
-            if (_f117c_ != null)
+            if (CurrentProject != null)
             {
                 // Clicking on the node that is being moved cancels the move and treats the click
                 // as a normal click.
-                if (_f120a_ != null && _f120a_ == FindHitNode(e.Location, _f117c_._f411e_))
+                if (_f120a_ != null && _f120a_ == FindHitNode(e.Location, CurrentProject._f411e_))
                 {
                     _fccc_ = EditMode.NormalMode;
                 }
                 if (_fccc_ == EditMode.NormalMode)
                 {
-                    GalriVia.FTTreeNode ftree = FindHitNode(e.Location, _f117c_._f411e_);
+                    GalriVia.FTTreeNode ftree = FindHitNode(e.Location, CurrentProject._f411e_);
                     if (ftree != null)
                     {
                         // In _f116d_ mode a click on the right-hand box toggles visibility, and
@@ -883,15 +883,15 @@ namespace EvviVan
 
         private void _f129e_(object sender, MouseEventArgs e)
         {
-            if (_f117c_ != null)
+            if (CurrentProject != null)
             {
-                if (_f120a_ != null && _f120a_ == FindHitNode(e.Location, _f117c_._f411e_))
+                if (_f120a_ != null && _f120a_ == FindHitNode(e.Location, CurrentProject._f411e_))
                 {
                     _fccc_ = EditMode.NormalMode;
                 }
                 if (_fccc_ == EditMode.NormalMode)
                 {
-                    GalriVia.FTTreeNode ftree = FindHitNode(e.Location, _f117c_._f411e_);
+                    GalriVia.FTTreeNode ftree = FindHitNode(e.Location, CurrentProject._f411e_);
                     if (ftree != null)
                     {
                         // Passes the node's current collapsed state to _f3f10_.
@@ -900,7 +900,7 @@ namespace EvviVan
                 }
                 if (_fccc_ == EditMode._e13_)
                 {
-                    FTCircuit circ = _f1211_(e.Location, _f117c_._f411e_);
+                    FTCircuit circ = _f1211_(e.Location, CurrentProject._f411e_);
                     // Only circuits with an empty _f2aa8_ are passed on in MoveCircuit mode.
                     if (circ != null && string.IsNullOrEmpty(circ._f2aa8_))
                     {

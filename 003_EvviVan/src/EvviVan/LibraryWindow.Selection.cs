@@ -19,17 +19,17 @@ namespace EvviVan {
 		public void _f11fc_(FTCircuit dest_circ) {
 			try {
 				if (dest_circ != null) {
-					if (_f117c_ != null && _f117c_._f411e_ != null && _f117c_._f3f2c_) {
+					if (CurrentProject != null && CurrentProject._f411e_ != null && CurrentProject._f3f2c_) {
 						bool state_changed = false;
-						if (_f117c_._f411e_.Parent._f2cd1_(dest_circ)) {
-							foreach (FTCircuit circ in _f117c_._f411e_) {
+						if (CurrentProject._f411e_.Parent._f2cd1_(dest_circ)) {
+							foreach (FTCircuit circ in CurrentProject._f411e_) {
 								if (circ._f2b3f_.state != SydaRo.ComponentGraphics.State.Normal && circ._f2b3f_.visible) {
 									circ._f2b3f_.visible = false;
 									state_changed = true;
 								}
 							}
 						} else {
-							foreach (FTCircuit circ in _f117c_._f411e_) {
+							foreach (FTCircuit circ in CurrentProject._f411e_) {
 								if (circ._f2b3f_.visible != true) {
 									circ._f2b3f_.visible = true;
 									state_changed = true;
@@ -50,16 +50,16 @@ namespace EvviVan {
 			try {
 				_fccc_ = EditMode.NormalMode;
 				_fcc4_ = false;
-				if (_f117c_ != null && _f117c_._f411e_ != null && _f117c_._f3f2c_) {
-					if (!_f117c_._f411e_.Parent._f2cd1_(dest_circ)) {
-						foreach (FTCircuit circ in _f117c_._f411e_) {
+				if (CurrentProject != null && CurrentProject._f411e_ != null && CurrentProject._f3f2c_) {
+					if (!CurrentProject._f411e_.Parent._f2cd1_(dest_circ)) {
+						foreach (FTCircuit circ in CurrentProject._f411e_) {
 							circ._f2b3f_.visible = true;
 						}
 					} else {
 						// Collect first, because removing circuits while enumerating the tree
 						// would break the loop.
 						List<FTCircuit> list = new List<FTCircuit>(); ;
-						foreach (FTCircuit circ in _f117c_._f411e_) {
+						foreach (FTCircuit circ in CurrentProject._f411e_) {
 							if (circ._f2b3f_.state == SydaRo.ComponentGraphics.State.Selected) {
 								list.Add(circ);
 							}
@@ -67,11 +67,11 @@ namespace EvviVan {
 						// The backup is made only when something will be removed. Otherwise
 						// backupProject is left untouched.
 						if (list.Count > 0) {
-							backupProject = new FTProject(_f117c_._f411e_.Clone(false));
+							backupProject = new FTProject(CurrentProject._f411e_.Clone(false));
 							backupProject._f1bfe_ = true;
 						}
 						foreach (var circ in list) {
-							_f117c_._f411e_._f410f_(circ);
+							CurrentProject._f411e_._f410f_(circ);
 							deleted = true;
 							// The file is deleted after the circuit leaves the tree. A missing
 							// file still counts as deleted.
@@ -79,8 +79,8 @@ namespace EvviVan {
 								File.Delete(circ.file_name);
 							}
 						}
-						_f117c_._f2c30_ = true;
-						_fe45_(_f117c_._f411e_);
+						CurrentProject._f2c30_ = true;
+						_fe45_(CurrentProject._f411e_);
 						_fd54_(false);
 					}
 				}
@@ -136,29 +136,29 @@ namespace EvviVan {
 			_f117f_.X = ptX;
 			_f117f_.Y = ptY;
 			_f117f_.Width = _f117f_.Height = 0;
-			if (_f117c_ == null) {
+			if (CurrentProject == null) {
 				return;
 			}
-			_f11fb_(_f117c_._f411e_);
+			_f11fb_(CurrentProject._f411e_);
 			FTCircuit selectedCircuit = null;
 			// Hit tests use client coordinates because draw_rect already includes the scroll
 			// offset, while _f117f_ is kept in content coordinates.
-			if (!_f117c_._f411e_._f40c6_) {
-				selectedCircuit = _f1211_(new Point(e.X, e.Y), _f117c_._f411e_);
+			if (!CurrentProject._f411e_._f40c6_) {
+				selectedCircuit = _f1211_(new Point(e.X, e.Y), CurrentProject._f411e_);
 			}
 			// Without Ctrl alone, for example with Ctrl+Shift, the selection is cleared unless an
 			// already selected circuit or the _f1297_ area was hit.
 			if (selectedCircuit == null || selectedCircuit._f2b3f_.state != Selected) {
 				if (System.Windows.Forms.Control.ModifierKeys != System.Windows.Forms.Keys.Control) {
 					if ((selectedCircuit == null) || !_f116d_ || (!_f1297_(new Point(e.X, e.Y), selectedCircuit))) {
-						_fe45_(_f117c_._f411e_);
+						_fe45_(CurrentProject._f411e_);
 					}
 				}
 			}
 			if (selectedCircuit != null) {
 				if (_f116d_ && _f1297_(new Point(e.X, e.Y), selectedCircuit)) {
 					selectedCircuit._f2b3f_._f2b3d_ = !selectedCircuit._f2b3f_._f2b3d_;
-					_f129a_(selectedCircuit, _f117c_._f411e_);
+					_f129a_(selectedCircuit, CurrentProject._f411e_);
 				} else {					
 					// A plain click always selects. Ctrl-click toggles between Selected and
 					// Normal.
@@ -173,9 +173,9 @@ namespace EvviVan {
 					}
 				}
 				_fcc4_ = true;
-			} else if ((_f120a_ = FindHitNode(e.Location, _f117c_._f411e_)) != null) {
+			} else if ((_f120a_ = FindHitNode(e.Location, CurrentProject._f411e_)) != null) {
 				// Node dragging needs a writable tree and a node other than the root.
-				if (!_f117c_._f0_ && _f120a_ != _f117c_._f411e_) {
+				if (!CurrentProject._f0_ && _f120a_ != CurrentProject._f411e_) {
 					_fcc4_ = true; _fccc_ = EditMode._e59_;
 				} else {
 					_fcc4_ = false; _fccc_ = EditMode.NormalMode;
@@ -237,7 +237,7 @@ namespace EvviVan {
 			Point p = _f401_.AutoScrollPosition;
 			int ptX = e.X - p.X;
 			int ptY = e.Y - p.Y;
-			if (_f117c_ == null) {
+			if (CurrentProject == null) {
 				return;
 			}
 			ParentWnd._f1a9a_();
@@ -247,8 +247,8 @@ namespace EvviVan {
 				_f401_.Update();
 				return;
 			}
-			if (!_f117c_._f411e_._f40c6_) {
-				FTCircuit circuit = _f1211_(new Point(e.X, e.Y), _f117c_._f411e_);
+			if (!CurrentProject._f411e_._f40c6_) {
+				FTCircuit circuit = _f1211_(new Point(e.X, e.Y), CurrentProject._f411e_);
 				if (circuit != null) {
 					if (_f116d_ && _f1297_(new Point(e.X, e.Y), circuit)) {
 						return;
@@ -292,7 +292,7 @@ namespace EvviVan {
 				} else {
 					_f1179_._f1a64_("");
 					_f1202_ = null;
-					FTTreeNode owner = FindHitNode(new Point(e.X, e.Y), _f117c_._f411e_);
+					FTTreeNode owner = FindHitNode(new Point(e.X, e.Y), CurrentProject._f411e_);
 					if (owner != null) {
 						if (_f1203_ != owner) {
 							if (_f1174_ != null) {
@@ -331,7 +331,7 @@ namespace EvviVan {
 					rectRubber.Y += rectRubber.Height;
 					rectRubber.Height = -rectRubber.Height;
 				}
-				SelectObjects(_f117c_._f411e_, p, rectRubber);
+				SelectObjects(CurrentProject._f411e_, p, rectRubber);
 				_f401_.Invalidate();
 				_f401_.Update();				
 				return;
@@ -348,9 +348,9 @@ namespace EvviVan {
 					ParentWnd._f1c51_(list, viewer.Circuit);
 					if (SharedResources.HasFeature(SharedResources.LicenseFeature.CustomProductDataBase)) {
 						try {
-							if ((_f117c_._f0_ == false) && ParentWnd._f18a6_ != null && ParentWnd._f18a6_.DataBases != null) {
+							if ((CurrentProject._f0_ == false) && ParentWnd._f18a6_ != null && ParentWnd._f18a6_.DataBases != null) {
 								foreach (string libFile in ParentWnd._f18a6_.DataBases) {
-									if (String.Compare(Path.ChangeExtension(libFile, ".lib"), _f117c_.file_name, true) == 0) {
+									if (String.Compare(Path.ChangeExtension(libFile, ".lib"), CurrentProject.file_name, true) == 0) {
 										string libName = Path.GetFileNameWithoutExtension(libFile).ToLowerInvariant();
 										foreach (SydaRo component in list) {
 											component.DKI.domain = libName;
@@ -361,10 +361,10 @@ namespace EvviVan {
 						} catch {
 						}
 					}
-					ParentWnd._f1893_ = (_f117c_._f0_ == false);
+					ParentWnd._f1893_ = (CurrentProject._f0_ == false);
 					// Convert back from view pixels to units. For example, X 75 at zoom 1.5 gives
 					// 50.
-					viewer._fd58_(list, new Point((int)(_f117f_.X / zoom), (int)(_f117f_.Y / zoom)), 1.0D, _f117c_ != null && _f117c_._f3f2c_, _f117c_ == StandardSymbolTree);
+					viewer._fd58_(list, new Point((int)(_f117f_.X / zoom), (int)(_f117f_.Y / zoom)), 1.0D, CurrentProject != null && CurrentProject._f3f2c_, CurrentProject == StandardSymbolTree);
 					viewer.SetCapture(true);
 					_f401_.Invalidate();
 					_f401_.Update();
@@ -384,7 +384,7 @@ namespace EvviVan {
 				_f401_.Invalidate();
 				_f401_.Update();
 			}
-			FTTreeNode owner2 = FindOwnerNode(new Point(e.X, e.Y), _f117c_._f411e_);
+			FTTreeNode owner2 = FindOwnerNode(new Point(e.X, e.Y), CurrentProject._f411e_);
 			if (owner2 != _f117d_) {
 				_f117d_ = owner2;
 				_f401_.Invalidate();
@@ -395,7 +395,7 @@ namespace EvviVan {
 		/// True when there is no tree or _f0_ is set.
 		/// </summary>
 		public bool _f1207_() {
-			return _f117c_ == null || _f117c_._f0_;
+			return CurrentProject == null || CurrentProject._f0_;
 		}
 
 		public void _fd58_(FTCircuit._c158_<SydaRo> list, Point offset, double old_basic_unit) {
@@ -414,7 +414,7 @@ namespace EvviVan {
 			// it.
 			Rectangle rc = new Rectangle(_f117f_.X + ptX, _f117f_.Y + ptY, (int)(_f1184_ * _f1183_), (int)(_f1184_ * _f1183_));
 			circ._f2b3f_._f2b3c_ = circ._f2b3f_.draw_rect = rc;
-			if (_f117c_ != null && _f117c_._f411e_ != null && _f117c_._f3f2c_) {
+			if (CurrentProject != null && CurrentProject._f411e_ != null && CurrentProject._f3f2c_) {
 				foreach (SydaRo component in circ.Components) {
 					FTConnector connector = null;
 					// The id and description come from the first component with connector data.
@@ -424,7 +424,7 @@ namespace EvviVan {
 						break;
 					}
 				}
-				foreach (FTCircuit circuit in _f117c_._f411e_) {
+				foreach (FTCircuit circuit in CurrentProject._f411e_) {
 					circuit._f2b3f_.visible = true;
 				}
 			}
@@ -532,19 +532,19 @@ namespace EvviVan {
 				try {
 					if (_fccc_ == EditMode._e59_) {
 						if (_f120a_ != null) {
-							FTTreeNode node2 = FindHitNode(e.Location, _f117c_._f411e_);
+							FTTreeNode node2 = FindHitNode(e.Location, CurrentProject._f411e_);
 							// Dropping a node on another node inserts it before that node in its
 							// parent's list. Dropping on the root does nothing.
 							if (node2 != null && node2 != _f120a_) {
-								if (node2 != _f117c_._f411e_) {
+								if (node2 != CurrentProject._f411e_) {
 									_f120a_.Parent._f40c4_.Remove(_f120a_);
 									FTTreeNode parent = node2.Parent;
 									parent._f40c4_.Insert(parent._f40c4_.IndexOf(node2), _f120a_);
 									_f120a_.Parent = parent;
-									_f117c_._f2c30_ = true;
+									CurrentProject._f2c30_ = true;
 								}
 							} else {
-								FTTreeNode node3 = FindOwnerNode(e.Location, _f117c_._f411e_);
+								FTTreeNode node3 = FindOwnerNode(e.Location, CurrentProject._f411e_);
 								if (node3 != null && node3 != _f120a_ && node3 != _f120a_.Parent) {
 									_f120a_.Parent._f40c4_.Remove(_f120a_);
 									if (node3._f40c4_ == null) {
@@ -561,7 +561,7 @@ namespace EvviVan {
 									}
 									_f120a_.Parent = node3;
 									node3._f40c6_ = false;
-									_f117c_._f2c30_ = true;
+									CurrentProject._f2c30_ = true;
 								}
 							}
 						}
@@ -569,7 +569,7 @@ namespace EvviVan {
 						_fccc_ = EditMode.NormalMode;
 					}
 					if (_f117e_ != null && _f117e_.Count > 0 && _fccc_ != EditMode._e15_) {
-						if (_f117c_ != null && _f117c_._f0_ == false) {
+						if (CurrentProject != null && CurrentProject._f0_ == false) {
 							if (ParentWnd._f1892_ != null && ParentWnd._f1892_.Circuit != null) {
 								// An external drop carries a single circuit. The source drag is
 								// cancelled before the circuit is inserted into this tree.
@@ -578,13 +578,13 @@ namespace EvviVan {
 								SelectedCircuits.Clear();
 								ParentWnd._f1892_.Circuit._f2ce1_();
 								FTCircuit tempCircuit = null;
-								if ((tempCircuit = _f1211_(e.Location, _f117c_._f411e_)) != null) {
-									FTTreeNode parent = _f117c_._f411e_._f40d9_(tempCircuit);
+								if ((tempCircuit = _f1211_(e.Location, CurrentProject._f411e_)) != null) {
+									FTTreeNode parent = CurrentProject._f411e_._f40d9_(tempCircuit);
 									if (parent != null) {
 										parent._f40c6_ = false;
 										List<FTCircuit> list = parent.Circuits;
 										if (list != null) {
-											_f117c_._f2c30_ = true;
+											CurrentProject._f2c30_ = true;
 											// The list is rebuilt so the dropped circuit lands
 											// directly before the circuit under the cursor.
 											parent.Circuits = new List<FTCircuit>();
@@ -597,18 +597,18 @@ namespace EvviVan {
 										}
 									}
 								} else {
-									_f117c_._f2c30_ = true;
-									FTTreeNode destNode = FindHitNode(e.Location, _f117c_._f411e_);
+									CurrentProject._f2c30_ = true;
+									FTTreeNode destNode = FindHitNode(e.Location, CurrentProject._f411e_);
 									if (destNode == null) {
-										destNode = FindOwnerNode(e.Location, _f117c_._f411e_);
+										destNode = FindOwnerNode(e.Location, CurrentProject._f411e_);
 									}
 									if (destNode == null) {
-										destNode = _f117c_._f411e_;
+										destNode = CurrentProject._f411e_;
 									}
 									destNode._f4113_(selCirc);
 									destNode._f40c6_ = false;
 								}
-								_fe45_(_f117c_._f411e_);
+								_fe45_(CurrentProject._f411e_);
 								selCirc._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
 								SelectedCircuits.Add(selCirc);
 								ParentWnd._f1892_._ffab_();
@@ -617,7 +617,7 @@ namespace EvviVan {
 								_f401_.Invalidate();
 								Update();
 								string name = "";
-								if (_f117c_._f3f2c_) {
+								if (CurrentProject._f3f2c_) {
 									if (selCirc._f2aa7_ > 0) {
 										name = selCirc.description;
 									} else {
@@ -649,7 +649,7 @@ namespace EvviVan {
 									}
 									_cca_ fileForm = new _cca_();
 									fileForm._f3f6_.Text = name;
-									if (_f117c_._f3f2c_) {
+									if (CurrentProject._f3f2c_) {
 										fileForm._f17c4_.Visible = fileForm._f17c5_.Visible = false;
 									} else {
 										fileForm._f17c4_.Text = symName;
@@ -661,19 +661,19 @@ namespace EvviVan {
 										if (fileForm._f3f6_.Text != null && fileForm._f3f6_.Text.Length > 0) {
 											selCirc.description = fileForm._f3f6_.Text;
 										}
-										if (_f117c_._f3f2c_) {
+										if (CurrentProject._f3f2c_) {
 											break;
 										}
 										if (string.IsNullOrEmpty(fileForm._f17c4_.Text)) {
 											MessageBox.Show(SharedResources.TransProg("~MessagePleaseEnterText").Replace("%TITLE%", SharedResources.TransProg("~DKISymbolName")), "FluidDraw Professional", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 										} else {
-											if (_f117c_._f411e_._f2cd1_(fileForm._f17c4_.Text, false)) {
+											if (CurrentProject._f411e_._f2cd1_(fileForm._f17c4_.Text, false)) {
 												if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#", fileForm._f17c4_.Text), "FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) {
 													// Declining the overwrite reopens the dialog.
 													// Accepting it removes the existing symbol first.
 													continue;
 												}
-												_f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(fileForm._f17c4_.Text));
+												CurrentProject._f411e_._f410f_(CurrentProject._f411e_._f410a_(fileForm._f17c4_.Text));
 											}
 											selCirc.file_name = fileForm._f17c4_.Text;
 											_f12a0_(selCirc);
@@ -682,14 +682,14 @@ namespace EvviVan {
 									}
 									// Cancelling removes the circuit that was just inserted.
 									if (result != DialogResult.OK) {
-										_f117c_._f411e_._f410f_(selCirc);
+										CurrentProject._f411e_._f410f_(selCirc);
 									}
 								}
-								if (_f117c_._f3f2c_) {
-									FTProject prj = ParentWnd._f12c5_(_f117c_._f411e_);
+								if (CurrentProject._f3f2c_) {
+									FTProject prj = ParentWnd._f12c5_(CurrentProject._f411e_);
 									if (prj != null) {
 										prj._f2c30_ = true;
-										foreach (FTCircuit circuit in _f117c_._f411e_) {
+										foreach (FTCircuit circuit in CurrentProject._f411e_) {
 											if (circuit.file_name == null || circuit.file_name.Length < 1) {
 												// Every circuit still without a file name gets an
 												// "unplaced" name in the project folder before the
@@ -703,16 +703,16 @@ namespace EvviVan {
 									}
 								}
 							} else {
-								FTCircuit dropCircuit = _f1212_(e.Location, _f117c_._f411e_);
+								FTCircuit dropCircuit = _f1212_(e.Location, CurrentProject._f411e_);
 								if (dropCircuit != null) {
 									// Remove the moved circuits first, then reinsert them as a
 									// block in front of the drop target.
 									foreach (FTCircuit movedCircuit in SelectedCircuits) {
-										_f117c_._f411e_._f410f_(movedCircuit);
+										CurrentProject._f411e_._f410f_(movedCircuit);
 									}
-									FTTreeNode dropParent = _f117c_._f411e_._f40d9_(dropCircuit);
+									FTTreeNode dropParent = CurrentProject._f411e_._f40d9_(dropCircuit);
 									if (dropParent != null) {
-										_f117c_._f2c30_ = true;
+										CurrentProject._f2c30_ = true;
 										dropParent._f40c6_ = false;
 										List<FTCircuit> oldCircuits = dropParent.Circuits;
 										if (oldCircuits != null) {
@@ -729,17 +729,17 @@ namespace EvviVan {
 										}
 									}
 								} else {
-									dropCircuit = _f1211_(e.Location, _f117c_._f411e_);
+									dropCircuit = _f1211_(e.Location, CurrentProject._f411e_);
 									// Circuits are appended to the owner node or the root only
 									// when no circuit is hit.
 									if (dropCircuit == null) {
-										_f117c_._f2c30_ = true;
+										CurrentProject._f2c30_ = true;
 										foreach (FTCircuit movedCircuit in SelectedCircuits) {
-											_f117c_._f411e_._f410f_(movedCircuit);
+											CurrentProject._f411e_._f410f_(movedCircuit);
 										}
-										FTTreeNode ownerNode = FindOwnerNode(e.Location, _f117c_._f411e_);
+										FTTreeNode ownerNode = FindOwnerNode(e.Location, CurrentProject._f411e_);
 										if (ownerNode == null) {
-											ownerNode = _f117c_._f411e_;
+											ownerNode = CurrentProject._f411e_;
 										}
 										if (ownerNode != null) {
 											ownerNode._f40c6_ = false;
@@ -762,13 +762,13 @@ namespace EvviVan {
 							}
 						}
 					} else {
-						_f1209_(_f117c_._f411e_);
+						_f1209_(CurrentProject._f411e_);
 					}
 				} catch {
 				}
 				_fcc4_ = false;
 			}
-			_f129d_(_f117c_._f411e_, false);
+			_f129d_(CurrentProject._f411e_, false);
 			_f117f_.Height = (_f117f_.Width = 0);
 			_fccc_ = EditMode.NormalMode;
 			_f401_.Invalidate();

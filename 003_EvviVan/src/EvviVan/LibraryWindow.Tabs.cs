@@ -41,11 +41,11 @@ namespace EvviVan
 
             TabPage stdsym = new TabPage();
             _f1308_._f26cc_(stdsym, SharedResources.TransProg("~TabStandardSymbols"), false);
-            stdsym.Tag = _f117c_ = StandardSymbolTree;
+            stdsym.Tag = CurrentProject = StandardSymbolTree;
             // The watcher handlers compare changed paths against this tooltip path.
             stdsym.ToolTipText = Path.Combine(SharedResources.inst_path, "sym\\sym.lib");
             // ImageIndex 0 marks a tab whose project has _f0_ set.
-            if (_f117c_ != null && _f117c_._f0_)
+            if (CurrentProject != null && CurrentProject._f0_)
                 stdsym.ImageIndex = 0;
             // Clearing after the tab is prepared leaves the standard-symbol tab as the only and
             // first tab.
@@ -333,7 +333,7 @@ namespace EvviVan
         /// </summary>
         public bool _f11ea_(bool just_check)
         {
-            if (_f117c_ == StandardSymbolTree)
+            if (CurrentProject == StandardSymbolTree)
                 return false;
 
             try
@@ -420,10 +420,10 @@ namespace EvviVan
                         {
                         }
 
-                        // The _fd4f_ entry of _f117c_ is removed and the field is cleared along
+                        // The _fd4f_ entry of CurrentProject is removed and the field is cleared along
                         // with the tab.
-                        _fd4f_.Remove(_f117c_);
-                        _f117c_ = null;
+                        _fd4f_.Remove(CurrentProject);
+                        CurrentProject = null;
                         _f1308_.TabPages.Remove(tab);
                         _f401_.Invalidate();
                     }
@@ -642,7 +642,7 @@ namespace EvviVan
         /// </summary>
         public bool _f11f6_(bool just_check)
         {
-            if (_f117c_ == null || _f117c_._f0_ || _f117c_._f3f2c_)
+            if (CurrentProject == null || CurrentProject._f0_ || CurrentProject._f3f2c_)
                 return false;
 
             try
@@ -655,7 +655,7 @@ namespace EvviVan
 
                     if (!just_check)
                     {
-                        RenameFolder(_f117c_._f411e_);
+                        RenameFolder(CurrentProject._f411e_);
                         _f401_.Invalidate();
                     }
                 }
@@ -674,7 +674,7 @@ namespace EvviVan
         {
             try
             {
-                if (_f117c_ == null || _f117c_._f0_ || _f117c_._f3f2c_)
+                if (CurrentProject == null || CurrentProject._f0_ || CurrentProject._f3f2c_)
                     return false;
 
                 TabPage tab = _f1308_.SelectedTab;
@@ -704,20 +704,20 @@ namespace EvviVan
         {
             try
             {
-                if (_f117c_ == null || _f117c_._f3f2c_)
+                if (CurrentProject == null || CurrentProject._f3f2c_)
                     return false;
 
-                if (_f117c_ != null && _f117c_ != StandardSymbolTree && _f117c_._f0_)
+                if (CurrentProject != null && CurrentProject != StandardSymbolTree && CurrentProject._f0_)
                 {
                     if(just_check)
                         return Options.GeneralOptions.OpenCommonLibraryWarning.Value;
 
-                    if (_f1179_._f1ed6_(_f117c_.file_name))
+                    if (_f1179_._f1ed6_(CurrentProject.file_name))
                     {
                         if (Options.GeneralOptions.OpenCommonLibraryWarning.Value)
-                            if (_f1179_._f1eda_(_f117c_.file_name, false))
+                            if (_f1179_._f1eda_(CurrentProject.file_name, false))
                             {
-                                _f117c_._f0_ = false;
+                                CurrentProject._f0_ = false;
                                 _f1308_.SelectedTab.ImageIndex = -1;
                                 _f1179_._f18da_();
                                 return true;
@@ -725,7 +725,7 @@ namespace EvviVan
                     }
                     else
                     {
-                        _f1179_._f1ed7_(_f117c_.file_name, true);
+                        _f1179_._f1ed7_(CurrentProject.file_name, true);
                     }
                 }
             }
@@ -743,24 +743,24 @@ namespace EvviVan
         {
             try
             {
-                if (_f117c_ == null || _f117c_._f3f2c_)
+                if (CurrentProject == null || CurrentProject._f3f2c_)
                     return false;
 
-                if (_f117c_ != null && _f117c_ != StandardSymbolTree && !_f117c_._f0_)
+                if (CurrentProject != null && CurrentProject != StandardSymbolTree && !CurrentProject._f0_)
                 {
                     if (just_check)
                         return Options.GeneralOptions.OpenCommonLibraryWarning.Value;
 
-                    if (_f1179_._f1ed6_(_f117c_.file_name))
+                    if (_f1179_._f1ed6_(CurrentProject.file_name))
                     {
-                        _f117c_._f0_ = true;
+                        CurrentProject._f0_ = true;
                         _f1308_.SelectedTab.ImageIndex = 0;
                         _f1179_._f18da_();
                         return true;
                     }
                     else
                     {
-                        _f1179_._f1ed7_(_f117c_.file_name, true);
+                        _f1179_._f1ed7_(CurrentProject.file_name, true);
                     }
                 }
             }
@@ -776,7 +776,7 @@ namespace EvviVan
         /// </summary>
         public bool _f11fa_(bool just_check)
         {
-            if (_f117c_ == null || _f117c_._f0_)
+            if (CurrentProject == null || CurrentProject._f0_)
                 return false;
 
             try
@@ -789,7 +789,7 @@ namespace EvviVan
 
                     if (!just_check)
                     {
-                        _f1223_(_f117c_._f411e_);
+                        _f1223_(CurrentProject._f411e_);
                         _f401_.Invalidate();
                     }
                 }

@@ -28,7 +28,7 @@ namespace EvviVan
         public GalriVia.FTProject StandardSymbolTree;
         public GalriVia.FTProject FullSymbolTree;
         private GalriVia.FTProject _f117b_;
-        private GalriVia.FTProject _f117c_;
+        private GalriVia.FTProject CurrentProject;
         private GalriVia.FTTreeNode _f117d_;
         private bool _fcc4_;
         private LibraryWindow.EditMode _fccc_;

@@ -17,9 +17,9 @@ namespace EvviVan
 		private void _f129f_(FTCircuit circ)
 		{
 			// A read-only project or a null symbol skips the dialog but still repaints.
-			if (_f117c_._f0_ == false && circ != null)
+			if (CurrentProject._f0_ == false && circ != null)
 			{
-				_fe45_(_f117c_._f411e_);
+				_fe45_(CurrentProject._f411e_);
 
 				// The symbol is shown selected while the dialog is open.
 				circ._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
@@ -29,7 +29,7 @@ namespace EvviVan
 
 				_cca_ LibraryFileNameForm = new _cca_();
 				LibraryFileNameForm._f3f6_.Text = circ.description;
-				if (_f117c_ == StandardSymbolTree)
+				if (CurrentProject == StandardSymbolTree)
 				{
 					LibraryFileNameForm._f17c5_.Visible = LibraryFileNameForm._f17c4_.Visible = false;
 				}
@@ -44,34 +44,34 @@ namespace EvviVan
 					if (LibraryFileNameForm.ShowDialog() == DialogResult.OK)
 					{
 						circ.description = LibraryFileNameForm._f3f6_.Text;
-						_f117c_._f2c30_ = true;
-						if (_f117c_ == StandardSymbolTree)
+						CurrentProject._f2c30_ = true;
+						if (CurrentProject == StandardSymbolTree)
 						{
 							// In the standard symbol tree only the description changes; the file
 							// name and DKI name stay as they are.
 							break;
 						}
-						if (_f117c_ != StandardSymbolTree && !String.IsNullOrEmpty(LibraryFileNameForm._f17c4_.Text))
+						if (CurrentProject != StandardSymbolTree && !String.IsNullOrEmpty(LibraryFileNameForm._f17c4_.Text))
 						{
 							// The database is checked only when the file name actually changes,
 							// and its references are renamed before the new name is assigned.
-							if (LibraryFileNameForm._f17c4_.Text != circ.file_name && ParentWnd.GetProjectByFileName(_f117c_.file_name, circ.file_name) != null)
+							if (LibraryFileNameForm._f17c4_.Text != circ.file_name && ParentWnd.GetProjectByFileName(CurrentProject.file_name, circ.file_name) != null)
 							{
 								if (MessageBox.Show(SharedResources.TransProg("~QuestionChangeSymbolAlthoughDataBaseHasSymbolReference").Replace("#SymbolName#",	circ.file_name),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
 								{
 									continue;
 								}
-								ParentWnd._f1ec7_(_f117c_.file_name,	circ.file_name,	LibraryFileNameForm._f17c4_.Text);
+								ParentWnd._f1ec7_(CurrentProject.file_name,	circ.file_name,	LibraryFileNameForm._f17c4_.Text);
 							}
 							// Another symbol in this library already uses the new name; Yes
 							// removes that symbol so the name stays unique.
-							if (_f117c_._f411e_._f2cd1_(LibraryFileNameForm._f17c4_.Text, false)	&& _f117c_._f411e_._f410a_(LibraryFileNameForm._f17c4_.Text) != circ)
+							if (CurrentProject._f411e_._f2cd1_(LibraryFileNameForm._f17c4_.Text, false)	&& CurrentProject._f411e_._f410a_(LibraryFileNameForm._f17c4_.Text) != circ)
 							{
 								if (MessageBox.Show(SharedResources.TransProg("~QuestionDataBaseOverrideSymbolName").Replace("#SymbolName#",	LibraryFileNameForm._f17c4_.Text),	"FluidDraw Professional", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
 								{
 									continue;
 								}
-								_f117c_._f411e_._f410f_(_f117c_._f411e_._f410a_(LibraryFileNameForm._f17c4_.Text));
+								CurrentProject._f411e_._f410f_(CurrentProject._f411e_._f410a_(LibraryFileNameForm._f17c4_.Text));
 							}
 						}
 						circ.file_name = LibraryFileNameForm._f17c4_.Text;
@@ -168,9 +168,9 @@ namespace EvviVan
 #if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		public void AbortOperation()
 		{
-			if (_f117c_ != null && _f117c_._f411e_ != null)
+			if (CurrentProject != null && CurrentProject._f411e_ != null)
 			{
-				foreach (FTCircuit circ in _f117c_._f411e_)
+				foreach (FTCircuit circ in CurrentProject._f411e_)
 				{
 					circ._f2b3f_.visible = true;
 				}
@@ -337,7 +337,7 @@ namespace EvviVan
 							List<string> list = new List<string>();
 							// The tree is searched only while a project is current; otherwise the
 							// list stays empty. Null means no tab holds prj.
-							if (_f117c_ != null)
+							if (CurrentProject != null)
 							{
 								SearchHoverableComponents(list, prj, prj._f411e_);
 
@@ -358,9 +358,9 @@ namespace EvviVan
 		/// </summary>
 		private void _f12ac_(List<string> list, FTTreeNode tree)
 		{
-			if (list != null && _f117c_ != null)
+			if (list != null && CurrentProject != null)
 			{
-				if (list.Contains(_f117c_._f411e_._f4102_(tree)))
+				if (list.Contains(CurrentProject._f411e_._f4102_(tree)))
 				{
 					tree._f40c6_ = true;
 				}
@@ -423,16 +423,16 @@ namespace EvviVan
 		{
 			try
 			{
-				if (_f117c_ != null && _f117c_._f0_ == false)
+				if (CurrentProject != null && CurrentProject._f0_ == false)
 				{
 					//Abfrage, ob Symbole aus der Bibliothek gelöscht werden sollen, die von der aktuellen Schaltung verwendet werden
-					List<FTCircuit> hc = GetSelectedCircuits(_f117c_._f411e_);
+					List<FTCircuit> hc = GetSelectedCircuits(CurrentProject._f411e_);
 					// References are collected before anything is removed, so every lookup sees
 					// the library as it was.
 					HashSet<string> refs = new HashSet<string>();
 					foreach (FTCircuit circ in hc)
 					{
-						if (ParentWnd.GetProjectByFileName(_f117c_.file_name, circ.file_name) != null)
+						if (ParentWnd.GetProjectByFileName(CurrentProject.file_name, circ.file_name) != null)
 						{
 							refs.Add(circ.file_name);
 						}
@@ -450,18 +450,18 @@ namespace EvviVan
 							}
 							if (dr == DialogResult.Yes)
 							{
-								_f117c_._f411e_._f410f_(circ);
+								CurrentProject._f411e_._f410f_(circ);
 							}
 
 						}
 						else
 						{
-							_f117c_._f411e_._f410f_(circ);
+							CurrentProject._f411e_._f410f_(circ);
 						}
 					}
 					// Marked changed even when nothing was removed.
-					_f117c_._f2c30_ = true;
-					_fe45_(_f117c_._f411e_);
+					CurrentProject._f2c30_ = true;
+					_fe45_(CurrentProject._f411e_);
 					_fd54_(false);
 					_f401_.Invalidate();
 					ParentWnd.RefreshView();
@@ -477,7 +477,7 @@ namespace EvviVan
 		{
 			try
 			{
-				if (_f117c_ != null && _f117c_._f0_ == false)
+				if (CurrentProject != null && CurrentProject._f0_ == false)
 				{
 					XMLInOut xmlio = new XMLInOut(ParentWnd._f1311_);
 					List<FTCircuit._c158_<SydaRo>> list = xmlio.LoadClipboard(1.0);
@@ -497,12 +497,12 @@ namespace EvviVan
 							FTCircuit circ = new FTCircuit(ParentWnd._f1311_);
 							circ.Components = newcomps;
 							circ.SetChangedFlag();
-							_fe45_(_f117c_._f411e_);
+							_fe45_(CurrentProject._f411e_);
 							circ._f2b3f_.state = SydaRo.ComponentGraphics.State.Selected;
-							_f117c_._f411e_._f4113_(circ);
+							CurrentProject._f411e_._f4113_(circ);
 							SelectedCircuits.Add(circ);
 
-							_f117c_._f2c30_ = true;
+							CurrentProject._f2c30_ = true;
 							_f401_.Invalidate();
 							ParentWnd.RefreshView();
 
@@ -514,7 +514,7 @@ namespace EvviVan
 
 					}
 					// Runs even when the clipboard held nothing to paste.
-					_f129d_(_f117c_._f411e_, false);
+					_f129d_(CurrentProject._f411e_, false);
 				}
 			}
 			catch
@@ -525,10 +525,10 @@ namespace EvviVan
 #if LIBRARY_READABLE_COPIES // nothing calls these readable-copy methods (the window's built half has its own ways); they stay out
 		private void MenuItemRefreshAppearance_Click(object sender, EventArgs e)
 		{
-			if (_f117c_ != null)
+			if (CurrentProject != null)
 			{
-				_f117c_._f411e_._f40c6_ = true;
-				_f117c_._f411e_.RefreshCircuitsAppearance(false);
+				CurrentProject._f411e_._f40c6_ = true;
+				CurrentProject._f411e_.RefreshCircuitsAppearance(false);
 			}
 			_f401_.Invalidate();
 			ParentWnd.RefreshView();
@@ -536,18 +536,18 @@ namespace EvviVan
 
 		private void MenuItemRefreshAppearanceOnly_Click(object sender, EventArgs e)
 		{
-			if (_f117c_ != null)
+			if (CurrentProject != null)
 			{
-				if (_f117c_ == StandardSymbolTree)
+				if (CurrentProject == StandardSymbolTree)
 				{
-					_f117c_._f411e_._f40c6_ = false;
-					_f117c_._f411e_.RefreshCircuitsAppearance(true);
+					CurrentProject._f411e_._f40c6_ = false;
+					CurrentProject._f411e_.RefreshCircuitsAppearance(true);
 				}
 				else
 				{
-					if (_f117c_._f411e_._f40c4_ != null)
+					if (CurrentProject._f411e_._f40c4_ != null)
 					{
-						foreach (FTTreeNode node in _f117c_._f411e_._f40c4_)
+						foreach (FTTreeNode node in CurrentProject._f411e_._f40c4_)
 						{
 							node._f40c6_ = false;
 							node.RefreshCircuitsAppearance(true);
@@ -602,7 +602,7 @@ namespace EvviVan
 							// In the standard tree the copy takes the DKI symbol name of a
 							// top-level component as its file name; with several such components
 							// the last one wins.
-							if (_f117c_ == StandardSymbolTree)
+							if (CurrentProject == StandardSymbolTree)
 							{
 								foreach (SydaRo comp in newcomps)
 								{
@@ -722,7 +722,7 @@ namespace EvviVan
 					foreach (TabPage tp in _f1308_.TabPages)
 					{
 						// Copy targets are the other open projects that are writable.
-						if ((tp.Tag is FTProject) && (((FTProject)tp.Tag)._f0_ == false) && (tp.Tag != _f117c_))
+						if ((tp.Tag is FTProject) && (((FTProject)tp.Tag)._f0_ == false) && (tp.Tag != CurrentProject))
 						{
 							ToolStripMenuItem tsmi = new ToolStripMenuItem();
 							tsmi.Text = Path.GetFileNameWithoutExtension(((FTProject)tp.Tag)._f411e_.text);
@@ -733,7 +733,7 @@ namespace EvviVan
 					}
 
 					MenuItemCopy.Enabled = true;
-					if (_f117c_ != null && _f117c_._f0_ == false)
+					if (CurrentProject != null && CurrentProject._f0_ == false)
 					{
 						MenuItemDelete.Enabled = true;
 					}
@@ -745,9 +745,9 @@ namespace EvviVan
 #if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 					// Generating a symbol needs exactly one selected symbol in a writable project
 					// with no dki_id_deprecated value.
-					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_._f0_ == false && String.IsNullOrEmpty(SelectedCircuits[0]._f2aa8_));
+					GenerateSymbol.Enabled = (SelectedCircuits.Count == 1 && CurrentProject != null && CurrentProject._f0_ == false && String.IsNullOrEmpty(SelectedCircuits[0]._f2aa8_));
 
-					if (SelectedCircuits.Count == 1 && _f117c_ != null && _f117c_ == StandardSymbolTree && SelectedCircuits[0]._f2aa7_ > 0)
+					if (SelectedCircuits.Count == 1 && CurrentProject != null && CurrentProject == StandardSymbolTree && SelectedCircuits[0]._f2aa7_ > 0)
 					{
 						DLLibRef1.Enabled = true;
 					}
@@ -757,7 +757,7 @@ namespace EvviVan
 					}
 #endif
 
-					MenuItemAssignReferenceID.Enabled = (_f117c_ == StandardSymbolTree);
+					MenuItemAssignReferenceID.Enabled = (CurrentProject == StandardSymbolTree);
 				}
 				else
 				{
@@ -769,16 +769,16 @@ namespace EvviVan
 #endif
 					MenuItemAssignReferenceID.Enabled = false;
 				}
-				if (_f117c_ != null && _f117c_._f0_ == false)
+				if (CurrentProject != null && CurrentProject._f0_ == false)
 				{
 					XMLInOut xmlio = new XMLInOut(null);
 					MenuItemPaste.Enabled = xmlio.CanLoadClipboard();
-					MenuItemAddExistingSymbolFiles.Enabled = (_f117c_ != null);
-					FTTreeNode hit = FindHitNode(_f1182_, _f117c_._f411e_);
-					FTTreeNode owner = FindOwnerNode(_f1182_, _f117c_._f411e_);
-					_f1310_.Enabled = (owner != null && _f117c_ != StandardSymbolTree);
-					_f1311_.Enabled = (hit != null && (hit != _f117c_._f411e_));
-					_f1313_.Enabled = (hit != null && _f117c_ != StandardSymbolTree);
+					MenuItemAddExistingSymbolFiles.Enabled = (CurrentProject != null);
+					FTTreeNode hit = FindHitNode(_f1182_, CurrentProject._f411e_);
+					FTTreeNode owner = FindOwnerNode(_f1182_, CurrentProject._f411e_);
+					_f1310_.Enabled = (owner != null && CurrentProject != StandardSymbolTree);
+					_f1311_.Enabled = (hit != null && (hit != CurrentProject._f411e_));
+					_f1313_.Enabled = (hit != null && CurrentProject != StandardSymbolTree);
 
 					DoFolderOperationUIChange(false);
 				}
@@ -809,7 +809,7 @@ namespace EvviVan
 				MenuItemEdit.Enabled = _f11f8_(true);
 				MenuItemUnlockFile.Enabled = _f11f9_(true);
 				MenuItemShowAllSymbols.Checked = _f116e_;
-				MenuItemShowAllSymbols.Enabled = (_f117c_ == StandardSymbolTree);
+				MenuItemShowAllSymbols.Enabled = (CurrentProject == StandardSymbolTree);
 #if LIBRARY_READABLE_COPIES // the readable version's own menu items, which this window's designer (ComponentLibrary.cs) does not have
 				MenuItemRoundSelectedComponentEndings.Checked = ParentWnd.Options.RoundSelectedComponentEndings;
 #endif
@@ -837,8 +837,8 @@ namespace EvviVan
 				// The indexer throws KeyNotFoundException unless every project tab already has an
 				// entry in _fd4f_.
 				System.Drawing.Point pt = _fd4f_[(FTProject)page.Tag];
-				_f117c_ = (FTProject)page.Tag;
-				SelectedCircuits = GetSelectedCircuits(_f117c_._f411e_);
+				CurrentProject = (FTProject)page.Tag;
+				SelectedCircuits = GetSelectedCircuits(CurrentProject._f411e_);
 				_f401_.Invalidate();
 				// Update paints the new project right away, before the scroll position is applied.
 				_f401_.Update();
@@ -847,21 +847,21 @@ namespace EvviVan
 				_f401_.AutoScrollPosition = new Point(-pt.X, -pt.Y);
 				// The value is read back and stored because the control may clamp the requested
 				// position to the new content size.
-				_fd4f_[_f117c_] = _f401_.AutoScrollPosition;
+				_fd4f_[CurrentProject] = _f401_.AutoScrollPosition;
 
 				ParentWnd.RefreshView();
 				_fd54_();
-				ParentWnd._f1a64_(_f117c_.file_name ?? "");
+				ParentWnd._f1a64_(CurrentProject.file_name ?? "");
 			}
 		}
 		private void MenuItemCreateFolder_Click(object sender, EventArgs e)
 		{
-			if (_f117c_._f0_ == false)
+			if (CurrentProject._f0_ == false)
 			{
-				FTTreeNode parentNode = FindOwnerNode(_f1182_, _f117c_._f411e_);
+				FTTreeNode parentNode = FindOwnerNode(_f1182_, CurrentProject._f411e_);
 				// Without a folder under the mouse the new folder goes into the library root.
 				if (parentNode == null)
-					parentNode = _f117c_._f411e_;
+					parentNode = CurrentProject._f411e_;
 
 				if (parentNode != null)
 				{
@@ -891,7 +891,7 @@ namespace EvviVan
 										node._f40c6_ = true;
 										node.Parent._f40c6_ = true;
 										_f401_.Invalidate();
-										_f117c_._f2c30_ = true;
+										CurrentProject._f2c30_ = true;
 										break;
 									}
 								}
@@ -908,9 +908,9 @@ namespace EvviVan
 
 		private void DeleteFolder_Click(object sender, EventArgs e)
 		{
-			if (_f117c_._f0_ == false)
+			if (CurrentProject._f0_ == false)
 			{
-				FTTreeNode removeNode = FindHitNode(_f1182_, _f117c_._f411e_);
+				FTTreeNode removeNode = FindHitNode(_f1182_, CurrentProject._f411e_);
 				if (removeNode != null)
 				{
 					// Confirmation is asked only for folders that hold subfolders or symbols.
@@ -925,7 +925,7 @@ namespace EvviVan
 					if (removeNode.Parent != null)
 					{
 						removeNode.Parent._f40c4_.Remove(removeNode);
-						_f117c_._f2c30_ = true;
+						CurrentProject._f2c30_ = true;
 					}
 					_f401_.Invalidate();
 				}
@@ -967,7 +967,7 @@ namespace EvviVan
 											if (((FTProject)tp.Tag)._f411e_ == node)
 											{
 												tp.Text = newname;
-												_f117c_._f2c30_ = true;
+												CurrentProject._f2c30_ = true;
 												break;
 											}
 										}
@@ -1148,9 +1148,9 @@ namespace EvviVan
 #endif
 		private void MenuItemRenameFolder_Click(object sender, EventArgs e)
 		{
-			if (_f117c_._f0_ == false)
+			if (CurrentProject._f0_ == false)
 			{
-				FTTreeNode node = FindHitNode(_f1182_, _f117c_._f411e_);
+				FTTreeNode node = FindHitNode(_f1182_, CurrentProject._f411e_);
 				if (node != null)
 				{
 					RenameFolder(node);
@@ -1160,7 +1160,7 @@ namespace EvviVan
 
 		private void drawPanel_DragEnter(object sender, DragEventArgs e)
 		{
-			if ((_f117c_ != null) && (_f117c_._f0_ == false))
+			if ((CurrentProject != null) && (CurrentProject._f0_ == false))
 			{
 				// Only file drops are accepted, as a copy; a read-only or missing project leaves
 				// the effect unchanged.
