@@ -581,10 +581,10 @@ namespace GalriVia {
                                     //
                                     ret = true;
                                     cont = true;
+                                    break; // ... only for this "for" loop (which is processing /p/ )
                                 }
                                 //
                                 //
-                                break; // ... only for this "for" loop (which is processing /p/ )
                             } else if (p._IsHuggingItself(c0 /*begin*/, c1 /*end*/)) {
                                 //
                                 // ONLY IF THIS IS THE TOP LEVEL SIGNAL (I.E. THIS IS NOT A GROUPED SIGNAL)
@@ -597,8 +597,8 @@ namespace GalriVia {
                                     //
                                     ret = true;
                                     cont = true;
+                                    break;
                                 }
-                                break;
                             }
                         } catch {
                             // A line end that throws while its points are read counts as dangling
@@ -611,8 +611,8 @@ namespace GalriVia {
                                 //
                                 ret = true;
                                 cont = true;
+                                break;
                             }
-                            break;
                         }
                     }
                     //

@@ -56,6 +56,35 @@ namespace Tests.Core
             Assert.Same(ca, cb.connection);
         }
 
+        // a line end with its two connectors on layer 0, joined to nothing
+        static SydaRo LooseLineEnd(FTCircuit circ)
+        {
+            SydaRo end = new SydaRo(FTObject.ObjectType.LineEnd);
+            SydaRo.ComponentGraphics._c1a4_ layer = end.GraphProps._f345f_("default");
+            for (int i = 0; i < 2; i++)
+            {
+                FTConnector con = new FTConnector(FTObject._c2e0_.Pneumatic);
+                con.component = end;
+                layer.AddConnector(con);
+            }
+            circ.Components.Add(end);
+            return end;
+        }
+
+        [Fact]
+        public void ALooseLineEndAfterOneOfAGroupIsRemoved()
+        {
+            FTCircuit circ = new FTCircuit((FTKB)null);
+            SydaRo grouped = LooseLineEnd(circ);
+            grouped.GroupParent = Component(circ, "G", 0, 0);
+            SydaRo loose = LooseLineEnd(circ);
+
+            Assert.True(circ.RemoveDanglingElements());
+
+            Assert.Contains(grouped, circ.Components);
+            Assert.DoesNotContain(loose, circ.Components);
+        }
+
         [Fact]
         public void ANewComponentWithAUsedDesignationIsRenumbered()
         {
