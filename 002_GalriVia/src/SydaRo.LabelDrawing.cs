@@ -392,7 +392,14 @@ namespace GalriVia
 				if (!FTCompare._f3e3b_(textAngle % 360))
 					transform.RotateAt(-(float)textAngle, center2._f316d_(), MatrixOrder.Append);
 
-				SizeF size = g.MeasureString(text, font, center2._f316d_(), f);
+				SizeF size;
+				// Recording into drawing alone, the text is measured on a one-pixel bitmap.
+				if (g != null)
+					size = g.MeasureString(text, font, center2._f316d_(), f);
+				else
+					using (Bitmap bmp = new Bitmap(1, 1))
+					using (Graphics mg = Graphics.FromImage(bmp))
+						size = mg.MeasureString(text, font, center2._f316d_(), f);
 				PointF corner = center2._f316d_();
 
 				double d1 = 0, d2 = 0;

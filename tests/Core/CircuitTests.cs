@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using GalriVia;
 using Xunit;
 
@@ -188,6 +189,32 @@ namespace Tests.Core
         public void AComponentIsDrawnIntoItsGraphics()
         {
             Assert.True(DrawsItsLine(LineSymbol()));
+        }
+
+        [Fact]
+        public void ALabelRecordedWithoutAGraphicsIsInTheDrawing()
+        {
+            SydaRo comp = new SydaRo(FTObject.ObjectType.Component);
+            comp.GraphProps.origin = new PointD(20, 40);
+            comp.GraphProps.extent = new _s20_(60, 20);
+            // the label painter (text centred on the component), as the Grafcet markings call it
+            MethodInfo paint = typeof(SydaRo).GetMethod("_f3612_", BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new[] { typeof(Graphics), typeof(GalriVia.ComponentGraphics), typeof(double), typeof(double), typeof(Point), typeof(string), typeof(PointD),
+                    typeof(SydaRo.ComponentGraphics._f343c_), typeof(SydaRo.ComponentGraphics._f343d_), typeof(Color) }, null);
+            using (GalriVia.ComponentGraphics drawing = new GalriVia.ComponentGraphics())
+            using (Bitmap bmp = new Bitmap(100, 100))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                paint.Invoke(comp, new object[] { null, drawing, 2.0, 1.0, new Point(-50, -50), "MMMM", new PointD(),
+                    SydaRo.ComponentGraphics._f343c_.Center, SydaRo.ComponentGraphics._f343d_.Center, Color.Transparent });
+                g.Clear(Color.White);
+                drawing.Draw(g, 0, 0);
+                bool inked = false;
+                for (int x = 0; x < 100 && !inked; x++)
+                    for (int y = 0; y < 100 && !inked; y++)
+                        inked = bmp.GetPixel(x, y).R < 128;
+                Assert.True(inked);
+            }
         }
 
         /// <summary>
