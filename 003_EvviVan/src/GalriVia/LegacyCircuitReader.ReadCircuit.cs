@@ -2453,7 +2453,7 @@ namespace GalriVia
 												double most_positive_link_x = -1000;
 
 												foreach (FTConnector conn in comp.GraphProps.Layers[0]._f35b5_) {
-													if (conn._f274a_ == FTObject._c2e0_.Pneumatic && (int)Math.Abs(Math.Round(conn.GraphProps._f386d_.Y)) > 12) {
+													if ((conn._f274a_ == FTObject._c2e0_.Pneumatic || conn._f274a_ == FTObject._c2e0_.Hydraulic) && (int)Math.Abs(Math.Round(conn.GraphProps._f386d_.Y)) > 12) {
 														n_connectors++;
 
 														if (conn.GraphProps._f386d_.Y < most_negative_link_y)
