@@ -41,6 +41,24 @@ namespace Tests.Controls1
         }
    
         [Fact]
+        public void LoadedCoreShowsItsOwnConnections()
+        {
+            using (var form = new Form())
+            {
+                var configurator = new SwitchConfigurator();
+                form.Controls.Add(configurator);
+                form.Show();
+                var core = new SW_POS { n_out = 3 };
+                core.EnabledOutputs[0, 0] = core.EnabledOutputs[0, 2] = true;   // output 2 open
+
+                Assert.True(configurator.GetValuesFromSW_POS(core));
+                Assert.False(((CheckBox)configurator.Controls.Find("checkBox6", true)[0]).Checked);
+                Assert.True(((CheckBox)configurator.Controls.Find("checkBox7", true)[0]).Checked);
+                Assert.Equal("False", configurator.GetValue("open12"));
+            }
+        }
+
+        [Fact]
         public void StartPositionBeyondThePositionsAddsPositions()
         {
             using (var form = new Form())

@@ -263,8 +263,10 @@ namespace FluidSIMUserControls
                 this.switchActuation = core.switchActuation;
                 this.notch = core.notch;
                 // Keeps the core's array itself rather than a copy, so later checkbox changes
-                // write into it.
+                // write into it; the checkboxes and diagrams then show its connections.
                 this.EnabledOutputs = core.EnabledOutputs;
+                updateOutputCheckBoxes();
+                refreshOutputDiagrams();
 
                 return true;
             }

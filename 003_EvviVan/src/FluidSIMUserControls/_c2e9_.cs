@@ -306,9 +306,11 @@ namespace FluidSIMUserControls
                 _f5289_ = core._f5289_;
                 _f5286_ = core._f5286_;
                 _f5288_ = core._f5288_;
-                // The array is taken over by reference and is not copied into the check boxes
-                // here. The boxes show it after the next UpdateOutputCheckBoxes call.
+                // The array is taken over by reference, and the check boxes and valve panels
+                // show it at once.
                 EnabledOutputs = core.EnabledOutputs;
+                UpdateOutputCheckBoxes();
+                RefreshValvePanels();
                 return true;
             }
             catch
