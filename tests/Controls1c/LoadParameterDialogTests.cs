@@ -51,5 +51,31 @@ namespace Tests.Controls1c
             Assert.Equal(6e5, step.components.Single()._f32fc_._f14a6_("p").value);
             Assert.True(circ.changed);
         }
+
+        [Fact]
+        public void ApplyInTheModalDialogWritesBackAndKeepsItOpen()
+        {
+            var circ = new FTCircuit((FTKB)null);
+            var load = new SydaRo(FTObject.ObjectType.Component) { designation = "M1" };
+            load._f32fc_.Add(new FTKB._c1d0_._c1fe_("p", "Pressure", "bar", 6e5, 0, 1e6));
+            circ.Components.Add(load);
+
+            using (var owner = new Form())
+            using (var dialog = new MecLabCtrls.MLoadDlgPar1(circ, load.ID, "Load", owner, true, "p"))
+            {
+                DialogResult afterApply = DialogResult.Abort;
+                dialog.Shown += (s, e) =>
+                {
+                    Find<TextBox>(dialog, "m_textbox_Param1").Text = "8";
+                    dialog.ButtonApply.PerformClick();
+                    afterApply = dialog.DialogResult;
+                    dialog.ButtonOK.PerformClick();
+                };
+                owner.Show();
+                Assert.Equal(DialogResult.OK, dialog.ShowDialog(owner));
+                Assert.Equal(DialogResult.None, afterApply);
+            }
+            Assert.Equal(8e5, load._f32fc_._f14a6_("p").value);
+        }
     }
 }

@@ -51,5 +51,32 @@ namespace Tests.Controls1c
             Assert.Equal("~ActionEditProperties", step.action);
             Assert.Equal(new[] { "old" }, step.components.Single().GraphProps.text_box._f2e86_);
         }
+
+        [Fact]
+        public void ApplyInTheModalDialogKeepsItOpen()
+        {
+            var circ = new FTCircuit((FTKB)null);
+            var text = new SydaRo(FTObject.ObjectType.Component);
+            text.GraphProps.text_box = new TB(new[] { "old" }, "Arial", 5, FontStyle.Regular, 0, Color.Black,
+                SydaRo.ComponentGraphics._f343c_.Left, SydaRo.ComponentGraphics._f343d_.Top, TB.TextType.Normal);
+            circ.Components.Add(text);
+
+            using (var owner = new Form())
+            using (var dialog = new MecLabCtrls.TextObjectDialog(circ, text.ID, owner))
+            {
+                DialogResult afterApply = DialogResult.Abort;
+                dialog.Shown += (s, e) =>
+                {
+                    Find<RichTextBox>(dialog, "richTextBoxText").Text = "new";
+                    Find<Button>(dialog, "ButtonApply").PerformClick();
+                    afterApply = dialog.DialogResult;
+                    Find<Button>(dialog, "ButtonCancel").PerformClick();
+                };
+                owner.Show();
+                dialog.ShowDialog(owner);
+                Assert.Equal(DialogResult.None, afterApply);
+            }
+            Assert.Equal(new[] { "new" }, text.GraphProps.text_box._f2e86_);
+        }
     }
 }

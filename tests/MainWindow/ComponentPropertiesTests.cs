@@ -61,5 +61,28 @@ namespace Tests.MainWindow
             circ._f2dd9_(null);
             Assert.Equal("+L1-K1", comp.designation);
         }
+
+        [Fact]
+        public void ApplyWritesBackAndKeepsTheDialogOpen()
+        {
+            FTCircuit circ = new FTCircuit((FTKB)null);
+            SydaRo comp = new SydaRo(FTObject.ObjectType.Component) { designation = "1V1" };
+            circ.Components.Add(comp);
+
+            using (ComponentPropertiesDialog dialog = new ComponentPropertiesDialog(null, circ, comp))
+            {
+                DialogResult afterApply = DialogResult.Abort;
+                dialog.Shown += (s, e) =>
+                {
+                    ((TextBox)dialog.Controls.Find("_f9d0_", true)[0]).Text = "2V1";
+                    ((Button)dialog.Controls.Find("ButtonApply", true)[0]).PerformClick();
+                    afterApply = dialog.DialogResult;
+                    ((Button)dialog.Controls.Find("ButtonCancel", true)[0]).PerformClick();
+                };
+                dialog.ShowDialog();
+                Assert.Equal(DialogResult.None, afterApply);
+            }
+            Assert.Equal("2V1", comp.designation);
+        }
     }
 }
