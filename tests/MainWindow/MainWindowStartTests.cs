@@ -156,6 +156,35 @@ namespace Tests.MainWindow
         }
 
         [Fact]
+        public void LabelTextSizeIsKeptAndReset()
+        {
+            decimal chosen = 0, shown = 0, reset = 0;
+            Run(frame =>
+            {
+                ToolStripMenuItem item = Get<ToolStripMenuItem>(frame, "menuItemOptions");
+                var first = ConfirmOptions(dlg =>
+                {
+                    NumericUpDown size = Get<NumericUpDown>(dlg, "numericComponentIdentification");
+                    chosen = size.Value = size.Value == 14 ? 15 : 14;
+                });
+                item.PerformClick();
+                Assert.Single(first);
+                var second = ConfirmOptions(dlg =>
+                {
+                    NumericUpDown size = Get<NumericUpDown>(dlg, "numericComponentIdentification");
+                    shown = size.Value;
+                    Get<TabControl>(dlg, "tabControl").SelectedTab = Get<TabPage>(dlg, "tabPageTextSizes");
+                    Get<Button>(dlg, "buttonResetTextSizes").PerformClick();
+                    reset = size.Value;
+                });
+                item.PerformClick();
+                Assert.Single(second);
+            });
+            Assert.Equal(chosen, shown);
+            Assert.Equal(10, reset);
+        }
+
+        [Fact]
         public void ClosingSavesWindowStateAndStartsTheUpdateAskedFor()
         {
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));

@@ -99,6 +99,9 @@ namespace EvviVan
             public bool ShowUncommonFields;
             public int _f2311_ = 10;
             public double _f2309_ = 30, _f230a_ = 30, _f230b_ = 30, _f230c_ = 30, _f230d_ = 30;
+            // text sizes of labels and attributes
+            public double ComponentIdentificationSize = 10, LineIdentificationSize = 8, ConnectorDescriptionSize = 10, TerminalStripSize = 10;
+            public double AttributeValueSize = 10, TextObjectSize = 10, CrossReferenceSize = 8, DimensionSize = 8;
             // update check: 0 none, 1 notify, 2 download
             public int _f22e0_ = 1;
             // window and tool-strip state

@@ -535,6 +535,14 @@ namespace EvviVan
 				try{ numericCableMap.Value = (int) Math.Round(options._f230b_); }catch{}
 				try{ numericCableList.Value = (int) Math.Round(options._f230c_); }catch{}
 				try{ numericContactImage.Value = (int) Math.Round(options._f230d_); }catch{}
+				try{ numericComponentIdentification.Value = (int) Math.Round(options.ComponentIdentificationSize); }catch{}
+				try{ numericLineIdentification.Value = (int) Math.Round(options.LineIdentificationSize); }catch{}
+				try{ numericConnectorDescription.Value = (int) Math.Round(options.ConnectorDescriptionSize); }catch{}
+				try{ numericTerminalStrip.Value = (int) Math.Round(options.TerminalStripSize); }catch{}
+				try{ numericAttributeValue.Value = (int) Math.Round(options.AttributeValueSize); }catch{}
+				try{ numericTextObject.Value = (int) Math.Round(options.TextObjectSize); }catch{}
+				try{ numericCrossReference.Value = (int) Math.Round(options.CrossReferenceSize); }catch{}
+				try{ numericDimension.Value = (int) Math.Round(options.DimensionSize); }catch{}
 			}
 
 			// Zeichnungsebenenreiter
@@ -821,6 +829,14 @@ namespace EvviVan
                 options._f230b_ = (double) numericCableMap.Value;
                 options._f230c_ = (double) numericCableList.Value;
                 options._f230d_ = (double) numericContactImage.Value;
+                options.ComponentIdentificationSize = (double) numericComponentIdentification.Value;
+                options.LineIdentificationSize = (double) numericLineIdentification.Value;
+                options.ConnectorDescriptionSize = (double) numericConnectorDescription.Value;
+                options.TerminalStripSize = (double) numericTerminalStrip.Value;
+                options.AttributeValueSize = (double) numericAttributeValue.Value;
+                options.TextObjectSize = (double) numericTextObject.Value;
+                options.CrossReferenceSize = (double) numericCrossReference.Value;
+                options.DimensionSize = (double) numericDimension.Value;
             }
 
 			StoreDrawingLayers();
@@ -1200,6 +1216,14 @@ namespace EvviVan
 			try{ numericCableMap.Value = (int) Math.Round(default_options._f230b_); }catch{}
 			try{ numericCableList.Value = (int) Math.Round(default_options._f230c_); }catch{}
 			try{ numericContactImage.Value = (int) Math.Round(default_options._f230d_); }catch{}
+			try{ numericComponentIdentification.Value = (int) Math.Round(default_options.ComponentIdentificationSize); }catch{}
+			try{ numericLineIdentification.Value = (int) Math.Round(default_options.LineIdentificationSize); }catch{}
+			try{ numericConnectorDescription.Value = (int) Math.Round(default_options.ConnectorDescriptionSize); }catch{}
+			try{ numericTerminalStrip.Value = (int) Math.Round(default_options.TerminalStripSize); }catch{}
+			try{ numericAttributeValue.Value = (int) Math.Round(default_options.AttributeValueSize); }catch{}
+			try{ numericTextObject.Value = (int) Math.Round(default_options.TextObjectSize); }catch{}
+			try{ numericCrossReference.Value = (int) Math.Round(default_options.CrossReferenceSize); }catch{}
+			try{ numericDimension.Value = (int) Math.Round(default_options.DimensionSize); }catch{}
 		}
 
 		/// <summary>
