@@ -32,6 +32,7 @@ import xml.etree.ElementTree as ET
 p = f = s = 0
 for name in ("results", "results-start"):
     a = ET.parse(f"tests/out/{name}.xml").getroot().find("assembly")
+    if a is None: continue  # a filtered run with no test in this pass
     p += int(a.get('passed')); f += int(a.get('failed')) + int(a.get('errors', 0)); s += int(a.get('skipped'))
 print(f"{p} passed, {f} failed, {s} skipped")
 PY
