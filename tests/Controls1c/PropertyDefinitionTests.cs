@@ -49,5 +49,32 @@ namespace Tests.Controls1c
             var step = circ.undo_steps.Single();
             Assert.Equal(2, step.components.Single()._f32fc_._f14a6_("Gain").Properties.factor);
         }
+
+        /// <summary>Set to a folder and one component, the control keeps the links of the folder's other components.</summary>
+        [Fact]
+        public void LinksOfTheFoldersOtherComponentsAreKept()
+        {
+            var prj = new FTProject();
+            var circ = new FTCircuit((FTKB)null) { file_name = "p1.xml" };
+            Assert.True(prj._f411e_._f4113_(circ));
+            var valves = new[] { "1V1", "1V2" }.Select(name =>
+            {
+                var valve = new SydaRo(FTObject.ObjectType.Component) { designation = name };
+                valve._f32fc_.Add(new Par("Gain", "Gain", null, 1, 0, 10) { _f3986_ = true, Properties = new Par._c1ff_("Srv", name, "opc.tcp://127.0.0.1:4840", 1, 0, true) });
+                circ.Components.Add(valve);
+                return valve;
+            }).ToArray();
+
+            using (var form = new Form())
+            {
+                var definition = new CompCtrls.UserControl_PropertyDefinition { Project = prj, Node = prj._f411e_, CompID = valves[0].ID };
+                form.Controls.Add(definition);
+                form.Show();
+                Assert.True(definition.UpdateSymbol());
+            }
+
+            Assert.Equal("1V1", valves[0]._f32fc_._f14a6_("Gain").Properties._f3988_);
+            Assert.Equal("1V2", valves[1]._f32fc_._f14a6_("Gain").Properties._f3988_);
+        }
     }
 }

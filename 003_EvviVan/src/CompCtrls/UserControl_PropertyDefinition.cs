@@ -88,7 +88,8 @@ namespace CompCtrls
 
                         foreach (GalriVia.SydaRo cmp in C.Components)
                         {
-                            if (cmp._f32fc_.Parameter != null)
+                            // A CompID of zero or less means every component of the node's circuits.
+                            if ((CompID <= 0 || CompID == cmp.ID) && cmp._f32fc_.Parameter != null)
                             {
                                 foreach (var prop in cmp._f32fc_.Parameter.Values) prop.Properties = null;
                             }
