@@ -50,6 +50,21 @@ namespace Tests.Controls1c
             Assert.Equal(2, step.components.Single()._f32fc_._f14a6_("Gain").Properties.factor);
         }
 
+        /// <summary>Placed below the top of its parent, the control keeps its add button and rows inside itself.</summary>
+        [Fact]
+        public void ButtonAndRowsFitTheControlPlacedLowerInItsParent()
+        {
+            using (var form = new Form())
+            {
+                var definition = new CompCtrls.UserControl_PropertyDefinition { Top = 50 };
+                form.Controls.Add(definition);
+                form.Show();
+                Button add = Find<Button>(definition, "buttonAdd");
+                Assert.Equal(definition.Height - 3, add.Bottom);
+                Assert.Equal(add.Top - 3, Find<Panel>(definition, "panelRows").Bottom);
+            }
+        }
+
         /// <summary>Set to a folder and one component, the control keeps the links of the folder's other components.</summary>
         [Fact]
         public void LinksOfTheFoldersOtherComponentsAreKept()

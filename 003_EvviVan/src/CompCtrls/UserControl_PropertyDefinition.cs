@@ -286,10 +286,10 @@ namespace CompCtrls
 
             try
             {
-                // With this control at top 0, height 323, a 23-pixel button and 3-pixel margins,
-                // the button top is 323 - 23 - 3 = 297. The panel becomes 479 - 3 - 3 = 473 wide
-                // and 297 - 3 - 3 = 291 high.
-                this.buttonAdd.Location = new Point(this.buttonAdd.Left, this.Bottom - this.buttonAdd.Height - this.buttonAdd.Margin.Bottom);
+                // With this control 323 high, a 23-pixel button and 3-pixel margins, the button
+                // top is 323 - 23 - 3 = 297, wherever the control sits in its parent. The panel
+                // becomes 479 - 3 - 3 = 473 wide and 297 - 3 - 3 = 291 high.
+                this.buttonAdd.Location = new Point(this.buttonAdd.Left, this.Height - this.buttonAdd.Height - this.buttonAdd.Margin.Bottom);
                 this.panelRows.Width    = this.Width - this.panelRows.Margin.Left - this.panelRows.Margin.Right;
                 this.panelRows.Height   = this.buttonAdd.Top - this.panelRows.Margin.Top - this.panelRows.Margin.Bottom;
 
