@@ -372,6 +372,33 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>The cable symbol dialog of a symbol without cable data is filled: the page's cables are offered.</summary>
+        [Fact]
+        public void CableSymbolDialogOfASymbolWithoutCableDataOffersThePagesCables()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                SydaRo comp = Component(circ, "-V1", 10, 10);
+                frame._f1e21_(frame, null, circ, FTObject.ObjectType.Cable);
+                OpenPage(frame, circ);
+                object[] offered = null;
+                var cable = Drive<CableSymbolDialog>(dlg =>
+                {
+                    // activated (Xvfb without a window manager raises no Activated)
+                    Call(dlg, "OnActivated", EventArgs.Empty);
+                    offered = Get<ComboBox>(dlg, "comboBoxCable").Items.Cast<object>().ToArray();
+                    dlg.Close();
+                });
+                using (CableSymbolDialog dlg = new CableSymbolDialog(null, circ, comp.ID, frame, default(_c9d_._f136b_)))
+                {
+                    dlg.ShowDialog(frame);
+                }
+                Assert.Single(cable);
+                Assert.Equal(new object[] { "-W1" }, offered);
+            });
+        }
+
         /// <summary>Drives the file browser of the product-list import: the file is opened.</summary>
         static List<Form> ChooseProductList(string file)
         {

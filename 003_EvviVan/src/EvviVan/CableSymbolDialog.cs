@@ -284,7 +284,7 @@ namespace EvviVan
             comboBoxCable.SuspendLayout();
             comboBoxCable.Items.Clear();
             string item = "";
-            if (component.Cable._f37e7_ != null)
+            if (component.Cable != null && component.Cable._f37e7_ != null)
                 item = component.Cable._f37e7_;
             List<string> designationsList = new List<string>();
             // The list position is computed from the stored name before the search below. A name
@@ -585,7 +585,8 @@ namespace EvviVan
                 this.SuspendLayout();
                 PopulateLayerList();
                 PopulateCableList();
-                textBoxWiring.Text = component.Cable._f37e7_;
+                if (component.Cable != null)
+                    textBoxWiring.Text = component.Cable._f37e7_;
                 // Set after PopulateCableList, because selecting a cable there sets the checkbox
                 // to true through ComboBoxCable_SelectedIndexChanged.
                 SydaRo component2 = component._f333f_(FTConst._f3dac_);
@@ -1106,7 +1107,7 @@ namespace EvviVan
             }
             // The attribute tab exists only in cable mode. A removed page is remembered for
             // disposal, and when re-added it goes to the end.
-            if (component.Cable._f363f_)   // Cable is using
+            if (component.Cable != null && component.Cable._f363f_)   // Cable is using
             {
                 if (tabControl.TabPages.Contains(tabPage2))
                 {
