@@ -260,6 +260,39 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>A filled rectangle without hatching gets the hatching set in its object properties; set
+        /// again, it keeps whether it turns with the rectangle.</summary>
+        [Fact]
+        public void HatchingIsSetOnAFilledShapeInTheObjectProperties()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                SydaRo box = new SydaRo(FTObject.ObjectType._e152_);
+                box.GraphProps.extent = new _s20_(80, 60);
+                SydaRo.ComponentGraphics._c1a4_ layer = box.GraphProps._f345f_("default");
+                SydaRo.ComponentGraphics._c1a4_._s2a_ rect = new SydaRo.ComponentGraphics._c1a4_._s2a_();
+                rect._f34ee_(new RectangleD(0, 0, 80, 60), 0.5, Color.Black, Color.White, LineStyle.STY_STDLINE);
+                layer._f35d9_(new[] { rect });
+                circ.Components.Add(box);
+                OpenPage(frame, circ);
+                for (int pass = 0; pass < 2; pass++)
+                {
+                    var props = Drive<ObjectPropertiesDialog>(dlg =>
+                    {
+                        Get<CheckBox>(dlg, "checkBoxHatching").Checked = true;
+                        Get<FTHatchingControl.HatchingControl>(dlg, "hatchingControl").HatchingSettings = new HatchingSettings { Angle = 45, Spacing = 2 };
+                        Get<Button>(dlg, "ButtonOK").PerformClick();
+                    });
+                    using (ObjectPropertiesDialog dlg = new ObjectPropertiesDialog(frame, circ, new FTObject[] { box }))
+                        dlg.ShowDialog(frame);
+                    Assert.Single(props);
+                    Assert.Equal(45, layer.Hatching.angle);
+                    Assert.False(layer.Hatching._f1150_);
+                }
+            });
+        }
+
         [Fact]
         public void SplitObjectsSplitsTheSelectedGroupIntoItsMembers()
         {

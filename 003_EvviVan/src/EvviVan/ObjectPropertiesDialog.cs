@@ -1892,12 +1892,14 @@ namespace EvviVan
 									ComponentGraphics._c1a4_._s2a_[] elements = component.GraphProps.Layers[0]._f35d6_;
 									// A null hatching (box unchecked) is passed on as is. Without
 									// a new setting, the existing hatching is regenerated with the
-									// current transform.
+									// current transform. An existing hatching keeps whether it
+									// scales and turns with the shape; a new one does both.
 									if (hasHatching)
 									{
 										if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
 										{
-											component.GraphProps.Layers[0]._f35bf_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._fdee_, !elements[0]._f3331_, component.GraphProps.Layers[0].Hatching._f114f_, component.GraphProps.Layers[0].Hatching._f1150_);
+											ComponentGraphics._c1a4_._c1a6_ oldHatching = component.GraphProps.Layers[0].Hatching;
+											component.GraphProps.Layers[0]._f35bf_(hatching, component.GraphProps._f248_, component.GraphProps._f249_, component.GraphProps.rotation, this.circ._fdee_, !elements[0]._f3331_, oldHatching == null || !oldHatching._f114f_, oldHatching == null || !oldHatching._f1150_);
 										}
 									}
 									else if (elements != null && component.GraphProps.Layers[0].get_prim_count == 1)
