@@ -484,6 +484,34 @@ namespace Tests.MainWindow
             }
         }
 
+        /// <summary>Extras, Import product list: a library symbol without article data is placed with the part number.</summary>
+        [Fact]
+        public void ProductListPlacesALibrarySymbolWithoutArticleData()
+        {
+            string folder = TempFolder(), file = Path.Combine(folder, "products.csv");
+            FTCircuit symbol = new FTCircuit((FTKB)null) { description = "bare" };
+            Component(symbol, "-X", 0, 0);
+            Assert.True(new XMLInOut(null)._f45cd_(Path.Combine(folder, "bare.circ"), symbol, null, false, false));
+            File.WriteAllText(file, "Part number;Symbol\n8043703;bare\n");
+            try
+            {
+                Run(frame =>
+                {
+                    Assert.NotNull(frame.LibraryWindow._f11e4_(folder));
+                    foreach (SydaRo comp in frame.LibraryWindow._f1221_("bare").Components)
+                        comp.DKI = null;
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                    OpenPage(frame, circ);
+                    ImportProductList(frame, file);
+                    Assert.Contains(circ.Components, c => c.DKI != null && c.DKI.part_nr == "8043703" && c.DKI.sym_name == "bare");
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
         /// <summary>Extras, Import product list on a new page, the options left as they are: the symbol selection
         /// offers each part number's catalogue symbol (the program's catalogue language) from an open folder
         /// library, and the checked one is placed with the part number.</summary>

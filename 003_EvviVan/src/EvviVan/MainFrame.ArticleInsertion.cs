@@ -579,12 +579,13 @@ namespace EvviVan
                                             // rest of the group stays unchanged.
                                             if (comp._Attached == null && !comp._f3797_ && !dkiAssigned)
                                             {
-                                                // When DKI is null the condition is true and the
-                                                // next line throws. The outer catch then aborts the
-                                                // whole insertion.
+                                                // A component without article data gets empty
+                                                // data to take the article's.
                                                 if (comp.DKI == null || comp.DKI.build != "2")
                                                 {
                                                     dkiAssigned = true;
+                                                    if (comp.DKI == null)
+                                                        comp.DKI = new SydaRo._c1ba_();
                                                     comp.DKI.sym_name = symbolName;
                                                     comp.DKI.part_nr = partNo;
                                                     comp.DKI.description = item.description;
