@@ -36,12 +36,13 @@ namespace EvviVan
         /// <summary>
         /// Inserts the articles as symbols, names them and registers them in the project and the
         /// object browser. Returns true only when some copies of an item were left out because of
-        /// the copy limit. Cancelling a dialog, or an error, returns false.
+        /// the copy limit. Cancelling a dialog, or an error (which is shown), returns false.
         /// </summary>
         private bool _f1edc_(List<_sc_> items, CircuitWindow cwnd, bool enter_mouse_move, bool show_selection_dialog, 
             bool queryErp)
         {
             bool fail = false;
+            bool inserted = false;
             try
             {
                 if (cwnd == null)
@@ -774,6 +775,7 @@ namespace EvviVan
                     }
                 }
                 cwnd.Circuit.Components.AddRange(newComponents);
+                inserted = true;
                 if (project != null)
                 {
                     FTCircuit._c158_<SydaRo> allComponents = new FTCircuit._c158_<SydaRo>(newComponents, newComponents._fdee_);
@@ -832,11 +834,14 @@ namespace EvviVan
                     cwnd.Circuit._f2ee6_ = false;	// Damit der Dateiname des Arbeitsblattes nicht verändert wird
                 InvalidateAllViews(cwnd.Circuit, false);
             }
-            catch
+            catch (Exception ex)
             {
-                // Any exception ends the insertion and reports no failure, so only the copy limit
-                // in 94 can return true. Dialog cancel and ERP cancel return false like a normal
-                // run.
+                // Any exception ends the insertion: objects already put on the page become one
+                // undo step, and the error is shown. Only the copy limit in 94 returns true; dialog
+                // cancel and ERP cancel return false like a normal run.
+                if (inserted)
+                    cwnd.Circuit.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);
+                _fcf0_(ex.Message + "\n" + SharedResources.TransProg("~MessageOperationAborted"), AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 fail = false;
             }
             return fail;
