@@ -260,6 +260,39 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>A filled rectangle without hatching gets the hatching set in its object properties; set
+        /// again, it keeps whether it turns with the rectangle.</summary>
+        [Fact]
+        public void HatchingIsSetOnAFilledShapeInTheObjectProperties()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                SydaRo box = new SydaRo(FTObject.ObjectType._e152_);
+                box.GraphProps.extent = new _s20_(80, 60);
+                SydaRo.ComponentGraphics._c1a4_ layer = box.GraphProps._f345f_("default");
+                SydaRo.ComponentGraphics._c1a4_._s2a_ rect = new SydaRo.ComponentGraphics._c1a4_._s2a_();
+                rect._f34ee_(new RectangleD(0, 0, 80, 60), 0.5, Color.Black, Color.White, LineStyle.STY_STDLINE);
+                layer._f35d9_(new[] { rect });
+                circ.Components.Add(box);
+                OpenPage(frame, circ);
+                for (int pass = 0; pass < 2; pass++)
+                {
+                    var props = Drive<ObjectPropertiesDialog>(dlg =>
+                    {
+                        Get<CheckBox>(dlg, "checkBoxHatching").Checked = true;
+                        Get<FTHatchingControl.HatchingControl>(dlg, "hatchingControl").HatchingSettings = new HatchingSettings { Angle = 45, Spacing = 2 };
+                        Get<Button>(dlg, "ButtonOK").PerformClick();
+                    });
+                    using (ObjectPropertiesDialog dlg = new ObjectPropertiesDialog(frame, circ, new FTObject[] { box }))
+                        dlg.ShowDialog(frame);
+                    Assert.Single(props);
+                    Assert.Equal(45, layer.Hatching.angle);
+                    Assert.False(layer.Hatching._f1150_);
+                }
+            });
+        }
+
         [Fact]
         public void SplitObjectsSplitsTheSelectedGroupIntoItsMembers()
         {
@@ -372,6 +405,33 @@ namespace Tests.MainWindow
             });
         }
 
+        /// <summary>The cable symbol dialog of a symbol without cable data is filled: the page's cables are offered.</summary>
+        [Fact]
+        public void CableSymbolDialogOfASymbolWithoutCableDataOffersThePagesCables()
+        {
+            Run(frame =>
+            {
+                FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                SydaRo comp = Component(circ, "-V1", 10, 10);
+                frame._f1e21_(frame, null, circ, FTObject.ObjectType.Cable);
+                OpenPage(frame, circ);
+                object[] offered = null;
+                var cable = Drive<CableSymbolDialog>(dlg =>
+                {
+                    // activated (Xvfb without a window manager raises no Activated)
+                    Call(dlg, "OnActivated", EventArgs.Empty);
+                    offered = Get<ComboBox>(dlg, "comboBoxCable").Items.Cast<object>().ToArray();
+                    dlg.Close();
+                });
+                using (CableSymbolDialog dlg = new CableSymbolDialog(null, circ, comp.ID, frame, default(_c9d_._f136b_)))
+                {
+                    dlg.ShowDialog(frame);
+                }
+                Assert.Single(cable);
+                Assert.Equal(new object[] { "-W1" }, offered);
+            });
+        }
+
         /// <summary>Drives the file browser of the product-list import: the file is opened.</summary>
         static List<Form> ChooseProductList(string file)
         {
@@ -416,6 +476,34 @@ namespace Tests.MainWindow
                     Assert.Contains("8043703", parts);
                     Assert.Contains("1366967", parts);
                     Assert.Contains(circ.Components, c => c.designation == "-QM1");
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>Extras, Import product list: a library symbol without article data is placed with the part number.</summary>
+        [Fact]
+        public void ProductListPlacesALibrarySymbolWithoutArticleData()
+        {
+            string folder = TempFolder(), file = Path.Combine(folder, "products.csv");
+            FTCircuit symbol = new FTCircuit((FTKB)null) { description = "bare" };
+            Component(symbol, "-X", 0, 0);
+            Assert.True(new XMLInOut(null)._f45cd_(Path.Combine(folder, "bare.circ"), symbol, null, false, false));
+            File.WriteAllText(file, "Part number;Symbol\n8043703;bare\n");
+            try
+            {
+                Run(frame =>
+                {
+                    Assert.NotNull(frame.LibraryWindow._f11e4_(folder));
+                    foreach (SydaRo comp in frame.LibraryWindow._f1221_("bare").Components)
+                        comp.DKI = null;
+                    FTCircuit circ = new FTCircuit(frame._f1311_) { description = "page 1" };
+                    OpenPage(frame, circ);
+                    ImportProductList(frame, file);
+                    Assert.Contains(circ.Components, c => c.DKI != null && c.DKI.part_nr == "8043703" && c.DKI.sym_name == "bare");
                 });
             }
             finally
