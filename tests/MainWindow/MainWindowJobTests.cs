@@ -658,5 +658,32 @@ namespace Tests.MainWindow
                 Directory.Delete(folder, true);
             }
         }
+
+        /// <summary>An install without the standard library: a click in the library window's empty panel is taken.</summary>
+        [Fact]
+        public void ClickInTheLibraryWithoutStandardSymbolsIsTaken()
+        {
+            string inst = SharedResources.inst_path, folder = TempFolder();
+            try
+            {
+                Run(frame =>
+                {
+                    Control view = Get<Control>(frame.LibraryWindow, "_f401_");
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0);
+                    Call(frame.LibraryWindow, "_f11ff_", view, click);
+                    Call(frame.LibraryWindow, "_f120b_", view, click);
+                }, before: () =>
+                {
+                    SharedResources.inst_path = folder;
+                    SharedResources.FullSymbolTree = SharedResources.StandardSymbolTree = null;
+                });
+            }
+            finally
+            {
+                SharedResources.inst_path = inst;
+                Directory.Delete(folder, true);
+            }
+        }
+
     }
 }

@@ -768,7 +768,9 @@ namespace EvviVan {
 				}
 				_fcc4_ = false;
 			}
-			_f129d_(CurrentProject._f411e_, false);
+			if (CurrentProject != null) {
+				_f129d_(CurrentProject._f411e_, false);
+			}
 			_f117f_.Height = (_f117f_.Width = 0);
 			_fccc_ = EditMode.NormalMode;
 			_f401_.Invalidate();
