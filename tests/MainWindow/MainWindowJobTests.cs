@@ -685,5 +685,40 @@ namespace Tests.MainWindow
             }
         }
 
+        /// <summary>A library file (made from a folder): a folder dragged onto its own subfolder stays where it was.</summary>
+        [Fact]
+        public void FolderDroppedOnItsOwnSubfolderStaysInPlace()
+        {
+            string folder = TempFolder(), file = Path.Combine(TempFolder(), "parts.lib");
+            Directory.CreateDirectory(Path.Combine(folder, "valves", "way"));
+            Assert.True(new XMLInOut(null)._f45cd_(Path.Combine(folder, "valves", "way", "valve.circ"), new FTCircuit((FTKB)null) { description = "valve" }, null, false, false));
+            try
+            {
+                Run(frame =>
+                {
+                    LibraryWindow library = frame.LibraryWindow;
+                    new XMLInOut(null).Save(file, library._f11e4_(folder), false, null);
+                    FTProject lib = library._f11e4_(file);
+                    // editing the library switched on
+                    Assert.True(library._f11f8_(false));
+                    Control view = Get<Control>(library, "_f401_");
+                    Get<ToolStripMenuItem>(library, "_f130b_").PerformClick();
+                    view.Refresh();
+                    Application.DoEvents();
+                    FTTreeNode valves = lib._f411e_._f40c4_.Single(), way = valves._f40c4_.Single();
+                    Rectangle from = valves.draw_rect, to = way.draw_rect;
+                    Call(library, "_f11ff_", view, new MouseEventArgs(MouseButtons.Left, 1, from.X + from.Width / 2, from.Y + from.Height / 2, 0));
+                    Call(library, "_f120b_", view, new MouseEventArgs(MouseButtons.Left, 1, to.X + to.Width / 2, to.Y + to.Height / 2, 0));
+                    Assert.Same(valves, Assert.Single(lib._f411e_._f40c4_));
+                    Assert.Same(way, Assert.Single(valves._f40c4_));
+                    Assert.Same(valves, way.Parent);
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+                Directory.Delete(Path.GetDirectoryName(file), true);
+            }
+        }
     }
 }

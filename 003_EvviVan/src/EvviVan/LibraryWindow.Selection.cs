@@ -534,9 +534,10 @@ namespace EvviVan {
 						if (_f120a_ != null) {
 							FTTreeNode node2 = FindHitNode(e.Location, CurrentProject._f411e_);
 							// Dropping a node on another node inserts it before that node in its
-							// parent's list. Dropping on the root does nothing.
+							// parent's list. Dropping on the root or on a node inside the dragged
+							// one does nothing.
 							if (node2 != null && node2 != _f120a_) {
-								if (node2 != CurrentProject._f411e_) {
+								if (node2 != CurrentProject._f411e_ && !node2._f410d_(_f120a_)) {
 									_f120a_.Parent._f40c4_.Remove(_f120a_);
 									FTTreeNode parent = node2.Parent;
 									parent._f40c4_.Insert(parent._f40c4_.IndexOf(node2), _f120a_);
