@@ -1147,8 +1147,10 @@ namespace EvviVan
 		}
 
         /// <summary>
-        /// Selects every component whose _f3616_._f1346_ equals comp.ID and recurses into each, so
-        /// a whole chain of dependents ends up selected. An exception stops the walk at that level.
+        /// Selects every component whose detailed_designation._f13dc_ equals comp.ID and recurses
+        /// into each not selected yet, so a whole chain of dependents ends up selected and a chain
+        /// that leads back to a selected component ends there. An exception stops the walk at that
+        /// level.
         /// </summary>
         private static void SelectDependentComponents(GalriVia.FTCircuit obj_circ, GalriVia.SydaRo comp)
         {
@@ -1157,7 +1159,7 @@ namespace EvviVan
                 for (int i = 0; i < obj_circ.Components.Count; i++)
                 {
                     GalriVia.SydaRo comp2 = (GalriVia.SydaRo)obj_circ.Components[i];
-                    if (comp2.detailed_designation._f13dc_ == comp.ID)
+                    if (comp2.detailed_designation._f13dc_ == comp.ID && comp2.GraphProps.state != GalriVia.SydaRo.ComponentGraphics.State.Selected)
                     {
                         comp2.SelectObject();
                         comp2.Select(comp2.GraphProps.state, GalriVia.FTCircuit.FTSelectRules.All, false, 0, false);
