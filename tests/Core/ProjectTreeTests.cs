@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using EvviVan;
 using GalriVia;
 using Xunit;
 
@@ -42,6 +45,32 @@ namespace Tests.Core
             Assert.Equal(SharedResources._f33b1_, page._f2e99_(prj));
             prj._f411e_._f218d_ = "EN";
             Assert.Equal("EN", page._f2e99_(prj));
+        }
+
+        static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in AllNodes(node.Nodes)) yield return child;
+            }
+        }
+
+        /// <summary>The object browser lists a cross reference that has no text box by its Reference attribute.</summary>
+        [Fact]
+        public void ACrossReferenceWithoutTextBoxIsListedByItsReference()
+        {
+            FTProject prj = new FTProject { file_name = "plant.lib" };
+            FTCircuit page = new FTCircuit((FTKB)null) { file_name = "p1.circ" };
+            Assert.True(prj._f411e_._f4113_(page));
+            SydaRo cross = new SydaRo(FTObject.ObjectType.NA) { is_cross_reference_object = true };
+            cross.SetAttribute("Reference", "=A1", null);
+            page.Components.Add(cross);
+            using (ProjectTreeView tree = new ProjectTreeView())
+            {
+                Assert.True(tree.UpdateTree(prj, ProjectTreeContent.CrossReferences, "", ObjectBrowserWindow._f21aa_.None));
+                Assert.Contains(AllNodes(tree.Nodes), n => n.Text == "=A1");
+            }
         }
     }
 }

@@ -959,8 +959,9 @@ namespace EvviVan
                     Reference = cross_ref_attr_comp.GetAttributeValue("Reference");
                     Label = cross_ref_attr_comp.GetAttributeValue("Label");
                     // When the Reference attribute is empty or the text box is not an attribute
-                    // link, the first text line of the text box is used as the reference.
-                    if (string.IsNullOrEmpty(Reference) || !cross_ref_attr_comp.GraphProps.text_box._f349c_)
+                    // link, the first text line of the text box is used as the reference; without
+                    // a text box the Reference attribute is kept.
+                    if (string.IsNullOrEmpty(Reference) || cross_ref_attr_comp.GraphProps.text_box != null && !cross_ref_attr_comp.GraphProps.text_box._f349c_)
                     {
                       Reference = cross_ref_attr_comp.GraphProps.text_box != null && cross_ref_attr_comp.GraphProps.text_box._f2e86_ != null && cross_ref_attr_comp.GraphProps.text_box._f2e86_.Length > 0 ? cross_ref_attr_comp.GraphProps.text_box._f2e86_[0] : "";
                     }
