@@ -72,5 +72,28 @@ namespace Tests.Core
                 Assert.Contains(AllNodes(tree.Nodes), n => n.Text == "=A1");
             }
         }
+
+        // a project of one page (p1.circ) holding a component -V1, shown in the object browser's tree
+        static ProjectTreeView Browser(out FTCircuit page, out SydaRo comp)
+        {
+            FTProject prj = new FTProject { file_name = "plant.lib" };
+            page = new FTCircuit((FTKB)null) { file_name = "p1.circ" };
+            Assert.True(prj._f411e_._f4113_(page));
+            comp = new SydaRo(FTObject.ObjectType.Component) { designation = "-V1" };
+            page.Components.Add(comp);
+            ProjectTreeView tree = new ProjectTreeView();
+            Assert.True(tree.UpdateTree(prj, ProjectTreeContent.MainComponents, "", ObjectBrowserWindow._f21aa_.None));
+            return tree;
+        }
+
+        [Fact]
+        public void TheObjectBrowserSelectsAnObjectByItsId()
+        {
+            using (ProjectTreeView tree = Browser(out FTCircuit page, out SydaRo comp))
+            {
+                tree.SelectObject(comp.ID);
+                Assert.Same(comp, tree.SelectedComponent);
+            }
+        }
     }
 }

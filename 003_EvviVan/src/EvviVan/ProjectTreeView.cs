@@ -228,8 +228,9 @@ namespace EvviVan
     {
       try
       {
-        // A null tag throws on Equals; the catch then skips this node and its whole subtree.
-        if (tree.Tag == tag || tree.Tag.Equals(tag))
+        // A null tag throws on Equals; the catch then skips this node and its whole subtree. An
+        // ID (long) matches the NodeInfo of that object.
+        if (tree.Tag == tag || tree.Tag.Equals(tag) || tree.Tag is NodeInfo && tag is long && ((NodeInfo)tree.Tag).ID == (long)tag)
         {
           return tree;
         }
