@@ -95,5 +95,15 @@ namespace Tests.Core
                 Assert.Same(comp, tree.SelectedComponent);
             }
         }
+
+        [Fact]
+        public void TheObjectBrowserSelectsAPage()
+        {
+            using (ProjectTreeView tree = Browser(out FTCircuit page, out SydaRo comp))
+            {
+                tree.SelectCircuit(page);
+                Assert.Same(page, tree.SelectedCircuit);
+            }
+        }
     }
 }

@@ -195,14 +195,14 @@ namespace EvviVan
     }
 
     /// <summary>
-    /// Nodes built by BuildTreeNodes carry NodeInfo tags, so a page object matches only by
-    /// reference or Equals on the tag; errors such as an empty tree are swallowed.
+    /// Nodes built by BuildTreeNodes carry NodeInfo tags, so the page is found by its ID, which
+    /// its page nodes carry; errors such as an empty tree are swallowed.
     /// </summary>
     public void SelectCircuit(GalriVia.FTCircuit circ)
     {
       try
       {
-        TreeNode found = FindNodeByTag(Nodes[0], circ);
+        TreeNode found = FindNodeByTag(Nodes[0], circ.ID);
         if (found != null)
         {
           SelectedNode = found;
