@@ -105,5 +105,21 @@ namespace Tests.Core
                 Assert.Same(page, tree.SelectedCircuit);
             }
         }
+
+        [Fact]
+        public void TheObjectBrowserFindsAPageByItsFileAlsoAfterARebuild()
+        {
+            using (ProjectTreeView tree = Browser(out FTCircuit page, out SydaRo comp))
+            {
+                Assert.True(tree.SelectCircuitByFile("p1.circ"));
+                Assert.Same(page, tree.SelectedCircuit);
+
+                // the component the selected page node stood under is replaced by another one
+                page.Components.Remove(comp);
+                page.Components.Add(new SydaRo(FTObject.ObjectType.Component) { designation = "-V2" });
+                Assert.True(tree.UpdateTree((FTProject)tree.Nodes[0].Tag, ProjectTreeContent.MainComponents | ProjectTreeContent.CrossReferences, "", ObjectBrowserWindow._f21aa_.None));
+                Assert.Same(page, tree.SelectedCircuit);
+            }
+        }
     }
 }

@@ -247,11 +247,15 @@ namespace EvviVan
       return null;
     }
 
+    /// <summary>
+    /// A page node carries the page's ID in its NodeInfo; the page is looked up in the project at
+    /// the root.
+    /// </summary>
     private TreeNode FindCircuitNode(TreeNode tree, string file_name)
     {
       try
       {
-        if (tree.Tag != null && tree.Tag is GalriVia.FTCircuit && ((GalriVia.FTCircuit)tree.Tag).file_name == file_name)
+        if (tree.Tag is NodeInfo && Nodes[0].Tag is GalriVia.FTProject && ((GalriVia.FTProject)Nodes[0].Tag).FindCircuit(((NodeInfo)tree.Tag).ID) is GalriVia.FTCircuit page && page.file_name == file_name)
         {
           return tree;
         }
@@ -1303,9 +1307,9 @@ namespace EvviVan
                 }
                 else
                 {
-                  if (selected_tag is GalriVia.FTCircuit)
+                  if (selected_tag is NodeInfo && project.FindCircuit(((NodeInfo)selected_tag).ID) != null)
                   {
-                    selected_node = FindCircuitNode(Nodes[0], ((GalriVia.FTCircuit)selected_tag).file_name);
+                    selected_node = FindCircuitNode(Nodes[0], project.FindCircuit(((NodeInfo)selected_tag).ID).file_name);
                   }
                   if (selected_node != null)
                   {
@@ -1358,9 +1362,9 @@ namespace EvviVan
                 }
                 else
                 {
-                  if (topNode_tag is GalriVia.FTCircuit)
+                  if (topNode_tag is NodeInfo && project.FindCircuit(((NodeInfo)topNode_tag).ID) != null)
                   {
-                    topnode = FindCircuitNode(Nodes[0], ((GalriVia.FTCircuit)topNode_tag).file_name);
+                    topnode = FindCircuitNode(Nodes[0], project.FindCircuit(((NodeInfo)topNode_tag).ID).file_name);
                   }
                   if (topnode != null)
                   {
