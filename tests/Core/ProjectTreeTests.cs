@@ -121,5 +121,16 @@ namespace Tests.Core
                 Assert.Same(page, tree.SelectedCircuit);
             }
         }
+
+        [Fact]
+        public void TheObjectBrowserTellsAComponentDeletedFromItsPage()
+        {
+            using (ProjectTreeView tree = Browser(out FTCircuit page, out SydaRo comp))
+            {
+                Assert.False(tree.HasMissingComponents(tree.Nodes[0]));
+                page.Components.Remove(comp);
+                Assert.True(tree.HasMissingComponents(tree.Nodes[0]));
+            }
+        }
     }
 }

@@ -273,8 +273,9 @@ namespace EvviVan
     }
 
     /// <summary>
-    /// True when some long-tagged node under a page node names a component that page no longer
-    /// contains; other nodes are searched recursively.
+    /// True when some page node (its NodeInfo ID a page of the project at the root) under a
+    /// component node names a page that no longer contains that component; line nodes are
+    /// skipped, and other nodes are searched recursively.
     /// </summary>
     public bool HasMissingComponents(TreeNode tree)
     {
@@ -282,10 +283,10 @@ namespace EvviVan
       {
         foreach (TreeNode child in tree.Nodes)
         {
-          if (child.Tag != null && child.Tag is long && child.Parent != null && child.Parent.Tag != null && child.Parent.Tag is GalriVia.FTCircuit)
+          if (child.Tag is NodeInfo && child.Parent != null && child.Parent.Tag is NodeInfo && ((NodeInfo)child.Parent.Tag).object_type != GalriVia.FTObject.ObjectType.Line && ((GalriVia.FTProject)Nodes[0].Tag).FindCircuit(((NodeInfo)child.Tag).ID) != null)
           {
-            GalriVia.FTCircuit page = (GalriVia.FTCircuit)child.Parent.Tag;
-            long id = (long)child.Tag;
+            GalriVia.FTCircuit page = ((GalriVia.FTProject)Nodes[0].Tag).FindCircuit(((NodeInfo)child.Tag).ID);
+            long id = ((NodeInfo)child.Parent.Tag).ID;
             if (page.FindComponent(id) == null)
             {
               return true;
