@@ -77,5 +77,38 @@ namespace Tests.Library
                 Directory.Delete(target, true);
             }
         }
+
+        /// <summary>
+        /// A changed library file whose folder is gone when it is saved (closing its tab, the
+        /// library's save) is not taken as saved: it stays marked changed and a message says so.
+        /// </summary>
+        [Fact]
+        public void LibraryThatCannotBeWrittenStaysChangedAndSaysSo()
+        {
+            string target = TempFolder();
+            string lib = Path.Combine(target, "parts.lib");
+            FTProject made = new FTProject();
+            Assert.True(made._f411e_._f4113_(new FTCircuit((FTKB)null) { file_name = Path.Combine(target, "valve.circ") }));
+            Assert.True(new XMLInOut(null).Save(lib, made, false, null));
+            try
+            {
+                Run(frame =>
+                {
+                    LibraryWindow library = frame.LibraryWindow;
+                    FTProject opened = library._f11e4_(lib);
+                    Assert.False(opened._f0_);
+                    opened.file_name = Path.Combine(target, "gone", "parts.lib");
+                    opened._f2c30_ = true;
+                    var asked = AnswerMessageBox(DialogResult.OK, 30);
+                    Assert.False((bool)Call(library, "_f12bd_", opened));
+                    Assert.True(opened._f2c30_);
+                    Assert.Single(asked);
+                });
+            }
+            finally
+            {
+                Directory.Delete(target, true);
+            }
+        }
     }
 }

@@ -1023,13 +1023,21 @@ namespace EvviVan
 						prj.SaveActiveViewPointAndScrollPos = true;
 #endif
 						result = xmlio.Save(prj.file_name, prj, ParentWnd._f1a7c_.HandleCreatedComponentIDsForMacros, new GalriVia.LoadProgressDialog.SetProgressBarValueDelegate(waitformform.SetValue));
-						prj._f2c30_ = false;
+						if (result)
+						{
+							prj._f2c30_ = false;
+						}
 					}
 					catch
 					{
 					}
 					waitformform.SetValue(100);
 					waitformform.Close();
+					// A project that could not be written keeps its changed mark, and the user is told.
+					if (!result)
+					{
+						MessageBox.Show(SharedResources.TransProg("~MessageErrorWritingFile") + Environment.NewLine + prj.file_name, "FluidDraw Professional", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 				}
 			}
 			catch
