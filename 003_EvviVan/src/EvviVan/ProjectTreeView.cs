@@ -195,14 +195,14 @@ namespace EvviVan
     }
 
     /// <summary>
-    /// Nodes built by BuildTreeNodes carry NodeInfo tags, so a page object matches only by
-    /// reference or Equals on the tag; errors such as an empty tree are swallowed.
+    /// Nodes built by BuildTreeNodes carry NodeInfo tags, so the page is found by its ID, which
+    /// its page nodes carry; errors such as an empty tree are swallowed.
     /// </summary>
     public void SelectCircuit(GalriVia.FTCircuit circ)
     {
       try
       {
-        TreeNode found = FindNodeByTag(Nodes[0], circ);
+        TreeNode found = FindNodeByTag(Nodes[0], circ.ID);
         if (found != null)
         {
           SelectedNode = found;
@@ -228,8 +228,9 @@ namespace EvviVan
     {
       try
       {
-        // A null tag throws on Equals; the catch then skips this node and its whole subtree.
-        if (tree.Tag == tag || tree.Tag.Equals(tag))
+        // A null tag throws on Equals; the catch then skips this node and its whole subtree. An
+        // ID (long) matches the NodeInfo of that object.
+        if (tree.Tag == tag || tree.Tag.Equals(tag) || tree.Tag is NodeInfo && tag is long && ((NodeInfo)tree.Tag).ID == (long)tag)
         {
           return tree;
         }
@@ -246,11 +247,15 @@ namespace EvviVan
       return null;
     }
 
+    /// <summary>
+    /// A page node carries the page's ID in its NodeInfo; the page is looked up in the project at
+    /// the root.
+    /// </summary>
     private TreeNode FindCircuitNode(TreeNode tree, string file_name)
     {
       try
       {
-        if (tree.Tag != null && tree.Tag is GalriVia.FTCircuit && ((GalriVia.FTCircuit)tree.Tag).file_name == file_name)
+        if (tree.Tag is NodeInfo && Nodes[0].Tag is GalriVia.FTProject && ((GalriVia.FTProject)Nodes[0].Tag).FindCircuit(((NodeInfo)tree.Tag).ID) is GalriVia.FTCircuit page && page.file_name == file_name)
         {
           return tree;
         }
@@ -268,8 +273,9 @@ namespace EvviVan
     }
 
     /// <summary>
-    /// True when some long-tagged node under a page node names a component that page no longer
-    /// contains; other nodes are searched recursively.
+    /// True when some page node (its NodeInfo ID a page of the project at the root) under a
+    /// component node names a page that no longer contains that component; line nodes are
+    /// skipped, and other nodes are searched recursively.
     /// </summary>
     public bool HasMissingComponents(TreeNode tree)
     {
@@ -277,10 +283,10 @@ namespace EvviVan
       {
         foreach (TreeNode child in tree.Nodes)
         {
-          if (child.Tag != null && child.Tag is long && child.Parent != null && child.Parent.Tag != null && child.Parent.Tag is GalriVia.FTCircuit)
+          if (child.Tag is NodeInfo && child.Parent != null && child.Parent.Tag is NodeInfo && ((NodeInfo)child.Parent.Tag).object_type != GalriVia.FTObject.ObjectType.Line && ((GalriVia.FTProject)Nodes[0].Tag).FindCircuit(((NodeInfo)child.Tag).ID) != null)
           {
-            GalriVia.FTCircuit page = (GalriVia.FTCircuit)child.Parent.Tag;
-            long id = (long)child.Tag;
+            GalriVia.FTCircuit page = ((GalriVia.FTProject)Nodes[0].Tag).FindCircuit(((NodeInfo)child.Tag).ID);
+            long id = ((NodeInfo)child.Parent.Tag).ID;
             if (page.FindComponent(id) == null)
             {
               return true;
@@ -959,8 +965,9 @@ namespace EvviVan
                     Reference = cross_ref_attr_comp.GetAttributeValue("Reference");
                     Label = cross_ref_attr_comp.GetAttributeValue("Label");
                     // When the Reference attribute is empty or the text box is not an attribute
-                    // link, the first text line of the text box is used as the reference.
-                    if (string.IsNullOrEmpty(Reference) || !cross_ref_attr_comp.GraphProps.text_box._f349c_)
+                    // link, the first text line of the text box is used as the reference; without
+                    // a text box the Reference attribute is kept.
+                    if (string.IsNullOrEmpty(Reference) || cross_ref_attr_comp.GraphProps.text_box != null && !cross_ref_attr_comp.GraphProps.text_box._f349c_)
                     {
                       Reference = cross_ref_attr_comp.GraphProps.text_box != null && cross_ref_attr_comp.GraphProps.text_box._f2e86_ != null && cross_ref_attr_comp.GraphProps.text_box._f2e86_.Length > 0 ? cross_ref_attr_comp.GraphProps.text_box._f2e86_[0] : "";
                     }
@@ -1301,9 +1308,9 @@ namespace EvviVan
                 }
                 else
                 {
-                  if (selected_tag is GalriVia.FTCircuit)
+                  if (selected_tag is NodeInfo && project.FindCircuit(((NodeInfo)selected_tag).ID) != null)
                   {
-                    selected_node = FindCircuitNode(Nodes[0], ((GalriVia.FTCircuit)selected_tag).file_name);
+                    selected_node = FindCircuitNode(Nodes[0], project.FindCircuit(((NodeInfo)selected_tag).ID).file_name);
                   }
                   if (selected_node != null)
                   {
@@ -1356,9 +1363,9 @@ namespace EvviVan
                 }
                 else
                 {
-                  if (topNode_tag is GalriVia.FTCircuit)
+                  if (topNode_tag is NodeInfo && project.FindCircuit(((NodeInfo)topNode_tag).ID) != null)
                   {
-                    topnode = FindCircuitNode(Nodes[0], ((GalriVia.FTCircuit)topNode_tag).file_name);
+                    topnode = FindCircuitNode(Nodes[0], project.FindCircuit(((NodeInfo)topNode_tag).ID).file_name);
                   }
                   if (topnode != null)
                   {
