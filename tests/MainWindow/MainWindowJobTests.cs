@@ -751,26 +751,13 @@ namespace Tests.MainWindow
         [Fact]
         public void ClickInTheLibraryWithoutStandardSymbolsIsTaken()
         {
-            string inst = SharedResources.inst_path, folder = TempFolder();
-            try
+            RunInInstall(TempFolder(), frame =>
             {
-                Run(frame =>
-                {
-                    Control view = Get<Control>(frame.LibraryWindow, "_f401_");
-                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0);
-                    Call(frame.LibraryWindow, "_f11ff_", view, click);
-                    Call(frame.LibraryWindow, "_f120b_", view, click);
-                }, before: () =>
-                {
-                    SharedResources.inst_path = folder;
-                    SharedResources.FullSymbolTree = SharedResources.StandardSymbolTree = null;
-                });
-            }
-            finally
-            {
-                SharedResources.inst_path = inst;
-                Directory.Delete(folder, true);
-            }
+                Control view = Get<Control>(frame.LibraryWindow, "_f401_");
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0);
+                Call(frame.LibraryWindow, "_f11ff_", view, click);
+                Call(frame.LibraryWindow, "_f120b_", view, click);
+            });
         }
 
         /// <summary>A library file (made from a folder): a folder dragged onto its own subfolder stays where it was.</summary>

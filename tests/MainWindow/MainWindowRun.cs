@@ -91,6 +91,25 @@ namespace Tests.MainWindow
             Assert.True(ran || !close, "the job did not run");
         }
 
+        /// <summary>Runs the job in the program started with folder as its install folder and no library loaded before; the folder is deleted afterwards.</summary>
+        internal static void RunInInstall(string folder, Action<MainFrame> job)
+        {
+            string inst = GalriVia.SharedResources.inst_path;
+            try
+            {
+                Run(job, before: () =>
+                {
+                    GalriVia.SharedResources.inst_path = folder;
+                    GalriVia.SharedResources.FullSymbolTree = GalriVia.SharedResources.StandardSymbolTree = null;
+                });
+            }
+            finally
+            {
+                GalriVia.SharedResources.inst_path = inst;
+                Directory.Delete(folder, true);
+            }
+        }
+
         internal static List<Form> OpenForms()
         {
             List<Form> forms = new List<Form>();

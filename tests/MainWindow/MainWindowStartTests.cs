@@ -107,26 +107,14 @@ namespace Tests.MainWindow
         [Fact]
         public void StandardLibraryIsLoadedWithoutTheFullLibrary()
         {
-            string inst = SharedResources.inst_path, folder = TempFolder();
+            string folder = TempFolder();
             Directory.CreateDirectory(Path.Combine(folder, "sym"));
             File.Copy(Path.Combine(InstallFolder(), "sym", "sym.lib"), Path.Combine(folder, "sym", "sym.lib"));
-            try
+            RunInInstall(folder, frame =>
             {
-                Run(frame =>
-                {
-                    Assert.Null(SharedResources.FullSymbolTree);
-                    Assert.NotNull(frame.LibraryWindow.StandardSymbolTree);
-                }, before: () =>
-                {
-                    SharedResources.inst_path = folder;
-                    SharedResources.FullSymbolTree = SharedResources.StandardSymbolTree = null;
-                });
-            }
-            finally
-            {
-                SharedResources.inst_path = inst;
-                Directory.Delete(folder, true);
-            }
+                Assert.Null(SharedResources.FullSymbolTree);
+                Assert.NotNull(frame.LibraryWindow.StandardSymbolTree);
+            });
         }
 
         [Fact]

@@ -837,7 +837,7 @@ namespace EvviVan
             catch (Exception ex)
             {
                 // Any exception ends the insertion: objects already put on the page become one
-                // undo step, and the error is shown. Only the copy limit in 94 returns true; dialog
+                // undo step, and the error is shown. Only the copy limit returns true; dialog
                 // cancel and ERP cancel return false like a normal run.
                 if (inserted)
                     cwnd.Circuit.RecordUndoStep("~ActionInsertObjects", true, false, -1, false);

@@ -283,9 +283,8 @@ namespace EvviVan
       {
         foreach (TreeNode child in tree.Nodes)
         {
-          if (child.Tag is NodeInfo && child.Parent != null && child.Parent.Tag is NodeInfo && ((NodeInfo)child.Parent.Tag).object_type != GalriVia.FTObject.ObjectType.Line && ((GalriVia.FTProject)Nodes[0].Tag).FindCircuit(((NodeInfo)child.Tag).ID) != null)
+          if (child.Tag is NodeInfo && child.Parent != null && child.Parent.Tag is NodeInfo && ((NodeInfo)child.Parent.Tag).object_type != GalriVia.FTObject.ObjectType.Line && ((GalriVia.FTProject)Nodes[0].Tag).FindCircuit(((NodeInfo)child.Tag).ID) is GalriVia.FTCircuit page)
           {
-            GalriVia.FTCircuit page = ((GalriVia.FTProject)Nodes[0].Tag).FindCircuit(((NodeInfo)child.Tag).ID);
             long id = ((NodeInfo)child.Parent.Tag).ID;
             if (page.FindComponent(id) == null)
             {
@@ -1308,9 +1307,9 @@ namespace EvviVan
                 }
                 else
                 {
-                  if (selected_tag is NodeInfo && project.FindCircuit(((NodeInfo)selected_tag).ID) != null)
+                  if (selected_tag is NodeInfo && project.FindCircuit(((NodeInfo)selected_tag).ID) is GalriVia.FTCircuit selected_page)
                   {
-                    selected_node = FindCircuitNode(Nodes[0], project.FindCircuit(((NodeInfo)selected_tag).ID).file_name);
+                    selected_node = FindCircuitNode(Nodes[0], selected_page.file_name);
                   }
                   if (selected_node != null)
                   {
@@ -1363,9 +1362,9 @@ namespace EvviVan
                 }
                 else
                 {
-                  if (topNode_tag is NodeInfo && project.FindCircuit(((NodeInfo)topNode_tag).ID) != null)
+                  if (topNode_tag is NodeInfo && project.FindCircuit(((NodeInfo)topNode_tag).ID) is GalriVia.FTCircuit top_page)
                   {
-                    topnode = FindCircuitNode(Nodes[0], project.FindCircuit(((NodeInfo)topNode_tag).ID).file_name);
+                    topnode = FindCircuitNode(Nodes[0], top_page.file_name);
                   }
                   if (topnode != null)
                   {
